@@ -1,0 +1,3 @@
+global using Microsoft.UI.Xaml;
+
+global using System;

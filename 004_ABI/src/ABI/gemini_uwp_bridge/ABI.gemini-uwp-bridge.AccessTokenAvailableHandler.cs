@@ -1,0 +1,73 @@
+namespace ABI.gemini_uwp_bridge
+{
+    using global::System;
+    using System.Runtime.InteropServices;
+
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    [global::System.Runtime.InteropServices.Guid("726E1E29-8003-3E26-981F-62ECB7849B17")]
+    public static partial class AccessTokenAvailableHandler
+    {
+        [global::WinRT.ObjectReferenceWrapper("_nativeDelegate")]
+        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        {
+            /// <summary>
+            /// Wraps a native delegate so the runtime can treat it as a WinRT object and cast it to
+            /// interfaces on demand.
+            /// </summary>
+            public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
+            {
+                _nativeDelegate = nativeDelegate;
+            }
+
+            global::WinRT.IObjectReference global::WinRT.IWinRTObject.NativeObject
+            {
+                get
+                {
+                    return _nativeDelegate;
+                }
+            }
+
+            bool global::WinRT.IWinRTObject.HasUnwrappableNativeObject
+            {
+                get
+                {
+                    // Always true, so the native delegate can be unwrapped instead of wrapped
+                    // again when passed back across the boundary.
+                    return true;
+                }
+            }
+
+            private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> MakeQueryInterfaceCache()
+            {
+                // CompareExchange installs the new dictionary only if the field is still null, so
+                // racing threads end up sharing one cache and the losers' dictionaries are
+                // discarded.
+                global::System.Threading.Interlocked.CompareExchange(ref _queryInterfaceCache, new global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference>(), null);
+                return _queryInterfaceCache;
+            }
+            global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> global::WinRT.IWinRTObject.QueryInterfaceCache
+            {
+                get
+                {
+                    // Lazy creation keeps delegates that are never cast from allocating a cache.
+                    return _queryInterfaceCache ?? MakeQueryInterfaceCache();
+                }
+            }
+
+            private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> MakeAdditionalTypeData()
+            {
+                // Same race-safe lazy creation as the interface cache.
+                global::System.Threading.Interlocked.CompareExchange(ref _additionalTypeData, new global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object>(), null);
+                return _additionalTypeData;
+            }
+
+            global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> global::WinRT.IWinRTObject.AdditionalTypeData
+            {
+                get
+                {
+                    return _additionalTypeData ?? MakeAdditionalTypeData();
+                }
+            }
+        }
+    }
+}

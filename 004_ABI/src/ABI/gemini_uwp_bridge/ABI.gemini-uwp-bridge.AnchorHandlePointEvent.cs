@@ -1,0 +1,69 @@
+namespace ABI.gemini_uwp_bridge
+{
+    using global::System;
+    using System.Runtime.InteropServices;
+
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    [global::System.Runtime.InteropServices.Guid("72C5AE80-E203-3A01-8DE8-4EB9ED1F33F8")]
+    public static partial class AnchorHandlePointEvent
+    {
+        [global::WinRT.ObjectReferenceWrapper("_nativeDelegate")]
+        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        {
+            /// <summary>
+            /// Same wrapper again, for the anchor handle point delegate.
+            /// </summary>
+            public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
+            {
+                _nativeDelegate = nativeDelegate;
+            }
+
+            global::WinRT.IObjectReference global::WinRT.IWinRTObject.NativeObject
+            {
+                get
+                {
+                    return _nativeDelegate;
+                }
+            }
+
+            bool global::WinRT.IWinRTObject.HasUnwrappableNativeObject
+            {
+                get
+                {
+                    // Always true, so the runtime reuses the native delegate directly.
+                    return true;
+                }
+            }
+
+            private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> MakeQueryInterfaceCache()
+            {
+                // CompareExchange against null makes the first writer win, so every caller sees
+                // one shared dictionary.
+                global::System.Threading.Interlocked.CompareExchange(ref _queryInterfaceCache, new global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference>(), null);
+                return _queryInterfaceCache;
+            }
+            global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> global::WinRT.IWinRTObject.QueryInterfaceCache
+            {
+                get
+                {
+                    return _queryInterfaceCache ?? MakeQueryInterfaceCache();
+                }
+            }
+
+            private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> MakeAdditionalTypeData()
+            {
+                // Same single-winner lazy initialization.
+                global::System.Threading.Interlocked.CompareExchange(ref _additionalTypeData, new global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object>(), null);
+                return _additionalTypeData;
+            }
+
+            global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> global::WinRT.IWinRTObject.AdditionalTypeData
+            {
+                get
+                {
+                    return _additionalTypeData ?? MakeAdditionalTypeData();
+                }
+            }
+        }
+    }
+}

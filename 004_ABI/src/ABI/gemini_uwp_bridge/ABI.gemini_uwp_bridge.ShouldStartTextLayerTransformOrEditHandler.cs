@@ -1,0 +1,75 @@
+#pragma warning disable 169
+#pragma warning disable 219
+#pragma warning disable 414
+#pragma warning disable 649
+#pragma warning disable 1591
+#pragma warning disable 0169
+#pragma warning disable 0219
+#pragma warning disable 0414
+#pragma warning disable 0649
+
+#nullable enable
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using WinRT;
+
+namespace ABI.gemini_uwp_bridge
+{
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [Guid("DC604B16-40A9-3DDC-83B1-1444BD18D83A")]
+#if EMBED
+    internal
+#else
+    public
+#endif
+    static partial class ShouldStartTextLayerTransformOrEditHandler
+    {
+        [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvStdcall) })]
+        private static unsafe int Do_Abi_Invoke(IntPtr thisPtr, byte* __returnValue)
+        {
+            bool __result = default;
+            *__returnValue = default;
+            try
+            {
+                __result = ComWrappersSupport.FindObject<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>(thisPtr).Invoke();
+                *__returnValue = (byte)(__result ? 1 : 0);
+            }
+            catch (Exception __exception__)
+            {
+                ExceptionHelpers.SetErrorInfo(__exception__);
+                return ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+        
+        private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
+        public static readonly IntPtr AbiToProjectionVftablePtr;
+        
+        static unsafe ShouldStartTextLayerTransformOrEditHandler()
+        {
+            AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
+            {
+                IUnknownVftbl = global::WinRT.Interop.IUnknownVftbl.AbiToProjectionVftbl,
+                Invoke = (IntPtr)(delegate* unmanaged[Stdcall]<IntPtr, byte*, int>)&Do_Abi_Invoke
+            };
+            var nativeVftbl = (global::WinRT.Interop.IDelegateVftbl*)ComWrappersSupport.AllocateVtableMemory(typeof(ShouldStartTextLayerTransformOrEditHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
+            *nativeVftbl = AbiToProjectionVftable;
+            AbiToProjectionVftablePtr = (IntPtr)nativeVftbl;
+        }
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler managedDelegate)
+        {
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.PIID);
+        }
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.PIID);
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>.GetAbi(value);
+        public static global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>(nativeDelegate);
+        public static global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.PIID)).Invoke);
+        
+        public static IntPtr FromManaged(global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>.DisposeMarshaler(value);
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>.DisposeAbi(abi);
+    }
+
+}

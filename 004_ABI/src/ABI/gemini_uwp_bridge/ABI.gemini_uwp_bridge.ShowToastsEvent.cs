@@ -1,0 +1,72 @@
+#pragma warning disable 169
+#pragma warning disable 219
+#pragma warning disable 414
+#pragma warning disable 649
+#pragma warning disable 1591
+#pragma warning disable 0169
+#pragma warning disable 0219
+#pragma warning disable 0414
+#pragma warning disable 0649
+
+#nullable enable
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using WinRT;
+
+namespace ABI.gemini_uwp_bridge
+{
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [Guid("B956A625-281C-3BF1-A2AA-6A9F6C2DE5ED")]
+#if EMBED
+    internal
+#else
+    public
+#endif
+    static partial class ShowToastsEvent
+    {
+        [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvStdcall) })]
+        private static unsafe int Do_Abi_Invoke(IntPtr thisPtr, global::gemini_uwp_bridge.BridgeToast __param0)
+        {
+            try
+            {
+                ComWrappersSupport.FindObject<global::gemini_uwp_bridge.ShowToastsEvent>(thisPtr).Invoke(__param0);
+            }
+            catch (Exception __exception__)
+            {
+                ExceptionHelpers.SetErrorInfo(__exception__);
+                return ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+        
+        private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
+        public static readonly IntPtr AbiToProjectionVftablePtr;
+        
+        static unsafe ShowToastsEvent()
+        {
+            AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
+            {
+                IUnknownVftbl = global::WinRT.Interop.IUnknownVftbl.AbiToProjectionVftbl,
+                Invoke = (IntPtr)(delegate* unmanaged[Stdcall]<IntPtr, global::gemini_uwp_bridge.BridgeToast, int>)&Do_Abi_Invoke
+            };
+            var nativeVftbl = (global::WinRT.Interop.IDelegateVftbl*)ComWrappersSupport.AllocateVtableMemory(typeof(ShowToastsEvent), sizeof(global::WinRT.Interop.IDelegateVftbl));
+            *nativeVftbl = AbiToProjectionVftable;
+            AbiToProjectionVftablePtr = (IntPtr)nativeVftbl;
+        }
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShowToastsEvent managedDelegate)
+        {
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.ShowToastsEvent.PIID);
+        }
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowToastsEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.ShowToastsEvent.PIID);
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowToastsEvent>.GetAbi(value);
+        public static global::gemini_uwp_bridge.ShowToastsEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShowToastsEvent>(nativeDelegate);
+        public static global::gemini_uwp_bridge.ShowToastsEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowToastsEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.ShowToastsEvent.PIID)).Invoke);
+        
+        public static IntPtr FromManaged(global::gemini_uwp_bridge.ShowToastsEvent managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowToastsEvent>.DisposeMarshaler(value);
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowToastsEvent>.DisposeAbi(abi);
+    }
+
+}

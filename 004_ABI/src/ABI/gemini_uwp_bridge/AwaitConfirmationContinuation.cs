@@ -1,0 +1,47 @@
+#pragma warning disable CS0169
+#pragma warning disable CS0649
+#pragma warning disable CS1591
+
+namespace ABI.gemini_uwp_bridge
+{
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.ComponentModel;
+    using global::WinRT;
+    using global::WinRT.Interop;
+#if EMBED
+    internal
+#else
+    [global::System.Runtime.InteropServices.Guid("836A000C-AF84-3459-A10E-1904CE8B4690")]
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public
+#endif
+    static partial class AwaitConfirmationContinuation
+    {
+        private static readonly IDelegateVftbl AbiToProjectionVftable;
+        public static readonly IntPtr AbiToProjectionVftablePtr;
+        public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AwaitConfirmationContinuation managedDelegate) => managedDelegate is null ? null : MarshalDelegate.CreateMarshaler(managedDelegate, global::WinRT.GuidGenerator.CreateIID(typeof(global::gemini_uwp_bridge.AwaitConfirmationContinuation)));
+        public static unsafe ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AwaitConfirmationContinuation managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::WinRT.GuidGenerator.CreateIID(typeof(global::gemini_uwp_bridge.AwaitConfirmationContinuation)));
+        public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.AwaitConfirmationContinuation>.GetAbi(value);
+        public static global::gemini_uwp_bridge.AwaitConfirmationContinuation FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.AwaitConfirmationContinuation>(nativeDelegate);
+        public unsafe static global::gemini_uwp_bridge.AwaitConfirmationContinuation CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, global::WinRT.GuidGenerator.CreateIID(typeof(global::gemini_uwp_bridge.AwaitConfirmationContinuation)))).Invoke);
+        public static IntPtr FromManaged(global::gemini_uwp_bridge.AwaitConfirmationContinuation managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
+        public static void DisposeMarshaler(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.AwaitConfirmationContinuation>.DisposeMarshaler(value);
+        public static void DisposeAbi(IntPtr abi) => MarshalInterfaceHelper<global::gemini_uwp_bridge.AwaitConfirmationContinuation>.DisposeAbi(abi);
+
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private unsafe static int Do_Abi_Invoke(IntPtr thisPtr)
+        {
+            try
+            {
+                ComWrappersSupport.FindObject<global::gemini_uwp_bridge.AwaitConfirmationContinuation>(thisPtr).Invoke();
+            }
+            catch (Exception __exception__)
+            {
+                ExceptionHelpers.SetErrorInfo(__exception__);
+                return ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+namespace ABI.gemini_uwp_bridge
+{
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    [global::System.Runtime.InteropServices.Guid("B1CA6D0C-58B9-32DC-86DD-29BD6696D7D0")]
+    public static partial class FontNameChangedHandler
+    {
+        /// <summary>
+        /// Built once in the static constructor; the native vtable at AbiToProjectionVftablePtr is
+        /// a copy of this struct.
+        /// </summary>
+        private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
+        public static readonly global::System.IntPtr AbiToProjectionVftablePtr;
+        /// <summary>
+        /// Runs before any member is used, so the vtable exists before a delegate of this type can
+        /// reach native code.
+        /// </summary>
+        static unsafe FontNameChangedHandler()
+        {
+            AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
+            {
+                // The IUnknown slots must come first so native code can manage the lifetime of the
+                // delegate.
+                IUnknownVftbl = global::WinRT.Interop.IUnknownVftbl.AbiToProjectionVftbl,
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>)&Do_Abi_Invoke
+            };
+            // Memory tied to this type and never freed here, so the vtable pointer stays valid
+            // while native code holds the delegate.
+            AbiToProjectionVftablePtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(FontNameChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
+            global::System.Runtime.InteropServices.Marshal.StructureToPtr(AbiToProjectionVftable, AbiToProjectionVftablePtr, false);
+        }
+        /// <summary>
+        /// A null delegate gives a null reference, not a marshaler.
+        /// </summary>
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontNameChangedHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.FontNameChangedHandler()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontNameChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.FontNameChangedHandler()), true);
+        public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.FontNameChangedHandler>.GetAbi(value);
+        public static global::gemini_uwp_bridge.FontNameChangedHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.FontNameChangedHandler>(nativeDelegate);
+        public static global::gemini_uwp_bridge.FontNameChangedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.FontNameChangedHandler()))).Invoke);
+        /// <summary>
+        /// The detached reference is owned by the caller and must be released later.
+        /// </summary>
+        public static global::System.IntPtr FromManaged(global::gemini_uwp_bridge.FontNameChangedHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.FontNameChangedHandler>.DisposeMarshaler(value);
+        public static void DisposeAbi(global::System.IntPtr abi) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.FontNameChangedHandler>.DisposeAbi(abi);
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private static unsafe int Do_Abi_Invoke(global::System.IntPtr thisPtr, global::System.IntPtr sender, global::System.IntPtr fontName)
+        {
+            // Exceptions must not cross the unmanaged boundary, so they are turned into an
+            // HRESULT.
+            try
+            {
+                // The sender is marshaled as a TextBridge and the font name from an HSTRING; a
+                // null HSTRING stands for the empty string.
+                global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.FontNameChangedHandler>(thisPtr).Invoke(global::ABI.gemini_uwp_bridge.TextBridge.FromAbi(sender), global::WinRT.MarshalString.FromAbi(fontName));
+            }
+            catch (global::System.Exception __exception__)
+            {
+                // Error info is set before the HRESULT is returned so the native caller can read
+                // the message.
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
+                return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
+            // Zero is S_OK and is returned only when the delegate ran without throwing.
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+namespace ABI.gemini_uwp_bridge
+{
+#if EMBED
+    using global::WinRT.Interop;
+#else
+    using System.Runtime.CompilerServices;
+    using WinRT.Interop;
+#endif
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.ComponentModel;
+    using global::System.Runtime.InteropServices;
+
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [Guid("B487E835-8DBB-3A69-B114-C73B44156B28")]
+    public static partial class MotionPlayStateThumbnailInvalidationEventHandler
+    {
+        private static readonly IDelegateVftbl AbiToProjectionVftable;
+        public static readonly IntPtr AbiToProjectionVftablePtr;
+
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler managedDelegate) =>
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(global::DelegateIids.IID_MotionPlayStateThumbnailInvalidationEventHandler()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler managedDelegate) =>
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(global::DelegateIids.IID_MotionPlayStateThumbnailInvalidationEventHandler()), true);
+        public static unsafe IntPtr GetAbi(global::WinRT.IObjectReference value) =>
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>.GetAbi(value);
+
+        public static unsafe global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler FromAbi(IntPtr nativeDelegate) =>
+            global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>(nativeDelegate);
+
+        public static global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler CreateRcw(IntPtr ptr) =>
+            new global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new Guid(global::DelegateIids.IID_MotionPlayStateThumbnailInvalidationEventHandler()))).Invoke);
+
+        public static unsafe IntPtr FromManaged(global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>.DisposeMarshaler(value);
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>.DisposeAbi(abi);
+
+        [UnmanagedCallersOnly(CallConvs = new Type[] {typeof(CallConvStdcall)})]
+        private static unsafe int Do_Abi_Invoke(IntPtr thisPtr, int localIndex)
+        {
+            try
+            {
+                global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>(thisPtr).Invoke(localIndex);
+            }
+            catch (Exception __exception__)
+            {
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
+                return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using WinRT;
+using WinRT.Interop;
+
+namespace ABI.gemini_uwp_bridge
+{
+    using global::gemini_uwp_bridge;
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    [Guid("3A6613C7-B521-3001-ACFD-A129CF819447")]
+#if EMBED
+    internal 
+#else
+    public
+#endif
+    static unsafe partial class StencilAngleChangedHandler
+    {
+        private static readonly IDelegateVftbl AbiToProjectionVftable;
+        public static readonly IntPtr AbiToProjectionVftablePtr;
+
+        /// <summary>
+        /// Create a marshaler for the given value.
+        /// </summary>
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilAngleChangedHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.StencilAngleChangedHandler()));
+
+        /// <summary>
+        /// Create a marshaler for the given value.
+        /// </summary>
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilAngleChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.StencilAngleChangedHandler()));
+
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.StencilAngleChangedHandler>.GetAbi(value);
+
+        public static global::gemini_uwp_bridge.StencilAngleChangedHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.StencilAngleChangedHandler>(nativeDelegate);
+
+        /// <summary>
+        /// Creates a runtime callable wrapper for the given pointer to a function.
+        /// </summary>
+        public static global::gemini_uwp_bridge.StencilAngleChangedHandler CreateRcw(nint ptr)
+        {
+            return new global::gemini_uwp_bridge.StencilAngleChangedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.StencilAngleChangedHandler()))).Invoke);
+        }
+
+        /// <summary>
+        /// Returns the ABI associated with the given managed value.
+        /// See <see href="https://learn.microsoft.com/windows/win32/winrt/winrt-type-system#abi">ABI</see>
+        /// and <see href="https://learn.microsoft.com/windows/win32/winrt/winrt-type-system#projection">projection</see>
+        /// definitions within the Windows Runtime type system.
+        /// </summary>
+        /// <param name="managedDelegate">An instance of a projected type.</param>
+        public static IntPtr FromManaged(global::gemini_uwp_bridge.StencilAngleChangedHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
+
+        /// <summary>
+        /// Disposes the given marshaler.
+        /// </summary>
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.StencilAngleChangedHandler>.DisposeMarshaler(value);
+
+        /// <summary>
+        /// Disposes the given ABI value.
+        /// </summary>
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.StencilAngleChangedHandler>.DisposeAbi(abi);
+
+        [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvStdcall) })]
+        private static int Do_Abi_Invoke(IntPtr thisPtr, byte angleUpdated, double x, double y, double angle, byte snapped)
+        {
+            try
+            {
+                ComWrappersSupport.FindObject<global::gemini_uwp_bridge.StencilAngleChangedHandler>(thisPtr).Invoke(angleUpdated != 0, x, y, angle, snapped != 0);
+            }
+            catch (Exception __exception__)
+            {
+                ExceptionHelpers.SetErrorInfo(__exception__);
+                return ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,889 @@
+#pragma warning disable 0108 // new keyword hiding
+#pragma warning disable 0169 // Field is never used
+#pragma warning disable 0649 // Field is never assigned
+
+namespace ABI.gemini_uwp_bridge {
+    internal static partial class __IDocumentBridgePublicNonVirtualsMethods
+    {
+        /// <summary>
+        /// Each table maps a subscriber object to its own event source. The table holds its keys
+        /// weakly, so an entry goes away once its subscriber is collected and the table never keeps
+        /// a subscriber alive. The field starts null and is filled on first use through the
+        /// matching Make method. It is volatile so that a thread reading it sees the published
+        /// table, not a stale null.
+        /// </summary>
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>> _PanGestureKBSCStartedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>> _CursorChangeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>> _CloudIdCreated_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>> _DrawingLoadedEventHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>> _CanvasNotificationsHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>> _HideToastsHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>> _ShowToastsHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>> _DismissOpenPopupsHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>> _DrawOnImageLayerEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>> _TapGestureAutoSelectLayerStateEndedHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> _TapGestureFillStateEndedHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>> _IsRotationStartedHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> _DisplayRotationHUDPopupHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> _HideRotationHUDPopupHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> _UpdateRotationStartedHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> _CreateRotationHUDPopupHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>> _IsPointWithinLollipopHandleRadiusHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>> _NumberOfHandlesHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>> _HitHandleIndexHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>> _NextAnchorPointHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>> _HitHandlePointHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>> _AnchorHandlePointHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> _NudgeUnitVectorForPointHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> _IsPointInsideBoundingBoxHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> _IsPointWithinHandleHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> _IsPointWithinHandleRadiusHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>> _EyedropperPostionChanged_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>> _ShowHideEyedropperEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>> _DocumentFormatChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>> _BackgroundSaveConflictEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>> _SavingInBackgroundEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>> _LowStorageForSavingEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>> _SelectionDrawingStateChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>> _ShapeStateVisibilityChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>> _FigureDrawingAreaChangedEvent_;
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>> MakePanGestureKBSCStartedEventTable()
+        {
+            // CompareExchange installs the new table only if the field is still null. When two
+            // threads race, both may allocate a table, but only the first is stored. The loser's
+            // table is dropped, so every caller ends up sharing one table. Plain assignment here
+            // could let a late thread replace a table that already holds event sources, and the
+            // sources stored in it would be lost.
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _PanGestureKBSCStartedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>>(), null);
+            // This reads the field again rather than returning the table just allocated, because
+            // that allocation may have lost the race. Returning the field guarantees the caller
+            // gets the table that was actually published.
+            return _PanGestureKBSCStartedEvent_;
+        }
+        /// <summary>
+        /// The fast path is a single volatile read. Make runs only while the field is still null,
+        /// and after that it is never reached again.
+        /// </summary>
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>> _PanGestureKBSCStartedEvent => _PanGestureKBSCStartedEvent_ ?? MakePanGestureKBSCStartedEventTable ();
+        /// <summary>
+        /// This returns the add and remove actions of the per-subscriber event source for this
+        /// event, creating that source on the first call for _thisObj. Repeated calls with the same
+        /// _thisObj get the actions of the same source for as long as the table holds that entry.
+        /// The first item of the tuple subscribes and the second unsubscribes.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>, global::System.Action<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>> Get_PanGestureKBSCStartedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // GetValue runs the factory only when _thisObj has no entry yet. Under contention the
+            // factory can run more than once, but only one result is kept and every caller
+            // receives that one. The factory must therefore have no side effects that matter if
+            // its result is discarded. As written it only builds objects and subscribes nothing.
+            return _PanGestureKBSCStartedEvent.GetValue(_thisObj, (key) => {
+                var __PanGestureKBSCStartedEvent = global::ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.CreateMarshaler2((global::gemini_uwp_bridge.PanGestureKBSCStartedHandler) key);
+                // The event source receives the object reference, the native remove call paired
+                // with the token taken from the marshaler, and a callback. The remove call and the
+                // token are carried together so that unsubscribing can hand the native side the
+                // token that identifies this registration.
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_PanGestureKBSCStartedEvent).Invoke, __PanGestureKBSCStartedEvent.EventToken),
+                    (_objRef_handler) => {
+                        // The callback wraps the handler object reference it receives into an ABI
+                        // value before calling Abi_Invoke. That call passes the native object
+                        // pointer together with the handler value, so the native side gets a raw
+                        // pointer rather than a managed delegate.
+                        var __handler = global::ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.CreateMarshaler2(_objRef_handler);
+                        // _obj.ThisPtr is read at call time, not captured earlier, so the pointer
+                        // always comes from the reference held by this event source.
+                        ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        /// <summary>
+        /// The remaining Make*Table methods repeat the CompareExchange pattern above for one event
+        /// each. Each keeps its own field, so tables for different events never share entries.
+        /// </summary>
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>> MakeCursorChangeEventTable()
+        {
+            // Same race rule as the first table: only the first table stored wins, and a losing
+            // allocation is discarded.
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _CursorChangeEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>>(), null);
+            return _CursorChangeEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>> _CursorChangeEvent => _CursorChangeEvent_ ?? MakeCursorChangeEventTable ();
+        /// <summary>
+        /// Cursor change subscriptions get one event source per subscriber object, created lazily
+        /// as in Get_PanGestureKBSCStartedEvent.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CursorChangeHandler>, global::System.Action<global::gemini_uwp_bridge.CursorChangeHandler>> Get_CursorChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _CursorChangeEvent.GetValue(_thisObj, (key) => {
+                var __CursorChangeEvent = global::ABI.gemini_uwp_bridge.CursorChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.CursorChangeHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CursorChangeEvent).Invoke, __CursorChangeEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.CursorChangeHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.CursorChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        /// <summary>
+        /// Lazy, race-tolerant creation of the table for CloudIdCreated sources.
+        /// </summary>
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>> MakeCloudIdCreatedTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _CloudIdCreated_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>>(), null);
+            return _CloudIdCreated_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>> _CloudIdCreated => _CloudIdCreated_ ?? MakeCloudIdCreatedTable ();
+        /// <summary>
+        /// This returns the add and remove pair for CloudIdCreated on _thisObj, and the event
+        /// source is created on the first request.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CloudIdCreatedEvent>, global::System.Action<global::gemini_uwp_bridge.CloudIdCreatedEvent>> Get_CloudIdCreated(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _CloudIdCreated.GetValue(_thisObj, (key) => {
+                var __CloudIdCreated = global::ABI.gemini_uwp_bridge.CloudIdCreatedEvent.CreateMarshaler2((global::gemini_uwp_bridge.CloudIdCreatedEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CloudIdCreated).Invoke, __CloudIdCreated.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.CloudIdCreatedEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.CloudIdCreatedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>> MakeDrawingLoadedEventHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _DrawingLoadedEventHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>>(), null);
+            return _DrawingLoadedEventHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>> _DrawingLoadedEventHandler => _DrawingLoadedEventHandler_ ?? MakeDrawingLoadedEventHandlerTable ();
+        /// <summary>
+        /// This returns the add and remove pair for the drawing-loaded event. The pattern is the
+        /// same: one source per subscriber object.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawingLoadedEvent>, global::System.Action<global::gemini_uwp_bridge.DrawingLoadedEvent>> Get_DrawingLoadedEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _DrawingLoadedEventHandler.GetValue(_thisObj, (key) => {
+                var __DrawingLoadedEventHandler = global::ABI.gemini_uwp_bridge.DrawingLoadedEvent.CreateMarshaler2((global::gemini_uwp_bridge.DrawingLoadedEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawingLoadedEventHandler).Invoke, __DrawingLoadedEventHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.DrawingLoadedEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.DrawingLoadedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>> MakeCanvasNotificationsHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _CanvasNotificationsHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>>(), null);
+            return _CanvasNotificationsHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>> _CanvasNotificationsHandler => _CanvasNotificationsHandler_ ?? MakeCanvasNotificationsHandlerTable ();
+        /// <summary>
+        /// This returns the add and remove pair for canvas notifications. The per-subscriber source
+        /// is created on first call.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CanvasNotificationsEvent>, global::System.Action<global::gemini_uwp_bridge.CanvasNotificationsEvent>> Get_CanvasNotificationsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _CanvasNotificationsHandler.GetValue(_thisObj, (key) => {
+                var __CanvasNotificationsHandler = global::ABI.gemini_uwp_bridge.CanvasNotificationsEvent.CreateMarshaler2((global::gemini_uwp_bridge.CanvasNotificationsEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CanvasNotificationsHandler).Invoke, __CanvasNotificationsHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.CanvasNotificationsEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.CanvasNotificationsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>> MakeHideToastsHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _HideToastsHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>>(), null);
+            return _HideToastsHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>> _HideToastsHandler => _HideToastsHandler_ ?? MakeHideToastsHandlerTable ();
+        /// <summary>
+        /// The toast hide and show events below have separate tables and sources, so subscribing to
+        /// one never subscribes to the other.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HideToastsEvent>, global::System.Action<global::gemini_uwp_bridge.HideToastsEvent>> Get_HideToastsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _HideToastsHandler.GetValue(_thisObj, (key) => {
+                var __HideToastsHandler = global::ABI.gemini_uwp_bridge.HideToastsEvent.CreateMarshaler2((global::gemini_uwp_bridge.HideToastsEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HideToastsHandler).Invoke, __HideToastsHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.HideToastsEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.HideToastsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>> MakeShowToastsHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _ShowToastsHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>>(), null);
+            return _ShowToastsHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>> _ShowToastsHandler => _ShowToastsHandler_ ?? MakeShowToastsHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShowToastsEvent>, global::System.Action<global::gemini_uwp_bridge.ShowToastsEvent>> Get_ShowToastsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _ShowToastsHandler.GetValue(_thisObj, (key) => {
+                var __ShowToastsHandler = global::ABI.gemini_uwp_bridge.ShowToastsEvent.CreateMarshaler2((global::gemini_uwp_bridge.ShowToastsEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShowToastsHandler).Invoke, __ShowToastsHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.ShowToastsEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.ShowToastsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>> MakeCanvasDrawerEncounteredErrorTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _CanvasDrawerEncounteredError_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>>(), null);
+            return _CanvasDrawerEncounteredError_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>> _CanvasDrawerEncounteredError => _CanvasDrawerEncounteredError_ ?? MakeCanvasDrawerEncounteredErrorTable ();
+        /// <summary>
+        /// This follows the same per-subscriber lazy pattern for the canvas drawer error event.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>, global::System.Action<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>> Get_CanvasDrawerEncounteredError(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _CanvasDrawerEncounteredError.GetValue(_thisObj, (key) => {
+                var __CanvasDrawerEncounteredError = global::ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.CreateMarshaler2((global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CanvasDrawerEncounteredError).Invoke, __CanvasDrawerEncounteredError.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>> MakeDismissOpenPopupsHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _DismissOpenPopupsHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>>(), null);
+            return _DismissOpenPopupsHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>> _DismissOpenPopupsHandler => _DismissOpenPopupsHandler_ ?? MakeDismissOpenPopupsHandlerTable ();
+        /// <summary>
+        /// This returns the add and remove pair for dismissing open popups, with one source per
+        /// subscriber object.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DismissOpenPopupsEvent>, global::System.Action<global::gemini_uwp_bridge.DismissOpenPopupsEvent>> Get_DismissOpenPopupsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _DismissOpenPopupsHandler.GetValue(_thisObj, (key) => {
+                var __DismissOpenPopupsHandler = global::ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.CreateMarshaler2((global::gemini_uwp_bridge.DismissOpenPopupsEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DismissOpenPopupsHandler).Invoke, __DismissOpenPopupsHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>> MakeDrawOnImageLayerEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _DrawOnImageLayerEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>>(), null);
+            return _DrawOnImageLayerEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>> _DrawOnImageLayerEvent => _DrawOnImageLayerEvent_ ?? MakeDrawOnImageLayerEventTable ();
+        /// <summary>
+        /// This returns the add and remove pair for drawing on an image layer.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>, global::System.Action<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>> Get_DrawOnImageLayerEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _DrawOnImageLayerEvent.GetValue(_thisObj, (key) => {
+                var __DrawOnImageLayerEvent = global::ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.CreateMarshaler2((global::gemini_uwp_bridge.DrawOnImageLayerEventHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawOnImageLayerEvent).Invoke, __DrawOnImageLayerEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>> MakeTapGestureAutoSelectLayerStateEndedHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _TapGestureAutoSelectLayerStateEndedHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>>(), null);
+            return _TapGestureAutoSelectLayerStateEndedHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>> _TapGestureAutoSelectLayerStateEndedHandler => _TapGestureAutoSelectLayerStateEndedHandler_ ?? MakeTapGestureAutoSelectLayerStateEndedHandlerTable ();
+        /// <summary>
+        /// The tap-gesture end events for auto-select and fill each use their own table, so their
+        /// sources are independent.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>, global::System.Action<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>> Get_TapGestureAutoSelectLayerStateEndedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _TapGestureAutoSelectLayerStateEndedHandler.GetValue(_thisObj, (key) => {
+                var __TapGestureAutoSelectLayerStateEndedHandler = global::ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.CreateMarshaler2((global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_TapGestureAutoSelectLayerStateEndedHandler).Invoke, __TapGestureAutoSelectLayerStateEndedHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> MakeTapGestureFillStateEndedHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _TapGestureFillStateEndedHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>>(), null);
+            return _TapGestureFillStateEndedHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> _TapGestureFillStateEndedHandler => _TapGestureFillStateEndedHandler_ ?? MakeTapGestureFillStateEndedHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>, global::System.Action<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> Get_TapGestureFillStateEndedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _TapGestureFillStateEndedHandler.GetValue(_thisObj, (key) => {
+                var __TapGestureFillStateEndedHandler = global::ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.CreateMarshaler2((global::gemini_uwp_bridge.TapGestureFillStateEndedEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_TapGestureFillStateEndedHandler).Invoke, __TapGestureFillStateEndedHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>> MakeIsRotationStartedHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _IsRotationStartedHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>>(), null);
+            return _IsRotationStartedHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>> _IsRotationStartedHandler => _IsRotationStartedHandler_ ?? MakeIsRotationStartedHandlerTable ();
+        /// <summary>
+        /// The rotation events from here to CreateRotationHUDPopup each have a separate table.
+        /// Subscribing to one rotation event creates no source for the others.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsRotationStartedEvent>, global::System.Action<global::gemini_uwp_bridge.IsRotationStartedEvent>> Get_IsRotationStartedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _IsRotationStartedHandler.GetValue(_thisObj, (key) => {
+                var __IsRotationStartedHandler = global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsRotationStartedEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsRotationStartedHandler).Invoke, __IsRotationStartedHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.IsRotationStartedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> MakeDisplayRotationHUDPopupHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _DisplayRotationHUDPopupHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>>(), null);
+            return _DisplayRotationHUDPopupHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> _DisplayRotationHUDPopupHandler => _DisplayRotationHUDPopupHandler_ ?? MakeDisplayRotationHUDPopupHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> Get_DisplayRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _DisplayRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
+                var __DisplayRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DisplayRotationHUDPopupHandler).Invoke, __DisplayRotationHUDPopupHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> MakeHideRotationHUDPopupHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _HideRotationHUDPopupHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>>(), null);
+            return _HideRotationHUDPopupHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> _HideRotationHUDPopupHandler => _HideRotationHUDPopupHandler_ ?? MakeHideRotationHUDPopupHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> Get_HideRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _HideRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
+                var __HideRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.HideRotationHUDPopupEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HideRotationHUDPopupHandler).Invoke, __HideRotationHUDPopupHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> MakeUpdateRotationStartedHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _UpdateRotationStartedHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>>(), null);
+            return _UpdateRotationStartedHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> _UpdateRotationStartedHandler => _UpdateRotationStartedHandler_ ?? MakeUpdateRotationStartedHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.UpdateRotationStartedEvent>, global::System.Action<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> Get_UpdateRotationStartedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _UpdateRotationStartedHandler.GetValue(_thisObj, (key) => {
+                var __UpdateRotationStartedHandler = global::ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.CreateMarshaler2((global::gemini_uwp_bridge.UpdateRotationStartedEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_UpdateRotationStartedHandler).Invoke, __UpdateRotationStartedHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> MakeCreateRotationHUDPopupHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _CreateRotationHUDPopupHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>>(), null);
+            return _CreateRotationHUDPopupHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> _CreateRotationHUDPopupHandler => _CreateRotationHUDPopupHandler_ ?? MakeCreateRotationHUDPopupHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> Get_CreateRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _CreateRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
+                var __CreateRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.CreateRotationHUDPopupEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CreateRotationHUDPopupHandler).Invoke, __CreateRotationHUDPopupHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>> MakeIsPointWithinLollipopHandleRadiusHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _IsPointWithinLollipopHandleRadiusHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>>(), null);
+            return _IsPointWithinLollipopHandleRadiusHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>> _IsPointWithinLollipopHandleRadiusHandler => _IsPointWithinLollipopHandleRadiusHandler_ ?? MakeIsPointWithinLollipopHandleRadiusHandlerTable ();
+        /// <summary>
+        /// The handle hit-test events from here to IsPointWithinHandleRadius follow the same
+        /// pattern. Each keeps its own table keyed by subscriber object.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>> Get_IsPointWithinLollipopHandleRadiusHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _IsPointWithinLollipopHandleRadiusHandler.GetValue(_thisObj, (key) => {
+                var __IsPointWithinLollipopHandleRadiusHandler = global::ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinLollipopHandleRadiusHandler).Invoke, __IsPointWithinLollipopHandleRadiusHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>> MakeNumberOfHandlesHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _NumberOfHandlesHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>>(), null);
+            return _NumberOfHandlesHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>> _NumberOfHandlesHandler => _NumberOfHandlesHandler_ ?? MakeNumberOfHandlesHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NumberOfHandlesEvent>, global::System.Action<global::gemini_uwp_bridge.NumberOfHandlesEvent>> Get_NumberOfHandlesHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _NumberOfHandlesHandler.GetValue(_thisObj, (key) => {
+                var __NumberOfHandlesHandler = global::ABI.gemini_uwp_bridge.NumberOfHandlesEvent.CreateMarshaler2((global::gemini_uwp_bridge.NumberOfHandlesEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NumberOfHandlesHandler).Invoke, __NumberOfHandlesHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.NumberOfHandlesEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.NumberOfHandlesEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>> MakeHitHandleIndexHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _HitHandleIndexHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>>(), null);
+            return _HitHandleIndexHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>> _HitHandleIndexHandler => _HitHandleIndexHandler_ ?? MakeHitHandleIndexHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HitHandleIndexEvent>, global::System.Action<global::gemini_uwp_bridge.HitHandleIndexEvent>> Get_HitHandleIndexHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _HitHandleIndexHandler.GetValue(_thisObj, (key) => {
+                var __HitHandleIndexHandler = global::ABI.gemini_uwp_bridge.HitHandleIndexEvent.CreateMarshaler2((global::gemini_uwp_bridge.HitHandleIndexEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HitHandleIndexHandler).Invoke, __HitHandleIndexHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.HitHandleIndexEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.HitHandleIndexEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>> MakeNextAnchorPointHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _NextAnchorPointHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>>(), null);
+            return _NextAnchorPointHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>> _NextAnchorPointHandler => _NextAnchorPointHandler_ ?? MakeNextAnchorPointHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NextAnchorPointEvent>, global::System.Action<global::gemini_uwp_bridge.NextAnchorPointEvent>> Get_NextAnchorPointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _NextAnchorPointHandler.GetValue(_thisObj, (key) => {
+                var __NextAnchorPointHandler = global::ABI.gemini_uwp_bridge.NextAnchorPointEvent.CreateMarshaler2((global::gemini_uwp_bridge.NextAnchorPointEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NextAnchorPointHandler).Invoke, __NextAnchorPointHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.NextAnchorPointEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.NextAnchorPointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>> MakeHitHandlePointHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _HitHandlePointHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>>(), null);
+            return _HitHandlePointHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>> _HitHandlePointHandler => _HitHandlePointHandler_ ?? MakeHitHandlePointHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HitHandlePointEvent>, global::System.Action<global::gemini_uwp_bridge.HitHandlePointEvent>> Get_HitHandlePointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _HitHandlePointHandler.GetValue(_thisObj, (key) => {
+                var __HitHandlePointHandler = global::ABI.gemini_uwp_bridge.HitHandlePointEvent.CreateMarshaler2((global::gemini_uwp_bridge.HitHandlePointEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HitHandlePointHandler).Invoke, __HitHandlePointHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.HitHandlePointEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.HitHandlePointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>> MakeAnchorHandlePointHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _AnchorHandlePointHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>>(), null);
+            return _AnchorHandlePointHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>> _AnchorHandlePointHandler => _AnchorHandlePointHandler_ ?? MakeAnchorHandlePointHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.AnchorHandlePointEvent>, global::System.Action<global::gemini_uwp_bridge.AnchorHandlePointEvent>> Get_AnchorHandlePointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _AnchorHandlePointHandler.GetValue(_thisObj, (key) => {
+                var __AnchorHandlePointHandler = global::ABI.gemini_uwp_bridge.AnchorHandlePointEvent.CreateMarshaler2((global::gemini_uwp_bridge.AnchorHandlePointEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_AnchorHandlePointHandler).Invoke, __AnchorHandlePointHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.AnchorHandlePointEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.AnchorHandlePointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> MakeNudgeUnitVectorForPointHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _NudgeUnitVectorForPointHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>>(), null);
+            return _NudgeUnitVectorForPointHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> _NudgeUnitVectorForPointHandler => _NudgeUnitVectorForPointHandler_ ?? MakeNudgeUnitVectorForPointHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>, global::System.Action<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> Get_NudgeUnitVectorForPointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _NudgeUnitVectorForPointHandler.GetValue(_thisObj, (key) => {
+                var __NudgeUnitVectorForPointHandler = global::ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.CreateMarshaler2((global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NudgeUnitVectorForPointHandler).Invoke, __NudgeUnitVectorForPointHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> MakeIsPointInsideBoundingBoxHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _IsPointInsideBoundingBoxHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>>(), null);
+            return _IsPointInsideBoundingBoxHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> _IsPointInsideBoundingBoxHandler => _IsPointInsideBoundingBoxHandler_ ?? MakeIsPointInsideBoundingBoxHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> Get_IsPointInsideBoundingBoxHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _IsPointInsideBoundingBoxHandler.GetValue(_thisObj, (key) => {
+                var __IsPointInsideBoundingBoxHandler = global::ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointInsideBoundingBoxHandler).Invoke, __IsPointInsideBoundingBoxHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> MakeIsPointWithinHandleHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _IsPointWithinHandleHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>>(), null);
+            return _IsPointWithinHandleHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> _IsPointWithinHandleHandler => _IsPointWithinHandleHandler_ ?? MakeIsPointWithinHandleHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> Get_IsPointWithinHandleHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _IsPointWithinHandleHandler.GetValue(_thisObj, (key) => {
+                var __IsPointWithinHandleHandler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinHandleEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinHandleHandler).Invoke, __IsPointWithinHandleHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> MakeIsPointWithinHandleRadiusHandlerTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _IsPointWithinHandleRadiusHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>>(), null);
+            return _IsPointWithinHandleRadiusHandler_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> _IsPointWithinHandleRadiusHandler => _IsPointWithinHandleRadiusHandler_ ?? MakeIsPointWithinHandleRadiusHandlerTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> Get_IsPointWithinHandleRadiusHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _IsPointWithinHandleRadiusHandler.GetValue(_thisObj, (key) => {
+                var __IsPointWithinHandleRadiusHandler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinHandleRadiusHandler).Invoke, __IsPointWithinHandleRadiusHandler.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>> MakeEyedropperPostionChangedTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _EyedropperPostionChanged_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>>(), null);
+            return _EyedropperPostionChanged_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>> _EyedropperPostionChanged => _EyedropperPostionChanged_ ?? MakeEyedropperPostionChangedTable ();
+        /// <summary>
+        /// The eyedropper position event uses the field and vtable slot named
+        /// EyedropperPostionChanged. Those names must stay matched with the vtable member
+        /// remove_EyedropperPostionChanged as spelled.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ChangeEyeDropperPosition>, global::System.Action<global::gemini_uwp_bridge.ChangeEyeDropperPosition>> Get_EyedropperPostionChanged(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _EyedropperPostionChanged.GetValue(_thisObj, (key) => {
+                var __EyedropperPostionChanged = global::ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.CreateMarshaler2((global::gemini_uwp_bridge.ChangeEyeDropperPosition) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_EyedropperPostionChanged).Invoke, __EyedropperPostionChanged.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>> MakeShowHideEyedropperEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _ShowHideEyedropperEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>>(), null);
+            return _ShowHideEyedropperEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>> _ShowHideEyedropperEvent => _ShowHideEyedropperEvent_ ?? MakeShowHideEyedropperEventTable ();
+        /// <summary>
+        /// This returns the add and remove pair for showing or hiding the eyedropper.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShowHideEyeDropper>, global::System.Action<global::gemini_uwp_bridge.ShowHideEyeDropper>> Get_ShowHideEyedropperEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _ShowHideEyedropperEvent.GetValue(_thisObj, (key) => {
+                var __ShowHideEyedropperEvent = global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.CreateMarshaler2((global::gemini_uwp_bridge.ShowHideEyeDropper) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShowHideEyedropperEvent).Invoke, __ShowHideEyedropperEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.ShowHideEyeDropper.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>> MakeDocumentFormatChangedEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _DocumentFormatChangedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>>(), null);
+            return _DocumentFormatChangedEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>> _DocumentFormatChangedEvent => _DocumentFormatChangedEvent_ ?? MakeDocumentFormatChangedEventTable ();
+        /// <summary>
+        /// This returns the add and remove pair for document format changes.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DocumentFormatChangedHandler>, global::System.Action<global::gemini_uwp_bridge.DocumentFormatChangedHandler>> Get_DocumentFormatChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _DocumentFormatChangedEvent.GetValue(_thisObj, (key) => {
+                var __DocumentFormatChangedEvent = global::ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.DocumentFormatChangedHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DocumentFormatChangedEvent).Invoke, __DocumentFormatChangedEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>> MakeBackgroundSaveConflictEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _BackgroundSaveConflictEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>>(), null);
+            return _BackgroundSaveConflictEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>> _BackgroundSaveConflictEvent => _BackgroundSaveConflictEvent_ ?? MakeBackgroundSaveConflictEventTable ();
+        /// <summary>
+        /// The background save conflict, saving-in-background and low-storage events each keep
+        /// separate per-subscriber sources.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>, global::System.Action<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>> Get_BackgroundSaveConflictEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _BackgroundSaveConflictEvent.GetValue(_thisObj, (key) => {
+                var __BackgroundSaveConflictEvent = global::ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.CreateMarshaler2((global::gemini_uwp_bridge.BackgroundSaveConflictHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_BackgroundSaveConflictEvent).Invoke, __BackgroundSaveConflictEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>> MakeSavingInBackgroundEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _SavingInBackgroundEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>>(), null);
+            return _SavingInBackgroundEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>> _SavingInBackgroundEvent => _SavingInBackgroundEvent_ ?? MakeSavingInBackgroundEventTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SavingInBackgroundHandler>, global::System.Action<global::gemini_uwp_bridge.SavingInBackgroundHandler>> Get_SavingInBackgroundEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _SavingInBackgroundEvent.GetValue(_thisObj, (key) => {
+                var __SavingInBackgroundEvent = global::ABI.gemini_uwp_bridge.SavingInBackgroundHandler.CreateMarshaler2((global::gemini_uwp_bridge.SavingInBackgroundHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_SavingInBackgroundEvent).Invoke, __SavingInBackgroundEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.SavingInBackgroundHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.SavingInBackgroundHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>> MakeLowStorageForSavingEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _LowStorageForSavingEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>>(), null);
+            return _LowStorageForSavingEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>> _LowStorageForSavingEvent => _LowStorageForSavingEvent_ ?? MakeLowStorageForSavingEventTable ();
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.LowStorageForSavingHandler>, global::System.Action<global::gemini_uwp_bridge.LowStorageForSavingHandler>> Get_LowStorageForSavingEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _LowStorageForSavingEvent.GetValue(_thisObj, (key) => {
+                var __LowStorageForSavingEvent = global::ABI.gemini_uwp_bridge.LowStorageForSavingHandler.CreateMarshaler2((global::gemini_uwp_bridge.LowStorageForSavingHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_LowStorageForSavingEvent).Invoke, __LowStorageForSavingEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.LowStorageForSavingHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.LowStorageForSavingHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>> MakeSelectionDrawingStateChangedEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _SelectionDrawingStateChangedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>>(), null);
+            return _SelectionDrawingStateChangedEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>> _SelectionDrawingStateChangedEvent => _SelectionDrawingStateChangedEvent_ ?? MakeSelectionDrawingStateChangedEventTable ();
+        /// <summary>
+        /// This returns the add and remove pair for selection drawing state changes.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>, global::System.Action<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>> Get_SelectionDrawingStateChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _SelectionDrawingStateChangedEvent.GetValue(_thisObj, (key) => {
+                var __SelectionDrawingStateChangedEvent = global::ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_SelectionDrawingStateChangedEvent).Invoke, __SelectionDrawingStateChangedEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>> MakeShapeStateVisibilityChangedEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _ShapeStateVisibilityChangedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>>(), null);
+            return _ShapeStateVisibilityChangedEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>> _ShapeStateVisibilityChangedEvent => _ShapeStateVisibilityChangedEvent_ ?? MakeShapeStateVisibilityChangedEventTable ();
+        /// <summary>
+        /// This returns the add and remove pair for shape state visibility changes.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>, global::System.Action<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>> Get_ShapeStateVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _ShapeStateVisibilityChangedEvent.GetValue(_thisObj, (key) => {
+                var __ShapeStateVisibilityChangedEvent = global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShapeStateVisibilityChangedEvent).Invoke, __ShapeStateVisibilityChangedEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>> MakeFigureDrawingAreaChangedEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _FigureDrawingAreaChangedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>>(), null);
+            return _FigureDrawingAreaChangedEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>> _FigureDrawingAreaChangedEvent => _FigureDrawingAreaChangedEvent_ ?? MakeFigureDrawingAreaChangedEventTable ();
+        /// <summary>
+        /// The field is named FigureDrawingAreaChangedEvent while the handler type is
+        /// FigureDrawingAreaChangeHandler. The vtable slot used for removal follows the field name.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>, global::System.Action<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>> Get_FigureDrawingAreaChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _FigureDrawingAreaChangedEvent.GetValue(_thisObj, (key) => {
+                var __FigureDrawingAreaChangedEvent = global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_FigureDrawingAreaChangedEvent).Invoke, __FigureDrawingAreaChangedEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>> MakeDrawingChangeEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _DrawingChangeEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>>(), null);
+            return _DrawingChangeEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>> _DrawingChangeEvent => _DrawingChangeEvent_ ?? MakeDrawingChangeEventTable ();
+        /// <summary>
+        /// This returns the add and remove pair for drawing changes, with one source per subscriber
+        /// object.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawingChangeHandler>, global::System.Action<global::gemini_uwp_bridge.DrawingChangeHandler>> Get_DrawingChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _DrawingChangeEvent.GetValue(_thisObj, (key) => {
+                var __DrawingChangeEvent = global::ABI.gemini_uwp_bridge.DrawingChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.DrawingChangeHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawingChangeEvent).Invoke, __DrawingChangeEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.DrawingChangeHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.DrawingChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>> MakeUndoRedoStateChangeEventTable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _UndoRedoStateChangeEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>>(), null);
+            return _UndoRedoStateChangeEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>> _UndoRedoStateChangeEvent => _UndoRedoStateChangeEvent_ ?? MakeUndoRedoStateChangeEventTable ();
+        /// <summary>
+        /// This returns the add and remove pair for undo/redo state changes, created lazily per
+        /// subscriber object.
+        /// </summary>
+        public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>, global::System.Action<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>> Get_UndoRedoStateChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _UndoRedoStateChangeEvent.GetValue(_thisObj, (key) => {
+                var __UndoRedoStateChangeEvent = global::ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.UndoRedoStateChangeHandler) key);
+                return new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>(_obj,
+                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_UndoRedoStateChangeEvent).Invoke, __UndoRedoStateChangeEvent.EventToken),
+                    (_objRef_handler) => {
+                        var __handler = global::ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.CreateMarshaler2(_objRef_handler);
+                        ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
+                    });
+            }).EventActions;
+        }
+    }
+}

@@ -1,0 +1,220 @@
+using ABI.Microsoft.UI.Xaml.Controls;
+
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading;
+
+using WinRT;
+
+namespace ABI.gemini_uwp_bridge {
+#nullable enable
+    internal static partial class __IOrganizerViewBridgePublicNonVirtualsMethods
+    {
+        /// <summary>
+        /// Builds the reload-breadcrumb handler table on first use. This is the same pattern as
+        /// every event below: one lazily created table per event type, keyed by the managed wrapper
+        /// object.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler>> MakeReloadBreadcrumbEventTable()
+        {
+            // CompareExchange installs the new table only if the field is still null. If two
+            // threads race, the loser's table is dropped and both end up with the single stored
+            // instance. A plain assignment could let one thread's registrations land in a table
+            // that is then overwritten.
+            Interlocked.CompareExchange(ref _ReloadBreadcrumbEvent_, new(), null);
+            // This reads the field again rather than the local new() instance, so a thread that
+            // lost the race returns the winner's table.
+            return _ReloadBreadcrumbEvent_;
+        }
+        /// <summary>
+        /// The null-coalescing fast path skips the interlocked call once the table exists. Only the
+        /// first accesses, and possibly racing ones, pay for creation.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler>> _ReloadBreadcrumbEvent => _ReloadBreadcrumbEvent_ ?? MakeReloadBreadcrumbEventTable();
+        /// <summary>
+        /// Returns the add and remove delegates for this event on one wrapper object. _thisObj is
+        /// the table key, so each managed wrapper keeps its own registrations. _obj is the native
+        /// reference the event source subscribes through.
+        /// </summary>
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler> RemoveEventHandler) Get_ReloadBreadcrumbEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // ConditionalWeakTable holds _thisObj weakly. When the wrapper is collected, its
+            // EventSource entry becomes unreachable and can be collected too, so the table never
+            // keeps a view alive. GetValue creates the source at most once per key. Later calls
+            // ignore the _obj they are given and reuse the source bound to the first one.
+            return _ReloadBreadcrumbEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// Same lazy, race-tolerant table setup as the reload-breadcrumb event.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler>> MakeMovingAssetEventTable()
+        {
+            Interlocked.CompareExchange(ref _MovingAssetEvent_, new(), null);
+            return _MovingAssetEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler>> _MovingAssetEvent => _MovingAssetEvent_ ?? MakeMovingAssetEventTable();
+        /// <summary>
+        /// Repeated calls on the same _thisObj return the actions of one shared EventSource.
+        /// Removing a handler therefore reaches the same registration list that adding it used.
+        /// </summary>
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler> RemoveEventHandler) Get_MovingAssetEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // The factory lambda captures _obj, but it runs only when _thisObj has no entry yet.
+            return _MovingAssetEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The table is per event type, so handlers for assets-refreshed never share state with the
+        /// other events.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler>> MakeAssetsRefreshedEventTable()
+        {
+            // A losing thread's freshly allocated table is simply discarded. Nothing was
+            // registered in it yet, so nothing is lost.
+            Interlocked.CompareExchange(ref _AssetsRefreshedEvent_, new(), null);
+            return _AssetsRefreshedEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler>> _AssetsRefreshedEvent => _AssetsRefreshedEvent_ ?? MakeAssetsRefreshedEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler> RemoveEventHandler) Get_AssetsRefreshedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // A duplicate call on a wrapper already in the table allocates no new EventSource.
+            return _AssetsRefreshedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The reload-view table follows the same one-time creation rule.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler>> MakeReloadViewEventTable()
+        {
+            Interlocked.CompareExchange(ref _ReloadViewEvent_, new(), null);
+            return _ReloadViewEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler>> _ReloadViewEvent => _ReloadViewEvent_ ?? MakeReloadViewEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler> RemoveEventHandler) Get_ReloadViewEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // Per-object keying means two wrappers for the same view each get their own
+            // EventSource and their own handler list.
+            return _ReloadViewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The initial-load table is created lazily. Until some caller asks for this event, no
+        /// table exists.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler>> MakeInitialLoadEventTable()
+        {
+            Interlocked.CompareExchange(ref _InitialLoadEvent_, new(), null);
+            return _InitialLoadEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler>> _InitialLoadEvent => _InitialLoadEvent_ ?? MakeInitialLoadEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler> RemoveEventHandler) Get_InitialLoadEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _InitialLoadEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The page-updated table is created once for the whole process and shared by all wrappers.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler>> MakePageUpdatedEventTable()
+        {
+            Interlocked.CompareExchange(ref _PageUpdatedEvent_, new(), null);
+            return _PageUpdatedEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler>> _PageUpdatedEvent => _PageUpdatedEvent_ ?? MakePageUpdatedEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler> RemoveEventHandler) Get_PageUpdatedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _PageUpdatedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The sort-order table uses the same CompareExchange guard against concurrent first use.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler>> MakeSortOrderChangedEventTable()
+        {
+            Interlocked.CompareExchange(ref _SortOrderChangedEvent_, new(), null);
+            return _SortOrderChangedEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler>> _SortOrderChangedEvent => _SortOrderChangedEvent_ ?? MakeSortOrderChangedEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler> RemoveEventHandler) Get_SortOrderChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _SortOrderChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// Moved-asset handlers are kept in a table separate from moving-asset handlers.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler>> MakeMovedAssetEventTable()
+        {
+            Interlocked.CompareExchange(ref _MovedAssetEvent_, new(), null);
+            return _MovedAssetEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler>> _MovedAssetEvent => _MovedAssetEvent_ ?? MakeMovedAssetEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler> RemoveEventHandler) Get_MovedAssetEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _MovedAssetEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The reload-asset-at-index table is created lazily with the same pattern.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler>> MakeReloadAssetAtIndexEventTable()
+        {
+            Interlocked.CompareExchange(ref _ReloadAssetAtIndexEvent_, new(), null);
+            return _ReloadAssetAtIndexEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler>> _ReloadAssetAtIndexEvent => _ReloadAssetAtIndexEvent_ ?? MakeReloadAssetAtIndexEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler> RemoveEventHandler) Get_ReloadAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _ReloadAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The delete-asset-at-index table is created lazily with the same pattern.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler>> MakeDeleteAssetAtIndexEventTable()
+        {
+            Interlocked.CompareExchange(ref _DeleteAssetAtIndexEvent_, new(), null);
+            return _DeleteAssetAtIndexEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler>> _DeleteAssetAtIndexEvent => _DeleteAssetAtIndexEvent_ ?? MakeDeleteAssetAtIndexEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler> RemoveEventHandler) Get_DeleteAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _DeleteAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The insert-asset-at-index table is created lazily with the same pattern.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler>> MakeInsertAssetAtIndexEventTable()
+        {
+            Interlocked.CompareExchange(ref _InsertAssetAtIndexEvent_, new(), null);
+            return _InsertAssetAtIndexEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler>> _InsertAssetAtIndexEvent => _InsertAssetAtIndexEvent_ ?? MakeInsertAssetAtIndexEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler> RemoveEventHandler) Get_InsertAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _InsertAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The attach-asset-folder table is created lazily with the same pattern.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler>> MakeAttachAssetFolderEventTable()
+        {
+            Interlocked.CompareExchange(ref _AttachAssetFolderEvent_, new(), null);
+            return _AttachAssetFolderEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler>> _AttachAssetFolderEvent => _AttachAssetFolderEvent_ ?? MakeAttachAssetFolderEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler> RemoveEventHandler) Get_AttachAssetFolderEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _AttachAssetFolderEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler>(_obj)).EventActions;
+        }
+        /// <summary>
+        /// The asset-context-change event uses a handler type named ...ChangeHandler rather than
+        /// ...EventHandler. Its table is still stored under the _AssetContextChangeEvent_ field
+        /// name.
+        /// </summary>
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAssetContextChangeHandler>> MakeAssetContextChangeEventTable()
+        {
+            Interlocked.CompareExchange(ref _AssetContextChangeEvent_, new(), null);
+            return _AssetContextChangeEvent_;
+        }
+        static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAssetContextChangeHandler>> _AssetContextChangeEvent => _AssetContextChangeEvent_ ?? MakeAssetContextChangeEventTable();
+        public static (Action<global::gemini_uwp_bridge.OrganizerViewAssetContextChangeHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewAssetContextChangeHandler> RemoveEventHandler) Get_AssetContextChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // As with the other events, the returned tuple is a snapshot of the EventSource's
+            // actions. Callers may cache it for the wrapper's lifetime.
+            return _AssetContextChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAssetContextChangeHandler>(_obj)).EventActions;
+        }
+    }
+}

@@ -1,0 +1,165 @@
+using ABI.WinRT.Interop;
+using System;
+using System.Collections.Concurrent;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Windows.Foundation;
+using Windows.Foundation.Collections;
+using WinRT;
+#pragma warning disable CS0169 // The field 'xxx' is never used
+namespace ABI.gemini_uwp_bridge
+{
+    /// <summary>
+    /// Holds one lazily created weak table per event, each keyed by the managed wrapper object, so
+    /// every wrapper keeps its own subscription state and that state can be collected together with
+    /// the wrapper. Each event follows the same three-member pattern, so a change to one should be
+    /// mirrored in all the others.
+    /// </summary>
+    internal static class __IShapesBridgePublicNonVirtualsMethods
+    {
+        /// <summary>
+        /// Marked volatile so that the unlocked null check in the getter below sees a table that
+        /// another thread has fully published.
+        /// </summary>
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>> _ShapeQuickActionsUpdateEvent_;
+        /// <summary>
+        /// Publishes a new table only if the field is still null. When two threads race, the losing
+        /// thread throws its fresh table away and both threads use the one that was stored, so
+        /// handlers are never split across two tables. CompareExchange returns the value that was
+        /// there before, which is null exactly when this call stored the table; in that case the ??
+        /// reads the field back.
+        /// </summary>
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>> MakeShapeQuickActionsUpdateEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _ShapeQuickActionsUpdateEvent_, new(), null) ?? _ShapeQuickActionsUpdateEvent_;
+        /// <summary>
+        /// The fast path skips the interlocked call once the table exists; only the first use of
+        /// each event pays for it.
+        /// </summary>
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>> _ShapeQuickActionsUpdateEvent => _ShapeQuickActionsUpdateEvent_ ?? MakeShapeQuickActionsUpdateEventTable();
+        /// <summary>
+        /// Returns add/remove delegates bound to the wrapper's shared EventSource. Callers should
+        /// pass the same _thisObj on every call for one object; a different key creates a second,
+        /// independent subscription state.
+        /// </summary>
+        public static (Action<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler> add, Action<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler> remove) Get_ShapeQuickActionsUpdateEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // GetValue runs the factory at most once per wrapper, so repeated subscriptions on one
+            // object share a single EventSource, and with it a single native registration and
+            // cookie. The lambda captures _obj from the first call only, so later calls for the
+            // same _thisObj reuse that reference even if a different _obj is passed. The empty
+            // first callback does no per-subscription setup.
+            return _ShapeQuickActionsUpdateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.ShapeQuickActionsUpdateEvent.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.ShapeQuickActionsUpdateEvent.RemoveHandler(_obj, eventCookie))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>> _PerformShapeActionEventHandler_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>> MakePerformShapeActionEventHandlerTable() => global::System.Threading.Interlocked.CompareExchange(ref _PerformShapeActionEventHandler_, new(), null) ?? _PerformShapeActionEventHandler_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>> _PerformShapeActionEventHandler => _PerformShapeActionEventHandler_ ?? MakePerformShapeActionEventHandlerTable();
+        public static (Action<global::gemini_uwp_bridge.PerformShapeActionEvent> add, Action<global::gemini_uwp_bridge.PerformShapeActionEvent> remove) Get_PerformShapeActionEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // Here the delegate type and the helper that registers it have different names
+            // (PerformShapeActionEvent and PerformShapeActionEventHandler), unlike most events in
+            // this class. Renaming either one means updating both the table type and this call.
+            return _PerformShapeActionEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.PerformShapeActionEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.PerformShapeActionEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>> _AnimateShapePreviewEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>> MakeAnimateShapePreviewEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _AnimateShapePreviewEvent_, new(), null) ?? _AnimateShapePreviewEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>> _AnimateShapePreviewEvent => _AnimateShapePreviewEvent_ ?? MakeAnimateShapePreviewEventTable();
+        public static (Action<global::gemini_uwp_bridge.AnimateShapePreviewHandler> add, Action<global::gemini_uwp_bridge.AnimateShapePreviewHandler> remove) Get_AnimateShapePreviewEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // The handler type and its add/remove helper share one name here, so the factory needs
+            // no slot number.
+            return _AnimateShapePreviewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.AnimateShapePreviewHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.AnimateShapePreviewHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>> _ReachedShapeTransformLimitEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>> MakeReachedShapeTransformLimitEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _ReachedShapeTransformLimitEvent_, new(), null) ?? _ReachedShapeTransformLimitEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>> _ReachedShapeTransformLimitEvent => _ReachedShapeTransformLimitEvent_ ?? MakeReachedShapeTransformLimitEventTable();
+        public static (Action<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler> add, Action<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler> remove) Get_ReachedShapeTransformLimitEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _ReachedShapeTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>> _MovedShapeEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>> MakeMovedShapeEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _MovedShapeEvent_, new(), null) ?? _MovedShapeEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>> _MovedShapeEvent => _MovedShapeEvent_ ?? MakeMovedShapeEventTable();
+        public static (Action<global::gemini_uwp_bridge.MovedShapeEventHandler> add, Action<global::gemini_uwp_bridge.MovedShapeEventHandler> remove) Get_MovedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _MovedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.MovedShapeEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.MovedShapeEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _RemovedShapeEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> MakeRemovedShapeEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _RemovedShapeEvent_, new(), null) ?? _RemovedShapeEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _RemovedShapeEvent => _RemovedShapeEvent_ ?? MakeRemovedShapeEventTable();
+        public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> remove) Get_RemovedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // These events use the generic EventHandler<T> path and identify the native event by
+            // slot number rather than by a dedicated helper type. The add and remove calls must
+            // use the same number, here 5, or removal would target a different event than the one
+            // that was added.
+            return _RemovedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.AddHandler(_obj, 5, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.RemoveHandler(_obj, 5, token_))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _AddedShapeEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> MakeAddedShapeEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _AddedShapeEvent_, new(), null) ?? _AddedShapeEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _AddedShapeEvent => _AddedShapeEvent_ ?? MakeAddedShapeEventTable();
+        public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> remove) Get_AddedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // Slot 4 is shared by the add and remove calls of this event. Added and removed shape
+            // events carry the same ShapePosition argument type, so only the slot number tells
+            // them apart; swapping 4 and 5 would still compile but would connect handlers to the
+            // wrong event.
+            return _AddedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.AddHandler(_obj, 4, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.RemoveHandler(_obj, 4, token_))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>> _RecentShapeCollectionChangedEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>> MakeRecentShapeCollectionChangedEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _RecentShapeCollectionChangedEvent_, new(), null) ?? _RecentShapeCollectionChangedEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>> _RecentShapeCollectionChangedEvent => _RecentShapeCollectionChangedEvent_ ?? MakeRecentShapeCollectionChangedEventTable();
+        public static (Action<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler> add, Action<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler> remove) Get_RecentShapeCollectionChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // The remove callback hands back the cookie that was produced when the shared
+            // EventSource registered, so the native side removes exactly the registration that was
+            // made for this wrapper.
+            return _RecentShapeCollectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>> _MoveShapeCollectionEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>> MakeMoveShapeCollectionEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _MoveShapeCollectionEvent_, new(), null) ?? _MoveShapeCollectionEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>> _MoveShapeCollectionEvent => _MoveShapeCollectionEvent_ ?? MakeMoveShapeCollectionEventTable();
+        public static (Action<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler> add, Action<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler> remove) Get_MoveShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            return _MoveShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.MoveShapeCollectionEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.MoveShapeCollectionEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _ChangedShapeCollectionEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> MakeChangedShapeCollectionEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _ChangedShapeCollectionEvent_, new(), null) ?? _ChangedShapeCollectionEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _ChangedShapeCollectionEvent => _ChangedShapeCollectionEvent_ ?? MakeChangedShapeCollectionEventTable();
+        public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_ChangedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // Slot 7 is used by both the add and the remove call. The three collection events (6,
+            // 7, 8) have the same argument type, so the number is the only thing separating them.
+            return _ChangedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 7, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 7, token_))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _RemovedShapeCollectionEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> MakeRemovedShapeCollectionEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _RemovedShapeCollectionEvent_, new(), null) ?? _RemovedShapeCollectionEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _RemovedShapeCollectionEvent => _RemovedShapeCollectionEvent_ ?? MakeRemovedShapeCollectionEventTable();
+        public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_RemovedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // Slot 8 is used by both the add and the remove call for this event.
+            return _RemovedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 8, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 8, token_))).EventActions;
+        }
+
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _AddedShapeCollectionEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> MakeAddedShapeCollectionEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _AddedShapeCollectionEvent_, new(), null) ?? _AddedShapeCollectionEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _AddedShapeCollectionEvent => _AddedShapeCollectionEvent_ ?? MakeAddedShapeCollectionEventTable();
+        public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_AddedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
+        {
+            // Slot 6 is used by both the add and the remove call, and it sits out of order with
+            // respect to the fields above; keep the number matched to the event rather than to its
+            // position in this file.
+            return _AddedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 6, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 6, token_))).EventActions;
+        }
+
+    }
+}
+#pragma warning restore CS0169 // The field 'xxx' is never used

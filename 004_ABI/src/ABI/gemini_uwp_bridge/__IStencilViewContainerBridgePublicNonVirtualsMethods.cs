@@ -1,0 +1,275 @@
+namespace ABI.gemini_uwp_bridge {
+    internal static partial class __IStencilViewContainerBridgePublicNonVirtualsMethods
+    {
+    /// <summary>
+    /// One lazily created table per event type, keyed by the managed wrapper object.
+    /// ConditionalWeakTable holds its keys weakly, so an entry and its event source live only as
+    /// long as the wrapper does; nothing here removes entries by hand. The field is volatile so a
+    /// thread that reads a non-null reference also sees the fully built table.
+    /// </summary>
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>> _StencilPerspectiveTransformChangedHandlerEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilBoundsChangedHandler>> _StencilBoundsChangedHandlerEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>> _StencilEditOptionsVisibilityEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>> _StencilScaleFromCenterEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilConstrainedHandler>> _StencilConstrainedEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>> _StencilTransformLimitReachedEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>> _StencilDrawingModeChangedEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>> _StencilVisibilityChangedEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilAngleChangedHandler>> _StencilAngleChangedEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>> _StraightEdgeStrokeLengthTextWidthEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilProjectionChangedHandler>> _StencilProjectionChangedEvent_;
+    private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilChangedHandler>> _StencilChangedEvent_;
+    /// <summary>
+    /// Creates the table at most once even under races: CompareExchange installs a new table only
+    /// if the field is still null. A thread that loses the race throws its own table away, so the
+    /// method returns the field rather than the instance it built, and every caller ends up with
+    /// the same table.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>> MakeStencilPerspectiveTransformChangedHandlerEventTable()
+    {
+        // The result of CompareExchange is discarded on purpose; re-reading the volatile field
+        // afterwards yields the winner whether or not this call stored it.
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilPerspectiveTransformChangedHandlerEvent_, new(), default);
+        return _StencilPerspectiveTransformChangedHandlerEvent_;
+    }
+
+    /// <summary>
+    /// Fast path: once the table exists this is a single volatile read with no interlocked
+    /// operation. Only the first access, or accesses that race with it, reach the slow path.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>> _StencilPerspectiveTransformChangedHandlerEvent => 
+        _StencilPerspectiveTransformChangedHandlerEvent_ ?? MakeStencilPerspectiveTransformChangedHandlerEventTable();
+
+    /// <summary>
+    /// Returns the add and remove actions of the single event source tied to _thisObj. GetValue is
+    /// atomic per key, so concurrent first subscriptions on one object still share one source; a
+    /// second subscription on the same object reuses it and never calls the factory again. _obj is
+    /// the native reference the source is built over, and it is read only when the entry is first
+    /// created. Later calls that pass a different _obj for the same _thisObj still get the source
+    /// built from the first one.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>) Get_StencilPerspectiveTransformChangedHandlerEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        // The factory lambda captures _obj rather than using the key, because the key is the
+        // managed wrapper while the source needs the native reference. ConditionalWeakTable may
+        // run the factory more than once under contention but keeps only one result.
+        return _StencilPerspectiveTransformChangedHandlerEvent.GetValue(_thisObj, (key) => CreateStencilPerspectiveTransformChangedHandlerEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Same lazy, race-tolerant creation as the perspective-transform table, here for
+    /// bounds-changed sources.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilBoundsChangedHandler>> MakeStencilBoundsChangedHandlerEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilBoundsChangedHandlerEvent_, new(), default);
+        return _StencilBoundsChangedHandlerEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilBoundsChangedHandler>> _StencilBoundsChangedHandlerEvent => 
+        _StencilBoundsChangedHandlerEvent_ ?? MakeStencilBoundsChangedHandlerEventTable();
+
+    /// <summary>
+    /// Bounds-changed counterpart of the getter above; one source per wrapper, created on first
+    /// use.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>) Get_StencilBoundsChangedHandlerEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilBoundsChangedHandlerEvent.GetValue(_thisObj, (key) => CreateStencilBoundsChangedHandlerEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for edit-options visibility sources; a losing thread's table is
+    /// discarded.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>> MakeStencilEditOptionsVisibilityEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilEditOptionsVisibilityEvent_, new(), default);
+        return _StencilEditOptionsVisibilityEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>> _StencilEditOptionsVisibilityEvent => 
+        _StencilEditOptionsVisibilityEvent_ ?? MakeStencilEditOptionsVisibilityEventTable();
+
+    /// <summary>
+    /// One edit-options visibility source per wrapper; _obj matters only on the first call for that
+    /// wrapper.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>, System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>) Get_StencilEditOptionsVisibilityEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilEditOptionsVisibilityEvent.GetValue(_thisObj, (key) => CreateStencilEditOptionsVisibilityEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for scale-from-center sources using the same CompareExchange
+    /// pattern.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>> MakeStencilScaleFromCenterEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilScaleFromCenterEvent_, new(), default);
+        return _StencilScaleFromCenterEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>> _StencilScaleFromCenterEvent => 
+        _StencilScaleFromCenterEvent_ ?? MakeStencilScaleFromCenterEventTable();
+
+    /// <summary>
+    /// One scale-from-center source per wrapper, created the first time any caller asks for it.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>, System.Action<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>) Get_StencilScaleFromCenterEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilScaleFromCenterEvent.GetValue(_thisObj, (key) => CreateStencilScaleFromCenterEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for constrained-event sources.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilConstrainedHandler>> MakeStencilConstrainedEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilConstrainedEvent_, new(), default);
+        return _StencilConstrainedEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilConstrainedHandler>> _StencilConstrainedEvent => 
+        _StencilConstrainedEvent_ ?? MakeStencilConstrainedEventTable();
+
+    /// <summary>
+    /// Returns the shared add/remove pair for the constrained event on this wrapper.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilConstrainedHandler>, System.Action<global::gemini_uwp_bridge.StencilConstrainedHandler>) Get_StencilConstrainedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilConstrainedEvent.GetValue(_thisObj, (key) => CreateStencilConstrainedEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for transform-limit-reached sources.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>> MakeStencilTransformLimitReachedEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilTransformLimitReachedEvent_, new(), default);
+        return _StencilTransformLimitReachedEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>> _StencilTransformLimitReachedEvent => 
+        _StencilTransformLimitReachedEvent_ ?? MakeStencilTransformLimitReachedEventTable();
+
+    /// <summary>
+    /// One transform-limit-reached source per wrapper; it is collected along with the wrapper.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>, System.Action<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>) Get_StencilTransformLimitReachedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilTransformLimitReachedEvent.GetValue(_thisObj, (key) => CreateStencilTransformLimitReachedEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for drawing-mode-changed sources.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>> MakeStencilDrawingModeChangedEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilDrawingModeChangedEvent_, new(), default);
+        return _StencilDrawingModeChangedEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>> _StencilDrawingModeChangedEvent => 
+        _StencilDrawingModeChangedEvent_ ?? MakeStencilDrawingModeChangedEventTable();
+
+    /// <summary>
+    /// Returns the shared add/remove pair for drawing-mode changes on this wrapper.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>) Get_StencilDrawingModeChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilDrawingModeChangedEvent.GetValue(_thisObj, (key) => CreateStencilDrawingModeChangedEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for visibility-changed sources.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>> MakeStencilVisibilityChangedEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilVisibilityChangedEvent_, new(), default);
+        return _StencilVisibilityChangedEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>> _StencilVisibilityChangedEvent => 
+        _StencilVisibilityChangedEvent_ ?? MakeStencilVisibilityChangedEventTable();
+
+    /// <summary>
+    /// One visibility-changed source per wrapper, created on first request.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>) Get_StencilVisibilityChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilVisibilityChangedEvent.GetValue(_thisObj, (key) => CreateStencilVisibilityChangedEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for angle-changed sources.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilAngleChangedHandler>> MakeStencilAngleChangedEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilAngleChangedEvent_, new(), default);
+        return _StencilAngleChangedEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilAngleChangedHandler>> _StencilAngleChangedEvent => 
+        _StencilAngleChangedEvent_ ?? MakeStencilAngleChangedEventTable();
+
+    /// <summary>
+    /// Returns the shared add/remove pair for angle changes on this wrapper.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilAngleChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilAngleChangedHandler>) Get_StencilAngleChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilAngleChangedEvent.GetValue(_thisObj, (key) => CreateStencilAngleChangedEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for the straight-edge text width event. The handler type name ends
+    /// in lowercase "handler" and must be kept exactly as written to match its declaration.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>> MakeStraightEdgeStrokeLengthTextWidthEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StraightEdgeStrokeLengthTextWidthEvent_, new(), default);
+        return _StraightEdgeStrokeLengthTextWidthEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>> _StraightEdgeStrokeLengthTextWidthEvent => 
+        _StraightEdgeStrokeLengthTextWidthEvent_ ?? MakeStraightEdgeStrokeLengthTextWidthEventTable();
+
+    /// <summary>
+    /// One straight-edge text width source per wrapper, created on first use.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>, System.Action<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>) Get_StraightEdgeStrokeLengthTextWidthEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StraightEdgeStrokeLengthTextWidthEvent.GetValue(_thisObj, (key) => CreateStraightEdgeStrokeLengthTextWidthEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for projection-changed sources.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilProjectionChangedHandler>> MakeStencilProjectionChangedEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilProjectionChangedEvent_, new(), default);
+        return _StencilProjectionChangedEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilProjectionChangedHandler>> _StencilProjectionChangedEvent => 
+        _StencilProjectionChangedEvent_ ?? MakeStencilProjectionChangedEventTable();
+
+    /// <summary>
+    /// Returns the shared add/remove pair for projection changes on this wrapper.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilProjectionChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilProjectionChangedHandler>) Get_StencilProjectionChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilProjectionChangedEvent.GetValue(_thisObj, (key) => CreateStencilProjectionChangedEventSource(_obj)).EventActions;
+    }
+    /// <summary>
+    /// Lazily creates the table for the general stencil-changed event.
+    /// </summary>
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilChangedHandler>> MakeStencilChangedEventTable()
+    {
+        _ = global::System.Threading.Interlocked.CompareExchange(ref _StencilChangedEvent_, new(), default);
+        return _StencilChangedEvent_;
+    }
+
+    private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.StencilChangedHandler>> _StencilChangedEvent => 
+        _StencilChangedEvent_ ?? MakeStencilChangedEventTable();
+
+    /// <summary>
+    /// One stencil-changed source per wrapper. As with the other events, adding and removing
+    /// handlers must both go through the pair returned here so they act on the same source.
+    /// </summary>
+    public static (System.Action<global::gemini_uwp_bridge.StencilChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilChangedHandler>) Get_StencilChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    {
+        return _StencilChangedEvent.GetValue(_thisObj, (key) => CreateStencilChangedEventSource(_obj)).EventActions;
+    }
+    }
+}

@@ -1,0 +1,437 @@
+using System.Collections.Generic;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml;
+using gemini_ui;
+using gemini_uwp_bridge;
+using System;
+
+namespace GeminiAppUICommon;
+
+public sealed partial class BrushControlOptionsContainer
+{
+    private bool _contentLoaded;
+    private UserControl _brushControlOptionContainer;
+    private RelativePanel _brushControlOptionsStackPanel;
+
+    /// <summary>
+    /// Does nothing when no keypad is open, so it can be called freely, for example on every header
+    /// tap.
+    /// </summary>
+    public void CloseNumericKeypadPopup()
+    {
+        if (_numericKeypadPopup != null)
+        {
+            // Focus is moved off the keypad before it is hidden so that keyboard focus does not
+            // stay on an element that is being removed.
+            var focusedElement = FocusManager.GetFocusedElement(XamlUtils.RootElement);
+            if (focusedElement is NumericKeypad)
+            {
+                _brushControlOptionsView.Focus(FocusState.Programmatic);
+            }
+            // Re-enables hit testing on the control that opened the keypad, then unhooks the
+            // dismiss handler before the references are cleared so a later dismiss event cannot
+            // reach this instance.
+            _numericKeypadPlacementTarget.IsHitTestVisible = true;
+            _numericKeypadPopup.HideNumericKeypad();
+            _numericKeypadPopup.NumericKeypadPopupDismissedEvent -= OnNumericKeypadPopupDismissed;
+            _numericKeypadPopup = null;
+            _numericKeypadPlacementTarget = null;
+        }
+    }
+    
+    /// <summary>
+    /// Handles a dismissal made by the keypad itself. The target can already be null here, so it is
+    /// checked before hit testing is restored; the entered value is not used.
+    /// </summary>
+    private void OnNumericKeypadPopupDismissed(NumericKeypadPopup sender, double currentKeypadValue)
+    {
+        sender.NumericKeypadPopupDismissedEvent -= OnNumericKeypadPopupDismissed;
+        if (_numericKeypadPlacementTarget != null)
+        {
+            _numericKeypadPlacementTarget.IsHitTestVisible = true;
+        }
+        _numericKeypadPopup = null;
+        _numericKeypadPlacementTarget = null;
+    }
+    
+    private void BrushPreviewViewEndDrawingEvent()
+    {
+        Focus(FocusState.Programmatic);
+    }
+    
+    private void CloseAllPopupsExceptBrushControlPanel()
+    {
+        // The keypad is closed first, then every other popup is told to close; BRUSH_CONTROL marks
+        // this panel as the one to keep open.
+        CloseNumericKeypadPopup();
+        ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.BRUSH_CONTROL);
+    }
+
+    #region IPanelViewDelegate
+
+    public void PanelViewHeaderTapped()
+    {
+        CloseNumericKeypadPopup();
+    }
+
+    public PanelContentUpdatedHandler PanelContentUpdatedEvent { get; set; }
+
+    public UpdateHeaderHandler UpdateHeaderEvent { get; set; }
+
+    public void SetMaxHeightForView(double maxHeight)
+    {
+        MaxHeight = maxHeight;
+        // The footer buttons get an 8 px bottom margin when the panel is taller than 85% of the
+        // page or shorter than half of it, and 3 px in between. For a page height of 1000, a max
+        // height of 900 or 400 gives 8 and 700 gives 3.
+        if (maxHeight > XamlUtils.PageHeight * 0.85 || maxHeight < XamlUtils.PageHeight / 2)
+        {
+            if (_footerResetButton != null)
+            {
+                _footerResetButton.Margin = new Thickness(0, 8, 0, 8);
+            }
+            if (_footerStylusPressureButton != null)
+            {
+                _footerStylusPressureButton.Margin = new Thickness(0, 8, 0, 8);
+            };
+        }
+        else
+        {
+            if (_footerResetButton != null)
+            {
+                _footerResetButton.Margin = new Thickness(0, 8, 0, 3);
+            }
+            if (_footerStylusPressureButton != null)
+            {
+                _footerStylusPressureButton.Margin = new Thickness(0, 8, 0, 3);
+            }
+        }
+        // The height limit is passed to the inner view after the margins are set, so the new
+        // margins are in place when it measures the available space.
+        _brushControlOptionsView.SetMaxAvailableHeight(maxHeight);
+    }
+
+    public string GetHeaderText()
+    {
+        return _headerText;
+    }
+
+    public List<string> MoreMenuOptionTitles()
+    {
+        return null;
+    }
+
+    public bool SelectedMoreMenuOptionAtIndex(int index)
+    {
+        return false;
+    }
+
+    public void SavePanelState()
+    {
+    }
+
+    #endregion
+
+    /// <summary>
+    /// Pulls every visible brush control back from the tools bridge so the panel matches the
+    /// selected tool. Each optional view is skipped when it is null.
+    /// </summary>
+    private void ResetBrushSettingsUI()
+    {
+        var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
+        
+        if (toolType is ToolType.PAINTBRUSH or ToolType.ERASER)
+        {
+            if (_brushBlendModeView != null)
+            {
+                _brushBlendModeView.SetSelectedIndex(
+                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectedBrushBlendModeIndex()));
+            }
+        }
+        else if (toolType is ToolType.PEN or ToolType.PEN_VECTOR)
+        {
+            if (_cascadeSectionView != null)
+            {
+                // The switch indices 0 to 3 are positions in the cascade menu, so the order of
+                // these calls must match the order of the items there.
+                _bridgeContainer.ToolsBridge(bridge =>
+                {
+                    _cascadeSectionView.UpdateCascadeSectionMenuSwitchItemState(0,
+                        bridge.IsUsePressureDynamicsEnabled());
+                    _cascadeSectionView.UpdateCascadeSectionMenuSwitchItemState(1,
+                        bridge.IsUseVelocityDynamicsEnabled());
+                    if (_taperModeOption != null)
+                    {
+                        _taperModeOption.DropdownSelectedIndex = bridge.SelectedBrushTaperModeIndex();
+                    }
+                    _cascadeSectionView.UpdateCascadeSectionMenuSwitchItemState(2,
+                        bridge.UseShapeDynamicsAndOutline());
+                    
+                    // Switch index 3 is written only when the feature is available; otherwise the
+                    // item keeps whatever state it already had.
+                    if (FeatureAvailabilityBridge.VectorBrushAzimuthAndAltitude())
+                    {
+                        _cascadeSectionView.UpdateCascadeSectionMenuSwitchItemState(3,
+                            bridge.UseAzimuthAndAltitude());
+                    }
+                });
+            }
+        }
+        else if (toolType is ToolType.OIL_PAINT)
+        {
+            if (_oilPaintReloadColorSwitch != null)
+            {
+                _oilPaintReloadColorSwitch.IsOn = _bridgeContainer.ToolsBridge(bridge => bridge.GetReloadBrushColor());
+            }
+            if (_oilPaintCanvasTextureOption != null)
+            {
+                _oilPaintCanvasTextureOption.DropdownSelectedIndex = _bridgeContainer.ToolsBridge(bridge => bridge.GetCanvasTextureSelectedIndex());
+            }
+            if (_strokeQualityLevelOption != null)
+            {
+                _strokeQualityLevelOption.DropdownSelectedIndex = _bridgeContainer.ToolsBridge(bridge => bridge.GetStrokeQualityLevelSelectedIndex());
+            }
+        }
+        
+        // Runs for every tool type after the per-tool branch above, so for a pen with azimuth and
+        // altitude available this can overwrite switch index 3 with the colour dynamics state.
+        // Erasers, vector pens and mixer brushes are excluded.
+        _bridgeContainer.ToolsBridge(bridge =>
+        {
+            if (bridge.IsAnyPhotoshopBrushSelected() && !bridge.IsPhotoshopMixerBrushSelected()
+                                                     && bridge.SelectedToolType is not ToolType.ERASER
+                                                         and not ToolType.PEN_VECTOR)
+            {
+                // Unlike the pen branch, this line does not check _cascadeSectionView for null.
+                _cascadeSectionView.UpdateCascadeSectionMenuSwitchItemState(3, bridge.IsUseColorDynamicsEnabled());
+            }
+        });
+
+        // update the brush sliders
+        foreach (var controlSlider in _penControlOptionsSlider)
+        {
+            controlSlider.SetSliderValue(GetValueForParameterSlider(controlSlider.SliderType));
+        }
+
+        // Only the first non-null settings section in this chain is refreshed; the order sets the
+        // priority when more than one section is assigned.
+        if (_psBrushShapeDynamicsSettings != null)
+        {
+            ResetPsBrushShapeDynamicsSettings();
+        }
+        else if (_psBrushScatteringSettings != null)
+        {
+            ResetPsBrushScatteringSettings();
+        }
+        else if (_psBrushTransferSettings != null)
+        {
+            ResetPsBrushTransferSettings();
+        }
+        else if (_psBrushMixerSettings != null)
+        {
+            ResetPsBrushMixerSettings();
+        }
+        else if (_liveBrushShapeDynamicsSettings != null)
+        {
+            ResetLiveBrushShapeDynamicsSettings();
+        }
+        else if (_brushPressureDynamicsSettings != null)
+        {
+            ResetPressureDynamicsSettings();
+        }
+        else if (_brushVelocityDynamicsSettings != null)
+        {
+            ResetVelocityDynamicsSettings();
+        }
+        else if (_brushShapeDynamicsSettings != null)
+        {
+            ResetShapeDynamicsSettings();
+        }
+        else if (_psBrushColorDynamicsSettings != null)
+        {
+            ResetPsColorDynamicsSettings();
+        }
+        
+        if (_brushControlOptionsTitleView != null)
+        {
+            _bridgeContainer.ToolsBridge(bridge =>
+            {
+                _brushControlOptionsTitleView.UpdateBrushSize(bridge.GetToolOptionSize(),
+                    bridge.HasSizeParameterForSelectedBrush());
+            });
+        }
+        
+        // Assumes the cascade section view is non-null and has at least two children; a child at
+        // index 1 that is not a StackPanel yields null through "as" and the auto-close checks are
+        // skipped.
+        var stackPanel = _cascadeSectionView.Children[1] as StackPanel;
+        if (stackPanel != null)
+        {
+            // If the colour dynamics page is still showing after its toggle was turned off, the
+            // panel pops back so the user is not left editing a disabled section.
+            if (stackPanel.Children.Contains(_psBrushColorDynamicsSettings))
+            {
+                if (!_bridgeContainer.ToolsBridge(bridge => bridge.IsUseColorDynamicsEnabled()))
+                {
+                    _cascadeSectionView.CloseCurrentCascadeSectionView();
+                    OnCascadeSectionBackButtonTapped();
+                }
+            }
+            // Same rule for the shape dynamics page: it stays open only while shape dynamics and
+            // outline is enabled on the bridge.
+            if (stackPanel.Children.Contains(_brushShapeDynamicsSettings))
+            {
+                if (!_bridgeContainer.ToolsBridge(bridge => bridge.UseShapeDynamicsAndOutline()))
+                {
+                    _cascadeSectionView.CloseCurrentCascadeSectionView();
+                    OnCascadeSectionBackButtonTapped();
+                }
+            }
+        }
+    }
+    
+    private void ResetPsBrushShapeDynamicsSettings()
+    {
+        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.ANGLE_JITTER, GetValueForParameterSlider(BrushControlSliderType.ANGLE_JITTER));
+        _bridgeContainer.ToolsBridge(bridge =>
+        {
+            _psBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.AngleJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.AngleJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.AngleJitter));
+        });
+        
+        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SIZE_JITTER, GetValueForParameterSlider(BrushControlSliderType.SIZE_JITTER));
+        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.MIN_ROUNDNESS, GetValueForParameterSlider(BrushControlSliderType.MIN_ROUNDNESS));
+        _bridgeContainer.ToolsBridge(bridge =>
+        {
+            _psBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.SizeJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.SizeJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.SizeJitter));
+            _psBrushShapeDynamicsSettings.UpdateFlipAxisJitter(bridge.IsFlipXJitterEnabled(), bridge.IsFlipYJitterEnabled());
+        });
+    }
+    
+    private void ResetPsBrushScatteringSettings()
+    {
+        _psBrushScatteringSettings.UpdateBothAxesCheckbox(_bridgeContainer.ToolsBridge(bridge => bridge.IsUseScatterBothAxesEnabled()));
+        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.SCATTER, GetValueForParameterSlider(BrushControlSliderType.SCATTER));
+        _bridgeContainer.ToolsBridge(bridge =>
+        {
+            _psBrushScatteringSettings.UpdateControlDropdownForType(BrushControlParameterName.ScatterControl, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.ScatterControl), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.ScatterControl));
+        });
+        
+        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.SCATTER_COUNT, GetValueForParameterSlider(BrushControlSliderType.SCATTER_COUNT));
+        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.SCATTER_COUNT_JITTER, GetValueForParameterSlider(BrushControlSliderType.SCATTER_COUNT_JITTER));
+        _bridgeContainer.ToolsBridge(bridge =>
+        {
+            _psBrushScatteringSettings.UpdateControlDropdownForType(BrushControlParameterName.ScatterCountControl, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.ScatterCountControl), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.ScatterCountControl));
+        });
+    }
+    
+    private void ResetPsBrushTransferSettings()
+    {
+        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.OPACITY_JITTER, GetValueForParameterSlider(BrushControlSliderType.OPACITY_JITTER));
+        _bridgeContainer.ToolsBridge(bridge =>
+        {
+            _psBrushTransferSettings.UpdateControlDropdownForType(BrushControlParameterName.OpacityJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.OpacityJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.OpacityJitter));
+        });
+        
+        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.FLOW_JITTER, GetValueForParameterSlider(BrushControlSliderType.FLOW_JITTER));
+        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.WET_JITTER, GetValueForParameterSlider(BrushControlSliderType.WET_JITTER));
+
+        // The eraser keeps its own flow jitter parameter, so the response dropdown has to read
+        // EraserFlowJitter for it and FlowJitter for every other tool.
+        var parameterName = BrushControlParameterName.FlowJitter;
+        _bridgeContainer.ToolsBridge(bridge =>
+        {
+            if (bridge.SelectedToolType == ToolType.ERASER)
+            {
+                parameterName = BrushControlParameterName.EraserFlowJitter;
+            }
+            _psBrushTransferSettings.UpdateControlDropdownForType(parameterName, bridge.GetResponseTypeDropdownSelectedIndex(parameterName), bridge.GetResponseTypeFadeStepsCurrentValue(parameterName));
+        });
+        
+        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.MIX_JITTER, GetValueForParameterSlider(BrushControlSliderType.MIX_JITTER));
+    }
+    
+    private void ResetPsBrushMixerSettings()
+    {
+        // Mixer and colour dynamics sliders also receive an enabled flag, because each of these
+        // parameters can be disabled for the current brush.
+        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.MIX, GetValueForParameterSlider(BrushControlSliderType.MIX), GetParameterSliderIsEnabled(BrushControlSliderType.MIX));
+        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.LOAD, GetValueForParameterSlider(BrushControlSliderType.LOAD), GetParameterSliderIsEnabled(BrushControlSliderType.LOAD));
+        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.DIRTY, GetValueForParameterSlider(BrushControlSliderType.DIRTY), GetParameterSliderIsEnabled(BrushControlSliderType.DIRTY));
+        _psBrushMixerSettings.UpdateReloadSwitch(_bridgeContainer.ToolsBridge(bridge => bridge.GetReloadBrushColor()));
+    }
+    
+    private void ResetLiveBrushShapeDynamicsSettings()
+    {
+        _liveBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.ANGLE_JITTER, GetValueForParameterSlider(BrushControlSliderType.ANGLE_JITTER));
+        _liveBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.MIN_ROUNDNESS, GetValueForParameterSlider(BrushControlSliderType.MIN_ROUNDNESS));
+        _bridgeContainer.ToolsBridge(bridge =>
+        {
+            // Angle and roundness are refreshed here, but the dropdown is bound to SizeJitter.
+            _liveBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.SizeJitter,
+                bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.SizeJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.SizeJitter));
+        });
+    }
+    
+    private void ResetPressureDynamicsSettings()
+    {
+        _brushPressureDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PRESSURE_OPACITY, GetValueForParameterSlider(BrushControlSliderType.PRESSURE_OPACITY));
+        
+        var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
+        // For the pen, only the opacity slider is refreshed and the size slider keeps its current
+        // value; the same rule applies in the velocity section.
+        if (toolType != ToolType.PEN)
+        {
+            _brushPressureDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PRESSURE_SIZE, GetValueForParameterSlider(BrushControlSliderType.PRESSURE_SIZE));
+        }
+    }
+    
+    private void ResetShapeDynamicsSettings()
+    {
+        _brushShapeDynamicsSettings.SetupJitterCheckBox(
+            LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_JITTER"), 
+            _bridgeContainer.ToolsBridge(bridge => bridge.UseShapeDynamics()));
+        _brushShapeDynamicsSettings.SetupOutlineCheckBox(
+            LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_OUTLINE"),
+            _bridgeContainer.ToolsBridge(bridge => bridge.areHollowBrushParametersEnabled()));
+        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.ANGLE_JITTER, GetValueForParameterSlider(BrushControlSliderType.ANGLE_JITTER));
+        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AMOUNT, GetValueForParameterSlider(BrushControlSliderType.AMOUNT));
+        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.LIMIT_OUTLINE, GetValueForParameterSlider(BrushControlSliderType.LIMIT_OUTLINE));
+    }
+    
+    private void ResetVelocityDynamicsSettings()
+    {
+        _brushVelocityDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SPEED_OPACITY, GetValueForParameterSlider(BrushControlSliderType.SPEED_OPACITY));
+        var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
+        if (toolType != ToolType.PEN)
+        {
+            _brushVelocityDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SPEED_SIZE, GetValueForParameterSlider(BrushControlSliderType.SPEED_SIZE));
+        }
+    }
+    
+    private void ResetPsColorDynamicsSettings()
+    {
+        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER, GetValueForParameterSlider(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER));
+        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.HUE_JITTER, GetValueForParameterSlider(BrushControlSliderType.HUE_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.HUE_JITTER));
+        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SATURATION_JITTER, GetValueForParameterSlider(BrushControlSliderType.SATURATION_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.SATURATION_JITTER));
+        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.BRIGHTNESS_JITTER, GetValueForParameterSlider(BrushControlSliderType.BRIGHTNESS_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.BRIGHTNESS_JITTER));
+        _psBrushColorDynamicsSettings.UpdatePerTipColorDynamics(_bridgeContainer.ToolsBridge(bridge => bridge.IsPerTipColorDynamicsEnabled()));
+    }
+
+    /// <summary>
+    /// Builds the layout of the user control: the root control and its relative panel.
+    /// </summary>
+    public void InitializeComponent()
+    {
+        if (_contentLoaded)
+        {
+            return;
+        }
+
+        _contentLoaded = true;
+
+        _brushControlOptionContainer = this;
+        _brushControlOptionsStackPanel = new RelativePanel();
+        _brushControlOptionContainer.Content = _brushControlOptionsStackPanel;
+    }
+}

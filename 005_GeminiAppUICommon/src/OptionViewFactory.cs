@@ -1,0 +1,90 @@
+using gemini_ui;
+using gemini_uwp_bridge;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Data;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Media;
+using Microsoft.UI.Xaml.Navigation;
+using Windows.Foundation;
+using Windows.Foundation.Collections;
+
+namespace GeminiAppUICommon
+{
+    /// <summary>
+    /// Maps the active tool to the options panel shown for it. The two flags are plain static state
+    /// shared by all callers.
+    /// </summary>
+    public static class OptionViewFactory
+    {
+        public static bool IsOptionDocked
+        {
+            get; set;
+        }
+
+        public static bool InFullScreenMode
+        {
+            get; set;
+        }
+
+        /// <summary>
+        /// Returns null for any tool not listed, so callers must handle a tool with no options
+        /// panel.
+        /// </summary>
+        public static IOptionContent GetOptionContent(BridgeContainer bridgeContainer, ToolType type)
+        {
+            switch (type)
+            {
+                case ToolType.BrushTool:
+                case ToolType.VectorBrushTool:
+                case ToolType.PencilTool:
+                case ToolType.BlurBrushTool:
+                // The resize tool shares the brush panel and passes its own type so the panel can
+                // tell them apart.
+                case ToolType.ResizeTool:
+                    {
+                        return new BrushOptionContainer(bridgeContainer, type);
+
+                    }
+                case ToolType.MagicWandTool:
+                case ToolType.RectangleSelectTool:
+                case ToolType.EllipseSelectTool:
+                case ToolType.BrushSelectTool:
+                case ToolType.PolyLassoSelectTool:
+                    {
+                        return new SelectionOptionContainer(bridgeContainer);
+                    }
+
+                // Text and shapes share one fill panel; the flag is false for text and true for
+                // shapes.
+                case ToolType.TextTool:
+                    {
+                        return new FillOptionContainer(bridgeContainer, false);
+                    }
+                case ToolType.ShapesTool:
+                    {
+                        return new FillOptionContainer(bridgeContainer, true);
+                    }
+                case ToolType.EyeDropperTool:
+                    {
+                        return new EyedropperOptionContainer(bridgeContainer);
+                    }
+                case ToolType.LiquifyTool:
+                    {
+                        return new LiquifyBrushOptionContainer(bridgeContainer, type);
+                    }
+            }
+                      
+            return null;
+        }
+
+        /// <summary>
+        /// Delegates to the app settings each call, so the result follows the current setting
+        /// rather than a cached value.
+        /// </summary>
+        public static bool IsLeftToolbar()
+        {
+            return AppSettingsBridge.IsLeftToolbar();          
+        }
+    }
+}
