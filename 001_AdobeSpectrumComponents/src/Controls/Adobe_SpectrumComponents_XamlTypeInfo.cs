@@ -247,3 +247,120 @@ namespace Adobe.SpectrumComponents.Controls
         Error,
     }
 }
+namespace Adobe.SpectrumComponents.Controls
+{
+    /// <summary>
+    /// Divider sizes
+    /// </summary>
+    public enum SpectrumDividerSize
+    {
+        Large,
+        Medium,
+        Small,
+    }
+    /// <summary>
+    /// Dropdown validation states
+    /// </summary>
+    public enum SpectrumDropdownState
+    {
+        Default,
+        Error,
+    }
+    /// <summary>
+    /// Link variants
+    /// </summary>
+    public enum SpectrumLinkVariant
+    {
+        Default,
+        Quiet,
+        OverBackground,
+    }
+    /// <summary>
+    /// Meter sizes
+    /// </summary>
+    public enum SpectrumMeterSize
+    {
+        Small,
+        Large,
+    }
+    /// <summary>
+    /// Meter variants
+    /// </summary>
+    public enum SpectrumMeterVariant
+    {
+        Default,
+        Positive,
+        Warning,
+        Critical,
+    }
+    /// <summary>
+    /// Where a filled slider's fill starts
+    /// </summary>
+    public enum SpectrumSliderFillOffset
+    {
+        Left,
+        Right,
+        Center,
+    }
+    /// <summary>
+    /// Slider variants
+    /// </summary>
+    public enum SpectrumSliderVariant
+    {
+        Standard,
+        Filled,
+    }
+    /// <summary>
+    /// Text field validation states
+    /// </summary>
+    public enum SpectrumTextFieldState
+    {
+        Default,
+        Valid,
+        Error,
+    }
+    /// <summary>
+    /// Tooltip types
+    /// </summary>
+    public enum SpectrumToolTipType
+    {
+        Neutral,
+        Positive,
+        Info,
+        Negative,
+    }
+    /// <summary>
+    /// Status light colours
+    /// </summary>
+    public enum StatusLightVariant
+    {
+        Neutral,
+        Positive,
+        Notice,
+        Negative,
+        Informative,
+        Indigo,
+        Celery,
+        Magenta,
+        Yellow,
+        Fuchsia,
+        Seafoam,
+        Chartreuse,
+        Purple,
+    }
+    /// <summary>
+    /// Selection rules of a toggle group
+    /// </summary>
+    public enum SpectrumToggleGroupVariant
+    {
+        Single,
+        Multiple,
+        Boolean,
+    }
+    /// <summary>
+    /// Selection changed event handler of a toggle group
+    /// </summary>
+    /// <param name="sender">The toggle group</param>
+    /// <param name="selectedIndices">The indices selected now</param>
+    public delegate void SpectrumToggleSelectionChangeEventHandler(object sender, System.Collections.Generic.IList<int> selectedIndices);
+}

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Windows.Foundation;
 using Windows.System;
-using Adobe.SpectrumComponents.Helpers;
 using System.Collections.ObjectModel;
 
 namespace Adobe.SpectrumComponents.Controls
@@ -78,7 +77,7 @@ namespace Adobe.SpectrumComponents.Controls
                 var FOconptions = new Microsoft.UI.Xaml.Input.FindNextElementOptions() { SearchRoot = XamlRoot == null ? Microsoft.UI.Xaml.Window.Current.Content : XamlRoot.Content};
 
                 // Shift and TAB
-                if (SpectrumUIHelper.IsKeyPressed(VirtualKey.Shift))
+                if (SpectrumUIHelper.IsKeyPressed((int)VirtualKey.Shift))
                 {
                     // Shift+Tab passes focus back to the previous element, so the container itself
                     // never keeps keyboard focus.

@@ -6,8 +6,6 @@ using Windows.Foundation;
 using Windows.UI.Input;
 using Microsoft.UI.Composition;
 
-using Adobe.SpectrumComponents.Controls.Base;
-using Adobe.SpectrumComponents.Helpers;
 
 using Windows.UI.ViewManagement;
 

@@ -457,7 +457,7 @@ namespace Adobe.SpectrumComponents.Controls
                     SearchRoot = XamlRoot == null ? Window.Current.Content : XamlRoot.Content
                 };
 
-                if (Utils.SpectrumUIHelper.IsKeyPressed(VirtualKey.Shift))
+                if (Utils.SpectrumUIHelper.IsKeyPressed((int)VirtualKey.Shift))
                 {
                     FocusManager.TryMoveFocus(FocusNavigationDirection.Previous, findNextElementOptions);
                 }

@@ -13,7 +13,6 @@ using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 
-using Adobe.SpectrumComponents.Helpers;
 namespace Adobe.SpectrumComponents.Controls
 {
     public sealed partial class SpectrumMeshGradient : UserControl, IDisposable

@@ -11,7 +11,6 @@ using Microsoft.UI.Xaml.Media.Imaging;
 using Microsoft.UI.Xaml.Shapes;
 using Adobe.SpectrumComponents.Utils;
 using Adobe.SpectrumComponents.Utils.Helpers;
-using Adobe.SpectrumComponents.Utils.Serializer;
 using Adobe.SpectrumComponents.Interfaces;
 
 namespace Adobe.SpectrumComponents.Controls

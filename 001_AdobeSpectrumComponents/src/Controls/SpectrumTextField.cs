@@ -741,8 +741,8 @@ public sealed class SpectrumTextField : TextBox
 
         var labelMarginTopLength = 3d;
 
-        // The bottom margin is 4 at the Medium scale and 2 at any other scale.
-        var labelMarginBottomLength = SpectrumThemeManager.GetSpectrumScale() == SpectrumScale.Medium ? 4 : 2;
+        // The bottom margin is 4 at the Desktop (medium) scale and 2 at any other scale.
+        var labelMarginBottomLength = SpectrumThemeManager.GetSpectrumScale() == SpectrumScale.Desktop ? 4 : 2;
 
         switch (State)
         {

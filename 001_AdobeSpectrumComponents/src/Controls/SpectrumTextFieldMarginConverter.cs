@@ -27,13 +27,13 @@ namespace Adobe.SpectrumComponents.Controls
             leftMargin = paddingMargin.Left - borderSize.Left;
             switch (state)
             {
-                case SpectrumTextFieldState.Normal:
-                    // At rest the right side keeps padding minus border; for example 12 - 1 = 11.
+                case SpectrumTextFieldState.Default:
+                    // Without a validation icon the right side keeps padding minus border; for example 12 - 1 = 11.
                     rightMargin = paddingMargin.Right - borderSize.Right;
                     break;
-                case SpectrumTextFieldState.Selected:
-                case SpectrumTextFieldState.Hover:
-                    // When selected or hovered, the right margin goes to zero.
+                case SpectrumTextFieldState.Valid:
+                case SpectrumTextFieldState.Error:
+                    // With the valid or error icon shown, the right margin goes to zero.
                     rightMargin = 0;
                     break;
                 // Any other state keeps a right margin of zero.

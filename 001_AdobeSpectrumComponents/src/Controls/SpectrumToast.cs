@@ -1,7 +1,6 @@
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml.Automation.Peers;
 using Microsoft.UI.Xaml.Controls;
-using Adobe.SpectrumComponents.Automation.Peers;
 using Adobe.SpectrumComponents.Utils;
 using Adobe.SpectrumComponents.Utils.Enums;
 using System;

@@ -152,7 +152,7 @@ namespace Adobe.SpectrumComponents.Utils
             if (isThemeChangedBySystem)
             {
                 _systemThemeChanged?.Raise(null,
-                    new SpectrumThemeChangedEventArgs(isThemeChanged: true));
+                    new SpectrumThemeChangedEventArgs(isThemeChangeFromSystem: true));
             }
 
 

@@ -28,9 +28,10 @@ internal static class SpectrumNumberUtilities
     }
 
     /// <summary>
-    /// Inclusive: a difference exactly equal to within counts as approximate.
+    /// Inclusive: a difference exactly equal to within counts as approximate. Without within,
+    /// the values must differ by no more than 0.001.
     /// </summary>
-    public static bool IsApproximately(this double self, double other, double within)
+    public static bool IsApproximately(this double self, double other, double within = 0.001)
     {
         return Math.Abs(self - other) <= within;
     }
