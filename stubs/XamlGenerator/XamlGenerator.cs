@@ -35,7 +35,7 @@ namespace XamlGenerator
         {
             "Microsoft.UI.Xaml.Controls", "Microsoft.UI.Xaml.Controls.Primitives", "Microsoft.UI.Xaml.Shapes",
             "Microsoft.UI.Xaml.Media", "Microsoft.UI.Xaml.Media.Animation", "Microsoft.UI.Xaml.Media.Imaging",
-            "Microsoft.UI.Xaml.Documents", "Microsoft.UI.Xaml",
+            "Microsoft.UI.Xaml.Documents", "Microsoft.UI.Xaml.Data", "Microsoft.UI.Xaml.Input", "Microsoft.UI.Xaml",
         };
 
         static readonly string[] Templates = { "DataTemplate", "ControlTemplate", "ItemsPanelTemplate" };
