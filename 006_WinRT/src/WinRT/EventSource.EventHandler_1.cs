@@ -8,6 +8,12 @@ namespace WinRT
 {
     internal sealed class EventSource__EventHandler<T> : global::WinRT.EventSource<global::System.EventHandler<T>>
     {
+        internal unsafe EventSource__EventHandler(IObjectReference obj,
+            delegate* unmanaged[Stdcall]<System.IntPtr, System.IntPtr, EventRegistrationToken*, int> addHandler,
+            delegate* unmanaged[Stdcall]<System.IntPtr, EventRegistrationToken, int> removeHandler, int index) : base(obj, addHandler, removeHandler, index)
+        {
+        }
+
         protected override global::WinRT.ObjectReferenceValue CreateMarshaler(global::System.EventHandler<T> del) => ABI.System.EventHandler<T>.CreateMarshaler2(del);
 
         protected override State CreateEventState() => new EventState(_obj.ThisPtr, _index);

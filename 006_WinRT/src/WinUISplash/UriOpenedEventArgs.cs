@@ -49,7 +49,7 @@ namespace WinUISplash
         {
             // Narrows the given reference to the event-args interface, so every later call through
             // _inner targets that interface regardless of which interface objRef held.
-            _inner = objRef.As(new global::System.Guid(InterfaceIidData.UriOpenedEventArgsIid()));
+            _inner = objRef.As(new global::System.Guid(global::InterfaceIIDData.IUriOpenedEventArgs()));
         }
         /// <summary>
         /// Equality is native identity: two wrappers are equal only when they expose the same
@@ -143,6 +143,12 @@ namespace WinRT
 {
     internal sealed class _EventSource_global__Windows_Foundation_TypedEventHandler_global__WinUISplash_DesktopActivator__global__WinUISplash_UriOpenedEventArgs_ : EventSource<global::Windows.Foundation.TypedEventHandler<global::WinUISplash.DesktopActivator, global::WinUISplash.UriOpenedEventArgs>>
     {
+        internal unsafe _EventSource_global__Windows_Foundation_TypedEventHandler_global__WinUISplash_DesktopActivator__global__WinUISplash_UriOpenedEventArgs_(IObjectReference obj,
+            delegate* unmanaged[Stdcall]<System.IntPtr, System.IntPtr, EventRegistrationToken*, int> addHandler,
+            delegate* unmanaged[Stdcall]<System.IntPtr, EventRegistrationToken, int> removeHandler, int index) : base(obj, addHandler, removeHandler, index)
+        {
+        }
+
         protected override ObjectReferenceValue CreateMarshaler(global::Windows.Foundation.TypedEventHandler<global::WinUISplash.DesktopActivator, global::WinUISplash.UriOpenedEventArgs> del)
         {
             return ABI.Windows.Foundation.TypedEventHandler<global::WinUISplash.DesktopActivator, global::WinUISplash.UriOpenedEventArgs>.CreateMarshaler2(del);

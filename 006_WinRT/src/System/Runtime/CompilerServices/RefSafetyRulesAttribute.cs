@@ -5,6 +5,8 @@ namespace System.Runtime.CompilerServices
     [AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
     internal sealed partial class RefSafetyRulesAttribute : Attribute
     {
+        public readonly int Version;
+
         /// <summary>
         /// Records which ref-safety rules version applies to the module.
         /// </summary>
