@@ -398,7 +398,7 @@ namespace CrashReporter
         public static string CreateCompressedFileName(string fileName, int fileNumber, int totalSize)
         {          
             string zipFileName = fileName;
-            int processId = ProcessDiagnosticInfo.GetForCurrentProcess().ProcessId;
+            uint processId = ProcessDiagnosticInfo.GetForCurrentProcess().ProcessId;
 
             // Both numbers are padded to at least three digits and joined without a separator. For
             // example, file 7 of 12 gives "_007012" followed by the log extension. Values of 1000
