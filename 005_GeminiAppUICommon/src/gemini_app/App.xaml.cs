@@ -23,6 +23,7 @@ namespace gemini_ui
 
         protected override void OnLaunched(LaunchActivatedEventArgs args)
         {
+            StorageUtils.InitializeStorageAPIs();
             _mainWindow = new MainWindow();
             nint hwnd = WinRT.Interop.WindowNative.GetWindowHandle(_mainWindow);
             ApplicationBridge.SetMainWindow(_mainWindow, (ulong)hwnd);
