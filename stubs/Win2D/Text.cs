@@ -1,0 +1,33 @@
+// Stand-in for Win2D's text formatting (Microsoft.Graphics.Canvas.Text). See README.md, "Stand-ins".
+using System;
+
+namespace Microsoft.Graphics.Canvas.Text
+{
+    public enum CanvasHorizontalAlignment
+    {
+        Left = 0,
+        Right = 1,
+        Center = 2,
+        Justified = 3,
+    }
+
+    public enum CanvasVerticalAlignment
+    {
+        Top = 0,
+        Bottom = 1,
+        Center = 2,
+    }
+
+    public sealed class CanvasTextFormat : IDisposable
+    {
+        public string FontFamily { get; set; } = "Segoe UI";
+
+        public float FontSize { get; set; } = 20;
+
+        public CanvasHorizontalAlignment HorizontalAlignment { get; set; }
+
+        public CanvasVerticalAlignment VerticalAlignment { get; set; }
+
+        public void Dispose() { }
+    }
+}
