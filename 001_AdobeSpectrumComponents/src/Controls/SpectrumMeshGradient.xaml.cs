@@ -85,6 +85,28 @@ namespace Adobe.SpectrumComponents.Controls
             args.DrawingSession.DrawGradientMesh(gradientMesh);
         }
 
+        /// <summary>
+        /// Builds the cached mesh, when it was cleared, as one Coons patch over the 12 edge points
+        /// with the four corner colours clockwise from the top-left.
+        /// </summary>
+        private void CreateMesh(ICanvasResourceCreator resourceCreator)
+        {
+            if (gradientMesh != null)
+            {
+                return;
+            }
+
+            Vector4[] colors = { ToVector4(TopLeft), ToVector4(TopRight), ToVector4(BottomRight), ToVector4(BottomLeft) };
+            CanvasGradientMeshPatchEdge[] edges = { CanvasGradientMeshPatchEdge.Antialiased, CanvasGradientMeshPatchEdge.Antialiased, CanvasGradientMeshPatchEdge.Antialiased, CanvasGradientMeshPatchEdge.Antialiased };
+            var patch = CanvasGradientMesh.CreateCoonsPatch(patchPoints, colors, edges);
+            gradientMesh = new CanvasGradientMesh(resourceCreator, new[] { patch });
+        }
+
+        private static Vector4 ToVector4(Windows.UI.Color color)
+        {
+            return new Vector4(color.R, color.G, color.B, color.A) / 255f;
+        }
+
         private void OnControlLoaded(object sender, RoutedEventArgs e)
         {
             CalculatePoints();
