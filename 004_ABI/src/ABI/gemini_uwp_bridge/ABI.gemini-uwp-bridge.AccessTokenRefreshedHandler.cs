@@ -1,7 +1,7 @@
 namespace ABI.gemini_uwp_bridge
 {
     using global::System;
-    using System.Runtime.InteropServices;
+    using global::System.Runtime.InteropServices;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("F1CD55CA-ACCF-3C95-878F-E5AC5C5F42AE")]

@@ -38,7 +38,7 @@ namespace ABI.gemini_uwp_bridge
         /// null, pays for the compare-and-swap.
         /// </summary>
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AuthActionRequiredHandler>> _ImsOutageEvent => _ImsOutageEvent_ ?? MakeImsOutageEventTable();
-        public static (Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> addHandler, Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> removeHandler) Get_ImsOutageEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> addHandler, Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> removeHandler) Get_ImsOutageEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // GetValue creates the source at most once per wrapper object and holds it only as
             // long as that object lives, so the table never keeps a wrapper alive and a collected
@@ -71,7 +71,7 @@ namespace ABI.gemini_uwp_bridge
         /// handlers and its outage handlers are kept and subscribed separately even though both use
         /// one delegate type.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> addHandler, Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> removeHandler) Get_AuthActionRequiredEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> addHandler, Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> removeHandler) Get_AuthActionRequiredEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _AuthActionRequiredEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AuthActionRequiredHandler>(() =>
             {
@@ -95,7 +95,7 @@ namespace ABI.gemini_uwp_bridge
         /// The returned pair is what the projected event's add and remove accessors call; every
         /// call for the same wrapper object returns the actions of the same source.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.AccessTokenRefreshedHandler> addHandler, Action<global::gemini_uwp_bridge.AccessTokenRefreshedHandler> removeHandler) Get_AccessTokenRefreshedEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.AccessTokenRefreshedHandler> addHandler, Action<global::gemini_uwp_bridge.AccessTokenRefreshedHandler> removeHandler) Get_AccessTokenRefreshedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _AccessTokenRefreshedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AccessTokenRefreshedHandler>(() =>
             {
@@ -119,7 +119,7 @@ namespace ABI.gemini_uwp_bridge
         /// Licensing workflow events follow the same one-table-per-event, one-source-per-wrapper
         /// rule as the others.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.NglWorkflowHandler> addHandler, Action<global::gemini_uwp_bridge.NglWorkflowHandler> removeHandler) Get_NglWorkflowInProgressEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.NglWorkflowHandler> addHandler, Action<global::gemini_uwp_bridge.NglWorkflowHandler> removeHandler) Get_NglWorkflowInProgressEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _NglWorkflowInProgressEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.NglWorkflowHandler>(() =>
             {
@@ -143,7 +143,7 @@ namespace ABI.gemini_uwp_bridge
         /// User-action handlers for one wrapper object share one native registration held by this
         /// source.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.UserActionRequiredHandler> addHandler, Action<global::gemini_uwp_bridge.UserActionRequiredHandler> removeHandler) Get_UserActionRequiredEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.UserActionRequiredHandler> addHandler, Action<global::gemini_uwp_bridge.UserActionRequiredHandler> removeHandler) Get_UserActionRequiredEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _UserActionRequiredEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.UserActionRequiredHandler>(() =>
             {
@@ -167,7 +167,7 @@ namespace ABI.gemini_uwp_bridge
         /// The member is named for status but carries the state-changed delegate type; the key in
         /// the table is the wrapper object, not the native pointer.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.AuthStateChangedHandler> addHandler, Action<global::gemini_uwp_bridge.AuthStateChangedHandler> removeHandler) Get_AuthStatusChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.AuthStateChangedHandler> addHandler, Action<global::gemini_uwp_bridge.AuthStateChangedHandler> removeHandler) Get_AuthStatusChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _AuthStatusChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AuthStateChangedHandler>(() =>
             {
@@ -191,7 +191,7 @@ namespace ABI.gemini_uwp_bridge
         /// Access-token-available handlers get their own table, separate from the refresh event's,
         /// even though both concern tokens.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.AccessTokenAvailableHandler> addHandler, Action<global::gemini_uwp_bridge.AccessTokenAvailableHandler> removeHandler) Get_AccessTokenAvailableEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.AccessTokenAvailableHandler> addHandler, Action<global::gemini_uwp_bridge.AccessTokenAvailableHandler> removeHandler) Get_AccessTokenAvailableEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _AccessTokenAvailableEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AccessTokenAvailableHandler>(() =>
             {
@@ -215,7 +215,7 @@ namespace ABI.gemini_uwp_bridge
         /// Profile status handlers for one wrapper object share one native registration held by
         /// this source.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.ProfileStatusChangedHandler> addHandler, Action<global::gemini_uwp_bridge.ProfileStatusChangedHandler> removeHandler) Get_ProfileStatusChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.ProfileStatusChangedHandler> addHandler, Action<global::gemini_uwp_bridge.ProfileStatusChangedHandler> removeHandler) Get_ProfileStatusChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _ProfileStatusChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.ProfileStatusChangedHandler>(() =>
             {
@@ -238,7 +238,7 @@ namespace ABI.gemini_uwp_bridge
         /// Paid-status handlers for one wrapper object share one native registration held by this
         /// source.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.IsPaidUserChangedHandler> addHandler, Action<global::gemini_uwp_bridge.IsPaidUserChangedHandler> removeHandler) Get_IsPaidUserChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.IsPaidUserChangedHandler> addHandler, Action<global::gemini_uwp_bridge.IsPaidUserChangedHandler> removeHandler) Get_IsPaidUserChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _IsPaidUserChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.IsPaidUserChangedHandler>(() =>
             {

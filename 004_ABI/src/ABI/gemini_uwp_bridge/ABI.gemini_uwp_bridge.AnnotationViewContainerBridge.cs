@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
             return _ShowHideAnnotationsEvent_;
         }
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.ShowHideAnnotationsHandler>> _ShowHideAnnotationsEvent => _ShowHideAnnotationsEvent_ ?? MakeShowHideAnnotationsEventTable();
-        public static (Action<global::gemini_uwp_bridge.ShowHideAnnotationsHandler> addHandler, Action<global::gemini_uwp_bridge.ShowHideAnnotationsHandler> removeHandler) Get_ShowHideAnnotationsEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.ShowHideAnnotationsHandler> addHandler, Action<global::gemini_uwp_bridge.ShowHideAnnotationsHandler> removeHandler) Get_ShowHideAnnotationsEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The weakly keyed table creates one event source per wrapper object and lets it be
             // collected with that object.
@@ -51,7 +51,7 @@ namespace ABI.gemini_uwp_bridge
             return _AnnotationsVisibilityChangedEvent_;
         }
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler>> _AnnotationsVisibilityChangedEvent => _AnnotationsVisibilityChangedEvent_ ?? MakeAnnotationsVisibilityChangedEventTable();
-        public static (Action<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler> addHandler, Action<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler> removeHandler) Get_AnnotationsVisibilityChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler> addHandler, Action<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler> removeHandler) Get_AnnotationsVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Visibility handlers for one wrapper object share one native registration held by
             // this source.
@@ -74,7 +74,7 @@ namespace ABI.gemini_uwp_bridge
             return _CanvasTransformChangedEvent_;
         }
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.CanvasTransformChangedHandler>> _CanvasTransformChangedEvent => _CanvasTransformChangedEvent_ ?? MakeCanvasTransformChangedEventTable();
-        public static (Action<global::gemini_uwp_bridge.CanvasTransformChangedHandler> addHandler, Action<global::gemini_uwp_bridge.CanvasTransformChangedHandler> removeHandler) Get_CanvasTransformChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.CanvasTransformChangedHandler> addHandler, Action<global::gemini_uwp_bridge.CanvasTransformChangedHandler> removeHandler) Get_CanvasTransformChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Canvas transform handlers for one wrapper object share one native registration held
             // by this source.
@@ -97,7 +97,7 @@ namespace ABI.gemini_uwp_bridge
             return _AnnotationsDataChangedEvent_;
         }
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AnnotationsDataChangedHandler>> _AnnotationsDataChangedEvent => _AnnotationsDataChangedEvent_ ?? MakeAnnotationsDataChangedEventTable();
-        public static (Action<global::gemini_uwp_bridge.AnnotationsDataChangedHandler> addHandler, Action<global::gemini_uwp_bridge.AnnotationsDataChangedHandler> removeHandler) Get_AnnotationsDataChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.AnnotationsDataChangedHandler> addHandler, Action<global::gemini_uwp_bridge.AnnotationsDataChangedHandler> removeHandler) Get_AnnotationsDataChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Annotation data handlers for one wrapper object share one native registration held
             // by this source.

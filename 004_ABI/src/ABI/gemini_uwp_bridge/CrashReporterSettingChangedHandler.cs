@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CrashReporterSettingChangedHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::IID.IID_CrashReporterSettingChangedHandler));
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.CrashReporterSettingChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.CrashReporterSettingChangedHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CrashReporterSettingChangedHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.CrashReporterSettingChangedHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CrashReporterSettingChangedHandler))).Invoke;
+        public static global::gemini_uwp_bridge.CrashReporterSettingChangedHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CrashReporterSettingChangedHandler))).Invoke;
         /// <summary>
         /// Detach hands ownership of the native reference to the caller, who must release it with
         /// DisposeAbi.

@@ -24,7 +24,7 @@ namespace ABI.gemini_uwp_bridge
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CreateRotationHUDPopupEvent managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::IID.IID_CreateRotationHUDPopupEvent));
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.CreateRotationHUDPopupEvent FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.CreateRotationHUDPopupEvent CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CreateRotationHUDPopupEvent))).Invoke;
+        public static global::gemini_uwp_bridge.CreateRotationHUDPopupEvent CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CreateRotationHUDPopupEvent))).Invoke;
         /// <summary>
         /// The returned pointer carries a reference the caller owns and must release via
         /// DisposeAbi.

@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native delegate pointer so managed code can call it as a
         /// CurrentColorChangedHandler; the IID selects the interface to query.
         /// </summary>
-        public static global::gemini_uwp_bridge.CurrentColorChangedHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CurrentColorChangedHandler))).Invoke;
+        public static global::gemini_uwp_bridge.CurrentColorChangedHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CurrentColorChangedHandler))).Invoke;
         /// <summary>
         /// Detach transfers the reference count to the caller, so the pointer must later go through
         /// DisposeAbi.

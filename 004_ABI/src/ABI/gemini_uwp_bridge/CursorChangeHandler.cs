@@ -25,7 +25,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// The native pointer is wrapped so calls from managed code forward to the native Invoke.
         /// </summary>
-        public static global::gemini_uwp_bridge.CursorChangeHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CursorChangeHandler))).Invoke;
+        public static global::gemini_uwp_bridge.CursorChangeHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CursorChangeHandler))).Invoke;
         /// <summary>
         /// The caller owns the detached reference and must release it with DisposeAbi.
         /// </summary>

@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// The wrapper's Invoke forwards to the native delegate, which is found by this type's IID.
         /// </summary>
-        public static global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CyclePerspectivePlaneButtonVisibilityChanged))).Invoke;
+        public static global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CyclePerspectivePlaneButtonVisibilityChanged))).Invoke;
         /// <summary>
         /// The detached pointer holds a reference the caller must release via DisposeAbi.
         /// </summary>

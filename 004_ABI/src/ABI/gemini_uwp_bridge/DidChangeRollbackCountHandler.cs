@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
         /// Lets managed code call a native DidChangeRollbackCountHandler through its IID-typed
         /// delegate interface.
         /// </summary>
-        public static global::gemini_uwp_bridge.DidChangeRollbackCountHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_DidChangeRollbackCountHandler))).Invoke;
+        public static global::gemini_uwp_bridge.DidChangeRollbackCountHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_DidChangeRollbackCountHandler))).Invoke;
         /// <summary>
         /// The reference detached here belongs to the caller until DisposeAbi releases it.
         /// </summary>

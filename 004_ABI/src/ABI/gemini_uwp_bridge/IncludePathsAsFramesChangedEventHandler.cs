@@ -3,8 +3,8 @@
 namespace ABI.gemini_uwp_bridge
 {
     using Windows.Foundation;
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("62BF9B78-753B-3CB8-8EF1-8C3CF28682C3")]

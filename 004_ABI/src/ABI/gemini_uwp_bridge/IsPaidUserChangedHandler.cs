@@ -2,8 +2,8 @@
 
 namespace ABI.gemini_uwp_bridge
 {
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("767F2867-DDCC-3AE7-99F7-0BDFDA13DAB5")]

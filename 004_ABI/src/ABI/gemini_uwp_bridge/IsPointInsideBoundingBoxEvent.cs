@@ -3,8 +3,8 @@
 namespace ABI.gemini_uwp_bridge
 {
     using Windows.Foundation;
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("81F53F9F-6AE9-308E-8681-B95F909CC9D9")]

@@ -3,8 +3,8 @@
 namespace ABI.gemini_uwp_bridge
 {
     using Windows.Foundation;
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("42877C8B-D179-35B3-9669-E229F722E02B")]

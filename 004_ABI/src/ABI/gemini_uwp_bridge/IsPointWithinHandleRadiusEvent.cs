@@ -3,8 +3,8 @@
 namespace ABI.gemini_uwp_bridge
 {
     using Windows.Foundation;
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("6C4C51A3-2DED-3E8B-A002-FF8DB499671B")]

@@ -3,8 +3,8 @@
 namespace ABI.gemini_uwp_bridge
 {
     using Windows.Foundation;
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("9EBD5CB1-A2AE-33CB-ADCB-75B628B9DA8D")]

@@ -2,8 +2,8 @@
 
 namespace ABI.gemini_uwp_bridge
 {
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("DF36E7CA-1196-3B1B-A91B-017620C0FA16")]

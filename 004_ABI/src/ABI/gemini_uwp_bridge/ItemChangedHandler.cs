@@ -2,8 +2,8 @@
 
 namespace ABI.gemini_uwp_bridge
 {
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("52DCED61-5BA6-3656-9586-BD326317E523")]

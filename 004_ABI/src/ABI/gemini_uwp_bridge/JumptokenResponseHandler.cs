@@ -2,8 +2,8 @@
 
 namespace ABI.gemini_uwp_bridge
 {
-    using System;
-    using WinRT;
+    using global::System;
+    using global::WinRT;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("7DD1082D-78E3-3AEC-8DA0-13E5AEEF7D3C")]

@@ -13,7 +13,7 @@ namespace ABI.gemini_uwp_bridge
         /// elsewhere in the partial class before native code can call Do_Abi_Invoke.
         /// </summary>
         static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
-        public static readonly System.IntPtr AbiToProjectionVftablePtr;
+        public static readonly global::System.IntPtr AbiToProjectionVftablePtr;
         /// <summary>
         /// A null delegate yields a null reference here rather than an empty marshaler, so callers
         /// must allow for a null result.
@@ -56,7 +56,7 @@ namespace ABI.gemini_uwp_bridge
                 // native strings into managed strings before the handler runs.
                 global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.LayerAdditionHandler>(thisPtr).Invoke(global::ABI.gemini_uwp_bridge.LayersBridge.FromAbi(sender), global::WinRT.MarshalString.FromAbi(parentIdentifier), global::WinRT.MarshalString.FromAbi(layerIdentifier));
             }
-            catch (System.Exception __exception__)
+            catch (global::System.Exception __exception__)
             {
                 // An exception must not cross into native code, so it is recorded as error info
                 // and returned as a failure code.

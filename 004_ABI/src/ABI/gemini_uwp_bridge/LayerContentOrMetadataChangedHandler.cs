@@ -13,7 +13,7 @@ namespace ABI.gemini_uwp_bridge
         /// class must set them before native calls arrive.
         /// </summary>
         static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
-        public static readonly System.IntPtr AbiToProjectionVftablePtr;
+        public static readonly global::System.IntPtr AbiToProjectionVftablePtr;
         /// <summary>
         /// A null handler yields a null reference here.
         /// </summary>
@@ -52,7 +52,7 @@ namespace ABI.gemini_uwp_bridge
                 // then invoked.
                 global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>(thisPtr).Invoke();
             }
-            catch (System.Exception __exception__)
+            catch (global::System.Exception __exception__)
             {
                 // Exceptions are turned into error info and a failure code, because they must not
                 // unwind into native frames.

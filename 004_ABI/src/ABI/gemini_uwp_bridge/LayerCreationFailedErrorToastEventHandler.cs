@@ -13,7 +13,7 @@ namespace ABI.gemini_uwp_bridge
         /// class must set them before native code calls in.
         /// </summary>
         static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
-        public static readonly System.IntPtr AbiToProjectionVftablePtr;
+        public static readonly global::System.IntPtr AbiToProjectionVftablePtr;
         /// <summary>
         /// A null handler gives back a null reference rather than a marshaler.
         /// </summary>
@@ -50,7 +50,7 @@ namespace ABI.gemini_uwp_bridge
                 // The single argument is marshaled as a TextBridge, not as a layer type.
                 global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler>(thisPtr).Invoke(global::ABI.gemini_uwp_bridge.TextBridge.FromAbi(sender));
             }
-            catch (System.Exception __exception__)
+            catch (global::System.Exception __exception__)
             {
                 // Any exception is recorded and mapped to a failure code, so it never propagates
                 // into native code.

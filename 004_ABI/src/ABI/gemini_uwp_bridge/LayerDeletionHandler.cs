@@ -13,7 +13,7 @@ namespace ABI.gemini_uwp_bridge
         /// the partial class before Do_Abi_Invoke is reached.
         /// </summary>
         static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
-        public static readonly System.IntPtr AbiToProjectionVftablePtr;
+        public static readonly global::System.IntPtr AbiToProjectionVftablePtr;
         /// <summary>
         /// A null handler maps to a null reference here.
         /// </summary>
@@ -51,7 +51,7 @@ namespace ABI.gemini_uwp_bridge
                 // plus two identifiers converted from native strings.
                 global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.LayerDeletionHandler>(thisPtr).Invoke(global::ABI.gemini_uwp_bridge.LayersBridge.FromAbi(sender), global::WinRT.MarshalString.FromAbi(parentIdentifier), global::WinRT.MarshalString.FromAbi(layerIdentifier));
             }
-            catch (System.Exception __exception__)
+            catch (global::System.Exception __exception__)
             {
                 // An exception is turned into error info and a failure code so that it cannot
                 // unwind across the native boundary.

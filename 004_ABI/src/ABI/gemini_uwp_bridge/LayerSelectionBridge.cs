@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
         /// Create IObjectReference for the given LayerSelectionBridge object.
         /// </summary>
         /// <param name="obj">LayerSelectionBridge object to create marshaler for.</param>
-        public static WinRT.IObjectReference CreateMarshaler(
+        public static global::WinRT.IObjectReference CreateMarshaler(
             global::gemini_uwp_bridge.LayerSelectionBridge obj) 
             => (obj is not null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerSelectionBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(
                 obj, 
@@ -35,8 +35,8 @@ namespace ABI.gemini_uwp_bridge
         /// Get the current ABI for the provided LayerSelectionBridge object.
         /// </summary>
         /// <param name="value">LayerSelectionBridge object.</param>
-        public static IntPtr GetAbi(WinRT.IObjectReference value)
-            => (value is not null) ? WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : 
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value)
+            => (value is not null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : 
                 global::System.IntPtr.Zero;
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace ABI.gemini_uwp_bridge
         /// Each element is wrapped through CreateMarshaler2, so a null entry goes to the helper as
         /// null rather than being skipped here.
         /// </summary>
-        public static WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.LayerSelectionBridge[] array) => 
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.CreateMarshalerArray2(
+        public static global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.LayerSelectionBridge[] array) => 
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.CreateMarshalerArray2(
                 array, 
                 (o) => CreateMarshaler2(o));
 
@@ -80,7 +80,7 @@ namespace ABI.gemini_uwp_bridge
         /// caller owns every detached reference in the returned block.
         /// </summary>
         public static (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.LayerSelectionBridge[] array) => 
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.FromManagedArray(
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.FromManagedArray(
                 array, 
                 (o) => FromManaged(o));
 
@@ -88,25 +88,25 @@ namespace ABI.gemini_uwp_bridge
         /// Releases marshaler for the given LayerSelectionBridge object.
         /// </summary>
         /// <param name="value">LayerSelectionBridge object IObjectReference marshaler.</param>
-        public static void DisposeMarshaler(WinRT.IObjectReference value) => WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
 
         /// <summary>
         /// Releases marshaler objects in given array.
         /// </summary>
         /// <param name="array">Array of LayerSelectionBridge[] marshaler objects to dispose.</param>
-        public static void DisposeMarshalerArray(WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.MarshalerArray array) =>
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.DisposeMarshalerArray(array);
+        public static void DisposeMarshalerArray(global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.MarshalerArray array) =>
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionBridge>.DisposeMarshalerArray(array);
 
         /// <summary>
         /// Dispose the ABI.
         /// </summary>
         /// <param name="abi">ABI to be disposed.</param>
-        public static void DisposeAbi(IntPtr abi) => WinRT.MarshalInspectable<object>.DisposeAbi(abi);
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInspectable<object>.DisposeAbi(abi);
 
         /// <summary>
         /// Releases the native block built by FromManagedArray; call it once per block, after the
         /// native side no longer needs it.
         /// </summary>
-        public static void DisposeAbiArray(object box) => WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
+        public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
     }
 }

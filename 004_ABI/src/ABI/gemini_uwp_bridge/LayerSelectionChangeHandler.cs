@@ -31,8 +31,8 @@ namespace ABI.gemini_uwp_bridge
             {
                 // The error info is recorded before the HRESULT is returned, so the caller can
                 // read the exception message as well as the code.
-                WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
-                return WinRT.ExceptionHelpers.GetHRForException(__exception__);
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
+                return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
             }
             // Zero is S_OK; it is returned only when the callback finished without throwing.
             return 0;
@@ -54,7 +54,7 @@ namespace ABI.gemini_uwp_bridge
         /// Unlike CreateMarshaler, this passes the delegate on even when it is null, with no check
         /// of its own.
         /// </summary>
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerSelectionChangeHandler managedDelegate) => 
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerSelectionChangeHandler managedDelegate) => 
             global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(wt.dat()), true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => 

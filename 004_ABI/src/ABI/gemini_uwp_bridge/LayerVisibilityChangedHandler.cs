@@ -27,8 +27,8 @@ namespace ABI.gemini_uwp_bridge
             {
                 // Error info is set before the code is returned so the message reaches the native
                 // caller.
-                WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
-                return WinRT.ExceptionHelpers.GetHRForException(__exception__);
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
+                return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
             }
             // Returns S_OK only when the handler did not throw.
             return 0;

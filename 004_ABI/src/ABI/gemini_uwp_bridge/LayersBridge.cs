@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
         /// Create IObjectReference for the given LayersBridge object.
         /// </summary>
         /// <param name="obj">LayersBridge object to create marshaler for.</param>
-        public static WinRT.IObjectReference CreateMarshaler(
+        public static global::WinRT.IObjectReference CreateMarshaler(
             global::gemini_uwp_bridge.LayersBridge obj) 
             => (obj is not null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayersBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(
                 obj, 
@@ -35,8 +35,8 @@ namespace ABI.gemini_uwp_bridge
         /// Get the current ABI for the provided LayersBridge object.
         /// </summary>
         /// <param name="value">LayersBridge object.</param>
-        public static IntPtr GetAbi(WinRT.IObjectReference value)
-            => (value is not null) ? WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : 
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value)
+            => (value is not null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : 
                 global::System.IntPtr.Zero;
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace ABI.gemini_uwp_bridge
         /// Each element is marshaled with CreateMarshaler2, so nulls are left for the helper to
         /// handle.
         /// </summary>
-        public static WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.LayersBridge[] array) => 
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.CreateMarshalerArray2(
+        public static global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.LayersBridge[] array) => 
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.CreateMarshalerArray2(
                 array, 
                 (o) => CreateMarshaler2(o));
 
@@ -79,7 +79,7 @@ namespace ABI.gemini_uwp_bridge
         /// reference in the returned block.
         /// </summary>
         public static (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.LayersBridge[] array) => 
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.FromManagedArray(
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.FromManagedArray(
                 array, 
                 (o) => FromManaged(o));
 
@@ -87,25 +87,25 @@ namespace ABI.gemini_uwp_bridge
         /// Releases marshaler for the given LayersBridge object.
         /// </summary>
         /// <param name="value">LayersBridge object IObjectReference marshaler.</param>
-        public static void DisposeMarshaler(WinRT.IObjectReference value) => WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
 
         /// <summary>
         /// Releases marshaler objects in given array.
         /// </summary>
         /// <param name="array">Array of LayersBridge[] marshaler objects to dispose.</param>
-        public static void DisposeMarshalerArray(WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.MarshalerArray array) =>
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.DisposeMarshalerArray(array);
+        public static void DisposeMarshalerArray(global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.MarshalerArray array) =>
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersBridge>.DisposeMarshalerArray(array);
 
         /// <summary>
         /// Dispose the ABI.
         /// </summary>
         /// <param name="abi">ABI to be disposed.</param>
-        public static void DisposeAbi(IntPtr abi) => WinRT.MarshalInspectable<object>.DisposeAbi(abi);
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInspectable<object>.DisposeAbi(abi);
 
         /// <summary>
         /// Frees a block produced by FromManagedArray; it must not be called twice on the same
         /// block.
         /// </summary>
-        public static void DisposeAbiArray(object box) => WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
+        public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
     }
 }

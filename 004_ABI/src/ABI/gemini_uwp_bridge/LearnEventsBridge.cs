@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
         /// Create IObjectReference for the given LearnEventsBridge object.
         /// </summary>
         /// <param name="obj">LearnEventsBridge object to create marshaler for.</param>
-        public static WinRT.IObjectReference CreateMarshaler(
+        public static global::WinRT.IObjectReference CreateMarshaler(
             global::gemini_uwp_bridge.LearnEventsBridge obj) 
             => (obj is not null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LearnEventsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(
                 obj, 
@@ -35,8 +35,8 @@ namespace ABI.gemini_uwp_bridge
         /// Get the current ABI for the provided LearnEventsBridge object.
         /// </summary>
         /// <param name="value">LearnEventsBridge object.</param>
-        public static IntPtr GetAbi(WinRT.IObjectReference value)
-            => (value is not null) ? WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : 
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value)
+            => (value is not null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : 
                 global::System.IntPtr.Zero;
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace ABI.gemini_uwp_bridge
         /// Each element goes through CreateMarshaler2; the helper decides what happens to null
         /// entries.
         /// </summary>
-        public static WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.LearnEventsBridge[] array) => 
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.CreateMarshalerArray2(
+        public static global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.LearnEventsBridge[] array) => 
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.CreateMarshalerArray2(
                 array, 
                 (o) => CreateMarshaler2(o));
 
@@ -79,7 +79,7 @@ namespace ABI.gemini_uwp_bridge
         /// the caller.
         /// </summary>
         public static (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.LearnEventsBridge[] array) => 
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.FromManagedArray(
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.FromManagedArray(
                 array, 
                 (o) => FromManaged(o));
 
@@ -87,24 +87,24 @@ namespace ABI.gemini_uwp_bridge
         /// Releases marshaler for the given LearnEventsBridge object.
         /// </summary>
         /// <param name="value">LearnEventsBridge object IObjectReference marshaler.</param>
-        public static void DisposeMarshaler(WinRT.IObjectReference value) => WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
 
         /// <summary>
         /// Releases marshaler objects in given array.
         /// </summary>
         /// <param name="array">Array of LearnEventsBridge[] marshaler objects to dispose.</param>
-        public static void DisposeMarshalerArray(WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.MarshalerArray array) =>
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.DisposeMarshalerArray(array);
+        public static void DisposeMarshalerArray(global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.MarshalerArray array) =>
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LearnEventsBridge>.DisposeMarshalerArray(array);
 
         /// <summary>
         /// Dispose the ABI.
         /// </summary>
         /// <param name="abi">ABI to be disposed.</param>
-        public static void DisposeAbi(IntPtr abi) => WinRT.MarshalInspectable<object>.DisposeAbi(abi);
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInspectable<object>.DisposeAbi(abi);
 
         /// <summary>
         /// Releases the block that FromManagedArray produced; call it exactly once for each block.
         /// </summary>
-        public static void DisposeAbiArray(object box) => WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
+        public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
     }
 }

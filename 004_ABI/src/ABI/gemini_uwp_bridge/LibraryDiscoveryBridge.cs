@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
         /// Create IObjectReference for the given LibraryDiscoveryBridge object.
         /// </summary>
         /// <param name="obj">LibraryDiscoveryBridge object to create marshaler for.</param>
-        public static WinRT.IObjectReference CreateMarshaler(
+        public static global::WinRT.IObjectReference CreateMarshaler(
             global::gemini_uwp_bridge.LibraryDiscoveryBridge obj) 
             => (obj is not null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(
                 obj, 
@@ -35,8 +35,8 @@ namespace ABI.gemini_uwp_bridge
         /// Get the current ABI for the provided LibraryDiscoveryBridge object.
         /// </summary>
         /// <param name="value">LibraryDiscoveryBridge object.</param>
-        public static IntPtr GetAbi(WinRT.IObjectReference value)
-            => (value is not null) ? WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : 
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value)
+            => (value is not null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : 
                 global::System.IntPtr.Zero;
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace ABI.gemini_uwp_bridge
         /// Elements are marshaled one by one through CreateMarshaler2, with nulls handed to the
         /// helper as they are.
         /// </summary>
-        public static WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.LibraryDiscoveryBridge[] array) => 
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.CreateMarshalerArray2(
+        public static global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.LibraryDiscoveryBridge[] array) => 
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.CreateMarshalerArray2(
                 array, 
                 (o) => CreateMarshaler2(o));
 
@@ -78,7 +78,7 @@ namespace ABI.gemini_uwp_bridge
         /// references in the block.
         /// </summary>
         public static (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.LibraryDiscoveryBridge[] array) => 
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.FromManagedArray(
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.FromManagedArray(
                 array, 
                 (o) => FromManaged(o));
 
@@ -86,24 +86,24 @@ namespace ABI.gemini_uwp_bridge
         /// Releases marshaler for the given LibraryDiscoveryBridge object.
         /// </summary>
         /// <param name="value">LibraryDiscoveryBridge object IObjectReference marshaler.</param>
-        public static void DisposeMarshaler(WinRT.IObjectReference value) => WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
 
         /// <summary>
         /// Releases marshaler objects in given array.
         /// </summary>
         /// <param name="array">Array of LibraryDiscoveryBridge[] marshaler objects to dispose.</param>
-        public static void DisposeMarshalerArray(WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.MarshalerArray array) =>
-            WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.DisposeMarshalerArray(array);
+        public static void DisposeMarshalerArray(global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.MarshalerArray array) =>
+            global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.DisposeMarshalerArray(array);
 
         /// <summary>
         /// Dispose the ABI.
         /// </summary>
         /// <param name="abi">ABI to be disposed.</param>
-        public static void DisposeAbi(IntPtr abi) => WinRT.MarshalInspectable<object>.DisposeAbi(abi);
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInspectable<object>.DisposeAbi(abi);
 
         /// <summary>
         /// Frees the native block from FromManagedArray once the native side is finished with it.
         /// </summary>
-        public static void DisposeAbiArray(object box) => WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
+        public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
     }
 }

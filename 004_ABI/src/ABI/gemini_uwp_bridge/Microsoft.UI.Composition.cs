@@ -294,7 +294,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         [global::System.Runtime.InteropServices.Guid("3D634636-4209-37B7-A1AD-686197529CCB")]
-        [System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static partial class UpdateRotationStartedEvent
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]

@@ -3,8 +3,8 @@ namespace ABI.gemini_uwp_bridge
 #if EMBED
     using global::WinRT.Interop;
 #else
-    using System.Runtime.CompilerServices;
-    using WinRT.Interop;
+    using global::System.Runtime.CompilerServices;
+    using global::WinRT.Interop;
 #endif
     using global::System;
     using global::System.Collections.Generic;

@@ -1,4 +1,4 @@
- using System;
+ using global::System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using WinRT;

@@ -34,7 +34,7 @@ namespace ABI.gemini_uwp_bridge
         /// Unlike CreateMarshaler this does not test for null here, so any null handling is left to
         /// MarshalInspectable.
         /// </summary>
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapePosition obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("2B68CEE5-01F6-5410-A248-FB2074636CFD"), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapePosition obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("2B68CEE5-01F6-5410-A248-FB2074636CFD"), true);
         public static IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
         /// <summary>
         /// Delegates to the projected class's own FromAbi, so pointer-to-object mapping lives with

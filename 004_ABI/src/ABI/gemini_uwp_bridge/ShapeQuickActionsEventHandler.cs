@@ -71,7 +71,7 @@ namespace ABI.gemini_uwp_bridge
         /// interface id.
         /// </summary>
         public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeQuickActionsEventHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler((object)managedDelegate, typeof(global::ABI.gemini_uwp_bridge.ShapeQuickActionsEventHandler).GUID) : null;
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeQuickActionsEventHandler managedDelegate) => MarshalDelegate.CreateMarshaler2((object)managedDelegate, typeof(global::ABI.gemini_uwp_bridge.ShapeQuickActionsEventHandler).GUID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeQuickActionsEventHandler managedDelegate) => MarshalDelegate.CreateMarshaler2((object)managedDelegate, typeof(global::ABI.gemini_uwp_bridge.ShapeQuickActionsEventHandler).GUID);
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.ShapeQuickActionsEventHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>(nativeDelegate);
         /// <summary>

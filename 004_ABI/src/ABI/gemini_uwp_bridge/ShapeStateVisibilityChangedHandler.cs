@@ -69,7 +69,7 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate maps to null; the interface id comes from this class's Guid attribute.
         /// </summary>
         public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler((object)managedDelegate, typeof(global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler).GUID) : null;
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler managedDelegate) => MarshalDelegate.CreateMarshaler2((object)managedDelegate, typeof(global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler).GUID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler managedDelegate) => MarshalDelegate.CreateMarshaler2((object)managedDelegate, typeof(global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler).GUID);
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>(nativeDelegate);
         /// <summary>

@@ -33,7 +33,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// No null test here, unlike CreateMarshaler; null handling is left to MarshalInspectable.
         /// </summary>
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapesBridge obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("9DD8F26A-BBD3-5899-8DF3-8CBEF8FBFAFB"), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapesBridge obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("9DD8F26A-BBD3-5899-8DF3-8CBEF8FBFAFB"), true);
         /// <summary>
         /// A null reference yields IntPtr.Zero instead of being dereferenced.
         /// </summary>

@@ -33,7 +33,7 @@ namespace ABI.gemini_uwp_bridge
         /// This variant does not check for null itself and passes the object straight to
         /// MarshalInspectable.
         /// </summary>
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShareEventsBridge obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("1AAFE268-17C7-5B19-8E7A-A24B412D4877"), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShareEventsBridge obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("1AAFE268-17C7-5B19-8E7A-A24B412D4877"), true);
         /// <summary>
         /// IntPtr.Zero is returned for a null reference, which keeps native callers from receiving
         /// a dangling value.

@@ -33,7 +33,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// There is no null check at this level, so MarshalInspectable decides how null is treated.
         /// </summary>
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShareToDesktopApplicationBridge obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("D4B1EDBF-2B74-5725-A002-49C70CB9A148"), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShareToDesktopApplicationBridge obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("D4B1EDBF-2B74-5725-A002-49C70CB9A148"), true);
         /// <summary>
         /// A null reference maps to IntPtr.Zero.
         /// </summary>

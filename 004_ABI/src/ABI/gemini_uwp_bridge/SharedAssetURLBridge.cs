@@ -33,7 +33,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Performs no null test here; MarshalInspectable handles whatever null behaviour applies.
         /// </summary>
-        public static WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedAssetURLBridge obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("D0994C80-9B0F-5A40-874E-E318DEA21D54"), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedAssetURLBridge obj) => MarshalInspectable<object>.CreateMarshaler2((object)obj, new Guid("D0994C80-9B0F-5A40-874E-E318DEA21D54"), true);
         /// <summary>
         /// Returns IntPtr.Zero for a null reference.
         /// </summary>

@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
         /// A null object yields a null reference rather than an exception. The GUID here must stay
         /// identical to the one in CreateMarshaler2, or the two paths request different interfaces.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilViewContainerBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StencilViewContainerBridge>.CreateMarshaler<WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse("{A3EEBFD2-567D-5595-A65A-17D1AC48357D}"), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilViewContainerBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StencilViewContainerBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse("{A3EEBFD2-567D-5595-A65A-17D1AC48357D}"), true) : null;
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilViewContainerBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::System.Guid.Parse("{A3EEBFD2-567D-5595-A65A-17D1AC48357D}"), true);
         /// <summary>
         /// A null reference maps to a zero pointer, which native code reads as a null object.

@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native delegate pointer as a managed delegate. Calling it forwards to the native
         /// Invoke through the interface with this GUID.
         /// </summary>
-        public static global::gemini_uwp_bridge.StencilVisibilityChangedHandler CreateRcw(nint ptr) => new global::gemini_uwp_bridge.StencilVisibilityChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, Guid.Parse("{A5A46460-9DFB-585F-8FB3-C5EE8431F84B}"))).Invoke);
+        public static global::gemini_uwp_bridge.StencilVisibilityChangedHandler CreateRcw(nint ptr) => new global::gemini_uwp_bridge.StencilVisibilityChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, Guid.Parse("{A5A46460-9DFB-585F-8FB3-C5EE8431F84B}"))).Invoke);
         /// <summary>
         /// No null check here, unlike the object bridges. The detached reference is owned by the
         /// caller and must be released with DisposeAbi.

@@ -15,7 +15,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null input yields null. Keep this GUID in step with the one in CreateMarshaler2.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StorageInfoBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StorageInfoBridge>.CreateMarshaler<WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse("{C446A734-4886-5E68-9E02-27A63B66D91E}"), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StorageInfoBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StorageInfoBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse("{C446A734-4886-5E68-9E02-27A63B66D91E}"), true) : null;
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StorageInfoBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::System.Guid.Parse("{C446A734-4886-5E68-9E02-27A63B66D91E}"), true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : (nint)0;
 

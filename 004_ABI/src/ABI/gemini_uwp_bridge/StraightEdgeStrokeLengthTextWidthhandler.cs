@@ -30,7 +30,7 @@ namespace ABI.gemini_uwp_bridge
         /// Builds a managed delegate around a native one. The return value travels back through an
         /// out parameter.
         /// </summary>
-        public static global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler CreateRcw(nint ptr) => new global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, Guid.Parse("{BDD89B21-8181-5512-878C-2F29ABF636ED}"))).Invoke);
+        public static global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler CreateRcw(nint ptr) => new global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, Guid.Parse("{BDD89B21-8181-5512-878C-2F29ABF636ED}"))).Invoke);
         /// <summary>
         /// The caller owns the detached reference and must free it with DisposeAbi.
         /// </summary>

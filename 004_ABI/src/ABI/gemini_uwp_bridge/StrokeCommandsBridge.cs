@@ -15,7 +15,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Returns null for null input. This GUID must match the one in CreateMarshaler2.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StrokeCommandsBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StrokeCommandsBridge>.CreateMarshaler<WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse("{48150795-2B33-5826-A3ED-87824DE9CAE1}"), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StrokeCommandsBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StrokeCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse("{48150795-2B33-5826-A3ED-87824DE9CAE1}"), true) : null;
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StrokeCommandsBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::System.Guid.Parse("{48150795-2B33-5826-A3ED-87824DE9CAE1}"), true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : (nint)0;
 

@@ -15,7 +15,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null yields null. Keep this GUID identical to the one in CreateMarshaler2.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StrokeSampleBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StrokeSampleBridge>.CreateMarshaler<WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse("{D1806F0D-5A66-580F-AD74-DD298C2A77CB}"), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StrokeSampleBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StrokeSampleBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse("{D1806F0D-5A66-580F-AD74-DD298C2A77CB}"), true) : null;
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StrokeSampleBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::System.Guid.Parse("{D1806F0D-5A66-580F-AD74-DD298C2A77CB}"), true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : (nint)0;
 

@@ -29,7 +29,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Wraps a native delegate so managed code can invoke it with a Point.
         /// </summary>
-        public static global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent CreateRcw(nint ptr) => new global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<WinRT.Interop.IDelegateVftbl>(ptr, Guid.Parse("{104A18E6-BEE2-5BE6-9E98-522112BAB61F}"))).Invoke);
+        public static global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent CreateRcw(nint ptr) => new global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, Guid.Parse("{104A18E6-BEE2-5BE6-9E98-522112BAB61F}"))).Invoke);
         /// <summary>
         /// No null check here. The caller owns the detached reference and must release it with
         /// DisposeAbi.

@@ -1,11 +1,11 @@
 namespace ABI.gemini_uwp_bridge
 {
     using global::System;
-    using System.Collections.Concurrent;
-    using System.Runtime.CompilerServices;
-    using System.Runtime.InteropServices;
-    using System.Threading;
-    using WinRT;
+    using global::System.Collections.Concurrent;
+    using global::System.Runtime.CompilerServices;
+    using global::System.Runtime.InteropServices;
+    using global::System.Threading;
+    using global::WinRT;
 
     /// <summary>
     /// Holds one lazily created ConditionalWeakTable per event kind. Each table maps a bridged
@@ -62,7 +62,7 @@ namespace ABI.gemini_uwp_bridge
         /// is returned on every call for the same object, so a handler added through one call can
         /// be removed through a later one.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.UndoRedoEventHandler>, Action<global::gemini_uwp_bridge.UndoRedoEventHandler>) Get_UndoRedoEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.UndoRedoEventHandler>, Action<global::gemini_uwp_bridge.UndoRedoEventHandler>) Get_UndoRedoEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The ConditionalWeakTable keys on the identity of _thisObj and holds it weakly. The
             // entry and its EventSource do not keep the object alive and go away once the object
@@ -93,7 +93,7 @@ namespace ABI.gemini_uwp_bridge
         /// Same per-object lookup as Get_UndoRedoEvent. The source created for an object stays
         /// bound to the _obj from the first call made for that object.
         /// </summary>
-        public static (Action<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>, Action<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>) Get_ShowMixedStateForMotionBrushPropertyEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>, Action<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>) Get_ShowMixedStateForMotionBrushPropertyEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _ShowMixedStateForMotionBrushPropertyEvent.GetValue(_thisObj, (key) =>
             {
@@ -111,7 +111,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>> _PlusButtonEnabledChanged => _PlusButtonEnabledChanged_ ?? MakePlusButtonEnabledChangedTable();
-        public static (Action<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>, Action<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>) Get_PlusButtonEnabledChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>, Action<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>) Get_PlusButtonEnabledChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _PlusButtonEnabledChanged.GetValue(_thisObj, (key) =>
             {
@@ -129,7 +129,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>> _MotionTimelineListChanged => _MotionTimelineListChanged_ ?? MakeMotionTimelineListChangedTable();
-        public static (Action<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>) Get_MotionTimelineListChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>) Get_MotionTimelineListChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _MotionTimelineListChanged.GetValue(_thisObj, (key) =>
             {
@@ -147,7 +147,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>> _MotionFrameChanged => _MotionFrameChanged_ ?? MakeMotionFrameChangedTable();
-        public static (Action<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>) Get_MotionFrameChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>) Get_MotionFrameChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _MotionFrameChanged.GetValue(_thisObj, (key) =>
             {
@@ -167,7 +167,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>> _RequestThumbnailUpdate => _RequestThumbnailUpdate_ ?? MakeRequestThumbnailUpdateTable();
-        public static (Action<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>, Action<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>) Get_RequestThumbnailUpdate(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>, Action<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>) Get_RequestThumbnailUpdate(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _RequestThumbnailUpdate.GetValue(_thisObj, (key) =>
             {
@@ -185,7 +185,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>> _MotionPlayStateChanged => _MotionPlayStateChanged_ ?? MakeMotionPlayStateChangedTable();
-        public static (Action<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>) Get_MotionPlayStateChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>) Get_MotionPlayStateChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _MotionPlayStateChanged.GetValue(_thisObj, (key) =>
             {
@@ -203,7 +203,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>> _MotionPathGestureChanged => _MotionPathGestureChanged_ ?? MakeMotionPathGestureChangedTable();
-        public static (Action<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>) Get_MotionPathGestureChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>) Get_MotionPathGestureChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _MotionPathGestureChanged.GetValue(_thisObj, (key) =>
             {
@@ -221,7 +221,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>> _MotionPathEnabledChanged => _MotionPathEnabledChanged_ ?? MakeMotionPathEnabledChangedTable();
-        public static (Action<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>) Get_MotionPathEnabledChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>) Get_MotionPathEnabledChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _MotionPathEnabledChanged.GetValue(_thisObj, (key) =>
             {
@@ -239,7 +239,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>> _MotionEnabledChanged => _MotionEnabledChanged_ ?? MakeMotionEnabledChangedTable();
-        public static (Action<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>) Get_MotionEnabledChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>) Get_MotionEnabledChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _MotionEnabledChanged.GetValue(_thisObj, (key) =>
             {
@@ -257,7 +257,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>> _IncludePathsAsFramesChanged => _IncludePathsAsFramesChanged_ ?? MakeIncludePathsAsFramesChangedTable();
-        public static (Action<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>, Action<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>) Get_IncludePathsAsFramesChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>, Action<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>) Get_IncludePathsAsFramesChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _IncludePathsAsFramesChanged.GetValue(_thisObj, (key) =>
             {
@@ -275,7 +275,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.EditStateChangedEventHandler>> _EditStateChangedEvent => _EditStateChangedEvent_ ?? MakeEditStateChangedEventTable();
-        public static (Action<global::gemini_uwp_bridge.EditStateChangedEventHandler>, Action<global::gemini_uwp_bridge.EditStateChangedEventHandler>) Get_EditStateChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.EditStateChangedEventHandler>, Action<global::gemini_uwp_bridge.EditStateChangedEventHandler>) Get_EditStateChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // This table is separate from the DocumentTimelineEnabledChanged table even though
             // both build the same source type. An object subscribed to both events therefore gets
@@ -296,7 +296,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler>> _DocumentTimelineEnabledChanged => _DocumentTimelineEnabledChanged_ ?? MakeDocumentTimelineEnabledChangedTable();
-        public static (Action<global::gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler>, Action<global::gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler>) Get_DocumentTimelineEnabledChanged(WinRT.IObjectReference _obj, object _thisObj)
+        public static (Action<global::gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler>, Action<global::gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler>) Get_DocumentTimelineEnabledChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // This uses the same source type as EditStateChangedEvent but a different table, so
             // sources for the two events are never shared.

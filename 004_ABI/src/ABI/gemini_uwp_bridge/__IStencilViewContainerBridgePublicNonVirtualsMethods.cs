@@ -48,7 +48,7 @@ namespace ABI.gemini_uwp_bridge {
     /// created. Later calls that pass a different _obj for the same _thisObj still get the source
     /// built from the first one.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>) Get_StencilPerspectiveTransformChangedHandlerEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>) Get_StencilPerspectiveTransformChangedHandlerEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         // The factory lambda captures _obj rather than using the key, because the key is the
         // managed wrapper while the source needs the native reference. ConditionalWeakTable may
@@ -72,7 +72,7 @@ namespace ABI.gemini_uwp_bridge {
     /// Bounds-changed counterpart of the getter above; one source per wrapper, created on first
     /// use.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>) Get_StencilBoundsChangedHandlerEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>) Get_StencilBoundsChangedHandlerEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilBoundsChangedHandlerEvent.GetValue(_thisObj, (key) => CreateStencilBoundsChangedHandlerEventSource(_obj)).EventActions;
     }
@@ -93,7 +93,7 @@ namespace ABI.gemini_uwp_bridge {
     /// One edit-options visibility source per wrapper; _obj matters only on the first call for that
     /// wrapper.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>, System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>) Get_StencilEditOptionsVisibilityEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>, global::System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>) Get_StencilEditOptionsVisibilityEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilEditOptionsVisibilityEvent.GetValue(_thisObj, (key) => CreateStencilEditOptionsVisibilityEventSource(_obj)).EventActions;
     }
@@ -113,7 +113,7 @@ namespace ABI.gemini_uwp_bridge {
     /// <summary>
     /// One scale-from-center source per wrapper, created the first time any caller asks for it.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>, System.Action<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>) Get_StencilScaleFromCenterEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>, global::System.Action<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>) Get_StencilScaleFromCenterEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilScaleFromCenterEvent.GetValue(_thisObj, (key) => CreateStencilScaleFromCenterEventSource(_obj)).EventActions;
     }
@@ -132,7 +132,7 @@ namespace ABI.gemini_uwp_bridge {
     /// <summary>
     /// Returns the shared add/remove pair for the constrained event on this wrapper.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilConstrainedHandler>, System.Action<global::gemini_uwp_bridge.StencilConstrainedHandler>) Get_StencilConstrainedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilConstrainedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilConstrainedHandler>) Get_StencilConstrainedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilConstrainedEvent.GetValue(_thisObj, (key) => CreateStencilConstrainedEventSource(_obj)).EventActions;
     }
@@ -151,7 +151,7 @@ namespace ABI.gemini_uwp_bridge {
     /// <summary>
     /// One transform-limit-reached source per wrapper; it is collected along with the wrapper.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>, System.Action<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>) Get_StencilTransformLimitReachedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>) Get_StencilTransformLimitReachedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilTransformLimitReachedEvent.GetValue(_thisObj, (key) => CreateStencilTransformLimitReachedEventSource(_obj)).EventActions;
     }
@@ -170,7 +170,7 @@ namespace ABI.gemini_uwp_bridge {
     /// <summary>
     /// Returns the shared add/remove pair for drawing-mode changes on this wrapper.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>) Get_StencilDrawingModeChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>) Get_StencilDrawingModeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilDrawingModeChangedEvent.GetValue(_thisObj, (key) => CreateStencilDrawingModeChangedEventSource(_obj)).EventActions;
     }
@@ -189,7 +189,7 @@ namespace ABI.gemini_uwp_bridge {
     /// <summary>
     /// One visibility-changed source per wrapper, created on first request.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>) Get_StencilVisibilityChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>) Get_StencilVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilVisibilityChangedEvent.GetValue(_thisObj, (key) => CreateStencilVisibilityChangedEventSource(_obj)).EventActions;
     }
@@ -208,7 +208,7 @@ namespace ABI.gemini_uwp_bridge {
     /// <summary>
     /// Returns the shared add/remove pair for angle changes on this wrapper.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilAngleChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilAngleChangedHandler>) Get_StencilAngleChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilAngleChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilAngleChangedHandler>) Get_StencilAngleChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilAngleChangedEvent.GetValue(_thisObj, (key) => CreateStencilAngleChangedEventSource(_obj)).EventActions;
     }
@@ -228,7 +228,7 @@ namespace ABI.gemini_uwp_bridge {
     /// <summary>
     /// One straight-edge text width source per wrapper, created on first use.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>, System.Action<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>) Get_StraightEdgeStrokeLengthTextWidthEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>, global::System.Action<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>) Get_StraightEdgeStrokeLengthTextWidthEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StraightEdgeStrokeLengthTextWidthEvent.GetValue(_thisObj, (key) => CreateStraightEdgeStrokeLengthTextWidthEventSource(_obj)).EventActions;
     }
@@ -247,7 +247,7 @@ namespace ABI.gemini_uwp_bridge {
     /// <summary>
     /// Returns the shared add/remove pair for projection changes on this wrapper.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilProjectionChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilProjectionChangedHandler>) Get_StencilProjectionChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilProjectionChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilProjectionChangedHandler>) Get_StencilProjectionChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilProjectionChangedEvent.GetValue(_thisObj, (key) => CreateStencilProjectionChangedEventSource(_obj)).EventActions;
     }
@@ -267,7 +267,7 @@ namespace ABI.gemini_uwp_bridge {
     /// One stencil-changed source per wrapper. As with the other events, adding and removing
     /// handlers must both go through the pair returned here so they act on the same source.
     /// </summary>
-    public static (System.Action<global::gemini_uwp_bridge.StencilChangedHandler>, System.Action<global::gemini_uwp_bridge.StencilChangedHandler>) Get_StencilChangedEvent(WinRT.IObjectReference _obj, object _thisObj)
+    public static (global::System.Action<global::gemini_uwp_bridge.StencilChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilChangedHandler>) Get_StencilChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
         return _StencilChangedEvent.GetValue(_thisObj, (key) => CreateStencilChangedEventSource(_obj)).EventActions;
     }

@@ -20,21 +20,21 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>> MakejumptokenResponseHandlerTable()
         {
-            Interlocked.CompareExchange(ref _jumptokenResponseHandler_, new System.Runtime.CompilerServices.ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>>(), null);
+            Interlocked.CompareExchange(ref _jumptokenResponseHandler_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>>(), null);
             return _jumptokenResponseHandler_;
         }
         /// <summary>
         /// Reads the field first and only calls the factory when it is still null, so later reads
         /// skip the allocation.
         /// </summary>
-        static System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>> _jumptokenResponseHandler => _jumptokenResponseHandler_ ?? MakejumptokenResponseHandlerTable();
-        public static (Action<global::gemini_uwp_bridge.JumptokenResponseHandler> add, Action<global::gemini_uwp_bridge.JumptokenResponseHandler> remove) Get_jumptokenResponseHandler(WinRT.IObjectReference _obj, object _thisObj)
+        static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>> _jumptokenResponseHandler => _jumptokenResponseHandler_ ?? MakejumptokenResponseHandlerTable();
+        public static (Action<global::gemini_uwp_bridge.JumptokenResponseHandler> add, Action<global::gemini_uwp_bridge.JumptokenResponseHandler> remove) Get_jumptokenResponseHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // GetValue keys the entry weakly on the wrapper, so each wrapper gets one event source
             // that goes away with the wrapper. Repeated calls return the same add and remove pair.
             return _jumptokenResponseHandler.GetValue(_thisObj, (key) => 
             {
-                var eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>(key,
+                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>(key,
                     _obj, (target) => ABI.gemini_uwp_bridge.JumptokenResponseHandler.CreateMarshaler2(target));
                 return eventSource;
             }).EventActions;

@@ -20,21 +20,21 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>> MakeuserAvatarResponseEventTable()
         {
-            Interlocked.CompareExchange(ref _userAvatarResponseEvent_, new System.Runtime.CompilerServices.ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>>(), null);
+            Interlocked.CompareExchange(ref _userAvatarResponseEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>>(), null);
             return _userAvatarResponseEvent_;
         }
         /// <summary>
         /// Fast path returns the stored table and only falls back to the factory while the field is
         /// null.
         /// </summary>
-        static System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>> _userAvatarResponseEvent => _userAvatarResponseEvent_ ?? MakeuserAvatarResponseEventTable();
-        public static (Action<global::gemini_uwp_bridge.UserAvatarResponseHandler> add, Action<global::gemini_uwp_bridge.UserAvatarResponseHandler> remove) Get_userAvatarResponseEvent(WinRT.IObjectReference _obj, object _thisObj)
+        static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>> _userAvatarResponseEvent => _userAvatarResponseEvent_ ?? MakeuserAvatarResponseEventTable();
+        public static (Action<global::gemini_uwp_bridge.UserAvatarResponseHandler> add, Action<global::gemini_uwp_bridge.UserAvatarResponseHandler> remove) Get_userAvatarResponseEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // One event source per wrapper object, held weakly. A second call for the same wrapper
             // reuses it instead of registering a new one.
             return _userAvatarResponseEvent.GetValue(_thisObj, (key) => 
             {
-                var eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>(key,
+                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>(key,
                     _obj, (target) => ABI.gemini_uwp_bridge.UserAvatarResponseHandler.CreateMarshaler2(target));
                 return eventSource;
             }).EventActions;

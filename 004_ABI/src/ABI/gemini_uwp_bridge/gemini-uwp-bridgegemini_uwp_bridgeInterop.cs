@@ -49,7 +49,7 @@ namespace ABI.gemini_uwp_bridge
         /// This wraps a native delegate pointer so that managed code can call it. The reference is
         /// obtained for this delegate's IID.
         /// </summary>
-        public static global::gemini_uwp_bridge.KeyActionEvent CreateRcw(System.IntPtr ptr)
+        public static global::gemini_uwp_bridge.KeyActionEvent CreateRcw(global::System.IntPtr ptr)
         {
             return new global::gemini_uwp_bridge.KeyActionEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.KeyActionEventIID()))).Invoke);
         }
@@ -83,7 +83,7 @@ namespace ABI.gemini_uwp_bridge
         {
             try
             {
-                WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.KeyActionEvent>(thisPtr).Invoke();
+                global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.KeyActionEvent>(thisPtr).Invoke();
             }
             catch (global::System.Exception __exception__)
             {
@@ -128,7 +128,7 @@ namespace ABI.gemini_uwp_bridge
             return global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.KeyAlertEvent>(nativeDelegate);
         }
 
-        public static global::gemini_uwp_bridge.KeyAlertEvent CreateRcw(System.IntPtr ptr)
+        public static global::gemini_uwp_bridge.KeyAlertEvent CreateRcw(global::System.IntPtr ptr)
         {
             return new global::gemini_uwp_bridge.KeyAlertEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.KeyAlertEventIID()))).Invoke);
         }
@@ -159,7 +159,7 @@ namespace ABI.gemini_uwp_bridge
             {
                 // The alert value is passed to the handler exactly as it was received, with no
                 // conversion step, unlike the error pointer in the delegates around it.
-                WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.KeyAlertEvent>(thisPtr).Invoke(alert);
+                global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.KeyAlertEvent>(thisPtr).Invoke(alert);
             }
             catch (global::System.Exception __exception__)
             {
@@ -201,7 +201,7 @@ namespace ABI.gemini_uwp_bridge
             return global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.KeyErrorEvent>(nativeDelegate);
         }
 
-        public static global::gemini_uwp_bridge.KeyErrorEvent CreateRcw(System.IntPtr ptr)
+        public static global::gemini_uwp_bridge.KeyErrorEvent CreateRcw(global::System.IntPtr ptr)
         {
             return new global::gemini_uwp_bridge.KeyErrorEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.KeyErrorEventIID()))).Invoke);
         }
@@ -230,7 +230,7 @@ namespace ABI.gemini_uwp_bridge
         {
             try
             {
-                WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.KeyErrorEvent>(thisPtr).Invoke(ErrorBridge.FromAbi(error));
+                global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.KeyErrorEvent>(thisPtr).Invoke(ErrorBridge.FromAbi(error));
             }
             catch (global::System.Exception __exception__)
             {
@@ -462,8 +462,8 @@ namespace ABI.gemini_uwp_bridge
                 __marshaler.__abi = new KeyboardShortcutDefinition
                 {
                     KeyAction = arg.KeyAction,
-                    Description = WinRT.MarshalString.GetAbi(__marshaler._Description),
-                    Key = WinRT.MarshalString.GetAbi(__marshaler._Key),
+                    Description = global::WinRT.MarshalString.GetAbi(__marshaler._Description),
+                    Key = global::WinRT.MarshalString.GetAbi(__marshaler._Key),
                     Modifiers = arg.Modifiers
                 };
                 return __marshaler;
@@ -504,8 +504,8 @@ namespace ABI.gemini_uwp_bridge
             return new KeyboardShortcutDefinition
             {
                 KeyAction = arg.KeyAction,
-                Description = WinRT.MarshalString.FromManaged(arg.Description),
-                Key = WinRT.MarshalString.FromManaged(arg.Key),
+                Description = global::WinRT.MarshalString.FromManaged(arg.Description),
+                Key = global::WinRT.MarshalString.FromManaged(arg.Key),
                 Modifiers = arg.Modifiers
             };
         }
@@ -697,7 +697,7 @@ namespace ABI.gemini_uwp_bridge
                 // The ABI boolean arrives as one byte, so any nonzero value is treated as true.
                 // The sender and error pointers are converted to projected objects before the
                 // managed delegate is called.
-                WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(thisPtr).Invoke(ShareToDesktopApplicationBridge.FromAbi(sender), success != 0, ErrorBridge.FromAbi(error));
+                global::WinRT.ComWrappersSupport.FindObject<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(thisPtr).Invoke(ShareToDesktopApplicationBridge.FromAbi(sender), success != 0, ErrorBridge.FromAbi(error));
             }
             catch (global::System.Exception __exception__)
             {

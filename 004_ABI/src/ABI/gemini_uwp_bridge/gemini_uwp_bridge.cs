@@ -150,7 +150,7 @@ namespace WinRT
         /// <summary>
         /// Wraps a managed delegate so it can be passed to the native add method.
         /// </summary>
-        protected override WinRT.ObjectReferenceValue CreateMarshaler(global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent del) => global::ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.CreateMarshaler2(del);
+        protected override global::WinRT.ObjectReferenceValue CreateMarshaler(global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent del) => global::ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.CreateMarshaler2(del);
         /// <summary>
         /// Captures the native object pointer and this event's vtable index. The state uses them to
         /// add and remove the one native registration that all managed subscribers share.
@@ -176,7 +176,7 @@ namespace WinRT
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal sealed class _EventSource_global__gemini_uwp_bridge_PlusButtonEnableEventHandler : EventSource<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>
     {
-        protected override WinRT.ObjectReferenceValue CreateMarshaler(global::gemini_uwp_bridge.PlusButtonEnableEventHandler del) => global::ABI.gemini_uwp_bridge.PlusButtonEnableEventHandler.CreateMarshaler2(del);
+        protected override global::WinRT.ObjectReferenceValue CreateMarshaler(global::gemini_uwp_bridge.PlusButtonEnableEventHandler del) => global::ABI.gemini_uwp_bridge.PlusButtonEnableEventHandler.CreateMarshaler2(del);
         protected override State CreateEventState() => new EventState(_obj.ThisPtr, _index);
         private sealed class EventState : State
         {
@@ -196,7 +196,7 @@ namespace WinRT
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal sealed class _EventSource_global__gemini_uwp_bridge_AppShutDownHandler : EventSource<global::gemini_uwp_bridge.AppShutDownHandler>
     {
-        protected override WinRT.ObjectReferenceValue CreateMarshaler(global::gemini_uwp_bridge.AppShutDownHandler del) => global::ABI.gemini_uwp_bridge.AppShutDownHandler.CreateMarshaler2(del);
+        protected override global::WinRT.ObjectReferenceValue CreateMarshaler(global::gemini_uwp_bridge.AppShutDownHandler del) => global::ABI.gemini_uwp_bridge.AppShutDownHandler.CreateMarshaler2(del);
         protected override State CreateEventState() => new EventState(_obj.ThisPtr, _index);
         private sealed class EventState : State
         {
@@ -216,7 +216,7 @@ namespace WinRT
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal sealed class _EventSource_global__gemini_uwp_bridge_MotionPlayStateThumbnailInvalidationEventHandler : EventSource<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>
     {
-        protected override WinRT.ObjectReferenceValue CreateMarshaler(global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler del) => global::ABI.gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler.CreateMarshaler2(del);
+        protected override global::WinRT.ObjectReferenceValue CreateMarshaler(global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler del) => global::ABI.gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler.CreateMarshaler2(del);
         protected override State CreateEventState() => new EventState(_obj.ThisPtr, _index);
         private sealed class EventState : State
         {
@@ -236,7 +236,7 @@ namespace WinRT
 
 }
 
-namespace WinRT.Interop
+namespace global::WinRT.Interop
 {
     using global::gemini_uwp_bridge;
     using global::ABI.gemini_uwp_bridge;
@@ -254,7 +254,7 @@ namespace WinRT.Interop
         /// ActivateInstance follows directly, so inserting or reordering fields would make the
         /// pointer read from the wrong slot.
         /// </summary>
-        public WinRT.IInspectable.Vftbl IInspectableVftbl;
+        public global::WinRT.IInspectable.Vftbl IInspectableVftbl;
         private unsafe void* _ActivateInstance;
         /// <summary>
         /// Reinterprets the raw slot as a stdcall function that takes the factory pointer and an

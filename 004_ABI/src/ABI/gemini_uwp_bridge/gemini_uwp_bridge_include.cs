@@ -24,14 +24,14 @@ namespace ABI.gemini_uwp_bridge
                 // If an event or method is inserted or reordered on the native side, these indices
                 // point at the wrong functions, and the native call has no type check to stop
                 // that.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[6],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[7]);
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[6],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[7]);
                 // Both actions are bound to the same __eventSource instance. Removing a handler
                 // only works against the source that added it, so they must never come from
                 // separate constructions.
-                return (new System.Action<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(__eventSource.Unsubscribe));
+                return (new global::System.Action<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -65,11 +65,11 @@ namespace ABI.gemini_uwp_bridge
             {
                 // Slots 8 and 9 depend on this event coming second in the native interface
                 // declaration.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[9]);
-                return (new System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[8],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[9]);
+                return (new global::System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -102,11 +102,11 @@ namespace ABI.gemini_uwp_bridge
                 // Slots 6 and 7 are the add and remove of the first event on the shared view
                 // interface. Each later event here steps up by two: 8/9, 10/11, through 24/25 for
                 // the tenth event.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[6],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[7]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[6],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[7]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -129,11 +129,11 @@ namespace ABI.gemini_uwp_bridge
             {
                 // Add is at 8 and remove at 9. Swapping them would send a delegate pointer where a
                 // token is expected.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[9]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[8],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[9]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -152,11 +152,11 @@ namespace ABI.gemini_uwp_bridge
             return _PageUpdatedEvent.GetValue(_thisObj, (key) =>
             {
                 // The third event pair on this interface. 6 + 2 × 2 gives add at 10.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[10],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[11]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[10],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[11]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -175,11 +175,11 @@ namespace ABI.gemini_uwp_bridge
             return _SortOrderChangedEvent.GetValue(_thisObj, (key) =>
             {
                 // Add at 12 and remove at 13. The order must match the native declaration.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[12],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[13]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[12],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[13]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -198,11 +198,11 @@ namespace ABI.gemini_uwp_bridge
             return _MovedAssetEvent.GetValue(_thisObj, (key) =>
             {
                 // 6 + 2 × 4 = 14 for add and 15 for remove.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[14],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[15]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[14],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[15]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -221,11 +221,11 @@ namespace ABI.gemini_uwp_bridge
             return _ReloadAssetAtIndexEvent.GetValue(_thisObj, (key) =>
             {
                 // 6 + 2 × 5 = 16 for add and 17 for remove.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[16],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[17]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[16],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[17]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -244,11 +244,11 @@ namespace ABI.gemini_uwp_bridge
             return _DeleteAssetAtIndexEvent.GetValue(_thisObj, (key) =>
             {
                 // 6 + 2 × 6 = 18 for add and 19 for remove.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[18],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[19]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[18],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[19]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -267,11 +267,11 @@ namespace ABI.gemini_uwp_bridge
             return _InsertAssetAtIndexEvent.GetValue(_thisObj, (key) =>
             {
                 // 6 + 2 × 7 = 20 for add and 21 for remove.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[20],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[21]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[20],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[21]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -290,11 +290,11 @@ namespace ABI.gemini_uwp_bridge
             return _AttachAssetFolderEvent.GetValue(_thisObj, (key) =>
             {
                 // 6 + 2 × 8 = 22 for add and 23 for remove.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[22],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[23]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[22],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[23]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 
@@ -314,11 +314,11 @@ namespace ABI.gemini_uwp_bridge
             return _AssetContextChangeEvent.GetValue(_thisObj, (key) =>
             {
                 // 6 + 2 × 9 = 24 for add and 25 for remove.
-                var __eventSource = new WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[24],
-                    (delegate* unmanaged[Stdcall]<IntPtr, WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[25]);
-                return (new System.Action<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(__eventSource.Subscribe),
-                    new System.Action<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(__eventSource.Unsubscribe));
+                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(_obj,
+                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[24],
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[25]);
+                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(__eventSource.Subscribe),
+                    new global::System.Action<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(__eventSource.Unsubscribe));
             }).EventActions;
         }
 

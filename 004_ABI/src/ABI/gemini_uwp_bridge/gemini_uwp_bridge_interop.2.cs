@@ -130,7 +130,7 @@ namespace ABI.gemini_uwp_bridge {
         /// Called straight from native code with the stdcall convention, so it must return an
         /// HRESULT and never let a managed exception escape.
         /// </summary>
-        [UnmanagedCallersOnly(CallConvs = new System.Type[] { typeof(CallConvStdcall) })]
+        [UnmanagedCallersOnly(CallConvs = new global::System.Type[] { typeof(CallConvStdcall) })]
         private static int Do_Abi_Invoke(IntPtr thisPtr)
         {
             // An exception thrown across the native boundary would end the process, so every
@@ -207,7 +207,7 @@ namespace ABI.gemini_uwp_bridge {
         /// Native entry point: the arguments arrive as raw ABI values and must be converted before
         /// the managed handler sees them.
         /// </summary>
-        [UnmanagedCallersOnly(CallConvs = new System.Type[] { typeof(CallConvStdcall) })]
+        [UnmanagedCallersOnly(CallConvs = new global::System.Type[] { typeof(CallConvStdcall) })]
         private static int Do_Abi_Invoke(IntPtr thisPtr, IntPtr sender, byte finished, IntPtr error)
         {
             // Conversion failures for sender or error are caught too, because the conversions run
