@@ -1,22 +1,42 @@
 // Stand-in (adapter): the CsWinRT 2.0 form of the event source, WinRT.EventSource<TDelegate> with its
 // nested State, that the projections in 004_ABI and 006_WinRT were generated against. The served
 // WinRT.Runtime (2.2) keeps the same job in ABI.WinRT.Interop.EventSource<TDelegate> and
-// EventSourceState<TDelegate>; this class only maps the 2.0 names onto them.
+// EventSourceState<TDelegate>; this class only maps the 2.0 names onto them. Code that creates the
+// source itself (new EventSource<T>(obj, add, remove)) gets a state that forwards each native call
+// to the handlers subscribed at that moment.
 using System;
+using System.Linq;
+using System.Linq.Expressions;
 using global::ABI.WinRT.Interop;
 
 namespace WinRT
 {
-    public abstract unsafe class EventSource<TDelegate> : global::ABI.WinRT.Interop.EventSource<TDelegate>
+    public unsafe class EventSource<TDelegate> : global::ABI.WinRT.Interop.EventSource<TDelegate>
         where TDelegate : class, MulticastDelegate
     {
-        protected EventSource(IObjectReference obj,
+        public EventSource(IObjectReference obj,
             delegate* unmanaged[Stdcall]<IntPtr, IntPtr, EventRegistrationToken*, int> addHandler,
             delegate* unmanaged[Stdcall]<IntPtr, EventRegistrationToken, int> removeHandler,
             int index = 0)
             : base(obj, addHandler, removeHandler, index)
         {
         }
+
+        public EventSource(IObjectReference obj,
+            delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out EventRegistrationToken, int> addHandler,
+            delegate* unmanaged[Stdcall]<IntPtr, EventRegistrationToken, int> removeHandler,
+            int index = 0)
+            : base(obj, (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, EventRegistrationToken*, int>)addHandler, removeHandler, index)
+        {
+        }
+
+        /// <summary>For the 2.0 sources of 004 that declare no constructor; nothing creates them unbound.</summary>
+        protected EventSource() : base(null, null, null, 0)
+        {
+        }
+
+        protected override ObjectReferenceValue CreateMarshaler(TDelegate del) =>
+            MarshalDelegate.CreateMarshaler2(del, GuidGenerator.GetIID(typeof(TDelegate)), true);
 
         protected IObjectReference _obj => ObjectReference;
 
@@ -25,7 +45,7 @@ namespace WinRT
         /// <summary>The add and remove pair that the projected class's event accessors call.</summary>
         public (Action<TDelegate>, Action<TDelegate>) EventActions => (Subscribe, Unsubscribe);
 
-        protected abstract State CreateEventState();
+        protected virtual State CreateEventState() => new ForwardingState(_obj.ThisPtr, _index);
 
         protected sealed override EventSourceState<TDelegate> CreateEventSourceState() => CreateEventState();
 
@@ -52,6 +72,27 @@ namespace WinRT
             protected new abstract Delegate GetEventInvoke();
 
             private protected sealed override Delegate GetInvoke() => GetEventInvoke();
+        }
+
+        private sealed class ForwardingState : State
+        {
+            public ForwardingState(IntPtr obj, int index) : base(obj, index)
+            {
+            }
+
+            /// <summary>A TDelegate whose every call goes to the handlers subscribed at that moment.</summary>
+            protected override Delegate GetEventInvoke()
+            {
+                var invoke = typeof(TDelegate).GetMethod("Invoke");
+                var args = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+                var boxed = Expression.NewArrayInit(typeof(object), args.Select(a => Expression.Convert(a, typeof(object))));
+                var call = invoke.ReturnType == typeof(void)
+                    ? (Expression)Expression.Call(Expression.Constant(this), nameof(Forward), new[] { typeof(object) }, boxed)
+                    : Expression.Call(Expression.Constant(this), nameof(Forward), new[] { invoke.ReturnType }, boxed);
+                return Expression.Lambda<TDelegate>(call, args).Compile();
+            }
+
+            private TResult Forward<TResult>(object[] args) => del?.DynamicInvoke(args) is TResult result ? result : default;
         }
     }
 }

@@ -1,9 +1,5 @@
 namespace gemini_uwp_bridge
 {
-    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
-    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.AbstractFontItem))]
-    [global::WinRT.ProjectedRuntimeClass(typeof(global::gemini_uwp_bridge.__IAbstractFontItemPublicNonVirtuals))]
-    [global::WinRT.ObjectReferenceWrapper("_inner")]
     public partial class AbstractFontItem : global::Microsoft.UI.Xaml.DependencyObject, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable, global::System.IEquatable<AbstractFontItem>
     {
         internal sealed partial class ___IAbstractFontItemProtectedFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable

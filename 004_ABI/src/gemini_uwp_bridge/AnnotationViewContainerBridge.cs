@@ -16,6 +16,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute("_inner")]
     public sealed partial class AnnotationViewContainerBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         private nint ThisPtr => _inner is not null ? _inner.ThisPtr : ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
 
         /// <summary>

@@ -20,6 +20,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed unsafe partial class AppSettingsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Uses the cached default-interface reference when one is held; otherwise falls back to
         /// the native object that IWinRTObject exposes, which here also resolves to _inner. The

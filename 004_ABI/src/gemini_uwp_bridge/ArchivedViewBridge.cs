@@ -16,6 +16,7 @@ namespace gemini_uwp_bridge
         global::WinRT.IWinRTObject,
         IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Native interface pointer that identifies this object. It drives equality and hashing, so
         /// two wrappers around the same native object compare equal.

@@ -10,6 +10,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class AssetsBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private struct InterfaceTag<I> { };
         global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Falls back to NativeObject while _inner is unset. Every equality and hash check below

@@ -12,6 +12,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class ColorValueBridge : global::gemini_uwp_bridge.IColorData, System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Prefers the cached default-interface reference and falls back to the native object only
         /// when it is absent, so identity checks and hashing always use the same pointer.

@@ -12,6 +12,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class DebounceBlockBridge : global::System.IDisposable, System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Uses the same pointer source as the equality operators and GetHashCode, so identity
         /// stays consistent across all of them.

@@ -13,6 +13,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class DevSettingsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IDevSettingsBridgePublicNonVirtuals => _inner;
         private __IDevSettingsBridgePublicNonVirtuals _default => null;
         /// <summary>

@@ -10,6 +10,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class FontBrowserBridge : IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Falls back to the native object when _inner is not yet set. After construction both
         /// paths give the same pointer.

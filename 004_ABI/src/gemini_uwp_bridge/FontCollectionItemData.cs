@@ -24,6 +24,7 @@ namespace gemini_uwp_bridge
 #endif
     sealed partial class FontCollectionItemData : global::gemini_uwp_bridge.AbstractFontItem, global::System.ComponentModel.INotifyPropertyChanged, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.IEquatable<FontCollectionItemData>
     {
+        private struct InterfaceTag<I> { };
         private WinRT.IObjectReference? _inner = null;
         public static global::gemini_uwp_bridge.FontCollectionItemData FromAbi(global::System.IntPtr thisPtr)
         {

@@ -19,6 +19,7 @@ namespace gemini_uwp_bridge
         , global::WinRT.IWinRTObject
         , global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         private IntPtr ThisPtr => (_inner is not null ? _inner : ((IWinRTObject)this).NativeObject).ThisPtr;
         /// <summary>
         /// Builds the INotifyPropertyChanged view on first use; CompareExchange keeps the first

@@ -15,6 +15,8 @@ namespace gemini_uwp_bridge
 #endif
     sealed partial class KeyboardShortcutBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
+        private global::WinRT.IObjectReference _inner;
         private IntPtr ThisPtr => (object)_inner != null ? _inner.ThisPtr : ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
 
         private global::System.IDisposable Make__lazy_global__System_IDisposable()

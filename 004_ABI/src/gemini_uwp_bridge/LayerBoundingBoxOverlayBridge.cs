@@ -11,6 +11,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class LayerBoundingBoxOverlayBridge : global::System.IDisposable, global::gemini_uwp_bridge.IBoundingBoxOverlayBridge, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Uses the held reference when there is one, and otherwise the native object reported
         /// through IWinRTObject, so identity and hashing always go through one pointer.

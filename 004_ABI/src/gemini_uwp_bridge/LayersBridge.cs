@@ -11,6 +11,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class LayersBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         private global::WinRT.IObjectReference _inner;
         private global::System.IDisposable _lazy_global__System_IDisposable;
         private global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___ILayersBridgeProtectedNonVirtuals;

@@ -20,6 +20,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class LibraryDiscoveryItem : ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Prefers the wrapped reference; falls back to the IWinRTObject native object so identity
         /// still resolves if _inner is unset.

@@ -20,6 +20,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class LibraryItemData : ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Prefers the wrapped reference, falling back to the IWinRTObject native object when
         /// _inner is unset.

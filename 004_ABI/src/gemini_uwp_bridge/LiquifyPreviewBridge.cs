@@ -6,6 +6,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class LiquifyPreviewBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Prefers the wrapped reference. When _inner is null it falls back to the native object
         /// reported through IWinRTObject, so equality and hashing still have a pointer to use.

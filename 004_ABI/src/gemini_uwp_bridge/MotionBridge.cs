@@ -13,6 +13,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class MotionBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Uses the reference held in _inner when there is one, and otherwise the one the runtime
         /// attached to this object. Equality, hashing and registration all rely on this pointer, so

@@ -15,6 +15,7 @@ namespace gemini_uwp_bridge
     [ObjectReferenceWrapper("_inner")]
     public sealed partial class OrganizerViewBridge : INotifyPropertyChanged, ICustomQueryInterface, IWinRTObject, IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Equality and hashing go through this raw interface pointer, so two wrappers over the
         /// same native object compare equal. Both branches read the same reference, because

@@ -11,6 +11,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class ShapesBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// The pointer comes from _inner when set, otherwise from the native object reference;
         /// equality and hashing below rest on this value, so two wrappers over the same native

@@ -11,6 +11,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class SpaceBridge : global::System.ComponentModel.INotifyPropertyChanged, global::Windows.Foundation.IStringable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Uses the wrapped interface pointer when there is one, otherwise the native object's
         /// pointer. Equality and hashing both rest on this value, so two wrappers over the same

@@ -6,6 +6,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.TeamBridge))]
     public sealed partial class TeamBridge : global::System.ComponentModel.INotifyPropertyChanged, global::Windows.Foundation.IStringable, global::System.Collections.Specialized.INotifyCollectionChanged, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Prefers the cached default interface; it only falls back to the native object reference
         /// when _inner is null.

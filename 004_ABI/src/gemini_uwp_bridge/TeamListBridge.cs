@@ -8,6 +8,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class TeamListBridge : global::System.ComponentModel.INotifyPropertyChanged, global::System.Collections.Specialized.INotifyCollectionChanged, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Native identity of this wrapper: the wrapped reference when set, else the reference
         /// exposed through IWinRTObject. Equality and hashing compare this pointer, not the managed

@@ -13,6 +13,7 @@ namespace gemini_uwp_bridge
     [ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class TextBridge : global::System.IDisposable, ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         private IObjectReference _inner = null;
 
         /// <summary>

@@ -11,6 +11,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ProjectedRuntimeClassAttribute(typeof(global::gemini_uwp_bridge.__IUWPFileUtilitiesBridgePublicNonVirtuals))]
     public sealed partial class UWPFileUtilitiesBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Falls back to the IWinRTObject native object when the wrapped reference has not been
         /// set.

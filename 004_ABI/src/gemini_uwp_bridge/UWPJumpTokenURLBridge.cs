@@ -11,6 +11,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ProjectedRuntimeClassAttribute(typeof(global::gemini_uwp_bridge.__IUWPJumpTokenURLBridgePublicNonVirtuals))]
     public sealed partial class UWPJumpTokenURLBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Prefers the wrapped reference and otherwise uses the native object from IWinRTObject.
         /// </summary>

@@ -542,11 +542,14 @@ namespace gemini_uwp_bridge
         /// Drawing calls such as DrawLine and DrawImage are meant to be issued from within a
         /// DrawEvent handler, which SetUpEvents wires up.
         /// </summary>
+        event gemini_uwp_bridge.UpdateEventHandler UpdateEvent;
         event gemini_uwp_bridge.DrawEventHandler DrawEvent;
         void Init(Windows.Foundation.Rect rect);
         void SetUpEvents();
+        void AttachToCanvasSession(gemini_uwp_bridge.DocumentBridge docBridge);
         void UpdateRect(Windows.Foundation.Rect rect);
         void ContentChanging();
+        gemini_uwp_bridge.ProjectiveTransform GetContentTransform();
         /// <summary>
         /// Colors are passed with "in" so the struct goes by read-only reference. The callee cannot
         /// change the caller's value.
@@ -581,6 +584,7 @@ namespace gemini_uwp_bridge
     [Guid("0BEE89F8-B46C-3381-A0FB-4B1CA46D8442")]
     public interface IColorData
     {
+        gemini_uwp_bridge.ColorCoords Color();
         Microsoft.UI.Xaml.Media.ImageBrush Image();
         /// <summary>
         /// Equivalence is decided by the implementation, not by reference identity. Two distinct

@@ -2,13 +2,13 @@
 using ABI.Windows.Foundation;
 using ABI.Windows.UI.Input;
 using ABI.Windows.UI.Xaml;
-using ABI.Windows.UI.Xaml.Controls;
-using ABI.Windows.UI.Xaml.Controls.Primitives;
-using ABI.Windows.UI.Xaml.Data;
-using ABI.Windows.UI.Xaml.Input;
-using ABI.Windows.UI.Xaml.Media;
-using ABI.Windows.UI.Xaml.Media.Imaging;
-using ABI.Windows.UI.Xaml.Shapes;
+using ABI.Microsoft.UI.Xaml.Controls;
+using ABI.Microsoft.UI.Xaml.Controls.Primitives;
+using ABI.Microsoft.UI.Xaml.Data;
+using ABI.Microsoft.UI.Xaml.Input;
+using ABI.Microsoft.UI.Xaml.Media;
+using ABI.Microsoft.UI.Xaml.Media.Imaging;
+using ABI.Microsoft.UI.Xaml.Shapes;
 using Microsoft.Graphics.Canvas.Geometry;
 using System;
 using System.Numerics;
@@ -17,13 +17,13 @@ using Windows.Foundation.Collections;
 using Windows.Graphics.DirectX.Direct3D11;
 using Windows.UI.Input;
 using Windows.UI.Xaml;
-using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Controls.Primitives;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Data;
-using Windows.UI.Xaml.Input;
-using Windows.UI.Xaml.Media;
-using Windows.UI.Xaml.Media.Imaging;
-using Windows.UI.Xaml.Shapes;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Media;
+using Microsoft.UI.Xaml.Media.Imaging;
+using Microsoft.UI.Xaml.Shapes;
 
 #pragma warning disable 0169
 
@@ -35,6 +35,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class ProjectiveTransform : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// When _inner is null the pointer is taken from the IWinRTObject native object instead.
         /// For this class both paths return _inner, so the fallback matters only if NativeObject is
@@ -308,6 +309,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class PropertyChangedArgs : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         private IntPtr ThisPtr => _inner is null ? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr : _inner.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IPropertyChangedArgsPublicNonVirtuals => _inner;
         private global::gemini_uwp_bridge.__IPropertyChangedArgsPublicNonVirtuals _default => null;
@@ -384,6 +386,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class RecentBrushSizeChangedArgs : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         private IntPtr ThisPtr => _inner is null ? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr : _inner.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IRecentBrushSizeChangedArgsPublicNonVirtuals => _inner;
         private global::gemini_uwp_bridge.__IRecentBrushSizeChangedArgsPublicNonVirtuals _default => null;

@@ -13,6 +13,8 @@ namespace gemini_uwp_bridge
     public sealed partial class ShapeBoundingBoxOverlayBridge : global::System.IDisposable, IBoundingBoxOverlayBridge, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
 #pragma warning restore CS0419 // Ambiguous reference in cref attribute
     {
+        private global::WinRT.IObjectReference _inner;
+        private struct InterfaceTag<I> { };
         private global::System.IDisposable Make__lazy_global__System_IDisposable()
         {
             // CompareExchange stores the new wrapper only while the field is still null. If two
@@ -399,6 +401,7 @@ namespace gemini_uwp_bridge
     public sealed partial class ShapeCollectionItemData : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
 #pragma warning restore CS0419 // Ambiguous reference in cref attribute
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// The public non-virtuals interface is _inner itself, so the properties below need no
         /// extra query.

@@ -12,6 +12,8 @@ namespace gemini_uwp_bridge
     public sealed partial class TextKeyboardInputBridge :
         global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Every public member forwards through this interface reference. If _inner is null, a call
         /// fails at the point the native method is invoked.
@@ -343,6 +345,7 @@ namespace gemini_uwp_bridge
     public sealed partial class TextToolGestureManager :
         global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// This wrapper exposes only session release. It does not implement IDisposable, so its
         /// native lifetime ends when the last reference to it is released.

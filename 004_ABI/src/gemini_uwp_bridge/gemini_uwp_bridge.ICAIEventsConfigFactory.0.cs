@@ -9,7 +9,7 @@ namespace gemini_uwp_bridge
 	/// constructor that wraps it.
 	/// </summary>
 	[WindowsRuntimeType("gemini_uwp_bridge")]
-	[Guid("A14C1640-B14B-3422-B949-2DAD703CA627")]
+	[global::System.Runtime.InteropServices.Guid("A14C1640-B14B-3422-B949-2DAD703CA627")]
 	[WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ICAIEventsConfigFactory))]
 	internal interface __ICAIEventsConfigFactory
 	{

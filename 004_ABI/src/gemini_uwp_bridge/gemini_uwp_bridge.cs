@@ -9,6 +9,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class AdobeAsset : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Initializes a new instance of the <see cref="AdobeAsset"/> class.
         /// </summary>
@@ -310,6 +311,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class AdobeAssetWrapper : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// RuntimeClass marshaling from ABI to Projected type
         /// </summary>
@@ -441,6 +443,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class AnalyticsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Initializes a new instance of the <see cref="AnalyticsBridge"/> class.
         /// </summary>

@@ -12,6 +12,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class EyedropperMediatorBridge : IDisposable, ICustomQueryInterface, IWinRTObject, IDynamicInterfaceCastable
     {
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Falls back to the native object reference when _inner is unset; both paths read the same
         /// interface pointer, which equality and hashing depend on.

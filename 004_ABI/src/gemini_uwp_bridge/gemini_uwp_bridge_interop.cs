@@ -10,6 +10,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class GeometricConstructionBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgePublicNonVirtuals => this._inner;
         private __IGeometricConstructionBridgePublicNonVirtuals _default => default;
         /// <summary>
@@ -105,6 +106,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class GridCommandsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGridCommandsBridgePublicNonVirtuals => this._inner;
         private __IGridCommandsBridgePublicNonVirtuals _default => default;
         private global::System.IntPtr ThisPtr => _inner is not null ? _inner.ThisPtr : ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;

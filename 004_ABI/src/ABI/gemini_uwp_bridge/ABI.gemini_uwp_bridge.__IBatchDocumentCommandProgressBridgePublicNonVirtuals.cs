@@ -10,9 +10,9 @@ namespace ABI.gemini_uwp_bridge
     using global::Windows.Foundation;
     using global::Windows.Foundation.Collections;
     using global::Windows.UI.Xaml.Data;
-    using global::Windows.UI.Xaml.Input;
+    using global::Microsoft.UI.Xaml.Input;
     using global::Windows.UI.Xaml.Interop;
-    using global::Windows.UI.Xaml.Media;
+    using global::Microsoft.UI.Xaml.Media;
     using global::WinRT;
 
     internal static partial class __IBatchDocumentCommandProgressBridgePublicNonVirtualsMethods

@@ -236,7 +236,7 @@ namespace WinRT
 
 }
 
-namespace global::WinRT.Interop
+namespace WinRT.Interop
 {
     using global::gemini_uwp_bridge;
     using global::ABI.gemini_uwp_bridge;

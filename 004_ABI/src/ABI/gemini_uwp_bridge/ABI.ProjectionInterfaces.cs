@@ -1,0 +1,704 @@
+// The ABI halves of the __I... interfaces that the projection names but that were not in this tree,
+// in the form of their siblings.
+namespace ABI.gemini_uwp_bridge
+{
+    internal interface __IAbstractFontItemPublicNonVirtuals
+    {
+    }
+
+    internal interface __IAccountModelBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAccountModelBridgeStatics
+    {
+    }
+
+    internal interface __IAdobeAssetPublicNonVirtuals
+    {
+    }
+
+    internal interface __IAdobeAssetWrapperPublicNonVirtuals
+    {
+    }
+
+    internal interface __IAnalyticsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAnalyticsDataModelPublicNonVirtuals
+    {
+    }
+
+    internal interface __IAnalyticsViewDataModelPublicNonVirtuals
+    {
+    }
+
+    internal interface __IAnnotationPinPublicNonVirtuals
+    {
+    }
+
+    internal interface __IAnnotationViewContainerBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAppDataConstantsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAppDataConstantsBridgeStatics
+    {
+    }
+
+    internal interface __IAppSettingsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAppSettingsBridgeStatics
+    {
+    }
+
+    internal interface __IAppSettingsEventsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAppSettingsEventsBridgeStatics
+    {
+    }
+
+    internal interface __IApplicationBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IApplicationBridgeStatics
+    {
+    }
+
+    internal interface __IArchivedViewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAssetSetPtrWrapperPublicNonVirtuals
+    {
+    }
+
+    internal interface __IAssetsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAsyncProgressBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IAvatarPublicNonVirtuals
+    {
+    }
+
+    internal interface __IBatchDocumentCommandProgressBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IBeginCollectionImportArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IBrushChangedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IBrushCollectionItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IBrushCollectionPositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IBrushControlPreviewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IBrushItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IBrushLoadedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IBrushOutlineOverlayBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IBrushPositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __ICAIEventsConfigFactory
+    {
+    }
+
+    internal interface __ICAIEventsConfigPublicNonVirtuals
+    {
+    }
+
+    internal interface __ICanvasGestureManagerPublicNonVirtuals
+    {
+    }
+
+    internal interface __ICloudUtilitiesBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ICoachingContextBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ICollectionChangedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorChangeArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorCollectionPositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorCollectionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorCoordsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorEventsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorEventsBridgeStatics
+    {
+    }
+
+    internal interface __IColorLibrariesBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorLibrariesBridgeStatics
+    {
+    }
+
+    internal interface __IColorStateBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorSwatchPositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorSwatchPublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorThemePositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorThemePublicNonVirtuals
+    {
+    }
+
+    internal interface __IColorValueBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDebounceBlockBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDevSettingsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDevSettingsBridgeStatics
+    {
+    }
+
+    internal interface __IDiscoverAssetDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IDiscoverViewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDocumentBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDocumentBridgeStatics
+    {
+    }
+
+    internal interface __IDocumentFormatBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDocumentFormatPublicNonVirtuals
+    {
+    }
+
+    internal interface __IDocumentSymmetryBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDocumentViewStateBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDrawingViewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IDrawingViewPublicNonVirtuals
+    {
+    }
+
+    internal interface __IEditStateBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IErrorBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IErrorBridgeStatics
+    {
+    }
+
+    internal interface __IErrorMessageHelpersBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IEventArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IExportMotionAsyncProgressBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IExportTimelapseAsyncProgressBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IEyedropperMediatorBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IFeatureAvailabilityBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IFeatureAvailabilityBridgeStatics
+    {
+    }
+
+    internal interface __IFeatureConfigPublicNonVirtuals
+    {
+    }
+
+    internal interface __IFeatureSetBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IFeatureSetBridgeStatics
+    {
+    }
+
+    internal interface __IFeatureSetCommandsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IFeatureSetCommandsBridgeStatics
+    {
+    }
+
+    internal interface __IFillCommandsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IFlowChangedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IFontAccordionItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IFontBrowserBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IFontCollectionItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IFontFamilyItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IFontFamilyNameItemPublicNonVirtuals
+    {
+    }
+
+    internal interface __IGeometricConstructionBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IGeometricConstructionBridgeStatics
+    {
+    }
+
+    internal interface __IGridCommandsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IGridViewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IHistoryStateBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IHomeViewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IImageCollectionItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IImageCollectionPositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IImageItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IImageLibrariesBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IImageLibrariesBridgeStatics
+    {
+    }
+
+    internal interface __IImagePositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IImportAssetAsyncProgressBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IKeyProcessorBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IKeyboardShortcutBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILassoCommandsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILayerAppearancePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILayerBoundingBoxOverlayBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILayerBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILayerSelectionBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILayerSelectionPublicNonVirtuals
+    {
+    }
+
+    internal interface __ILayersBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILearnEventsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILearnEventsBridgeStatics
+    {
+    }
+
+    internal interface __ILibraryDiscoveryBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILibraryDiscoveryItemPublicNonVirtuals
+    {
+    }
+
+    internal interface __ILibraryItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __ILiquifyCommandsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILiquifyPreviewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ILiquifySizeChangedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IMotionBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IOrganizerViewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IPaintInsideEnabledChangeArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IPathPointsArrayBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IPlatformImageBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IProjectiveTransformPublicNonVirtuals
+    {
+    }
+
+    internal interface __IPropertyChangedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IRecentBrushSizeChangedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IRecentFontItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IRecoveryFailedStatusPublicNonVirtuals
+    {
+    }
+
+    internal interface __IReportAbuseBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IReportAbuseSourceDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IScriptManagerBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISelectedBrushChangedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __ISelectionChangeArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __ISelectionDrawingOverlayBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISelectionOptionChangeArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IShapeBoundingBoxOverlayBridgeProtectedVirtuals
+    {
+    }
+
+    internal interface __IShapeCollectionItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IShapeCollectionPositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IShapeItemDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IShapeItemSourceDataPublicNonVirtuals
+    {
+    }
+
+    internal interface __IShapePositionPublicNonVirtuals
+    {
+    }
+
+    internal interface __IShapesBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IShapesBridgeStatics
+    {
+    }
+
+    internal interface __IShareEventsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IShareEventsBridgeStatics
+    {
+    }
+
+    internal interface __IShareToDesktopApplicationBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISharedAssetURLBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISharedViewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISizeChangedArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __ISpaceBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISpacesAssetCommandsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IStampPreviewBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IStencilBoundingBoxOverlayBridgeProtectedVirtuals
+    {
+    }
+
+    internal interface __IStencilCommandsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IStencilViewContainerBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IStorageInfoBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IStrokeCommandsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IStrokeSampleBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISymmetryCommandsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISymmetryCommandsBridgeStatics
+    {
+    }
+
+    internal interface __ITeamBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ITeamListBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ITextBoundingBoxOverlayBridgeProtectedVirtuals
+    {
+    }
+
+    internal interface __ITextBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ITextKeyboardInputBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ITextToolGestureManagerPublicNonVirtuals
+    {
+    }
+
+    internal interface __IToolArgsPublicNonVirtuals
+    {
+    }
+
+    internal interface __IToolBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IToolGroupBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IToolsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ITouchModifierEventsBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IUWPFileUtilitiesBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IUWPJumpTokenURLBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IUWPStorageUtilitiesBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IUserAvatarBridgePublicNonVirtuals
+    {
+    }
+}
