@@ -10,3 +10,12 @@ namespace WinRT.Interop
         public IntPtr Invoke;
     }
 }
+
+namespace WinRT
+{
+    /// <summary>Fixed COM interface IDs that the generated classes compare queries against.</summary>
+    public static class InterfaceIIDs
+    {
+        public static readonly Guid IInspectable_IID = new Guid(0xAF86E2E0, 0xB12D, 0x4C6A, 0x9C, 0x5A, 0xD7, 0xAA, 0x65, 0x10, 0x1E, 0x90);
+    }
+}

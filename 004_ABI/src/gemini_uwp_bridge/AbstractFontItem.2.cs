@@ -4,6 +4,10 @@ namespace gemini_uwp_bridge
     {
         internal sealed partial class ___IAbstractFontItemProtectedFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___IAbstractFontItemProtectedFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private nint ThisPtr { get => _obj.ThisPtr; }
             public ___IAbstractFontItemProtectedFactory()
             {

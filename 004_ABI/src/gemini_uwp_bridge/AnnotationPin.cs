@@ -15,6 +15,9 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute("_inner")]
     public sealed partial class AnnotationPin : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private nint ThisPtr => _inner is not null ? _inner.ThisPtr : ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
 
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IAnnotationPinPublicNonVirtuals => _inner;
@@ -118,6 +121,10 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAnnotationPinFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___IAnnotationPinFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private nint ThisPtr => _obj.ThisPtr;
             public ___IAnnotationPinFactory()
             {

@@ -10,6 +10,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class AssetsBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private struct InterfaceTag<I> { };
         global::WinRT.IObjectReference _inner;
         /// <summary>
@@ -155,6 +157,10 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAssetsBridgeFactory : global::WinRT.IWinRTObject
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___IAssetsBridgeFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private nint ThisPtr => _obj.ThisPtr;
             /// <summary>
             /// Resolves the activation factory for AssetsBridge and queries it for the AssetsBridge

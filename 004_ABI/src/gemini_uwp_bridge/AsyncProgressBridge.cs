@@ -10,6 +10,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class AsyncProgressBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Falls back to NativeObject while _inner is unset. Equality and hashing go through this
@@ -198,6 +200,10 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAsyncProgressBridgeFactory : global::WinRT.IWinRTObject
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___IAsyncProgressBridgeFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private nint ThisPtr => _obj.ThisPtr;
             public ___IAsyncProgressBridgeFactory()
             {

@@ -10,6 +10,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class BrushCollectionPosition : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
 #if EMBED
 #else
@@ -137,6 +139,9 @@ namespace gemini_uwp_bridge
 #endif
         internal sealed unsafe partial class ___IBrushCollectionPositionFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private nint ThisPtr => _obj.ThisPtr;
             public ___IBrushCollectionPositionFactory()
             {

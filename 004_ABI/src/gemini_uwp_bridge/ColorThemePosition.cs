@@ -6,6 +6,9 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class ColorThemePosition : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable, global::System.Runtime.InteropServices.ICustomQueryInterface
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Once _inner is set it supplies the pointer used for identity, equality and hashing.
         /// </summary>
@@ -116,6 +119,10 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IColorThemePositionFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___IColorThemePositionFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private global::System.IntPtr ThisPtr => _obj.ThisPtr;
             public ___IColorThemePositionFactory()
             {

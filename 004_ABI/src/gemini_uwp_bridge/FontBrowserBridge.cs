@@ -10,6 +10,10 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class FontBrowserBridge : IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.IDisposable _lazy_global__System_IDisposable;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private struct InterfaceTag<I> { };
         /// <summary>
         /// Falls back to the native object when _inner is not yet set. After construction both
@@ -286,6 +290,9 @@ namespace gemini_uwp_bridge
         // This class is used to invoke factory methods on a class.
         internal sealed partial class ___IFontBrowserBridgeFactory : global::WinRT.IWinRTObject, IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private IntPtr ThisPtr => _obj.ThisPtr;
 
             public ___IFontBrowserBridgeFactory()
@@ -342,6 +349,9 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class FontFamilyNameItem : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private IntPtr ThisPtr => _inner is null ? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr : _inner.ThisPtr;
 
         #region Implements 
@@ -474,6 +484,9 @@ namespace gemini_uwp_bridge
         // This class is used to invoke factory methods on a class.
         internal sealed partial class ___IFontFamilyNameItemFactory : global::WinRT.IWinRTObject, IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private IntPtr ThisPtr => _obj.ThisPtr;
 
             public ___IFontFamilyNameItemFactory()

@@ -18,6 +18,9 @@ namespace gemini_uwp_bridge
         , global::WinRT.IWinRTObject
         , global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Uses _inner when set and falls back to the IWinRTObject native reference, so equality
         /// and hashing keep working on the path where _inner is reached through NativeObject.
@@ -144,6 +147,9 @@ namespace gemini_uwp_bridge
         internal sealed partial class ___IImageCollectionPositionFactory : IWinRTObject
             , global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private IntPtr ThisPtr => _obj.ThisPtr;
             public ___IImageCollectionPositionFactory()
             {

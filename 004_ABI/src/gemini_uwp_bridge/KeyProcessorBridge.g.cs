@@ -10,6 +10,9 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute("_inner")]
     public sealed partial class KeyProcessorBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private nint ThisPtr => _inner is not null ? _inner.ThisPtr : ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IKeyProcessorBridgePublicNonVirtuals => _inner;
         private global::gemini_uwp_bridge.__IKeyProcessorBridgePublicNonVirtuals _default => null;

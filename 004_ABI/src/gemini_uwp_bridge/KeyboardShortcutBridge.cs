@@ -15,6 +15,9 @@ namespace gemini_uwp_bridge
 #endif
     sealed partial class KeyboardShortcutBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.IDisposable _lazy_global__System_IDisposable;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private struct InterfaceTag<I> { };
         private global::WinRT.IObjectReference _inner;
         private IntPtr ThisPtr => (object)_inner != null ? _inner.ThisPtr : ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
@@ -281,6 +284,10 @@ public static bool operator ==(KeyboardShortcutBridge x, KeyboardShortcutBridge 
 
 internal sealed partial class ___IKeyboardShortcutBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+    private global::WinRT.IObjectReference _obj;
+    private static ___IKeyboardShortcutBridgeFactory _instance;
+    private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+    private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private IntPtr ThisPtr => _obj.ThisPtr;
 
             public ___IKeyboardShortcutBridgeFactory()

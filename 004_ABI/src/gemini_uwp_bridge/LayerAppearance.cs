@@ -18,6 +18,9 @@ namespace gemini_uwp_bridge
     [global::WinRT.ProjectedRuntimeClass(typeof(__ILayerAppearancePublicNonVirtuals))]
     public sealed partial class LayerAppearance : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Native pointer behind this wrapper. It is the basis for ==, Equals and GetHashCode
         /// below.

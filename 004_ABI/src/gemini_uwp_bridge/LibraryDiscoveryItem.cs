@@ -20,6 +20,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class LibraryDiscoveryItem : ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Prefers the wrapped reference; falls back to the IWinRTObject native object so identity
@@ -181,6 +183,10 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___ILibraryDiscoveryItemFactory : global::WinRT.IWinRTObject, IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___ILibraryDiscoveryItemFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private IntPtr ThisPtr => _obj.ThisPtr;
 
             public ___ILibraryDiscoveryItemFactory()

@@ -20,6 +20,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class LibraryItemData : ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Prefers the wrapped reference, falling back to the IWinRTObject native object when

@@ -14,6 +14,9 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed unsafe partial class ShareToDesktopApplicationBridge : System.Runtime.InteropServices.ICustomQueryInterface, WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// The pointer falls back to NativeObject when _inner is not set, which keeps ==, Equals
         /// and GetHashCode consistent.

@@ -6,6 +6,10 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.TeamBridge))]
     public sealed partial class TeamBridge : global::System.ComponentModel.INotifyPropertyChanged, global::Windows.Foundation.IStringable, global::System.Collections.Specialized.INotifyCollectionChanged, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.ComponentModel.INotifyPropertyChanged _lazy_global__System_ComponentModel_INotifyPropertyChanged;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private struct InterfaceTag<I> { };
         /// <summary>
         /// Prefers the cached default interface; it only falls back to the native object reference

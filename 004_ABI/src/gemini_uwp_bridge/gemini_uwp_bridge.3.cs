@@ -18,6 +18,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class DocumentViewStateBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
         private struct InterfaceTag<I> { };
         /// <summary>
         /// Equality, hashing and registration all read the native pointer through this property. It
@@ -277,6 +278,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class DrawingView : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
         private struct InterfaceTag<I> { };
         private IntPtr ThisPtr => _inner == null ? (((global::WinRT.IWinRTObject)this).NativeObject).ThisPtr : _inner.ThisPtr;
 

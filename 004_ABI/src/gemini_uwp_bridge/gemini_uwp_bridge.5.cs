@@ -13,6 +13,9 @@ namespace gemini_uwp_bridge
     public sealed partial class ShapeBoundingBoxOverlayBridge : global::System.IDisposable, IBoundingBoxOverlayBridge, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
 #pragma warning restore CS0419 // Ambiguous reference in cref attribute
     {
+        private volatile global::System.IDisposable _lazy_global__System_IDisposable;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private struct InterfaceTag<I> { };
         private global::System.IDisposable Make__lazy_global__System_IDisposable()
@@ -401,6 +404,8 @@ namespace gemini_uwp_bridge
     public sealed partial class ShapeCollectionItemData : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
 #pragma warning restore CS0419 // Ambiguous reference in cref attribute
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// The public non-virtuals interface is _inner itself, so the properties below need no
@@ -544,6 +549,9 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IShapeCollectionItemDataFactory : global::WinRT.IWinRTObject
         {
+            private global::WinRT.IObjectReference _obj;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             /// <summary>
             /// The factory has no _inner, so its pointer always comes from _obj.
             /// </summary>

@@ -12,6 +12,9 @@ namespace gemini_uwp_bridge
     public sealed partial class TextKeyboardInputBridge :
         global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.IDisposable _lazy_global__System_IDisposable;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private struct InterfaceTag<I> { };
         /// <summary>
@@ -287,6 +290,10 @@ namespace gemini_uwp_bridge
 
         internal sealed unsafe partial class ___ITextKeyboardInputBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___ITextKeyboardInputBridgeFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private IntPtr ThisPtr => _obj.ThisPtr;
 
             public ___ITextKeyboardInputBridgeFactory()
@@ -345,6 +352,8 @@ namespace gemini_uwp_bridge
     public sealed partial class TextToolGestureManager :
         global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// This wrapper exposes only session release. It does not implement IDisposable, so its
@@ -435,6 +444,10 @@ namespace gemini_uwp_bridge
 
         internal sealed unsafe partial class ___ITextToolGestureManagerFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___ITextToolGestureManagerFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private IntPtr ThisPtr => _obj.ThisPtr;
 
             /// <summary>

@@ -6,6 +6,10 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute("_inner")]
     public sealed partial class ColorStateBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private volatile global::System.IDisposable _lazy_global__System_IDisposable;
         private struct InterfaceTag<I> { };
         /// <summary>
         /// Falls back to the native object only while _inner is unset; once constructed, _inner's
@@ -334,6 +338,10 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IColorStateBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___IColorStateBridgeFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private nint ThisPtr => _obj.ThisPtr;
 
             public ___IColorStateBridgeFactory()

@@ -9,6 +9,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class AdobeAsset : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Initializes a new instance of the <see cref="AdobeAsset"/> class.
@@ -252,6 +254,10 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAdobeAssetFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private static ___IAdobeAssetFactory _instance;
+            private global::WinRT.IObjectReference _obj;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             /// <summary>
             /// The static constructor builds the one factory instance on first use of the type. If
             /// activation fails here, the type initializer fails, and every later AdobeAsset
@@ -311,6 +317,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class AdobeAssetWrapper : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// RuntimeClass marshaling from ABI to Projected type
@@ -443,6 +451,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class AnalyticsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Initializes a new instance of the <see cref="AnalyticsBridge"/> class.

@@ -9,6 +9,7 @@ namespace gemini_uwp_bridge
         global::System.Runtime.InteropServices.ICustomQueryInterface,
         global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         private struct InterfaceTag<I> { };
         /// <summary>
         /// Resolves the native interface pointer, preferring the cached default-interface reference

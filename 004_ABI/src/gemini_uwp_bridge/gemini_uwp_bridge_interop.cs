@@ -10,6 +10,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class GeometricConstructionBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgePublicNonVirtuals => this._inner;
         private __IGeometricConstructionBridgePublicNonVirtuals _default => default;
@@ -106,6 +107,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class GridCommandsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGridCommandsBridgePublicNonVirtuals => this._inner;
         private __IGridCommandsBridgePublicNonVirtuals _default => default;

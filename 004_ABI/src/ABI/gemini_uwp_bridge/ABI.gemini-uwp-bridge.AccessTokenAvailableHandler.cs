@@ -10,6 +10,8 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper("_nativeDelegate")]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             /// <summary>
             /// Wraps a native delegate so the runtime can treat it as a WinRT object and cast it to
             /// interfaces on demand.
