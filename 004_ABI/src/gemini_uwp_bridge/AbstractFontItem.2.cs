@@ -1,13 +1,13 @@
 namespace gemini_uwp_bridge
 {
-    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
-    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.AbstractFontItem))]
-    [global::WinRT.ProjectedRuntimeClass(typeof(global::gemini_uwp_bridge.__IAbstractFontItemPublicNonVirtuals))]
-    [global::WinRT.ObjectReferenceWrapper("_inner")]
     public partial class AbstractFontItem : global::Microsoft.UI.Xaml.DependencyObject, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable, global::System.IEquatable<AbstractFontItem>
     {
         internal sealed partial class ___IAbstractFontItemProtectedFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private static ___IAbstractFontItemProtectedFactory _instance;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             private nint ThisPtr { get => _obj.ThisPtr; }
             public ___IAbstractFontItemProtectedFactory()
             {
