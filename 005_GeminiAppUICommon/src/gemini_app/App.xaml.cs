@@ -1,20 +1,25 @@
 using System;
 using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Markup;
 using CrashReporter;
 using GeminiAppUICommon;
+using GeminiAppUICommon.GeminiAppUICommon_XamlTypeInfo;
 using gemini_app;
 using gemini_uwp_bridge;
+using WinUIExtensions;
 using WinUISplash;
 
 namespace gemini_ui
 {
     /// <summary>
     /// The application: makes the main window, hands it to the engine, starts the app's
-    /// initialization and the crash reporter, and ends the process when a page asks to exit.
+    /// initialization and the crash reporter, and ends the process when a page asks to exit. As
+    /// the XAML metadata provider it lets XAML find the types of every part.
     /// </summary>
-    public partial class App : Application
+    public partial class App : Application, IXamlMetadataProvider
     {
         private MainWindow _mainWindow;
+        private readonly XamlTypeInfoProvider _xamlTypeInfoProvider = new XamlTypeInfoProvider();
 
         public App()
         {
@@ -31,14 +36,19 @@ namespace gemini_ui
             XamlUtils.ExitApp += ExitApp;
             XamlUtils.DesktopActivator.UriOpened += OnUriOpened;
 
-            // Puts ThemeManager under "ThemeManager" in Resources before the first page is made;
-            // with sign-in required, the engine starts only once a token is available.
+            // ThemeManager.Instance puts itself under "ThemeManager" in Resources; the OS theme is
+            // handed to it before InitializeApplication picks the first theme.
+            SystemEvents systemEvents = new SystemEvents();
+            ThemeManager.Instance.SetSystemEvents(systemEvents);
+            systemEvents.ThemeChanged += ThemeManager.Instance.OnOSColorThemeChanged;
+            // With sign-in required, the engine starts only once a token is available.
             AppInitCommon.Instance.InitializeApplication();
 
             // The crash dialog shows on the main window when the gallery asks the engine for it.
             CRDialog.hostWindow = _mainWindow;
             CRClient.CrashReporterInitialize(LocalizationUtils.GetDeviceLocale(), string.Empty, false, false);
             ApplicationBridge.Instance().CrashReporterErrorDialogEvent += CRClient.ShowErrorMessageLastRun;
+            AppSettingsBridge.Instance().CrashReporterSettingChangedEvent += OnCrashReporterSettingChanged;
 
             _mainWindow.Activate();
         }
@@ -58,6 +68,37 @@ namespace gemini_ui
                     AppInitCommon.Instance.OnProtocolActivated(uri);
                 }
             });
+        }
+
+        private void OnCrashReporterSettingChanged(PreferenceForSendingCrashLogs preference)
+        {
+            switch (preference)
+            {
+                case PreferenceForSendingCrashLogs.Always:
+                    CRClient.SetCRUserPreferences(USER_PREFERENCES.ALWAYS);
+                    break;
+                case PreferenceForSendingCrashLogs.Ask:
+                    CRClient.SetCRUserPreferences(USER_PREFERENCES.ASK);
+                    break;
+                case PreferenceForSendingCrashLogs.Never:
+                    CRClient.SetCRUserPreferences(USER_PREFERENCES.NEVER);
+                    break;
+            }
+        }
+
+        public IXamlType GetXamlType(Type type)
+        {
+            return _xamlTypeInfoProvider.GetXamlTypeByType(type);
+        }
+
+        public IXamlType GetXamlType(string fullName)
+        {
+            return _xamlTypeInfoProvider.GetXamlTypeByName(fullName);
+        }
+
+        public XmlnsDefinition[] GetXmlnsDefinitions()
+        {
+            return new XmlnsDefinition[0];
         }
 
         private void ExitApp(uint exitCode)
