@@ -1,12 +1,11 @@
 // Stand-in for Win2D's brushes (Microsoft.Graphics.Canvas.Brushes): plain values that paint nothing.
 // See README.md, "Stand-ins".
-using System;
 using System.Numerics;
 using Windows.UI;
 
 namespace Microsoft.Graphics.Canvas.Brushes
 {
-    public interface ICanvasBrush : IDisposable
+    public interface ICanvasBrush
     {
     }
 
@@ -18,17 +17,10 @@ namespace Microsoft.Graphics.Canvas.Brushes
 
     public sealed class CanvasLinearGradientBrush : ICanvasBrush
     {
-        public CanvasLinearGradientBrush(ICanvasResourceCreator resourceCreator, CanvasGradientStop[] gradientStops)
-        {
-            Stops = gradientStops;
-        }
-
-        public CanvasGradientStop[] Stops { get; }
+        public CanvasLinearGradientBrush(ICanvasResourceCreator resourceCreator, CanvasGradientStop[] gradientStops) { }
 
         public Vector2 StartPoint { get; set; }
 
         public Vector2 EndPoint { get; set; }
-
-        public void Dispose() { }
     }
 }

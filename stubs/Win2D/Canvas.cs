@@ -11,22 +11,17 @@ using Microsoft.Graphics.Canvas.Text;
 
 namespace Microsoft.Graphics.Canvas
 {
-    /// <summary>What creates Win2D resources: a device, a control or a swap chain.</summary>
+    /// <summary>What Win2D resources are made with: a device or a control.</summary>
     public interface ICanvasResourceCreator
     {
-        CanvasDevice Device { get; }
     }
 
-    public sealed class CanvasDevice : ICanvasResourceCreator, IDisposable
+    public sealed class CanvasDevice : ICanvasResourceCreator
     {
         private static CanvasDevice _sharedDevice;
 
-        public CanvasDevice Device => this;
-
         /// <summary>The one device every caller shares; made on first use.</summary>
         public static CanvasDevice GetSharedDevice() => _sharedDevice ??= new CanvasDevice();
-
-        public void Dispose() { }
     }
 
     public enum CanvasEdgeBehavior
@@ -37,11 +32,9 @@ namespace Microsoft.Graphics.Canvas
     }
 
     /// <summary>A drawing session: every call is accepted and draws nothing.</summary>
-    public sealed class CanvasDrawingSession : ICanvasResourceCreator, IDisposable
+    public sealed class CanvasDrawingSession : IDisposable
     {
-        internal CanvasDrawingSession(CanvasDevice device) { Device = device; }
-
-        public CanvasDevice Device { get; }
+        internal CanvasDrawingSession() { }
 
         public Matrix3x2 Transform { get; set; } = Matrix3x2.Identity;
 
@@ -75,25 +68,12 @@ namespace Microsoft.Graphics.Canvas
     }
 
     /// <summary>A swap chain of the given size in DIPs at the given DPI; it presents nothing.</summary>
-    public sealed class CanvasSwapChain : ICanvasResourceCreator, IDisposable
+    public sealed class CanvasSwapChain
     {
-        public CanvasSwapChain(ICanvasResourceCreator resourceCreator, float width, float height, float dpi)
-        {
-            Device = resourceCreator.Device;
-            Size = new Size(width, height);
-            Dpi = dpi;
-        }
+        public CanvasSwapChain(ICanvasResourceCreator resourceCreator, float width, float height, float dpi) { }
 
-        public CanvasDevice Device { get; }
-
-        public Size Size { get; }
-
-        public float Dpi { get; }
-
-        public CanvasDrawingSession CreateDrawingSession(Color clearColor) => new CanvasDrawingSession(Device);
+        public CanvasDrawingSession CreateDrawingSession(Color clearColor) => new CanvasDrawingSession();
 
         public void Present() { }
-
-        public void Dispose() { }
     }
 }

@@ -5,14 +5,12 @@ using System.Numerics;
 
 namespace Microsoft.Graphics.Canvas.Geometry
 {
-    public sealed class CanvasGeometry : IDisposable
+    public sealed class CanvasGeometry
     {
         private CanvasGeometry() { }
 
         public static CanvasGeometry CreateRoundedRectangle(ICanvasResourceCreator resourceCreator, float x, float y, float w, float h, float radiusX, float radiusY)
             => new CanvasGeometry();
-
-        public void Dispose() { }
     }
 
     public enum CanvasGradientMeshPatchEdge

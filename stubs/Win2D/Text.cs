@@ -1,6 +1,4 @@
 // Stand-in for Win2D's text formatting (Microsoft.Graphics.Canvas.Text). See README.md, "Stand-ins".
-using System;
-
 namespace Microsoft.Graphics.Canvas.Text
 {
     public enum CanvasHorizontalAlignment
@@ -18,7 +16,7 @@ namespace Microsoft.Graphics.Canvas.Text
         Center = 2,
     }
 
-    public sealed class CanvasTextFormat : IDisposable
+    public sealed class CanvasTextFormat
     {
         public string FontFamily { get; set; } = "Segoe UI";
 
@@ -27,7 +25,5 @@ namespace Microsoft.Graphics.Canvas.Text
         public CanvasHorizontalAlignment HorizontalAlignment { get; set; }
 
         public CanvasVerticalAlignment VerticalAlignment { get; set; }
-
-        public void Dispose() { }
     }
 }

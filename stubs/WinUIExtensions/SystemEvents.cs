@@ -20,14 +20,9 @@ namespace WinUIExtensions
         LandscapeFlipped = 3,
     }
 
+    /// <summary>Raised with ThemeChanged; the new theme is SystemEvents.CurrentTheme.</summary>
     public sealed class ThemeChangedEventArgs
     {
-        public ThemeChangedEventArgs(ApplicationTheme theme)
-        {
-            Theme = theme;
-        }
-
-        public ApplicationTheme Theme { get; }
     }
 
     /// <summary>Watches the OS settings; raises ThemeChanged on the thread that created it when
@@ -105,7 +100,7 @@ namespace WinUIExtensions
                     return;
                 }
                 _currentTheme = theme;
-                ThemeChanged?.Invoke(this, new ThemeChangedEventArgs(theme));
+                ThemeChanged?.Invoke(this, new ThemeChangedEventArgs());
             });
         }
 

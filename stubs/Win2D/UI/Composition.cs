@@ -12,6 +12,6 @@ namespace Microsoft.Graphics.Canvas.UI.Composition
             => throw new NotSupportedException("The Win2D stand-in has no GPU device to hand to the compositor.");
 
         public static CanvasDrawingSession CreateDrawingSession(CompositionDrawingSurface drawingSurface)
-            => new CanvasDrawingSession(CanvasDevice.GetSharedDevice());
+            => new CanvasDrawingSession();
     }
 }

@@ -7,13 +7,8 @@ using Microsoft.UI.Xaml.Controls;
 
 namespace Microsoft.Graphics.Canvas.UI
 {
-    /// <summary>Why a control asks for its resources again (the namespace the parts import).</summary>
-    public enum CanvasCreateResourcesReason
-    {
-        FirstTime = 0,
-        NewDevice = 1,
-        DpiChanged = 2,
-    }
+    // The parts import this namespace but call nothing in it; this empty marker makes it exist.
+    internal static class NamespaceMarker { }
 }
 
 namespace Microsoft.Graphics.Canvas.UI.Xaml
@@ -40,8 +35,6 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
 
         public event TypedEventHandler<CanvasControl, CanvasDrawEventArgs> Draw;
 
-        public CanvasDevice Device => CanvasDevice.GetSharedDevice();
-
         public Size Size => new Size(ActualWidth, ActualHeight);
 
         /// <summary>Asks for a redraw: Draw is raised once on the UI thread, after the current work.</summary>
@@ -55,7 +48,7 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
             DispatcherQueue.TryEnqueue(() =>
             {
                 _drawPending = false;
-                using (var session = new CanvasDrawingSession(Device))
+                using (var session = new CanvasDrawingSession())
                 {
                     Draw?.Invoke(this, new CanvasDrawEventArgs(session));
                 }
