@@ -4,6 +4,8 @@
 namespace CommunityToolkit.WinUI.Controls { internal static class NamespaceMarker { } }
 namespace CommunityToolkit.WinUI.UI { internal static class NamespaceMarker { } }
 namespace CommunityToolkit.WinUI.UI.Animations { internal static class NamespaceMarker { } }
+namespace CommunityToolkit.WinUI.UI.Controls.Input { internal static class NamespaceMarker { } }
+namespace CommunityToolkit.WinUI.UI.Controls.Media { internal static class NamespaceMarker { } }
 namespace CommunityToolkit.WinUI.UI.Controls.Primitives { internal static class NamespaceMarker { } }
 namespace CommunityToolkit.WinUI.UI.Controls.Markdown.Render { internal static class NamespaceMarker { } }
 namespace CommunityToolkit.WinUI.UI.Controls.TextToolbarSymbols { internal static class NamespaceMarker { } }

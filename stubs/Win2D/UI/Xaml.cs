@@ -4,6 +4,7 @@
 using Windows.Foundation;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Media;
 
 namespace Microsoft.Graphics.Canvas.UI
 {
@@ -60,5 +61,26 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
     public class CanvasSwapChainPanel : SwapChainPanel
     {
         public CanvasSwapChain SwapChain { get; set; }
+
+        /// <summary>Takes the panel out of its parent and lets go of its swap chain.</summary>
+        public void RemoveFromVisualTree()
+        {
+            switch (VisualTreeHelper.GetParent(this))
+            {
+                case Panel panel:
+                    panel.Children.Remove(this);
+                    break;
+                case Border border:
+                    border.Child = null;
+                    break;
+                case UserControl userControl:
+                    userControl.Content = null;
+                    break;
+                case ContentControl contentControl:
+                    contentControl.Content = null;
+                    break;
+            }
+            SwapChain = null;
+        }
     }
 }
