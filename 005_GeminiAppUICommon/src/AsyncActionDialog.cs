@@ -7,6 +7,15 @@ using Microsoft.UI.Xaml;
 namespace GeminiAppUICommon
 {
     /// <summary>
+    /// The action an AsyncActionDialog starts when Ok is pressed; it reports its end through the
+    /// dialog's AsyncProgressBridge.
+    /// </summary>
+    public interface IDialogAsyncAction
+    {
+        void CallAsyncAction();
+    }
+
+    /// <summary>
     /// Represents a SpectrumDialog that performs an action when Ok is pressed.
     /// Besides invoking the action, a mask progress dialog is displayed as well.
     /// This dialog must provide a valid implementaion of the IDialogAsyncAction interface.

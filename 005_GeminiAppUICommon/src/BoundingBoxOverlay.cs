@@ -19,6 +19,28 @@ using static gemini_uwp_bridge.DevUtils;
 
 namespace GeminiAppUICommon
 {
+    /// <summary>
+    /// What the bounding box transforms; stencil and text boxes draw and hit-test their handles
+    /// differently.
+    /// </summary>
+    public enum BoundingBoxTransformType
+    {
+        layer,
+        selection,
+        shape,
+        stencil,
+        text
+    }
+
+    public enum BoundingBoxHandleStyle
+    {
+        cornerAndSideHandles,
+        sideHandles,
+        verticalSideHandles,
+        horizontalSideHandles,
+        noHandles
+    }
+
     public sealed class BoundingBoxOverlay
     {
         private const double kBoundingBoxTopLeftIconWidth = 30.0;

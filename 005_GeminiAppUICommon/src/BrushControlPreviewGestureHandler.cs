@@ -16,6 +16,18 @@ namespace GeminiAppUICommon
     /// BrushPreviewView. Pointer events arrive on a dedicated thread, are forwarded through a
     /// DispatcherQueueObject, and come back through BrushPreviewStrokeDrawerGestureHandler.
     /// </summary>
+    /// <summary>
+    /// The pointer events that the preview gesture handlers pass on to the engine.
+    /// </summary>
+    internal enum PointerEventType
+    {
+        kPointerPressed,
+        kPointerMoved,
+        kPointerReleased,
+        kPointerExited,
+        kPointerCaptureLost
+    }
+
     internal sealed class BrushControlPreviewGestureHandler
     {
         // Monitors and records finger and stylus movement on the preview canvas.

@@ -306,7 +306,7 @@ namespace GeminiAppUICommon
         private void ResetCurrentlyToggledTaskBarButton()
         {
             // The toggle buttons are reset only when some side panel mode is active.
-            if (_editorViewState.SidePanelMode != SidePanelMode.None)
+            if (_editorViewState.SidePanelMode != SidePanelMode.none)
             {
                 _taskBarContainer.ResetToggleButtons(SelectedTaskBarItemType());
             }
@@ -320,9 +320,9 @@ namespace GeminiAppUICommon
             {
                 _editorViewState.IsSidePanelVisible = visible;
 
-                // SidePanelMode.None has no matching task bar item, so there is nothing to check
+                // SidePanelMode.none has no matching task bar item, so there is nothing to check
                 // or uncheck.
-                if(_editorViewState.SidePanelMode != SidePanelMode.None)
+                if(_editorViewState.SidePanelMode != SidePanelMode.none)
                 {
                     TaskBarItemType taskBarItem = ConvertSidePanelModeToTaskBarItem(_editorViewState.SidePanelMode);
 

@@ -21,8 +21,6 @@ namespace GeminiAppUICommon
 {
     public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardShortcutProcessorDelegate, IKeyboardShortcutActionDelegate
     {
-        private bool _isLeftToolbar = false;
-
         /// <summary>
         /// Returns true only when the topmost element under (x, y), in page coordinates, belongs to
         /// the canvas view; an empty hit list returns false.

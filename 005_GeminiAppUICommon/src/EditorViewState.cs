@@ -8,6 +8,17 @@ namespace GeminiAppUICommon
     /// <summary>
     /// Observable editor layout state for bindings. Every property setter raises PropertyChanged.
     /// </summary>
+    /// <summary>
+    /// Which side panel the task bar shows; none when no panel is open.
+    /// </summary>
+    public enum SidePanelMode
+    {
+        none,
+        layerProperties,
+        precision,
+        comments
+    }
+
     public class EditorViewState : INotifyPropertyChanged
     {
         #region Public properties

@@ -6,8 +6,6 @@ namespace GeminiAppUICommon
 {
     public sealed partial class GalleryPage : Page, IAppSettingsDelegate
     {
-        public delegate void AfterErrorDialogHiddenDelegate();
-
         /// <summary>
         /// Says which gallery view, if any, the page opens to once it has loaded.
         /// </summary>

@@ -160,7 +160,7 @@ namespace GeminiAppUICommon
                         ShareExportToDesktopApplication exportToDesktopApp = new ShareExportToDesktopApplication();
                         // This call is not awaited, so the handler returns while the copy is still
                         // being sent.
-                        exportToDesktopApp.sentToDesktopApplicationAsync(_bridgeContainer, ShareToDesktopAppType.Illustrator);
+                        exportToDesktopApp.sentToDesktopApplicationAsync(_bridgeContainer, ShareToDesktopAppType.ShareToILST);
                         break;
                     }
 

@@ -10,6 +10,10 @@ using Adobe.SpectrumComponents.Controls;
 
 namespace GeminiAppUICommon {
 
+    public enum ShareToDesktopAppType {
+        ShareToILST
+    }
+
     class ShareExportToDesktopApplication {
 
         private string _exportedTempPath = null;
