@@ -18,6 +18,8 @@ using System.Runtime.CompilerServices;
 
 namespace GeminiAppUICommon
 {
+    public delegate void MotionOptionsButtonClickedHandler(TaskBarItemType buttonType, bool pathMode);
+
     public sealed partial class BottomHudViewContainer : UserControl
     {
         private BridgeContainer _bridgeContainer;

@@ -1,9 +1,5 @@
 using gemini_ui;
 using gemini_uwp_bridge;
-using GeminiApp.Util;
-using GeminiFullscreen.Controller;
-using GeminiFullscreen.Controller.Models;
-using GeminiFullscreen.Globalization;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;

@@ -11,6 +11,9 @@ using Windows.UI;
 
 namespace GeminiAppUICommon
 {
+    public delegate void BrushWidgetValueChanged(BrushPropertyWidgetPopup sender, double value);
+    public delegate void BrushWidgetPopupDismissed(BrushPropertyWidgetPopup sender);
+
     /// <summary>
     /// Shows either a live stamp-preview popup or a plain slider popup for brush size or flow, and
     /// forwards value changes, pointer-capture loss and dismissal to listeners. Only one popup is

@@ -26,6 +26,8 @@ namespace GeminiAppUICommon
     /// according to dynamic change in the footer height.
     /// </summary>
 
+    public delegate void BrushSelectedHandler(int brushIndex, int collectionIndex, int sectionIndex, BrushCollectionFilter filter);
+
     public sealed partial class BrushesViewContainer : RelativePanel, IPanelViewDelegate
     {
         public const string kNavigateToSelectedBrushNotification = "NAV_TO_SELECTED_BRUSH_NOTIFICATION";

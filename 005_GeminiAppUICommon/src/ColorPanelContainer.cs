@@ -22,6 +22,8 @@ using gemini_uwp_bridge;
 
 namespace GeminiAppUICommon
 {
+    public delegate void ColorPanelClosedHandler(ColorPanelContainer sender);
+
     public sealed partial class ColorPanelContainer : UserControl, IPanelViewDelegate
     {
         /// <summary>

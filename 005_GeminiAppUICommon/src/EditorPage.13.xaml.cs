@@ -33,7 +33,6 @@ using gemini_ui.input_handling;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage.Streams;
 using Windows.UI.Input.Inking;
-using gemini_ui_interop;
 using gemini_uwp_bridge;
 using CanvasControl = gemini_ui.CanvasControl;
 using Microsoft.UI.Xaml.Media.Imaging;
@@ -43,7 +42,6 @@ using System.IO;
 using Windows.Storage.AccessCache;
 using Windows.System;
 using Page = Microsoft.UI.Xaml.Controls.Page;
-using gemini_ui_shared;
 using Adobe.SpectrumComponents.Controls;
 
 namespace GeminiAppUICommon

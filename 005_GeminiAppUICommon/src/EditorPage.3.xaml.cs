@@ -31,7 +31,6 @@ using Windows.UI.Popups;
 using Microsoft.UI.Dispatching;
 using WinUIExtensions;
 using WinUI = Microsoft.UI;
-using UICurAnim;
 
 #if PLATFORM_WINDOWSUWP
 using Windows.Devices.Input;
@@ -41,7 +40,6 @@ using Windows.Media;
 using UWPGeminiApp;
 using gemini_ink;
 #else
-using UtilsHandlerNET;
 #endif
 
 namespace GeminiAppUICommon

@@ -31,7 +31,6 @@ using Windows.UI.Text;
 
 using gemini_ui;
 using gemini_uwp_bridge;
-using gemini_uwp_bridge_interop;
 using Rect = Windows.Foundation.Rect;
 using Size = Windows.Foundation.Size;
 using Point = Windows.Foundation.Point;

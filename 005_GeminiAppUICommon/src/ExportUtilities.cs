@@ -9,7 +9,6 @@ using Microsoft.UI.Xaml;
 using System.Threading.Tasks;
 using Windows.System;
 using Microsoft.UI.Xaml.Controls;
-using gemini_uwp_bridge_interop;
 
 namespace GeminiAppUICommon
 {

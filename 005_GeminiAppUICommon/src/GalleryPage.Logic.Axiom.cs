@@ -3,8 +3,6 @@ using Adobe.SpectrumComponents;
 using Adobe.SpectrumComponents.Controls;
 using Adobe.SpectrumComponents.Controls.Constants;
 using Adobe.SpectrumComponents.Controls.Enums;
-using gemini;
-using gemini_gallery_interop;
 using gemini_uwp_bridge;
 using gemini_ui;
 using Microsoft.UI.Xaml;

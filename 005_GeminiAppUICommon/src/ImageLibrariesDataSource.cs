@@ -9,6 +9,8 @@ using Microsoft.UI.Xaml.Controls;
 
 namespace GeminiAppUICommon;
 
+public delegate void SelectedImageCollectionDataSourceChangedHandler(ImageLibrariesDataSource sender);
+
 public class ImageLibrariesDataSource
 {
     private string _selectedImageCollectionGuid;

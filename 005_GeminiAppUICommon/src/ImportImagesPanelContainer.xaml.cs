@@ -10,6 +10,8 @@ using Windows.Foundation;
 
 namespace GeminiAppUICommon
 {
+    public delegate void ImportOptionSelectedHandler(ImportImagesPanelContainer sender, int index);
+
     public sealed partial class ImportImagesPanelContainer : UserControl
     {
         /// <summary>

@@ -14,7 +14,6 @@ using Windows.Foundation;
 using Windows.Graphics;
 using Windows.System;
 using Windows.UI.WindowManagement;
-using WinUIEx;
 
 using gemini_ui.selectList;
 

@@ -7,6 +7,12 @@ using System.Collections.Generic;
 
 namespace GeminiAppUICommon
 {
+    public delegate void LayerSelectionChangedHandler(ILayersDataSource sender, string layerIdentifier);
+    public delegate void LayerInsertedHandler(ILayersDataSource sender, string parentIdentifier, string layerIdentifier);
+    public delegate void LayerDeletedHandler(ILayersDataSource sender, string parentIdentifier, string layerIdentifier);
+    public delegate void GroupGotFocusHandler(ILayersDataSource sender, string groupInFocusIdentifier);
+    public delegate void UpdatedShowMaskOverlayHandler(ILayersDataSource sender, bool showOverlay);
+
     public sealed class LayersDataSource : ILayersDataSource
     {
         public event LayerSelectionChangedHandler OnLayerSelectionChangedEvent;

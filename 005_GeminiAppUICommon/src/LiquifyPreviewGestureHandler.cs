@@ -30,7 +30,6 @@ using WinUIExtensions;
 using System.Windows.Input;
 using CommunityToolkit.WinUI.Controls;
 
-using WinUI3Extensions;
 
 namespace GeminiAppUICommon
 {

@@ -13,7 +13,6 @@ using static gemini_ui.XamlUtils;
 using Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using Microsoft.UI.Xaml.Media;
 using Path = System.IO.Path;
-using UnitTestGemini.ViewModel;
 
 namespace GeminiAppUICommon
 {

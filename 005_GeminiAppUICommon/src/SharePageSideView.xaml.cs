@@ -8,6 +8,8 @@ using gemini_uwp_bridge;
 
 namespace GeminiAppUICommon
 {
+    public delegate void ShowMotionExportViewHandler(ExportFormat format, Preset preset, Transparency GIFTransparency, uint numberOfLoops, string fileName);
+
     /// <summary>
     /// Hosts a ListView with a list of Sharing options such as: "Quick Export", "Export As...", "Motion/Timelapse"
     /// </summary>

@@ -7,7 +7,6 @@ using gemini_ui;
 using gemini_ui.common;
 using gemini_uwp_bridge;
 using gemini_uwp_bridge.athena_model;
-using Gemini_UAP_Common.Common;
 using Microsoft.UI;
 using Microsoft.UI.Composition;
 using Microsoft.UI.Xaml;
@@ -17,6 +16,9 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 
 namespace GeminiAppUICommon {
+    public delegate void CopyToSpacesAssetPickerHandler(AssetSetPtrWrapper srcAssetSet, List<int> srcAssetIndices, AdobeAssetWrapper targetAssetFolder);
+    public delegate void MoveToSpacesAssetPickerHandler(AssetSetPtrWrapper srcAssetSet, List<int> srcAssetIndices, AdobeAssetWrapper targetAssetFolder);
+
     public sealed partial class SpacesAssetPickerViewContainer : UserControl {
         #region Fields
 

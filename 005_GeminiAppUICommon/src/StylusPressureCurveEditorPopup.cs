@@ -8,6 +8,8 @@ using Windows.Foundation;
 
 namespace GeminiAppUICommon;
 
+public delegate void StylusPressureCurveEditorPopupDismissHandler(StylusPressureCurveEditorPopup sender);
+
 public class StylusPressureCurveEditorPopup
 {
 	public event StylusPressureCurveEditorPopupDismissHandler StylusPressureCurveEditorPopupDismissedEvent;

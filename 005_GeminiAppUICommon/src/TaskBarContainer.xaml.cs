@@ -21,6 +21,8 @@ using PopupAnimation = gemini_ui.PopupAnimation;
 
 namespace GeminiAppUICommon
 {
+    public delegate void TogglePanelButtonClickHandler(TaskBarItemType buttonType, bool pathMode);
+
     public sealed partial class TaskBarContainer : UserControl
     {
         DebounceDispatcher _taskBarDebouncer = null;

@@ -1,5 +1,4 @@
 using Adobe.SpectrumComponents.Controls;
-using Gemini_UWP_Bridge.Interop;
 using gemini_ui;
 using gemini_ui.program_bar;
 using gemini_ui.tool_bar;
@@ -43,9 +42,7 @@ using Microsoft.UI.Xaml.Input;
 using WinRT;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using System.Security.Cryptography;
-using WinUIEx;
 using gemini_ui.document_list;
-using StammerControlTemplated;
 using System.Windows;
 using Adobe.SpectrumComponents.Controls.Geometry;
 using Windows.UI.WindowManagement;

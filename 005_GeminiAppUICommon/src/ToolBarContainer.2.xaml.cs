@@ -3,7 +3,6 @@ using gemini_ui;
 using static LocalizationUtils;
 using CommunityToolkit.WinUI.UI.Controls;
 using gemini_ui.tool_bar;
-using gemini_uwp;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

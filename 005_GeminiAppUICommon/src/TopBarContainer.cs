@@ -28,6 +28,9 @@ using WUC = Microsoft.UI.Xaml.Controls;
 
 namespace GeminiAppUICommon
 {
+    public delegate void ScaleIndicatorClickHandler(FrameworkElement popupPlacementTarget, double currentDrawingViewZoomPercentage, DrawingScaleChangedHandler drawingScaleChangedHandler);
+    public delegate void ScaleIndicatorDragHandler(FrameworkElement popupPlacementTarget, double newDrawingViewZoomPercentage, DrawingScaleChangedHandler drawingScaleChangedHandler);
+
     public sealed partial class TopBarContainer: UserControl
     {
         private AlertDialogConfirmEventHandler _cropArtworkDialogConfirmHandler;

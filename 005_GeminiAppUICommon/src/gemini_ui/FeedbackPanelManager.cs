@@ -3,7 +3,6 @@ using System.Net.Http;
 using Windows.Storage.Streams;
 using Microsoft.UI.Xaml.Controls;
 using System.Threading.Tasks;
-using Fountain.UWPApp;
 using gemini_ui;
 
 namespace gemini_ui

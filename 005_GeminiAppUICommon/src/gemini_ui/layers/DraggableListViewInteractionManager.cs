@@ -8,6 +8,8 @@ using Point = Windows.Foundation.Point;
 
 namespace gemini_ui.layers
 {
+    public delegate string InteractionManagerActiveStackViewHandler();
+
     /// <summary>
     /// Holds per-drag state for layer list drag and drop: pointers, badges, timers and the dragged
     /// selection.
