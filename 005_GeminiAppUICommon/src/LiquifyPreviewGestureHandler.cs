@@ -30,6 +30,7 @@ using WinUIExtensions;
 using System.Windows.Input;
 using CommunityToolkit.WinUI.Controls;
 
+using WinUI3Extensions;
 
 namespace GeminiAppUICommon
 {
