@@ -1,4 +1,3 @@
-using Gemini.AppUI.Common;
 using gemini_ui;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;

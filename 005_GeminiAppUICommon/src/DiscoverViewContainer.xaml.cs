@@ -1,4 +1,3 @@
-using Gemini.WindowsPhone.Util;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -1,4 +1,3 @@
-using Gemini.WindowsPhone.Util;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
