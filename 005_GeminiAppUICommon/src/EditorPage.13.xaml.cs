@@ -33,7 +33,6 @@ using gemini_ui.input_handling;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage.Streams;
 using Windows.UI.Input.Inking;
-using gemini_ui_interop;
 using gemini_uwp_bridge;
 using CanvasControl = gemini_ui.CanvasControl;
 using Microsoft.UI.Xaml.Media.Imaging;
@@ -43,7 +42,6 @@ using System.IO;
 using Windows.Storage.AccessCache;
 using Windows.System;
 using Page = Microsoft.UI.Xaml.Controls.Page;
-using gemini_ui_shared;
 using Adobe.SpectrumComponents.Controls;
 
 namespace GeminiAppUICommon
@@ -306,7 +304,7 @@ namespace GeminiAppUICommon
         private void ResetCurrentlyToggledTaskBarButton()
         {
             // The toggle buttons are reset only when some side panel mode is active.
-            if (_editorViewState.SidePanelMode != SidePanelMode.None)
+            if (_editorViewState.SidePanelMode != SidePanelMode.none)
             {
                 _taskBarContainer.ResetToggleButtons(SelectedTaskBarItemType());
             }
@@ -320,9 +318,9 @@ namespace GeminiAppUICommon
             {
                 _editorViewState.IsSidePanelVisible = visible;
 
-                // SidePanelMode.None has no matching task bar item, so there is nothing to check
+                // SidePanelMode.none has no matching task bar item, so there is nothing to check
                 // or uncheck.
-                if(_editorViewState.SidePanelMode != SidePanelMode.None)
+                if(_editorViewState.SidePanelMode != SidePanelMode.none)
                 {
                     TaskBarItemType taskBarItem = ConvertSidePanelModeToTaskBarItem(_editorViewState.SidePanelMode);
 

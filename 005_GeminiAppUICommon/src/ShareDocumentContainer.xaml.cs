@@ -13,7 +13,6 @@ using static gemini_ui.XamlUtils;
 using Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using Microsoft.UI.Xaml.Media;
 using Path = System.IO.Path;
-using UnitTestGemini.ViewModel;
 
 namespace GeminiAppUICommon
 {
@@ -160,7 +159,7 @@ namespace GeminiAppUICommon
                         ShareExportToDesktopApplication exportToDesktopApp = new ShareExportToDesktopApplication();
                         // This call is not awaited, so the handler returns while the copy is still
                         // being sent.
-                        exportToDesktopApp.sentToDesktopApplicationAsync(_bridgeContainer, ShareToDesktopAppType.Illustrator);
+                        exportToDesktopApp.sentToDesktopApplicationAsync(_bridgeContainer, ShareToDesktopAppType.ShareToILST);
                         break;
                     }
 
