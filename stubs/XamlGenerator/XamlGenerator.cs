@@ -195,6 +195,14 @@ namespace XamlGenerator
                     s.AppendLine(indent + "        " + e.Name + "." + h.Key + " += " + h.Value + ";");
             }
             s.AppendLine(indent + "    }");
+            if (type.AllInterfaces.Any(i => i.ToDisplayString() == "Microsoft.UI.Xaml.Markup.IComponentConnector") && !type.GetMembers("Connect").Any())
+            {
+                s.AppendLine();
+                s.AppendLine(indent + "    // The stand-in connects by name in InitializeComponent, so there are no connection ids.");
+                s.AppendLine(indent + "    public void Connect(int connectionId, object target) { }");
+                s.AppendLine();
+                s.AppendLine(indent + "    public global::Microsoft.UI.Xaml.Markup.IComponentConnector GetBindingConnector(int connectionId, object target) => null;");
+            }
             if (usesBind && !type.GetMembers("Bindings").Any())
             {
                 s.AppendLine();
