@@ -71,7 +71,7 @@ namespace gemini_ui
 
             _bridgeContainer = bridgeContainer;
 
-            var binding = new Binding { Path = new PropertyPath("SpectrumGray300Brush"), Source = App.Current.Resources["ThemeManager"] };
+            var binding = new Binding { Path = new PropertyPath("SpectrumGray300Brush"), Source = Application.Current.Resources["ThemeManager"] };
 
             this.Loaded += BrushManagementPageLoaded;
             this.Unloaded += BrushManagementPageUnloaded;

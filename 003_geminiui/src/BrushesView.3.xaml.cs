@@ -10,7 +10,6 @@ using Microsoft.UI;
 using System.Numerics;
 using Windows.UI;
 using System.ComponentModel;
-using gemini_ui.UserControls.ControlPanel;
 
 namespace gemini_ui
 {

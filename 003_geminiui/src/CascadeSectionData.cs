@@ -19,6 +19,5 @@ public enum CascadeSectionMenuViewType
 /// </summary>
 public delegate FrameworkElement CascadeSectionTappedHandler(int tag);
 public delegate void CascadeSectionSwitchChangedHandler(bool enabled);
-public delegate void CascadeSectionContentViewHeaderClickedHandler();
 public delegate void CascadeSectionMenuNameViewClickedHandler(object sender, int index);
 public delegate void CascadeSectionBackButtonTappedHandler();

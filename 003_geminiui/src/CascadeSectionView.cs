@@ -256,7 +256,7 @@ namespace gemini_ui
         {
             var dividerView = new Rectangle() { Height = 1, Width = kCascadeSectionViewWidth };
 
-            var binding = new Binding() { Source = App.Current.Resources["ThemeManager"], Path = new PropertyPath("SpectrumGray300Brush") };
+            var binding = new Binding() { Source = Application.Current.Resources["ThemeManager"], Path = new PropertyPath("SpectrumGray300Brush") };
             dividerView.SetBinding(Rectangle.FillProperty, binding);
 
             return dividerView;

@@ -26,19 +26,13 @@ namespace gemini_ui
     public delegate void ShareTopViewCancelButtonHandler();
     public delegate void ShareTopViewDoneButtonHandler();
     public delegate void PublishAndExportClickedHandler();
-    public delegate void SaveMenuSaveNowClickedHandler(SaveSource source);
-    public delegate void SaveMenuDocumentNameClickedHandler();
-    public delegate void TransparentBackgroundToggleHandler(bool transparentBackground);
     public delegate void TourButtonHandler(string tourFileName);
 
     public delegate void SuggestionButtonHandler();
 
-    public delegate void UpdateDocumentFormatOrientation(int selectedIndex, FormatPickerMode mode, FormatOrientation orientation);
 
-    public delegate void DocumentFormatTappedHandler(int documentFormatIndex);
     public delegate void SaveFormatsUIUpdateHandler(int numberOfFormats);
 
-    public delegate void AssetContextChangedHandler(String contextID);
 
     public delegate void ShapeSelectedHandler(string collectionGuid, string shapeGuid);
     public delegate void SelectedShapeCollectionChangedHandler(ShapesView shapesView, string collectionGuid);
@@ -64,16 +58,12 @@ namespace gemini_ui
 
     public delegate void LinkFormatToCustomEditor(int selectedIndex, FormatPickerMode mode);
 
-    public delegate void EyedropperViewUpdateHandler();
 
-    public delegate void RefreshSelectedBrushEventHandler();
 
     public delegate void ScreenshotEventHandler();
     public delegate void RotationSnappingRadioHandler(int angle);
     public delegate void RotationSnappingToggleHandler(bool value);
     public delegate void PaintInsideLongClickHandler(FrameworkElement sender);
-    public delegate void PaintInsideColorMarginChangedHandler(float value);
-    public delegate void PaintInsideTransparentAreasOnlyChangedHandler(bool value);
     public delegate void KeypadValueChangeHandler(double value);
     public delegate void IsPaidUserUpdatedHandler(bool isPaidUser);
     public delegate void MoreButtonClickedEventHandler(string psName);
@@ -104,22 +94,17 @@ namespace gemini_ui
     public delegate void ReportAbuseEventHandler(ReportAbuseDialogDataSource dialogDataSource);
     public delegate void ProgressIndicatorCancelHandler();
     public delegate void SetExportButtonInactiveHandler(bool setInactive);
-    public delegate void SetMotionExportButtonInactiveHandler(bool setInactive);
     public delegate void SelectionToolSelectHandler(SelectionToolType type);
 
     public delegate void ExportComplete(bool success);
     public delegate void ItemClickedHandler(ExportViewList exportViewList, int index);
-    public delegate void SelectionActionCompleteHandler(SelectionOptionType type);
     public delegate void SelectionListItemClickedHandler(SelectionToolsPopup selectionBarMoreOptions, int index);
     public delegate void SelectItemClickedHandler(SelectionBarMoreOptions selectionBarMoreOptions, int section, int index);
     public delegate void LiquifyBrushToolOptionsTooltipHandler(SpectrumTooltip brushSizeTooltip);
-    public delegate void NDAAcceptButtonHandler();
     public delegate void KeyboardShortcutMapClosedHandler();
     public delegate void TouchShortcutMapClosedHandler();
     public delegate void OrientationChangedEventHandler();
     public delegate void OrientationChanged(DisplayOrientations currOrientation);
-    public delegate bool IsNumberOfLoopsAvailableHandler();
-    public delegate void SetMotionExportNumberOfLoopsSettingHandler(int numberOfLoops);
 
     public delegate void OnTaskBarItemCLickedHandler(FrameworkElement itemClicked, int itemIdentifier);
     public delegate void OnTaskBarItemLongCLickedHandler(FrameworkElement itemClicked, int itemIdentifier);
@@ -156,7 +141,6 @@ namespace gemini_ui
     public delegate void OnTaskbarTooltipOpenedHandler(SpectrumTooltip taskbarTooltip);
     public delegate void OpenSelectedTutorialHandler(int tutorialIndex);
     public delegate void OpenSelectedVideoTutorialHandler(string url);
-    public delegate void OnBrushManagementPageDoneButtonClickedEvent();
     public delegate void UpdateExplicitlyOpenedPanelsList(PanelType panelType);
     public delegate bool IsPanelHiddenHandler(PanelViewContainer panelContainer);
     public delegate void RemovePanelFromExplicitListHandler(PanelType panelType);
@@ -200,25 +184,19 @@ namespace gemini_ui
     /// </summary>
     public delegate bool MoveDraggedFramesLeftOfFrameIdentifierHandler(string identifierOfFrameToRight);
 
-    public delegate void MotionExportBackButtonClickHandler();
     public delegate void MotionExportButtonClickHandler();
     public delegate void PlaybackTypeDropdownValueChangedHandler(int value);
     public delegate void MotionPathTransformEventHandler(int transformType);
     /// <summary>
     /// These setter handlers share one signature: format index, quality index and file name.
     /// </summary>
-    public delegate void SetMotionExportFormatSettingHandler(int FileFormatindex, int FileQualityindex, string FileName);
     public delegate void SetExportAsDocumentNameSettingHandler(int FileFormatindex, int FileQualityindex, string FileName);
     public delegate void SetExportAsFormatSettingHandler(int FileFormatindex, int FileQualityindex, string FileName);
     public delegate void SetExportAsQualitySettingHandler(int FileFormatindex, int FileQualityindex, string FileName);
-    public delegate void SetMotionExportSettingHandler(int FileFormatindex, int FileQualityindex, string FileName);
-    public delegate void SetMotionExportDurationSettingHandler(int numberOfLoops);
-    public delegate void SetMotionExportResolutionSettingHandler();
     /// <summary>
     /// error is typed as object, so its type is up to the raiser. success tells the handler whether
     /// to look at it.
     /// </summary>
-    public delegate void MotionExportCompleteHandler(bool success, object error);
     public delegate void TimelapseCancelButtonClickHandler();
     /// <summary>
     /// Same success and error pairing as for the motion export.
@@ -228,13 +206,10 @@ namespace gemini_ui
     public delegate void LiveBrushShapeDynamicsDropdownChangedHandler(BrushControlParameterName brushParametersName, int index);
 
     public delegate void PropertySliderWidgetClicked(BrushPropertySliderWidget sender);
-    public delegate void PsBrurhScatterSectionBothAxesSwitchChangedHandler(bool selected);
     /// <summary>
     /// isXAxis says which axis the flip switch applies to.
     /// </summary>
     public delegate void PsBrurhShapeDynamicsFlipAxisSwitchChangedHandler(bool selected, bool isXAxis);
-    public delegate void PsBrushScatterSectionDropdownChangedHandler(BrushControlParameterName brushParametersName, int index);
-    public delegate void PsBrushScatterSectionFadeStepsValueChangedHandler(BrushControlParameterName brushParametersName, float value);
     public delegate void PsBrushShapeDynamicsDropdownChangedHandler(BrushControlParameterName brushParametersName, int index);
     public delegate void PsBrushShapeDynamicsFadeStepsValueChangedHandler(BrushControlParameterName brushParametersName, float value);
     public delegate void PsBrushShapeDynamicsRealTiltOpacityOptionChangedHandler(int value);
@@ -269,7 +244,6 @@ namespace gemini_ui
     /// </summary>
     public delegate void SelectFrameHandler(string frameIdentifier, int index, bool shouldScroll);
     public delegate void InsertAssetEventHandler(Document doc, int index);
-    public delegate void DeleteAssetEventHandler(int index);
     /// <summary>
     /// Both indices refer to positions in the same document list.
     /// </summary>
@@ -282,7 +256,6 @@ namespace gemini_ui
     public delegate void ReloadViewEventHandler(bool fullUpdate = true);
     public delegate void DocumentOpened(String documentid);
     public delegate void UpcomingFeaturesCloseButtonHandler();
-    public delegate void RequestRenditionForDocument(int index, Document document);
 
     public delegate void UnregisterGotFocusHandler();
     public delegate void RegisterGotFocusHandler();

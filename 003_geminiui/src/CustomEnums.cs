@@ -259,16 +259,6 @@ namespace gemini_ui
         FontBrowser
     }
 
-    public enum TextCommandBarButtonType
-    {
-        TextCommandBarCutButton,
-        TextCommandBarCopyButton,
-        TextCommandBarPasteButton,
-        TextCommandBarUndoButton,
-        TextCommandBarRedoButton,
-        None
-    }
-
     /// <summary>
     /// Ordered from missing, to unavailable, to available.
     /// </summary>

@@ -9,7 +9,6 @@ using Windows.Media.Core;
 using Windows.Media.Playback;
 using Windows.Storage;
 using Windows.Storage.Pickers;
-using gemini_ui.util;
 using System;
 using System.IO;
 using static gemini_uwp_bridge.FeatureAvailabilityBridge;

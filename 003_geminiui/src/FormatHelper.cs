@@ -5,7 +5,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Windows.Graphics.Display;
-using Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using Microsoft.UI.Xaml;
 using Windows.Foundation;
 

@@ -16,18 +16,6 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 
 namespace gemini_ui
 {
-    public delegate void GeminiDropdownSelectedIndexChangedHandler(
-        GeminiDropdown sender,
-        object e
-    );
-    public delegate void GeminiDropdownPopupOpenedHandler(
-        GeminiDropdown sender,
-        object e
-    );
-    public delegate void GeminiDropdownPopupClosedHandler(
-        GeminiDropdown sender,
-        object e
-    );
 
     public sealed partial class GeminiDropdown : UserControl
     {

@@ -1,4 +1,3 @@
-using Gemini.gemini_ui.src.content;
 using Gemini.Messages;
 using Microsoft.UI.Composition;
 using Microsoft.UI.Xaml;

@@ -6,7 +6,6 @@ using Microsoft.UI.Xaml.Media;
 using Windows.Foundation;
 using Microsoft.UI.Xaml.Documents;
 using Microsoft.UI.Xaml.Media.Imaging;
-using gemini_ui.ui;
 using Microsoft.UI.Composition;
 using System.Numerics;
 using Microsoft.UI.Xaml.Automation;

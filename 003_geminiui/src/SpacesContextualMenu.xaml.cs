@@ -8,8 +8,6 @@ using Microsoft.UI.Xaml.Markup;
 using Windows.UI.Core;
 
 using gemini_ui.selectList;
-using gemini_ui.view.cc.spaces;
-using gemini_ui.view.common;
 
 namespace gemini_ui
 {

@@ -1,5 +1,4 @@
 using CommunityToolkit.WinUI.UI.Controls.Primitives;
-using gemini_ui.src.utilities;
 using gemini_uwp_bridge;
 using gemini_uwp_bridge.athena_model;
 using Microsoft.UI.Xaml;

@@ -212,13 +212,13 @@ namespace gemini_ui
                 // The cast throws if the "ThemeManager" resource holds another type, and the
                 // lookup throws if the key is absent, so this needs the app resources loaded
                 // first.
-                return ((ThemeManager)gemini_ui.App.Current.Resources["ThemeManager"]).SpectrumGray900Brush;
+                return ((ThemeManager)Application.Current.Resources["ThemeManager"]).SpectrumGray900Brush;
             }
             else
             {
                 // The brush is looked up on each call, so a theme change in ThemeManager shows up
                 // the next time the binding is evaluated.
-                return ((ThemeManager)gemini_ui.App.Current.Resources["ThemeManager"]).SpectrumGray700Brush;
+                return ((ThemeManager)Application.Current.Resources["ThemeManager"]).SpectrumGray700Brush;
             }
         }
 
@@ -230,11 +230,11 @@ namespace gemini_ui
         {
             if (isSelected)
             {
-                return ((ThemeManager)gemini_ui.App.Current.Resources["ThemeManager"]).SpectrumGray900Brush;
+                return ((ThemeManager)Application.Current.Resources["ThemeManager"]).SpectrumGray900Brush;
             }
             else
             {
-                return ((ThemeManager)gemini_ui.App.Current.Resources["ThemeManager"]).SpectrumGray300Brush;
+                return ((ThemeManager)Application.Current.Resources["ThemeManager"]).SpectrumGray300Brush;
             }
         }
     }

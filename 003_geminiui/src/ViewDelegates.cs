@@ -5,7 +5,6 @@ using Microsoft.UI.Xaml.Controls;
 
 namespace gemini_ui
 {
-    public delegate void DismissCustomFormatView();
     /// <summary>
     /// Carries whether the dialog checkbox was ticked when the button was clicked.
     /// </summary>
@@ -14,7 +13,6 @@ namespace gemini_ui
     public delegate void FontBrowserBackButtonTappedEventHandler();
     public delegate void CancelAcionEventHandler();
     public delegate void DeleteDocumentFormatEventHandler();
-    public delegate void GesturesHelpMapClosedHandler();
     public delegate void HeightChangedHandler(double height);
     public delegate void AntiAliasToggleHandler(bool value);
     public delegate void BrushSizeTooltipHandler(SpectrumTooltip brushSizeTooltip, TextBlock brushSizeValue);
@@ -26,13 +24,10 @@ namespace gemini_ui
     public delegate void AlertDialogConfirmEventHandler(bool shouldContinue,bool isCheckboxChecked);
     public delegate void DeleteAssetEventHandler(int index);
 
-    public delegate void FillControlToggleSwitchValueChangedHandler(bool value);
-    public delegate void FillControlSliderValueChangedHandler(float value);
 
     public delegate void FillOptionClickHandler(FrameworkElement sender);
 
     public delegate void GridEditModeSelected();
-    public delegate void GridVanishingPointOptionSelected(int gridVanishingPointOption);
     public delegate void GridTypeSelected(int gridType);
     public delegate void GridColorCellTapped(FrameworkElement itemClicked, int index);
 
@@ -53,7 +48,6 @@ namespace gemini_ui
     public delegate void AssetContextChangedHandler(bool available);
     public delegate void ColorDataUpdatedEventHandler();
 
-    public delegate void BatchOperationsModeEnabledHandler(bool enabled);
     /// <summary>
     /// Checked and unchecked handlers both use the document's index in the gallery.
     /// </summary>

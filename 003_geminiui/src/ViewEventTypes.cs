@@ -9,9 +9,7 @@ namespace gemini_ui
     public delegate void AppSettingsPanelCloseHandler(bool hideWithAnimation);
     public delegate void BasicShapePresetTappedHandler(BasicShapePreset preset);
     public delegate void BoolValueChanged(bool isOn);
-    public delegate void BrushBlendModeChanged(int index);
     public delegate void BrushCollectionItemRightClickedHandler(BrushCollectionItemData collectionItem);
-    public delegate void BrushControlOptionsTitleViewShowMenuHandler(BrushControlOptionsTitleView view, Control sourceControl);
     public delegate void BrushImportOptionSelectedHandler(object sender, BrushImportOptionType brushImportOptionType);
 
     public enum BrushImportOptionType
@@ -47,7 +45,6 @@ namespace gemini_ui
     /// The new format is paired with its name; shouldSaveFormat decides whether it is kept for
     /// later reuse.
     /// </summary>
-    public delegate void CreateNewCustomDocumentFormat(Tuple<DocumentFormat, string> newFormat, bool shouldSaveFormat);
     public delegate void CreateSpaceEventHandler(string name, ColorValueBridge color, TeamBridge team,
                                                  SpaceAccess access, string description);
 
@@ -62,7 +59,6 @@ namespace gemini_ui
         CyclePlaneButtonNone
     }
 
-    public delegate void DidTapBackHandler();
 
     public enum Direction
     {

@@ -1,5 +1,4 @@
 using Adobe.SpectrumComponents.Controls;
-using gemini_ui.utils;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using System;

@@ -3,7 +3,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Microsoft.UI.Xaml.Documents;
 using Windows.UI.Text;
-using gemini_ui.utils;
 using System;
 using System.Threading.Tasks;
 using Microsoft.Web.WebView2.Core;

@@ -1,3 +1,4 @@
+using gemini_uwp_bridge;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -121,15 +122,15 @@ namespace gemini_ui.grid
 
             // Only points of type Point get a circle. The radius 10 and stroke 3 are passed
             // directly; vanishingPointSize and vanishingPointStroke are not used here.
-            if (leftVanishingPoint.Type == GridVanishingPoint.ViewType.Point)
+            if (leftVanishingPoint.Type == VanishingPointType.Point)
             {
                 createVanishingPoint(leftVanishingPoint.Location, 10, 3, leftVPColor, Colors.White, args);
             }
-            if (rightVanishingPoint.Type == GridVanishingPoint.ViewType.Point)
+            if (rightVanishingPoint.Type == VanishingPointType.Point)
             {
                 createVanishingPoint(rightVanishingPoint.Location, 10, 3, rightVPColor, Colors.White, args);
             }
-            if (verticalVanishingPoint.Type == GridVanishingPoint.ViewType.Point)
+            if (verticalVanishingPoint.Type == VanishingPointType.Point)
             {
                 createVanishingPoint(verticalVanishingPoint.Location, 10, 3, verticalVPColor, Colors.White, args);
             }
@@ -273,7 +274,7 @@ namespace gemini_ui.grid
                             drawOnScreenGridLineFromPoint(baseTintColor, 4, horVPPoint1, horVPPoing2, gridBounds, args);
 
                             // Left and Right vanishing points define the horizontal plane
-                            if (leftVanishingPoint.Type == GridVanishingPoint.ViewType.Point)
+                            if (leftVanishingPoint.Type == VanishingPointType.Point)
                             {
                                 // The left fan is aimed at Math.PI + roll, the opposite way from
                                 // the right fan, so both fan out toward the area between the two
@@ -287,7 +288,7 @@ namespace gemini_ui.grid
                                 drawParallellinesWithGridCenter(leftVPColor, gridCenter, rightVanishingPoint.Location, spacingOfHorizontalLines, leftVanishingPoint.Angle + 0, gridBounds, args);
                             }
 
-                            if (rightVanishingPoint.Type == GridVanishingPoint.ViewType.Point)
+                            if (rightVanishingPoint.Type == VanishingPointType.Point)
                             {
                                 drawRecedingLinesFromVanishingPoint(rightVPColor, rightVanishingPoint.Location, this.gridSize, spacingOfHorizontalLines, roll, gridBounds, args);
                             }
@@ -297,7 +298,7 @@ namespace gemini_ui.grid
                             }
 
                             // Vertical vanishing point defines the vertical direction of the grid, perpendicular to the horizontal plane
-                            if (verticalVanishingPoint.Type == GridVanishingPoint.ViewType.Point)
+                            if (verticalVanishingPoint.Type == VanishingPointType.Point)
                             {
                                 // The vertical fan points a quarter turn off the horizon, and the
                                 // sign of pitch chooses whether it opens up or down.

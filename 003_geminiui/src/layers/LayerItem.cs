@@ -4,7 +4,6 @@ using Microsoft.UI.Xaml.Media.Imaging;
 using gemini_uwp_bridge;
 using Adobe.Internal.Creativity;
 using WinRT;
-using gemini_ui.utils;
 
 
 namespace gemini_ui.layers

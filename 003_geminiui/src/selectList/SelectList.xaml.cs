@@ -14,7 +14,6 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Shapes;
 using Windows.System;
 using Adobe.SpectrumComponents.Controls;
-using gemini_ui.MVVM.ExceptionNotifications;
 
 namespace gemini_ui.selectList
 {

@@ -3,7 +3,6 @@ using Adobe.SpectrumComponents.Controls;
 using Adobe.SpectrumComponents.Utils;
 using Adobe.SpectrumComponents.Utils.Enums;
 using Adobe.SpectrumComponents.Utils.Helpers;
-using gemini_ui.util;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;

@@ -1,0 +1,120 @@
+using gemini_ui.selectList;
+using gemini_uwp_bridge;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Windows.Foundation;
+
+namespace gemini_ui.layers
+{
+    // DraggableListView
+    public delegate int IndexForLayerIdentifierHandler(string layerIdentifier);
+    public delegate string LayerIdentifierForListViewIndexHandler(int itemIndex);
+    public delegate bool ShouldInterceptTouchInputHandler();
+    public delegate void DraggableListViewItemClickHandler(FrameworkElement sender, string layerIdentifier);
+    public delegate void DraggableListViewItemPotentialDoubleClickHandler(FrameworkElement sender, string layerIdentifier);
+    public delegate void DraggableListViewItemDoubleClickHandler(FrameworkElement sender, string layerIdentifier);
+    public delegate void DraggableListViewReloadGroupHandler(string layerIdentifier);
+    public delegate bool DraggableListViewShouldAllowSwipeGestureOnLayerWithIdentifierHandler(string layerIdentifier);
+    public delegate void DraggableListViewScrollBeganHandler(bool gestureBeganSuccessfully);
+    public delegate void DraggableListViewSelectCenterItemHandler();
+    public delegate void DraggableListViewSelectItemAtOffsetHandler(double offset);
+    public delegate void DraggableListViewLoadContentForItemHandler(string layerIdentifier);
+    public delegate Point DraggableListViewCoordinatesHandler();
+    public delegate void ListViewItemDragBeginOrEndForLayerWithIdentifierHandler(string layerIdentifier);
+    public delegate bool DraggableListViewItemMovedHandler(string layerIdentifierBelow);
+    public delegate void DraggableListViewItemAddGroup(string layerIdentifier);
+    public delegate bool DraggableListViewItemCanAddGroup(string layerIdentifier);
+    public delegate bool DraggableListViewItemCanMoveLayerHandler(string groupIdentifier, string layerIdentifierBelow);
+    public delegate void DraggableListViewItemHighlightEvent(string layerIdentifier, bool shouldHighlight);
+    public delegate bool LongHoverListItemAnimateHandler(string layerIdentifier);
+    public delegate void InternalTopPaddingChangedHandler(double newPadding);
+    public delegate void DragInteractionStateChangedHandler(bool isIntersecting);
+    public delegate void DraggableListViewDragPotentialLongHoverDetectedHandler(bool hoverDetected, double x, double y, double width, double height);
+    public delegate FrameworkElement DraggableListViewElementToUseForRenditionDuringDraggingHandler(ListViewItem listViewItem);
+    public delegate bool DraggableListViewShouldShowBlockerBadgeHandler();
+    public delegate bool DraggableListViewShouldInteractDraggedItemWithListViewHandler();
+    public delegate bool ShouldBeginDragSessionForLayerWithIdentifierHandler(string layerIdentifier);
+    public delegate bool ShouldEnableHorizontalSwipingHandler();
+    public delegate void ListViewItemSwipedBeginHandler(ListViewItem item, bool gestureBeganSuccessfully);
+    public delegate void ListViewItemSwipedWithHorizontalDistanceHandler(ListViewItem item, double horizontalDistance);
+    public delegate void ListViewItemSwipedEndedHandler(ListViewItem item);
+
+    // StackView
+    public delegate bool MoveDraggedLayersAboveLayerIdentifierHandler(string identifierOfLayerBelow);
+    public delegate bool CanAddToGroupOrCreateGroupHandler(string toGroupIdentifier);
+    public delegate bool CanMoveLayerToGroupAboveLayerHandler(string toGroupIdentifier, string layerIdentifierBelow);
+    public delegate void AddLayerGroupWithIdentifierHandler(string destLayerIdentifier);
+    public delegate void LayerTargetChangedHandler(string identifier, LayerTarget newTarget);
+    public delegate bool LayerUpdatesRemainingHandler(StackView stackView);
+    public delegate bool StackViewShouldProcessInputHandler();
+    public delegate int StackViewActualIndexForIdentifierHandler(string stackViewIdentifier, string layerIdentifier);
+    public delegate Point StackViewListCoordinatesHandler(StackView stackView);
+    public delegate bool StackViewDragModeActiveHandler(StackView stackView);
+    public delegate string LayerNameHandler(string identifier);
+    public delegate string LayerForFrameHandler(string identifier);
+    public delegate string FrameForLayerHandler(string identifier);
+    public delegate bool IsMotionPathEnabledHandler();
+    public delegate void RightArrowPressedEventHandler(UIElement sender, string layerIdentifier);
+    public delegate void LeftArrowPressedEventHandler();
+    public delegate void DragBeganOrEndHandler(string layerIdentifier);
+    public delegate void ScrollBeganHandler(bool gestureBeganSuccessfully);
+    public delegate void SwipeBeganHandler(bool gestureBeganSuccessfully);
+    public delegate void LayerPotentiallyDoubleClickedHandler(UIElement sender, string layerIdentifier);
+    public delegate void LayerSelectedHandler(UIElement sender, string layerIdentifier);
+    public delegate void LayerSelectedWithKeyboardEventHandler(UIElement sender, string layerIdentifier);
+    public delegate void LayerDoubleClickedHandler(UIElement sender, string layerIdentifier);
+    public delegate void LayerGroupReloadHandler(UIElement sender, string layerIdentifier);
+
+    // Layer properties
+    public delegate void PropertiesHeaderTitleChangedHandler(PropertiesHeader header, string name);
+    public delegate void PropertiesHeaderDidBeginTitleEditHandler(PropertiesHeader header);
+    public delegate void MaskDensityValueChangeStartingHandler();
+    public delegate void MaskDensityValueChangedHandler(uint pointerId, double maskDensity);
+    public delegate void MaskDensityValueChangeCompletedHandler();
+    public delegate void AdjustmentPropertiesValueChangedHandler(LayerAdjustmentParameter parameter, int value, SetStatus ss, uint pointerId);
+    public delegate void AdjustmentPropertiesValueChangeStartedHandler(LayerAdjustmentParameter parameter);
+    public delegate void AdjustmentPropertiesValueChangeCompletedHandler(LayerAdjustmentParameter parameter);
+    public delegate void AdjustmentPropertiesValueChangeCanceledHandler(LayerAdjustmentParameter parameter);
+    public delegate void BlendingOptionsOpacityValueChangedHandler(uint pointerId, double opacity);
+    public delegate void BlendingOptionsOpacityValueChangeStartingHandler();
+    public delegate void BlendingOptionsOpacityValueChangeCompletedHandler();
+    public delegate void BlendingOptionsSelectedBlendModeAtIndexHandler(int selectedIndex);
+    public delegate void LayerActionsViewListClickHandler(SelectList selectList, int section, int index);
+    public delegate void LayerActionsViewCheckboxClickHandler(int section, bool isChecked);
+
+    // MotionEffectsView
+    public delegate void SpeedOptionsDropdownValueChangedHandler(int value);
+    public delegate void RotateOptionsDropdownValueChangedHandler(int value);
+    public delegate void EaseInOutToggleHandler(bool value);
+    public delegate void AlignToPathToggleHandler(double value);
+    public delegate void RippleToggleHandler(bool value);
+    public delegate void RotateToggleHandler(bool value);
+    public delegate void CounterclockwiseToggleHandler(bool value);
+    public delegate void SpriteNumberSliderValueChangeBeganHandler();
+    public delegate void SpriteNumberSliderValueChangedHandler(uint spriteNumber);
+    public delegate void SpriteNumberSliderValueChangeCompleteHandler(uint spriteNumber);
+    public delegate void ScatterSliderValueChangeBeganHandler();
+    public delegate void ScatterSliderValueChangedHandler(double value);
+    public delegate void ScatterSliderValueChangeCompleteHandler(double value);
+    public delegate void VelocitySliderValueChangeBeganHandler();
+    public delegate void VelocitySliderValueChangedHandler(double value);
+    public delegate void VelocitySliderValueChangeCompleteHandler(double value);
+    public delegate void PerlinNoiseSliderValueChangeBeganHandler();
+    public delegate void PerlinNoiseSliderValueChangedHandler(double value);
+    public delegate void PerlinNoiseSliderValueChangeCompleteHandler(double value);
+    public delegate void OscillationSliderValueChangeBeganHandler();
+    public delegate void OscillationSliderValueChangedHandler(double value);
+    public delegate void OscillationSliderValueChangeCompleteHandler(double value);
+    public delegate void RipplingSliderValueChangeBeganHandler();
+    public delegate void RipplingSliderValueChangedHandler(double value);
+    public delegate void RipplingSliderValueChangeCompleteHandler(double value);
+    public delegate void RippleCountSliderValueChangeBeganHandler();
+    public delegate void RippleCountSliderValueChangedHandler(uint value);
+    public delegate void RippleCountSliderValueChangeCompleteHandler(uint value);
+    public delegate void SwayAngleSliderValueChangeBeganHandler();
+    public delegate void SwayAngleSliderValueChangedHandler(double value);
+    public delegate void SwayAngleSliderValueChangeCompleteHandler(double value);
+    public delegate void OscillationCountSliderValueChangeBeganHandler();
+    public delegate void OscillationCountSliderValueChangedHandler(uint value);
+    public delegate void OscillationCountSliderValueChangeCompleteHandler(uint value);
+}
