@@ -10,7 +10,7 @@ namespace gemini_ui
         /// </summary>
         public static Dialog GetIndeterministicProgressIndicatorWithDialog(
             string progressSpinnerText,
-            ProgressIndicatorCancelHandler? ProgressSpinnerCancelEvent,
+            ProgressIndicatorCancelHandler? ProgressSpinnerCancelEvent = null,
             bool showCancelInProgressText = false 
         )
         {

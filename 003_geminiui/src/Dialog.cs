@@ -94,7 +94,7 @@ namespace gemini_ui
         }
 
         public Dialog(SpectrumDialogType dialogType, string title, object content, string primaryButtonText, string secondaryButtonText, string tertiaryButtonText,
-            EventHandler<RoutedEventArgs> primaryButtonAction, EventHandler<RoutedEventArgs> secondaryButtonAction, EventHandler<RoutedEventArgs> tertiaryButtonAction)
+            EventHandler<RoutedEventArgs> primaryButtonAction, EventHandler<RoutedEventArgs> secondaryButtonAction = null, EventHandler<RoutedEventArgs> tertiaryButtonAction = null)
         {
             _spectrumDialog = new SpectrumDialog
             {

@@ -478,7 +478,7 @@ namespace gemini_ui
       }
     }
 
-    public void SwitchAppTheme(AppColorTheme appColorTheme, bool isThemeChangedBySystem)
+    public void SwitchAppTheme(AppColorTheme appColorTheme, bool isThemeChangedBySystem = false)
     {
         // Skips only when the setting is unchanged and a color set is already loaded. The very
         // first call always gets through, because the dictionary starts out null.

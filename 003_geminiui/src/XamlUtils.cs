@@ -98,7 +98,7 @@ namespace gemini_ui
 
         public static DesktopActivator? DesktopActivator { set; get; }
 
-        public static void ExitCurrentApp(uint code)
+        public static void ExitCurrentApp(uint code = 0)
         {
             // Throws if no handler has subscribed to ExitApp.
             ExitApp.Invoke(code);
