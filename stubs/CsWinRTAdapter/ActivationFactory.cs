@@ -9,5 +9,23 @@ namespace WinRT
         public static IObjectReference As(Guid iid) => ActivationFactory.Get(typeof(T).FullName, iid);
 
         public static IObjectReference As() => ActivationFactory.Get(typeof(T).FullName);
+
+        public static I AsInterface<I>() => ActivationFactory.Get(typeof(T).FullName).AsInterface<I>();
+
+        /// <summary>IActivationFactory.ActivateInstance (slot 6), viewed as <typeparamref name="I"/>.</summary>
+        public static unsafe ObjectReference<I> ActivateInstance<I>()
+        {
+            var factory = ActivationFactory.Get(typeof(T).FullName);
+            IntPtr instance = default;
+            try
+            {
+                ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, IntPtr*, int>**)factory.ThisPtr)[6](factory.ThisPtr, &instance));
+                return ComWrappersSupport.GetObjectReferenceForInterface<I>(instance);
+            }
+            finally
+            {
+                MarshalInspectable<object>.DisposeAbi(instance);
+            }
+        }
     }
 }

@@ -11,6 +11,8 @@ namespace gemini_uwp_bridge
         global::WinRT.IWinRTObject,
         global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics;
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeProtectedNonVirtuals;
         private global::WinRT.IObjectReference _inner;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -19,6 +19,7 @@ namespace gemini_uwp_bridge
         , global::WinRT.IWinRTObject
         , global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IImageItemDataProtectedVirtuals;
         private global::WinRT.IObjectReference _inner;
         private volatile global::System.ComponentModel.INotifyPropertyChanged _lazy_global__System_ComponentModel_INotifyPropertyChanged;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

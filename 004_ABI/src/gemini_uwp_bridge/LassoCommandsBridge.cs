@@ -18,6 +18,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ProjectedRuntimeClass(typeof(__ILassoCommandsBridgePublicNonVirtuals))]
     public sealed partial class LassoCommandsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___ILassoCommandsBridgeStatics;
         private global::WinRT.IObjectReference _inner;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

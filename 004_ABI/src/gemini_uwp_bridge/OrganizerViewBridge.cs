@@ -15,6 +15,9 @@ namespace gemini_uwp_bridge
     [ObjectReferenceWrapper("_inner")]
     public sealed partial class OrganizerViewBridge : INotifyPropertyChanged, ICustomQueryInterface, IWinRTObject, IDynamicInterfaceCastable
     {
+        private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeStatics;
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeProtectedVirtuals;
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeProtectedNonVirtuals;
         private global::WinRT.IObjectReference _inner;
         private volatile global::System.ComponentModel.INotifyPropertyChanged _lazy_global__System_ComponentModel_INotifyPropertyChanged;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

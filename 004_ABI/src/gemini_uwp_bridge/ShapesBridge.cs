@@ -11,6 +11,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class ShapesBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IShapesBridgeStatics;
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IShapesBridgeProtectedNonVirtuals;
         private global::WinRT.IObjectReference _inner;
         private volatile global::System.IDisposable _lazy_global__System_IDisposable;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

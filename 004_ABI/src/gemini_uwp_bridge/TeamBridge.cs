@@ -6,6 +6,9 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.TeamBridge))]
     public sealed partial class TeamBridge : global::System.ComponentModel.INotifyPropertyChanged, global::Windows.Foundation.IStringable, global::System.Collections.Specialized.INotifyCollectionChanged, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___ITeamBridgeProtectedVirtuals;
+        private volatile global::WinRT.IObjectReference ___objRef_global__Windows_Foundation_IStringable;
+        private volatile global::System.Collections.Specialized.INotifyCollectionChanged _lazy_global__System_Collections_Specialized_INotifyCollectionChanged;
         private global::WinRT.IObjectReference _inner;
         private volatile global::System.ComponentModel.INotifyPropertyChanged _lazy_global__System_ComponentModel_INotifyPropertyChanged;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

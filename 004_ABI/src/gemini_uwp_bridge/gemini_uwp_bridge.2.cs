@@ -14,6 +14,8 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.BrushItemData))]
     public sealed partial class BrushItemData : global::System.ComponentModel.INotifyPropertyChanged, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedVirtuals;
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedNonVirtuals;
         private volatile global::System.ComponentModel.INotifyPropertyChanged _lazy_global__System_ComponentModel_INotifyPropertyChanged;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -13,6 +13,7 @@ namespace gemini_uwp_bridge
     public sealed partial class ShapeBoundingBoxOverlayBridge : global::System.IDisposable, IBoundingBoxOverlayBridge, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
 #pragma warning restore CS0419 // Ambiguous reference in cref attribute
     {
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge_IBoundingBoxOverlayBridge;
         private volatile global::System.IDisposable _lazy_global__System_IDisposable;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -451,6 +451,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
     public sealed partial class AnalyticsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IAnalyticsBridgeStatics;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;

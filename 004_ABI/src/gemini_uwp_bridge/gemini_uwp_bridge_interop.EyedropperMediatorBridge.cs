@@ -12,6 +12,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper("_inner")]
     public sealed partial class EyedropperMediatorBridge : IDisposable, ICustomQueryInterface, IWinRTObject, IDynamicInterfaceCastable
     {
+        private volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals;
         private global::WinRT.IObjectReference _inner;
         private volatile global::System.IDisposable _lazy_global__System_IDisposable;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

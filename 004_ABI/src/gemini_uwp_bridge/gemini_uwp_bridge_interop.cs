@@ -10,6 +10,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class GeometricConstructionBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgePublicNonVirtuals => this._inner;
@@ -107,6 +108,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class GridCommandsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGridCommandsBridgePublicNonVirtuals => this._inner;

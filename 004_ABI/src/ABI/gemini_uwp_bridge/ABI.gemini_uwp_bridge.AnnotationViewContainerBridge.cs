@@ -15,6 +15,8 @@ namespace ABI.gemini_uwp_bridge
     using global::WinRT.Interop;
     internal static partial class __IAnnotationViewContainerBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnnotationsDataChangedHandler>> _AnnotationsDataChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasTransformChangedHandler>> _CanvasTransformChangedEvent_;
         /// <summary>
         /// Volatile so a thread that sees the table set also sees it fully built; one table per
         /// annotation event, keyed by the wrapper object.

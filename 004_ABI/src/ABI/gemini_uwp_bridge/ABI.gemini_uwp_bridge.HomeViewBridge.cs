@@ -2,6 +2,12 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IHomeViewBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HomeAssetContextChangeHandler>> _AssetContextChangeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler>> _InsertAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewDeleteAssetAtIndexEventHandler>> _DeleteAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewReloadAssetAtIndexEventHandler>> _ReloadAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler>> _MovedAssetEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewReloadViewEventHandler>> _ReloadViewEvent_;
         /// <summary>
         /// The reload-view table is created on first use. CompareExchange publishes it only if the
         /// backing field is still null. A thread that loses the race drops its own new table and

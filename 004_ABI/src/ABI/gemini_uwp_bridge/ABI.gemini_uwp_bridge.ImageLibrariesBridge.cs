@@ -2,6 +2,10 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IImageLibrariesBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ImageCollectionPosition>>> _AddedImageCollectionEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ImageCollectionPosition>>> _RemovedImageCollectionEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ImagePosition>>> _AddedImageEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ImagePosition>>> _RemovedImageEvent_;
         /// <summary>
         /// The removed-image table is published once through CompareExchange. A thread that loses
         /// the race falls back to the stored table.

@@ -2,6 +2,7 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IImportAssetAsyncProgressBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ImportAssetFinishedEventHandler>> _FinishedEvent_;
         /// <summary>
         /// The finished-event table is created lazily. Only the first table swapped into
         /// _FinishedEvent_ is ever used.

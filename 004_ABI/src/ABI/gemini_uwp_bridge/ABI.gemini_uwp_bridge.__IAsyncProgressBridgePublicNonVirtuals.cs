@@ -17,6 +17,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IAsyncProgressBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FinishedEventHandler>> _FinishedEvent_;
         /// <summary>
         /// One table per event kind maps each managed wrapper object to its event source, so every
         /// wrapper of the same native object keeps its own handler list. The table holds its keys

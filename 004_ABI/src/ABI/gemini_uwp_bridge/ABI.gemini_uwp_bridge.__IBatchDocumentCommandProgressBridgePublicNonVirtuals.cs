@@ -17,6 +17,11 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IBatchDocumentCommandProgressBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>> _CommandStartedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>> _CommandFinishedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler>> _CommandProgressedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>> _ItemStartedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler>> _ItemFinishedEvent_;
         /// <summary>
         /// Each event kind of the batch command interface has its own weak table, keyed by the
         /// managed wrapper. When a wrapper is collected, its event source can be collected too.

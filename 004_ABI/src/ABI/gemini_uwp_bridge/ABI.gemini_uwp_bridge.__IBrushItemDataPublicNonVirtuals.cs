@@ -16,6 +16,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IBrushItemDataPublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BrushLoadedArgs>>> _BrushLoadedEvent_;
         /// <summary>
         /// This event uses the generic EventHandler with BrushLoadedArgs rather than its own
         /// delegate type. Its backing field is declared in another part of this partial class.

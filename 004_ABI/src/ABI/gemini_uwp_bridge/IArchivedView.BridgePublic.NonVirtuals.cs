@@ -3,6 +3,16 @@ namespace ABI.gemini_uwp_bridge
 #pragma warning disable CA1416
     internal static unsafe partial class __IArchivedViewBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewAssetContextChangeHandler>> _AssetContextChangeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewAttachAssetFolderEventHandler>> _AttachAssetFolderEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewInsertAssetAtIndexEventHandler>> _InsertAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewDeleteAssetAtIndexEventHandler>> _DeleteAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewReloadAssetAtIndexEventHandler>> _ReloadAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewMovedAssetEventHandler>> _MovedAssetEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewSortOrderChangedEventHandler>> _SortOrderChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewPageUpdatedEventHandler>> _PageUpdatedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewInitialLoadEventHandler>> _InitialLoadEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ArchivedViewReloadViewEventHandler>> _ReloadViewEvent_;
         /// <summary>
         /// Creates the per-object event-source table on first use. CompareExchange installs the new
         /// table only while the field is still null, so two threads racing here both end up

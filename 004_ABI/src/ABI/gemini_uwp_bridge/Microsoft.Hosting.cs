@@ -1,5 +1,6 @@
 namespace ABI.gemini_uwp_bridge {
     internal static partial class __IKeyboardShortcutBridgePublicNonVirtualsMethods {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.KeyErrorEvent>> _KeyErrorEventInstance_;
         /// <summary>
         /// Each field holds one lazily created table per event, keyed by the managed wrapper
         /// object. Fields stay null until their event is first used. They are volatile so a table

@@ -54,6 +54,9 @@ namespace ABI.gemini_uwp_bridge
 
     static partial class __IFontBrowserBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudFontCollectionsDownloaded>> _CloudFontCollectionsDownloadedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangedRecentFontCollection>> _ChangedRecentFontCollectionEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FontBrowserListChanged>> _FontBrowserListChangedEvent_;
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FontBrowserListChanged>> _FontBrowserListChangedEvent => _FontBrowserListChangedEvent_ ?? MakeFontBrowserListChangedEventTable();
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FontBrowserListChanged>> MakeFontBrowserListChangedEventTable()
         {

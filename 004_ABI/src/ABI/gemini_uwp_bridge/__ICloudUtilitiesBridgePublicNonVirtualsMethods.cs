@@ -17,6 +17,8 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __ICloudUtilitiesBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudSyncUpdateHandler>> _CloudSyncStatusEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStateUpdateHandler>> _NetworkStatusEvent_;
         /// <summary>
         /// One table per event. It is keyed by the managed wrapper object, so each wrapper has its
         /// own handler set, and the table does not keep the wrapper alive. Once the wrapper is

@@ -17,6 +17,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IColorLibrariesBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>>> _AddedColorCollectionEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>>> _RemovedColorCollectionEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>> _AddedColorSwatchEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>> _RemovedColorSwatchEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>> _AddedMultiColorSwatchEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>> _RemovedMultiColorSwatchEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>>> _AddedColorThemeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>>> _RemovedColorThemeEvent_;
         /// <summary>
         /// Each color event gets its own table, even where two events share a handler type. Added
         /// and removed subscriptions therefore stay separate, as do theme, swatch and collection

@@ -10,6 +10,7 @@ namespace ABI.gemini_uwp_bridge
 
     static partial class __IDebounceBlockBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.EventArgs>>> _ActionEvent_;
         /// <summary>
         /// The backing field _ActionEvent_ is declared in another part of this partial class; the
         /// first CompareExchange wins, and every caller gets that single table.

@@ -5,6 +5,9 @@
 namespace ABI.gemini_uwp_bridge {
     internal static partial class __IDocumentBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>> _UndoRedoStateChangeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>> _DrawingChangeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>> _CanvasDrawerEncounteredError_;
         /// <summary>
         /// Each table maps a subscriber object to its own event source. The table holds its keys
         /// weakly, so an entry goes away once its subscriber is collected and the table never keeps

@@ -6,6 +6,10 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IEditStateBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TransformTypeChangeHandler>> _TransformTypeChangeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>> _LayerTooLargeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>> _ConcaveTransformReachedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>> _ZeroScaleTransformReachedEvent_;
         /// <summary>
         /// Each table is published once through Interlocked.CompareExchange and never replaced
         /// afterwards. Volatile reads make sure a thread that sees a non-null table also sees it

@@ -6,6 +6,9 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IExportMotionAsyncProgressBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>> _FinishedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>> _ProgressEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionCancelEventHandler>> _CancelEvent_;
         /// <summary>
         /// Each event has its own lazily published table. CompareExchange lets only the first table
         /// built by racing threads be stored, and every thread then reads back the stored one.

@@ -6,6 +6,8 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IExportTimelapseAsyncProgressBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ExportTimelapseFinishedEventHandler>> _FinishedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler>> _ProgressEvent_;
         /// <summary>
         /// These tables are separate from the motion export tables with the same names, because the
         /// handler types differ. CompareExchange keeps only the first table built by racing

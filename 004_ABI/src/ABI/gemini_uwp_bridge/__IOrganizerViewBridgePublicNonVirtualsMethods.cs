@@ -10,6 +10,19 @@ namespace ABI.gemini_uwp_bridge {
 #nullable enable
     internal static partial class __IOrganizerViewBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAssetContextChangeHandler>> _AssetContextChangeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler>> _AttachAssetFolderEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler>> _InsertAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler>> _DeleteAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler>> _ReloadAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler>> _MovedAssetEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler>> _SortOrderChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler>> _PageUpdatedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler>> _InitialLoadEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler>> _ReloadViewEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler>> _AssetsRefreshedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler>> _MovingAssetEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler>> _ReloadBreadcrumbEvent_;
         /// <summary>
         /// Builds the reload-breadcrumb handler table on first use. This is the same pattern as
         /// every event below: one lazily created table per event type, keyed by the managed wrapper

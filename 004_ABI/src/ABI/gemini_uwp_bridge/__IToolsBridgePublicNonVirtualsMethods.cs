@@ -4,6 +4,24 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IToolsBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ToolArgs>>> _ToolChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorChangeArgs>>> _ColorChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.FlowChangedArgs>>> _FlowChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.SelectedBrushChangedArgs>>> _SelectedBrushChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.SelectionOptionChangeArgs>>> _SelectionOptionChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.SizeChangedArgs>>> _BrushSizeChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>>> _RecentBrushSizeChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.SelectionChangeArgs>>> _ChangingSelectionContentsEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.PaintInsideEnabledChangeArgs>>> _PaintInsideEnabledChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BrushChangedArgs>>> _DeletedBrushEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BrushChangedArgs>>> _AddedBrushEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BrushChangedArgs>>> _ChangedBrushEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>>> _DeletedCollectionEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>>> _AddedCollectionEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>>> _ChangedCollectionEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>>> _ResetCollectioEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BeginCollectionImportArgs>>> _BeginCollectionImportEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>>> _EndCollectionImportEvent_;
         /// <summary>
         /// Holds one table per event for the whole process. It stays null until the first
         /// subscription through this event, so objects that never use the eyedropper-enabled event

@@ -14,6 +14,7 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IUWPJumpTokenURLBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>> _jumptokenResponseHandler_;
         /// <summary>
         /// Builds the shared table on first use. CompareExchange installs a new table only while
         /// the field is still null, so racing threads all end up with the single winning table.

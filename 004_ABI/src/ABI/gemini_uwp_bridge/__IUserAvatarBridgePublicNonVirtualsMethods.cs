@@ -14,6 +14,7 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IUserAvatarBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>> _userAvatarResponseEvent_;
         /// <summary>
         /// First-use factory. CompareExchange stores a table only if none exists, so concurrent
         /// callers all return the same table.

@@ -4,6 +4,8 @@ namespace ABI.gemini_uwp_bridge
 
     internal static unsafe partial class __IShareToDesktopApplicationBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>> _launchDesktopApplicationResponseHandler_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>> _checkInstalledDesktopApplicationResponseHandler_;
         /// <summary>
         /// Returns the subscribe and unsubscribe actions for this event on one projected object.
         /// The pair is built once per _thisObj and reused, so every add and remove on the same
@@ -89,6 +91,16 @@ namespace ABI.gemini_uwp_bridge
 
     internal static unsafe partial class __ISharedViewBridgePublicNonVirtualsMethods
     {
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>> _AssetContextChangeEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>> _AttachAssetFolderEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>> _InsertAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>> _DeleteAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>> _ReloadAssetAtIndexEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>> _MovedAssetEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>> _SortOrderChangedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>> _PageUpdatedEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>> _InitialLoadEvent_;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>> _ReloadViewEvent_;
         /// <summary>
         /// The shared view interface has its own vtable, so its numbering starts again at 6. The
         /// slots do not continue from the desktop application interface.
