@@ -302,4 +302,364 @@ namespace gemini_uwp_bridge
     internal interface __IUserAvatarBridgePublicNonVirtuals
     {
     }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAbstractFontItemProtectedFactory))]
+    internal interface __IAbstractFontItemProtectedFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAdobeAssetFactory))]
+    internal interface __IAdobeAssetFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAnalyticsDataModelFactory))]
+    internal interface __IAnalyticsDataModelFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAnalyticsViewDataModelFactory))]
+    internal interface __IAnalyticsViewDataModelFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAnnotationPinFactory))]
+    internal interface __IAnnotationPinFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAnnotationViewContainerBridgeFactory))]
+    internal interface __IAnnotationViewContainerBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAssetsBridgeFactory))]
+    internal interface __IAssetsBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgeFactory))]
+    internal interface __IAsyncProgressBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBatchDocumentCommandProgressBridgeFactory))]
+    internal interface __IBatchDocumentCommandProgressBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBeginCollectionImportArgsFactory))]
+    internal interface __IBeginCollectionImportArgsFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushChangedArgsFactory))]
+    internal interface __IBrushChangedArgsFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushCollectionPositionFactory))]
+    internal interface __IBrushCollectionPositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushControlPreviewBridgeFactory))]
+    internal interface __IBrushControlPreviewBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushPositionFactory))]
+    internal interface __IBrushPositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ICollectionChangedArgsFactory))]
+    internal interface __ICollectionChangedArgsFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorCollectionPositionFactory))]
+    internal interface __IColorCollectionPositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorCoordsFactory))]
+    internal interface __IColorCoordsFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorStateBridgeFactory))]
+    internal interface __IColorStateBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorSwatchPositionFactory))]
+    internal interface __IColorSwatchPositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorThemePositionFactory))]
+    internal interface __IColorThemePositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IDebounceBlockBridgeFactory))]
+    internal interface __IDebounceBlockBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IDiscoverViewBridgeFactory))]
+    internal interface __IDiscoverViewBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IDocumentFormatFactory))]
+    internal interface __IDocumentFormatFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IDocumentViewStateBridgeFactory))]
+    internal interface __IDocumentViewStateBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IEditStateBridgeFactory))]
+    internal interface __IEditStateBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IEyedropperMediatorBridgeFactory))]
+    internal interface __IEyedropperMediatorBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IFeatureConfigFactory))]
+    internal interface __IFeatureConfigFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IFontBrowserBridgeFactory))]
+    internal interface __IFontBrowserBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IFontFamilyNameItemFactory))]
+    internal interface __IFontFamilyNameItemFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IGridViewBridgeFactory))]
+    internal interface __IGridViewBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImageCollectionItemDataFactory))]
+    internal interface __IImageCollectionItemDataFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImageCollectionPositionFactory))]
+    internal interface __IImageCollectionPositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImageItemDataFactory))]
+    internal interface __IImageItemDataFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImagePositionFactory))]
+    internal interface __IImagePositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IKeyboardShortcutBridgeFactory))]
+    internal interface __IKeyboardShortcutBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILayerSelectionFactory))]
+    internal interface __ILayerSelectionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILayersBridgeFactory))]
+    internal interface __ILayersBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILibraryDiscoveryBridgeFactory))]
+    internal interface __ILibraryDiscoveryBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILibraryDiscoveryItemFactory))]
+    internal interface __ILibraryDiscoveryItemFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILiquifyCommandsBridgeFactory))]
+    internal interface __ILiquifyCommandsBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILiquifyPreviewBridgeFactory))]
+    internal interface __ILiquifyPreviewBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IMotionBridgeFactory))]
+    internal interface __IMotionBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IPathPointsArrayBridgeFactory))]
+    internal interface __IPathPointsArrayBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IProjectiveTransformFactory))]
+    internal interface __IProjectiveTransformFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IRecentBrushSizeChangedArgsFactory))]
+    internal interface __IRecentBrushSizeChangedArgsFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IReportAbuseSourceDataFactory))]
+    internal interface __IReportAbuseSourceDataFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ISelectedBrushChangedArgsFactory))]
+    internal interface __ISelectedBrushChangedArgsFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IShapeCollectionItemDataFactory))]
+    internal interface __IShapeCollectionItemDataFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IShapeCollectionPositionFactory))]
+    internal interface __IShapeCollectionPositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IShapeItemDataFactory))]
+    internal interface __IShapeItemDataFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IShapeItemSourceDataFactory))]
+    internal interface __IShapeItemSourceDataFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IShapePositionFactory))]
+    internal interface __IShapePositionFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IShapesBridgeFactory))]
+    internal interface __IShapesBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IStencilViewContainerBridgeFactory))]
+    internal interface __IStencilViewContainerBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IStrokeSampleBridgeFactory))]
+    internal interface __IStrokeSampleBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ITextBridgeFactory))]
+    internal interface __ITextBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ITextKeyboardInputBridgeFactory))]
+    internal interface __ITextKeyboardInputBridgeFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ITextToolGestureManagerFactory))]
+    internal interface __ITextToolGestureManagerFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IToolArgsFactory))]
+    internal interface __IToolArgsFactory
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IToolsBridgeFactory))]
+    internal interface __IToolsBridgeFactory
+    {
+    }
 }

@@ -4,6 +4,18 @@
 // members, after the six IInspectable slots; an event takes two slots (add, remove).
 namespace ABI.gemini_uwp_bridge
 {
+    internal static partial class __IAccountModelBridgePublicNonVirtualsMethods
+    {
+        public static void AddWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void RemoveWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static global::gemini_uwp_bridge.AuthState CheckIfSignedIn(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AuthState)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.AuthState));
+        public static bool IsPaidUser(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(bool));
+        public static bool IsFreeTestUser(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(bool));
+        public static bool IsImsOutage(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(bool));
+        public static string GetContinuableAuthenticationEventJumpURL(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(string));
+        public static void ResetAuthenticationActionRequired(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+    }
+
     internal static class __IAccountModelBridgeStaticsMethods
     {
         public static global::gemini_uwp_bridge.AccountModelBridge Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AccountModelBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.AccountModelBridge));
@@ -113,6 +125,17 @@ namespace ABI.gemini_uwp_bridge
         public static void set_CommentId(global::WinRT.IObjectReference _obj, string value) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(string), value));
         public static global::Windows.Foundation.Point get_Coordinates(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Point)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::Windows.Foundation.Point));
         public static void set_Coordinates(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Point value) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(global::Windows.Foundation.Point), value));
+    }
+
+    internal static partial class __IAnnotationViewContainerBridgePublicNonVirtualsMethods
+    {
+        public static void SetAnnotationsData(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AnnotationPin> annotationsData) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AnnotationPin>), annotationsData));
+        public static void SetAnnotationsVisible(global::WinRT.IObjectReference _obj, bool areVisible) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(bool), areVisible));
+        public static void SetContainsAnnotation(global::WinRT.IObjectReference _obj, bool containsAnnotation) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(bool), containsAnnotation));
+        public static void RemoveAllAnnotations(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void));
+        public static bool CheckPinInsideCanvas(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnnotationPin pin) => (bool)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(bool), (typeof(global::gemini_uwp_bridge.AnnotationPin), pin));
+        public static bool AreAnnotationsVisible(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(bool));
+        public static bool ContainsAnnotation(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(bool));
     }
 
     internal static class __IAppDataConstantsBridgeStaticsMethods
@@ -338,6 +361,32 @@ namespace ABI.gemini_uwp_bridge
         public static void reportViewAllTouchShortcutFunctions(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
     }
 
+    internal static unsafe partial class __IArchivedViewBridgePublicNonVirtualsMethods
+    {
+        public static bool AssetsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
+        public static void RefreshAssets(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset> GetAssetInfo(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>));
+        public static global::gemini_uwp_bridge.AdobeAsset GetAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.AdobeAsset)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::gemini_uwp_bridge.AdobeAsset), (typeof(int), index));
+        public static int NumberOfAssets(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(int));
+        public static global::System.Collections.Generic.IList<string> BCCloudDocDirectories(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<string>)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::System.Collections.Generic.IList<string>));
+        public static global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap> RenditionForAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>), (typeof(int), index));
+        public static void SetArchivedFolderAsCurrentFolder(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static void AttachAssetFolderEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void));
+        public static void DetachAssetFolderEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void));
+        public static void PermanentlyDeleteAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void RestoreAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void SetOrganizerViewLayout(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentViewPresenter layout) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentViewPresenter), layout));
+        public static global::gemini_uwp_bridge.DocumentViewPresenter OrganizerViewLayout(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DocumentViewPresenter)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(global::gemini_uwp_bridge.DocumentViewPresenter));
+        public static void SetIsViewLoaded(global::WinRT.IObjectReference _obj, bool isViewLoaded) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void), (typeof(bool), isViewLoaded));
+        public static bool get_IsRefreshingAssets(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 41, typeof(bool));
+        public static global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle get_LayoutStyle(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle));
+        public static void set_LayoutStyle(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle value) => global::WinRT.AbiCall.Invoke(_obj, 43, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle), value));
+        public static global::gemini_uwp_bridge.athena_model.SortDirection get_SortDirection(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.SortDirection)global::WinRT.AbiCall.Invoke(_obj, 44, typeof(global::gemini_uwp_bridge.athena_model.SortDirection));
+        public static void set_SortDirection(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.SortDirection value) => global::WinRT.AbiCall.Invoke(_obj, 45, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.SortDirection), value));
+        public static global::gemini_uwp_bridge.athena_model.SortOrder get_SortField(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.SortOrder)global::WinRT.AbiCall.Invoke(_obj, 46, typeof(global::gemini_uwp_bridge.athena_model.SortOrder));
+        public static void set_SortField(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.SortOrder value) => global::WinRT.AbiCall.Invoke(_obj, 47, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.SortOrder), value));
+    }
+
     internal static class __IAssetsBridgePublicNonVirtualsMethods
     {
         public static string getAssetCloudId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
@@ -355,12 +404,34 @@ namespace ABI.gemini_uwp_bridge
         public static int get_Size(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
     }
 
+    internal static partial class __IAsyncProgressBridgePublicNonVirtualsMethods
+    {
+        public static void CancelProgress(global::WinRT.IObjectReference _obj, bool value) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(bool), value));
+        public static bool IsCancellable(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
+        public static bool IsCancelled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
+        public static bool IsConflictFree(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(bool));
+        public static bool IsSharedDoc(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(bool));
+        public static string AssetCloudId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(string));
+        public static string AssetLocalId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(string));
+        public static string SpaceId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(string));
+        public static global::System.Collections.Generic.IList<string> JoinedUserNames(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<string>)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(global::System.Collections.Generic.IList<string>));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.ErrorBridge> AdditionalErrors(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.ErrorBridge>)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.ErrorBridge>));
+        public static global::System.Collections.Generic.IList<string> BrushGuids(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<string>)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(global::System.Collections.Generic.IList<string>));
+    }
+
     internal static class __IAvatarPublicNonVirtualsMethods
     {
         public static global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap get_avatarImage(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap));
         public static void set_avatarImage(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap), value));
         public static string get_userID(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
         public static void set_userID(global::WinRT.IObjectReference _obj, string value) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(string), value));
+    }
+
+    internal static partial class __IBatchDocumentCommandProgressBridgePublicNonVirtualsMethods
+    {
+        public static void CancelBatchCommand(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static bool IsCancelled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
+        public static global::System.Collections.Generic.IList<int> get_AssetIndices(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<int>)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(global::System.Collections.Generic.IList<int>));
     }
 
     internal static class __IBeginCollectionImportArgsPublicNonVirtualsMethods
@@ -403,6 +474,56 @@ namespace ABI.gemini_uwp_bridge
         public static global::gemini_uwp_bridge.BrushCollectionPosition NullPosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushCollectionPosition)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.BrushCollectionPosition));
     }
 
+    internal static partial class __IBrushControlPreviewBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void CreateDrawingWithSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size size) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Windows.Foundation.Size), size));
+        public static void IntializeDrawingView(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Controls.SwapChainPanel swapChainPanel) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::Microsoft.UI.Xaml.Controls.SwapChainPanel), swapChainPanel));
+        public static global::Microsoft.UI.Xaml.FrameworkElement GetFrameElement(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.FrameworkElement)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::Microsoft.UI.Xaml.FrameworkElement));
+        public static void SetBackgroundColour(global::WinRT.IObjectReference _obj, global::Windows.UI.Color clrToUse) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void), (typeof(global::Windows.UI.Color), clrToUse));
+        public static void RecenterPreview(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size drawingSize) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(global::Windows.Foundation.Size), drawingSize));
+        public static void ReloadPreview(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>> samples, bool hasPressure) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>>), samples), (typeof(bool), hasPressure));
+        public static void ClearPreview(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static void BeginStroke(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.StrokeSampleBridge bridge, bool hasPressure, bool isTap, bool isErasing) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::gemini_uwp_bridge.StrokeSampleBridge), bridge), (typeof(bool), hasPressure), (typeof(bool), isTap), (typeof(bool), isErasing));
+        public static void AddPoint(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge> samples) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>), samples));
+        public static void EndStroke(global::WinRT.IObjectReference _obj, double time) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(double), time));
+        public static void CancelStroke(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void));
+        public static void ResetWatchersForSelectedBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), docBridge));
+    }
+
+    internal static partial class __IBrushItemDataPublicNonVirtualsMethods
+    {
+        public static void NotifyPropertyChanged(global::WinRT.IObjectReference _obj, string prop) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), prop));
+        public static void priorityLoadBrush(global::WinRT.IObjectReference _obj, bool selectAfterLoad, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(bool), selectAfterLoad), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void cancelLoadingBrush(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
+        public static string get_AutomationId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(string));
+        public static global::gemini_uwp_bridge.IColorData get_BrushColor(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.IColorData)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(global::gemini_uwp_bridge.IColorData));
+        public static global::gemini_uwp_bridge.BrushPosition get_BrushPosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(global::gemini_uwp_bridge.BrushPosition));
+        public static global::gemini_uwp_bridge.ToolType get_BrushToolType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ToolType)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(global::gemini_uwp_bridge.ToolType));
+        public static bool get_FailedToDownload(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(bool));
+        public static string get_Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(string));
+        public static bool get_HasColor(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(bool));
+        public static bool get_HasColoredThumbnail(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(bool));
+        public static bool get_HasFavorite(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(bool));
+        public static bool get_HasSize(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(bool));
+        public static string get_ImagePath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(string));
+        public static bool get_IsBrushLoaded(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(bool));
+        public static bool get_IsBrushPriorityLoading(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 23, typeof(bool));
+        public static bool get_IsFavorite(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 24, typeof(bool));
+        public static bool get_IsHidden(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 25, typeof(bool));
+        public static bool get_IsPremium(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 26, typeof(bool));
+        public static bool get_IsReadyToDisplay(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 27, typeof(bool));
+        public static bool get_IsRecentBrush(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 28, typeof(bool));
+        public static bool get_IsRibbonBrush(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 29, typeof(bool));
+        public static bool get_IsSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 30, typeof(bool));
+        public static string get_Name(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(string));
+        public static string get_NameForBrushCopy(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 32, typeof(string));
+        public static string get_ParentGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 33, typeof(string));
+        public static double get_RecentBrushSize(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 34, typeof(double));
+        public static void set_RecentBrushSize(global::WinRT.IObjectReference _obj, double value) => global::WinRT.AbiCall.Invoke(_obj, 35, typeof(void), (typeof(double), value));
+        public static double get_Size(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 36, typeof(double));
+    }
+
     internal static class __IBrushOutlineOverlayBridgePublicNonVirtualsMethods
     {
         public static void Init(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
@@ -425,9 +546,24 @@ namespace ABI.gemini_uwp_bridge
         public static global::gemini_uwp_bridge.BrushPosition NullPosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.BrushPosition));
     }
 
+    internal static partial class __ICloudUtilitiesBridgePublicNonVirtualsMethods
+    {
+        public static global::gemini_uwp_bridge.CloudSyncStatus GetCloudSyncStatus(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.CloudSyncStatus)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.CloudSyncStatus));
+        public static global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.NetworkState)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.NetworkState));
+        public static bool IsContextOffline(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
+    }
+
     internal static class __ICloudUtilitiesBridgeStaticsMethods
     {
         public static global::gemini_uwp_bridge.CloudUtilitiesBridge get_Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.CloudUtilitiesBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.CloudUtilitiesBridge));
+    }
+
+    internal static partial class __ICoachingContextBridgePublicNonVirtualsMethods
+    {
+        public static void AddWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void RemoveWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void RecordUserEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CoachingUserEventType userEventType) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.CoachingUserEventType), userEventType));
+        public static void DeactivateCoachmark(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CoachingCoachmarkType coachmarkType) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(global::gemini_uwp_bridge.CoachingCoachmarkType), coachmarkType));
     }
 
     internal static class __ICoachingContextBridgeStaticsMethods
@@ -502,11 +638,50 @@ namespace ABI.gemini_uwp_bridge
         public static void reportColorMarginChanged(global::WinRT.IObjectReference _obj, double value) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void), (typeof(double), value));
     }
 
+    internal static partial class __IColorLibrariesBridgePublicNonVirtualsMethods
+    {
+        public static void AttachColorContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void DetachColorContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+    }
+
     internal static class __IColorLibrariesBridgeStaticsMethods
     {
         public static int NumColorCollections(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static int IndexOfCollection(global::WinRT.IObjectReference _obj, string collectionGuid) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int), (typeof(string), collectionGuid));
         public static global::gemini_uwp_bridge.ColorCollection ColorCollectionAt(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.ColorCollection)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.ColorCollection), (typeof(int), index));
+    }
+
+    static partial class __IColorStateBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static global::gemini_uwp_bridge.IColorData CurrentColor(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.IColorData)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.IColorData));
+        public static global::gemini_uwp_bridge.ColorCoords CurrentSolidColor(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.ColorCoords));
+        public static global::gemini_uwp_bridge.IColorData CurrentBackgroundColor(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.IColorData)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::gemini_uwp_bridge.IColorData));
+        public static global::gemini_uwp_bridge.ColorCoords CurrentBackgroundColorCoords(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::gemini_uwp_bridge.ColorCoords));
+        public static global::gemini_uwp_bridge.ColorCoords CurrentSliderCoords(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::gemini_uwp_bridge.ColorCoords));
+        public static global::gemini_uwp_bridge.ColorCoords CurrentBackgroundColorSliderCoords(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(global::gemini_uwp_bridge.ColorCoords));
+        public static void SetCurrentColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void), (typeof(global::gemini_uwp_bridge.IColorData), colorData));
+        public static void SetCurrentBackgroundColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::gemini_uwp_bridge.IColorData), colorData));
+        public static void SetCurrentColorOpacity(global::WinRT.IObjectReference _obj, double opacity) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(double), opacity));
+        public static void SetCurrentBackgroundColorOpacity(global::WinRT.IObjectReference _obj, double opacity) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(double), opacity));
+        public static void SetColorAdjustmentMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType mode, bool saveToViewState) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void), (typeof(global::gemini_uwp_bridge.ColorSpaceType), mode), (typeof(bool), saveToViewState));
+        public static void AdjustCurrentColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorCoords coords) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(global::gemini_uwp_bridge.ColorCoords), coords));
+        public static void SetBackgroundColorAdjustmentMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType mode, bool saveToViewState) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void), (typeof(global::gemini_uwp_bridge.ColorSpaceType), mode), (typeof(bool), saveToViewState));
+        public static void AdjustCurrentBackgroundColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorCoords coords) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void), (typeof(global::gemini_uwp_bridge.ColorCoords), coords));
+        public static void SelectHistoryColorAtIndex(global::WinRT.IObjectReference _obj, int index, bool isBackgroundColor) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void), (typeof(int), index), (typeof(bool), isBackgroundColor));
+        public static void SelectHistoryColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void), (typeof(global::gemini_uwp_bridge.IColorData), colorData));
+        public static void AddCurrentColorToHistory(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void));
+        public static void AddCurrentBackgroundColorToHistory(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void));
+        public static int GetColorHistorySize(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 25, typeof(int));
+        public static global::gemini_uwp_bridge.IColorData ColorAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.IColorData)global::WinRT.AbiCall.Invoke(_obj, 26, typeof(global::gemini_uwp_bridge.IColorData), (typeof(int), index));
+        public static int GetSelectedHistoryIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData) => (int)global::WinRT.AbiCall.Invoke(_obj, 27, typeof(int), (typeof(global::gemini_uwp_bridge.IColorData), colorData));
+        public static bool GetCurrentColorIsMultiColor(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 28, typeof(bool));
+        public static void SetColorPanelEyedropperEnabled(global::WinRT.IObjectReference _obj, bool isEnabled) => global::WinRT.AbiCall.Invoke(_obj, 29, typeof(void), (typeof(bool), isEnabled));
+        public static void GenerateColorPaletteFromImage(global::WinRT.IObjectReference _obj, string path, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 30, typeof(void), (typeof(string), path), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool GetColorPanelEyedropperEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(bool));
+        public static void SwapColors(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 32, typeof(void));
+        public static void SetColorSelected(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSource colorSelected) => global::WinRT.AbiCall.Invoke(_obj, 33, typeof(void), (typeof(global::gemini_uwp_bridge.ColorSource), colorSelected));
+        public static void SetEyedropperSource(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSource eyedropperSource) => global::WinRT.AbiCall.Invoke(_obj, 34, typeof(void), (typeof(global::gemini_uwp_bridge.ColorSource), eyedropperSource));
     }
 
     internal static class __IColorSwatchPositionPublicNonVirtualsMethods
@@ -544,6 +719,12 @@ namespace ABI.gemini_uwp_bridge
     {
         public static global::gemini_uwp_bridge.ColorValueBridge FromHSV(global::WinRT.IObjectReference _obj, double hue, double saturation, double val, double alpha) => (global::gemini_uwp_bridge.ColorValueBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.ColorValueBridge), (typeof(double), hue), (typeof(double), saturation), (typeof(double), val), (typeof(double), alpha));
         public static global::gemini_uwp_bridge.ColorValueBridge FromRGB(global::WinRT.IObjectReference _obj, double red, double green, double blue, double alpha) => (global::gemini_uwp_bridge.ColorValueBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ColorValueBridge), (typeof(double), red), (typeof(double), green), (typeof(double), blue), (typeof(double), alpha));
+    }
+
+    static partial class __IDebounceBlockBridgePublicNonVirtualsMethods
+    {
+        public static void Debounce(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void Cancel(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
     }
 
     internal static class __IDevSettingsBridgeStaticsMethods
@@ -662,6 +843,106 @@ namespace ABI.gemini_uwp_bridge
         public static global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap> DownloadImageForAsset(global::WinRT.IObjectReference _obj, uint assetIndex) => (global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>), (typeof(uint), assetIndex));
     }
 
+    internal static partial class __IDocumentBridgePublicNonVirtualsMethods
+    {
+        public static void CreateCanvasGestureManager(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static bool HasOwnership(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
+        public static void ExportJPEGAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string jpegExportPath, string FileQuality) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(string), jpegExportPath), (typeof(string), FileQuality));
+        public static void RequestHighPrioritySync(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void));
+        public static void ExportPNGAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string pngExportPath) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(string), pngExportPath));
+        public static void ExportPDFAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string pdfExportPath) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(string), pdfExportPath));
+        public static void ExportPSDAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel, string psdExportPath) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel), (typeof(string), psdExportPath));
+        public static void BeginRecordingSegment(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static bool DocumentHasTimelapseVideo(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(bool));
+        public static void renderTimelapse(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportTimelapseAsyncProgressBridge asyncProgress) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(global::gemini_uwp_bridge.ExportTimelapseAsyncProgressBridge), asyncProgress));
+        public static void migrateDocumentTimelapseVideo(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void));
+        public static global::Windows.Foundation.Size GetMaxTimelapseDimensions(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Size)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(global::Windows.Foundation.Size));
+        public static long GetTimelapseVideoLength(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(long));
+        public static long GetTimelapseVideoSizeInBytes(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(long));
+        public static string getTimelapseTempDirectory(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(string));
+        public static string DocumentName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(string));
+        public static void SaveAsync(global::WinRT.IObjectReference _obj, bool closeDoc, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, bool purgeUndos, global::gemini_uwp_bridge.SaveSource source) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void), (typeof(bool), closeDoc), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(bool), purgeUndos), (typeof(global::gemini_uwp_bridge.SaveSource), source));
+        public static void QueueBackgroundSaveNow(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.SaveSource source) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.SaveSource), source));
+        public static void DiscardAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress));
+        public static void FinishDrawing(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 25, typeof(void));
+        public static void ActivateAppropriateGestures(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 26, typeof(void));
+        public static void RemoveAllGestures(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 27, typeof(void));
+        public static void SetShouldReceivePressFilter(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CanvasGestureShouldReceivePressFilter shouldReceivePress) => global::WinRT.AbiCall.Invoke(_obj, 28, typeof(void), (typeof(global::gemini_uwp_bridge.CanvasGestureShouldReceivePressFilter), shouldReceivePress));
+        public static void Initialize(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 29, typeof(void));
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 30, typeof(void));
+        public static bool IsPhotoshopDocument(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(bool));
+        public static bool IsDocumentSessionValid(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 32, typeof(bool));
+        public static bool LowStorageForSaving(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 33, typeof(bool));
+        public static global::gemini_uwp_bridge.StorageInfoBridge GetStorageInfoForCurrentDocument(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.StorageInfoBridge)global::WinRT.AbiCall.Invoke(_obj, 34, typeof(global::gemini_uwp_bridge.StorageInfoBridge));
+        public static string GetPSDPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 35, typeof(string));
+        public static global::gemini_uwp_bridge.AnnotationViewContainerBridge AnnotationViewContainerBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AnnotationViewContainerBridge)global::WinRT.AbiCall.Invoke(_obj, 36, typeof(global::gemini_uwp_bridge.AnnotationViewContainerBridge));
+        public static global::gemini_uwp_bridge.LayersBridge LayersBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayersBridge)global::WinRT.AbiCall.Invoke(_obj, 37, typeof(global::gemini_uwp_bridge.LayersBridge));
+        public static global::gemini_uwp_bridge.ShapesBridge ShapesBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ShapesBridge)global::WinRT.AbiCall.Invoke(_obj, 38, typeof(global::gemini_uwp_bridge.ShapesBridge));
+        public static global::gemini_uwp_bridge.TextBridge TextBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.TextBridge)global::WinRT.AbiCall.Invoke(_obj, 39, typeof(global::gemini_uwp_bridge.TextBridge));
+        public static global::gemini_uwp_bridge.FontBrowserBridge FontBrowserBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.FontBrowserBridge)global::WinRT.AbiCall.Invoke(_obj, 40, typeof(global::gemini_uwp_bridge.FontBrowserBridge));
+        public static global::gemini_uwp_bridge.ColorStateBridge ColorStateBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorStateBridge)global::WinRT.AbiCall.Invoke(_obj, 41, typeof(global::gemini_uwp_bridge.ColorStateBridge));
+        public static global::gemini_uwp_bridge.DrawingViewBridge DrawingViewBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DrawingViewBridge)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(global::gemini_uwp_bridge.DrawingViewBridge));
+        public static global::gemini_uwp_bridge.ToolsBridge ToolsBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ToolsBridge)global::WinRT.AbiCall.Invoke(_obj, 43, typeof(global::gemini_uwp_bridge.ToolsBridge));
+        public static global::gemini_uwp_bridge.LiquifyCommandsBridge LiquifyCommandsBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LiquifyCommandsBridge)global::WinRT.AbiCall.Invoke(_obj, 44, typeof(global::gemini_uwp_bridge.LiquifyCommandsBridge));
+        public static global::gemini_uwp_bridge.EditStateBridge EditStateBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.EditStateBridge)global::WinRT.AbiCall.Invoke(_obj, 45, typeof(global::gemini_uwp_bridge.EditStateBridge));
+        public static global::gemini_uwp_bridge.DocumentViewStateBridge DocumentViewStateBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DocumentViewStateBridge)global::WinRT.AbiCall.Invoke(_obj, 46, typeof(global::gemini_uwp_bridge.DocumentViewStateBridge));
+        public static global::gemini_uwp_bridge.StencilViewContainerBridge StencilViewContainerBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.StencilViewContainerBridge)global::WinRT.AbiCall.Invoke(_obj, 47, typeof(global::gemini_uwp_bridge.StencilViewContainerBridge));
+        public static global::gemini_uwp_bridge.KeyboardShortcutBridge KeyboardShortcutBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.KeyboardShortcutBridge)global::WinRT.AbiCall.Invoke(_obj, 48, typeof(global::gemini_uwp_bridge.KeyboardShortcutBridge));
+        public static global::gemini_uwp_bridge.AssetsBridge AssetsBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AssetsBridge)global::WinRT.AbiCall.Invoke(_obj, 49, typeof(global::gemini_uwp_bridge.AssetsBridge));
+        public static global::gemini_uwp_bridge.MotionBridge MotionBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.MotionBridge)global::WinRT.AbiCall.Invoke(_obj, 50, typeof(global::gemini_uwp_bridge.MotionBridge));
+        public static global::gemini_uwp_bridge.GridViewBridge GridViewBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.GridViewBridge)global::WinRT.AbiCall.Invoke(_obj, 51, typeof(global::gemini_uwp_bridge.GridViewBridge));
+        public static global::gemini_uwp_bridge.TextKeyboardInputBridge TextKeyboardInputBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.TextKeyboardInputBridge)global::WinRT.AbiCall.Invoke(_obj, 52, typeof(global::gemini_uwp_bridge.TextKeyboardInputBridge));
+        public static global::gemini_uwp_bridge.EyedropperMediatorBridge EyedropperMediatorBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.EyedropperMediatorBridge)global::WinRT.AbiCall.Invoke(_obj, 53, typeof(global::gemini_uwp_bridge.EyedropperMediatorBridge));
+        public static void Undo(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.UndoRedoInvocationMethod invocationMethod) => global::WinRT.AbiCall.Invoke(_obj, 54, typeof(void), (typeof(global::gemini_uwp_bridge.UndoRedoInvocationMethod), invocationMethod));
+        public static void Redo(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.UndoRedoInvocationMethod invocationMethod) => global::WinRT.AbiCall.Invoke(_obj, 55, typeof(void), (typeof(global::gemini_uwp_bridge.UndoRedoInvocationMethod), invocationMethod));
+        public static bool CanUndo(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 56, typeof(bool));
+        public static bool CanRedo(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 57, typeof(bool));
+        public static bool ShouldHideSelectionBar(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 58, typeof(bool));
+        public static bool DrawingHasSelectionArea(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 59, typeof(bool));
+        public static bool ShouldShowSelectionTransform(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 60, typeof(bool));
+        public static bool IsSelectionOutlineTransform(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 61, typeof(bool));
+        public static void SetPressureCurve(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.PressureSensitivity pressureSensitivity) => global::WinRT.AbiCall.Invoke(_obj, 62, typeof(void), (typeof(global::gemini_uwp_bridge.PressureSensitivity), pressureSensitivity));
+        public static void SetGlobalPressureCurveToDefault(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 63, typeof(void));
+        public static bool ShouldShowLassoBar(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 64, typeof(bool));
+        public static void RegisterDocumentSessionForAutoSave(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 65, typeof(void));
+        public static void UnRegisterDocumentSessionForAutoSave(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 66, typeof(void));
+        public static void RegisterCurrentDocumentSessionForStrorageMonitoring(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 67, typeof(void));
+        public static void UnRegisterCurrentDocumentSessionForStorageMonitoring(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 68, typeof(void));
+        public static void PauseStorageMonitoringForCurrentDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 69, typeof(void));
+        public static void UnpauseStorageMonitoringForCurrentDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 70, typeof(void));
+        public static bool IsModified(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 71, typeof(bool));
+        public static void ArchiveAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncArchiveProgress) => global::WinRT.AbiCall.Invoke(_obj, 72, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncArchiveProgress));
+        public static void PermanentlyDeleteAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncPermDeleteProgress) => global::WinRT.AbiCall.Invoke(_obj, 73, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncPermDeleteProgress));
+        public static void AutoSaveNow(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 74, typeof(void));
+        public static global::gemini_uwp_bridge.DocumentFormat GetDocumentFormat(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DocumentFormat)global::WinRT.AbiCall.Invoke(_obj, 75, typeof(global::gemini_uwp_bridge.DocumentFormat));
+        public static void ResizeDocumentFormat(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentFormat newFormat) => global::WinRT.AbiCall.Invoke(_obj, 76, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentFormat), newFormat));
+        public static global::Windows.Foundation.Size DocumentSizePixels(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Size)global::WinRT.AbiCall.Invoke(_obj, 77, typeof(global::Windows.Foundation.Size));
+        public static long ModificationDate(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 78, typeof(long));
+        public static bool isPreExistingDoc(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 79, typeof(bool));
+        public static string getAssetLocaId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 80, typeof(string));
+        public static void RenameAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string newName) => global::WinRT.AbiCall.Invoke(_obj, 81, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(string), newName));
+        public static void UpdateCanvasTransformForNewDocSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size newDocSize, global::Windows.Foundation.Size zoomSize) => global::WinRT.AbiCall.Invoke(_obj, 82, typeof(void), (typeof(global::Windows.Foundation.Size), newDocSize), (typeof(global::Windows.Foundation.Size), zoomSize));
+        public static void SetDrawingModified(global::WinRT.IObjectReference _obj, bool value) => global::WinRT.AbiCall.Invoke(_obj, 83, typeof(void), (typeof(bool), value));
+        public static void GridEditModeChanged(global::WinRT.IObjectReference _obj, bool isEditMode) => global::WinRT.AbiCall.Invoke(_obj, 84, typeof(void), (typeof(bool), isEditMode));
+        public static void EnableStencilInteraction(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.StencilType stencilType) => global::WinRT.AbiCall.Invoke(_obj, 85, typeof(void), (typeof(global::gemini_uwp_bridge.StencilType), stencilType));
+        public static void StencilDrawingModeChanged(global::WinRT.IObjectReference _obj, bool stencilEditMode) => global::WinRT.AbiCall.Invoke(_obj, 86, typeof(void), (typeof(bool), stencilEditMode));
+        public static void PerformZoomFromKeyAction(global::WinRT.IObjectReference _obj, float value) => global::WinRT.AbiCall.Invoke(_obj, 87, typeof(void), (typeof(float), value));
+        public static string AssetRepoPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 88, typeof(string));
+        public static int GetIndexOfCurrentAsset(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 89, typeof(int));
+        public static bool IsSpaceAsset(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 90, typeof(bool));
+        public static bool IsSharedWithYouAsset(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 91, typeof(bool));
+        public static void JoinAsset(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 92, typeof(void));
+        public static bool IsSharedDocument(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 93, typeof(bool));
+        public static void SetIsSharedDocument(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 94, typeof(void));
+        public static void SetPanGestureKBSC(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 95, typeof(void));
+        public static void updateCursor(global::WinRT.IObjectReference _obj, bool isCursorInvisible, bool isPointerReleased) => global::WinRT.AbiCall.Invoke(_obj, 96, typeof(void), (typeof(bool), isCursorInvisible), (typeof(bool), isPointerReleased));
+        public static void SetIsClosing(global::WinRT.IObjectReference _obj, bool isClosing) => global::WinRT.AbiCall.Invoke(_obj, 97, typeof(void), (typeof(bool), isClosing));
+        public static global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::Windows.Foundation.Point>)global::WinRT.AbiCall.Invoke(_obj, 98, typeof(global::System.Collections.Generic.IList<global::Windows.Foundation.Point>));
+        public static global::System.Numerics.Vector2 QuickActionsBarPosition(global::WinRT.IObjectReference _obj) => (global::System.Numerics.Vector2)global::WinRT.AbiCall.Invoke(_obj, 99, typeof(global::System.Numerics.Vector2));
+        public static void ProvideHapticFeedback(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.HapticFeedback feedback, float force) => global::WinRT.AbiCall.Invoke(_obj, 100, typeof(void), (typeof(global::gemini_uwp_bridge.HapticFeedback), feedback), (typeof(float), force));
+        public static void SetHapticPenId(global::WinRT.IObjectReference _obj, uint pointerId) => global::WinRT.AbiCall.Invoke(_obj, 101, typeof(void), (typeof(uint), pointerId));
+    }
+
     internal static class __IDocumentBridgeStaticsMethods
     {
         public static global::gemini_uwp_bridge.DocumentBridge CreateGEMAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentFormat format, string documentName, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => (global::gemini_uwp_bridge.DocumentBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.DocumentBridge), (typeof(global::gemini_uwp_bridge.DocumentFormat), format), (typeof(string), documentName), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress));
@@ -725,6 +1006,127 @@ namespace ABI.gemini_uwp_bridge
         public static global::Windows.Foundation.Size get_Size(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Size)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(global::Windows.Foundation.Size));
         public static void set_Size(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size value) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(global::Windows.Foundation.Size), value));
         public static global::gemini_uwp_bridge.FormatUnit get_Unit(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.FormatUnit)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(global::gemini_uwp_bridge.FormatUnit));
+    }
+
+    internal static partial class __IDocumentSymmetryBridgePublicNonVirtualsMethods
+    {
+        public static bool Enabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
+        public static bool TransformEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
+        public static global::gemini_uwp_bridge.DocumentSymmetryType Type(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DocumentSymmetryType)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.DocumentSymmetryType));
+        public static global::Windows.Foundation.Point Center(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Point)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::Windows.Foundation.Point));
+        public static global::Windows.Foundation.Point Handle(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Point)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::Windows.Foundation.Point));
+        public static int Count(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(int));
+        public static global::Windows.Foundation.Point DefaultCenter(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Point)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(global::Windows.Foundation.Point));
+        public static global::Windows.Foundation.Point DefaultHandle(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Point)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(global::Windows.Foundation.Point));
+        public static global::gemini_uwp_bridge.DocumentSymmetryOrientation DefaultOrientation(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DocumentSymmetryOrientation)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(global::gemini_uwp_bridge.DocumentSymmetryOrientation));
+    }
+
+    internal static partial class __IDocumentViewStateBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static global::gemini_uwp_bridge.ColorSpaceType ColorPanelSlidersMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorSpaceType)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ColorSpaceType));
+        public static void SetColorPanelSlidersMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType colorSpace) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.ColorSpaceType), colorSpace));
+        public static global::gemini_uwp_bridge.ColorSpaceType ColorPanelBackgroundColorSlidersMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorSpaceType)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::gemini_uwp_bridge.ColorSpaceType));
+        public static void SetColorPanelBackgroundColorSlidersMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType colorSpace) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void), (typeof(global::gemini_uwp_bridge.ColorSpaceType), colorSpace));
+        public static global::gemini_uwp_bridge.ColorPanelTab SavedColorsTab(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorPanelTab)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::gemini_uwp_bridge.ColorPanelTab));
+        public static void SetSavedColorsTab(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorPanelTab tab) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(global::gemini_uwp_bridge.ColorPanelTab), tab));
+        public static string SavedColorsLibraryGUID(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(string));
+        public static void SetSavedColorsLibraryGUID(global::WinRT.IObjectReference _obj, string guid) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(string), guid));
+        public static double SavedColorsScrollPositionPaletteList(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(double));
+        public static double SavedColorsScrollPositionPaletteContent(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(double));
+        public static double SavedColorsScrollPositionRecents(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(double));
+        public static void SetSavedColorsScrollPositions(global::WinRT.IObjectReference _obj, double paletteListPosition, double paletteContentPosition, double recentsPosition) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(double), paletteListPosition), (typeof(double), paletteContentPosition), (typeof(double), recentsPosition));
+        public static long toolGroupIndex(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(long));
+        public static long toolIndex(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(long));
+        public static void SetSelectedToolIndex(global::WinRT.IObjectReference _obj, long toolGroupIndex, long toolIndex) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void), (typeof(long), toolGroupIndex), (typeof(long), toolIndex));
+        public static bool ValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorKeyType key, bool defaultValue) => (bool)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(bool), (typeof(global::gemini_uwp_bridge.ColorKeyType), key), (typeof(bool), defaultValue));
+        public static long ValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorKeyType key, long defaultValue) => (long)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(long), (typeof(global::gemini_uwp_bridge.ColorKeyType), key), (typeof(long), defaultValue));
+        public static long ValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportKeyType key, long defaultValue) => (long)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(long), (typeof(global::gemini_uwp_bridge.ExportKeyType), key), (typeof(long), defaultValue));
+        public static string ValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportKeyType key, string defaultValue) => (string)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(string), (typeof(global::gemini_uwp_bridge.ExportKeyType), key), (typeof(string), defaultValue));
+        public static long ValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionExportKeyType key, long defaultValue) => (long)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(long), (typeof(global::gemini_uwp_bridge.MotionExportKeyType), key), (typeof(long), defaultValue));
+        public static string ValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionExportKeyType key, string defaultValue) => (string)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(string), (typeof(global::gemini_uwp_bridge.MotionExportKeyType), key), (typeof(string), defaultValue));
+        public static void SetValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorKeyType key, bool value) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.ColorKeyType), key), (typeof(bool), value));
+        public static void SetValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorKeyType key, long value) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.ColorKeyType), key), (typeof(long), value));
+        public static void SetValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportKeyType key, int value) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.ExportKeyType), key), (typeof(int), value));
+        public static void SetValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportKeyType key, string value) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.ExportKeyType), key), (typeof(string), value));
+        public static void SetValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionExportKeyType key, int value) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.MotionExportKeyType), key), (typeof(int), value));
+        public static void SetValueForKey(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionExportKeyType key, string value) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.MotionExportKeyType), key), (typeof(string), value));
+    }
+
+    internal static partial class __IDrawingViewBridgePublicNonVirtualsMethods
+    {
+        public static bool AttachCanvasToSession(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentBridge), docBridge));
+        public static void SetBackgroundColour(global::WinRT.IObjectReference _obj, global::Windows.UI.Color clrToUse) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Windows.UI.Color), clrToUse));
+        public static void SetDisplayTheme(global::WinRT.IObjectReference _obj, bool isLightTheme) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(bool), isLightTheme));
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void));
+        public static void UpdateOutput(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void));
+        public static void IntializeDrawingView(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Controls.SwapChainPanel swapChainPanel) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(global::Microsoft.UI.Xaml.Controls.SwapChainPanel), swapChainPanel));
+        public static global::Microsoft.UI.Xaml.FrameworkElement GetFrameElement(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.FrameworkElement)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(global::Microsoft.UI.Xaml.FrameworkElement));
+        public static void SetDrawingViewToDefaultTransform(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static ulong NumOverlays(global::WinRT.IObjectReference _obj) => (ulong)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(ulong));
+        public static void CenterCanvasToScreen(global::WinRT.IObjectReference _obj, float CompositionScaleX, float CompositionScaleY) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(float), CompositionScaleX), (typeof(float), CompositionScaleY));
+        public static void SetIsTransforming(global::WinRT.IObjectReference _obj, bool isTransforming) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(bool), isTransforming));
+        public static void BeginCanvasTransformation(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void));
+        public static void EndCanvasTransformation(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void));
+        public static void AddLayerBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void));
+        public static global::gemini_uwp_bridge.LayerBoundingBoxOverlayBridge GetLayerBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayerBoundingBoxOverlayBridge)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(global::gemini_uwp_bridge.LayerBoundingBoxOverlayBridge));
+        public static void AddShapeBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void));
+        public static global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge GetShapeBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge));
+        public static void AddTextBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void));
+        public static global::gemini_uwp_bridge.TextBoundingBoxOverlayBridge GetTextBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.TextBoundingBoxOverlayBridge)global::WinRT.AbiCall.Invoke(_obj, 24, typeof(global::gemini_uwp_bridge.TextBoundingBoxOverlayBridge));
+        public static void EraseBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 25, typeof(void));
+        public static void AddSelectionDrawingOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 26, typeof(void));
+        public static void EraseSelectionDrawingOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 27, typeof(void));
+        public static void AddBrushOutlineOverlayAt(global::WinRT.IObjectReference _obj, int index) => global::WinRT.AbiCall.Invoke(_obj, 28, typeof(void), (typeof(int), index));
+        public static void EraseBrushOutlineOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 29, typeof(void));
+        public static global::gemini_uwp_bridge.BrushOutlineOverlayBridge GetBrushOutlineOverlay(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushOutlineOverlayBridge)global::WinRT.AbiCall.Invoke(_obj, 30, typeof(global::gemini_uwp_bridge.BrushOutlineOverlayBridge));
+        public static void UpdateBrushOutlineOverlayViewSize(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 31, typeof(void));
+        public static void AddTextViewOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 32, typeof(void));
+        public static void RemoveTextViewOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 33, typeof(void));
+        public static void setSelectedLayer(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 34, typeof(void));
+        public static void BeginTransformMode(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 35, typeof(void));
+        public static void EndDocumentTransformModeAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 36, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool ApplyDocumentFlip(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSettingsFlipDirection documentSettingsFlipDirection) => (bool)global::WinRT.AbiCall.Invoke(_obj, 37, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentSettingsFlipDirection), documentSettingsFlipDirection));
+        public static bool ApplyDocumentRotate(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSettingsRotateDirection documentSettingsRotateDirection) => (bool)global::WinRT.AbiCall.Invoke(_obj, 38, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentSettingsRotateDirection), documentSettingsRotateDirection));
+        public static global::gemini_uwp_bridge.SelectionDrawingOverlayBridge GetSelectionDrawingOverlayBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.SelectionDrawingOverlayBridge)global::WinRT.AbiCall.Invoke(_obj, 39, typeof(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge));
+        public static void SetSelectionAppearance(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.SelectionAppearance appearance) => global::WinRT.AbiCall.Invoke(_obj, 40, typeof(void), (typeof(global::gemini_uwp_bridge.SelectionAppearance), appearance));
+        public static void SetSelectionThreshold(global::WinRT.IObjectReference _obj, bool threshold) => global::WinRT.AbiCall.Invoke(_obj, 41, typeof(void), (typeof(bool), threshold));
+        public static void setAnimating(global::WinRT.IObjectReference _obj, bool animating) => global::WinRT.AbiCall.Invoke(_obj, 42, typeof(void), (typeof(bool), animating));
+        public static void notifyOnDisplayContentsInvalidated(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 43, typeof(void));
+        public static void UpdateViewStateTransform(global::WinRT.IObjectReference _obj, float compositionScaleX, float compositionScaleY) => global::WinRT.AbiCall.Invoke(_obj, 44, typeof(void), (typeof(float), compositionScaleX), (typeof(float), compositionScaleY));
+        public static void PlayFrescriptFile(global::WinRT.IObjectReference _obj, global::Windows.Storage.StorageFile targetFile, string scriptName) => global::WinRT.AbiCall.Invoke(_obj, 45, typeof(void), (typeof(global::Windows.Storage.StorageFile), targetFile), (typeof(string), scriptName));
+        public static void PlayFrescriptFilesFromFolder(global::WinRT.IObjectReference _obj, global::Windows.Storage.StorageFolder targetFolder) => global::WinRT.AbiCall.Invoke(_obj, 46, typeof(void), (typeof(global::Windows.Storage.StorageFolder), targetFolder));
+        public static void RunPerformanceBenchMark(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BenchmarkShapeType benchmarkType, global::gemini_uwp_bridge.BenchmarkAction action, bool runAll) => global::WinRT.AbiCall.Invoke(_obj, 47, typeof(void), (typeof(global::gemini_uwp_bridge.BenchmarkShapeType), benchmarkType), (typeof(global::gemini_uwp_bridge.BenchmarkAction), action), (typeof(bool), runAll));
+        public static double getRotation(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 48, typeof(double));
+        public static double getScale(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 49, typeof(double));
+        public static void DrawForMotion(global::WinRT.IObjectReference _obj, bool enabled) => global::WinRT.AbiCall.Invoke(_obj, 50, typeof(void), (typeof(bool), enabled));
+        public static void SetLiquifyOverlay(global::WinRT.IObjectReference _obj, bool isLiquifyPreview) => global::WinRT.AbiCall.Invoke(_obj, 51, typeof(void), (typeof(bool), isLiquifyPreview));
+        public static double get_CompositionScale(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 68, typeof(double));
+        public static global::System.Numerics.Matrix3x2 get_DrawingViewDefaultTransform(global::WinRT.IObjectReference _obj) => (global::System.Numerics.Matrix3x2)global::WinRT.AbiCall.Invoke(_obj, 69, typeof(global::System.Numerics.Matrix3x2));
+        public static global::System.Numerics.Matrix3x2 get_DrawingViewTransform(global::WinRT.IObjectReference _obj) => (global::System.Numerics.Matrix3x2)global::WinRT.AbiCall.Invoke(_obj, 70, typeof(global::System.Numerics.Matrix3x2));
+        public static void set_DrawingViewTransform(global::WinRT.IObjectReference _obj, global::System.Numerics.Matrix3x2 value) => global::WinRT.AbiCall.Invoke(_obj, 71, typeof(void), (typeof(global::System.Numerics.Matrix3x2), value));
+        public static global::System.Numerics.Vector2 get_PlatformViewScale(global::WinRT.IObjectReference _obj) => (global::System.Numerics.Vector2)global::WinRT.AbiCall.Invoke(_obj, 72, typeof(global::System.Numerics.Vector2));
+    }
+
+    internal static partial class __IEditStateBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void InvokeLayerTooLargeEvent(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void InvokeConcaveTransformReachedEvent(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
+        public static void InvokeZeroScaleTransformReachedEvent(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void));
+        public static global::gemini_uwp_bridge.EditType EditTypeInProgress(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.EditType)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::gemini_uwp_bridge.EditType));
+        public static global::gemini_uwp_bridge.TransformStateType TransformStateType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.TransformStateType)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::gemini_uwp_bridge.TransformStateType));
+        public static bool TransformStateAddingImage(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(bool));
+        public static bool TransformSnapped(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(bool));
+        public static bool IsModalTransformTool(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(bool));
+        public static global::gemini_uwp_bridge.ProjectiveTransform InProgressTransform(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ProjectiveTransform)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(global::gemini_uwp_bridge.ProjectiveTransform));
+        public static global::gemini_uwp_bridge.ProjectiveTransform TransformBeforeReachingLimit(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ProjectiveTransform)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(global::gemini_uwp_bridge.ProjectiveTransform));
+        public static bool LayersRasterized(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(bool));
+        public static bool SomeLayersNotTransformed(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(bool));
+        public static bool IsDocumentTransform(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(bool));
+        public static bool HasAdditionalEdit(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(bool));
+        public static bool FinalizeOpenEdit(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(bool));
+        public static bool IsMotionPathTransform(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(bool));
     }
 
     internal static class __IErrorBridgePublicNonVirtualsMethods
@@ -852,6 +1254,30 @@ namespace ABI.gemini_uwp_bridge
         public static string getBodyTextForError(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ErrorBridge errorBridge, global::gemini_uwp_bridge.DocumentWorkflow docWorkflow) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string), (typeof(global::gemini_uwp_bridge.ErrorBridge), errorBridge), (typeof(global::gemini_uwp_bridge.DocumentWorkflow), docWorkflow));
     }
 
+    internal static partial class __IExportMotionAsyncProgressBridgePublicNonVirtualsMethods
+    {
+        public static string getVideoPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
+        public static int getVideoWidth(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
+        public static int getVideoHeight(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
+    }
+
+    internal static partial class __IExportTimelapseAsyncProgressBridgePublicNonVirtualsMethods
+    {
+        public static string getVideoPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
+        public static int getVideoWidth(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
+        public static int getVideoHeight(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
+    }
+
+    static partial class __IEyedropperMediatorBridgePublicNonVirtualsMethods
+    {
+        public static void Initialize(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void Destroy(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
+        public static bool MultiColorMode(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(bool));
+        public static void UpdateView(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect bounds, global::System.Numerics.Matrix3x2 transform) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void), (typeof(global::Windows.Foundation.Rect), bounds), (typeof(global::System.Numerics.Matrix3x2), transform));
+        public static void SetPosition(global::WinRT.IObjectReference _obj, double x, double y, double diameter, global::gemini_uwp_bridge.EyedropperMediatorColorHandler result) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(double), x), (typeof(double), y), (typeof(double), diameter), (typeof(global::gemini_uwp_bridge.EyedropperMediatorColorHandler), result));
+    }
+
     internal static class __IFeatureAvailabilityBridgeStaticsMethods
     {
         public static bool Animation(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
@@ -954,6 +1380,37 @@ namespace ABI.gemini_uwp_bridge
         public static string get_StyleName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(string));
     }
 
+    static partial class __IFontBrowserBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void AttachTypeQuestContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void DetachTypeQuestContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData> GetFontsForCollectionAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData>)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData>), (typeof(int), index));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData> GetFontsSourceForCollectionAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData>)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData>), (typeof(int), index));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontCollectionItemData> GetFontCollections(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontCollectionItemData>)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontCollectionItemData>));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.RecentFontItemData> GetRecentFonts(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.RecentFontItemData>)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.RecentFontItemData>));
+        public static global::System.Collections.Generic.IReadOnlyList<string> GetPastSearchLabels(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IReadOnlyList<string>)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(global::System.Collections.Generic.IReadOnlyList<string>));
+        public static void SavePastSearchLabels(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IList<string> labels) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::System.Collections.Generic.IList<string>), labels));
+        public static void FontItemAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FontFamilyItemData item, int collectionIndex, int index) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(global::gemini_uwp_bridge.FontFamilyItemData), item), (typeof(int), collectionIndex), (typeof(int), index));
+        public static void ApplyFont(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FontFamilyItemData item) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(global::gemini_uwp_bridge.FontFamilyItemData), item));
+        public static void AddRecentFont(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FontFamilyItemData item, string psName) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void), (typeof(global::gemini_uwp_bridge.FontFamilyItemData), item), (typeof(string), psName));
+        public static void ApplyFontStyle(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AbstractFontItem item) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(global::gemini_uwp_bridge.AbstractFontItem), item));
+        public static void Thumbnail(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AbstractFontItem familyItem, int thumbnailHeight, string fontFilePath, string textContent, string fontName, string familyName, string psName, string styleName, global::gemini_uwp_bridge.FontAvailability availability) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void), (typeof(global::gemini_uwp_bridge.AbstractFontItem), familyItem), (typeof(int), thumbnailHeight), (typeof(string), fontFilePath), (typeof(string), textContent), (typeof(string), fontName), (typeof(string), familyName), (typeof(string), psName), (typeof(string), styleName), (typeof(global::gemini_uwp_bridge.FontAvailability), availability));
+        public static void CancelLoadingFonts(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void));
+        public static void CancelLoadingFont(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FontFamilyItemData item) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void), (typeof(global::gemini_uwp_bridge.FontFamilyItemData), item));
+        public static void FontBrowserPopUpClosed(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void));
+        public static void FontBrowserPopUpReopened(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void));
+        public static bool CloudFontCollectionsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 24, typeof(bool));
+        public static bool IsCJKLocale(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 25, typeof(bool));
+        public static string GetCurrentFontPSName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 26, typeof(string));
+        public static string GetCurrentFontFamilyName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 27, typeof(string));
+        public static string CurrentCJKLocale(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 28, typeof(string));
+        public static void SaveSelectedPSName(global::WinRT.IObjectReference _obj, string value) => global::WinRT.AbiCall.Invoke(_obj, 29, typeof(void), (typeof(string), value));
+        public static string GetSelectedPSName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 30, typeof(string));
+        public static void UpdateFontsEntitlement(global::WinRT.IObjectReference _obj, bool isPaidUser) => global::WinRT.AbiCall.Invoke(_obj, 31, typeof(void), (typeof(bool), isPaidUser));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData> GetSearchCollectionPerQueryStr(global::WinRT.IObjectReference _obj, string str) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData>)global::WinRT.AbiCall.Invoke(_obj, 32, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyItemData>), (typeof(string), str));
+    }
+
     internal static class __IFontCollectionItemDataPublicNonVirtualsMethods
     {
         public static void NotifyPropertyChanged(global::WinRT.IObjectReference _obj, string prop) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), prop));
@@ -1029,6 +1486,48 @@ namespace ABI.gemini_uwp_bridge
         public static void CreateGridAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.PerspectiveCaptureType type, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.PerspectiveCaptureType), type), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
     }
 
+    static partial class __IGridViewBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void AddGridOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void RemoveGridOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
+        public static void SetGridViewSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size screenSize) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(global::Windows.Foundation.Size), screenSize));
+        public static void BeginGridEditMode(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void));
+        public static void EndGridEditMode(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void));
+        public static void CancelGridEditMode(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void));
+        public static bool IsGridEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(bool));
+        public static global::gemini_uwp_bridge.GridType GetGridType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.GridType)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(global::gemini_uwp_bridge.GridType));
+        public static int GetGridSpacing(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(int));
+        public static int GetMinSpacing(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(int));
+        public static int GetMaxSpacing(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(int));
+        public static int GetGridOpacity(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(int));
+        public static global::gemini_uwp_bridge.GridEditMode GetGridEditMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.GridEditMode)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(global::gemini_uwp_bridge.GridEditMode));
+        public static bool IsGridInEditMode(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(bool));
+        public static global::gemini_uwp_bridge.GridVanishingPointOption GetGridVanishingPointOption(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.GridVanishingPointOption)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(global::gemini_uwp_bridge.GridVanishingPointOption));
+        public static bool IsSnapToLines(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(bool));
+        public static global::gemini_uwp_bridge.IColorData[] GridVanishingPointColors(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.IColorData[])global::WinRT.AbiCall.Invoke(_obj, 23, typeof(global::gemini_uwp_bridge.IColorData[]));
+        public static global::gemini_uwp_bridge.PerspectiveRecedingPlane CurrentPerspectiveRecedingPlane(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.PerspectiveRecedingPlane)global::WinRT.AbiCall.Invoke(_obj, 24, typeof(global::gemini_uwp_bridge.PerspectiveRecedingPlane));
+    }
+
+    internal static partial class __IHomeViewBridgePublicNonVirtualsMethods
+    {
+        public static global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.NetworkState)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.NetworkState));
+        public static bool AssetsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
+        public static bool AssetsAndBrushesReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset> GetAssetInfo(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>));
+        public static global::gemini_uwp_bridge.AdobeAsset GetAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.AdobeAsset)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::gemini_uwp_bridge.AdobeAsset), (typeof(int), index));
+        public static global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap> RenditionForAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>), (typeof(int), index));
+        public static void SetRecentsFolderAsCurrentFolder(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void));
+        public static void RenameAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index, string newName) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index), (typeof(string), newName));
+        public static void DuplicateAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void DeleteAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void PinAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void UnpinAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static bool ShouldShowOfflineMenuPopup(global::WinRT.IObjectReference _obj, int index) => (bool)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(bool), (typeof(int), index));
+        public static global::gemini_uwp_bridge.DocumentSyncStatus SyncStatusForAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.DocumentSyncStatus)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(global::gemini_uwp_bridge.DocumentSyncStatus), (typeof(int), index));
+        public static void SetIsViewLoaded(global::WinRT.IObjectReference _obj, bool isViewLoaded) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void), (typeof(bool), isViewLoaded));
+    }
+
     internal static class __IImageCollectionItemDataPublicNonVirtualsMethods
     {
         public static string get_Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
@@ -1057,6 +1556,12 @@ namespace ABI.gemini_uwp_bridge
         public static long get_Width(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(long));
     }
 
+    internal static partial class __IImageLibrariesBridgePublicNonVirtualsMethods
+    {
+        public static void AttachImageContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void DetachImageContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+    }
+
     internal static class __IImageLibrariesBridgeStaticsMethods
     {
         public static int NumImageCollections(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
@@ -1077,6 +1582,17 @@ namespace ABI.gemini_uwp_bridge
         public static void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(int), value));
         public static int get_ImageIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
         public static void set_ImageIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(int), value));
+    }
+
+    internal static partial class __IKeyboardShortcutBridgePublicNonVirtualsMethods
+    {
+        public static bool CanPerformAction(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.KeyAction keyAction) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(global::gemini_uwp_bridge.KeyAction), keyAction));
+        public static void PerformAction(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.KeyAction keyAction) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.KeyAction), keyAction));
+        public static void SetTouchModifierState(global::WinRT.IObjectReference _obj, bool state, bool isTouchModifierLocked) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(bool), state), (typeof(bool), isTouchModifierLocked));
+        public static void ToggleTouchModifier(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void));
+        public static global::System.Numerics.Matrix3x2 ZoomAction(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Point center, global::System.Numerics.Vector2 platformViewScale, global::System.Numerics.Matrix3x2 currentDrawingViewTransform, float value) => (global::System.Numerics.Matrix3x2)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::System.Numerics.Matrix3x2), (typeof(global::Windows.Foundation.Point), center), (typeof(global::System.Numerics.Vector2), platformViewScale), (typeof(global::System.Numerics.Matrix3x2), currentDrawingViewTransform), (typeof(float), value));
+        public static global::System.Numerics.Matrix3x2 RotateAction(global::WinRT.IObjectReference _obj, global::System.Numerics.Matrix3x2 currentDrawingViewTransform, bool isClockwise) => (global::System.Numerics.Matrix3x2)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::System.Numerics.Matrix3x2), (typeof(global::System.Numerics.Matrix3x2), currentDrawingViewTransform), (typeof(bool), isClockwise));
+        public static void IncrementBrushSize(global::WinRT.IObjectReference _obj, double amount) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(double), amount));
     }
 
     internal static class __IKeyProcessorBridgePublicNonVirtualsMethods
@@ -1140,6 +1656,211 @@ namespace ABI.gemini_uwp_bridge
         public static bool get_Visible(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 23, typeof(bool));
     }
 
+    internal static partial class __ILayersBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static int ShouldShowBackButton(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
+        public static global::gemini_uwp_bridge.LayerBridge FindLayer(global::WinRT.IObjectReference _obj, string layerIdentifier) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.LayerBridge), (typeof(string), layerIdentifier));
+        public static int LayerSelectionBlendModeIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection) => (int)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(int), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection));
+        public static double LayerSelectionOpacity(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, bool isFrameOpacity) => (double)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(double), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(bool), isFrameOpacity));
+        public static bool HasNonPDFBlendModes(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(bool));
+        public static bool IsAncestorHidden(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer) => (bool)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerBridge), layer));
+        public static bool IsLayerSelectionAncestorHidden(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection) => (bool)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection));
+        public static bool CanTransform(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer) => (bool)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerBridge), layer));
+        public static global::gemini_uwp_bridge.LayerConversionType canConvertLayerConversionType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer) => (global::gemini_uwp_bridge.LayerConversionType)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(global::gemini_uwp_bridge.LayerConversionType), (typeof(global::gemini_uwp_bridge.LayerBridge), layer));
+        public static global::gemini_uwp_bridge.LayerAppearance LayerAppearanceForLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer) => (global::gemini_uwp_bridge.LayerAppearance)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(global::gemini_uwp_bridge.LayerAppearance), (typeof(global::gemini_uwp_bridge.LayerBridge), layer));
+        public static global::gemini_uwp_bridge.LayerStatus LayerStatus(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer) => (global::gemini_uwp_bridge.LayerStatus)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(global::gemini_uwp_bridge.LayerStatus), (typeof(global::gemini_uwp_bridge.LayerBridge), layer));
+        public static global::gemini_uwp_bridge.LayerAdjustmentMode AdjustmentModeForLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer) => (global::gemini_uwp_bridge.LayerAdjustmentMode)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(global::gemini_uwp_bridge.LayerAdjustmentMode), (typeof(global::gemini_uwp_bridge.LayerBridge), layer));
+        public static uint AdjustmentParameterCount(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerAdjustmentMode adjustmentMode) => (uint)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(uint), (typeof(global::gemini_uwp_bridge.LayerAdjustmentMode), adjustmentMode));
+        public static int AdjustmentParameterMinimum(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerAdjustmentMode adjustmentMode, global::gemini_uwp_bridge.LayerAdjustmentParameter parameter) => (int)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(int), (typeof(global::gemini_uwp_bridge.LayerAdjustmentMode), adjustmentMode), (typeof(global::gemini_uwp_bridge.LayerAdjustmentParameter), parameter));
+        public static int AdjustmentParameterMaximum(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerAdjustmentMode adjustmentMode, global::gemini_uwp_bridge.LayerAdjustmentParameter parameter) => (int)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(int), (typeof(global::gemini_uwp_bridge.LayerAdjustmentMode), adjustmentMode), (typeof(global::gemini_uwp_bridge.LayerAdjustmentParameter), parameter));
+        public static int AdjustmentParameterValueForLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer, global::gemini_uwp_bridge.LayerAdjustmentParameter parameter) => (int)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(int), (typeof(global::gemini_uwp_bridge.LayerBridge), layer), (typeof(global::gemini_uwp_bridge.LayerAdjustmentParameter), parameter));
+        public static bool ContinueAdjustmentParameterValueChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, global::gemini_uwp_bridge.LayerAdjustmentParameter parameter, int value) => (bool)global::WinRT.AbiCall.Invoke(_obj, 23, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(global::gemini_uwp_bridge.LayerAdjustmentParameter), parameter), (typeof(int), value));
+        public static bool BeginAdjustmentParameterValueChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, global::gemini_uwp_bridge.LayerAdjustmentParameter parameter) => (bool)global::WinRT.AbiCall.Invoke(_obj, 24, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(global::gemini_uwp_bridge.LayerAdjustmentParameter), parameter));
+        public static bool CompleteAdjustmentParameterValueChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, global::gemini_uwp_bridge.LayerAdjustmentParameter parameter) => (bool)global::WinRT.AbiCall.Invoke(_obj, 25, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(global::gemini_uwp_bridge.LayerAdjustmentParameter), parameter));
+        public static bool CancelAdjustmentParameterValueChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, global::gemini_uwp_bridge.LayerAdjustmentParameter parameter) => (bool)global::WinRT.AbiCall.Invoke(_obj, 26, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(global::gemini_uwp_bridge.LayerAdjustmentParameter), parameter));
+        public static string[] ChildIdentifiersInParent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge parent) => (string[])global::WinRT.AbiCall.Invoke(_obj, 27, typeof(string[]), (typeof(global::gemini_uwp_bridge.LayerBridge), parent));
+        public static bool LayerPropertiesEditable(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection) => (bool)global::WinRT.AbiCall.Invoke(_obj, 28, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection));
+        public static void ToggleClippedLayers(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 29, typeof(void), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static int LayerBlendModeIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer) => (int)global::WinRT.AbiCall.Invoke(_obj, 30, typeof(int), (typeof(global::gemini_uwp_bridge.LayerBridge), layer));
+        public static global::System.Collections.Generic.IReadOnlyList<string> AvailableBlendModeName(global::WinRT.IObjectReference _obj, bool CSSName) => (global::System.Collections.Generic.IReadOnlyList<string>)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(global::System.Collections.Generic.IReadOnlyList<string>), (typeof(bool), CSSName));
+        public static void SelectLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer, global::gemini_uwp_bridge.SelectLayerCompletedHandler completionHandler, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 32, typeof(void), (typeof(global::gemini_uwp_bridge.LayerBridge), layer), (typeof(global::gemini_uwp_bridge.SelectLayerCompletedHandler), completionHandler), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void AddToSelection(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer, global::gemini_uwp_bridge.SelectLayerCompletedHandler completionHandler) => global::WinRT.AbiCall.Invoke(_obj, 33, typeof(void), (typeof(global::gemini_uwp_bridge.LayerBridge), layer), (typeof(global::gemini_uwp_bridge.SelectLayerCompletedHandler), completionHandler));
+        public static void RemoveFromSelection(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer, global::gemini_uwp_bridge.SelectLayerCompletedHandler completionHandler) => global::WinRT.AbiCall.Invoke(_obj, 34, typeof(void), (typeof(global::gemini_uwp_bridge.LayerBridge), layer), (typeof(global::gemini_uwp_bridge.SelectLayerCompletedHandler), completionHandler));
+        public static global::gemini_uwp_bridge.LayersViewMode LayersViewMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayersViewMode)global::WinRT.AbiCall.Invoke(_obj, 35, typeof(global::gemini_uwp_bridge.LayersViewMode));
+        public static void SetLayersViewMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayersViewMode viewMode) => global::WinRT.AbiCall.Invoke(_obj, 36, typeof(void), (typeof(global::gemini_uwp_bridge.LayersViewMode), viewMode));
+        public static void SetFocusedGroup(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge group) => global::WinRT.AbiCall.Invoke(_obj, 37, typeof(void), (typeof(global::gemini_uwp_bridge.LayerBridge), group));
+        public static bool IsLayerGroupFocused(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge group) => (bool)global::WinRT.AbiCall.Invoke(_obj, 38, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerBridge), group));
+        public static global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge> Thumbnail(global::WinRT.IObjectReference _obj, string layerIdentifier, global::Windows.Foundation.Size size) => (global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>)global::WinRT.AbiCall.Invoke(_obj, 39, typeof(global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>), (typeof(string), layerIdentifier), (typeof(global::Windows.Foundation.Size), size));
+        public static global::gemini_uwp_bridge.PlatformImageBridge CreateRendition(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size size, global::System.Numerics.Matrix3x2 compositionTransform, float scale, bool interpolate, bool lighted) => (global::gemini_uwp_bridge.PlatformImageBridge)global::WinRT.AbiCall.Invoke(_obj, 40, typeof(global::gemini_uwp_bridge.PlatformImageBridge), (typeof(global::Windows.Foundation.Size), size), (typeof(global::System.Numerics.Matrix3x2), compositionTransform), (typeof(float), scale), (typeof(bool), interpolate), (typeof(bool), lighted));
+        public static global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge> CreateRenditionAsync(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size size, global::System.Numerics.Matrix3x2 compositionTransform, float scale, bool interpolated, bool lighted) => (global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>)global::WinRT.AbiCall.Invoke(_obj, 41, typeof(global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>), (typeof(global::Windows.Foundation.Size), size), (typeof(global::System.Numerics.Matrix3x2), compositionTransform), (typeof(float), scale), (typeof(bool), interpolated), (typeof(bool), lighted));
+        public static global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap> GetExportImage(global::WinRT.IObjectReference _obj, float scale, int viewHeight, int viewWidth) => (global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>), (typeof(float), scale), (typeof(int), viewHeight), (typeof(int), viewWidth));
+        public static global::gemini_uwp_bridge.ErrorBridge AddUntypedLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 43, typeof(global::gemini_uwp_bridge.ErrorBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static global::gemini_uwp_bridge.ErrorBridge AddRasterLayer(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 44, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static global::gemini_uwp_bridge.ErrorBridge AddVectorLayer(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 45, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static global::gemini_uwp_bridge.ErrorBridge AddAdjustmentLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerAdjustmentMode adjustmentMode, bool clipped) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 46, typeof(global::gemini_uwp_bridge.ErrorBridge), (typeof(global::gemini_uwp_bridge.LayerAdjustmentMode), adjustmentMode), (typeof(bool), clipped));
+        public static void AddImageLayer(global::WinRT.IObjectReference _obj, string path, uint width, uint height, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 47, typeof(void), (typeof(string), path), (typeof(uint), width), (typeof(uint), height), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool CanMergeSelectedLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 48, typeof(bool));
+        public static bool CanUngroupLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 49, typeof(bool));
+        public static global::gemini_uwp_bridge.ErrorBridge CanDuplicateSelectedLayer(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 50, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static bool CanCopySelectedLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 51, typeof(bool));
+        public static bool CanCutSelectedLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 52, typeof(bool));
+        public static bool IsSelectionOnPasteboard(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 53, typeof(bool));
+        public static global::gemini_uwp_bridge.ErrorBridge CanPasteLayer(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 54, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static bool CanLockLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 55, typeof(bool));
+        public static bool CanSetReferenceLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 56, typeof(bool));
+        public static bool HasReferenceLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 57, typeof(bool));
+        public static bool IsRasterReferenceLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 58, typeof(bool));
+        public static bool ShouldAskUserForFillType(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 59, typeof(bool));
+        public static bool CanHideSelectedLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 60, typeof(bool));
+        public static bool CanShowSelectedLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 61, typeof(bool));
+        public static global::gemini_uwp_bridge.LayerVisibleStateType CanShowOrHideUnSelectedLayers(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayerVisibleStateType)global::WinRT.AbiCall.Invoke(_obj, 62, typeof(global::gemini_uwp_bridge.LayerVisibleStateType));
+        public static bool CanLockLayerTransparency(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 63, typeof(bool));
+        public static bool CanUnLockLayerTransparency(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 64, typeof(bool));
+        public static bool CanClipLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 65, typeof(bool));
+        public static bool IsMultiLayerPPOSetClip(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 66, typeof(bool));
+        public static bool IsMultiLayerPPO(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 67, typeof(bool), (typeof(string), layerIdentifier));
+        public static bool CanEnablelayerClip(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 68, typeof(bool));
+        public static bool AllSelectedLayersClipped(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 69, typeof(bool));
+        public static bool CanUnlockLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 70, typeof(bool));
+        public static bool CanLoadLayerAlphaAsSelection(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 71, typeof(bool));
+        public static bool CanLoadLayerLuminanceAsSelection(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 72, typeof(bool));
+        public static global::gemini_uwp_bridge.ErrorBridge CanAddLayer(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 73, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static bool CanClearLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 74, typeof(bool));
+        public static bool CanDeleteLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 75, typeof(bool));
+        public static bool CanSetOpacity(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection) => (bool)global::WinRT.AbiCall.Invoke(_obj, 76, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection));
+        public static bool CanSetBlendMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection) => (bool)global::WinRT.AbiCall.Invoke(_obj, 77, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection));
+        public static bool CanSetAdjustments(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection) => (bool)global::WinRT.AbiCall.Invoke(_obj, 78, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection));
+        public static bool CanSetName(global::WinRT.IObjectReference _obj, string layerIdentifier, string name) => (bool)global::WinRT.AbiCall.Invoke(_obj, 79, typeof(bool), (typeof(string), layerIdentifier), (typeof(string), name));
+        public static void SetName(global::WinRT.IObjectReference _obj, string layerIdentifier, string name, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 80, typeof(void), (typeof(string), layerIdentifier), (typeof(string), name), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool CanMoveLayers(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IReadOnlyList<string> srcLayerIdentifiers, string destLayerIdentifier, int toIndex) => (bool)global::WinRT.AbiCall.Invoke(_obj, 81, typeof(bool), (typeof(global::System.Collections.Generic.IReadOnlyList<string>), srcLayerIdentifiers), (typeof(string), destLayerIdentifier), (typeof(int), toIndex));
+        public static bool CanAddLayersToGroup(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IReadOnlyList<string> srcLayerIdentifiers, string destLayerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 82, typeof(bool), (typeof(global::System.Collections.Generic.IReadOnlyList<string>), srcLayerIdentifiers), (typeof(string), destLayerIdentifier));
+        public static bool CanGroupSelectedLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 83, typeof(bool));
+        public static bool CanSetMaskDensity(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 84, typeof(bool));
+        public static bool CanRemoveMask(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 85, typeof(bool));
+        public static bool CanLinkMask(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 86, typeof(bool));
+        public static bool CanLinkMaskWithLayerIdentifier(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 87, typeof(bool), (typeof(string), layerIdentifier));
+        public static bool CanUnlinkMask(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 88, typeof(bool));
+        public static void LinkMask(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 89, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void UnlinkMask(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 90, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void LockLayerTransparency(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 91, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void UnlockLayerTransparency(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 92, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static int LayersToPaste(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 93, typeof(int));
+        public static void CanPasteImageFromPasteboardAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 94, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool CanCopyMask(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 95, typeof(bool));
+        public static bool CanCutMask(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 96, typeof(bool));
+        public static bool CanPasteMask(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 97, typeof(bool));
+        public static bool CanPasteMotionPaths(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 98, typeof(bool));
+        public static bool PasteBoardContainsMotionLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 99, typeof(bool));
+        public static bool PasteBoardContainsLayerGroup(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 100, typeof(bool));
+        public static void CopyLayersToPasteboardAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 101, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void CutLayersToPasteboardAsync(global::WinRT.IObjectReference _obj, string layerIdentifier, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 102, typeof(void), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void PasteLayersFromPasteboardAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel, global::gemini_uwp_bridge.LayerPasteType pasteType) => global::WinRT.AbiCall.Invoke(_obj, 103, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel), (typeof(global::gemini_uwp_bridge.LayerPasteType), pasteType));
+        public static void CutMaskAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 104, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void CopyMaskAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 105, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void PasteMaskAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 106, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void PasteMotionPaths(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 107, typeof(void));
+        public static bool RasterizeLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (bool)global::WinRT.AbiCall.Invoke(_obj, 108, typeof(bool), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool vectorizeLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 109, typeof(bool), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void RasterizeLayerAndPasteMaskAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 110, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool RasterizeLayerAndDoEditAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 111, typeof(bool), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(string), layerIdentifier));
+        public static void PasteImageFromPasteboardAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 112, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void DuplicateLayersAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 113, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void InvertMask(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 114, typeof(void));
+        public static void LoadLayerAlphaAsSelection(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 115, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void LoadLayerLuminanceAsSelection(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 116, typeof(void));
+        public static void UngroupLayers(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 117, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void ClearLayer(global::WinRT.IObjectReference _obj, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 118, typeof(void), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void DeleteSelectedSingleLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 119, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void DeleteLayers(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection) => global::WinRT.AbiCall.Invoke(_obj, 120, typeof(void), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection));
+        public static void PerformAutoSelectLayerOperation(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::System.Numerics.Matrix3x2 currentTransform, float x, float y) => global::WinRT.AbiCall.Invoke(_obj, 121, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::System.Numerics.Matrix3x2), currentTransform), (typeof(float), x), (typeof(float), y));
+        public static void ToggleLayerVisibility(global::WinRT.IObjectReference _obj, string layerIdentifier) => global::WinRT.AbiCall.Invoke(_obj, 122, typeof(void), (typeof(string), layerIdentifier));
+        public static void ToggleSelectedLayersVisibility(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 123, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void ToggleUnSelectedLayersVisibility(global::WinRT.IObjectReference _obj, bool show, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 124, typeof(void), (typeof(bool), show), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void ToggleSelectedLayersLocked(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 125, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetReferenceLayer(global::WinRT.IObjectReference _obj, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 126, typeof(void), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool BeginMovingSelectedLayers(global::WinRT.IObjectReference _obj, string draggedLayerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 127, typeof(bool), (typeof(string), draggedLayerIdentifier));
+        public static bool BeginMovingSelectedFrames(global::WinRT.IObjectReference _obj, string draggedFrameIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 128, typeof(bool), (typeof(string), draggedFrameIdentifier));
+        public static global::System.Collections.Generic.IReadOnlyList<string> LayerDragDropDisallowedDropGaps(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IReadOnlyList<string>)global::WinRT.AbiCall.Invoke(_obj, 129, typeof(global::System.Collections.Generic.IReadOnlyList<string>));
+        public static bool DidMoveLayers(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IReadOnlyList<string> layerIdentifiers, string toGroupIdentifier, string identifierOfLayerBelow) => (bool)global::WinRT.AbiCall.Invoke(_obj, 130, typeof(bool), (typeof(global::System.Collections.Generic.IReadOnlyList<string>), layerIdentifiers), (typeof(string), toGroupIdentifier), (typeof(string), identifierOfLayerBelow));
+        public static bool AddLayersToGroup(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IReadOnlyList<string> srclayerIdentifiers, string toGroupIdentifer, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel, bool fromDragAndDrop) => (bool)global::WinRT.AbiCall.Invoke(_obj, 131, typeof(bool), (typeof(global::System.Collections.Generic.IReadOnlyList<string>), srclayerIdentifiers), (typeof(string), toGroupIdentifer), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel), (typeof(bool), fromDragAndDrop));
+        public static bool GroupSelectedLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 132, typeof(bool));
+        public static void MergeLayersAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 133, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void MergeLayerGroup(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 134, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool ContinueLayerOpacityValueChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, double opacity, bool isFrameOpacity) => (bool)global::WinRT.AbiCall.Invoke(_obj, 135, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(double), opacity), (typeof(bool), isFrameOpacity));
+        public static bool BeginLayerOpacityValueChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, bool isFrameOpacity) => (bool)global::WinRT.AbiCall.Invoke(_obj, 136, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(bool), isFrameOpacity));
+        public static bool CompleteLayerOpacityValueChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel, bool isFrameOpacity) => (bool)global::WinRT.AbiCall.Invoke(_obj, 137, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel), (typeof(bool), isFrameOpacity));
+        public static bool CancelLayerOpacityValueChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, bool isFrameOpacity) => (bool)global::WinRT.AbiCall.Invoke(_obj, 138, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(bool), isFrameOpacity));
+        public static bool SetBlendMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerSelectionBridge layerSelection, int selectedIndex, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (bool)global::WinRT.AbiCall.Invoke(_obj, 139, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerSelectionBridge), layerSelection), (typeof(int), selectedIndex), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void AbortLayerTransformMode(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 140, typeof(void));
+        public static void EndLayerTransformModeAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, bool restore) => global::WinRT.AbiCall.Invoke(_obj, 141, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(bool), restore));
+        public static void BeginTransformModeForLiquify(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 142, typeof(void));
+        public static global::gemini_uwp_bridge.LayerCropType cropTypeFromString(global::WinRT.IObjectReference _obj, string cropTypeString) => (global::gemini_uwp_bridge.LayerCropType)global::WinRT.AbiCall.Invoke(_obj, 143, typeof(global::gemini_uwp_bridge.LayerCropType), (typeof(string), cropTypeString));
+        public static global::Windows.Foundation.IAsyncOperation<string> layerTransformCropType(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.IAsyncOperation<string>)global::WinRT.AbiCall.Invoke(_obj, 144, typeof(global::Windows.Foundation.IAsyncOperation<string>));
+        public static bool IsSelectionVisible(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 145, typeof(bool));
+        public static bool SelectionThreshold(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 146, typeof(bool));
+        public static bool SelectionThresholdDisabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 147, typeof(bool));
+        public static bool DoesSelectionExist(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 148, typeof(bool));
+        public static bool SelectionIsValid(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 149, typeof(bool));
+        public static bool CanDuplicateSelection(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 150, typeof(bool));
+        public static bool CanCopySelection(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 151, typeof(bool));
+        public static bool CanCutSelection(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 152, typeof(bool));
+        public static bool HasNonGESupportedLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 153, typeof(bool));
+        public static bool HasNonGESupportedLayers(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 153, typeof(bool), (typeof(string), layerIdentifier));
+        public static bool HasNonGESupportedMotionLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 154, typeof(bool));
+        public static int[] NumberOfTransformedPPOs(global::WinRT.IObjectReference _obj) => (int[])global::WinRT.AbiCall.Invoke(_obj, 155, typeof(int[]));
+        public static int NumberOfReadOnlyTextLayersTransformed(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 156, typeof(int));
+        public static bool LayerSelectionContainsAnyAnimationFrames(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 157, typeof(bool));
+        public static void DuplicateSelectionAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 158, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void CopySelectionAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 159, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void CutSelectionAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 160, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool IsSessionValid(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 161, typeof(bool));
+        public static global::gemini_uwp_bridge.ErrorBridge IsCurrentLayerContentsEditable(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 162, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static global::gemini_uwp_bridge.ErrorBridge CanEditSelectionContents(global::WinRT.IObjectReference _obj, bool editIsErase) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 163, typeof(global::gemini_uwp_bridge.ErrorBridge), (typeof(bool), editIsErase));
+        public static global::gemini_uwp_bridge.ErrorBridge CanBeginTransformMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 164, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static bool CanMergeLayerGroup(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 165, typeof(bool));
+        public static void ChangeMaskStateForSelectedLayer(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 166, typeof(void));
+        public static void SetEditingTargetForLayer(global::WinRT.IObjectReference _obj, string layerIdentifier, global::gemini_uwp_bridge.LayerTarget layerTarget) => global::WinRT.AbiCall.Invoke(_obj, 167, typeof(void), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.LayerTarget), layerTarget));
+        public static global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::Windows.Foundation.Point>)global::WinRT.AbiCall.Invoke(_obj, 168, typeof(global::System.Collections.Generic.IList<global::Windows.Foundation.Point>));
+        public static global::Windows.Foundation.Rect LayerBounds(global::WinRT.IObjectReference _obj, string layerIdentifier) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 169, typeof(global::Windows.Foundation.Rect), (typeof(string), layerIdentifier));
+        public static global::Windows.Foundation.Rect SelectionBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 170, typeof(global::Windows.Foundation.Rect));
+        public static void CreateMaskForLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 171, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void CreateMaskFromLayerContents(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 172, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void CreateLuminanceMaskFromLayerContents(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 173, typeof(void));
+        public static void CreateLayerMaskFromShapeContents(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 174, typeof(void));
+        public static bool IsLayerMaskVisibleForSelectedLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 175, typeof(bool));
+        public static bool CanViewMaskOnLayers(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 176, typeof(bool));
+        public static bool CanViewMaskOverlay(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 177, typeof(bool));
+        public static bool IsMaskEditingEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 178, typeof(bool));
+        public static bool IsMaskErasing(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 179, typeof(bool));
+        public static void ApplyLayerMaskToLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 180, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool CanDrySelectedLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 181, typeof(bool));
+        public static void DrySelectedLayer(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 182, typeof(void));
+        public static bool RasterizeLayerAndCreateMaskAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.MaskType maskType) => (bool)global::WinRT.AbiCall.Invoke(_obj, 183, typeof(bool), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::gemini_uwp_bridge.MaskType), maskType));
+        public static global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge> GetDocumentRendition(global::WinRT.IObjectReference _obj, double longSideDimension) => (global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>)global::WinRT.AbiCall.Invoke(_obj, 184, typeof(global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>), (typeof(double), longSideDimension));
+        public static global::gemini_uwp_bridge.ErrorBridge CanAddLayerMask(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 185, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static bool PasteMaskRequiresRasterization(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 186, typeof(bool));
+        public static bool ApplyTargetFlip(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSettingsFlipDirection documentSettingsFlipDirection, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (bool)global::WinRT.AbiCall.Invoke(_obj, 187, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentSettingsFlipDirection), documentSettingsFlipDirection), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool CanRasterizeLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 188, typeof(bool));
+        public static bool CanVectorizeLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 189, typeof(bool));
+        public static void DiscardPendingAndFinishCurrentOperations(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 190, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void SimplifyVectorLayers(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 191, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void DeleteComplexVectorLayers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 192, typeof(void));
+        public static void SimplifyVectorLayer(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 193, typeof(void));
+        public static void RemoveRetrogradePathSegments(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 194, typeof(void));
+        public static void ConvertSelectionToVectorLayer(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 195, typeof(void));
+        public static global::gemini_uwp_bridge.MotionTransformType GetMotionTransformType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.MotionTransformType)global::WinRT.AbiCall.Invoke(_obj, 196, typeof(global::gemini_uwp_bridge.MotionTransformType));
+        public static void SetMotionTransformType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionTransformType motionTransformType) => global::WinRT.AbiCall.Invoke(_obj, 197, typeof(void), (typeof(global::gemini_uwp_bridge.MotionTransformType), motionTransformType));
+        public static global::System.Collections.Generic.IList<string> GetModifiedLayerGuidsAndClearCache(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<string>)global::WinRT.AbiCall.Invoke(_obj, 198, typeof(global::System.Collections.Generic.IList<string>));
+        public static void EnsureSingleLayerSelected(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 199, typeof(void));
+        public static bool selectedVectorLayerWithPixelOnlySelection(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 200, typeof(bool));
+        public static global::gemini_uwp_bridge.LayerBridge get_CurrentLayerGroup(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 217, typeof(global::gemini_uwp_bridge.LayerBridge));
+        public static global::gemini_uwp_bridge.LayerBridge get_DrawingRoot(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 218, typeof(global::gemini_uwp_bridge.LayerBridge));
+        public static global::gemini_uwp_bridge.LayerSelectionBridge get_LayerSelection(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayerSelectionBridge)global::WinRT.AbiCall.Invoke(_obj, 219, typeof(global::gemini_uwp_bridge.LayerSelectionBridge));
+        public static bool get_MultipleLayersSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 220, typeof(bool));
+        public static global::gemini_uwp_bridge.LayerBridge get_SelectedLayer(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 221, typeof(global::gemini_uwp_bridge.LayerBridge));
+    }
+
     internal static class __ILayerSelectionBridgePublicNonVirtualsMethods
     {
         public static bool ContainsGuid(global::WinRT.IObjectReference _obj, string layerGuid) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(string), layerGuid));
@@ -1156,6 +1877,19 @@ namespace ABI.gemini_uwp_bridge
     internal static class __ILearnEventsBridgeStaticsMethods
     {
         public static void reportTutorialButtonClicked(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LearnEventTutorialButton button, string tutorialId, string tutorialName) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.LearnEventTutorialButton), button), (typeof(string), tutorialId), (typeof(string), tutorialName));
+    }
+
+    internal static partial class __ILibraryDiscoveryBridgePublicNonVirtualsMethods
+    {
+        public static int GetNumberOfLibraryPacks(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
+        public static void AddWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.NetworkState)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.NetworkState));
+        public static void AttachLibraryDiscoveryEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void));
+        public static void DetachLibraryDiscoveryEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void));
+        public static global::gemini_uwp_bridge.LibraryDiscoveryItem LibraryDiscoveryItemAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.LibraryDiscoveryItem)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::gemini_uwp_bridge.LibraryDiscoveryItem), (typeof(int), index));
+        public static void FollowRequested(global::WinRT.IObjectReference _obj, string guid, string url) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(string), guid), (typeof(string), url));
+        public static void UnfollowRequested(global::WinRT.IObjectReference _obj, string guid) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void), (typeof(string), guid));
+        public static global::gemini_uwp_bridge.State GetStateforItemGUID(global::WinRT.IObjectReference _obj, string guid) => (global::gemini_uwp_bridge.State)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(global::gemini_uwp_bridge.State), (typeof(string), guid));
     }
 
     internal static class __ILibraryDiscoveryItemPublicNonVirtualsMethods
@@ -1182,6 +1916,11 @@ namespace ABI.gemini_uwp_bridge
         public static string get_Name(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(string));
     }
 
+    internal static partial class __ILiquifyCommandsBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+    }
+
     internal static class __ILiquifyCommandsBridgeStaticsMethods
     {
         public static void SelectBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.LiquifyToolType liquifyToolType) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.LiquifyToolType), liquifyToolType));
@@ -1202,6 +1941,169 @@ namespace ABI.gemini_uwp_bridge
         public static void ResetBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
         public static void TogglePinEdges(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
         public static void ResetMesh(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
+    }
+
+    internal static partial class __ILiquifyPreviewBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void CreateDrawingWithSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size size, global::Windows.UI.Color darkColor, global::Windows.UI.Color lightColor) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Windows.Foundation.Size), size), (typeof(global::Windows.UI.Color), darkColor), (typeof(global::Windows.UI.Color), lightColor));
+        public static void IntializeDrawingView(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Controls.SwapChainPanel swapChainPanel) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::Microsoft.UI.Xaml.Controls.SwapChainPanel), swapChainPanel));
+        public static global::Microsoft.UI.Xaml.FrameworkElement GetFrameElement(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.FrameworkElement)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::Microsoft.UI.Xaml.FrameworkElement));
+        public static void SetBackgroundColour(global::WinRT.IObjectReference _obj, global::Windows.UI.Color clrToUse) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void), (typeof(global::Windows.UI.Color), clrToUse));
+        public static void RecenterPreview(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size drawingSize) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(global::Windows.Foundation.Size), drawingSize));
+        public static void ReloadPreview(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>> samples, bool hasPressure) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>>), samples), (typeof(bool), hasPressure));
+        public static void ClearPreview(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static void BeginStroke(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.StrokeSampleBridge bridge, bool hasPressure, bool isTap, bool isErasing) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::gemini_uwp_bridge.StrokeSampleBridge), bridge), (typeof(bool), hasPressure), (typeof(bool), isTap), (typeof(bool), isErasing));
+        public static void AddPoint(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge> samples) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>), samples));
+        public static void EndStroke(global::WinRT.IObjectReference _obj, double time) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(double), time));
+        public static void CancelStroke(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void));
+        public static void ResetWatchersForSelectedBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), docBridge));
+        public static global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>> StrokeSamples(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>>)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>>));
+        public static bool HasPressure(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(bool));
+    }
+
+    internal static partial class __IMotionBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void AddWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void RemoveWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
+        public static bool AnimationEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(bool));
+        public static void SetAnimationEnabled(global::WinRT.IObjectReference _obj, bool animationEnabled, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void), (typeof(bool), animationEnabled), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool MotionUINeedsShowing(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(bool));
+        public static bool IsMotionPlayingAll(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(bool));
+        public static bool IsMotionPlayingSelection(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(bool));
+        public static bool IsAnyMotionPlaying(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(bool));
+        public static void GoToFrame(global::WinRT.IObjectReference _obj, int frameIndex, bool asMotionFrame) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(int), frameIndex), (typeof(bool), asMotionFrame));
+        public static void Pause(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void PauseSubAnimation(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void));
+        public static void Play(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void PlaySubAnimation(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void));
+        public static void RenderCurrentFrame(global::WinRT.IObjectReference _obj, bool asMotionFrame) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void), (typeof(bool), asMotionFrame));
+        public static void RestartCurrentAnimation(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void));
+        public static void SetOnionSkinTimelines(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void));
+        public static void ClearTimelines(global::WinRT.IObjectReference _obj, bool resetDocumentMotionTimelineList) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(bool), resetDocumentMotionTimelineList));
+        public static void RebuildAnimationFromLayers(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void RefreshChildTimelines(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 25, typeof(void));
+        public static void RefreshTimelinesWithoutChildren(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 26, typeof(void));
+        public static void SetCurrentFrame(global::WinRT.IObjectReference _obj, int frameIndex) => global::WinRT.AbiCall.Invoke(_obj, 27, typeof(void), (typeof(int), frameIndex));
+        public static bool UpdateSelectedTimelines(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 28, typeof(bool));
+        public static bool UpdateAllTimelinesVisibility(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 29, typeof(bool));
+        public static void UpdateVisibilityOfAllLayers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 30, typeof(void));
+        public static bool ValidateAndUpdateTimeline(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(bool));
+        public static void InvalidateThumbnailCache(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 32, typeof(void));
+        public static void InvalidateThumbnailCacheForFrame(global::WinRT.IObjectReference _obj, int frameIndex) => global::WinRT.AbiCall.Invoke(_obj, 33, typeof(void), (typeof(int), frameIndex));
+        public static void InvalidateFramesStartingAtIndex(global::WinRT.IObjectReference _obj, int startIndex) => global::WinRT.AbiCall.Invoke(_obj, 34, typeof(void), (typeof(int), startIndex));
+        public static void UpdateTimelineMapForThumbnails(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 35, typeof(void));
+        public static global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge> GoToFrameForRendition(global::WinRT.IObjectReference _obj, string frameIdentifier, int frameIndex, global::Windows.Foundation.Size renditionSize, bool allowMotionBrush) => (global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>)global::WinRT.AbiCall.Invoke(_obj, 36, typeof(global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>), (typeof(string), frameIdentifier), (typeof(int), frameIndex), (typeof(global::Windows.Foundation.Size), renditionSize), (typeof(bool), allowMotionBrush));
+        public static bool IsMotionGroup(global::WinRT.IObjectReference _obj, string groupIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 37, typeof(bool), (typeof(string), groupIdentifier));
+        public static bool IsNormalGroup(global::WinRT.IObjectReference _obj, string groupIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 38, typeof(bool), (typeof(string), groupIdentifier));
+        public static bool HasMotionBrush(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 39, typeof(bool));
+        public static bool IsMotionFrame(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 40, typeof(bool), (typeof(string), layerIdentifier));
+        public static bool IsMotionBrushLayer(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 41, typeof(bool), (typeof(string), layerIdentifier));
+        public static string DocumentSelectedFrameIdentifier(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(string));
+        public static int DocumentSelectedFrameIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 43, typeof(int));
+        public static string IdentifierForFrameAtIndex(global::WinRT.IObjectReference _obj, int index) => (string)global::WinRT.AbiCall.Invoke(_obj, 44, typeof(string), (typeof(int), index));
+        public static int IndexForFrameIdentifier(global::WinRT.IObjectReference _obj, string frameId) => (int)global::WinRT.AbiCall.Invoke(_obj, 45, typeof(int), (typeof(string), frameId));
+        public static string[] FrameGuidsForMotionLayer(global::WinRT.IObjectReference _obj, string layerId) => (string[])global::WinRT.AbiCall.Invoke(_obj, 46, typeof(string[]), (typeof(string), layerId));
+        public static int LocalIndexForIndex(global::WinRT.IObjectReference _obj, int documentIndex) => (int)global::WinRT.AbiCall.Invoke(_obj, 47, typeof(int), (typeof(int), documentIndex));
+        public static int LengthOfLongestTimelineForDocument(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 48, typeof(int));
+        public static int NumberOfFramesInSelectedTimelines(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 49, typeof(int));
+        public static int NumberOfFramesForIdentifier(global::WinRT.IObjectReference _obj, string layerIdentifier) => (int)global::WinRT.AbiCall.Invoke(_obj, 50, typeof(int), (typeof(string), layerIdentifier));
+        public static string RootForLayer(global::WinRT.IObjectReference _obj, string layerId) => (string)global::WinRT.AbiCall.Invoke(_obj, 51, typeof(string), (typeof(string), layerId));
+        public static int SelectableIndexForScroll(global::WinRT.IObjectReference _obj, int scrolledIndex, int prevIndex) => (int)global::WinRT.AbiCall.Invoke(_obj, 52, typeof(int), (typeof(int), scrolledIndex), (typeof(int), prevIndex));
+        public static string TimelineSelectedFrameIdentifier(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 53, typeof(string));
+        public static int TimelineSelectedFrameIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 54, typeof(int));
+        public static bool ShouldHighlightAllFramesForTransform(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 55, typeof(bool));
+        public static bool CanCopyFrame(global::WinRT.IObjectReference _obj, int frameIndex) => (bool)global::WinRT.AbiCall.Invoke(_obj, 56, typeof(bool), (typeof(int), frameIndex));
+        public static bool CanDeleteFrame(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 57, typeof(bool));
+        public static bool CanDuplicateFrame(global::WinRT.IObjectReference _obj, int frameIndex) => (bool)global::WinRT.AbiCall.Invoke(_obj, 58, typeof(bool), (typeof(int), frameIndex));
+        public static bool CanPasteFrame(global::WinRT.IObjectReference _obj, int frameIndex) => (bool)global::WinRT.AbiCall.Invoke(_obj, 59, typeof(bool), (typeof(int), frameIndex));
+        public static bool CanCopyMotionBrushPath(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 60, typeof(bool));
+        public static bool CanDeleteMotionBrushPath(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 61, typeof(bool));
+        public static global::gemini_uwp_bridge.ErrorBridge CanSelectMotionFrame(global::WinRT.IObjectReference _obj, int frameIndex) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 62, typeof(global::gemini_uwp_bridge.ErrorBridge), (typeof(int), frameIndex));
+        public static bool CanTransformMotionBrushPath(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 63, typeof(bool));
+        public static void ClearMotionPaths(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 64, typeof(void));
+        public static bool ShouldAskToTransformAllMotionFrames(global::WinRT.IObjectReference _obj, bool layerChanged, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 65, typeof(bool), (typeof(bool), layerChanged), (typeof(string), layerIdentifier));
+        public static bool ShouldAskToTransformPathsAndAllMotionFrames(global::WinRT.IObjectReference _obj, bool layerChanged, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 66, typeof(bool), (typeof(bool), layerChanged), (typeof(string), layerIdentifier));
+        public static bool ShouldAskToTransformPathsAndSingleMotionFrames(global::WinRT.IObjectReference _obj, bool layerChanged, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 67, typeof(bool), (typeof(bool), layerChanged), (typeof(string), layerIdentifier));
+        public static bool ShouldHideMotionTimelines(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 68, typeof(bool));
+        public static bool CanAddBlankFrame(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 69, typeof(bool));
+        public static string AddMotionFrame(global::WinRT.IObjectReference _obj, int index, bool duplicate, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (string)global::WinRT.AbiCall.Invoke(_obj, 70, typeof(string), (typeof(int), index), (typeof(bool), duplicate), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void CopyFrame(global::WinRT.IObjectReference _obj, string frameIdentifier, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 71, typeof(void), (typeof(string), frameIdentifier), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void DeleteMotionFrame(global::WinRT.IObjectReference _obj, int index) => global::WinRT.AbiCall.Invoke(_obj, 72, typeof(void), (typeof(int), index));
+        public static void ClearMotionFrame(global::WinRT.IObjectReference _obj, int index) => global::WinRT.AbiCall.Invoke(_obj, 73, typeof(void), (typeof(int), index));
+        public static void MoveMotionFrame(global::WinRT.IObjectReference _obj, string droppedIdentifier, int dragIndex, int dropIndex) => global::WinRT.AbiCall.Invoke(_obj, 74, typeof(void), (typeof(string), droppedIdentifier), (typeof(int), dragIndex), (typeof(int), dropIndex));
+        public static void PasteFrame(global::WinRT.IObjectReference _obj, string motionLayerIdentifier, int index, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 75, typeof(void), (typeof(string), motionLayerIdentifier), (typeof(int), index), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool MotionPathEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 76, typeof(bool));
+        public static bool CanEnterPathMode(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 77, typeof(bool));
+        public static void SetMotionPathEnabled(global::WinRT.IObjectReference _obj, bool motionPathEnabled) => global::WinRT.AbiCall.Invoke(_obj, 78, typeof(void), (typeof(bool), motionPathEnabled));
+        public static void EndMotionPathMode(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 79, typeof(void));
+        public static bool HasPaths(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 80, typeof(bool));
+        public static void TransformMotionPaths(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 81, typeof(void));
+        public static bool PathGestureInProgress(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 82, typeof(bool));
+        public static bool SelectedLayerHasASinglePathInPlace(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 83, typeof(bool));
+        public static bool CanAddMotionPath(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 84, typeof(bool), (typeof(string), layerIdentifier));
+        public static void CopyPaths(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 85, typeof(void));
+        public static void DeletePaths(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 86, typeof(void));
+        public static void TransformPaths(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 87, typeof(void));
+        public static global::Windows.Foundation.Size BoundingBoxPaddingForPaths(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Size)global::WinRT.AbiCall.Invoke(_obj, 88, typeof(global::Windows.Foundation.Size));
+        public static double FramesPerSecond(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 89, typeof(double));
+        public static global::gemini_uwp_bridge.SetStatus SetFramesPerSecond(global::WinRT.IObjectReference _obj, double framesPerSecond, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 90, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(double), framesPerSecond), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static global::gemini_uwp_bridge.MotionPlaybackType PlaybackType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.MotionPlaybackType)global::WinRT.AbiCall.Invoke(_obj, 91, typeof(global::gemini_uwp_bridge.MotionPlaybackType));
+        public static void SetPlaybackType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionPlaybackType playbackType, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 92, typeof(void), (typeof(global::gemini_uwp_bridge.MotionPlaybackType), playbackType), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool OnionSkinEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 93, typeof(bool));
+        public static void SetOnionSkinEnabled(global::WinRT.IObjectReference _obj, bool onionSkinEnabled, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 94, typeof(void), (typeof(bool), onionSkinEnabled), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static uint OnionSkinFrames(global::WinRT.IObjectReference _obj) => (uint)global::WinRT.AbiCall.Invoke(_obj, 95, typeof(uint));
+        public static global::gemini_uwp_bridge.SetStatus SetOnionSkinFrames(global::WinRT.IObjectReference _obj, uint onionSkinFrames, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 96, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(uint), onionSkinFrames), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static double OnionSkinAlpha(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 97, typeof(double));
+        public static global::gemini_uwp_bridge.SetStatus SetOnionSkinAlpha(global::WinRT.IObjectReference _obj, double onionSkinAlpha, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 98, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(double), onionSkinAlpha), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool DocumentTimelineEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 99, typeof(bool));
+        public static void SetDocumentTimelineEnabled(global::WinRT.IObjectReference _obj, bool documentTimelineEnabled, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 100, typeof(void), (typeof(bool), documentTimelineEnabled), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool ShowPathFrames(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 101, typeof(bool));
+        public static void SetShowPathFrames(global::WinRT.IObjectReference _obj, bool showPathFrames, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 102, typeof(void), (typeof(bool), showPathFrames), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static double Velocity(global::WinRT.IObjectReference _obj, string layerIdentifier) => (double)global::WinRT.AbiCall.Invoke(_obj, 103, typeof(double), (typeof(string), layerIdentifier));
+        public static double AlignToPath(global::WinRT.IObjectReference _obj, string layerIdentifier) => (double)global::WinRT.AbiCall.Invoke(_obj, 104, typeof(double), (typeof(string), layerIdentifier));
+        public static void SetAlignToPath(global::WinRT.IObjectReference _obj, double value, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 105, typeof(void), (typeof(double), value), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static double PerlinNoise(global::WinRT.IObjectReference _obj, string layerIdentifier) => (double)global::WinRT.AbiCall.Invoke(_obj, 106, typeof(double), (typeof(string), layerIdentifier));
+        public static double Oscillation(global::WinRT.IObjectReference _obj, string layerIdentifier) => (double)global::WinRT.AbiCall.Invoke(_obj, 107, typeof(double), (typeof(string), layerIdentifier));
+        public static bool RippleEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 108, typeof(bool), (typeof(string), layerIdentifier));
+        public static void SetRippleEnabled(global::WinRT.IObjectReference _obj, bool rippleEnabled, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 109, typeof(void), (typeof(bool), rippleEnabled), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static double Rippling(global::WinRT.IObjectReference _obj, string layerIdentifier) => (double)global::WinRT.AbiCall.Invoke(_obj, 110, typeof(double), (typeof(string), layerIdentifier));
+        public static uint RippleCount(global::WinRT.IObjectReference _obj, string layerIdentifier) => (uint)global::WinRT.AbiCall.Invoke(_obj, 111, typeof(uint), (typeof(string), layerIdentifier));
+        public static double Scatter(global::WinRT.IObjectReference _obj, string layerIdentifier) => (double)global::WinRT.AbiCall.Invoke(_obj, 112, typeof(double), (typeof(string), layerIdentifier));
+        public static uint SpriteNumber(global::WinRT.IObjectReference _obj, string layerIdentifier) => (uint)global::WinRT.AbiCall.Invoke(_obj, 113, typeof(uint), (typeof(string), layerIdentifier));
+        public static int SpeedOption(global::WinRT.IObjectReference _obj, string layerIdentifier) => (int)global::WinRT.AbiCall.Invoke(_obj, 114, typeof(int), (typeof(string), layerIdentifier));
+        public static void SetSpeedOption(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionSpeedOption speedOption, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 115, typeof(void), (typeof(global::gemini_uwp_bridge.MotionSpeedOption), speedOption), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool EaseInOutEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 116, typeof(bool), (typeof(string), layerIdentifier));
+        public static void SetEaseInOutEnabled(global::WinRT.IObjectReference _obj, bool easeInOut, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 117, typeof(void), (typeof(bool), easeInOut), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool RotateEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 118, typeof(bool), (typeof(string), layerIdentifier));
+        public static void SetRotateEnabled(global::WinRT.IObjectReference _obj, bool rotateEnabled, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 119, typeof(void), (typeof(bool), rotateEnabled), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static int RotateOption(global::WinRT.IObjectReference _obj, string layerIdentifier) => (int)global::WinRT.AbiCall.Invoke(_obj, 120, typeof(int), (typeof(string), layerIdentifier));
+        public static void SetRotateOption(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionRotateOption rotateOption, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 121, typeof(void), (typeof(global::gemini_uwp_bridge.MotionRotateOption), rotateOption), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool CounterclockwiseEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 122, typeof(bool), (typeof(string), layerIdentifier));
+        public static void SetCounterclockwiseEnabled(global::WinRT.IObjectReference _obj, bool counterclockwiseEnabled, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 123, typeof(void), (typeof(bool), counterclockwiseEnabled), (typeof(string), layerIdentifier), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static uint OscillationCount(global::WinRT.IObjectReference _obj, string layerIdentifier) => (uint)global::WinRT.AbiCall.Invoke(_obj, 124, typeof(uint), (typeof(string), layerIdentifier));
+        public static bool BeginMotionBrushPropertyChange(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 125, typeof(bool));
+        public static global::gemini_uwp_bridge.SetStatus ContinueMotionBrushPropertyChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionBrushProperty motionBrushProperty, double value) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 126, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(global::gemini_uwp_bridge.MotionBrushProperty), motionBrushProperty), (typeof(double), value));
+        public static bool EndMotionBrushPropertyChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionBrushProperty motionBrushProperty, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (bool)global::WinRT.AbiCall.Invoke(_obj, 127, typeof(bool), (typeof(global::gemini_uwp_bridge.MotionBrushProperty), motionBrushProperty), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static bool IsAnimationAvailable(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 128, typeof(bool));
+        public static void DeleteExportFiles(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 129, typeof(void));
+        public static global::Windows.Foundation.Size DocumentExportSize(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset) => (global::Windows.Foundation.Size)global::WinRT.AbiCall.Invoke(_obj, 130, typeof(global::Windows.Foundation.Size), (typeof(global::gemini_uwp_bridge.ExportFormat), exportFormat), (typeof(global::gemini_uwp_bridge.Preset), preset));
+        public static global::Windows.Foundation.Size ExportedFileDimensions(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Size)global::WinRT.AbiCall.Invoke(_obj, 131, typeof(global::Windows.Foundation.Size));
+        public static double ExportedFramesPerSecond(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 132, typeof(double));
+        public static string VideoFilePath(global::WinRT.IObjectReference _obj, bool withLoops) => (string)global::WinRT.AbiCall.Invoke(_obj, 133, typeof(string), (typeof(bool), withLoops));
+        public static string GIFFilePath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 134, typeof(string));
+        public static string PNGSetFolderPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 135, typeof(string));
+        public static string PNGZipFilePath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 136, typeof(string));
+        public static double ExpectedMP4DurationForExport(global::WinRT.IObjectReference _obj, int numberOfLoops) => (double)global::WinRT.AbiCall.Invoke(_obj, 137, typeof(double), (typeof(int), numberOfLoops));
+        public static void ExportMotion(global::WinRT.IObjectReference _obj, bool whiteTransparentGIFBackground, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, string exportFilename, uint numberOfLoops, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 138, typeof(void), (typeof(bool), whiteTransparentGIFBackground), (typeof(global::gemini_uwp_bridge.ExportFormat), exportFormat), (typeof(global::gemini_uwp_bridge.Preset), preset), (typeof(string), exportFilename), (typeof(uint), numberOfLoops), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void SetShouldAbortExport(global::WinRT.IObjectReference _obj, bool shouldAbort) => global::WinRT.AbiCall.Invoke(_obj, 139, typeof(void), (typeof(bool), shouldAbort));
+        public static bool HasCachedMotionFrames(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, bool whiteTransparentGIFBackground) => (bool)global::WinRT.AbiCall.Invoke(_obj, 140, typeof(bool), (typeof(global::gemini_uwp_bridge.ExportFormat), exportFormat), (typeof(global::gemini_uwp_bridge.Preset), preset), (typeof(bool), whiteTransparentGIFBackground));
+        public static void PrepareExportFromCache(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, bool whiteTransparentGIFBackground, uint numberOfLoops) => global::WinRT.AbiCall.Invoke(_obj, 141, typeof(void), (typeof(global::gemini_uwp_bridge.ExportFormat), exportFormat), (typeof(global::gemini_uwp_bridge.Preset), preset), (typeof(bool), whiteTransparentGIFBackground), (typeof(uint), numberOfLoops));
+        public static void ClearExportedFramesCache(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 142, typeof(void));
+        public static float ProgressBarRatio(global::WinRT.IObjectReference _obj) => (float)global::WinRT.AbiCall.Invoke(_obj, 143, typeof(float));
+        public static void SetAsyncProgress(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 144, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool CanDisplayMotionPathProperties(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 145, typeof(bool));
     }
 
     internal static class __IMotionBridgeStaticsMethods
@@ -1373,6 +2275,47 @@ namespace ABI.gemini_uwp_bridge
         public static void set_ShapeIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(int), value));
     }
 
+    internal static partial class __IShapesBridgePublicNonVirtualsMethods
+    {
+        public static void AttachShapeContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void DetachShapeContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void ShapeSelected(global::WinRT.IObjectReference _obj, string collectionGuid, string shapeGuid, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(string), collectionGuid), (typeof(string), shapeGuid), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewModel), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void SetSelectedBasicShape(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BasicShapePreset preset, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(global::gemini_uwp_bridge.BasicShapePreset), preset), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewModel), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void SetSelectedRecentShape(global::WinRT.IObjectReference _obj, int index, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void), (typeof(int), index), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewModel), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static int IndexOfCurrentSelectedShapeInRecents(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(int));
+        public static global::gemini_uwp_bridge.ShapePosition SelectedShapePosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ShapePosition)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(global::gemini_uwp_bridge.ShapePosition));
+        public static void FillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, bool reportAnalytics) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(bool), reportAnalytics));
+        public static void EraseShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, bool reportAnalytics) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(bool), reportAnalytics));
+        public static void CreateSelectionFromShapeAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress));
+        public static void ConvertToRasterAndFillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress));
+        public static void ConvertToVectorAndFillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress));
+        public static void CreateMaskFromShapeAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress));
+        public static void SaveRecentShapesToDisk(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void));
+        public static void SetShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj, bool visibility) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void), (typeof(bool), visibility));
+        public static bool ShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(bool));
+        public static bool ShapeTransformSnapped(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(bool));
+        public static bool isShapeTransforming(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 23, typeof(bool));
+        public static global::gemini_uwp_bridge.ShapeCollectionPosition GetDisplayedCollectionPosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ShapeCollectionPosition)global::WinRT.AbiCall.Invoke(_obj, 24, typeof(global::gemini_uwp_bridge.ShapeCollectionPosition));
+        public static int PolygonShapeVerticesCount(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 25, typeof(int));
+        public static void SetPolygonShapeVerticesCountAsync(global::WinRT.IObjectReference _obj, int count, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 26, typeof(void), (typeof(int), count), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewModel), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static global::Windows.Foundation.Rect ShapeBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 27, typeof(global::Windows.Foundation.Rect));
+        public static global::System.Numerics.Matrix3x2 ShapeTransform(global::WinRT.IObjectReference _obj) => (global::System.Numerics.Matrix3x2)global::WinRT.AbiCall.Invoke(_obj, 28, typeof(global::System.Numerics.Matrix3x2));
+        public static void SetShapeOpacity(global::WinRT.IObjectReference _obj, double value) => global::WinRT.AbiCall.Invoke(_obj, 29, typeof(void), (typeof(double), value));
+        public static double ShapeOpacity(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 30, typeof(double));
+        public static global::gemini_uwp_bridge.ErrorBridge CanPerformFill(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static global::gemini_uwp_bridge.ErrorBridge CanPerformErase(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 32, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static void PerformShapeAction(global::WinRT.IObjectReference _obj, bool isErase) => global::WinRT.AbiCall.Invoke(_obj, 33, typeof(void), (typeof(bool), isErase));
+        public static void ReportUntypedLayerDialogAnalytics(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 34, typeof(void));
+        public static void ReportRasterizeLayerForMasking(global::WinRT.IObjectReference _obj, bool convertLayer) => global::WinRT.AbiCall.Invoke(_obj, 35, typeof(void), (typeof(bool), convertLayer));
+        public static void ReportMaskDialogRenderEventForRasterization(global::WinRT.IObjectReference _obj, bool layerRasterizedIsVector) => global::WinRT.AbiCall.Invoke(_obj, 36, typeof(void), (typeof(bool), layerRasterizedIsVector));
+        public static void ReportRasterizeImageLayerDialogAnalytics(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 37, typeof(void));
+        public static void ReportConvertImageLayerToPixel(global::WinRT.IObjectReference _obj, bool confirmConvert) => global::WinRT.AbiCall.Invoke(_obj, 38, typeof(void), (typeof(bool), confirmConvert));
+        public static void ReportConvertUntypedLayerAndFillShapeActionAnalytics(global::WinRT.IObjectReference _obj, bool isPixel, bool convert) => global::WinRT.AbiCall.Invoke(_obj, 39, typeof(void), (typeof(bool), isPixel), (typeof(bool), convert));
+        public static void ReportShapeActionTouchModifierAnalytics(global::WinRT.IObjectReference _obj, bool isErase) => global::WinRT.AbiCall.Invoke(_obj, 40, typeof(void), (typeof(bool), isErase));
+        public static void ReportShapeActionCancelledAnalytics(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ShapeActionType type) => global::WinRT.AbiCall.Invoke(_obj, 41, typeof(void), (typeof(global::gemini_uwp_bridge.ShapeActionType), type));
+        public static global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::Windows.Foundation.Point>)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(global::System.Collections.Generic.IList<global::Windows.Foundation.Point>));
+    }
+
     internal static class __IShapesBridgeStaticsMethods
     {
         public static int GetNumberOfShapeCollections(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
@@ -1393,6 +2336,81 @@ namespace ABI.gemini_uwp_bridge
         public static bool ShapeLimitProjectionPlane(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
         public static bool CanChangePerspectiveProjectionPlane(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
         public static void ChangePerspectiveProjectionPlane(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
+    }
+
+    internal static class __ISharedAssetURLBridgePublicNonVirtualsMethods
+    {
+        public static string @GetAssetName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
+        public static string @GetAssetResourceId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
+        public static string @GetAssetCloudId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
+        public static bool @IsAssetOnCloud(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(bool));
+        public static string @GetAssetContentID(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(string));
+    }
+
+    internal static class __ISharedAssetURLBridgeStaticsMethods
+    {
+        public static global::gemini_uwp_bridge.SharedAssetURLBridge @CreateSharedAssetBridge(global::WinRT.IObjectReference _obj, int assetIndex) => (global::gemini_uwp_bridge.SharedAssetURLBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.SharedAssetURLBridge), (typeof(int), assetIndex));
+        public static global::gemini_uwp_bridge.SharedAssetURLBridge @CreateShareAssetBridgeForCurrentAsset(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => (global::gemini_uwp_bridge.SharedAssetURLBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.SharedAssetURLBridge), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
+    }
+
+    internal static unsafe partial class __ISharedViewBridgePublicNonVirtualsMethods
+    {
+        public static bool AssetsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
+        public static void RefreshAssets(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset> GetAssetInfo(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>));
+        public static global::gemini_uwp_bridge.AdobeAsset GetAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.AdobeAsset)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::gemini_uwp_bridge.AdobeAsset), (typeof(int), index));
+        public static int NumberOfAssets(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(int));
+        public static global::System.Collections.Generic.IList<string> BCCloudDocDirectories(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<string>)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::System.Collections.Generic.IList<string>));
+        public static global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap> RenditionForAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>), (typeof(int), index));
+        public static void SetSharedFolderAsCurrentFolder(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static void AttachAssetFolderEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void));
+        public static void DetachAssetFolderEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void));
+        public static void SetOrganizerViewLayout(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentViewPresenter layout) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentViewPresenter), layout));
+        public static global::gemini_uwp_bridge.DocumentViewPresenter OrganizerViewLayout(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DocumentViewPresenter)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(global::gemini_uwp_bridge.DocumentViewPresenter));
+        public static void SetIsViewLoaded(global::WinRT.IObjectReference _obj, bool isViewLoaded) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void), (typeof(bool), isViewLoaded));
+        public static bool get_IsRefreshingAssets(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 39, typeof(bool));
+        public static global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle get_LayoutStyle(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle)global::WinRT.AbiCall.Invoke(_obj, 40, typeof(global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle));
+        public static void set_LayoutStyle(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle value) => global::WinRT.AbiCall.Invoke(_obj, 41, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle), value));
+        public static global::gemini_uwp_bridge.athena_model.SortDirection get_SortDirection(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.SortDirection)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(global::gemini_uwp_bridge.athena_model.SortDirection));
+        public static void set_SortDirection(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.SortDirection value) => global::WinRT.AbiCall.Invoke(_obj, 43, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.SortDirection), value));
+        public static global::gemini_uwp_bridge.athena_model.SortOrder get_SortField(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.SortOrder)global::WinRT.AbiCall.Invoke(_obj, 44, typeof(global::gemini_uwp_bridge.athena_model.SortOrder));
+        public static void set_SortField(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.SortOrder value) => global::WinRT.AbiCall.Invoke(_obj, 45, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.SortOrder), value));
+    }
+
+    internal static class __IShareEventsBridgeStaticsMethods
+    {
+        public static void @reportQuickExportClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void @reportPublishAndExportClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void @reportSendToIllustratorClick(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsSubEventType illustratorExportSubtype) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsSubEventType), illustratorExportSubtype));
+        public static void @reportShareLinkClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void));
+        public static void @reportIllustratorIpadNotInstalled(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void));
+        public static void @reportShareSheetQuickExportClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void));
+        public static void @reportShareSheetExportAsClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void));
+        public static void @reportShareSheetTimelapseExportClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static void @reportShareSheetMotionExportClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void));
+        public static void @reportJPGClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void));
+        public static void @reportPNGClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void));
+        public static void @reportPSDClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void));
+        public static void @reportPDFClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void));
+        public static void @reportLowQualityClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void));
+        public static void @reportMediumQualityClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void));
+        public static void @reportHighQualityClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void));
+        public static void @reportExportClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void));
+        public static void @reportExportSuccess(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void));
+        public static void @reportExportFailure(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void));
+        public static void @reportShareSheetDoneClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 25, typeof(void));
+        public static void @reportTimelapseRender(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 26, typeof(void));
+        public static void @reportTimelapseCancelClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 27, typeof(void));
+        public static void @reportTimelapsePlayClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 28, typeof(void));
+        public static void @reportTimelapseExportClick(global::WinRT.IObjectReference _obj, long videoDuration, long videoSize) => global::WinRT.AbiCall.Invoke(_obj, 29, typeof(void), (typeof(long), videoDuration), (typeof(long), videoSize));
+        public static void @reportTimelapseExportSuccess(global::WinRT.IObjectReference _obj, long videoDuration, long videoSize) => global::WinRT.AbiCall.Invoke(_obj, 30, typeof(void), (typeof(long), videoDuration), (typeof(long), videoSize));
+        public static void @reportTimelapseExportFailure(global::WinRT.IObjectReference _obj, long videoDuration, long videoSize) => global::WinRT.AbiCall.Invoke(_obj, 31, typeof(void), (typeof(long), videoDuration), (typeof(long), videoSize));
+    }
+
+    internal static unsafe partial class __IShareToDesktopApplicationBridgePublicNonVirtualsMethods
+    {
+        public static void @launchDesktopApplicationAsync(global::WinRT.IObjectReference _obj, string sapIdentifier, string sourcePath) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), sapIdentifier), (typeof(string), sourcePath));
+        public static void @checkInstalledDesktopApplicationAsync(global::WinRT.IObjectReference _obj, string sapIdentifier) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(string), sapIdentifier));
     }
 
     internal static class __ISpaceBridgePublicNonVirtualsMethods
@@ -1469,6 +2487,30 @@ namespace ABI.gemini_uwp_bridge
         public static void ChangePerspectiveProjectionPlane(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => global::WinRT.AbiCall.Invoke(_obj, 15, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
         public static bool StencilMaxLimitReached(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
         public static bool StencilLimitProjectionPlane(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
+    }
+
+    internal static partial class __IStencilViewContainerBridgePublicNonVirtualsMethods
+    {
+        public static void SetStencilViewSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size screenSize) => global::WinRT.AbiCall.Invoke(_obj, 30, typeof(void), (typeof(global::Windows.Foundation.Size), screenSize));
+        public static void SetStencilPermissibleBounds(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect permissibleBounds) => global::WinRT.AbiCall.Invoke(_obj, 31, typeof(void), (typeof(global::Windows.Foundation.Rect), permissibleBounds));
+        public static void UpdateStencilMaskArea(global::WinRT.IObjectReference _obj, double x, double y) => global::WinRT.AbiCall.Invoke(_obj, 32, typeof(void), (typeof(double), x), (typeof(double), y));
+        public static global::gemini_uwp_bridge.StencilType SelectedStencilType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.StencilType)global::WinRT.AbiCall.Invoke(_obj, 33, typeof(global::gemini_uwp_bridge.StencilType));
+        public static global::gemini_uwp_bridge.StencilType LastSelectedStencilType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.StencilType)global::WinRT.AbiCall.Invoke(_obj, 34, typeof(global::gemini_uwp_bridge.StencilType));
+        public static bool IsStencilActive(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 35, typeof(bool));
+        public static bool IsStencilVisible(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 36, typeof(bool));
+        public static global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge GetStencilBoundingBoxOverlayBridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge)global::WinRT.AbiCall.Invoke(_obj, 37, typeof(global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge));
+        public static void AddStencilBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 38, typeof(void));
+        public static void RemoveStencilBoundingBoxOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 39, typeof(void));
+        public static void EndStencilEditTransformMode(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 40, typeof(void));
+        public static void CancelStencilEditTransformMode(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 41, typeof(void));
+        public static global::Windows.Foundation.Rect GetStencilBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(global::Windows.Foundation.Rect));
+        public static bool IsBasicShapeStencilActive(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 43, typeof(bool));
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 44, typeof(void));
+        public static global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::Windows.Foundation.Point>)global::WinRT.AbiCall.Invoke(_obj, 45, typeof(global::System.Collections.Generic.IList<global::Windows.Foundation.Point>));
+        public static double get_AngleAndLengthTextHeight(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 46, typeof(double));
+        public static double get_AngleAndLengthTextWidth(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 47, typeof(double));
+        public static double get_ProjectionLengthTextOffset(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 48, typeof(double));
+        public static global::gemini_uwp_bridge.StencilDrawingMode get_SelectedDrawingMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.StencilDrawingMode)global::WinRT.AbiCall.Invoke(_obj, 49, typeof(global::gemini_uwp_bridge.StencilDrawingMode));
     }
 
     internal static class __IStorageInfoBridgePublicNonVirtualsMethods
@@ -1559,6 +2601,86 @@ namespace ABI.gemini_uwp_bridge
         public static global::gemini_uwp_bridge.TeamListBridge get_Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.TeamListBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.TeamListBridge));
     }
 
+    internal static partial class __ITextBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void LayerCreationFailedErrorToast(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static global::Windows.Foundation.Rect TextBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::Windows.Foundation.Rect));
+        public static global::Windows.Foundation.Rect GetCurrentSelectedTextBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::Windows.Foundation.Rect));
+        public static global::Windows.Foundation.Rect GetTextBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::Windows.Foundation.Rect));
+        public static global::System.Numerics.Matrix3x2 TextTransform(global::WinRT.IObjectReference _obj) => (global::System.Numerics.Matrix3x2)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::System.Numerics.Matrix3x2));
+        public static void BeginTextAttributeChange(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void));
+        public static void EndTextAttributeChange(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyNameItem> GetAllFontFamilyNames(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyNameItem>)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyNameItem>));
+        public static bool ShouldUseNonAsciiFontFamilyNames(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(bool));
+        public static void BeginTextAttributeChangeIfTextTool(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 16, typeof(void));
+        public static global::gemini_uwp_bridge.ErrorBridge EndTextAttributeChangeIfTextTool(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static void beginPreviewFontTransaction(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void));
+        public static void endPreviewFontTransaction(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void));
+        public static void SetFontSize(global::WinRT.IObjectReference _obj, double fontSize) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void), (typeof(double), fontSize));
+        public static double GetFontSize(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(double));
+        public static void SetAutoLineHeight(global::WinRT.IObjectReference _obj, bool autoLineHeight) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void), (typeof(bool), autoLineHeight));
+        public static bool GetAutoLineHeight(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 23, typeof(bool));
+        public static void SetLeading(global::WinRT.IObjectReference _obj, double leading) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void), (typeof(double), leading));
+        public static double GetLeading(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 25, typeof(double));
+        public static void SetTracking(global::WinRT.IObjectReference _obj, int tracking) => global::WinRT.AbiCall.Invoke(_obj, 26, typeof(void), (typeof(int), tracking));
+        public static int GetTracking(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 27, typeof(int));
+        public static void SetAlignment(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ParagraphAlignment paragraphAlignment) => global::WinRT.AbiCall.Invoke(_obj, 28, typeof(void), (typeof(global::gemini_uwp_bridge.ParagraphAlignment), paragraphAlignment));
+        public static global::gemini_uwp_bridge.ParagraphAlignment GetParagraphAlignment(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ParagraphAlignment)global::WinRT.AbiCall.Invoke(_obj, 29, typeof(global::gemini_uwp_bridge.ParagraphAlignment));
+        public static void SetCapsVariant(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FontCapsOption option) => global::WinRT.AbiCall.Invoke(_obj, 30, typeof(void), (typeof(global::gemini_uwp_bridge.FontCapsOption), option));
+        public static global::gemini_uwp_bridge.FontCapsOption GetCapsVariant(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.FontCapsOption)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(global::gemini_uwp_bridge.FontCapsOption));
+        public static void SetColor(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 32, typeof(void));
+        public static void SetFont(global::WinRT.IObjectReference _obj, string fontFamilyName, int styleOption) => global::WinRT.AbiCall.Invoke(_obj, 33, typeof(void), (typeof(string), fontFamilyName), (typeof(int), styleOption));
+        public static void ConvertTextLayersDuringTransformAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 34, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void ReloadAll(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 35, typeof(void));
+        public static bool IsTextLayer(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 36, typeof(bool), (typeof(string), layerIdentifier));
+        public static void ClearTextSelection(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 37, typeof(void));
+        public static bool CanEditTextRun(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 38, typeof(bool));
+        public static bool HasMissingFonts(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 39, typeof(bool), (typeof(string), layerIdentifier));
+        public static bool HasUnavailableFonts(global::WinRT.IObjectReference _obj, string layerIdentifier) => (bool)global::WinRT.AbiCall.Invoke(_obj, 40, typeof(bool), (typeof(string), layerIdentifier));
+        public static bool CanDisplayTextProperties(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 41, typeof(bool));
+        public static bool LayerSelectionHaveNonTextLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(bool));
+        public static bool LayerSelectionHaveReadOnlyTextLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 43, typeof(bool));
+        public static bool LayerSelectionHaveReadWriteTextLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 44, typeof(bool));
+        public static bool LayerSelectionHaveMissingFonts(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 45, typeof(bool));
+        public static bool LayerSelectionHaveUnavailableFonts(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 46, typeof(bool));
+        public static string[] GetUnavailableFontsNames(global::WinRT.IObjectReference _obj) => (string[])global::WinRT.AbiCall.Invoke(_obj, 47, typeof(string[]));
+        public static bool CanEnableTextProperties(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 48, typeof(bool));
+        public static double FontSizeMinPoints(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 49, typeof(double));
+        public static double FontSizeMaxPoints(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 50, typeof(double));
+        public static double LineHeightMinPoints(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 51, typeof(double));
+        public static double LineHeightMaxPoints(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 52, typeof(double));
+        public static int LetterSpacingMin(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 53, typeof(int));
+        public static int LetterSpacingMax(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 54, typeof(int));
+        public static global::gemini_uwp_bridge.EditMode GetEditMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.EditMode)global::WinRT.AbiCall.Invoke(_obj, 55, typeof(global::gemini_uwp_bridge.EditMode));
+        public static string GetPSFontName(global::WinRT.IObjectReference _obj, string fontFamilyName, int styleOption) => (string)global::WinRT.AbiCall.Invoke(_obj, 56, typeof(string), (typeof(string), fontFamilyName), (typeof(int), styleOption));
+        public static void RefreshFontSetAndParseAgain(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 57, typeof(void));
+        public static object[] UpdateFontStylesForFont(global::WinRT.IObjectReference _obj) => (object[])global::WinRT.AbiCall.Invoke(_obj, 58, typeof(object[]));
+    }
+
+    internal static partial class __ITextKeyboardInputBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void SelectAllText(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void TextUpdated(global::WinRT.IObjectReference _obj, string text) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(string), text));
+        public static void ReplaceSelectionWithString(global::WinRT.IObjectReference _obj, string text, int start, int end) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(string), text), (typeof(int), start), (typeof(int), end));
+        public static void SetMarkedTextRange(global::WinRT.IObjectReference _obj, int start, int end) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void), (typeof(int), start), (typeof(int), end));
+        public static void SetSelectedRange(global::WinRT.IObjectReference _obj, int start, int end) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(int), start), (typeof(int), end));
+        public static void KeyPressed(global::WinRT.IObjectReference _obj, string key, bool isShiftPressed) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(string), key), (typeof(bool), isShiftPressed));
+        public static void DeleteBackwards(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void));
+        public static void DeleteForwards(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void));
+        public static global::System.Numerics.Matrix3x2 GetTransformForCorrectTextZoom(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge) => (global::System.Numerics.Matrix3x2)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(global::System.Numerics.Matrix3x2), (typeof(global::gemini_uwp_bridge.DocumentBridge), docBridge));
+        public static ulong TextSelectionSize(global::WinRT.IObjectReference _obj) => (ulong)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(ulong));
+        public static void CutCommand(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 17, typeof(void));
+        public static void CopyCommand(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 18, typeof(void));
+        public static void PasteCommand(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void));
+        public static bool CanPasteTextOrTextClip(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(bool));
+        public static void EndTextEditing(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void));
+        public static void HandleDoubleTap(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void));
+        public static void HandleClearSelection(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void));
+        public static void ReloadAll(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void));
+    }
+
     internal static class __ITextToolGestureManagerPublicNonVirtualsMethods
     {
         public static void ReleaseSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
@@ -1583,6 +2705,200 @@ namespace ABI.gemini_uwp_bridge
         public static int IndexForTool(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolBridge tool) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int), (typeof(global::gemini_uwp_bridge.ToolBridge), tool));
     }
 
+    internal static partial class __IToolsBridgePublicNonVirtualsMethods
+    {
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
+        public static void AddBrushOptionsWatcherForLayerType(global::WinRT.IObjectReference _obj, bool isVectorLayer) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(bool), isVectorLayer));
+        public static void AddBrushOptionsWatcher(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
+        public static global::gemini_uwp_bridge.ErrorBridge SetSelectedToolType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType toolType, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::gemini_uwp_bridge.ErrorBridge), (typeof(global::gemini_uwp_bridge.ToolType), toolType), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static global::gemini_uwp_bridge.ErrorBridge SelectLastBrush(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static string GetSelectedBrushName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(string));
+        public static string GetSelectedBrushID(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 12, typeof(string));
+        public static string GetSelectedBrushCollectionID(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(string));
+        public static double GetToolOptionAmount(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(double));
+        public static global::gemini_uwp_bridge.IColorData GetToolOptionColor(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.IColorData)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(global::gemini_uwp_bridge.IColorData));
+        public static bool UnavailableColor(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(bool));
+        public static double GetToolOptionSize(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(double));
+        public static double GetToolOptionWaterLevel(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(double));
+        public static double GetToolOptionThickness(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(double));
+        public static float GetToolOptionFillColorMargin(global::WinRT.IObjectReference _obj) => (float)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(float));
+        public static global::gemini_uwp_bridge.TransformSubToolType GetSelectedTransformSubTool(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.TransformSubToolType)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(global::gemini_uwp_bridge.TransformSubToolType));
+        public static void SetSelectedTransformSubTool(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.TransformSubToolType transformSubToolType) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void), (typeof(global::gemini_uwp_bridge.TransformSubToolType), transformSubToolType));
+        public static int SelectedBrushBlendModeIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 23, typeof(int));
+        public static void SetBrushBlendModeSelectedIndex(global::WinRT.IObjectReference _obj, int selectedIndex, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void), (typeof(int), selectedIndex), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static global::System.Collections.Generic.IReadOnlyList<string> BrushTaperModeNames(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IReadOnlyList<string>)global::WinRT.AbiCall.Invoke(_obj, 25, typeof(global::System.Collections.Generic.IReadOnlyList<string>));
+        public static int SelectedBrushTaperModeIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 26, typeof(int));
+        public static void SetBrushTaperModeSelectedIndex(global::WinRT.IObjectReference _obj, int selectedIndex, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 27, typeof(void), (typeof(int), selectedIndex), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static global::System.Collections.Generic.IReadOnlyList<string> BrushBlendModeNames(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IReadOnlyList<string>)global::WinRT.AbiCall.Invoke(_obj, 28, typeof(global::System.Collections.Generic.IReadOnlyList<string>));
+        public static double GetToolOptionMinSize(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 29, typeof(double));
+        public static double GetToolOptionMaxSize(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 30, typeof(double));
+        public static string GetSelectedToolTitle(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(string));
+        public static bool HasColorParameterForSelectedBrush(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 32, typeof(bool));
+        public static bool HasSizeParameterForSelectedBrush(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 33, typeof(bool));
+        public static bool IsUsePressureDynamicsEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 34, typeof(bool));
+        public static bool IsUseVelocityDynamicsEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 35, typeof(bool));
+        public static bool IsUseShapeDynamicsEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 36, typeof(bool));
+        public static bool UseShapeDynamics(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 37, typeof(bool));
+        public static bool UseShapeDynamicsAndOutline(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 38, typeof(bool));
+        public static bool UseAzimuthAndAltitude(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 39, typeof(bool));
+        public static bool IsUseColorDynamicsEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 40, typeof(bool));
+        public static bool IsPerTipColorDynamicsEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 41, typeof(bool));
+        public static bool IsFlipXJitterEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 42, typeof(bool));
+        public static bool IsFlipYJitterEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 43, typeof(bool));
+        public static bool IsUseScatterBothAxesEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 44, typeof(bool));
+        public static bool areHollowBrushParametersEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 45, typeof(bool));
+        public static bool HasValidStampPreview(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 46, typeof(bool));
+        public static bool HasRealTiltForSelectedBrush(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 47, typeof(bool));
+        public static double GetBrushParameterResponseForSliderType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushControlSliderType sliderType) => (double)global::WinRT.AbiCall.Invoke(_obj, 48, typeof(double), (typeof(global::gemini_uwp_bridge.BrushControlSliderType), sliderType));
+        public static int GetResponseTypeDropdownSelectedIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushControlParameterName name) => (int)global::WinRT.AbiCall.Invoke(_obj, 49, typeof(int), (typeof(global::gemini_uwp_bridge.BrushControlParameterName), name));
+        public static bool GetReloadBrushColor(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 50, typeof(bool));
+        public static int GetCanvasTextureSelectedIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 51, typeof(int));
+        public static int GetStrokeQualityLevelSelectedIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 52, typeof(int));
+        public static float GetRealTiltSizeMultiplier(global::WinRT.IObjectReference _obj) => (float)global::WinRT.AbiCall.Invoke(_obj, 53, typeof(float));
+        public static int GetRealTiltOpacityOption(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 54, typeof(int));
+        public static float GetRealTiltShadow(global::WinRT.IObjectReference _obj) => (float)global::WinRT.AbiCall.Invoke(_obj, 55, typeof(float));
+        public static float GetResponseTypeFadeStepsCurrentValue(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushControlParameterName name) => (float)global::WinRT.AbiCall.Invoke(_obj, 56, typeof(float), (typeof(global::gemini_uwp_bridge.BrushControlParameterName), name));
+        public static void SetFillColorMargin(global::WinRT.IObjectReference _obj, float value) => global::WinRT.AbiCall.Invoke(_obj, 57, typeof(void), (typeof(float), value));
+        public static float GetFillColorTolerance(global::WinRT.IObjectReference _obj) => (float)global::WinRT.AbiCall.Invoke(_obj, 58, typeof(float));
+        public static void SetFillPreserveTransparency(global::WinRT.IObjectReference _obj, bool value) => global::WinRT.AbiCall.Invoke(_obj, 59, typeof(void), (typeof(bool), value));
+        public static void SetFillContiguous(global::WinRT.IObjectReference _obj, bool value) => global::WinRT.AbiCall.Invoke(_obj, 60, typeof(void), (typeof(bool), value));
+        public static bool GetFillPreserveTransparency(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 61, typeof(bool));
+        public static bool GetFillContiguous(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 62, typeof(bool));
+        public static bool ShouldDisplayPreserveTransparency(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 63, typeof(bool));
+        public static bool ShouldDisplayContiguous(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 64, typeof(bool));
+        public static global::gemini_uwp_bridge.IColorData GetCurrentColorState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.IColorData)global::WinRT.AbiCall.Invoke(_obj, 65, typeof(global::gemini_uwp_bridge.IColorData));
+        public static bool IsCurrentColorMultiColor(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 66, typeof(bool));
+        public static bool IsBrushManagementEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType toolType) => (bool)global::WinRT.AbiCall.Invoke(_obj, 67, typeof(bool), (typeof(global::gemini_uwp_bridge.ToolType), toolType));
+        public static bool IsBrushActionsMenuEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 68, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData));
+        public static bool IsSaveAsNewBrushActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData, string targetCollectionGuid) => (bool)global::WinRT.AbiCall.Invoke(_obj, 69, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData), (typeof(string), targetCollectionGuid));
+        public static bool IsMoveBrushActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData, string targetCollectionGuid) => (bool)global::WinRT.AbiCall.Invoke(_obj, 70, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData), (typeof(string), targetCollectionGuid));
+        public static bool IsUpdateCloudBrushActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 71, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData));
+        public static bool IsRenameBrushActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 72, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData));
+        public static bool IsViewInCollectionBrushActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData, bool fromBrushPanel) => (bool)global::WinRT.AbiCall.Invoke(_obj, 73, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData), (typeof(bool), fromBrushPanel));
+        public static bool IsHideBrushActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 74, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData));
+        public static bool IsDeleteBrushActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 75, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData));
+        public static bool IsBrushCollectionActionsMenuEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushCollectionItemData collectionItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 76, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushCollectionItemData), collectionItemData));
+        public static bool IsRenameBrushCollectionActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushCollectionItemData collectionItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 77, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushCollectionItemData), collectionItemData));
+        public static bool IsHideBrushCollectionActionEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushCollectionItemData collectionItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 78, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushCollectionItemData), collectionItemData));
+        public static global::gemini_uwp_bridge.SetStatus SetToolOptionAmount(global::WinRT.IObjectReference _obj, float amount) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 79, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(float), amount));
+        public static global::gemini_uwp_bridge.SetStatus SetBrushParameterResponseForSliderType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushControlSliderType sliderType, float value) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 80, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(global::gemini_uwp_bridge.BrushControlSliderType), sliderType), (typeof(float), value));
+        public static void SaveBrushState(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 81, typeof(void));
+        public static void SetResponseTypeDropdownSelectedIndexForBrushParameterName(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushControlParameterName name, int selectedIndex, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 82, typeof(void), (typeof(global::gemini_uwp_bridge.BrushControlParameterName), name), (typeof(int), selectedIndex), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetReloadBrushColor(global::WinRT.IObjectReference _obj, bool value, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 83, typeof(void), (typeof(bool), value), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetCanvasTextureSelectedIndex(global::WinRT.IObjectReference _obj, int index, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 84, typeof(void), (typeof(int), index), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetStrokeQualityLevelSelectedIndex(global::WinRT.IObjectReference _obj, int index, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 85, typeof(void), (typeof(int), index), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetRealTiltOpacityOption(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 86, typeof(void), (typeof(int), value));
+        public static void SetResponseTypeFadeStepsCurrentValue(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushControlParameterName name, float currValue) => global::WinRT.AbiCall.Invoke(_obj, 87, typeof(void), (typeof(global::gemini_uwp_bridge.BrushControlParameterName), name), (typeof(float), currValue));
+        public static void SetFlipAxisJitter(global::WinRT.IObjectReference _obj, bool selected, bool isXAxis, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 88, typeof(void), (typeof(bool), selected), (typeof(bool), isXAxis), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetUseScatterBothAxes(global::WinRT.IObjectReference _obj, bool selected, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 89, typeof(void), (typeof(bool), selected), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetUsePressureDynamics(global::WinRT.IObjectReference _obj, bool selected, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 90, typeof(void), (typeof(bool), selected), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetUseVelocityDynamics(global::WinRT.IObjectReference _obj, bool selected, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 91, typeof(void), (typeof(bool), selected), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetUseShapeDynamics(global::WinRT.IObjectReference _obj, bool selected, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 92, typeof(void), (typeof(bool), selected), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetUseShapeDynamicsAndOutline(global::WinRT.IObjectReference _obj, bool selected, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 93, typeof(void), (typeof(bool), selected), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetHollowBrushParametersEnabled(global::WinRT.IObjectReference _obj, bool selected, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 94, typeof(void), (typeof(bool), selected), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetUseAzimuthAndAltitude(global::WinRT.IObjectReference _obj, bool useAzimuthAndAltitude, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 95, typeof(void), (typeof(bool), useAzimuthAndAltitude), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetUseColorDynamics(global::WinRT.IObjectReference _obj, bool selected) => global::WinRT.AbiCall.Invoke(_obj, 96, typeof(void), (typeof(bool), selected));
+        public static void SetPerTipColorDynamics(global::WinRT.IObjectReference _obj, bool selected) => global::WinRT.AbiCall.Invoke(_obj, 97, typeof(void), (typeof(bool), selected));
+        public static void ResetBrushSettings(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 98, typeof(void));
+        public static float GetJitterDistance(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushControlParameterName name) => (float)global::WinRT.AbiCall.Invoke(_obj, 99, typeof(float), (typeof(global::gemini_uwp_bridge.BrushControlParameterName), name));
+        public static double GetToolOptionSmoothing(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 100, typeof(double));
+        public static global::gemini_uwp_bridge.SetStatus SetToolOptionSmoothing(global::WinRT.IObjectReference _obj, double value) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 101, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(double), value));
+        public static int NumberOfBrushCollectionsInSection(global::WinRT.IObjectReference _obj, int sIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (int)global::WinRT.AbiCall.Invoke(_obj, 102, typeof(int), (typeof(int), sIndex), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static global::gemini_uwp_bridge.BrushCollectionItemData GetBrushCollectionAtIndex(global::WinRT.IObjectReference _obj, int cIndex, int sIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushCollectionItemData)global::WinRT.AbiCall.Invoke(_obj, 103, typeof(global::gemini_uwp_bridge.BrushCollectionItemData), (typeof(int), cIndex), (typeof(int), sIndex), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static string GetDefaultLibraryGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 104, typeof(string));
+        public static int GetLibraryCount(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 105, typeof(int));
+        public static global::gemini_uwp_bridge.LibraryItemData GetLibraryAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.LibraryItemData)global::WinRT.AbiCall.Invoke(_obj, 106, typeof(global::gemini_uwp_bridge.LibraryItemData), (typeof(int), index));
+        public static global::gemini_uwp_bridge.BrushItemData GetBrushAtIndex(global::WinRT.IObjectReference _obj, int bIndex, int cIndex, int sIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushItemData)global::WinRT.AbiCall.Invoke(_obj, 107, typeof(global::gemini_uwp_bridge.BrushItemData), (typeof(int), bIndex), (typeof(int), cIndex), (typeof(int), sIndex), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static global::gemini_uwp_bridge.BrushPosition GetFavoritesBrushPositionAtIndex(global::WinRT.IObjectReference _obj, int collectionIndex, int brushIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 108, typeof(global::gemini_uwp_bridge.BrushPosition), (typeof(int), collectionIndex), (typeof(int), brushIndex), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static global::gemini_uwp_bridge.BrushPosition GetBrushPositionForBrush(global::WinRT.IObjectReference _obj, string brushGuid, string parentGuid, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 109, typeof(global::gemini_uwp_bridge.BrushPosition), (typeof(string), brushGuid), (typeof(string), parentGuid), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static global::gemini_uwp_bridge.BrushPosition GetBrushPositionForBrushInSection(global::WinRT.IObjectReference _obj, int sectionIndex, string brushGuid, string parentGuid, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 110, typeof(global::gemini_uwp_bridge.BrushPosition), (typeof(int), sectionIndex), (typeof(string), brushGuid), (typeof(string), parentGuid), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static void PriorityLoadBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData, bool selectAfterLoad, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 111, typeof(void), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData), (typeof(bool), selectAfterLoad), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void AddBrushToFavorites(global::WinRT.IObjectReference _obj, int bIndex, int cIndex, int sIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter) => global::WinRT.AbiCall.Invoke(_obj, 112, typeof(void), (typeof(int), bIndex), (typeof(int), cIndex), (typeof(int), sIndex), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static void RemoveBrushFromFavorites(global::WinRT.IObjectReference _obj, int bIndex, int cIndex, int sIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter) => global::WinRT.AbiCall.Invoke(_obj, 113, typeof(void), (typeof(int), bIndex), (typeof(int), cIndex), (typeof(int), sIndex), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static void setBrushIsHidden(global::WinRT.IObjectReference _obj, string collectionGuid, string brushGuid, bool isHidden, bool updateSeletedBrush) => global::WinRT.AbiCall.Invoke(_obj, 114, typeof(void), (typeof(string), collectionGuid), (typeof(string), brushGuid), (typeof(bool), isHidden), (typeof(bool), updateSeletedBrush));
+        public static bool saveAsNewBrushAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData srcBrushItemData, string newBrushName, string targetCollectionGuid, bool embedColorInBrush, bool isUIFromBrushSettings, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 115, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), srcBrushItemData), (typeof(string), newBrushName), (typeof(string), targetCollectionGuid), (typeof(bool), embedColorInBrush), (typeof(bool), isUIFromBrushSettings), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool moveBrushAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData srcBrushItemData, string targetCollectionGuid, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 116, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), srcBrushItemData), (typeof(string), targetCollectionGuid), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static bool renameBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData, string newBrushName) => (bool)global::WinRT.AbiCall.Invoke(_obj, 117, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData), (typeof(string), newBrushName));
+        public static bool deleteBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 118, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData));
+        public static bool updateCloudBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brushItemData) => (bool)global::WinRT.AbiCall.Invoke(_obj, 119, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushItemData), brushItemData));
+        public static string lastBrushTargetCollectionGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 120, typeof(string));
+        public static void setLastBrushTargetCollectionGuid(global::WinRT.IObjectReference _obj, string guid) => global::WinRT.AbiCall.Invoke(_obj, 121, typeof(void), (typeof(string), guid));
+        public static void setBrushCollectionIsHidden(global::WinRT.IObjectReference _obj, string collectionGuid, bool isHidden, bool updateSeletedBrush) => global::WinRT.AbiCall.Invoke(_obj, 122, typeof(void), (typeof(string), collectionGuid), (typeof(bool), isHidden), (typeof(bool), updateSeletedBrush));
+        public static void setIsHiddenForAllCollections(global::WinRT.IObjectReference _obj, bool isHidden) => global::WinRT.AbiCall.Invoke(_obj, 123, typeof(void), (typeof(bool), isHidden));
+        public static void setIsHiddenForAllBrushes(global::WinRT.IObjectReference _obj, string collectionGuid, bool isHidden) => global::WinRT.AbiCall.Invoke(_obj, 124, typeof(void), (typeof(string), collectionGuid), (typeof(bool), isHidden));
+        public static bool renameCollection(global::WinRT.IObjectReference _obj, string collectionGuid, string newName) => (bool)global::WinRT.AbiCall.Invoke(_obj, 125, typeof(bool), (typeof(string), collectionGuid), (typeof(string), newName));
+        public static void updateSelectedBrushIfHidden(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 126, typeof(void));
+        public static void prepareBrushesForDisplay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 127, typeof(void));
+        public static int NumberOfVisibleBrushesInLocalSection(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 128, typeof(int));
+        public static int NumberOfBrushesInCollection(global::WinRT.IObjectReference _obj, int collectionIndex, int sectionIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (int)global::WinRT.AbiCall.Invoke(_obj, 129, typeof(int), (typeof(int), collectionIndex), (typeof(int), sectionIndex), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static void CancelLoadingBrushes(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 130, typeof(void));
+        public static string CreateLibraryBrushCollection(global::WinRT.IObjectReference _obj, string collectionName) => (string)global::WinRT.AbiCall.Invoke(_obj, 131, typeof(string), (typeof(string), collectionName));
+        public static global::gemini_uwp_bridge.BrushCollectionPosition GetCollectionPositionForGuid(global::WinRT.IObjectReference _obj, string guid, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushCollectionPosition)global::WinRT.AbiCall.Invoke(_obj, 132, typeof(global::gemini_uwp_bridge.BrushCollectionPosition), (typeof(string), guid), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static global::gemini_uwp_bridge.BrushesViewTab GetSelectedTabForToolType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType toolType) => (global::gemini_uwp_bridge.BrushesViewTab)global::WinRT.AbiCall.Invoke(_obj, 133, typeof(global::gemini_uwp_bridge.BrushesViewTab), (typeof(global::gemini_uwp_bridge.ToolType), toolType));
+        public static void SetSelectedTabForToolType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType toolType, global::gemini_uwp_bridge.BrushesViewTab tab) => global::WinRT.AbiCall.Invoke(_obj, 134, typeof(void), (typeof(global::gemini_uwp_bridge.ToolType), toolType), (typeof(global::gemini_uwp_bridge.BrushesViewTab), tab));
+        public static global::gemini_uwp_bridge.BrushCollectionPosition GetDisplayedCollectionPositionForCurrentTool(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushCollectionPosition)global::WinRT.AbiCall.Invoke(_obj, 135, typeof(global::gemini_uwp_bridge.BrushCollectionPosition), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static void OpenBrushCollectionForCurrentTool(global::WinRT.IObjectReference _obj, string guid) => global::WinRT.AbiCall.Invoke(_obj, 136, typeof(void), (typeof(string), guid));
+        public static void CloseOpenedBrushCollectionForCurrentTool(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 137, typeof(void));
+        public static void OpenShapeCollection(global::WinRT.IObjectReference _obj, string guid, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 138, typeof(void), (typeof(string), guid), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void CloseOpenedShapeCollection(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 139, typeof(void));
+        public static double GetAllCollectionScrollPositionForCurrentTool(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 140, typeof(double));
+        public static double GetDisplayedCollectionScrollPositionForCurrentTool(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 141, typeof(double));
+        public static double GetFavoritesScrollPositionForCurrentTool(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 142, typeof(double));
+        public static void SetScrollPositionsForToolType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType toolType, bool isVectorLayer, double allCollectionsPosition, double displayedCollectionPosition, double favoritesPosition) => global::WinRT.AbiCall.Invoke(_obj, 143, typeof(void), (typeof(global::gemini_uwp_bridge.ToolType), toolType), (typeof(bool), isVectorLayer), (typeof(double), allCollectionsPosition), (typeof(double), displayedCollectionPosition), (typeof(double), favoritesPosition));
+        public static global::gemini_uwp_bridge.BrushPosition SelectedBrushPosition(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 144, typeof(global::gemini_uwp_bridge.BrushPosition), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static global::gemini_uwp_bridge.BrushPosition SelectedBrushCollectionPosition(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushCollectionFilter filter) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 145, typeof(global::gemini_uwp_bridge.BrushPosition), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter));
+        public static bool SelectedToolIsBrushTool(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 146, typeof(bool));
+        public static bool IsWatercolorBrushSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 147, typeof(bool));
+        public static bool IsOilpaintBrushSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 148, typeof(bool));
+        public static bool IsCaptureBrushSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 149, typeof(bool));
+        public static bool IsAnyPhotoshopBrushSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 150, typeof(bool));
+        public static bool IsPhotoshopMixerBrushSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 151, typeof(bool));
+        public static bool IsPhotoshopSmudgeBrushSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 152, typeof(bool));
+        public static bool IsLiveBrushSelected(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 153, typeof(bool));
+        public static bool CanUseTool(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType toolType) => (bool)global::WinRT.AbiCall.Invoke(_obj, 154, typeof(bool), (typeof(global::gemini_uwp_bridge.ToolType), toolType));
+        public static bool IsToolEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType toolType) => (bool)global::WinRT.AbiCall.Invoke(_obj, 155, typeof(bool), (typeof(global::gemini_uwp_bridge.ToolType), toolType));
+        public static bool DoesSelectedBrushSupportHardness(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 156, typeof(bool));
+        public static bool IsSelectionTool(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 157, typeof(bool));
+        public static bool shouldReselectAfterEyedropper(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 158, typeof(bool));
+        public static void BrushSelected(global::WinRT.IObjectReference _obj, int brushIndex, int collectionIndex, int sectionIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 159, typeof(void), (typeof(int), brushIndex), (typeof(int), collectionIndex), (typeof(int), sectionIndex), (typeof(global::gemini_uwp_bridge.BrushCollectionFilter), filter), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SelectedBrushWithName(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushToolType toolIndex, string collectionName, string brushName) => global::WinRT.AbiCall.Invoke(_obj, 160, typeof(void), (typeof(global::gemini_uwp_bridge.BrushToolType), toolIndex), (typeof(string), collectionName), (typeof(string), brushName));
+        public static void DumpBrushNameToFile(global::WinRT.IObjectReference _obj, string brushName) => global::WinRT.AbiCall.Invoke(_obj, 161, typeof(void), (typeof(string), brushName));
+        public static global::gemini_uwp_bridge.SetStatus SetToolOptionSize(global::WinRT.IObjectReference _obj, float size) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 162, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(float), size));
+        public static global::gemini_uwp_bridge.SetStatus SetToolOptionWaterLevel(global::WinRT.IObjectReference _obj, float waterLevel) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 163, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(float), waterLevel));
+        public static global::gemini_uwp_bridge.SetStatus SetToolOptionThickness(global::WinRT.IObjectReference _obj, float thickness) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 164, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(float), thickness));
+        public static void SelectionOptionToolSelected(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.SelectionOptionType type, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 165, typeof(void), (typeof(global::gemini_uwp_bridge.SelectionOptionType), type), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void EndLassoMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 166, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void CancelLassoMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 167, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static global::gemini_uwp_bridge.SelectionDrawMode GetSelectionDrawMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.SelectionDrawMode)global::WinRT.AbiCall.Invoke(_obj, 168, typeof(global::gemini_uwp_bridge.SelectionDrawMode));
+        public static global::gemini_uwp_bridge.SelectionDrawMode GetSelectionDrawModeWithModifier(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.SelectionDrawMode)global::WinRT.AbiCall.Invoke(_obj, 169, typeof(global::gemini_uwp_bridge.SelectionDrawMode));
+        public static global::gemini_uwp_bridge.SelectionDrawingState GetSelectionDrawingState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.SelectionDrawingState)global::WinRT.AbiCall.Invoke(_obj, 170, typeof(global::gemini_uwp_bridge.SelectionDrawingState));
+        public static void RestoreSelection(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 171, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
+        public static void SetMarkingToolsErase(global::WinRT.IObjectReference _obj, bool shouldHideMask) => global::WinRT.AbiCall.Invoke(_obj, 172, typeof(void), (typeof(bool), shouldHideMask));
+        public static bool ShouldEraseWithCurrentBrush(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 173, typeof(bool));
+        public static void SetTouchModifierState(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.TouchModifierStateType modifierState, bool isTouchModifierLocked) => global::WinRT.AbiCall.Invoke(_obj, 174, typeof(void), (typeof(global::gemini_uwp_bridge.TouchModifierStateType), modifierState), (typeof(bool), isTouchModifierLocked));
+        public static global::gemini_uwp_bridge.TouchModifierStateType GetTouchModifierState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.TouchModifierStateType)global::WinRT.AbiCall.Invoke(_obj, 175, typeof(global::gemini_uwp_bridge.TouchModifierStateType));
+        public static bool GetTouchModifierLockedState(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 176, typeof(bool));
+        public static void ApplyTargetNudge(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.NudgeDirection direction) => global::WinRT.AbiCall.Invoke(_obj, 177, typeof(void), (typeof(global::gemini_uwp_bridge.NudgeDirection), direction));
+        public static bool IsSavedSelection(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 178, typeof(bool));
+        public static bool GetEyedropperToolMultiColorSampling(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 179, typeof(bool));
+        public static void SetEyedropperToolMultiColorSampling(global::WinRT.IObjectReference _obj, bool multiColor) => global::WinRT.AbiCall.Invoke(_obj, 180, typeof(void), (typeof(bool), multiColor));
+        public static global::System.Collections.Generic.IList<global::Windows.Foundation.Point> GlobalPressureCurveFromIndex(global::WinRT.IObjectReference _obj, uint index) => (global::System.Collections.Generic.IList<global::Windows.Foundation.Point>)global::WinRT.AbiCall.Invoke(_obj, 181, typeof(global::System.Collections.Generic.IList<global::Windows.Foundation.Point>), (typeof(uint), index));
+        public static bool GetBrushIsSelectedForStylusPressureCurveEditor(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 182, typeof(bool));
+        public static void SetBrushForStylusPressureCurveEditor(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 183, typeof(void));
+        public static void ResetBrushFromStylusPressureCurveEditor(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 184, typeof(void));
+        public static int NumToolGroups(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 185, typeof(int));
+        public static global::gemini_uwp_bridge.ToolGroupBridge ToolGroupAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.ToolGroupBridge)global::WinRT.AbiCall.Invoke(_obj, 186, typeof(global::gemini_uwp_bridge.ToolGroupBridge), (typeof(int), index));
+        public static void UpdateToolsViewState(global::WinRT.IObjectReference _obj, object _children) => global::WinRT.AbiCall.Invoke(_obj, 187, typeof(void), (typeof(object), _children));
+        public static double GetBrushSizeForRecentBrushAtIndex(global::WinRT.IObjectReference _obj, int index, bool appWideParams) => (double)global::WinRT.AbiCall.Invoke(_obj, 188, typeof(double), (typeof(int), index), (typeof(bool), appWideParams));
+        public static void RefreshBrushSizeForRecentBrushes(global::WinRT.IObjectReference _obj, int index, double val) => global::WinRT.AbiCall.Invoke(_obj, 189, typeof(void), (typeof(int), index), (typeof(double), val));
+        public static global::gemini_uwp_bridge.ErrorBridge CanSelectTool(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType type) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 190, typeof(global::gemini_uwp_bridge.ErrorBridge), (typeof(global::gemini_uwp_bridge.ToolType), type));
+        public static global::gemini_uwp_bridge.ErrorBridge CheckSelectedTool(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ErrorBridge)global::WinRT.AbiCall.Invoke(_obj, 191, typeof(global::gemini_uwp_bridge.ErrorBridge));
+        public static void SetRestoreTool(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 192, typeof(void));
+        public static int GetSelectionToolIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 193, typeof(int));
+        public static bool IsBrushTool(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 194, typeof(bool));
+        public static global::gemini_uwp_bridge.ToolType get_SelectedToolType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ToolType)global::WinRT.AbiCall.Invoke(_obj, 239, typeof(global::gemini_uwp_bridge.ToolType));
+    }
+
     internal static class __IToolsBridgeStaticsMethods
     {
         public static global::gemini_uwp_bridge.HapticFeedback GetFeedback(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.SetStatus status) => (global::gemini_uwp_bridge.HapticFeedback)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.HapticFeedback), (typeof(global::gemini_uwp_bridge.SetStatus), status));
@@ -1591,6 +2907,11 @@ namespace ABI.gemini_uwp_bridge
     internal static class __ITouchModifierEventsBridgeStaticsMethods
     {
         public static void sendTouchModifierAnalyticsEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsEventValueType eventValue, global::gemini_uwp_bridge.TouchModifierStateType modifierState, bool isTouchModifierLocked) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsEventValueType), eventValue), (typeof(global::gemini_uwp_bridge.TouchModifierStateType), modifierState), (typeof(bool), isTouchModifierLocked));
+    }
+
+    internal static partial class __IUserAvatarBridgePublicNonVirtualsMethods
+    {
+        public static void GetUserAvatar(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
     }
 
     internal static class __IUWPFileUtilitiesBridgeStaticsMethods
@@ -1602,6 +2923,11 @@ namespace ABI.gemini_uwp_bridge
         public static string geminiUserAvatarfilePath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(string));
     }
 
+    internal static partial class __IUWPJumpTokenURLBridgePublicNonVirtualsMethods
+    {
+        public static void GetJumpURL(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.JumpTokenTargetTypeBridge type, string targetProdUrl, string targetStageUrl) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.JumpTokenTargetTypeBridge), type), (typeof(string), targetProdUrl), (typeof(string), targetStageUrl));
+    }
+
     internal static class __IUWPStorageUtilitiesBridgeStaticsMethods
     {
         public static global::Windows.Storage.ApplicationData Current(global::WinRT.IObjectReference _obj) => (global::Windows.Storage.ApplicationData)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Windows.Storage.ApplicationData));
@@ -1611,6 +2937,85 @@ namespace ABI.gemini_uwp_bridge
         public static global::Windows.Storage.StorageFolder TemporaryFolder(global::WinRT.IObjectReference _obj) => (global::Windows.Storage.StorageFolder)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::Windows.Storage.StorageFolder));
         public static global::Windows.Storage.ApplicationDataContainer LocalSettings(global::WinRT.IObjectReference _obj) => (global::Windows.Storage.ApplicationDataContainer)global::WinRT.AbiCall.Invoke(_obj, 11, typeof(global::Windows.Storage.ApplicationDataContainer));
         public static void InitializeUWPStorageAPIs(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void));
+    }
+
+    public static partial class IBoundingBoxOverlayBridgeMethods
+    {
+        public static void Init(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect rect) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::Windows.Foundation.Rect), rect));
+        public static void SetUpEvents(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
+        public static void AttachToCanvasSession(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), docBridge));
+        public static void UpdateRect(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect rect) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(global::Windows.Foundation.Rect), rect));
+        public static void ContentChanging(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void));
+        public static void DrawLine(global::WinRT.IObjectReference _obj, float x0, float y0, float x1, float y1, global::Windows.UI.Color color, float strokeWidth) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(float), x0), (typeof(float), y0), (typeof(float), x1), (typeof(float), y1), (typeof(global::Windows.UI.Color), color), (typeof(float), strokeWidth));
+        public static void DrawCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, global::Windows.UI.Color color, float strokeWidth) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(float), x), (typeof(float), y), (typeof(float), radius), (typeof(global::Windows.UI.Color), color), (typeof(float), strokeWidth));
+        public static void FillCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, global::Windows.UI.Color color) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void), (typeof(float), x), (typeof(float), y), (typeof(float), radius), (typeof(global::Windows.UI.Color), color));
+        public static void DrawImage(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect position, string path) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::Windows.Foundation.Rect), position), (typeof(string), path));
+        public static int GetSnappingAngle(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(int));
+        public static int GetPrimaryModifierRotationSnappingAngle(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(int));
+        public static double GetInProgressRotation(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(double));
+        public static global::gemini_uwp_bridge.ProjectiveTransform GetContentTransform(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ProjectiveTransform)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(global::gemini_uwp_bridge.ProjectiveTransform));
+        public static bool HasPerspectiveTransform(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 19, typeof(bool));
+        public static global::Windows.Foundation.Rect GetPerspectiveBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(global::Windows.Foundation.Rect));
+        public static global::gemini_uwp_bridge.BridgeTransformConstraint GetTransformConstraint(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BridgeTransformConstraint)global::WinRT.AbiCall.Invoke(_obj, 21, typeof(global::gemini_uwp_bridge.BridgeTransformConstraint));
+        public static bool Hidden(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 22, typeof(bool));
+        public static global::Windows.Foundation.Rect GetBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 23, typeof(global::Windows.Foundation.Rect));
+        public static global::Windows.UI.Color BoundingBoxColor(global::WinRT.IObjectReference _obj) => (global::Windows.UI.Color)global::WinRT.AbiCall.Invoke(_obj, 24, typeof(global::Windows.UI.Color));
+        public static string BoundingBoxTopLeftIconPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 25, typeof(string));
+        public static bool showRotationHandle(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 26, typeof(bool));
+        public static double GetRotationAngleInDegrees(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 27, typeof(double));
+        public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 28, typeof(void));
+    }
+
+    internal static class IColorDataMethods
+    {
+        public static global::gemini_uwp_bridge.ColorCoords Color(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.ColorCoords));
+        public static global::Microsoft.UI.Xaml.Media.ImageBrush Image(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.Media.ImageBrush)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::Microsoft.UI.Xaml.Media.ImageBrush));
+        public static bool IsEquivalentTo(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData other) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool), (typeof(global::gemini_uwp_bridge.IColorData), other));
+        public static global::Windows.UI.Color ColorToUIColor(global::WinRT.IObjectReference _obj) => (global::Windows.UI.Color)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::Windows.UI.Color));
+    }
+
+    internal static partial class Methods
+    {
+        public static bool IsNormalHomeStorageAsset(global::WinRT.IObjectReference _obj, string repositoryID, string repoPath) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(string), repositoryID), (typeof(string), repoPath));
+        public static bool AssetsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
+        public static void RefreshAssets(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
+        public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset> GetAssetInfo(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>));
+        public static global::gemini_uwp_bridge.AdobeAsset GetAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.AdobeAsset)global::WinRT.AbiCall.Invoke(_obj, 10, typeof(global::gemini_uwp_bridge.AdobeAsset), (typeof(int), index));
+        public static void SetAssetFolderAsCurrentFolder(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AdobeAssetWrapper assetFolder) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(global::gemini_uwp_bridge.AdobeAssetWrapper), assetFolder));
+        public static void SetCloudDocAsCurrentFolder(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void));
+        public static bool IsFolderForNewAssetsInHomeStorage(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 13, typeof(bool));
+        public static bool AreAssetsForCurrentFolderFullyLoaded(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 14, typeof(bool));
+        public static int NumberOfAssets(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(int));
+        public static string AssetFolderPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(string));
+        public static global::System.Collections.Generic.IList<string> BCCloudDocDirectories(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<string>)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(global::System.Collections.Generic.IList<string>));
+        public static global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap> RenditionForAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>)global::WinRT.AbiCall.Invoke(_obj, 18, typeof(global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>), (typeof(int), index));
+        public static void AttachAssetFolderEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 19, typeof(void));
+        public static void DetachAssetFolderEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 20, typeof(void));
+        public static void DeleteAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 21, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void DeleteAssets(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge progressBridge, global::gemini_uwp_bridge.AssetSetPtrWrapper assetSetPtrWrapper) => global::WinRT.AbiCall.Invoke(_obj, 22, typeof(void), (typeof(global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge), progressBridge), (typeof(global::gemini_uwp_bridge.AssetSetPtrWrapper), assetSetPtrWrapper));
+        public static void CopyAssetsToTargetFolder(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge progressBridge, global::gemini_uwp_bridge.AssetSetPtrWrapper srcAssetSet, global::gemini_uwp_bridge.AdobeAssetWrapper targetFolder) => global::WinRT.AbiCall.Invoke(_obj, 23, typeof(void), (typeof(global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge), progressBridge), (typeof(global::gemini_uwp_bridge.AssetSetPtrWrapper), srcAssetSet), (typeof(global::gemini_uwp_bridge.AdobeAssetWrapper), targetFolder));
+        public static void MoveAssetsToTargetFolder(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge progressBridge, global::gemini_uwp_bridge.AssetSetPtrWrapper srcAssetSet, global::gemini_uwp_bridge.AdobeAssetWrapper targetFolder) => global::WinRT.AbiCall.Invoke(_obj, 24, typeof(void), (typeof(global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge), progressBridge), (typeof(global::gemini_uwp_bridge.AssetSetPtrWrapper), srcAssetSet), (typeof(global::gemini_uwp_bridge.AdobeAssetWrapper), targetFolder));
+        public static void DuplicateAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 25, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void PinAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 26, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void UnpinAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index) => global::WinRT.AbiCall.Invoke(_obj, 27, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index));
+        public static void RenameAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index, string newName) => global::WinRT.AbiCall.Invoke(_obj, 28, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(int), index), (typeof(string), newName));
+        public static void MoveAssetToDestinationFolder(global::WinRT.IObjectReference _obj, int toFolderAtIndex, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 29, typeof(void), (typeof(int), toFolderAtIndex), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
+        public static void SetDraggedSourceAsset(global::WinRT.IObjectReference _obj, int index) => global::WinRT.AbiCall.Invoke(_obj, 30, typeof(void), (typeof(int), index));
+        public static bool IsFolderMoveOperation(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 31, typeof(bool));
+        public static void BreadCrumbDirectorySelected(global::WinRT.IObjectReference _obj, int index) => global::WinRT.AbiCall.Invoke(_obj, 32, typeof(void), (typeof(int), index));
+        public static bool ShouldShowOfflineMenuPopup(global::WinRT.IObjectReference _obj, int index) => (bool)global::WinRT.AbiCall.Invoke(_obj, 33, typeof(bool), (typeof(int), index));
+        public static global::gemini_uwp_bridge.DocumentSyncStatus SyncStatusForAssetAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.DocumentSyncStatus)global::WinRT.AbiCall.Invoke(_obj, 34, typeof(global::gemini_uwp_bridge.DocumentSyncStatus), (typeof(int), index));
+        public static void SetOrganizerViewLayout(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentViewPresenter layout) => global::WinRT.AbiCall.Invoke(_obj, 35, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentViewPresenter), layout));
+        public static global::gemini_uwp_bridge.DocumentViewPresenter OrganizerViewLayout(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DocumentViewPresenter)global::WinRT.AbiCall.Invoke(_obj, 36, typeof(global::gemini_uwp_bridge.DocumentViewPresenter));
+        public static void SetIsViewLoaded(global::WinRT.IObjectReference _obj, bool isViewLoaded) => global::WinRT.AbiCall.Invoke(_obj, 37, typeof(void), (typeof(bool), isViewLoaded));
+        public static bool get_IsRefreshingAssets(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 64, typeof(bool));
+        public static global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle get_LayoutStyle(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle)global::WinRT.AbiCall.Invoke(_obj, 65, typeof(global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle));
+        public static void set_LayoutStyle(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle value) => global::WinRT.AbiCall.Invoke(_obj, 66, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.OrganizerLayoutStyle), value));
+        public static global::gemini_uwp_bridge.NetworkState get_NetworkStatus(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.NetworkState)global::WinRT.AbiCall.Invoke(_obj, 67, typeof(global::gemini_uwp_bridge.NetworkState));
+        public static global::gemini_uwp_bridge.athena_model.SortDirection get_SortDirection(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.SortDirection)global::WinRT.AbiCall.Invoke(_obj, 68, typeof(global::gemini_uwp_bridge.athena_model.SortDirection));
+        public static void set_SortDirection(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.SortDirection value) => global::WinRT.AbiCall.Invoke(_obj, 69, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.SortDirection), value));
+        public static global::gemini_uwp_bridge.athena_model.SortOrder get_SortField(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.athena_model.SortOrder)global::WinRT.AbiCall.Invoke(_obj, 70, typeof(global::gemini_uwp_bridge.athena_model.SortOrder));
+        public static void set_SortField(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.athena_model.SortOrder value) => global::WinRT.AbiCall.Invoke(_obj, 71, typeof(void), (typeof(global::gemini_uwp_bridge.athena_model.SortOrder), value));
     }
 
 }

@@ -701,4 +701,244 @@ namespace ABI.gemini_uwp_bridge
     internal interface __IUserAvatarBridgePublicNonVirtuals
     {
     }
+
+    internal interface __IAbstractFontItemProtectedFactory
+    {
+    }
+
+    internal interface __IAdobeAssetFactory
+    {
+    }
+
+    internal interface __IAnalyticsDataModelFactory
+    {
+    }
+
+    internal interface __IAnalyticsViewDataModelFactory
+    {
+    }
+
+    internal interface __IAnnotationPinFactory
+    {
+    }
+
+    internal interface __IAnnotationViewContainerBridgeFactory
+    {
+    }
+
+    internal interface __IAssetsBridgeFactory
+    {
+    }
+
+    internal interface __IAsyncProgressBridgeFactory
+    {
+    }
+
+    internal interface __IBatchDocumentCommandProgressBridgeFactory
+    {
+    }
+
+    internal interface __IBeginCollectionImportArgsFactory
+    {
+    }
+
+    internal interface __IBrushChangedArgsFactory
+    {
+    }
+
+    internal interface __IBrushCollectionPositionFactory
+    {
+    }
+
+    internal interface __IBrushControlPreviewBridgeFactory
+    {
+    }
+
+    internal interface __IBrushPositionFactory
+    {
+    }
+
+    internal interface __ICollectionChangedArgsFactory
+    {
+    }
+
+    internal interface __IColorCollectionPositionFactory
+    {
+    }
+
+    internal interface __IColorCoordsFactory
+    {
+    }
+
+    internal interface __IColorStateBridgeFactory
+    {
+    }
+
+    internal interface __IColorSwatchPositionFactory
+    {
+    }
+
+    internal interface __IColorThemePositionFactory
+    {
+    }
+
+    internal interface __IDebounceBlockBridgeFactory
+    {
+    }
+
+    internal interface __IDiscoverViewBridgeFactory
+    {
+    }
+
+    internal interface __IDocumentFormatFactory
+    {
+    }
+
+    internal interface __IDocumentViewStateBridgeFactory
+    {
+    }
+
+    internal interface __IEditStateBridgeFactory
+    {
+    }
+
+    internal interface __IEyedropperMediatorBridgeFactory
+    {
+    }
+
+    internal interface __IFeatureConfigFactory
+    {
+    }
+
+    internal interface __IFontBrowserBridgeFactory
+    {
+    }
+
+    internal interface __IFontFamilyNameItemFactory
+    {
+    }
+
+    internal interface __IGridViewBridgeFactory
+    {
+    }
+
+    internal interface __IImageCollectionItemDataFactory
+    {
+    }
+
+    internal interface __IImageCollectionPositionFactory
+    {
+    }
+
+    internal interface __IImageItemDataFactory
+    {
+    }
+
+    internal interface __IImagePositionFactory
+    {
+    }
+
+    internal interface __IKeyboardShortcutBridgeFactory
+    {
+    }
+
+    internal interface __ILayerSelectionFactory
+    {
+    }
+
+    internal interface __ILayersBridgeFactory
+    {
+    }
+
+    internal interface __ILibraryDiscoveryBridgeFactory
+    {
+    }
+
+    internal interface __ILibraryDiscoveryItemFactory
+    {
+    }
+
+    internal interface __ILiquifyCommandsBridgeFactory
+    {
+    }
+
+    internal interface __ILiquifyPreviewBridgeFactory
+    {
+    }
+
+    internal interface __IMotionBridgeFactory
+    {
+    }
+
+    internal interface __IPathPointsArrayBridgeFactory
+    {
+    }
+
+    internal interface __IProjectiveTransformFactory
+    {
+    }
+
+    internal interface __IRecentBrushSizeChangedArgsFactory
+    {
+    }
+
+    internal interface __IReportAbuseSourceDataFactory
+    {
+    }
+
+    internal interface __ISelectedBrushChangedArgsFactory
+    {
+    }
+
+    internal interface __IShapeCollectionItemDataFactory
+    {
+    }
+
+    internal interface __IShapeCollectionPositionFactory
+    {
+    }
+
+    internal interface __IShapeItemDataFactory
+    {
+    }
+
+    internal interface __IShapeItemSourceDataFactory
+    {
+    }
+
+    internal interface __IShapePositionFactory
+    {
+    }
+
+    internal interface __IShapesBridgeFactory
+    {
+    }
+
+    internal interface __IStencilViewContainerBridgeFactory
+    {
+    }
+
+    internal interface __IStrokeSampleBridgeFactory
+    {
+    }
+
+    internal interface __ITextBridgeFactory
+    {
+    }
+
+    internal interface __ITextKeyboardInputBridgeFactory
+    {
+    }
+
+    internal interface __ITextToolGestureManagerFactory
+    {
+    }
+
+    internal interface __IToolArgsFactory
+    {
+    }
+
+    internal interface __IToolsBridgeFactory
+    {
+    }
 }

@@ -18,7 +18,7 @@ namespace ABI.gemini_uwp_bridge
     /// maps that object to its own event source; all handlers added through one wrapper share a
     /// single native subscription.
     /// </summary>
-    internal static class __IAccountModelBridgePublicNonVirtualsMethods
+    internal static partial class __IAccountModelBridgePublicNonVirtualsMethods
     {
         /// <summary>
         /// Volatile so a thread that sees the table set also sees it fully built; null until the

@@ -19,7 +19,7 @@ namespace ABI.gemini_uwp_bridge
     /// This class is not partial, unlike the others, so both of its table fields have to be
     /// declared here.
     /// </summary>
-    internal static class __IBrushControlPreviewBridgePublicNonVirtualsMethods
+    internal static partial class __IBrushControlPreviewBridgePublicNonVirtualsMethods
     {
         /// <summary>
         /// Each wrapper object gets its own event source for each of the two brush preview events.

@@ -8,7 +8,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    public static class IBoundingBoxOverlayBridgeMethods
+    public static partial class IBoundingBoxOverlayBridgeMethods
     {
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateEventHandler>>? _UpdateEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateEventHandler>> MakeUpdateEventTable()

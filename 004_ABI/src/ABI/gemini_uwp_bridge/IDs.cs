@@ -176,7 +176,7 @@ namespace ABI.gemini_uwp_bridge
     /// created table that maps a wrapper object to the event source for that object. Each Get_
     /// method returns the pair of subscribe and unsubscribe actions for its event.
     /// </summary>
-    internal static class __IDocumentSymmetryBridgePublicNonVirtualsMethods
+    internal static partial class __IDocumentSymmetryBridgePublicNonVirtualsMethods
     {
         /// <summary>
         /// The fields are volatile so a table published by one thread's CompareExchange is seen by

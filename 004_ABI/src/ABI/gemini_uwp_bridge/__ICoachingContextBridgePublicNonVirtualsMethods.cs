@@ -19,7 +19,7 @@ namespace ABI.gemini_uwp_bridge
     /// Holds one event table for coaching context events, with the same per-wrapper, lazily created
     /// storage as the other bridges.
     /// </summary>
-    internal static class __ICoachingContextBridgePublicNonVirtualsMethods
+    internal static partial class __ICoachingContextBridgePublicNonVirtualsMethods
     {
 
 

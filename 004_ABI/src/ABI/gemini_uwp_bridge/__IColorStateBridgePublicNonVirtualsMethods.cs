@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
     /// Holds one event source per managed wrapper object for each native event, so repeated add and
     /// remove calls on the same object share one native registration.
     /// </summary>
-    static class __IColorStateBridgePublicNonVirtualsMethods
+    static partial class __IColorStateBridgePublicNonVirtualsMethods
     {
         /// <summary>
         /// Volatile so a reader on another thread sees a table published by CompareExchange; null

@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
     /// object to its EventSource, so every subscription for that object and event kind goes through
     /// the same source.
     /// </summary>
-    internal static class __IMotionBridgePublicNonVirtualsMethods
+    internal static partial class __IMotionBridgePublicNonVirtualsMethods
     {
         /// <summary>
         /// Marked volatile so a thread that reads a non-null table without locking also sees the

@@ -15,7 +15,7 @@ namespace ABI.gemini_uwp_bridge
     /// the wrapper. Each event follows the same three-member pattern, so a change to one should be
     /// mirrored in all the others.
     /// </summary>
-    internal static class __IShapesBridgePublicNonVirtualsMethods
+    internal static partial class __IShapesBridgePublicNonVirtualsMethods
     {
         /// <summary>
         /// Marked volatile so that the unlocked null check in the getter below sees a table that

@@ -10,7 +10,7 @@ namespace ABI.gemini_uwp_bridge
     using global::System.Runtime.InteropServices;
     using global::WinRT;
     using global::WinRT.Interop;
-    internal static class __IDocumentViewStateBridgePublicNonVirtualsMethods
+    internal static partial class __IDocumentViewStateBridgePublicNonVirtualsMethods
     {
         /// <summary>
         /// Each event keeps a lazily created, process-wide table mapping a managed wrapper object
@@ -73,7 +73,7 @@ namespace ABI.gemini_uwp_bridge
     /// above: a weak table per event, lazy creation through CompareExchange, and one event source
     /// per wrapper.
     /// </summary>
-    internal static class __IDrawingViewBridgePublicNonVirtualsMethods
+    internal static partial class __IDrawingViewBridgePublicNonVirtualsMethods
     {
         /// <summary>
         /// Table for the hide loading dialog event. It is separate from the show event table so the

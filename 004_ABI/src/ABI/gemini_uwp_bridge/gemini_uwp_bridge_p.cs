@@ -1,6 +1,6 @@
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __ILayersBridgePublicNonVirtualsMethods 
+    internal static partial class __ILayersBridgePublicNonVirtualsMethods 
     {
         /// <summary>
         /// Per-object event state is keyed weakly, so an entry lives only as long as the managed
@@ -155,7 +155,7 @@ namespace ABI.gemini_uwp_bridge
     /// Slot numbers restart per interface because each one is counted from its own vtable; 12 here
     /// and 12 for layer deletion refer to different interfaces and are not interchangeable.
     /// </summary>
-    internal static class __ILibraryDiscoveryBridgePublicNonVirtualsMethods 
+    internal static partial class __ILibraryDiscoveryBridgePublicNonVirtualsMethods 
     {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>> _ItemChangedEvent => _ItemChangedEvent_ ?? MakeItemChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>> MakeItemChangedEventTable()
@@ -192,7 +192,7 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __ILiquifyCommandsBridgePublicNonVirtualsMethods 
+    internal static partial class __ILiquifyCommandsBridgePublicNonVirtualsMethods 
     {
         /// <summary>
         /// The managed delegate is the generic EventHandler with LiquifySizeChangedArgs, yet the
@@ -221,7 +221,7 @@ namespace ABI.gemini_uwp_bridge
     /// The class carries one notification; the preview bridge is a separate interface with its own
     /// vtable, so its slot is counted independently of the commands interface.
     /// </summary>
-    internal static class __ILiquifyPreviewBridgePublicNonVirtualsMethods 
+    internal static partial class __ILiquifyPreviewBridgePublicNonVirtualsMethods 
     {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>> _LiquifyPreviewLoadedEvent => _LiquifyPreviewLoadedEvent_ ?? MakeLiquifyPreviewLoadedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>> MakeLiquifyPreviewLoadedEventTable()
