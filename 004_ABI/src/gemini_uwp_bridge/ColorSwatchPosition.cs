@@ -1,3 +1,4 @@
+using global::WinRT;
 namespace gemini_uwp_bridge
 {
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]

@@ -1,4 +1,5 @@
 using System;
+using global::WinRT;
 using System.Runtime.InteropServices;
 
 namespace gemini_uwp_bridge

@@ -1,3 +1,4 @@
+using global::WinRT;
 #pragma warning disable 0169 // The field 'xxx' is never used
 #pragma warning disable 0649 // Field 'xxx' is never assigned to
 #pragma warning disable 0169 // The field 'xxx' is never used

@@ -43,6 +43,13 @@ internal static class DelegateIids
 }
 internal static class IID
 {
+    internal static global::System.Guid IID____IFillCommandsBridgePublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFillCommandsBridgePublicNonVirtuals));
+    internal static global::System.Guid IID____IFlowChangedArgsPublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFlowChangedArgsPublicNonVirtuals));
+    internal static global::System.Guid IID___IFillCommandsBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFillCommandsBridgePublicNonVirtuals));
+    internal static global::System.Guid IID__gemini_uwp_bridge___ISelectedBrushChangedArgsPublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectedBrushChangedArgsPublicNonVirtuals));
+    internal static global::System.Guid IID__gemini_uwp_bridge___ISelectionChangeArgsPublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectionChangeArgsPublicNonVirtuals));
+    internal static global::System.Guid IID__gemini_uwp_bridge___ISelectionDrawingOverlayBridgePublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectionDrawingOverlayBridgePublicNonVirtuals));
+    internal static global::System.Guid IID__gemini_uwp_bridge___ISelectionOptionChangeArgsPublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectionOptionChangeArgsPublicNonVirtuals));
     internal static global::System.Guid IID_AbstractFontItem => global::WinRT.GuidGenerator.GetIID(typeof(global::ABI.gemini_uwp_bridge.__IAbstractFontItemPublicNonVirtuals));
     internal static global::System.Guid IID_AccountModelBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAccountModelBridgePublicNonVirtuals));
     internal static global::System.Guid IID_AdobeAsset => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAdobeAssetPublicNonVirtuals));
@@ -78,6 +85,8 @@ internal static class InterfaceIds
     internal static byte[] ColorValueBridgeStatics() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorValueBridgePublicNonVirtuals)).ToByteArray();
     internal static byte[] DebounceBlockBridgeDefault() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDebounceBlockBridgePublicNonVirtuals)).ToByteArray();
     internal static byte[] DebounceBlockBridgeProtectedNonVirtuals() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDebounceBlockBridgePublicNonVirtuals)).ToByteArray();
+    internal static byte[] DiscoverAssetDataIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDiscoverAssetDataPublicNonVirtuals)).ToByteArray();
+    internal static byte[] DiscoverViewBridgeIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDiscoverViewBridgePublicNonVirtuals)).ToByteArray();
     internal static byte[] EyedropperMediatorBridgeProtectedNonVirtualsIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEyedropperMediatorBridgePublicNonVirtuals)).ToByteArray();
     internal static byte[] EyedropperMediatorBridgePublicNonVirtualsIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEyedropperMediatorBridgePublicNonVirtuals)).ToByteArray();
     internal static byte[] FeatureAvailabilityBridgePublicNonVirtualsIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFeatureAvailabilityBridgePublicNonVirtuals)).ToByteArray();
@@ -157,6 +166,13 @@ internal static class InterfaceIids
 }
 internal static class InterfaceIIDs
 {
+    internal static readonly global::System.Guid IInspectable_IID = global::WinRT.InterfaceIIDs.IInspectable_IID;
+    internal static global::System.Guid __IErrorMessageHelpersBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals));
+    internal static global::System.Guid __IEventArgsPublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEventArgsPublicNonVirtuals));
+    internal static global::System.Guid __IExportMotionAsyncProgressBridgeProtectedNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
+    internal static global::System.Guid __IExportMotionAsyncProgressBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
+    internal static global::System.Guid __IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
+    internal static global::System.Guid __IExportTimelapseAsyncProgressBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
     internal static byte[] DrawingView() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewPublicNonVirtuals)).ToByteArray();
     internal static byte[] DrawingViewBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtuals)).ToByteArray();
     internal static byte[] EditInProgressChangeHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.EditInProgressChangeHandler)).ToByteArray();
@@ -189,6 +205,11 @@ internal static class InterfaceIIDs
     internal static byte[] GetReportAbuseResponseHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ReportAbuseResponseHandler)).ToByteArray();
     internal static byte[] GetReportAbuseSourceDataIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseSourceDataPublicNonVirtuals)).ToByteArray();
     internal static byte[] GetSavingInBackgroundHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SavingInBackgroundHandler)).ToByteArray();
+    internal static global::System.Guid IErrorMessageHelpersBridgeStatics_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals));
+    internal static global::System.Guid IID_IGeometricConstructionBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgePublicNonVirtuals));
+    internal static global::System.Guid IID_IGeometricConstructionBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgeStatics));
+    internal static global::System.Guid IID_IGridCommandsBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals));
+    internal static global::System.Guid IID_IGridCommandsBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals));
     internal static byte[] IID_StencilChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilChangedHandler)).ToByteArray();
     internal static byte[] IID_StencilCommandsBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStencilCommandsBridgePublicNonVirtuals)).ToByteArray();
     internal static byte[] IID_StencilConstrainedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilConstrainedHandler)).ToByteArray();
@@ -324,31 +345,204 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static class InterfaceIIDs
     {
+        internal static readonly global::System.Guid IInspectable_IID = global::WinRT.InterfaceIIDs.IInspectable_IID;
         internal static global::System.Guid __IErrorMessageHelpersBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals));
         internal static global::System.Guid __IEventArgsPublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEventArgsPublicNonVirtuals));
         internal static global::System.Guid __IExportMotionAsyncProgressBridgeProtectedNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
         internal static global::System.Guid __IExportMotionAsyncProgressBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
         internal static global::System.Guid __IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
         internal static global::System.Guid __IExportTimelapseAsyncProgressBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
+        internal static byte[] DrawingView() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewPublicNonVirtuals)).ToByteArray();
+        internal static byte[] DrawingViewBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] EditInProgressChangeHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.EditInProgressChangeHandler)).ToByteArray();
+        internal static byte[] EditStateBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEditStateBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] EditStateChangedEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.EditStateChangedEventHandler)).ToByteArray();
+        internal static byte[] ErrorBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] ErrorMessageHelpersBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontBrowserListChanged() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontBrowserListChanged)).ToByteArray();
+        internal static byte[] FontCollectionItemData() => global::WinRT.GuidGenerator.GetIID(typeof(global::ABI.gemini_uwp_bridge.__IFontCollectionItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontFamilyItemData() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontFamilyItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontFamilyNameItem() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontFamilyNameItemPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontNameChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontNameChangedHandler)).ToByteArray();
+        internal static byte[] FontSizeChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontSizeChangedHandler)).ToByteArray();
+        internal static byte[] FontStylesChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontStylesChangedHandler)).ToByteArray();
+        internal static byte[] FrescriptResultsCompletedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FrescriptResultsCompletedHandler)).ToByteArray();
+        internal static byte[] GetAnnotationsDataChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.AnnotationsDataChangedHandler)).ToByteArray();
+        internal static byte[] GetAnnotationsVisibilityChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentCommandProgressedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentCommandStartedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentItemFinishedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentItemStartedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler)).ToByteArray();
+        internal static byte[] GetBeginCollectionImportArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBeginCollectionImportArgsPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetBrushChangedArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushChangedArgsPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetBrushCollectionItemDataIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushCollectionItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetRecentShapeCollectionChangedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler)).ToByteArray();
+        internal static byte[] GetRecoveryFailedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RecoveryFailedHandler)).ToByteArray();
+        internal static byte[] GetRecoveryFailedStatusIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IRecoveryFailedStatusPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetRefreshFontListHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RefreshFontListHandler)).ToByteArray();
+        internal static byte[] GetReportAbuseBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetReportAbuseResponseHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ReportAbuseResponseHandler)).ToByteArray();
+        internal static byte[] GetReportAbuseSourceDataIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseSourceDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetSavingInBackgroundHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SavingInBackgroundHandler)).ToByteArray();
         internal static global::System.Guid IErrorMessageHelpersBridgeStatics_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals));
+        internal static global::System.Guid IID_IGeometricConstructionBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgePublicNonVirtuals));
+        internal static global::System.Guid IID_IGeometricConstructionBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgeStatics));
+        internal static global::System.Guid IID_IGridCommandsBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals));
+        internal static global::System.Guid IID_IGridCommandsBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals));
+        internal static byte[] IID_StencilChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilCommandsBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStencilCommandsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] IID_StencilConstrainedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilConstrainedHandler)).ToByteArray();
+        internal static byte[] IID_StencilDrawingModeChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilDrawingModeChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilEditOptionsVisibilityHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler)).ToByteArray();
+        internal static byte[] IID_StencilPerspectiveTransformChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilProjectionChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilProjectionChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilScaleFromCenterHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilScaleFromCenterHandler)).ToByteArray();
+        internal static byte[] IID_StencilTransformLimitReachedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilTransformLimitReachedHandler)).ToByteArray();
+        internal static global::System.Guid IShapeCollectionPosition_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeCollectionPositionPublicNonVirtuals));
+        internal static global::System.Guid IShapeItemData_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeItemDataPublicNonVirtuals));
+        internal static global::System.Guid IShapeItemSourceData_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeItemSourceDataPublicNonVirtuals));
+        internal static byte[] KeyActionEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyActionEvent)).ToByteArray();
+        internal static byte[] KeyAlertEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyAlertEvent)).ToByteArray();
+        internal static byte[] KeyboardShortcutBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IKeyboardShortcutBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] KeyErrorEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyErrorEvent)).ToByteArray();
+        internal static byte[] KeyProcessorBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IKeyProcessorBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] LassoCommandsBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILassoCommandsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] LaunchDesktopApplicationResponseHandlerAsyncIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync)).ToByteArray();
+        internal static byte[] TextIsTransformingEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextIsTransformingEventHandler)).ToByteArray();
+        internal static byte[] TextKeyboardInputBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextKeyboardInputBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] TextLayerCreationCompletedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler)).ToByteArray();
+        internal static byte[] TextModeChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextModeChangedHandler)).ToByteArray();
+        internal static byte[] TextSelectionChangedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextSelectionChangedEventHandler)).ToByteArray();
+        internal static byte[] TextToolGestureManagerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextToolGestureManagerPublicNonVirtuals)).ToByteArray();
+        internal static byte[] ToastHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ToastHandler)).ToByteArray();
+        internal static byte[] ToolArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IToolArgsPublicNonVirtuals)).ToByteArray();
     }
 }
 namespace ABI
 {
     internal static class InterfaceIIDs
     {
+        internal static readonly global::System.Guid IInspectable_IID = global::WinRT.InterfaceIIDs.IInspectable_IID;
+        internal static global::System.Guid __IErrorMessageHelpersBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals));
+        internal static global::System.Guid __IEventArgsPublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEventArgsPublicNonVirtuals));
+        internal static global::System.Guid __IExportMotionAsyncProgressBridgeProtectedNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
+        internal static global::System.Guid __IExportMotionAsyncProgressBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
+        internal static global::System.Guid __IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
+        internal static global::System.Guid __IExportTimelapseAsyncProgressBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
+        internal static byte[] DrawingView() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewPublicNonVirtuals)).ToByteArray();
+        internal static byte[] DrawingViewBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] EditInProgressChangeHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.EditInProgressChangeHandler)).ToByteArray();
+        internal static byte[] EditStateBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEditStateBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] EditStateChangedEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.EditStateChangedEventHandler)).ToByteArray();
+        internal static byte[] ErrorBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] ErrorMessageHelpersBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontBrowserListChanged() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontBrowserListChanged)).ToByteArray();
+        internal static byte[] FontCollectionItemData() => global::WinRT.GuidGenerator.GetIID(typeof(global::ABI.gemini_uwp_bridge.__IFontCollectionItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontFamilyItemData() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontFamilyItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontFamilyNameItem() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontFamilyNameItemPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontNameChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontNameChangedHandler)).ToByteArray();
+        internal static byte[] FontSizeChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontSizeChangedHandler)).ToByteArray();
+        internal static byte[] FontStylesChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontStylesChangedHandler)).ToByteArray();
+        internal static byte[] FrescriptResultsCompletedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FrescriptResultsCompletedHandler)).ToByteArray();
+        internal static byte[] GetAnnotationsDataChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.AnnotationsDataChangedHandler)).ToByteArray();
+        internal static byte[] GetAnnotationsVisibilityChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentCommandProgressedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentCommandStartedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentItemFinishedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentItemStartedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler)).ToByteArray();
+        internal static byte[] GetBeginCollectionImportArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBeginCollectionImportArgsPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetBrushChangedArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushChangedArgsPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetBrushCollectionItemDataIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushCollectionItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetRecentShapeCollectionChangedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler)).ToByteArray();
+        internal static byte[] GetRecoveryFailedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RecoveryFailedHandler)).ToByteArray();
+        internal static byte[] GetRecoveryFailedStatusIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IRecoveryFailedStatusPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetRefreshFontListHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RefreshFontListHandler)).ToByteArray();
+        internal static byte[] GetReportAbuseBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetReportAbuseResponseHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ReportAbuseResponseHandler)).ToByteArray();
+        internal static byte[] GetReportAbuseSourceDataIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseSourceDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetSavingInBackgroundHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SavingInBackgroundHandler)).ToByteArray();
+        internal static global::System.Guid IErrorMessageHelpersBridgeStatics_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals));
         internal static global::System.Guid IID_IGeometricConstructionBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgePublicNonVirtuals));
         internal static global::System.Guid IID_IGeometricConstructionBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgeStatics));
         internal static global::System.Guid IID_IGridCommandsBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals));
         internal static global::System.Guid IID_IGridCommandsBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals));
+        internal static byte[] IID_StencilChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilCommandsBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStencilCommandsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] IID_StencilConstrainedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilConstrainedHandler)).ToByteArray();
+        internal static byte[] IID_StencilDrawingModeChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilDrawingModeChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilEditOptionsVisibilityHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler)).ToByteArray();
+        internal static byte[] IID_StencilPerspectiveTransformChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilProjectionChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilProjectionChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilScaleFromCenterHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilScaleFromCenterHandler)).ToByteArray();
+        internal static byte[] IID_StencilTransformLimitReachedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilTransformLimitReachedHandler)).ToByteArray();
+        internal static global::System.Guid IShapeCollectionPosition_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeCollectionPositionPublicNonVirtuals));
+        internal static global::System.Guid IShapeItemData_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeItemDataPublicNonVirtuals));
+        internal static global::System.Guid IShapeItemSourceData_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeItemSourceDataPublicNonVirtuals));
+        internal static byte[] KeyActionEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyActionEvent)).ToByteArray();
+        internal static byte[] KeyAlertEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyAlertEvent)).ToByteArray();
+        internal static byte[] KeyboardShortcutBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IKeyboardShortcutBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] KeyErrorEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyErrorEvent)).ToByteArray();
+        internal static byte[] KeyProcessorBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IKeyProcessorBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] LassoCommandsBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILassoCommandsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] LaunchDesktopApplicationResponseHandlerAsyncIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync)).ToByteArray();
+        internal static byte[] TextIsTransformingEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextIsTransformingEventHandler)).ToByteArray();
+        internal static byte[] TextKeyboardInputBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextKeyboardInputBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] TextLayerCreationCompletedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler)).ToByteArray();
+        internal static byte[] TextModeChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextModeChangedHandler)).ToByteArray();
+        internal static byte[] TextSelectionChangedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextSelectionChangedEventHandler)).ToByteArray();
+        internal static byte[] TextToolGestureManagerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextToolGestureManagerPublicNonVirtuals)).ToByteArray();
+        internal static byte[] ToastHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ToastHandler)).ToByteArray();
+        internal static byte[] ToolArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IToolArgsPublicNonVirtuals)).ToByteArray();
     }
 }
 namespace gemini_uwp_bridge
 {
     internal static class InterfaceIds
     {
+        internal static byte[] ColorData() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorValueBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] ColorValueBridgeDefault() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorValueBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] ColorValueBridgeStatics() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorValueBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] DebounceBlockBridgeDefault() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDebounceBlockBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] DebounceBlockBridgeProtectedNonVirtuals() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDebounceBlockBridgePublicNonVirtuals)).ToByteArray();
         internal static byte[] DiscoverAssetDataIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDiscoverAssetDataPublicNonVirtuals)).ToByteArray();
         internal static byte[] DiscoverViewBridgeIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDiscoverViewBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] EyedropperMediatorBridgeProtectedNonVirtualsIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEyedropperMediatorBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] EyedropperMediatorBridgePublicNonVirtualsIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEyedropperMediatorBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] FeatureAvailabilityBridgePublicNonVirtualsIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFeatureAvailabilityBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] FeatureAvailabilityBridgeStaticsIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFeatureAvailabilityBridgeStatics)).ToByteArray();
+        internal static byte[] HomeViewAssetContextChangeHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.HomeViewAssetContextChangeHandler)).ToByteArray();
+        internal static byte[] HomeViewBridgeIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IHomeViewBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] HomeViewDeleteAssetAtIndexEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.HomeViewDeleteAssetAtIndexEventHandler)).ToByteArray();
+        internal static byte[] HomeViewInsertAssetAtIndexEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler)).ToByteArray();
+        internal static byte[] HomeViewMovedAssetEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler)).ToByteArray();
+        internal static byte[] HomeViewReloadAssetAtIndexEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.HomeViewReloadAssetAtIndexEventHandler)).ToByteArray();
+        internal static byte[] HomeViewReloadViewEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.HomeViewReloadViewEventHandler)).ToByteArray();
+        internal static byte[] ImageCollectionItemData() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageCollectionItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] ImageCollectionPosition() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageCollectionPositionPublicNonVirtuals)).ToByteArray();
+        internal static byte[] ImageItemData() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] ImageLibrariesBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageLibrariesBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] ImagePosition() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImagePositionPublicNonVirtuals)).ToByteArray();
+        internal static byte[] ImportAssetAsyncProgressBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImportAssetAsyncProgressBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] ImportAssetFinishedEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ImportAssetFinishedEventHandler)).ToByteArray();
+        internal static byte[] IStencilCommandsBridgePublicNonVirtuals() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStencilCommandsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] IStencilCommandsBridgeStatics() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStencilCommandsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] OrganizerViewInitialLoadEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler)).ToByteArray();
+        internal static byte[] OrganizerViewInsertAssetAtIndexEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler)).ToByteArray();
+        internal static byte[] OrganizerViewMovedAssetEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler)).ToByteArray();
+        internal static byte[] OrganizerViewMovingAssetEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler)).ToByteArray();
+        internal static byte[] OrganizerViewPageUpdatedEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler)).ToByteArray();
+        internal static byte[] OrganizerViewReloadAssetAtIndexEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler)).ToByteArray();
+        internal static byte[] OrganizerViewReloadBreadcrumbEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler)).ToByteArray();
+        internal static byte[] OrganizerViewReloadViewEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler)).ToByteArray();
+        internal static byte[] OrganizerViewSortOrderChangedEventHandlerIid() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler)).ToByteArray();
+        internal static byte[] SharedViewAssetContextChangeHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler)).ToByteArray();
+        internal static byte[] SharedViewAttachAssetFolderEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler)).ToByteArray();
+        internal static byte[] SharedViewBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISharedViewBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] SharedViewDeleteAssetAtIndexEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler)).ToByteArray();
+        internal static byte[] SharedViewInitialLoadEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler)).ToByteArray();
+        internal static byte[] SharedViewInsertAssetAtIndexEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler)).ToByteArray();
+        internal static byte[] SharedViewMovedAssetEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler)).ToByteArray();
+        internal static byte[] SharedViewPageUpdatedEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler)).ToByteArray();
     }
 }
 namespace WinRT.Interop
@@ -362,9 +556,91 @@ namespace WinRT.Interop
         internal static global::System.Guid IID__gemini_uwp_bridge___ISelectionChangeArgsPublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectionChangeArgsPublicNonVirtuals));
         internal static global::System.Guid IID__gemini_uwp_bridge___ISelectionDrawingOverlayBridgePublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectionDrawingOverlayBridgePublicNonVirtuals));
         internal static global::System.Guid IID__gemini_uwp_bridge___ISelectionOptionChangeArgsPublicNonVirtuals => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectionOptionChangeArgsPublicNonVirtuals));
+        internal static global::System.Guid IID_AbstractFontItem => global::WinRT.GuidGenerator.GetIID(typeof(global::ABI.gemini_uwp_bridge.__IAbstractFontItemPublicNonVirtuals));
+        internal static global::System.Guid IID_AccountModelBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAccountModelBridgePublicNonVirtuals));
+        internal static global::System.Guid IID_AdobeAsset => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAdobeAssetPublicNonVirtuals));
+        internal static global::System.Guid IID_AdobeAssetWrapper => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAdobeAssetWrapperPublicNonVirtuals));
+        internal static byte[] IID_CrashReporterSettingChangedHandler => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CrashReporterSettingChangedHandler)).ToByteArray();
+        internal static byte[] IID_CreateRotationHUDPopupEvent => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CreateRotationHUDPopupEvent)).ToByteArray();
+        internal static byte[] IID_CurrentColorChangedHandler => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CurrentColorChangedHandler)).ToByteArray();
+        internal static byte[] IID_CursorChangeHandler => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CursorChangeHandler)).ToByteArray();
+        internal static byte[] IID_CyclePerspectivePlaneButtonVisibilityChanged => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged)).ToByteArray();
+        internal static byte[] IID_DebounceBlockBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDebounceBlockBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] IID_DevSettingsBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDevSettingsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] IID_DidChangeRollbackCountHandler => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.DidChangeRollbackCountHandler)).ToByteArray();
     }
     internal static class InterfaceIIDs
     {
-        internal static global::System.Guid IUnknown_IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushControlPreviewBridgePublicNonVirtuals));
+        internal static readonly global::System.Guid IInspectable_IID = global::WinRT.InterfaceIIDs.IInspectable_IID;
+        internal static global::System.Guid __IErrorMessageHelpersBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals));
+        internal static global::System.Guid __IEventArgsPublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEventArgsPublicNonVirtuals));
+        internal static global::System.Guid __IExportMotionAsyncProgressBridgeProtectedNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
+        internal static global::System.Guid __IExportMotionAsyncProgressBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
+        internal static global::System.Guid __IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
+        internal static global::System.Guid __IExportTimelapseAsyncProgressBridgePublicNonVirtuals_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
+        internal static byte[] DrawingView() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewPublicNonVirtuals)).ToByteArray();
+        internal static byte[] DrawingViewBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] EditInProgressChangeHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.EditInProgressChangeHandler)).ToByteArray();
+        internal static byte[] EditStateBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEditStateBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] EditStateChangedEventHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.EditStateChangedEventHandler)).ToByteArray();
+        internal static byte[] ErrorBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] ErrorMessageHelpersBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontBrowserListChanged() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontBrowserListChanged)).ToByteArray();
+        internal static byte[] FontCollectionItemData() => global::WinRT.GuidGenerator.GetIID(typeof(global::ABI.gemini_uwp_bridge.__IFontCollectionItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontFamilyItemData() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontFamilyItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontFamilyNameItem() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontFamilyNameItemPublicNonVirtuals)).ToByteArray();
+        internal static byte[] FontNameChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontNameChangedHandler)).ToByteArray();
+        internal static byte[] FontSizeChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontSizeChangedHandler)).ToByteArray();
+        internal static byte[] FontStylesChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FontStylesChangedHandler)).ToByteArray();
+        internal static byte[] FrescriptResultsCompletedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.FrescriptResultsCompletedHandler)).ToByteArray();
+        internal static byte[] GetAnnotationsDataChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.AnnotationsDataChangedHandler)).ToByteArray();
+        internal static byte[] GetAnnotationsVisibilityChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentCommandProgressedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentCommandStartedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentItemFinishedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler)).ToByteArray();
+        internal static byte[] GetBatchDocumentItemStartedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler)).ToByteArray();
+        internal static byte[] GetBeginCollectionImportArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBeginCollectionImportArgsPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetBrushChangedArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushChangedArgsPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetBrushCollectionItemDataIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushCollectionItemDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetRecentShapeCollectionChangedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler)).ToByteArray();
+        internal static byte[] GetRecoveryFailedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RecoveryFailedHandler)).ToByteArray();
+        internal static byte[] GetRecoveryFailedStatusIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IRecoveryFailedStatusPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetRefreshFontListHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.RefreshFontListHandler)).ToByteArray();
+        internal static byte[] GetReportAbuseBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetReportAbuseResponseHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ReportAbuseResponseHandler)).ToByteArray();
+        internal static byte[] GetReportAbuseSourceDataIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseSourceDataPublicNonVirtuals)).ToByteArray();
+        internal static byte[] GetSavingInBackgroundHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.SavingInBackgroundHandler)).ToByteArray();
+        internal static global::System.Guid IErrorMessageHelpersBridgeStatics_Delegates => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals));
+        internal static global::System.Guid IID_IGeometricConstructionBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgePublicNonVirtuals));
+        internal static global::System.Guid IID_IGeometricConstructionBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgeStatics));
+        internal static global::System.Guid IID_IGridCommandsBridge => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals));
+        internal static global::System.Guid IID_IGridCommandsBridgeStatics => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals));
+        internal static byte[] IID_StencilChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilCommandsBridge() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStencilCommandsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] IID_StencilConstrainedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilConstrainedHandler)).ToByteArray();
+        internal static byte[] IID_StencilDrawingModeChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilDrawingModeChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilEditOptionsVisibilityHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler)).ToByteArray();
+        internal static byte[] IID_StencilPerspectiveTransformChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilProjectionChangedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilProjectionChangedHandler)).ToByteArray();
+        internal static byte[] IID_StencilScaleFromCenterHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilScaleFromCenterHandler)).ToByteArray();
+        internal static byte[] IID_StencilTransformLimitReachedHandler() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.StencilTransformLimitReachedHandler)).ToByteArray();
+        internal static global::System.Guid IShapeCollectionPosition_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeCollectionPositionPublicNonVirtuals));
+        internal static global::System.Guid IShapeItemData_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeItemDataPublicNonVirtuals));
+        internal static global::System.Guid IShapeItemSourceData_Guid => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeItemSourceDataPublicNonVirtuals));
+        internal static byte[] KeyActionEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyActionEvent)).ToByteArray();
+        internal static byte[] KeyAlertEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyAlertEvent)).ToByteArray();
+        internal static byte[] KeyboardShortcutBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IKeyboardShortcutBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] KeyErrorEventIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.KeyErrorEvent)).ToByteArray();
+        internal static byte[] KeyProcessorBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IKeyProcessorBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] LassoCommandsBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILassoCommandsBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] LaunchDesktopApplicationResponseHandlerAsyncIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync)).ToByteArray();
+        internal static byte[] TextIsTransformingEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextIsTransformingEventHandler)).ToByteArray();
+        internal static byte[] TextKeyboardInputBridgeIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextKeyboardInputBridgePublicNonVirtuals)).ToByteArray();
+        internal static byte[] TextLayerCreationCompletedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler)).ToByteArray();
+        internal static byte[] TextModeChangedHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextModeChangedHandler)).ToByteArray();
+        internal static byte[] TextSelectionChangedEventHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.TextSelectionChangedEventHandler)).ToByteArray();
+        internal static byte[] TextToolGestureManagerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextToolGestureManagerPublicNonVirtuals)).ToByteArray();
+        internal static byte[] ToastHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ToastHandler)).ToByteArray();
+        internal static byte[] ToolArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IToolArgsPublicNonVirtuals)).ToByteArray();
     }
 }

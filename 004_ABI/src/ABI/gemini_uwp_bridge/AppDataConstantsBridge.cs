@@ -5,6 +5,7 @@ namespace ABI.gemini_uwp_bridge
 {
     using global::System;
 
+    using global::WinRT;
     /// <summary>
     /// ABI-side marshaling helpers for the projected AppDataConstantsBridge class. The struct holds
     /// no state; every member is static and routes to the WinRT runtime helpers, using the IID of

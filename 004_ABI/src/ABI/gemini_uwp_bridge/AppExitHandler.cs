@@ -2,6 +2,7 @@ namespace ABI.gemini_uwp_bridge
 {
     using global::System;
 
+    using global::WinRT;
     [global::System.Runtime.InteropServices.Guid("EA1C96FC-AE47-30D6-97F0-3DC227E6C636")]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class AppExitHandler

@@ -2,6 +2,7 @@ namespace ABI.gemini_uwp_bridge
 {
     using global::System;
 
+    using global::WinRT;
     [global::System.Runtime.InteropServices.Guid("8D4E05B0-F213-339E-A8AD-266A9D00B8D6")]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class AppProgressStateChangeHandler

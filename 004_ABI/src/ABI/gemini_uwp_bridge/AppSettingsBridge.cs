@@ -5,6 +5,7 @@ namespace ABI.gemini_uwp_bridge
 {
     using global::System;
 
+    using global::WinRT;
     /// <summary>
     /// Static marshaling helpers for the projected AppSettingsBridge class. Conversions use the IID
     /// of its helper type, and the struct itself holds no data.

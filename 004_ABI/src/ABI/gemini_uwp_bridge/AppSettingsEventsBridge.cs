@@ -5,6 +5,7 @@ namespace ABI.gemini_uwp_bridge
 {
     using global::System;
 
+    using global::WinRT;
     [global::System.Runtime.InteropServices.Guid("A4069E3E-765C-516E-BE43-3E9D4448E4B3")]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct AppSettingsEventsBridge

@@ -2,6 +2,7 @@ namespace ABI.gemini_uwp_bridge
 {
     using global::System;
 
+    using global::WinRT;
     [global::System.Runtime.InteropServices.Guid("B8D2CDCE-7993-34EE-995C-B6C00D9F2E9A")]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class AppShutDownHandler
