@@ -113,7 +113,7 @@ namespace GeminiAppUICommon
             _documentBrowser.ContextualMenuDocumentEvent += OnExportSelectedDocumentEvent;
             // The presenter is taken from the persisted layout style, not from the header's last
             // click.
-            _documentBrowser.ActiveView = _dataSource.LayoutStyle == OrganizerLayoutStyle.List ? DocumentViewPresenter.List : DocumentViewPresenter.Grid;
+            _documentBrowser.ActiveView = _dataSource.LayoutStyle == OrganizerLayoutStyle.List ? DocumentViewPresenter.ListView : DocumentViewPresenter.GridView;
 
             _headerView.SortOrderChangedEvent += SortOrderChangedEventHandler;
             _headerView.SortDirectionChangedEvent += SortDirectionChangedEventHandler;
@@ -193,7 +193,7 @@ namespace GeminiAppUICommon
             {
                 // Layout changes from any source, including the header toggle, reach the browser
                 // through this path.
-                _documentBrowser.ActiveView = (_dataSource.LayoutStyle == OrganizerLayoutStyle.Grid) ? DocumentViewPresenter.Grid : DocumentViewPresenter.List;
+                _documentBrowser.ActiveView = (_dataSource.LayoutStyle == OrganizerLayoutStyle.Grid) ? DocumentViewPresenter.GridView : DocumentViewPresenter.ListView;
             }
         }
 
@@ -209,7 +209,7 @@ namespace GeminiAppUICommon
                 Document document = _documentBrowser.Documents[index];
                 if (document.Type == AssetType.FileFolder)
                 {
-                    document.ThumbnailRendition = (_documentBrowser.ActiveView == DocumentViewPresenter.Grid) ?
+                    document.ThumbnailRendition = (_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ?
                         ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
                         new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png")) :
                         ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
@@ -530,13 +530,13 @@ namespace GeminiAppUICommon
             {
                 switch (_documentBrowser.ActiveView)
                 {
-                    case DocumentViewPresenter.List:
+                    case DocumentViewPresenter.ListView:
                         // These child paths follow the item templates of the list and grid
                         // presenters. If those templates change, the casts here return null.
                         ShowDropDownPopupForAsset(((sender as StackPanel).Children[0] as StackPanel).Children[0] as FrameworkElement, index);
                         _documentBrowser.SetTappedGrid((((sender as StackPanel).Children[1] as StackPanel).Children[1] as StackPanel).Children[1] as FrameworkElement);
                         break;
-                    case DocumentViewPresenter.Grid:
+                    case DocumentViewPresenter.GridView:
                         ShowDropDownPopupForAsset((sender as RelativePanel).Children[0] as FrameworkElement, index);
                         _documentBrowser.SetTappedGrid((sender as RelativePanel).Children[1] as FrameworkElement);
                         break;
@@ -638,7 +638,7 @@ namespace GeminiAppUICommon
             }
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UIInteraction, subEventType, subcategoryType, AnalyticsWorkflowType.GalleryEdit)
             {
-                UIViewType = (_documentBrowser.ActiveView == DocumentViewPresenter.Grid) ? AnalyticsUIViewType.ReorganizeGridView : AnalyticsUIViewType.ReorganizeListView
+                UIViewType = (_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ? AnalyticsUIViewType.ReorganizeGridView : AnalyticsUIViewType.ReorganizeListView
             });
         }
 

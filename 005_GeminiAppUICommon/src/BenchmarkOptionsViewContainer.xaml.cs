@@ -169,12 +169,12 @@ namespace GeminiAppUICommon
         SelectListOptionAction ToggleLiquify()
         {
             var retVal = new SelectListOption();
-            retVal.Label = _benchmarkAction == BenchmarkAction.Draw ? "Draw" : "Liquify";
+            retVal.Label = _benchmarkAction == BenchmarkAction.draw ? "Draw" : "Liquify";
             retVal.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.speed_relevance_N_S);
             retVal.AutomationId = "GEMBenchmarkLiquifyToggle";
             // Flips only between Draw and Liquify, so any other value becomes Draw on the next
             // toggle.
-            return new SelectListOptionAction(retVal,() => _benchmarkAction = _benchmarkAction == BenchmarkAction.Draw ? BenchmarkAction.Liquify : BenchmarkAction.Draw); 
+            return new SelectListOptionAction(retVal,() => _benchmarkAction = _benchmarkAction == BenchmarkAction.draw ? BenchmarkAction.liquify : BenchmarkAction.draw); 
         }
 
         SelectListOptionAction DrawCorners()
@@ -195,7 +195,7 @@ namespace GeminiAppUICommon
                     {
                         // The shape is fixed per option, while stroke type and scope are read when
                         // the action runs, so they reflect the latest toggles.
-                        bridge.RunPerformanceBenchMark(BenchmarkShapeType.Corners, _benchmarkAction, _runAll);
+                        bridge.RunPerformanceBenchMark(BenchmarkShapeType.corners, _benchmarkAction, _runAll);
                     });
                 }
             });
@@ -215,7 +215,7 @@ namespace GeminiAppUICommon
                 {
                     _bridgeContainer.DrawingViewBridge((DrawingViewBridge bridge) =>
                     {
-                        bridge.RunPerformanceBenchMark(BenchmarkShapeType.Circle, _benchmarkAction, _runAll);
+                        bridge.RunPerformanceBenchMark(BenchmarkShapeType.circle, _benchmarkAction, _runAll);
                     });
                 }
             });
@@ -235,7 +235,7 @@ namespace GeminiAppUICommon
                 {
                     _bridgeContainer.DrawingViewBridge((DrawingViewBridge bridge) =>
                     {
-                        bridge.RunPerformanceBenchMark(BenchmarkShapeType.TightSpiral, _benchmarkAction, _runAll);
+                        bridge.RunPerformanceBenchMark(BenchmarkShapeType.tightSpiral, _benchmarkAction, _runAll);
                     });
                 }
             });

@@ -444,7 +444,7 @@ namespace GeminiAppUICommon
                         maskLayerDialog.ShowMaskLayerDialog();
 
                     } 
-                    else if (selectedLayerType == LayerType.BITMAP || selectedLayerType == LayerType.VECTOR)
+                    else if (selectedLayerType == LayerType.BITMAP || selectedLayerType == LayerType.vector)
                     {
                         // Show rasterize alert
                         string dialogTitle = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_TITLE");
@@ -588,14 +588,14 @@ namespace GeminiAppUICommon
                         bridge.SetMotionPathEnabled(pathModeEnabled);
                         if (pathModeEnabled != this.IsLayerPropertiesPanelOpen())
                         {
-                            MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MOTION, pathModeEnabled);
+                            MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MotionButton, pathModeEnabled);
                         }
                     });
 
                     break;
 
                 case BottomHudButtonType.MASK_TYPE_FROM_MOTION:
-                    MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MOTION, false);
+                    MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MotionButton, false);
                     break;
 
                 case BottomHudButtonType.MORE_MOTION_SETTINGS:

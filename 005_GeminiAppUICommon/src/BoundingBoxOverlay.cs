@@ -609,7 +609,7 @@ namespace GeminiAppUICommon
             }
 
             UpdateCentroid();
-            bool isLayersMobilityUIReleased = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TRANSFORM;
+            bool isLayersMobilityUIReleased = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Transform;
             TransformSubToolType transformSubToolType = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedTransformSubTool());
             // Outside the transform tool the minimum size always applies; inside it, only for an
             // affine transform on the Transform sub-tool.

@@ -72,7 +72,7 @@ namespace GeminiAppUICommon
             {
                 // The view-in-collection entry depends on whether the menu was opened from the
                 // brush panel, so the panel type is reduced to a flag here.
-                options = ContextualMenuForBrush(bridgeContainer, brushItem, sourcePanelType == PanelType.kPanelType_Brush);
+                options = ContextualMenuForBrush(bridgeContainer, brushItem, sourcePanelType == PanelType.BrushPanel);
             }
             else
             {
@@ -93,7 +93,7 @@ namespace GeminiAppUICommon
                 HorizontalOffset = kPopupHorizontalOffset,
                 VerticalOffset = 0,
                 PopupVerticalAlignment = PopupVerticalAlignment.eBelow,
-                PopupHorizontalAlignment = PopupHorizontalAlignment.eRight
+                PopupHorizontalAlignment = PopupHorizontalAlignment.Right
             };
 
             // This wrapper is the object passed with every HIDE_POPUP_NOTIFICATION and returned to
@@ -548,7 +548,7 @@ namespace GeminiAppUICommon
             var toastItem = new ToastItem
             {
                 ToastText = LocalizationUtils.GetLocalizedString(kBrushToastRenameFailedLocalizationKey),
-                BackgroundColor = ToastItem.ToastBackgroundColor.Red,
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed,
                 ToastDuration = kToastLongDuration,
                 ToastImageUri = kToastAlertImagePath
             };
@@ -575,7 +575,7 @@ namespace GeminiAppUICommon
             var toastItem = new ToastItem
             {
                 ToastText = LocalizationUtils.GetLocalizedString(kBrushToastSaveAsNewFailedLocalizationKey),
-                BackgroundColor = ToastItem.ToastBackgroundColor.Red,
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed,
                 ToastDuration = kToastLongDuration,
                 ToastImageUri = kToastAlertImagePath
             };
@@ -600,7 +600,7 @@ namespace GeminiAppUICommon
             var toastItem = new ToastItem
             {
                 ToastText = LocalizationUtils.GetLocalizedString(kBrushToastMoveFailedLocalizationKey),
-                BackgroundColor = ToastItem.ToastBackgroundColor.Red,
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed,
                 ToastDuration = kToastLongDuration,
                 ToastImageUri = kToastAlertImagePath
             };
@@ -638,7 +638,7 @@ namespace GeminiAppUICommon
             var toastItem = new ToastItem
             {
                 ToastText = LocalizationUtils.GetLocalizedString(kBrushToastDeleteFailedLocalizationKey),
-                BackgroundColor = ToastItem.ToastBackgroundColor.Red,
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed,
                 ToastDuration = kToastLongDuration,
                 ToastImageUri = kToastAlertImagePath
             };

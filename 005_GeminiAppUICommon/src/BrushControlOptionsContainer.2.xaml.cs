@@ -31,7 +31,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         if (_strokeQualityLevelOption.DropdownSelectedIndex == -1)
             return;
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Dropdown);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.DropDown);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetStrokeQualityLevelSelectedIndex(_strokeQualityLevelOption.DropdownSelectedIndex, analyticsDataModel));
     }
 
@@ -42,7 +42,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         if (_taperModeOption.DropdownSelectedIndex == -1)
             return;
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Dropdown);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.DropDown);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetBrushTaperModeSelectedIndex(_taperModeOption.DropdownSelectedIndex, analyticsDataModel));
     }
 
@@ -125,12 +125,12 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             // apart only by the ShapeDynamics nested category.
             case BrushControlSliderType.FlipXJitterPercentage:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumSizeSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamics;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.FlipYJitterPercentage:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumRoundnessSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamics;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.Spacing:
@@ -203,7 +203,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             case BrushControlSliderType.BufferChargeRate:
                 // The buffer charge rate and strength sliders report eraser-specific sub-events
                 // when the eraser is the selected tool.
-                if (toolType == ToolType.ToolType_Eraser)
+                if (toolType == ToolType.Eraser)
                 {
                     _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetEraserLoadRateSliderValue;
                 }
@@ -215,7 +215,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlSliderType.BufferStrength:
-                if (toolType == ToolType.ToolType_Eraser)
+                if (toolType == ToolType.Eraser)
                 {
                     _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetEraserStrengthSliderValue;
                 }
@@ -262,7 +262,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             case ToolType.ToolType_RasterPen:
                 return AnalyticsSubcategoryType.SubcategoryTypeRasterPenToolOptionControls;
 
-            case ToolType.ToolType_Eraser:
+            case ToolType.Eraser:
                 return AnalyticsSubcategoryType.SubcategoryTypeEraserToolOptionControls;
 
             case ToolType.ToolType_Mixer:
@@ -282,7 +282,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         // The slider value is rounded to the nearest integer for the event. Percent sliders arrive
         // here before they are divided by 100, so 37.6 is reported as "38".
         AnalyticsBridge.reportEvent(
-            new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeSlider, _subEventType, subcategoryType, AnalyticsWorkflowType.WorkflowTypeAll)
+            new AnalyticsDataModel(AnalyticsEventType.Slider, _subEventType, subcategoryType, AnalyticsWorkflowType.WorkflowTypeAll)
             {
                 EventValue = ((int)Math.Round(_brushControlAnalyticsValue)).ToString(),
                 NestedSubcategoryType = _nestedSubcategoryType,
@@ -351,7 +351,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
         }
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(nestedSubCategoryType, AnalyticsUIViewType.Dropdown);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(nestedSubCategoryType, AnalyticsUIViewType.DropDown);
         return analyticsDataModel;
     }
 
@@ -404,7 +404,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 HapticFeedback feedback = ToolsBridge.GetFeedback(bridge.SetBrushParameterResponseForSliderType(sliderType, value));
                 // Haptics fire only when the engine reports a response such as a detent. They are
                 // sent to the pen that is dragging the slider, at full intensity.
-                if (feedback is not HapticFeedback.HapticFeedback_None)
+                if (feedback is not HapticFeedback.None)
                 {
                     _bridgeContainer.DocBridge(doc =>
                     {

@@ -121,7 +121,7 @@ namespace GeminiAppUICommon
             {
                 // Eraser and smudge have their own texts; any other tool type falls through to the
                 // brush texts.
-                case ToolType.eraser:
+                case ToolType.Eraser:
                 _headerText = LocalizationUtils.GetLocalizedString("GEM_ERASER_CONTROLS_HEADER");
                 _brushPreviewView.HeaderText = LocalizationUtils.GetLocalizedString("GEM_ERASER_CONTROLS_TRY_ERASER");
                 break;
@@ -156,7 +156,7 @@ namespace GeminiAppUICommon
             // This check relies on the ToolType declaration order: only values from brush through
             // eraser rebuild the panel, and other tools leave it unchanged. Reordering the enum
             // changes which tools refresh it.
-            if (toolType >= ToolType.brush && toolType <= ToolType.eraser)
+            if (toolType >= ToolType.brush && toolType <= ToolType.Eraser)
             {
                 InitializeViews();
             }
@@ -463,7 +463,7 @@ namespace GeminiAppUICommon
                 return bridge.SelectedToolType;
             }))
             {
-                case ToolType.eraser:
+                case ToolType.Eraser:
                 // ToastText holds a localization key, not display text; the toast view is expected
                 // to resolve it.
                 data.ToastText = "GEM_ERASER_RESET";

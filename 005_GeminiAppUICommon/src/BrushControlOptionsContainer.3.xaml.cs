@@ -65,7 +65,7 @@ public sealed partial class BrushControlOptionsContainer
         // The keypad is closed first, then every other popup is told to close; BRUSH_CONTROL marks
         // this panel as the one to keep open.
         CloseNumericKeypadPopup();
-        ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.BRUSH_CONTROL);
+        ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.BrushControlPanel);
     }
 
     #region IPanelViewDelegate
@@ -141,7 +141,7 @@ public sealed partial class BrushControlOptionsContainer
     {
         var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
         
-        if (toolType is ToolType.PAINTBRUSH or ToolType.ERASER)
+        if (toolType is ToolType.PAINTBRUSH or ToolType.Eraser)
         {
             if (_brushBlendModeView != null)
             {
@@ -200,7 +200,7 @@ public sealed partial class BrushControlOptionsContainer
         _bridgeContainer.ToolsBridge(bridge =>
         {
             if (bridge.IsAnyPhotoshopBrushSelected() && !bridge.IsPhotoshopMixerBrushSelected()
-                                                     && bridge.SelectedToolType is not ToolType.ERASER
+                                                     && bridge.SelectedToolType is not ToolType.Eraser
                                                          and not ToolType.PEN_VECTOR)
             {
                 // Unlike the pen branch, this line does not check _cascadeSectionView for null.
@@ -293,13 +293,13 @@ public sealed partial class BrushControlOptionsContainer
     
     private void ResetPsBrushShapeDynamicsSettings()
     {
-        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.ANGLE_JITTER, GetValueForParameterSlider(BrushControlSliderType.ANGLE_JITTER));
+        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AngleJitter, GetValueForParameterSlider(BrushControlSliderType.AngleJitter));
         _bridgeContainer.ToolsBridge(bridge =>
         {
             _psBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.AngleJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.AngleJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.AngleJitter));
         });
         
-        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SIZE_JITTER, GetValueForParameterSlider(BrushControlSliderType.SIZE_JITTER));
+        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SizeJitter, GetValueForParameterSlider(BrushControlSliderType.SizeJitter));
         _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.MIN_ROUNDNESS, GetValueForParameterSlider(BrushControlSliderType.MIN_ROUNDNESS));
         _bridgeContainer.ToolsBridge(bridge =>
         {
@@ -311,10 +311,10 @@ public sealed partial class BrushControlOptionsContainer
     private void ResetPsBrushScatteringSettings()
     {
         _psBrushScatteringSettings.UpdateBothAxesCheckbox(_bridgeContainer.ToolsBridge(bridge => bridge.IsUseScatterBothAxesEnabled()));
-        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.SCATTER, GetValueForParameterSlider(BrushControlSliderType.SCATTER));
+        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.Scatter, GetValueForParameterSlider(BrushControlSliderType.Scatter));
         _bridgeContainer.ToolsBridge(bridge =>
         {
-            _psBrushScatteringSettings.UpdateControlDropdownForType(BrushControlParameterName.ScatterControl, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.ScatterControl), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.ScatterControl));
+            _psBrushScatteringSettings.UpdateControlDropdownForType(BrushControlParameterName.Scatter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Scatter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Scatter));
         });
         
         _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.SCATTER_COUNT, GetValueForParameterSlider(BrushControlSliderType.SCATTER_COUNT));
@@ -327,13 +327,13 @@ public sealed partial class BrushControlOptionsContainer
     
     private void ResetPsBrushTransferSettings()
     {
-        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.OPACITY_JITTER, GetValueForParameterSlider(BrushControlSliderType.OPACITY_JITTER));
+        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.OpacityJitter, GetValueForParameterSlider(BrushControlSliderType.OpacityJitter));
         _bridgeContainer.ToolsBridge(bridge =>
         {
             _psBrushTransferSettings.UpdateControlDropdownForType(BrushControlParameterName.OpacityJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.OpacityJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.OpacityJitter));
         });
         
-        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.FLOW_JITTER, GetValueForParameterSlider(BrushControlSliderType.FLOW_JITTER));
+        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.FlowJitter, GetValueForParameterSlider(BrushControlSliderType.FlowJitter));
         _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.WET_JITTER, GetValueForParameterSlider(BrushControlSliderType.WET_JITTER));
 
         // The eraser keeps its own flow jitter parameter, so the response dropdown has to read
@@ -341,7 +341,7 @@ public sealed partial class BrushControlOptionsContainer
         var parameterName = BrushControlParameterName.FlowJitter;
         _bridgeContainer.ToolsBridge(bridge =>
         {
-            if (bridge.SelectedToolType == ToolType.ERASER)
+            if (bridge.SelectedToolType == ToolType.Eraser)
             {
                 parameterName = BrushControlParameterName.EraserFlowJitter;
             }
@@ -355,15 +355,15 @@ public sealed partial class BrushControlOptionsContainer
     {
         // Mixer and colour dynamics sliders also receive an enabled flag, because each of these
         // parameters can be disabled for the current brush.
-        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.MIX, GetValueForParameterSlider(BrushControlSliderType.MIX), GetParameterSliderIsEnabled(BrushControlSliderType.MIX));
-        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.LOAD, GetValueForParameterSlider(BrushControlSliderType.LOAD), GetParameterSliderIsEnabled(BrushControlSliderType.LOAD));
+        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Mix, GetValueForParameterSlider(BrushControlSliderType.Mix), GetParameterSliderIsEnabled(BrushControlSliderType.Mix));
+        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Load, GetValueForParameterSlider(BrushControlSliderType.Load), GetParameterSliderIsEnabled(BrushControlSliderType.Load));
         _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.DIRTY, GetValueForParameterSlider(BrushControlSliderType.DIRTY), GetParameterSliderIsEnabled(BrushControlSliderType.DIRTY));
         _psBrushMixerSettings.UpdateReloadSwitch(_bridgeContainer.ToolsBridge(bridge => bridge.GetReloadBrushColor()));
     }
     
     private void ResetLiveBrushShapeDynamicsSettings()
     {
-        _liveBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.ANGLE_JITTER, GetValueForParameterSlider(BrushControlSliderType.ANGLE_JITTER));
+        _liveBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AngleJitter, GetValueForParameterSlider(BrushControlSliderType.AngleJitter));
         _liveBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.MIN_ROUNDNESS, GetValueForParameterSlider(BrushControlSliderType.MIN_ROUNDNESS));
         _bridgeContainer.ToolsBridge(bridge =>
         {
@@ -382,7 +382,7 @@ public sealed partial class BrushControlOptionsContainer
         // value; the same rule applies in the velocity section.
         if (toolType != ToolType.PEN)
         {
-            _brushPressureDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PRESSURE_SIZE, GetValueForParameterSlider(BrushControlSliderType.PRESSURE_SIZE));
+            _brushPressureDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PressureSize, GetValueForParameterSlider(BrushControlSliderType.PressureSize));
         }
     }
     
@@ -394,7 +394,7 @@ public sealed partial class BrushControlOptionsContainer
         _brushShapeDynamicsSettings.SetupOutlineCheckBox(
             LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_OUTLINE"),
             _bridgeContainer.ToolsBridge(bridge => bridge.areHollowBrushParametersEnabled()));
-        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.ANGLE_JITTER, GetValueForParameterSlider(BrushControlSliderType.ANGLE_JITTER));
+        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AngleJitter, GetValueForParameterSlider(BrushControlSliderType.AngleJitter));
         _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AMOUNT, GetValueForParameterSlider(BrushControlSliderType.AMOUNT));
         _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.LIMIT_OUTLINE, GetValueForParameterSlider(BrushControlSliderType.LIMIT_OUTLINE));
     }
@@ -412,9 +412,9 @@ public sealed partial class BrushControlOptionsContainer
     private void ResetPsColorDynamicsSettings()
     {
         _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER, GetValueForParameterSlider(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER));
-        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.HUE_JITTER, GetValueForParameterSlider(BrushControlSliderType.HUE_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.HUE_JITTER));
-        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SATURATION_JITTER, GetValueForParameterSlider(BrushControlSliderType.SATURATION_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.SATURATION_JITTER));
-        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.BRIGHTNESS_JITTER, GetValueForParameterSlider(BrushControlSliderType.BRIGHTNESS_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.BRIGHTNESS_JITTER));
+        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.HueJitter, GetValueForParameterSlider(BrushControlSliderType.HueJitter), GetParameterSliderIsEnabled(BrushControlSliderType.HueJitter));
+        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SaturationJitter, GetValueForParameterSlider(BrushControlSliderType.SaturationJitter), GetParameterSliderIsEnabled(BrushControlSliderType.SaturationJitter));
+        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.BrightnessJitter, GetValueForParameterSlider(BrushControlSliderType.BrightnessJitter), GetParameterSliderIsEnabled(BrushControlSliderType.BrightnessJitter));
         _psBrushColorDynamicsSettings.UpdatePerTipColorDynamics(_bridgeContainer.ToolsBridge(bridge => bridge.IsPerTipColorDynamicsEnabled()));
     }
 

@@ -129,7 +129,7 @@ namespace GeminiAppUICommon
             // hide blend mode and color dynamics for it.
             if (equivalentToolType == ToolType.Eraser)
             {
-                equivalentToolType = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.Vector
+                equivalentToolType = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.vector
                     ? ToolType.Vector
                     : ToolType.Brush;                
             }

@@ -22,8 +22,8 @@ namespace GeminiAppUICommon
 
         private bool _isBrushOilpaintThicknessWidgetVisible = false;
 
-        private gemini_ui.PanelHorizontalAlignment _panelHorizontalAlignment = gemini_ui.PanelHorizontalAlignment.right;
-        private gemini_ui.PopupHorizontalAlignment _popupHorizontalAlignment = gemini_ui.PopupHorizontalAlignment.right;
+        private gemini_ui.PanelHorizontalAlignment _panelHorizontalAlignment = gemini_ui.PanelHorizontalAlignment.Right;
+        private gemini_ui.PopupHorizontalAlignment _popupHorizontalAlignment = gemini_ui.PopupHorizontalAlignment.Right;
 
         private Action<bool, Microsoft.UI.Xaml.FrameworkElement> ShouldCreateInternalViewInstanceEvent = null;
 
@@ -99,7 +99,7 @@ namespace GeminiAppUICommon
                 _bridgeContainer.LayersBridge(bridge => {
                     // Image layers hide the flow button for the capture brush. The listener below
                     // keeps this correct as the selection changes.
-                    if(bridge.SelectedLayer.Type == LayerType.Image)
+                    if(bridge.SelectedLayer.Type == LayerType.image)
                     {
                         _BrushOption.SetFlowButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
                     }
@@ -148,7 +148,7 @@ namespace GeminiAppUICommon
             // selection.
             var layerType = _bridgeContainer.LayersBridge(bridge => bridge.FindLayer(layerIdentifier).Type );
 
-            if(layerType == LayerType.Image)
+            if(layerType == LayerType.image)
             {
                 _BrushOption.SetFlowButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
             }
@@ -728,7 +728,7 @@ namespace GeminiAppUICommon
             var panelProperties = new DockTypePanelProperties
                                   (
                                    new PanelInitialAlignmentProperties
-                                   (sender, false, _panelHorizontalAlignment, gemini_ui.PanelVerticalAlignment.top, _popupHorizontalOffset, 0, 
+                                   (sender, false, _panelHorizontalAlignment, gemini_ui.PanelVerticalAlignment.Top, _popupHorizontalOffset, 0, 
                                        _popupAnimation)
                                    , PanelType.kExpandableGridOptionPopup
                                    , paintInsideOptionsContainer
@@ -898,7 +898,7 @@ namespace GeminiAppUICommon
 
             _brushPropertyWidgetPopup.BrushWidgetValueChangedEvent += BrushPropertyWidgetFlowValueChanged;
 
-            _subEventType = AnalyticsSubEventType.kFlow;
+            _subEventType = AnalyticsSubEventType.Flow;
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 // Tool values are fractions from 0 to 1, while popups, keypads and analytics use 0
@@ -920,7 +920,7 @@ namespace GeminiAppUICommon
                 // setter's result is turned into haptic feedback, and nothing is sent when it maps
                 // to kNone.
                 var feedback = ToolsBridge.GetFeedback(bridge.SetToolOptionAmount((float)value / 100.0f));
-                if (feedback != HapticFeedback.kNone)
+                if (feedback != HapticFeedback.None)
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(feedback, 1.0f));
                 _BrushOption.BrushAmount = bridge.GetToolOptionAmount();
                 _lastAnalyticsValue = value;
@@ -942,7 +942,7 @@ namespace GeminiAppUICommon
                 _numericKeypadContainer.NumericKeypadPopupDismissedEvent += OnNumericKeypadPopupDismissed;
                 _numericKeypadContainer.NumericKeypadValueChangedEvent += NumericKeypadBrushFlowValueChanged;
 
-                _subEventType = AnalyticsSubEventType.kFlow;
+                _subEventType = AnalyticsSubEventType.Flow;
                 _lastAnalyticsValue = 100.0 * bridge.GetToolOptionAmount();
             }
             );
@@ -953,7 +953,7 @@ namespace GeminiAppUICommon
 
             // The anchor stays hit-testable, so the button keeps receiving gestures while the
             // keypad is open; a drag on it closes the keypad.
-            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.top,
+            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
                 _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
         }
 
@@ -1007,7 +1007,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 var feedback = ToolsBridge.GetFeedback(bridge.SetToolOptionWaterLevel((float)value / 100.0f));
-                if (feedback != HapticFeedback.kNone)
+                if (feedback != HapticFeedback.None)
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(feedback, 1.0f));
 
                 _lastAnalyticsValue = value;
@@ -1036,7 +1036,7 @@ namespace GeminiAppUICommon
 
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
-            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.top,
+            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
                 _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
         }
 
@@ -1088,7 +1088,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 var feedback = ToolsBridge.GetFeedback(bridge.SetToolOptionThickness((float)value / 100.0f));
-                if (feedback != HapticFeedback.kNone)
+                if (feedback != HapticFeedback.None)
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(feedback, 1.0f));
                 _lastAnalyticsValue = value;
             }
@@ -1116,7 +1116,7 @@ namespace GeminiAppUICommon
 
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
-            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.top,
+            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
                 _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
         }
 
@@ -1146,7 +1146,7 @@ namespace GeminiAppUICommon
                 _brushPropertyWidgetPopup.BrushWidgetPopupDismissedEvent += OnBrushStampPreviewWidgetPopupDismissed;
             }
             
-            _subEventType = AnalyticsSubEventType.kSmoothing;
+            _subEventType = AnalyticsSubEventType.Smoothing;
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 
@@ -1173,7 +1173,7 @@ namespace GeminiAppUICommon
                 // Smoothing is divided as a double, while the other properties cast to float
                 // before dividing.
                 var feedback = ToolsBridge.GetFeedback(bridge.SetToolOptionSmoothing( (value) / 100));
-                if (feedback != HapticFeedback.kNone)
+                if (feedback != HapticFeedback.None)
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(feedback, 1.0f));
 
                 _lastAnalyticsValue = value;
@@ -1193,7 +1193,7 @@ namespace GeminiAppUICommon
                 _numericKeypadContainer.NumericKeypadPopupDismissedEvent += OnNumericKeypadPopupDismissed;
                 _numericKeypadContainer.NumericKeypadValueChangedEvent += NumericKeypadBrushSmoothingValueChanged;
 
-                _subEventType = AnalyticsSubEventType.kSmoothing;
+                _subEventType = AnalyticsSubEventType.Smoothing;
                 _lastAnalyticsValue = 100.0 * bridge.GetToolOptionSmoothing();
             }
             );
@@ -1202,7 +1202,7 @@ namespace GeminiAppUICommon
 
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
-            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.top,
+            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
                 _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
         }
 
@@ -1246,7 +1246,7 @@ namespace GeminiAppUICommon
                 _weakBrushControlOptionsContainer = new WeakReference(brushControlOptionsContainer);
 
                 var panelInitialAlignmentProperties = new PanelInitialAlignmentProperties( sender, false, _panelHorizontalAlignment, 
-                                                       gemini_ui.PanelVerticalAlignment.top, _popupHorizontalOffset, 0, _popupAnimation, 
+                                                       gemini_ui.PanelVerticalAlignment.Top, _popupHorizontalOffset, 0, _popupAnimation, 
                                                        default(Windows.Foundation.Rect?), Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Cascade);
 
                 // The canvas is dimmed only when the panel has no brush preview of its own.
@@ -1316,10 +1316,10 @@ namespace GeminiAppUICommon
                     subCategoryType = AnalyticsSubcategoryType.kPaintbucket;
                     break;
                 case ToolType.kOilBrushTool:
-                    subCategoryType = AnalyticsSubcategoryType.kLiveBrush;
+                    subCategoryType = AnalyticsSubcategoryType.LiveBrush;
                     break;
-                case ToolType.kEraserTool:
-                    subCategoryType = AnalyticsSubcategoryType.kEraser;
+                case ToolType.Eraser:
+                    subCategoryType = AnalyticsSubcategoryType.Eraser;
                     break;
                 case ToolType.kCaptureBrushTool:
                     subCategoryType = AnalyticsSubcategoryType.kCaptureBrush;

@@ -150,8 +150,8 @@ namespace GeminiAppUICommon
             bool eraserBrush = false;
             _bridgeContainer.ToolsBridge(bridge =>
             {
-                vectorBrush = bridge.SelectedToolType == gemini_uwp_bridge.ToolType.VECTOR_BRUSH;
-                eraserBrush = bridge.SelectedToolType == gemini_uwp_bridge.ToolType.ERASER;
+                vectorBrush = bridge.SelectedToolType == gemini_uwp_bridge.ToolType.VectorBrush;
+                eraserBrush = bridge.SelectedToolType == gemini_uwp_bridge.ToolType.Eraser;
             });
 
             // && binds tighter than ||, so vector brushes always get half steps while the eraser
@@ -290,7 +290,7 @@ namespace GeminiAppUICommon
                         break;
                     }
                     break;
-                case gemini_ui.GestureEvent.TAPPED:
+                case gemini_ui.GestureEvent.Tapped:
                     if (_numericKeypadContainer == null)
                     {
                         ShowBrushSizeNumericKeypad();
@@ -432,7 +432,7 @@ namespace GeminiAppUICommon
                 // Haptic feedback is derived from the result of setting the size and is given only
                 // when the engine reports a feedback kind.
                 gemini_uwp_bridge.HapticFeedback haptic = gemini_uwp_bridge.ToolsBridge.GetFeedback(bridge.SetToolOptionSize((float)value));
-                if (haptic != gemini_uwp_bridge.HapticFeedback.NONE)
+                if (haptic != gemini_uwp_bridge.HapticFeedback.None)
                 {
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(haptic, 1f));
                 }
@@ -456,11 +456,11 @@ namespace GeminiAppUICommon
 
             if (_brushOptionSize.DoubleSizeValuesEnabled)
             {
-                _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_brushOptionSize, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.CENTER, _popupHorizontalOffset, 0, gemini_ui.NumericKeypadConfiguration.TWO_DECIMAL_DIGITS, true, _popupAnimation);
+                _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_brushOptionSize, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Center, _popupHorizontalOffset, 0, gemini_ui.NumericKeypadConfiguration.TWO_DECIMAL_DIGITS, true, _popupAnimation);
             }
             else
             {
-                _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_brushOptionSize, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.CENTER, _popupHorizontalOffset, 0, gemini_ui.NumericKeypadConfiguration.INTEGER, true, _popupAnimation);
+                _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_brushOptionSize, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Center, _popupHorizontalOffset, 0, gemini_ui.NumericKeypadConfiguration.INTEGER, true, _popupAnimation);
             }
         }
 
@@ -499,10 +499,10 @@ namespace GeminiAppUICommon
             switch (selectedTool)
             {
                 case gemini_uwp_bridge.ToolType.BRUSH:
-                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.PIXEL_BRUSH;
+                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.PixelBrush;
                     break;
-                case gemini_uwp_bridge.ToolType.VECTOR_BRUSH:
-                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.VECTOR_BRUSH;
+                case gemini_uwp_bridge.ToolType.VectorBrush:
+                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.VectorBrush;
                     break;
                 case gemini_uwp_bridge.ToolType.PENCIL:
                     analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.PENCIL;
@@ -510,8 +510,8 @@ namespace GeminiAppUICommon
                 case gemini_uwp_bridge.ToolType.PENCIL_OPTIMIZED:
                     analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.PENCIL_OPTIMIZED;
                     break;
-                case gemini_uwp_bridge.ToolType.ERASER:
-                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.ERASER;
+                case gemini_uwp_bridge.ToolType.Eraser:
+                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.Eraser;
                     break;
                 default:
                     break;

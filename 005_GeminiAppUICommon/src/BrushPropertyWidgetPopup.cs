@@ -121,7 +121,7 @@ namespace GeminiAppUICommon
             _stampReloadDispatcher = new DelayedDispatchAsync(0.05, RedrawPreviewStamp);
             BrushStampPreviewWidget previewWidget = new BrushStampPreviewWidget(currentvalue, minValue, maxvalue, labelText, doubleSizeValuesEnabled, toolOptionSliderType);
             _brushPropertyWidget = previewWidget;
-            _brushPropertyWidgetType = BrushPropertyWidgetType.STAMP_PREVIEW_WIDGET;
+            _brushPropertyWidgetType = BrushPropertyWidgetType.BrushStampPreviewWidget;
             // Captured once here. The drawing size, the recentre and every redraw's centre point
             // all use this value, so a later change in the widget's size is not picked up.
             _previewSize = previewWidget.StampPreviewSize();
@@ -228,7 +228,7 @@ namespace GeminiAppUICommon
         {
             BrushPropertySliderWidget sliderWidget = new BrushPropertySliderWidget(currentvalue, minValue, maxvalue, labelText, toolOptionSliderType);
             _brushPropertyWidget = sliderWidget;
-            _brushPropertyWidgetType = BrushPropertyWidgetType.SLIDER_WIDGET;
+            _brushPropertyWidgetType = BrushPropertyWidgetType.BrushPropertySliderWidget;
             sliderWidget.PropertySliderWidgetValueChangedEvent += BrushPropertySliderWidgetValueChanged;
             SetPopupConfiguration(pivot);
 
@@ -359,10 +359,10 @@ namespace GeminiAppUICommon
         {
             switch (_brushPropertyWidgetType)
             {
-                case BrushPropertyWidgetType.SLIDER_WIDGET:
+                case BrushPropertyWidgetType.BrushPropertySliderWidget:
                     (_brushPropertyWidget as BrushPropertySliderWidget)?.Switch();
                     break;
-                case BrushPropertyWidgetType.STAMP_PREVIEW_WIDGET:
+                case BrushPropertyWidgetType.BrushStampPreviewWidget:
                     (_brushPropertyWidget as BrushStampPreviewWidget)?.Switch();
                     break;
                 default: break;

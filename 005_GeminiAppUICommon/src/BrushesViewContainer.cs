@@ -156,7 +156,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForManageBrush(gemini_uwp_bridge.ToolType selectedTool)
         {
-            AnalyticsSubcategoryType analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_NONE;
+            AnalyticsSubcategoryType analyticSubCategory = AnalyticsSubcategoryType.None;
             AnalyticsSubEventType AnalyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_NONE;
             AnalyticsContentCategoryType AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_NONE;
             switch (selectedTool)
@@ -413,7 +413,7 @@ namespace GeminiAppUICommon
         private void SendAnalyticsForBrushLoadViewEvent()
         {
             var selectedToolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-            var analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_NONE;
+            var analyticSubCategory = AnalyticsSubcategoryType.None;
             var analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_NONE;
             switch (selectedToolType)
             {
@@ -806,7 +806,7 @@ namespace GeminiAppUICommon
             {
                 PopupContent = brushImportOptionsView,
                 LightDismissalOption = true,
-                PopupVerticalAlignment = PopupVerticalAlignment.PopupVerticalAlignment_Top,
+                PopupVerticalAlignment = PopupVerticalAlignment.Top,
                 PopupHorizontalAlignment = PopupHorizontalAlignment.PopupHorizontalAlignment_LeftHugging
             };
 
@@ -878,7 +878,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType subEventType, string eventValue)
         {
-            AnalyticsSubcategoryType analyticSubCategory = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TOOLTYPE_BRUSH ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDPIXELBRUSHES : (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TOOLTYPE_SMUDGE_BRUSH ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDSMUDGEBRUSHES : AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_NONE);
+            AnalyticsSubcategoryType analyticSubCategory = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TOOLTYPE_BRUSH ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDPIXELBRUSHES : (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TOOLTYPE_SMUDGE_BRUSH ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDSMUDGEBRUSHES : AnalyticsSubcategoryType.None);
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.ANALYTICS_EVENTTYPE_ACTION, subEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_ADDING)
             {
                 EventValue = eventValue

@@ -398,7 +398,7 @@ namespace GeminiAppUICommon
                                                     canvasView._bridgeContainer.StencilViewContainerBridge(bridge => bridge.UpdateStencilMaskArea(p.X, p.Y));
 
                                                     canvasView._bridgeContainer.DocBridge(bridge =>
-                                                        FillCommandsBridge.ConvertLayerAndFill(bridge, canvasView._asyncProgressBridge, FillType.FillVector, point));
+                                                        FillCommandsBridge.ConvertLayerAndFill(bridge, canvasView._asyncProgressBridge, FillType.vector, point));
 
                                                     canvasView._dialogAlert.Hide();
                                                     canvasView._dialogAlert = null;
@@ -1261,7 +1261,7 @@ namespace GeminiAppUICommon
         {
             switch (notification)
             {
-                case BridgeCanvasNotifications.InteractingWithCanvas:
+                case BridgeCanvasNotifications.BridgeCanvasNotificationsInteractingWithCanvas:
                     ViewNotifications.Notify("INTERACTING_WITH_CANVAS", enable);
                     break;
                 case BridgeCanvasNotifications.EnableDisableUI:
@@ -1298,16 +1298,16 @@ namespace GeminiAppUICommon
 
             switch (toast)
             {
-                case BridgeToast.Undo:
+                case BridgeToast.BridgeToastUndo:
                     toastItem = ToastUtils.CreateUndoToast();
                     break;
-                case BridgeToast.NothingToUndo:
+                case BridgeToast.BridgeToastNothingToUndo:
                     toastItem = ToastUtils.CreateNothingToUndoToast();
                     break;
-                case BridgeToast.Redo:
+                case BridgeToast.BridgeToastRedo:
                     toastItem = ToastUtils.CreateRedoToast();
                     break;
-                case BridgeToast.NothingToRedo:
+                case BridgeToast.BridgeToastNothingToRedo:
                     toastItem = ToastUtils.CreateNothingToRedoToast();
                     break;
                 case BridgeToast.CantUndoRedo:
@@ -1393,17 +1393,17 @@ namespace GeminiAppUICommon
                     toastItem.ToastsToReplace = new System.Collections.Generic.List<string>();
                     toastItem.ToastsToReplace.Add(kConstrainXToastText);
                     break;
-                case BridgeToast.ScaleFromCenterToast:
+                case BridgeToast.BridgeToastScaleFromCenter:
                     toastItem.ToastText = "GEM_SCALE_FROM_CENTER_TEXT";
                     toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Layers/LockedLayer.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.ConstrainOppositeEdges:
+                case BridgeToast.BridgeToastConstrainOppositeEdges:
                     toastItem.ToastText = "GEM_CONSTRAIN_OPPOSITE_EDGES_TEXT";
                     toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Layers/LockedLayer.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.SkewToast:
+                case BridgeToast.BridgeToastSkew:
                     toastItem.ToastText = "GEM_SKEW_TEXT";
                     toastItem.ToastDuration = -1;
                     break;
@@ -2013,7 +2013,7 @@ namespace GeminiAppUICommon
                 if (!isSelectedLayerLocked)
                 {
                     LayerType selectedLayerType = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type);
-                    if (selectedLayerType == LayerType.Group)
+                    if (selectedLayerType == LayerType.group)
                     {
                         bool hasNonGESupportedlayers = _bridgeContainer.LayersBridge(bridge => bridge.HasNonGESupportedLayers(bridge.SelectedLayer.Guid));
                         if (hasNonGESupportedlayers)
@@ -2209,7 +2209,7 @@ namespace GeminiAppUICommon
                         {
                             _boundingBoxOverlay.SetBoundingBoxType(BoundingBoxTransformType.layer);
                         }
-                        if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.Adjustment)
+                        if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.adjustment)
                         {
                             if (!_bridgeContainer.DocBridge(bridge => bridge.IsSelectionOutlineTransform()))
                             {

@@ -327,7 +327,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.TextBridge(bridge => bridge.BeginTextAttributeChangeIfTextTool());
 
             if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType == ToolType.Text))
-                if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type == LayerType.Text))
+                if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type == LayerType.text))
                 {
                     ViewNotifications.Notify("COLOR_TOOL_OR_PANEL_TAP");
                     ViewNotifications.Notify("HIDE_KEYBOARD");

@@ -241,7 +241,7 @@ namespace GeminiAppUICommon
             {
                 NavigateToCommentsPanelAsync();
             }
-            else if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.getAssetCloudId(); }) != "" || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_OTHER_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_COMPLETE)
+            else if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.getAssetCloudId(); }) != "" || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.errorOther || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_COMPLETE)
             {
                 NavigateToCommentsPanelAsync();
                 // The load result reported here comes from the sync status. NavigationCompleted
@@ -569,10 +569,10 @@ namespace GeminiAppUICommon
             var eventValue = "failure";
             switch (errorType)
             {
-                case gemini_uwp_bridge.AssetErrorType.ASSET_SYNC_DOWN_ERROR:
+                case gemini_uwp_bridge.AssetErrorType.kSyncDownError:
                     analyticsData.ErrorDesc = "Sync Down error";
                     break;
-                case gemini_uwp_bridge.AssetErrorType.ASSET_OTHER_ERROR:
+                case gemini_uwp_bridge.AssetErrorType.kOtherError:
                     analyticsData.ErrorDesc = "Other error";
                     break;
                 case gemini_uwp_bridge.AssetErrorType.ASSET_IN_SYNC_ERROR:
@@ -592,10 +592,10 @@ namespace GeminiAppUICommon
             switch (syncStatus)
             {
                 case gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR:
-                    errorType = gemini_uwp_bridge.AssetErrorType.ASSET_SYNC_DOWN_ERROR;
+                    errorType = gemini_uwp_bridge.AssetErrorType.kSyncDownError;
                     break;
-                case gemini_uwp_bridge.CloudSyncStatus.SYNC_OTHER_ERROR:
-                    errorType = gemini_uwp_bridge.AssetErrorType.ASSET_OTHER_ERROR;
+                case gemini_uwp_bridge.CloudSyncStatus.errorOther:
+                    errorType = gemini_uwp_bridge.AssetErrorType.kOtherError;
                     break;
                 // Every status not listed, including SYNC_COMPLETE, is reported as success.
                 default:

@@ -132,7 +132,7 @@ namespace GeminiAppUICommon
             }
             else if (_bridgeContainer.LayersBridge((bridge) => {
                 return bridge.SelectedLayer.Type;
-            }) != LayerType.kLayerTypeGroup)
+            }) != LayerType.group)
             {
                 _completionToastText = "GEM_LAYER_COPIED";
                 selectListOption.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_COPY_LAYER");

@@ -59,7 +59,7 @@ namespace GeminiAppUICommon
                 {
                     // Text and vector layers are confirmed for conversion before the luminance
                     // mask is created.
-                    if (layerType == LayerType.LT_TEXT || layerType == LayerType.LT_VECTOR)
+                    if (layerType == LayerType.text || layerType == LayerType.vector)
                     {
                         string dialogTitle = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_TITLE");
                         string dialogText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_BODY");

@@ -64,7 +64,7 @@ namespace GeminiAppUICommon
                 {
                     // With a selection the mask comes from it; without one the mask hides
                     // everything.
-                    MaskType maskType = _bridgeContainer.LayersBridge(bridge => bridge.DoesSelectionExist()) ? MaskType.MT_FROM_SELECTION : MaskType.MT_HIDE_ALL;
+                    MaskType maskType = _bridgeContainer.LayersBridge(bridge => bridge.DoesSelectionExist()) ? MaskType.MaskFromSelection : MaskType.MT_HIDE_ALL;
                     var maskLayerDialog = new MaskLayerDialog(_bridgeContainer, maskType);
                     maskLayerDialog.ShowMaskLayerDialog();
                 }
@@ -72,7 +72,7 @@ namespace GeminiAppUICommon
                 {
                     // Vector and text layers must be converted first, so the user is asked before
                     // anything changes.
-                    if (layerType == LayerType.LT_VECTOR || layerType == LayerType.LT_TEXT)
+                    if (layerType == LayerType.vector || layerType == LayerType.text)
                     {
                         string dialogTitle = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_TITLE");
                         string dialogText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_BODY");

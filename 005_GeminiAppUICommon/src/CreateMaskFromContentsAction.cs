@@ -57,7 +57,7 @@ namespace GeminiAppUICommon
                 {
                     // Vector and text layers need confirmation before conversion, as in the other
                     // mask entries.
-                    if (layerType == LayerType.LT_VECTOR || layerType == LayerType.LT_TEXT)
+                    if (layerType == LayerType.vector || layerType == LayerType.text)
                     {
                         string dialogTitle = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_TITLE");
                         string dialogText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_BODY");

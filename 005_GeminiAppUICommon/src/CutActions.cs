@@ -121,7 +121,7 @@ namespace GeminiAppUICommon
         {
             SelectListOption selectListOption = new SelectListOption();
             // A group layer gets its own label and toast text.
-            if (_bridgeContainer.LayersBridge((bridge) => { return bridge.SelectedLayer.Type; }) != LayerType.kLayerTypeGroup)
+            if (_bridgeContainer.LayersBridge((bridge) => { return bridge.SelectedLayer.Type; }) != LayerType.group)
             {
                 _completionToastText = "GEM_LAYER_CUT";
                 selectListOption.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_CUT_LAYER");

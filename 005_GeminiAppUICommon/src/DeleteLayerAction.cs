@@ -74,7 +74,7 @@ namespace GeminiAppUICommon
 			bool multiSelectMode = false;
 			_bridgeContainer.LayersBridge((bridge) =>
 			{
-				multiSelectMode = bridge.LayersViewMode() == LayersViewMode.LayersViewModeMultiSelect;
+				multiSelectMode = bridge.LayersViewMode() == LayersViewMode.MultiSelect;
 
 				if (bridge.MultipleLayersSelected)
 				{

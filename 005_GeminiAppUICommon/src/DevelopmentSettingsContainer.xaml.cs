@@ -291,14 +291,14 @@ namespace GeminiAppUICommon
         {
             switch (experience)
             {
-                case 0: return FreemiumExperience.AccountEntitlement;
+                case 0: return FreemiumExperience.accountEntitlement;
                 case 1: return FreemiumExperience.AsPaidAccount;
                 case 2: return FreemiumExperience.AsFreeAccount;
                 case 3: return FreemiumExperience.AsNoTrialFreeAccount;
                 case 4: return FreemiumExperience.FreeNoStorage;
                 case 5: return FreemiumExperience.AccessDeniedStorage;
             }
-            return FreemiumExperience.AccountEntitlement;
+            return FreemiumExperience.accountEntitlement;
         }
 
         /// <summary>

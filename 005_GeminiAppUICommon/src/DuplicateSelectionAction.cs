@@ -42,7 +42,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_DUPLICATE_SELECTION"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.LayerDuplicate),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DUPLICATE_LAYER),
                 AutomationId = "GEMLayerMoreMenuDuplicateButton"
             }, () =>
             {

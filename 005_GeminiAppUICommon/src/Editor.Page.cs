@@ -604,8 +604,8 @@ namespace GeminiAppUICommon
                 PopupAnimation = PopupAnimation.SlideFromRight,
                 VerticalOffset = _popupVerticalOffset,
                 LightDismissalOption = false,
-                PopupVerticalAlignment = PopupVerticalAlignment.bottom,
-                PopupHorizontalAlignment = PopupHorizontalAlignment.center,
+                PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
+                PopupHorizontalAlignment = PopupHorizontalAlignment.Center,
             };
             a.Closed += SaveMenuAthenaPopupClosed;
             _saveMenuGeminiPopup = new GeminiPopup(a, popupPlacementTarget, GeminiPopupType.Calendar);

@@ -135,7 +135,7 @@ namespace GeminiAppUICommon
                             ToolType toolType = editorPage._bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType; });
                             bool isGridInEditMode = editorPage._bridgeContainer.GridViewBridge(bridge => { return bridge.IsGridInEditMode(); });
 
-                            if (toolType == ToolType.TOOL_LIQUIFY || toolType == ToolType.TOOL_SELECTION || isGridInEditMode)
+                            if (toolType == ToolType.Liquify || toolType == ToolType.TOOL_SELECTION || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
                                 // This full-screen storyboard is never stored in
@@ -176,10 +176,10 @@ namespace GeminiAppUICommon
                             ToolType toolType = editorPage._bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType; });
                             bool isGridInEditMode = editorPage._bridgeContainer.GridViewBridge(bridge => { return bridge.IsGridInEditMode(); });
 
-                            if (toolType == ToolType.TOOL_LIQUIFY || toolType == ToolType.TOOL_SELECTION || isGridInEditMode)
+                            if (toolType == ToolType.Liquify || toolType == ToolType.TOOL_SELECTION || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
-                                editorPage.EnableDisableTaskbarToolbar(toolType == ToolType.TOOL_SELECTION || isGridInEditMode, toolType == ToolType.TOOL_LIQUIFY);
+                                editorPage.EnableDisableTaskbarToolbar(toolType == ToolType.TOOL_SELECTION || isGridInEditMode, toolType == ToolType.Liquify);
                                 editorPage._editorControlVisibilityStateBoard = null;
                             }
 

@@ -423,7 +423,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             {
                 return bridge.TransformStateType();
             });
-            if (_editorViewState.IsFullScreen && _didEnterFullScreenFromMotion && transformationState == TransformStateType.None)
+            if (_editorViewState.IsFullScreen && _didEnterFullScreenFromMotion && transformationState == TransformStateType.none)
             {
                 ExitFullScreenMode();
                 _didEnterFullScreenFromMotion = false;
@@ -730,7 +730,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             {
                 return bridge.EditTypeInProgress();
             });
-            if (currentEditType == EditType.TextEdit)
+            if (currentEditType == EditType.Text)
             {
                 var finalized = _bridgeContainer.EditStateBridge(bridge =>
                 {

@@ -339,7 +339,7 @@ namespace GeminiAppUICommon
             switch (sidePanelMode)
             {
                 case SidePanelMode.layerProperties:
-                    return TaskBarItemType.LayerProperties;
+                    return TaskBarItemType.LayerPropertiesButton;
                 case SidePanelMode.precision:
                     return TaskBarItemType.Precision;
                 case SidePanelMode.comments:

@@ -202,7 +202,7 @@ namespace GeminiAppUICommon
                 toastItem.ToastText = "GEM_IAP_PURCHASE_SUCCESS";
                 ShowToast(toastItem);
 
-                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.PAYWALL, AnalyticsSubEventType.PURCHASE_SUCCESS, AnalyticsSubcategoryType.DOCUMENT, AnalyticsWorkflowType.START_AFTER_SIGIN)
+                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.PAYWALL, AnalyticsSubEventType.PURCHASE_SUCCESS, AnalyticsSubcategoryType.Document, AnalyticsWorkflowType.START_AFTER_SIGIN)
                 {
                     UIViewType = AnalyticsUIViewType.PURCHASE_MODAL,
                     EventValue = PaywallPageContainer.UpgradePageSource

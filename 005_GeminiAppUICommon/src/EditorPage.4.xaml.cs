@@ -270,10 +270,10 @@ namespace GeminiAppUICommon
                       LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_FULL_STORAGE_ERROR_BODY"),
                       LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_ERROR_DILOAG_OK_TEXT"));
                     AnalyticsDataModel data = new AnalyticsDataModel(
-                    AnalyticsEventType.ErrorEvent,
+                    AnalyticsEventType.Error,
                     AnalyticsSubEventType.ErrorCloudCoordinationFailure,
                     AnalyticsSubcategoryType.SubcategoryComments,
-                    AnalyticsWorkflowType.workflowComments
+                    AnalyticsWorkflowType.Comments
                     );
                     string eventValue = "failure";
                     data.ErrorDesc = "Full Storage error";
@@ -362,7 +362,7 @@ namespace GeminiAppUICommon
 
         private void ShowFontBrowser()
         {
-            OnTogglePanelButtonClicked(TaskBarItemType.FontBrowserItem, false);
+            OnTogglePanelButtonClicked(TaskBarItemType.FontBrowser, false);
         }
 
         private void CloseDocAndOpenCaptureShapeLesson(object lessonId)
@@ -689,14 +689,14 @@ namespace GeminiAppUICommon
                     else
                     {
                         toast.ToastText = "GEM_GENERIC_ERROR_TEXT";
-                        toast.BackgroundColor = ToastItem.ToastBackgroundColor.Red;
+                        toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                         ShowToast(toast);
                     }
                 }
                 else
                 {
                     toast.ToastText = "GEM_GENERIC_ERROR_TEXT";
-                    toast.BackgroundColor = ToastItem.ToastBackgroundColor.Red;
+                    toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                     ShowToast(toast);
                 }
             }

@@ -106,8 +106,8 @@ namespace GeminiAppUICommon
 
                 // if the active tool is liquify or transform, show the toasts below the top-bar
                 // even in fullscreen.
-                if ((_bridgeContainer.ToolsBridge((bridge) => bridge.SelectedToolType) == ToolType.ToolTypeLiquify
-                   || _bridgeContainer.ToolsBridge((bridge) => bridge.SelectedToolType) == ToolType.ToolTypeTransform)
+                if ((_bridgeContainer.ToolsBridge((bridge) => bridge.SelectedToolType) == ToolType.Liquify
+                   || _bridgeContainer.ToolsBridge((bridge) => bridge.SelectedToolType) == ToolType.Transform)
                    && _editorViewState.IsFullScreen)
                 {
                     // The liquify and transform tools keep the toast below the top bar even in
@@ -271,16 +271,16 @@ namespace GeminiAppUICommon
         {
             switch (buttonType)
             {
-                case NudgeToolButtonType.NudgeLeftButtonType:
-                    return NudgeDirection.NUDGE_DIRECTION_LEFT;
+                case NudgeToolButtonType.Left:
+                    return NudgeDirection.Left;
                 case NudgeToolButtonType.NudgeTopButtonType:
                     return NudgeDirection.NUDGE_DIRECTION_TOP;
-                case NudgeToolButtonType.NudgeRightButtonType:
-                    return NudgeDirection.NUDGE_DIRECTION_RIGHT;
+                case NudgeToolButtonType.Right:
+                    return NudgeDirection.Right;
                 case NudgeToolButtonType.NudgeBottomButtonType:
                     return NudgeDirection.NUDGE_DIRECTION_BOTTOM;
                 default:
-                    return NudgeDirection.NUDGE_DIRECTION_LEFT;
+                    return NudgeDirection.Left;
             }
         }
 
@@ -431,14 +431,14 @@ namespace GeminiAppUICommon
 
             switch (e)
             {
-                case ToolType.ToolTypeVectorBrush:
+                case ToolType.VectorBrush:
                 case ToolType.ToolTypeBrush:
                 case ToolType.ToolTypeMarker:
                 case ToolType.ToolTypeCalligraphyPen:
-                case ToolType.ToolTypeEraser:
-                    _visiblePanelList!.Add(PanelType.PanelTypeBrush);
+                case ToolType.Eraser:
+                    _visiblePanelList!.Add(PanelType.BrushPanel);
                     _visiblePanelList!.Add(PanelType.PanelTypeProperties); // size + opacity
-                    _visiblePanelList!.Add(PanelType.PanelTypeColor);
+                    _visiblePanelList!.Add(PanelType.ColorPanel);
                     _visiblePanelList!.Add(PanelType.PenLifecycle);
                     break;
 
@@ -447,7 +447,7 @@ namespace GeminiAppUICommon
                 case ToolType.ToolTypeContiguousFill:
                     if (EnableFillOption())
                         _visiblePanelList!.Add(PanelType.PanelTypeSelection);
-                    _visiblePanelList!.Add(PanelType.PanelTypeColor);
+                    _visiblePanelList!.Add(PanelType.ColorPanel);
                     break;
 
                 case ToolType.ToolTypeColorFill:
@@ -457,29 +457,29 @@ namespace GeminiAppUICommon
                     _visiblePanelList!.Add(PanelType.PanelTypeSelection);
                     break;
 
-                case ToolType.ToolTypeTransform:
+                case ToolType.Transform:
                     _visiblePanelList.Add(PanelType.PanelTypeOperations);
                     break;
 
-                case ToolType.ToolTypeText:
+                case ToolType.Text:
                     _visiblePanelList!.Add(PanelType.PanelTypeText);
-                    _visiblePanelList!.Add(PanelType.PanelTypeColor);
+                    _visiblePanelList!.Add(PanelType.ColorPanel);
                     break;
 
-                case ToolType.ToolTypeEyedropper:
-                    _visiblePanelList.Add(PanelType.PanelTypeColor);
+                case ToolType.Eyedropper:
+                    _visiblePanelList.Add(PanelType.ColorPanel);
                     break;
 
-                case ToolType.ToolTypeLiquify:
+                case ToolType.Liquify:
                 case ToolType.ToolTypeSmartSelect:
-                case ToolType.ToolTypeLasso:
+                case ToolType.Lasso:
                 case ToolType.ToolTypeHand:
                     break;
 
                 case ToolType.ToolTypeNone:     //used for commands like rotating canvas, shouldn't result in any change in the UI in the destination
                     break;
                 default:
-                    _visiblePanelList.Add(PanelType.PanelTypeColor);
+                    _visiblePanelList.Add(PanelType.ColorPanel);
                     break;
             }
 
@@ -499,10 +499,10 @@ namespace GeminiAppUICommon
             // those layers. Example: a fill tool with selection on a vector layer ends up with no
             // selection panel.
             _visiblePanelListAccordingToLayerType!.Clear();
-            if (layerType == gemini_uwp_bridge.LayerType.LayerTypePixel)
+            if (layerType == gemini_uwp_bridge.LayerType.pixel)
             {
-                _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeColor);
-                _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeBrush);
+                _visiblePanelListAccordingToLayerType.Add(PanelType.ColorPanel);
+                _visiblePanelListAccordingToLayerType.Add(PanelType.BrushPanel);
                 _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeProperties);
                 _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeText);
                 _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeSelection);
@@ -511,8 +511,8 @@ namespace GeminiAppUICommon
             else
             {
                 // vector/text layer
-                _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeBrush);
-                _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeColor);
+                _visiblePanelListAccordingToLayerType.Add(PanelType.BrushPanel);
+                _visiblePanelListAccordingToLayerType.Add(PanelType.ColorPanel);
                 _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeProperties);
                 _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeText);
                 _visiblePanelListAccordingToLayerType.Add(PanelType.PanelTypeOperations);
@@ -541,9 +541,9 @@ namespace GeminiAppUICommon
         /// </summary>
         private void OnToolSelected(object sender, gemini_uwp_bridge.ToolArgs e)
         {
-            bool isLiquify = (e.Type == ToolType.ToolTypeLiquify);
+            bool isLiquify = (e.Type == ToolType.Liquify);
             bool isGridInEditMode = _bridgeContainer!.GridViewBridge((bridge) => { return bridge.IsGridInEditMode(); });
-            var transformToolActive = (this._bridgeContainer!.ToolsBridge((bridge) => { return bridge.SelectedToolType; }) == gemini_uwp_bridge.ToolType.ToolTypeTransform);
+            var transformToolActive = (this._bridgeContainer!.ToolsBridge((bridge) => { return bridge.SelectedToolType; }) == gemini_uwp_bridge.ToolType.Transform);
             UpdateEditorUIControlsVisibiltyState(isLiquify, isGridInEditMode, transformToolActive);
 UpdateBottomHudBarViewStateInternal();
 UpdateMotionTimelineState();

@@ -326,7 +326,7 @@ namespace GeminiAppUICommon
             
             if (error.ErrorCode == ErrorBridge.NotTransformableError())
             {
-                if (layerType == LayerType.Group)
+                if (layerType == LayerType.group)
                 {
                     ShowToast("GEM_CANT_TRANSFORM_GROUP_TOAST_MESSAGE_TEXT", null);
                 }
@@ -337,7 +337,7 @@ namespace GeminiAppUICommon
             }
             else if (error.ErrorCode == ErrorBridge.TransformLayerHiddenError())
             {
-                if (layerType == LayerType.Group)
+                if (layerType == LayerType.group)
                 {
                     ShowToast("GEM_CANT_TRANSFORM_HIDDEN_GROUP_TOAST_MESSAGE_TEXT", null);
                 }
@@ -348,7 +348,7 @@ namespace GeminiAppUICommon
             }
             else if (error.ErrorCode == ErrorBridge.TransformLayerLockedError())
             {
-                if (layerType == LayerType.Group)
+                if (layerType == LayerType.group)
                 {
                     ShowToast("GEM_CANT_TRANSFORM_LOCKED_GROUP_TOAST_MESSAGE_TEXT", null);
                 }
@@ -359,7 +359,7 @@ namespace GeminiAppUICommon
             }
             else if(error.ErrorCode == ErrorBridge.TransformLayerEmptyError())
             {
-                if (layerType == LayerType.Group)
+                if (layerType == LayerType.group)
                 {
                     ShowToast("GEM_CANT_TRANSFORM_GROUP_TOAST_MESSAGE_TEXT", null);
                 }

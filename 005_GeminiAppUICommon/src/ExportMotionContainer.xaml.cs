@@ -146,7 +146,7 @@ namespace GeminiAppUICommon
                 try
                 {
                     DispatcherQueueObject dispatcherQueueObject = new DispatcherQueueObject();
-                    if (_format == ExportFormat.MP4)
+                    if (_format == ExportFormat.exportFormatMP4)
                     {
                         // The looped file path is requested only when more than one loop was asked
                         // for. A count of 0 or 1 uses the single-pass file.
@@ -171,7 +171,7 @@ namespace GeminiAppUICommon
                         });
                     }
 
-                    else if (_format == ExportFormat.GIF)
+                    else if (_format == ExportFormat.exportFormatGIF)
                     {
                         string videoFilePath = _bridgeContainer.MotionBridge((bridge) => { return bridge.GIFFilePath(); });
                         var videoFolder = await StorageFolder.GetFolderFromPathAsync(FolderFromPath(videoFilePath));
@@ -252,7 +252,7 @@ namespace GeminiAppUICommon
                 try
                 {
                     DispatcherQueueObject dispatcherQueueObject = new DispatcherQueueObject();
-                    if (_format == ExportFormat.MP4)
+                    if (_format == ExportFormat.exportFormatMP4)
                     {
                         var tempFolder = await StorageFolder.GetFolderFromPathAsync(UWPFileUtilitiesBridge.GeminiTempDirectory());
                         StorageFile sourceVideo = await tempFolder.GetFileAsync("tempMotion.mp4");
@@ -268,7 +268,7 @@ namespace GeminiAppUICommon
                         });
                     }
 
-                    if (_format == ExportFormat.GIF)
+                    if (_format == ExportFormat.exportFormatGIF)
                     {
                         var tempFolder = await StorageFolder.GetFolderFromPathAsync(UWPFileUtilitiesBridge.GeminiTempDirectory());
                         StorageFile sourceVideo = await tempFolder.GetFileAsync("tempMotion.gif");

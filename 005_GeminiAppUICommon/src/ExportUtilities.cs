@@ -389,7 +389,7 @@ namespace GeminiAppUICommon
             AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(
                 AnalyticsEventType.kSubmit,
                 AnalyticsSubcategoryType.kActionExportPSD,
-                AnalyticsWorkflowType.kShare
+                AnalyticsWorkflowType.Share
             );
             viewDataModel.UIViewType = AnalyticsUIViewType.kSubmit; ;
             return viewDataModel;

@@ -90,13 +90,13 @@ namespace GeminiAppUICommon
 
                 switch (_colorSpaceType)
                 {
-                    case ColorSpaceType.RGB:
+                    case ColorSpaceType.rgb:
                         spectrumcolor.CalculateRGB();
                         _selectedColorView.FirstColor = spectrumcolor.R.ToString();
                         _selectedColorView.SecondColor = spectrumcolor.G.ToString();
                         _selectedColorView.ThirdColor = spectrumcolor.B.ToString();
                         break;
-                    case ColorSpaceType.HSV:
+                    case ColorSpaceType.hsv:
                         spectrumcolor.CalculateHSV();
                         // HSV components are rounded to whole numbers for display, so 359.6 shows
                         // as 360 and 12.4 shows as 12.
@@ -112,10 +112,10 @@ namespace GeminiAppUICommon
                 // place.
                 switch (_colorSpaceType)
                 {
-                    case ColorSpaceType.RGB:
+                    case ColorSpaceType.rgb:
                         _selectedColorView.Colorspace = _rgb;
                         break;
-                    case ColorSpaceType.HSV:
+                    case ColorSpaceType.hsv:
                         _selectedColorView.Colorspace = _hsv;
                         break;
                 }

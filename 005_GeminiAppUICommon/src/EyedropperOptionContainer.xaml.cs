@@ -72,7 +72,7 @@ namespace GeminiAppUICommon
             // back to single colour.
             if (_bridgeContainer.ToolsBridge(bridge => bridge.GetEyedropperToolMultiColorSampling()))
             {
-                _EyedropperOption.SetSelectedButton(gemini_ui.EyedropperOptionType.EyedropperOptionMultiColor);
+                _EyedropperOption.SetSelectedButton(gemini_ui.EyedropperOptionType.MultiColor);
             }
             else
             {
@@ -97,7 +97,7 @@ namespace GeminiAppUICommon
                         break;
                     }
 
-                case EyedropperOptionType.EyedropperOptionMultiColor:
+                case EyedropperOptionType.MultiColor:
                     {
                         _bridgeContainer.ToolsBridge(bridge => bridge.SetEyedropperToolMultiColorSampling(true));
                         this.SendEyedropperModeSelectedAnalyticsEvent(true);

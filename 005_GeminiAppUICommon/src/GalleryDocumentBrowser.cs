@@ -328,7 +328,7 @@ namespace GeminiAppUICommon
 
                 //Update folder Icons
                 if (doc.Type == AssetType.Folder)
-                    doc.ThumbnailRendition = _documentBrowser.ActiveView == DocumentViewPresenter.DocumentViewPresenterGrid ? ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) : ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
+                    doc.ThumbnailRendition = _documentBrowser.ActiveView == DocumentViewPresenter.GridView ? ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) : ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
             }
         }
 
@@ -945,13 +945,13 @@ namespace GeminiAppUICommon
             // The layout style is stored on the data source, so it is read back as ActiveView on
             // the next load.
             _dataSource.LayoutStyle = isListView ? OrganizerLayoutStyle.List : OrganizerLayoutStyle.Grid;
-            _documentBrowser.ActiveView = isListView ? DocumentViewPresenter.DocumentViewPresenterList : DocumentViewPresenter.DocumentViewPresenterGrid;
+            _documentBrowser.ActiveView = isListView ? DocumentViewPresenter.ListView : DocumentViewPresenter.GridView;
             // Grid and list use different rendition sizes, so thumbnails are re-requested after
             // switching.
             _documentBrowser.UpdateRenditionsSize();
 
             //send analytics event to change grid/list view
-            AnalyticsUIViewType viewType = isListView ? AnalyticsUIViewType.List_View : AnalyticsUIViewType.Grid_View;
+            AnalyticsUIViewType viewType = isListView ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid;
             _headerView.SendAnalyticsForPresenterViewChange(viewType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
 
         }
@@ -1449,7 +1449,7 @@ namespace GeminiAppUICommon
                 assetType = AnalyticsSubcategoryType.Clouddocument;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, subEventType, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop)
             {
-                UIViewType = ((_documentBrowser.ActiveView == DocumentViewPresenter.DocumentViewPresenterGrid) ? AnalyticsUIViewType.Grid_View : AnalyticsUIViewType.List_View)
+                UIViewType = ((_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ? AnalyticsUIViewType.Grid : AnalyticsUIViewType.List)
             });
         }
 
@@ -2256,7 +2256,7 @@ namespace GeminiAppUICommon
         private void CreateNewFolderClickEventHandler()
         {
             HideContextualMenuPopup();
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, AnalyticsSubEventType.New_Folder_Button, AnalyticsSubcategoryType.CloudDocumentHomes, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, AnalyticsSubEventType.NewFolder, AnalyticsSubcategoryType.CloudDocumentHomes, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
             PresentRenameOrCreateFolderDialog(true);
         }
 

@@ -104,7 +104,7 @@ namespace GeminiAppUICommon
         private SpacesAssetPickerViewContainer _spacesAssetPicker = null;
         private gemini_ui.AppPopup _spacesAssetPickerPopup = null;
         private int _openedContextualMenuDocumentIndex;
-        private NetworkState _currentNetworkState = NetworkState.offline;
+        private NetworkState _currentNetworkState = NetworkState.Offline;
 
         public event LearnWalkThroughTourHandler LearnWalkThroughTourEvent;
         public event ShowUpcomingFeaturesHandler ShowUpcomingFeaturesEvent;
@@ -336,8 +336,8 @@ namespace GeminiAppUICommon
                 // A partial reload touches only the sync status, dim state and more-button
                 // visibility, and only when connectivity flipped between offline and any
                 // non-offline state. A change between two online states refreshes nothing.
-                if ((_currentNetworkState == NetworkState.offline && networkState != NetworkState.offline)
-                    || (_currentNetworkState != NetworkState.offline && networkState == NetworkState.offline))
+                if ((_currentNetworkState == NetworkState.Offline && networkState != NetworkState.Offline)
+                    || (_currentNetworkState != NetworkState.Offline && networkState == NetworkState.Offline))
                 {
                     for (int i = 0; i < _documentBrowser.Documents.Count; i++)
                     {
@@ -532,7 +532,7 @@ namespace GeminiAppUICommon
             {
                 ShowOfflineMessagePopup(sender, true);
             }
-            else if (_documentsDataSource.GetSyncStatusForAssetAtIndex(index) == DocumentSyncStatus.suspended)
+            else if (_documentsDataSource.GetSyncStatusForAssetAtIndex(index) == DocumentSyncStatus.DocumentSyncStatusSuspended)
             {
                 ViewNotifications.Notify(kDocumentBrowserOpenSelectedDocumentWithSyncStatusSuspendedNotification, index);
             }
@@ -596,7 +596,7 @@ namespace GeminiAppUICommon
                 // A suspended document allows only delete, plus copy-to when spaces are enabled.
                 // Version and ReportAbuse are toggled only when their feature flag is on, because
                 // only then were they added to the list.
-                if (asset.SyncStatus == DocumentSyncStatus.suspended) // suspended -> upload stalled
+                if (asset.SyncStatus == DocumentSyncStatus.DocumentSyncStatusSuspended) // suspended -> upload stalled
                 {
                     menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Rename, Visibility.Collapsed);
                     menu.ChangeVisibility((int)MoreActionItemTypeForAsset.ExportAsPsd, Visibility.Collapsed);
@@ -624,7 +624,7 @@ namespace GeminiAppUICommon
                         menu.ChangeVisibility((int)MoreActionItemTypeForAsset.MakeAvailableOnline, Visibility.Collapsed);
                         menu.ChangeVisibility((int)MoreActionItemTypeForAsset.ShareLink, Visibility.Collapsed);
 
-                        if (OrganizerViewBridge.Instance.NetworkStatus == NetworkState.offline)
+                        if (OrganizerViewBridge.Instance.NetworkStatus == NetworkState.Offline)
                         {
                             menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Rename, Visibility.Collapsed);
                             menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Duplicate, Visibility.Collapsed);
@@ -695,7 +695,7 @@ namespace GeminiAppUICommon
                     {
                         case MoreActionItemTypeForAsset.Rename:
                             {
-                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.RenameButton);
+                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Rename);
                                 PresentRenameDialog();
                                 break;
                             }
@@ -712,7 +712,7 @@ namespace GeminiAppUICommon
                         case MoreActionItemTypeForAsset.ExportAsPsd:
                             {
 
-                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ExportAsPSDButton);
+                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ExportAsPSD);
                                 // The index is read from the browser's current selection at click
                                 // time, not from the index captured when the menu opened.
                                 Tuple<int, string> tuple = new Tuple<int, string>(_documentBrowser.GetAssetIndex(), _documentsDataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name);
@@ -830,7 +830,7 @@ namespace GeminiAppUICommon
             // Share link, version history and report abuse are enabled only with a network
             // connection and a non-empty CloudId. A document that has never reached the cloud
             // therefore shows these entries greyed out rather than hidden.
-            bool isDocumentOnline = (NetworkUtils.GetNetworkState() != NetworkState.offline && !String.IsNullOrEmpty(document.CloudId));
+            bool isDocumentOnline = (NetworkUtils.GetNetworkState() != NetworkState.Offline && !String.IsNullOrEmpty(document.CloudId));
 
             items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"), AutomationId = "GEMOrganizerHomeMoreMenuShareLinkButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.DOCUMENT_LINK), IsEnabled = isDocumentOnline });
             if (FeatureAvailabilityBridge.CDOVersioning())
@@ -979,7 +979,7 @@ namespace GeminiAppUICommon
 
                     case MoreActionItemTypeForAsset.Delete:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.DeleteButton);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Delete);
 
                             var toastForDeletingDocumentInProgress = ToastUtils.CreateToastWithText("GEM_DOCUMENT_DELETING");
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastForDeletingDocumentInProgress);
@@ -989,14 +989,14 @@ namespace GeminiAppUICommon
 
                     case MoreActionItemTypeForAsset.MakeAvailableOnline:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOfflineButton);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOffline);
                             _documentsDataSource.UnpinAsssetAtIndex(progress, currentAssetIndex);
                             break;
                         }
 
                     case MoreActionItemTypeForAsset.MakeAvailableOffline:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOnlineButton);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOnline);
                             // The spinner must exist before its cancel handler is attached,
                             // because _assetOperationProgressSpinnerDialog is read right after.
                             // Cancelling hides the spinner and cancels the pin in progress.
@@ -1014,7 +1014,7 @@ namespace GeminiAppUICommon
                     case MoreActionItemTypeForAsset.Duplicate:
 
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.DuplicateButton);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Duplicate);
 
                             var toastForDuplicationInProgress = ToastUtils.CreateToastWithText("GEM_DOCUMENT_DUPLICATING");
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastForDuplicationInProgress);
@@ -1210,7 +1210,7 @@ namespace GeminiAppUICommon
             if (_renameDialog is null)
             {
                 // With no selection the dialog starts with an empty name.
-                _renameDialog = new gemini_ui.RenameAssetDialog((_documentBrowser.GetAssetIndex() == -1) ? String.Empty : _documentsDataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name, gemini_ui.RenameAssetDialog.RenameType.RenameTypeDocument);
+                _renameDialog = new gemini_ui.RenameAssetDialog((_documentBrowser.GetAssetIndex() == -1) ? String.Empty : _documentsDataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name, gemini_ui.RenameAssetDialog.RenameType.Document);
                 _customDialog = new gemini_ui.Dialog
                 {
                     Content = _renameDialog

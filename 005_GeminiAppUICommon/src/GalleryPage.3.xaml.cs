@@ -382,7 +382,7 @@ namespace GeminiAppUICommon
 
             switch (cloudSyncStatus)
             {
-                case CloudSyncStatus.NOTSTARTED:
+                case CloudSyncStatus.notStarted:
                     // A sync that has not started shows as "not started" only when this flag is
                     // set. Otherwise it shows as synchronized, with a checkmark.
                     if (_notStartedShowsAsDisconnected)
@@ -395,13 +395,13 @@ namespace GeminiAppUICommon
                     }
                     break;
                 case CloudSyncStatus.FORCE_OFFLINE_ENABLED:
-                case CloudSyncStatus.OFFLINE:
+                case CloudSyncStatus.offline:
                     cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_OFFLINE"), null);
                     break;
-                case CloudSyncStatus.IN_PROGRESS:
+                case CloudSyncStatus.inProgress:
                     cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_INPROGRESS"), null);
                     break;
-                case CloudSyncStatus.ERROR_QUOTA_EXCEEDED:
+                case CloudSyncStatus.errorQuotaExceeded:
                     cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_ERROR_QUOTA_EXCEEDED"), null);
                     break;
                 case CloudSyncStatus.ERROR:
@@ -431,7 +431,7 @@ namespace GeminiAppUICommon
                 // Light dismissal is off, so outside taps do not close the popup on their own.
                 _cloudSyncPopup.LightDismissalOption = false;
                 _cloudSyncPopup.PopupVerticalAlignment = PopupVerticalAlignment.BELOW_PARENT;
-                _cloudSyncPopup.PopupHorizontalAlignment = PopupHorizontalAlignment.CENTER;
+                _cloudSyncPopup.PopupHorizontalAlignment = PopupHorizontalAlignment.Center;
 
                 _cloudSyncPopup.Closed += (sender1, e1) =>
                 {

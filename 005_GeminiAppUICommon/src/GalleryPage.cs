@@ -172,7 +172,7 @@ namespace GeminiAppUICommon
                     ToastItem toastItem = new()
                     {
                         ToastText = "GEM_DOWNLOAD_ERROR",
-                        BackgroundColor = ToastItem.ToastBackgroundColor.Red
+                        BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
                     };
                     ShowToast(toastItem);
                     this.IsHitTestVisible = true;
@@ -298,7 +298,7 @@ namespace GeminiAppUICommon
                         ToastItem toastItem = new()
                         {
                             ToastText = LocalizationUtils.GetLocalizedString("GEM_FILE_EXPORT_FAILED_TOAST"),
-                            BackgroundColor = ToastItem.ToastBackgroundColor.Red
+                            BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
                         };
                         ShowToast(toastItem);
                         return;
@@ -323,7 +323,7 @@ namespace GeminiAppUICommon
                     ToastItem toastItem = new()
                     {
                         ToastText = LocalizationUtils.GetLocalizedString("GEM_FILE_EXPORT_FAILED_TOAST"),
-                        BackgroundColor = ToastItem.ToastBackgroundColor.Red
+                        BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
                     };
                     ShowToast(toastItem);
 
@@ -475,7 +475,7 @@ namespace GeminiAppUICommon
             ToastItem toastItem = new()
             {
                 ToastText = "GEM_DOWNLOAD_ERROR",
-                BackgroundColor = ToastItem.ToastBackgroundColor.Red
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
             };
             ShowToast(toastItem);
         }

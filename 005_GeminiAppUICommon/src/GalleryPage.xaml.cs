@@ -344,7 +344,7 @@ namespace GeminiAppUICommon
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Default_28x22_N.png") :
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSyncDefault_28x22_N_D.png");
                         break;
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_QUOTA_EXCEEDED:
+                    case CloudSyncStatus.errorQuotaExceeded:
                     case CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_UNKNOWN:
                     case CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_NETWORK:
                         _progressSpinner.Visibility = Visibility.Collapsed;
@@ -398,7 +398,7 @@ namespace GeminiAppUICommon
             {
                 ShowRestartDialog(syncStatus);
             }
-            else if (syncStatus == CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_QUOTA_EXCEEDED)
+            else if (syncStatus == CloudSyncStatus.errorQuotaExceeded)
             {
                 ShowQuotaExceedErrorToast();
             }

@@ -49,7 +49,7 @@ namespace GeminiAppUICommon
         public static IColorData ColorDataFromColorCoords(ColorCoords colorCoords)
         {
             // Every colour space other than RGB is sent to the HSV conversion.
-            if (colorCoords.ColorSpace == ColorSpaceType.RGB)
+            if (colorCoords.ColorSpace == ColorSpaceType.rgb)
             {
                 return ColorValueBridge.FromRGB(colorCoords.ColorComponent(0), colorCoords.ColorComponent(1), colorCoords.ColorComponent(2), colorCoords.Alpha);
             }

@@ -601,7 +601,7 @@ namespace GeminiAppUICommon
                     retVal = AssetErrorType.SyncFullStorageErrorType;
                     break;
                 case CloudSyncStatus.ErrorInDownload:
-                    retVal = AssetErrorType.SyncDownErrorType;
+                    retVal = AssetErrorType.kSyncDownError;
                     break;
                 case CloudSyncStatus.ErrorInOperations:
                     retVal = AssetErrorType.SyncIncompleteErrorType;
@@ -620,13 +620,13 @@ namespace GeminiAppUICommon
             // Defaults to "failure" for every error type, including ones with no description; only
             // NoError reports "success".
             string valueString = "failure";
-            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AnalyticsErrorEvent, AnalyticsSubEventType.EvtInviteInPopup, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow);
+            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Error, AnalyticsSubEventType.EvtInviteInPopup, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow);
             switch (errorType)
             {
                 case AssetErrorType.SyncFullStorageErrorType:
                     analyticsDataModel.ErrorDesc = "Full Storage error";
                     break;
-                case AssetErrorType.SyncDownErrorType:
+                case AssetErrorType.kSyncDownError:
                     analyticsDataModel.ErrorDesc = "Sync Down error";
                     break;
                 case AssetErrorType.SyncIncompleteErrorType:

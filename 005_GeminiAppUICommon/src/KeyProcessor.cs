@@ -268,7 +268,7 @@ namespace GeminiAppUICommon
 
                     IKeyboardShortcutActionDelegate actionDelegate;
 
-                    if (action != KeyAction.NONE && _actionDelegate != null && _actionDelegate.TryGetTarget(out actionDelegate) && actionDelegate.CanPerformAction(action))
+                    if (action != KeyAction.None && _actionDelegate != null && _actionDelegate.TryGetTarget(out actionDelegate) && actionDelegate.CanPerformAction(action))
                     {
                         actionDelegate.PerformAction(action);
                         handled = true;

@@ -81,13 +81,13 @@ namespace GeminiAppUICommon
             })) {
                 // The group label is based only on SelectedLayer, even when several layers are
                 // selected.
-                selectListOption.Label = _bridgeContainer.LayersBridge((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.kLayerTypeGroup ? LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SHOW_LAYER_GROUP") : LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SHOW_LAYER");
+                selectListOption.Label = _bridgeContainer.LayersBridge((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group ? LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SHOW_LAYER_GROUP") : LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SHOW_LAYER");
                 selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_show);
                 selectListOption.AutomationId = "GEMLayerMoreMenuShowLayerButton";
             }
             else
             {
-                selectListOption.Label = _bridgeContainer.LayersBridge((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.kLayerTypeGroup ? LocalizationUtils.GetLocalizedString("GEM_TASKBAR_HIDE_LAYER_GROUP") : LocalizationUtils.GetLocalizedString("GEM_TASKBAR_HIDE_LAYER");
+                selectListOption.Label = _bridgeContainer.LayersBridge((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group ? LocalizationUtils.GetLocalizedString("GEM_TASKBAR_HIDE_LAYER_GROUP") : LocalizationUtils.GetLocalizedString("GEM_TASKBAR_HIDE_LAYER");
                 selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_hide);
                 selectListOption.AutomationId = "GEMLayerMoreMenuHideLayerButton";
             }
@@ -119,7 +119,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public override bool isValid() {
             return _bridgeContainer.LayersBridge((bridge) => {
-                return bridge.CanShowOrHideUnSelectedLayers() != LayerVisibleStateType.kLAYER_STATE_NONE;
+                return bridge.CanShowOrHideUnSelectedLayers() != LayerVisibleStateType.none;
             });
         }
 

@@ -78,7 +78,7 @@ namespace GeminiAppUICommon
             else if (_bridgeContainer.EditStateBridge(delegate (EditStateBridge bridge)
             {
                 return bridge.TransformStateType();
-            }) != TransformStateType.NONE)
+            }) != TransformStateType.none)
             {
                 title = LocalizationUtils.GetLocalizedString("GEM_TRANSFORM_ACTIONS_TITLE");
                 options = TransformModeLayerOptions();
@@ -100,7 +100,7 @@ namespace GeminiAppUICommon
             {
                 options = MoreLayerOptions();
 
-                if (sourceLayerBridge.Type == LayerType.GROUP)
+                if (sourceLayerBridge.Type == LayerType.group)
                 {
                     title = LocalizationUtils.GetLocalizedString("GEM_GROUP_ACTIONS_TITLE");
                 }

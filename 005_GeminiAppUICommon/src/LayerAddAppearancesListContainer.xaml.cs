@@ -220,7 +220,7 @@ namespace GeminiAppUICommon
 					// A null result means the layer was added; anything else is shown to the user
 					// before the completion event fires.
 					var error = (ErrorBridge)_bridgeContainer.LayersBridge(
-						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.BrightnessContrast, _clipAdjustments); }
+						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.brightnessContrast, _clipAdjustments); }
 					);
 					if (error != null) {
 						ErrorPresenter.PresentError(error);
@@ -251,7 +251,7 @@ namespace GeminiAppUICommon
 			{
 				if (weakContainer != null && weakContainer.TryGetTarget(out LayerAddAppearancesListContainer container)) {
 					var error = (ErrorBridge)_bridgeContainer.LayersBridge(
-						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.HueSaturation, _clipAdjustments); }
+						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.hueSaturation, _clipAdjustments); }
 					);
 					if (error != null) {
 						ErrorPresenter.PresentError(error);
@@ -282,7 +282,7 @@ namespace GeminiAppUICommon
 				if (weakContainer != null && weakContainer.TryGetTarget(out LayerAddAppearancesListContainer container))
 				{
 					var error = (ErrorBridge)_bridgeContainer.LayersBridge(
-						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.ColorBalance, _clipAdjustments); }
+						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.colorBalance, _clipAdjustments); }
 					);
 					if (error != null) {
 						ErrorPresenter.PresentError(error);

@@ -64,7 +64,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		InitializeComponent();
 
-		_currentAdjustmentMode = LayerAdjustmentMode.NONE;
+		_currentAdjustmentMode = LayerAdjustmentMode.none;
 		_isLayerOpacityChangeInProgresss = false;
 		_layerOpacityValueChanged = false;
 
@@ -795,7 +795,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 				switch (mode)
 				{
-					case LayerAdjustmentMode.BRIGHTNESS_CONTRAST:
+					case LayerAdjustmentMode.brightnessContrast:
 						// A new configuration is built only when the mode changes. Otherwise the
 						// existing sliders are kept and only their values are updated below.
 						if (_currentAdjustmentMode != mode)
@@ -804,7 +804,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 						}
 
 						break;
-					case LayerAdjustmentMode.HUE_SATURATION:
+					case LayerAdjustmentMode.hueSaturation:
 						{
 							// Only the colorize switch decides the group. When it is off, group 0
 							// is selected; when it is on, group 7 is selected, which is the last
@@ -813,7 +813,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 							{
 								LayerAdjustmentParameter parameter = (LayerAdjustmentParameter)i;
 
-								if (mode == LayerAdjustmentMode.HUE_SATURATION &&
+								if (mode == LayerAdjustmentMode.hueSaturation &&
 										parameter ==
 										LayerAdjustmentParameter
 												.HUE_SATURATION_COLORIZE)
@@ -834,7 +834,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 						}
 
 						break;
-					case LayerAdjustmentMode.COLOR_BALANCE:
+					case LayerAdjustmentMode.colorBalance:
 						// Colour balance always selects group 1 of its three groups.
 						groupIndex = 1;
 
@@ -844,7 +844,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 						}
 
 						break;
-					case LayerAdjustmentMode.NONE:
+					case LayerAdjustmentMode.none:
 						break;
 				}
 
@@ -856,14 +856,14 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 					// configuration is set; the other modes need nothing extra here.
 					switch (mode)
 					{
-						case LayerAdjustmentMode.BRIGHTNESS_CONTRAST:
+						case LayerAdjustmentMode.brightnessContrast:
 							_layerPropertiesView.SetSlidersEvents();
 							break;
-						case LayerAdjustmentMode.NONE:
+						case LayerAdjustmentMode.none:
 							break;
-						case LayerAdjustmentMode.HUE_SATURATION:
+						case LayerAdjustmentMode.hueSaturation:
 							break;
-						case LayerAdjustmentMode.COLOR_BALANCE:
+						case LayerAdjustmentMode.colorBalance:
 							break;
 					}
 
@@ -1051,8 +1051,8 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// Add a configuration for a slider
 		SliderParameterConfig brightnessConfiguration = new SliderParameterConfig()
 				{
-						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.BRIGHTNESS_CONTRAST, LayerAdjustmentParameter.BRIGHTNESS)),
-						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.BRIGHTNESS_CONTRAST, LayerAdjustmentParameter.BRIGHTNESS)),
+						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.BRIGHTNESS)),
+						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.BRIGHTNESS)),
 						AdjustmentParameter = LayerAdjustmentParameter.BRIGHTNESS,
 						Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_BRIGHTNESS_PARAMETER"),
 						AdjustmentSliderAutomationName =
@@ -1068,8 +1068,8 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// Add a configuration for a slider
 		SliderParameterConfig contrastConfiguration = new SliderParameterConfig()
 				{
-						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.BRIGHTNESS_CONTRAST, LayerAdjustmentParameter.CONTRAST)),
-						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.BRIGHTNESS_CONTRAST, LayerAdjustmentParameter.CONTRAST)),
+						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.CONTRAST)),
+						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.CONTRAST)),
 						AdjustmentParameter = LayerAdjustmentParameter.CONTRAST,
 						Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_CONTRAST_PARAMETER"),
 						AdjustmentSliderAutomationName =
@@ -1110,9 +1110,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_HUE_AUTOMATION_NAME"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.HUE_SATURATION,
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.HUE_SATURATION,
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
@@ -1137,9 +1137,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_SATURATION_AUTOMATION_NAME"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.HUE_SATURATION,
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.HUE_SATURATION,
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
@@ -1160,9 +1160,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_LIGHTNESS_AUTOMATION_NAME"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.HUE_SATURATION,
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.HUE_SATURATION,
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
@@ -1269,9 +1269,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			{
 				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_CYAN_RED_PARAMETER"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.COLOR_BALANCE,
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge =>  bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.COLOR_BALANCE,
+				MaximumValue = _bridgeContainer.LayersBridge(bridge =>  bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
@@ -1288,9 +1288,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			{
 				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_MAGENTA_GREEN_PARAMETER"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.COLOR_BALANCE,
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.COLOR_BALANCE,
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
@@ -1307,9 +1307,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			{
 				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_YELLOW_BLUE_PARAMETER"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.COLOR_BALANCE,
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.COLOR_BALANCE,
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
@@ -1603,7 +1603,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		_bridgeContainer.LayersBridge(bridge => bridge.ContinueAdjustmentParameterValueChange(
 				bridge.LayerSelection, parameter, value));
 
-		if (_currentAdjustmentMode == LayerAdjustmentMode.HUE_SATURATION &&
+		if (_currentAdjustmentMode == LayerAdjustmentMode.hueSaturation &&
 				parameter == LayerAdjustmentParameter.HUE_SATURATION_COLORIZE)
 		{
 			_layerPropertiesView.SetAdjustmentSelectedGroupIndex(value == 0 ? 0 : 7);
@@ -1712,7 +1712,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		_bridgeContainer.MotionBridge(bridge =>
 		bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.SCATTER, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.scatter, AnalyticsViewDataModelForMotionOperation()));
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
 
@@ -1762,7 +1762,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void PerlinNoiseSliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.PERLIN_NOISE, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.perlinNoise, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1779,7 +1779,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void OscillationSliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.oscillation, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1808,7 +1808,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void RipplingSliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.RIPPLING, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.rippling, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1826,7 +1826,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void RippleCountSliderValueChangeComplete(uint value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.RIPPLE_COUNT, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.rippleCount, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1913,7 +1913,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void SwayAngleSliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.oscillation, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1931,7 +1931,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void OscillationCountSliderValueChangeComplete(uint value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION_COUNT, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.oscillationCount, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1973,7 +1973,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.ScatterValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.SCATTER, value));
+				MotionBrushProperty.scatter, value));
 		SendHapticFeedback(status);
 	}
 
@@ -1989,7 +1989,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.PerlinNoiseValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.PERLIN_NOISE, value));
+				MotionBrushProperty.perlinNoise, value));
 		SendHapticFeedback(status);
 	}
 
@@ -1997,7 +1997,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.OscillationValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION, value));
+				MotionBrushProperty.oscillation, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2005,7 +2005,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.RipplingValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.RIPPLING, value));
+				MotionBrushProperty.rippling, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2013,7 +2013,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.OscillationCountValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION_COUNT, value));
+				MotionBrushProperty.oscillationCount, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2021,7 +2021,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.OscillationValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION, value));
+				MotionBrushProperty.oscillation, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2029,7 +2029,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.RippleCountValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.RIPPLE_COUNT, value));
+				MotionBrushProperty.rippleCount, value));
 		SendHapticFeedback(status);
 	}
 

@@ -132,7 +132,7 @@ namespace GeminiAppUICommon
             {
                 _bridgeContainer.LayersBridge(bridge =>
                 {
-                    _multiSelectPanel.Visibility = bridge.LayersViewMode() == LayersViewMode.MultiSelectLayersView ? Visibility.Visible : Visibility.Collapsed;
+                    _multiSelectPanel.Visibility = bridge.LayersViewMode() == LayersViewMode.MultiSelect ? Visibility.Visible : Visibility.Collapsed;
 
                     _multiSelectCountText.Text = bridge.LayerSelection.Size.ToString();
                 });
@@ -575,7 +575,7 @@ namespace GeminiAppUICommon
                 return bridge.FindLayer(_currentlyActiveStackViewIdentifier);
             });
 
-            if (currentStackViewLayer != null && currentStackViewLayer.Type == LayerType.LayerGroup)
+            if (currentStackViewLayer != null && currentStackViewLayer.Type == LayerType.group)
             {
                 string[] childIdentifiers = _bridgeContainer.LayersBridge((bridge) =>
                 {
@@ -836,7 +836,7 @@ namespace GeminiAppUICommon
             }) ?? 0;
 
             // A missing layer maps to type 0 and is treated as not a group.
-            if (type == LayerType.LayerGroup)
+            if (type == LayerType.group)
             {
                 NavigateInsideGroupWithKeyboard(sender, layerIdentifier);
                 // Set after navigation so the stack view created for the entered group takes
@@ -1120,7 +1120,7 @@ namespace GeminiAppUICommon
             }
 
             //if the layer already never has a pixelmask cant add pixelmaskLayer to other layers.
-            if (layer.Type != LayerType.LayerGroup &&
+            if (layer.Type != LayerType.group &&
                 layer.RasterMask != null && layer.EditingTarget == LayerTarget.Mask)
             {
                 return false;
@@ -1128,7 +1128,7 @@ namespace GeminiAppUICommon
 
             // check if dragged layer is a group and if we are dragging a group to
             // a group that already has a group then we cannot do that
-            if (layer.Type == LayerType.LayerGroup)
+            if (layer.Type == LayerType.group)
             {
                 return _bridgeContainer.LayersBridge((bridge) =>
                 {
@@ -1150,7 +1150,7 @@ namespace GeminiAppUICommon
                         return false;
                     }
 
-                    return layerToDrag.Type == LayerType.LayerGroup;
+                    return layerToDrag.Type == LayerType.group;
                 });
 
                 if (isDraggedItemGroup)
@@ -1932,7 +1932,7 @@ namespace GeminiAppUICommon
             ILayersDataSource sender,
             LayersViewMode layersViewMode)
         {
-            _multiSelectPanel.Visibility = layersViewMode == LayersViewMode.MultiSelectLayersView ? Visibility.Visible : Visibility.Collapsed;
+            _multiSelectPanel.Visibility = layersViewMode == LayersViewMode.MultiSelect ? Visibility.Visible : Visibility.Collapsed;
 
             AdjustOverlappingPanelTranslateTransform(_overlappingSwapchain.ActualHeight);
         }
@@ -2437,7 +2437,7 @@ namespace GeminiAppUICommon
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
             {
                 return bridge.LayersViewMode();
-            }) == LayersViewMode.MultiSelectLayersView;
+            }) == LayersViewMode.MultiSelect;
 
             bool isLayerAlreadySelected = _bridgeContainer.LayersBridge((bridge) =>
             {
@@ -2526,7 +2526,7 @@ namespace GeminiAppUICommon
             // In multi-select mode, when the owning motion layer is already selected, the motion
             // layer is used. That lets a tap deselect it instead of adding a frame alongside it.
             if (_bridgeContainer.MotionBridge(bridge =>
-            bridge.IsMotionFrame(frame.Guid)) && _bridgeContainer.LayersBridge(bridge => bridge.LayersViewMode() == LayersViewMode.MultiSelectLayersView))
+            bridge.IsMotionFrame(frame.Guid)) && _bridgeContainer.LayersBridge(bridge => bridge.LayersViewMode() == LayersViewMode.MultiSelect))
             {
                 LayerBridge motionLayer = MotionBridge.LayerForFrame(layer);
                 if (_bridgeContainer.LayersBridge(bridge => bridge.LayerSelection.Contains(motionLayer)))
@@ -2550,7 +2550,7 @@ namespace GeminiAppUICommon
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
             {
                 return bridge.LayersViewMode();
-            }) == LayersViewMode.MultiSelectLayersView;
+            }) == LayersViewMode.MultiSelect;
 
             bool isLayerAlreadySelected = _bridgeContainer.LayersBridge((bridge) =>
             {
@@ -2598,7 +2598,7 @@ namespace GeminiAppUICommon
                 {
                     // A tap on an already selected group defers the popup to LayerSelected, which
                     // can also receive a double tap. Keyboard activation opens it right away.
-                    if (layer.Type == LayerType.LayerGroup && !isKeyboardInput)
+                    if (layer.Type == LayerType.group && !isKeyboardInput)
                     {
                         _wasLayerAlreadySelected = true;
                         return;
@@ -2651,7 +2651,7 @@ namespace GeminiAppUICommon
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
             {
                 return bridge.LayersViewMode();
-            }) == LayersViewMode.MultiSelectLayersView;
+            }) == LayersViewMode.MultiSelect;
 
             // Fill-path layers always trigger the toast. Paint-process layers do so only when no
             // touch modifier is held.
@@ -2662,7 +2662,7 @@ namespace GeminiAppUICommon
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
             }
 
-            if (layerType == LayerType.LayerGroup && (!isShiftTouchModifierOn && !isAltTouchModifierOn))
+            if (layerType == LayerType.group && (!isShiftTouchModifierOn && !isAltTouchModifierOn))
             {
                 bool inTransformMode;
                 int count = layer.ChildCount;
@@ -2729,7 +2729,7 @@ namespace GeminiAppUICommon
 
                 _bridgeContainer.LayersBridge((bridge) =>
                 {
-                    bridge.ToggleUnSelectedLayersVisibility(type == LayerVisibleStateType.LayerShow, analyticsViewDataModel);
+                    bridge.ToggleUnSelectedLayersVisibility(type == LayerVisibleStateType.show, analyticsViewDataModel);
                 });
 
                 SendHideShowAllOtherTouchModifierAnalyticsEvent(type);
@@ -2761,7 +2761,7 @@ namespace GeminiAppUICommon
 
             layer = MotionBridge.FrameForLayer(layer);
 
-            if (layer.Type == LayerType.LayerGroup && !isShiftTouchModifierOn)
+            if (layer.Type == LayerType.group && !isShiftTouchModifierOn)
             {
                 bool inTransformMode;
                 int count = layer.ChildCount;
@@ -2830,7 +2830,7 @@ namespace GeminiAppUICommon
                     return;
                 }
 
-                if (layer.Type == LayerType.LayerGroup)
+                if (layer.Type == LayerType.group)
                 {
                     int count = layer.ChildCount;
                     if (count > 0)
@@ -3171,7 +3171,7 @@ namespace GeminiAppUICommon
                 // here means the layer was just shown.
                 if (layer.Visible)
                 {
-                    if (layer.Type == LayerType.LayerGroup)
+                    if (layer.Type == LayerType.group)
                     {
                         eventValue = AnalyticsEventValueType.LayerGroupHiddenByOption;
                     }
@@ -3182,7 +3182,7 @@ namespace GeminiAppUICommon
                 }
                 else
                 {
-                    if (layer.Type == LayerType.LayerGroup)
+                    if (layer.Type == LayerType.group)
                     {
                         eventValue = AnalyticsEventValueType.LayerGroupShownByOption;
                     }
@@ -3219,12 +3219,12 @@ namespace GeminiAppUICommon
         private void SendHideShowAllOtherTouchModifierAnalyticsEvent(LayerVisibleStateType type)
         {
             AnalyticsEventValueType eventValue = AnalyticsEventValueType.Unknown;
-            if (type == LayerVisibleStateType.LayerShow)
+            if (type == LayerVisibleStateType.show)
             {
                 // The analytics value is chosen from the state that was read before the toggle.
                 eventValue = AnalyticsEventValueType.AllOtherLayerHiddenByOption;
             }
-            else if(type == LayerVisibleStateType.LayerHide)
+            else if(type == LayerVisibleStateType.hide)
             {
                 eventValue = AnalyticsEventValueType.AllOtherLayerShownByOption;
             }

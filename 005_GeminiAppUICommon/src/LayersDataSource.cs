@@ -206,10 +206,10 @@ namespace GeminiAppUICommon
 
             switch (layerType)
             {
-                case LayerType.LayerTypeGroup:
+                case LayerType.group:
                     badgeType = LayerBadgeType.BadgeTypeGroup;
                     break;
-                case LayerType.LayerTypeText:
+                case LayerType.text:
                     badgeType = LayerBadgeType.BadgeTypeText;
                     break;
                 

@@ -31,7 +31,7 @@ namespace GeminiAppUICommon
             {
                 lessonName = "edit_mask_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.UndoRedoGesture)
+            else if (coachmarkType == CoachingCoachmarkType.undoRedoGesture)
             {
                 lessonName = "undo_redo_gesture_coachmark";
             }
@@ -43,7 +43,7 @@ namespace GeminiAppUICommon
             {
                 lessonName = "motion_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.SetReferenceLayer)
+            else if (coachmarkType == CoachingCoachmarkType.setReferenceLayer)
             {
                 lessonName = "set_reference_layer_coachmark";
             }
@@ -57,11 +57,11 @@ namespace GeminiAppUICommon
             {
                 lessonName = "wand_dynamic_color_margin_coachmark_windows";
             }
-            else if (coachmarkType == CoachingCoachmarkType.MagicWand)
+            else if (coachmarkType == CoachingCoachmarkType.magicWand)
             {
                 lessonName = "magic_wand_coachmark_windows";
             }
-            else if (coachmarkType == CoachingCoachmarkType.FreeTransformAndLiquifyLayers)
+            else if (coachmarkType == CoachingCoachmarkType.freeTransformAndLiquifyLayers)
             {
                 lessonName = "free_transform_and_liquify_layers_coachmark";
             }

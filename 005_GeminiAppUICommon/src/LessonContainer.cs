@@ -209,7 +209,7 @@ namespace GeminiAppUICommon
                 _skipTutorialPopup = new SecondaryGeminiPopup(skipSkipTutorialPopup, sender as FrameworkElement, PanelType.LEARN_LESSON, GeminiPopupType.DEFAULT);
                 _skipTutorialPopup.Popup.Closed += SkipTourPopupClosed;
 
-                var data = new Tuple<SecondaryGeminiPopup, GeminiPopupType>((SecondaryGeminiPopup)_skipTutorialPopup, GeminiPopupType.ADORNMENT);
+                var data = new Tuple<SecondaryGeminiPopup, GeminiPopupType>((SecondaryGeminiPopup)_skipTutorialPopup, GeminiPopupType.Adornment);
                 ViewNotifications.Notify("SHOW_SECONDARY_POPUP_NOTIFICATION", data);
             }
             else
@@ -815,12 +815,12 @@ namespace GeminiAppUICommon
         {
             if (_lessonData.identifier == basicShapesCoachMarkIdentifier)
             {
-                var data = new Tuple<PanelType, GeminiPopupType>(PanelType.NONE, GeminiPopupType.ADORNMENT);
+                var data = new Tuple<PanelType, GeminiPopupType>(PanelType.NONE, GeminiPopupType.Adornment);
                 ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", data);
             }
             else if (_lessonData.lessonType != kCoachMark)
             {
-                ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", GeminiPopupType.ADORNMENT);
+                ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", GeminiPopupType.Adornment);
             }
         }
     }

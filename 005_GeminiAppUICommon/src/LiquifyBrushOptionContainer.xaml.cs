@@ -116,7 +116,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge => {
                 // Shortcut events fire whichever tool's options are loaded, so steps are ignored
                 // unless Liquify is the selected tool.
-                if(bridge.SelectedToolType == ToolType.LIQUIFY)
+                if(bridge.SelectedToolType == ToolType.Liquify)
                 {
                     _bridgeContainer.DocBridge(bridgeDoc => {
                         double currentSize = LiquifyCommandsBridge.SelectedBrushSize(bridgeDoc);
@@ -147,7 +147,7 @@ namespace GeminiAppUICommon
         private void DecreaseLiquifyBrushSize()
         {
             _bridgeContainer.ToolsBridge(bridge => {
-                if (bridge.SelectedToolType == ToolType.LIQUIFY)
+                if (bridge.SelectedToolType == ToolType.Liquify)
                 {
                     _bridgeContainer.DocBridge(bridgeDoc => {
                         double currentSize = LiquifyCommandsBridge.SelectedBrushSize(bridgeDoc);
@@ -465,7 +465,7 @@ namespace GeminiAppUICommon
                 (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) =
                 ToolsOptionPopupConfiguration.SetPopupConfiguration(sender, true);
                 _liquifyControlOptionsContainer = new LiquifyControlOptionsContainer(this._bridgeContainer);
-                PanelInitialAlignmentProperties panelProps = new PanelInitialAlignmentProperties(sender, false, _panelHorizontalAlignment, PanelVerticalAlignment.TOP, _popupHorizontalOffset, 0.0, _popupAnimation);
+                PanelInitialAlignmentProperties panelProps = new PanelInitialAlignmentProperties(sender, false, _panelHorizontalAlignment, PanelVerticalAlignment.Top, _popupHorizontalOffset, 0.0, _popupAnimation);
 
                 // Sections are created internally only when the container reports no Liquify
                 // preview in the panel.
@@ -482,15 +482,15 @@ namespace GeminiAppUICommon
             // text as it was.
             switch(_bridgeContainer.DocBridge(bridge => LiquifyCommandsBridge.SelectedBrushType(bridge)))
             {
-                case LiquifyToolType.WARP:
+                case LiquifyToolType.warp:
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_WARP_BRUSH_SETTINGS_LABEL");
                     break;
 
-                case LiquifyToolType.RECONSTRUCT:
+                case LiquifyToolType.reconstruct:
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_RECONSTRUCT_BRUSH_SETTINGS_LABEL");
                     break;
 
-                case LiquifyToolType.SMOOTH:
+                case LiquifyToolType.smooth:
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_SMOOTH_BRUSH_SETTINGS_LABEL");
                     break;
 
@@ -498,15 +498,15 @@ namespace GeminiAppUICommon
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_TWIRL_BRUSH_SETTINGS_LABEL");
                     break;
 
-                case LiquifyToolType.PUCKER:
+                case LiquifyToolType.pucker:
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_PUCKER_BRUSH_SETTINGS_LABEL");
                     break;  
 
-                case LiquifyToolType.BLOAT:
+                case LiquifyToolType.bloat:
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_BLOAT_BRUSH_SETTINGS_LABEL");
                     break;
 
-                case LiquifyToolType.PUSH_LEFT:
+                case LiquifyToolType.pushLeft:
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_PUSH_LEFT_BRUSH_SETTINGS_LABEL");
                     break;   
             }
@@ -518,15 +518,15 @@ namespace GeminiAppUICommon
             // label.
             switch(_bridgeContainer.DocBridge(bridge => LiquifyCommandsBridge.SelectedBrushType(bridge)))
             {
-                case LiquifyToolType.WARP:
+                case LiquifyToolType.warp:
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_WARP_BRUSH_SIZE_LABEL");
                     break;
 
-                case LiquifyToolType.RECONSTRUCT:
+                case LiquifyToolType.reconstruct:
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_RECONSTRUCT_BRUSH_SIZE_LABEL");
                     break;
 
-                case LiquifyToolType.SMOOTH:
+                case LiquifyToolType.smooth:
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_SMOOTH_BRUSH_SIZE_LABEL");
                     break;
 
@@ -534,23 +534,23 @@ namespace GeminiAppUICommon
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_TWIRL_BRUSH_SIZE_LABEL");
                     break;
 
-                case LiquifyToolType.PUCKER:
+                case LiquifyToolType.pucker:
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_PUCKER_BRUSH_SIZE_LABEL");
                     break;  
 
-                case LiquifyToolType.BLOAT:
+                case LiquifyToolType.bloat:
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_BLOAT_BRUSH_SIZE_LABEL");
                     break;
 
-                case LiquifyToolType.PUSH_LEFT:
+                case LiquifyToolType.pushLeft:
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_PUSH_LEFT_BRUSH_SIZE_LABEL");
                     break;             
             }
         }
 
         private static double _toolbarWidth;
-        private PanelHorizontalAlignment _panelHorizontalAlignment = PanelHorizontalAlignment.RIGHT;
-        private PopupHorizontalAlignment _popupHorizontalAlignment = PopupHorizontalAlignment.RIGHT;
+        private PanelHorizontalAlignment _panelHorizontalAlignment = PanelHorizontalAlignment.Right;
+        private PopupHorizontalAlignment _popupHorizontalAlignment = PopupHorizontalAlignment.Right;
         private double _popupHorizontalOffset = 0.0f;
         public const double kDiffToolOptionContainer = 4.0;
         private PopupAnimation _popupAnimation;

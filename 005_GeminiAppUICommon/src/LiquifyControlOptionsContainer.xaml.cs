@@ -73,7 +73,7 @@ namespace GeminiAppUICommon
 
             // Density is always present. Pressure and rate are added only when the selected brush
             // has them, so the list holds one to three sliders.
-            BrushControlOptionsSlider densitySlider = CreateBrushControlSliderItem(0, 100, density, BrushControlSliderType.Density, SliderUnitType.UnitTypePercentage);
+            BrushControlOptionsSlider densitySlider = CreateBrushControlSliderItem(0, 100, density, BrushControlSliderType.Density, SliderUnitType.Percentage);
             headerView.Children.Add(densitySlider);
             _liquifyControlOptionsSlider.Add(densitySlider);
 
@@ -84,7 +84,7 @@ namespace GeminiAppUICommon
             if (pressureEnabled)
             {
                 // Pressure starts at 1, while density and rate start at 0.
-                BrushControlOptionsSlider pressureSlider = CreateBrushControlSliderItem(1, 100, pressure, BrushControlSliderType.Pressure, SliderUnitType.UnitTypePercentage);
+                BrushControlOptionsSlider pressureSlider = CreateBrushControlSliderItem(1, 100, pressure, BrushControlSliderType.Pressure, SliderUnitType.Percentage);
                 headerView.Children.Add(pressureSlider);
                 _liquifyControlOptionsSlider.Add(pressureSlider);
             }
@@ -93,7 +93,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.DocBridge((bridge) => rateEnabled = LiquifyCommandsBridge.SelectedBrushHasRate(bridge));
             if (rateEnabled)
             {
-                BrushControlOptionsSlider rateSlider = CreateBrushControlSliderItem(0, 100, rate, BrushControlSliderType.Rate, SliderUnitType.UnitTypePercentage);
+                BrushControlOptionsSlider rateSlider = CreateBrushControlSliderItem(0, 100, rate, BrushControlSliderType.Rate, SliderUnitType.Percentage);
                 headerView.Children.Add(rateSlider);
                 _liquifyControlOptionsSlider.Add(rateSlider);
             }
@@ -142,7 +142,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.DocBridge((bridge) =>
             {
                 string brushName = LiquifyCommandsBridge.SelectedBrushName(bridge);
-                _brushControlOptionsTitleView = new BrushControlOptionsTitleView(brushName, true, false, ToolType.liquify, false);
+                _brushControlOptionsTitleView = new BrushControlOptionsTitleView(brushName, true, false, ToolType.Liquify, false);
                 _brushControlOptionsTitleView.UpdateBrushSize(LiquifyCommandsBridge.SelectedBrushSize(bridge), true);
             });
 
@@ -324,7 +324,7 @@ namespace GeminiAppUICommon
             foreach (BrushControlOptionsSlider brushControlOptionsSlider in _liquifyControlOptionsSlider)
             {
                 double value = GetValueForParameterSlider(brushControlOptionsSlider.SliderType);
-                if (brushControlOptionsSlider.SliderUnitType == SliderUnitType.UnitTypePercentage)
+                if (brushControlOptionsSlider.SliderUnitType == SliderUnitType.Percentage)
                 {
                     value *= 100;
                 }
@@ -338,7 +338,7 @@ namespace GeminiAppUICommon
             var brushControlOptionsSlider = sender as BrushControlOptionsSlider;
             if (brushControlOptionsSlider != null)
             {
-                if (brushControlOptionsSlider.SliderUnitType == SliderUnitType.UnitTypePercentage)
+                if (brushControlOptionsSlider.SliderUnitType == SliderUnitType.Percentage)
                 {
                     // Convert from the slider's 0–100 scale back to the bridge's scale. For
                     // example, 35 becomes 0.35.
@@ -348,7 +348,7 @@ namespace GeminiAppUICommon
                 var sliderType = brushControlOptionsSlider.SliderType;
                 // Starts as success, so a slider type outside these three cases still goes through
                 // feedback lookup with success.
-                var status = SetStatus.success;
+                var status = SetStatus.Success;
                 switch (sliderType)
                 {
                     case BrushControlSliderType.Density:
@@ -374,7 +374,7 @@ namespace GeminiAppUICommon
                 // The status from the setter chooses the haptic pattern. When the feedback is
                 // none, the bridge is not called again.
                 var feedback = ToolsBridge.GetFeedback(status);
-                if (feedback != HapticFeedback.kHapticFeedbackNone)
+                if (feedback != HapticFeedback.None)
                 {
                     _bridgeContainer.DocBridge((bridge) =>
                     {
@@ -400,7 +400,7 @@ namespace GeminiAppUICommon
         {
             // Touching or focusing this panel closes every other popup. The liquify panel type is
             // passed so this panel stays open.
-            ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.liquifyControlPanel);
+            ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.LiquifyControlPanel);
         }
 
         public void PanelViewHeaderTapped()

@@ -388,7 +388,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public void LoadToolsOptions()
         {
-            UpdateToolOptions(ToolType.liquify);
+            UpdateToolOptions(ToolType.Liquify);
             this.Children.Add(_toolBarOption);
 
             if (_toolBarOption.ToolsOptionState() == LiquifyOptionContainer.State.Docked)
@@ -807,7 +807,7 @@ namespace GeminiAppUICommon
 
             switch (toolType)
             {
-                case ToolType.transform:
+                case ToolType.Transform:
                 {
                     bool hasAdditionalEdit = _bridgeContainer.EditStateBridge((bridge) =>
                     {
@@ -835,7 +835,7 @@ namespace GeminiAppUICommon
                 // _prevToolBarIdentifier update below, so the last liquify item is remembered.
                 return;
 
-                case ToolType.liquify:
+                case ToolType.Liquify:
                 {
                     LiquifyToolType liquifyToolType = LiquifyToolTypeFromItemIdentifier(toolBarItemId);
 
@@ -1143,14 +1143,14 @@ namespace GeminiAppUICommon
 
         private ToolType ToolTypeFromItemIdentifier(LiquifyToolBarItemIdentifier itemIdentifier)
         {
-            ToolType toolType = ToolType.liquify;
+            ToolType toolType = ToolType.Liquify;
             if (itemIdentifier == LiquifyToolBarItemIdentifier.backButton)
             {
-                toolType = ToolType.transform;
+                toolType = ToolType.Transform;
             }
             else
             {
-                toolType = ToolType.liquify;
+                toolType = ToolType.Liquify;
             }
             return toolType;
         }
@@ -1163,10 +1163,10 @@ namespace GeminiAppUICommon
             LiquifyToolBarItemIdentifier itemIdentifier = LiquifyToolBarItemIdentifier.warp;
             switch (toolType)
             {
-                case ToolType.transform:
+                case ToolType.Transform:
                     itemIdentifier = LiquifyToolBarItemIdentifier.backButton;
                     break;
-                case ToolType.liquify:
+                case ToolType.Liquify:
                     itemIdentifier = LiquifyToolBarItemIdentifier.warp;
                     break;
             }

@@ -1578,7 +1578,7 @@ namespace GeminiAppUICommon
                 // Haptics fire only at the 0 and 1 limits, and never for pointer id 0.
                 if (_frameOpacityValueChanged && pointerId != 0) // The mouse has id 0 is is constantly down
                 {
-                    HapticFeedback hapticFeedback = HapticFeedback.kNone;
+                    HapticFeedback hapticFeedback = HapticFeedback.None;
                     if (opacity == 0)
                     {
                         hapticFeedback = ToolsBridge.GetFeedback(SetStatus.kAlreadyAtMinimumValue);
@@ -1587,7 +1587,7 @@ namespace GeminiAppUICommon
                     {
                         hapticFeedback = ToolsBridge.GetFeedback(SetStatus.kAlreadyAtMaximumValue);
                     }
-                    if (hapticFeedback != HapticFeedback.kNone)
+                    if (hapticFeedback != HapticFeedback.None)
                     {
                         _bridgeContainer.DocBridge(doc =>
                         {

@@ -377,7 +377,7 @@ namespace GeminiAppUICommon
             switch (formatDropdownIndex)
             {
                 case 0:
-                    exportFormat = ExportFormat.MP4;
+                    exportFormat = ExportFormat.exportFormatMP4;
                     break;
                 case 1:
                     exportFormat = ExportFormat.Animated_Gif;
@@ -387,7 +387,7 @@ namespace GeminiAppUICommon
                     break;
                 default:
                     // Unknown indices, including -1 from an empty selection, fall back to MP4.
-                    exportFormat = ExportFormat.MP4;
+                    exportFormat = ExportFormat.exportFormatMP4;
                     break;
             }
             return exportFormat;
@@ -402,7 +402,7 @@ namespace GeminiAppUICommon
                     desiredPreset = Preset.Best_Quality;
                     break;
                 case 1:
-                    desiredPreset = Preset.Web_Ready;
+                    desiredPreset = Preset.WebReady;
                     break;
                 default:
                     // Unknown indices, including -1, fall back to Best_Quality.

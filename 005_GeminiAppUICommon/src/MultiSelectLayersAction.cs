@@ -20,7 +20,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public override bool isValid()
         {
-            return _bridgeContainer.LayersBridge<bool>((bridge) => { return !(bridge.LayersViewMode() == LayersViewMode.LayersViewModeMultiSelect); });
+            return _bridgeContainer.LayersBridge<bool>((bridge) => { return !(bridge.LayersViewMode() == LayersViewMode.MultiSelect); });
         }
 
         public override SelectListOptionAction action()
@@ -41,7 +41,7 @@ namespace GeminiAppUICommon
 				{
 					_bridgeContainer.LayersBridge((bridge) =>
 					{
-						bridge.SetLayersViewMode(LayersViewMode.LayersViewModeMultiSelect);
+						bridge.SetLayersViewMode(LayersViewMode.MultiSelect);
 					});
 					// Invoked outside the bridge callback, after the mode change has been
 					// requested.

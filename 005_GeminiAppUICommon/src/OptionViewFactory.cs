@@ -36,7 +36,7 @@ namespace GeminiAppUICommon
             switch (type)
             {
                 case ToolType.BrushTool:
-                case ToolType.VectorBrushTool:
+                case ToolType.VectorBrush:
                 case ToolType.PencilTool:
                 case ToolType.BlurBrushTool:
                 // The resize tool shares the brush panel and passes its own type so the panel can
@@ -57,7 +57,7 @@ namespace GeminiAppUICommon
 
                 // Text and shapes share one fill panel; the flag is false for text and true for
                 // shapes.
-                case ToolType.TextTool:
+                case ToolType.Text:
                     {
                         return new FillOptionContainer(bridgeContainer, false);
                     }
@@ -65,11 +65,11 @@ namespace GeminiAppUICommon
                     {
                         return new FillOptionContainer(bridgeContainer, true);
                     }
-                case ToolType.EyeDropperTool:
+                case ToolType.Eyedropper:
                     {
                         return new EyedropperOptionContainer(bridgeContainer);
                     }
-                case ToolType.LiquifyTool:
+                case ToolType.Liquify:
                     {
                         return new LiquifyBrushOptionContainer(bridgeContainer, type);
                     }

@@ -44,7 +44,7 @@ namespace GeminiAppUICommon
             // The vector brush hides the color margin control; every other tool shows it. The flag
             // stays false if the tools bridge never runs the callback.
             bool vectorBrush = false;
-            _bridgeContainer.ToolsBridge((bridge) => { vectorBrush = bridge.SelectedToolType == ToolType.VectorBrushTool; });
+            _bridgeContainer.ToolsBridge((bridge) => { vectorBrush = bridge.SelectedToolType == ToolType.VectorBrush; });
             _paintInsideOptions.SetColorMarginVisibility(vectorBrush ? Visibility.Collapsed : Visibility.Visible);         
         }
 

@@ -42,7 +42,7 @@ namespace GeminiAppUICommon
 
                 // Image and point provider layers always go through the conversion prompt, before
                 // the rasterization check is made.
-                if (selectedLayerType == LayerType.LAYER_TYPE_IMAGE || selectedLayerType == LayerType.LAYER_TYPE_POINT_PROVIDER_OBJECT)
+                if (selectedLayerType == LayerType.image || selectedLayerType == LayerType.LAYER_TYPE_POINT_PROVIDER_OBJECT)
                 {
                     // show modal asking the user if it's ok to convert this layer to a point provider ppo & mask it
                    

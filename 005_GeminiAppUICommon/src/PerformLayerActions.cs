@@ -443,7 +443,7 @@ namespace GeminiAppUICommon
                     {
                         return bridge.SelectedLayer.Type;
                     });
-                    if (selectedLayerType == Gemini.LayerType.GroupLayerType)
+                    if (selectedLayerType == Gemini.LayerType.group)
                     {
                         localizedString = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_COPYING_LAYER_GROUP");
                     }
@@ -458,7 +458,7 @@ namespace GeminiAppUICommon
                     {
                         return bridge.SelectedLayer.Type;
                     });
-                    if (selectedLayerTypeCut == Gemini.LayerType.GroupLayerType)
+                    if (selectedLayerTypeCut == Gemini.LayerType.group)
                     {
                         localizedString = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_CUTTING_LAYER_GROUP");
                     }
@@ -473,7 +473,7 @@ namespace GeminiAppUICommon
                     {
                         return bridge.SelectedLayer.Type;
                     });
-                    if (selectedLayerTypeDuplicate == Gemini.LayerType.GroupLayerType)
+                    if (selectedLayerTypeDuplicate == Gemini.LayerType.group)
                     {
                         localizedString = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_DUPLICATING_LAYER_GROUP");
                     }

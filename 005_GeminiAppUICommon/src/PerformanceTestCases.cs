@@ -225,10 +225,10 @@ namespace GeminiAppUICommon
                size, // width, height
                72, // resolution
                1, // bleed size
-               FormatUnit.PIXELS, // unit of above widths
+               FormatUnit.Pixels, // unit of above widths
                FormatResolutionUnit.INCHES, // unit of above resolution
                FormatGraphicType.TABLET_LARGE, // apptype
-               FormatOrientation.PORTRAIT, // orientation
+               FormatOrientation.Portrait, // orientation
                FormatPicker.kColorWhite, // background stock color
                false); // is default preset
 

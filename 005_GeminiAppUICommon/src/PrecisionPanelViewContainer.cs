@@ -231,7 +231,7 @@ namespace GeminiAppUICommon
             var panelInitialAlignmentProperties = new PanelInitialAlignmentProperties(
                 uiElement: colorCell,
                 showHandle: false,
-                panelHorizontalAlignment: PanelHorizontalAlignment.RightRight,
+                panelHorizontalAlignment: PanelHorizontalAlignment.Right,
                 panelVerticalAlignment: PanelVerticalAlignment.TopBottom,
                 horizontalOffset: 0,
                 verticalOffset: 0);
@@ -701,7 +701,7 @@ namespace GeminiAppUICommon
                 ShowNumericKeypadAndKeepAnchorHitTestDisabled(
                     anchor: _precisionView.GetGuidesView().GetGridSpacingParent(),
                     popupHorizontalAlignment: _popupHorizontalAlignment,
-                    popupVerticalAlignment: PopupVerticalAlignment.CenterCenter,
+                    popupVerticalAlignment: PopupVerticalAlignment.Center,
                     horizontalOffset: _popupHorizontalOffset,
                     verticalOffset: 0,
                     numericKeypadConfiguration:
@@ -770,7 +770,7 @@ namespace GeminiAppUICommon
                 ShowNumericKeypadAndKeepAnchorHitTestDisabled(
                     anchor: _precisionView.GetGuidesView().GetGridOpacityParent(),
                     popupHorizontalAlignment: _popupHorizontalAlignment,
-                    popupVerticalAlignment: PopupVerticalAlignment.CenterCenter,
+                    popupVerticalAlignment: PopupVerticalAlignment.Center,
                     horizontalOffset: _popupHorizontalOffset,
                     verticalOffset: 0,
                     numericKeypadConfiguration:

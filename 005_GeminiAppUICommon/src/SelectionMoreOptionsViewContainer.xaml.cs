@@ -251,7 +251,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
     {
         SelectListOption invertOption = new SelectListOption();
         invertOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECTBAR_INVERT");
-        invertOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.SELECTION_INVERT);
+        invertOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_INVERT_SELECTION);
         invertOption.AutomationId = "GEMUISelectBarInvertButton";
 
         var weakContainer = new WeakReference<SelectionMoreOptionsViewContainer>(this);
@@ -282,7 +282,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
             Label = LocalizationUtils.GetLocalizedString("GEM_SELECTBAR_MARCHING_ANTS"),
             ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.SELECTION_ANTS),
             AutomationId = "GEMUISelectBarMarchingAntsButton",
-            Selected = selection == SelectionAppearance.kMarchingAnts
+            Selected = selection == SelectionAppearance.marchingAnts
         };
 
         return new SelectListOptionAction(marchingAntsOption, () =>
@@ -291,7 +291,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
             {
                 // The appearance is sent to the engine through the document bridge, along with the
                 // same modal analytics data used by the other options.
-                ApplicationBridge.Instance().SetSelectionAppearance(SelectionAppearanceType.kMarchingAnts, bridge, CreateSelectionOptionsAnalyticsViewData());
+                ApplicationBridge.Instance().SetSelectionAppearance(SelectionAppearanceType.marchingAnts, bridge, CreateSelectionOptionsAnalyticsViewData());
             });
         });
     }

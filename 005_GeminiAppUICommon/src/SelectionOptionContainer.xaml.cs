@@ -106,7 +106,7 @@ namespace GeminiAppUICommon
             
             if (wasDrawingSelection && !selectionMadeEmpty && selectionModifierStateActive && !toastDisplayed && magicWandToolActive)
             {
-                bool subtractModeActive = (_bridgeContainer.ToolsBridge((bridge) => bridge.GetSelectionDrawMode()) == SelectionDrawMode.SelectionDrawModeSubtract);
+                bool subtractModeActive = (_bridgeContainer.ToolsBridge((bridge) => bridge.GetSelectionDrawMode()) == SelectionDrawMode.Subtract);
                 // The key is stored so the hide message can name the same toast it showed.
                 _toastIdentifier = subtractModeActive ? "GEM_SUBTRACT_FROM_SELECTION_TEXT" : "GEM_ADD_TO_SELECTION_TEXT";
                 
@@ -153,12 +153,12 @@ namespace GeminiAppUICommon
             switch (type)
             {
                 case gemini_ui.SelectionOptionType.EInvertSelection:
-                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.EInvertSelection, actionDataModel));
+                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Invert, actionDataModel));
                     break;
 
 
-                case gemini_ui.SelectionOptionType.EDeselect:
-                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.EDeselect, actionDataModel));
+                case gemini_ui.SelectionOptionType.Deselect:
+                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Deselect, actionDataModel));
                     break;
             }
         }

@@ -51,7 +51,7 @@ namespace GeminiAppUICommon
 		    });
 
 		    /// Record the coaching user event
-		    CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.SetReferenceLayer);
+		    CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.setReferenceLayer);
 
 		    ToastItem toastItem = new ToastItem("GEM_REFERENCE_LAYER_SET_TOAST_MESSAGE_TEXT", "ms-appx:///gemini_ui/Assets/Layers/SetReferenceLayer.png");
 		    ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);

@@ -159,9 +159,9 @@ namespace GeminiAppUICommon
                     );
             });
 
-            if (convertLayerType != LayerConversionType.None)
+            if (convertLayerType != LayerConversionType.none)
             {
-                bool isImageLayer = bridgeContainer.LayersBridge((bridge) => bridge.SelectedLayer.Type) == LayerType.Image;
+                bool isImageLayer = bridgeContainer.LayersBridge((bridge) => bridge.SelectedLayer.Type) == LayerType.image;
                 DialogCompleteFunction dialogComplete = (canceled) =>
                 {
                     bridgeContainer.ShapesBridge(bridge =>
@@ -228,9 +228,9 @@ namespace GeminiAppUICommon
                     );
             });
 
-            if (convertLayerType != LayerConversionType.None)
+            if (convertLayerType != LayerConversionType.none)
             {
-                bool isImageLayer = bridgeContainer.LayersBridge((bridge) => bridge.SelectedLayer.Type) == LayerType.Image;
+                bool isImageLayer = bridgeContainer.LayersBridge((bridge) => bridge.SelectedLayer.Type) == LayerType.image;
                 DialogCompleteFunction dialogComplete = (canceled) =>
                 {
                     bridgeContainer.ShapesBridge(bridge =>
@@ -342,7 +342,7 @@ namespace GeminiAppUICommon
                 return;
             }
 
-            if (convertLayerType == LayerConversionType.None)
+            if (convertLayerType == LayerConversionType.none)
             {
                 return;
             }

@@ -218,7 +218,7 @@ namespace GeminiAppUICommon {
         void ContainerPointerPressed(object sender, object e) => CloseShapesImportOptionPopup();
 
         private void OnShapesViewFooterButtonClicked(object sender, ShapesFooterViewButtonType type) {
-            if (type == ShapesFooterViewButtonType.ShapesImportButtonType) {
+            if (type == ShapesFooterViewButtonType.Import) {
                 try {
                     ShowShapesImportOptionsPopup(sender);
                 } catch (Exception exception) {

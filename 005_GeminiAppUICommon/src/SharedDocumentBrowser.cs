@@ -270,7 +270,7 @@ namespace GeminiAppUICommon
                 subEventType,
                 gemini_uwp_bridge.AnalyticsSubcategoryType.Ui,
                 gemini_uwp_bridge.AnalyticsWorkflowType.SharedView)
-            { UIViewType = (_documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.Grid) ? gemini_uwp_bridge.AnalyticsUIViewType.Small_Grid : gemini_uwp_bridge.AnalyticsUIViewType.List });
+            { UIViewType = (_documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.GridView) ? gemini_uwp_bridge.AnalyticsUIViewType.Small_Grid : gemini_uwp_bridge.AnalyticsUIViewType.List });
         }
 
         private void PropertyChangedEventHandler(object sender, PropertyChangedEventArgs e)
@@ -290,7 +290,7 @@ namespace GeminiAppUICommon
                 {
                     // Only folders get a themed placeholder thumbnail. It is picked by view (grid
                     // or list) and by light or dark theme, so four images are possible.
-                    document.ThumbnailRendition = _documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.Grid ?
+                    document.ThumbnailRendition = _documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.GridView ?
                         ((((gemini_ui.ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ?
                         new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) :
                         new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) :
@@ -493,7 +493,7 @@ namespace GeminiAppUICommon
             // layout.
             gemini_ui.ViewNotifications.Notify("CLOSE_ALL_DISMISSIBLE_POPUPS_NOTIFICATION");
             _dataSource.LayoutStyle = isListView ? gemini_uwp_bridge.athena_model.OrganizerLayoutStyle.List : gemini_uwp_bridge.athena_model.OrganizerLayoutStyle.Grid;
-            _documentBrowser.ActiveView = isListView ? gemini_uwp_bridge.DocumentViewPresenter.List : gemini_uwp_bridge.DocumentViewPresenter.Grid;
+            _documentBrowser.ActiveView = isListView ? gemini_uwp_bridge.DocumentViewPresenter.ListView : gemini_uwp_bridge.DocumentViewPresenter.GridView;
             // Renditions are resized after the switch because grid and list use different
             // thumbnail sizes.
             _documentBrowser.UpdateRenditionsSize();

@@ -386,7 +386,7 @@ namespace GeminiAppUICommon
                 if (doc.Type == AssetType.FOLDER)
                 {
                     // make the folder image now since there's no rendition
-                    doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.GRID ?
+                    doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.GridView ?
                         ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight
                             ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png"))
                             : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))

@@ -265,7 +265,7 @@ namespace GeminiAppUICommon
         {
             get
             {
-                return CloudUtilitiesBridge.Instance.GetCloudSyncStatus() != CloudSyncStatus.Offline;
+                return CloudUtilitiesBridge.Instance.GetCloudSyncStatus() != CloudSyncStatus.offline;
             }
             set
             {
@@ -323,7 +323,7 @@ namespace GeminiAppUICommon
 
             // The backing field is set directly, not through IsNetworkOnline. The setter would
             // fire a refresh or a view reload before the initial reload below has filled the list.
-            _isNetworkOnline = CloudUtilitiesBridge.Instance.GetCloudSyncStatus() != CloudSyncStatus.Offline;
+            _isNetworkOnline = CloudUtilitiesBridge.Instance.GetCloudSyncStatus() != CloudSyncStatus.offline;
 
             // The initial fill reuses the reload handler. It rebuilds CurrentDocuments and then
             // syncs CurrentDirectoryPath from the native folder path.
@@ -337,7 +337,7 @@ namespace GeminiAppUICommon
 
         private void CloudSyncStatusEventHandler(CloudUtilitiesBridge sender, CloudSyncStatus status)
         {
-            IsNetworkOnline = (status != CloudSyncStatus.Offline);
+            IsNetworkOnline = (status != CloudSyncStatus.offline);
         }
 
         public void DisposeEvents()

@@ -475,7 +475,7 @@ namespace GeminiAppUICommon
             }
             // MAC-57127: Double clicking shared asset with Sync Suspended status(Error Misc_Ops)
             // does nothing. Relinquish the share on the asset since sync is suspended
-            else if (DataSource.GetSyncStatusForAssetAtIndex(index) == DocumentSyncStatus.SyncSuspended)
+            else if (DataSource.GetSyncStatusForAssetAtIndex(index) == DocumentSyncStatus.DocumentSyncStatusSuspended)
             {
                 ViewNotifications.Notify("DOCUMENT_BROWSER_OPEN_SELECTED_DOCUMENT_SYNC_STATUS_SUSPENDED_NOTIFICATION", index);
             }
@@ -686,7 +686,7 @@ namespace GeminiAppUICommon
         {
             List<SelectListOption> documentOptions = new List<SelectListOption>();
 
-            var isSyncSuspended = document.SyncStatus == DocumentSyncStatus.SyncSuspended;
+            var isSyncSuspended = document.SyncStatus == DocumentSyncStatus.DocumentSyncStatusSuspended;
 
             // Every option except Delete is enabled only when the app is online, the document has
             // a cloud id, and its sync is not suspended.

@@ -70,7 +70,7 @@ namespace GeminiAppUICommon
             // and the highlight unchanged.
             switch (selectedStencilType)
             {
-                case StencilType.StraightEdge:
+                case StencilType.straightEdge:
                     // The select command is sent only when no stencil is active, so opening the
                     // menu does not send the command again or record another analytics event; the
                     // highlight is always applied.
@@ -79,19 +79,19 @@ namespace GeminiAppUICommon
 
                     HighlightSelectedStencil(0);
                     break;
-                case StencilType.Ellipse:
+                case StencilType.ellipse:
                     if (!isStencilActive)
                         _bridgeContainer.DocBridge(bridge => StencilCommandsBridge.SelectEllipse(bridge, analyticsData));
 
                     HighlightSelectedStencil(1);
                     break;
-                case StencilType.Square:
+                case StencilType.square:
                     if (!isStencilActive)
                         _bridgeContainer.DocBridge(bridge => StencilCommandsBridge.SelectSquare(bridge, analyticsData));
 
                     HighlightSelectedStencil(2);
                     break;
-                case StencilType.Polygon:
+                case StencilType.polygon:
                     if (!isStencilActive)
                         _bridgeContainer.DocBridge(bridge => StencilCommandsBridge.SelectPolygon(bridge, analyticsData));
 

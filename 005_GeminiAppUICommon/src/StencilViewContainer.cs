@@ -115,7 +115,7 @@ namespace GeminiAppUICommon
         void StencilTransformLimitReached(bool maxLimitReached, bool minLimitReached)
         {
             var toastItem = new ToastItem();
-            toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Red;
+            toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             if (maxLimitReached)
             {
                 // At the max limit, perspective mode gets a different message asking for a smaller
@@ -425,7 +425,7 @@ namespace GeminiAppUICommon
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_RULER_MESSAGE_TEXT";
             }
-            else if (stencilType == StencilType.Polygon)
+            else if (stencilType == StencilType.polygon)
             {
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_POLYGON_MESSAGE_TEXT";
@@ -435,7 +435,7 @@ namespace GeminiAppUICommon
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_CIRCLE_MESSAGE_TEXT";
             }
-            else if (stencilType == StencilType.Square)
+            else if (stencilType == StencilType.square)
             {
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_SQUARE_MESSAGE_TEXT";

@@ -306,13 +306,13 @@ namespace GeminiAppUICommon
                 case StencilType.STENCIL_TYPE_LINE:
                     _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png", "GEMStencils");
                     break;
-                case StencilType.STENCIL_TYPE_ELLIPSE:
+                case StencilType.ellipse:
                     _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Circle_22_N.png", "GEMStencils");
                     break;
                 case StencilType.STENCIL_TYPE_RECTANGLE:
                     _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Square_22_N.png", "GEMStencils");
                     break;
-                case StencilType.STENCIL_TYPE_POLYGON:
+                case StencilType.polygon:
                     var vertices = AppSettingsBridge.polygonStencilVerticesCount();
                     var polygonIcon = "ms-appx:///gemini_ui/Assets/drawingAids/S_Polygon3_22_N.png";
                     // The triangle icon is the default. Any vertex count other than 4 to 8,
@@ -728,7 +728,7 @@ namespace GeminiAppUICommon
                         {
                             return;
                         }
-                        var selectedStencil = StencilType.STENCIL_TYPE_NONE;
+                        var selectedStencil = StencilType.none;
                         var isStencilActive = _bridgeContainer.StencilViewContainerBridge(bridge =>
                         {
                             return bridge.IsStencilActive();
@@ -763,19 +763,19 @@ namespace GeminiAppUICommon
                                         StencilCommandsBridge.SelectSquare(bridge, analyticsData);
                                     });
                                     break;
-                                case StencilType.STENCIL_TYPE_ELLIPSE:
+                                case StencilType.ellipse:
                                     _bridgeContainer.DocBridge(bridge =>
                                     {
                                         StencilCommandsBridge.SelectEllipse(bridge, analyticsData);
                                     });
                                     break;
-                                case StencilType.STENCIL_TYPE_POLYGON:
+                                case StencilType.polygon:
                                     _bridgeContainer.DocBridge(bridge =>
                                     {
                                         StencilCommandsBridge.SelectPolygon(bridge, analyticsData);
                                     });
                                     break;
-                                case StencilType.STENCIL_TYPE_NONE:
+                                case StencilType.none:
                                     _bridgeContainer.DocBridge(bridge =>
                                     {
                                         StencilCommandsBridge.DeactivateStencil(bridge);
@@ -785,7 +785,7 @@ namespace GeminiAppUICommon
                         }
                         // Checked only when a stencil was just activated. Deactivating leaves the
                         // type at NONE, so the button is unchecked.
-                        _taskBar.SetItemChecked((int)itemType, (selectedStencil != StencilType.STENCIL_TYPE_NONE));
+                        _taskBar.SetItemChecked((int)itemType, (selectedStencil != StencilType.none));
                     }
                     break;
 
@@ -1039,7 +1039,7 @@ namespace GeminiAppUICommon
                     });
                     _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: iconPath, "GEMStencils");
                     break;
-                case StencilType.STENCIL_TYPE_ELLIPSE:
+                case StencilType.ellipse:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectEllipse(bridge, analyticsData);
@@ -1053,7 +1053,7 @@ namespace GeminiAppUICommon
                     });
                     _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: iconPath, "GEMStencils");
                     break;
-                case StencilType.STENCIL_TYPE_POLYGON:
+                case StencilType.polygon:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectPolygon(bridge, analyticsData);
@@ -1514,7 +1514,7 @@ namespace GeminiAppUICommon
                     {
                         bridge.SetAnimationEnabled(true, AnalyticsViewDataModelForRightPanelOperation());
                         // Coaching only records the motion tap when animation is switched on.
-                        CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.CoachingUserEventTypeTapMotionButton);
+                        CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.tapMotionButton);
                     }
 
                     // Re-applies the motion-path overrides, since the motion path may have just

@@ -328,17 +328,17 @@ namespace GeminiAppUICommon
             if(TextPropertiesViewEditTextPropertiesOrPresentDialog()){
                 switch (option)
                 {
-                    case FontCapsOption.AllCaps:
+                    case FontCapsOption.FontAllCaps:
                         _bridgeContainer.TextBridge((bridge) =>
-                            bridge.SetCapsVariant(gemini_uwp_bridge.FontCapsOption.AllCaps));
+                            bridge.SetCapsVariant(gemini_uwp_bridge.FontCapsOption.FontAllCaps));
                         break;
-                    case FontCapsOption.SmallCaps:
+                    case FontCapsOption.FontSmallCaps:
                         _bridgeContainer.TextBridge((bridge) =>
-                            bridge.SetCapsVariant(gemini_uwp_bridge.FontCapsOption.SmallCaps));
+                            bridge.SetCapsVariant(gemini_uwp_bridge.FontCapsOption.FontSmallCaps));
                         break;
                     case FontCapsOption.Normal:
                         _bridgeContainer.TextBridge((bridge) =>
-                            bridge.SetCapsVariant(gemini_uwp_bridge.FontCapsOption.Normal));
+                            bridge.SetCapsVariant(gemini_uwp_bridge.FontCapsOption.FontNormalCaps));
                         break;
                 }
             }
@@ -441,11 +441,11 @@ namespace GeminiAppUICommon
             FontCapsOption newOption;
             switch (option)
             {
-                case gemini_uwp_bridge.FontCapsOption.AllCaps:
-                    newOption = FontCapsOption.AllCaps;
+                case gemini_uwp_bridge.FontCapsOption.FontAllCaps:
+                    newOption = FontCapsOption.FontAllCaps;
                     break;
-                case gemini_uwp_bridge.FontCapsOption.SmallCaps:
-                    newOption = FontCapsOption.SmallCaps;
+                case gemini_uwp_bridge.FontCapsOption.FontSmallCaps:
+                    newOption = FontCapsOption.FontSmallCaps;
                     break;
                 // Any engine value other than AllCaps or SmallCaps is shown as Normal.
                 default:
@@ -468,7 +468,7 @@ namespace GeminiAppUICommon
                 bridge => bridge.CanEnableTextProperties());
             _textPropertiesView.SetEnabled(canEnableTextProperties);
 
-            if(_bridgeContainer.TextBridge<EditMode>(bridge => bridge.GetEditMode()) != EditMode.Disabled)
+            if(_bridgeContainer.TextBridge<EditMode>(bridge => bridge.GetEditMode()) != EditMode.disabled)
             {
                 // The engine returns a pair: the style names at [0] and the selected style index
                 // at [1]. The casts below depend on that shape and order.
@@ -700,7 +700,7 @@ namespace GeminiAppUICommon
             // shown.
             if (_bridgeContainer.TextBridge(bridge => bridge.LayerSelectionHaveUnavailableFonts()))
             {
-                _textPropertiesView.SetsFontsAvailability(TextPropertiesViewFontsAvailability.UnavailableFonts);
+                _textPropertiesView.SetsFontsAvailability(TextPropertiesViewFontsAvailability.TextPropertiesViewFontsAvailabilityUnavailable);
             }
             else if (_bridgeContainer.TextBridge(bridge => bridge.LayerSelectionHaveMissingFonts()))
             {
@@ -708,7 +708,7 @@ namespace GeminiAppUICommon
             }
             else
             {
-                _textPropertiesView.SetsFontsAvailability(TextPropertiesViewFontsAvailability.Available);
+                _textPropertiesView.SetsFontsAvailability(TextPropertiesViewFontsAvailability.TextPropertiesViewFontsAvailabilityAvailable);
             }
         }
 
@@ -835,9 +835,9 @@ namespace GeminiAppUICommon
         {
             switch (fontCapsOption)
             {
-                case FontCapsOption.AllCaps:
+                case FontCapsOption.FontAllCaps:
                     return "all-caps";
-                case FontCapsOption.SmallCaps:
+                case FontCapsOption.FontSmallCaps:
                     return "small-caps";
                 case FontCapsOption.Normal:
                     return "normal";

@@ -311,7 +311,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     case ToolType.kMoveTool:
                     case ToolType.kHandTool:
                     case ToolType.kBrushMaskAlphaModifyTool:
-                    case ToolType.kEyeDropperTool:
+                    case ToolType.Eyedropper:
                     case ToolType.kSmudgeTool:
                         var selectedTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
                         if (selectedTool == ToolType.kPreciseEyedropperTool)
@@ -332,7 +332,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                         }
                         break;
 
-                    case ToolType.kShapeTool:
+                    case ToolType.Shape:
                         var selectedShapeTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
                         if (selectedShapeTool == ToolType.kPreciseEyedropperTool) {
                             HideEyedropper();
@@ -517,7 +517,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         WeakReference<ToolBarContainer> weekRef = new WeakReference<ToolBarContainer>(this);
 
         gemini_ui.Dialog errorDialog = null;
-        errorDialog = new gemini_ui.Dialog(SpectrumDialogType.kError, LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_GENERIC_TITLE"),
+        errorDialog = new gemini_ui.Dialog(SpectrumDialogType.Error, LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_GENERIC_TITLE"),
         LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_GENERIC_DESCRIPTION"),
         LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_CONTINUE"),
         null, null,
@@ -580,7 +580,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         WeakReference<ToolBarContainer> weekRef = new WeakReference<ToolBarContainer>(this);
 
         gemini_ui.Dialog errorDialog = null;
-        errorDialog = new gemini_ui.Dialog(SpectrumDialogType.kError, LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_GENERIC_TITLE"),
+        errorDialog = new gemini_ui.Dialog(SpectrumDialogType.Error, LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_GENERIC_TITLE"),
         LocalizationUtils.GetLocalizedString("GEM_DIALOG_UPDATE_DRIVER_TO_SUPPORT_LIVE_BRUSHES_DESCRIPTION"),
         LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_CONTINUE"),
         LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_GET_HELP"),

@@ -452,7 +452,7 @@ namespace GeminiAppUICommon
             ToolType toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
 
             // If clicking on icons exit minimized state
-            if (_isTransient && _wasInTransfromMode && toolType != ToolType.ToolTypeTransform)
+            if (_isTransient && _wasInTransfromMode && toolType != ToolType.Transform)
             {
                 _wasInTransfromMode = false;
 
@@ -464,7 +464,7 @@ namespace GeminiAppUICommon
                     _colorWellContainer.SetColorWellTabStop(true);
                 }
             }
-            else if (_isTransient && !_wasInTransfromMode && toolType == ToolType.ToolTypeTransform)
+            else if (_isTransient && !_wasInTransfromMode && toolType == ToolType.Transform)
             {
                 _wasInTransfromMode = true;
 
@@ -481,7 +481,7 @@ namespace GeminiAppUICommon
             sb.AddNewDoubleAnimationToStoryboard(_dockLocationBoundary.ActualHeight, 0, 1, _dockLocationBoundary, "UIElement.Height");
             sb.Begin();
 
-            if (e.Type == ToolType.ToolTypeEyeDropper)
+            if (e.Type == ToolType.Eyedropper)
             {
                 ShowEyedropper();
             }
@@ -583,7 +583,7 @@ namespace GeminiAppUICommon
                 case ToolType.ToolTypePaintbrush:
                 case ToolType.ToolTypeColorFillTolerance:
                 case ToolType.ToolTypeSmudge:
-                case ToolType.ToolTypeEraser:
+                case ToolType.Eraser:
                 {
                     GeminiEventSource.LogPanelOpenEvent();
 

@@ -416,7 +416,7 @@ public sealed partial class ToolBarContainer : Canvas
                 // later changes.
                 case ToolType.Eraser:
                     LayerType selectedLayerType = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type);
-                    keepToolOptionItemDropdownVisible = selectedLayerType != LayerType.Text && selectedLayerType != LayerType.Group;
+                    keepToolOptionItemDropdownVisible = selectedLayerType != LayerType.text && selectedLayerType != LayerType.group;
                     break;
             }
 

@@ -65,13 +65,13 @@ namespace GeminiAppUICommon
 
             // Before a session is attached, only the home button is visible. SetUpTopBar reveals
             // the document buttons.
-            _topBar.SetElementVisibility(TopBarElementType.HomeButton, true);
+            _topBar.SetElementVisibility(TopBarElementType.Home, true);
 
             _topBar.SetElementVisibility(TopBarElementType.ApplyCheckButton, false);
             _topBar.SetElementVisibility(TopBarElementType.ApplyTransformButton, false);
-            _topBar.SetElementVisibility(TopBarElementType.CreateGridButton, false);
-            _topBar.SetElementVisibility(TopBarElementType.UndoButton, false);
-            _topBar.SetElementVisibility(TopBarElementType.RedoButton, false);
+            _topBar.SetElementVisibility(TopBarElementType.CreateGrid, false);
+            _topBar.SetElementVisibility(TopBarElementType.Undo, false);
+            _topBar.SetElementVisibility(TopBarElementType.Redo, false);
             _topBar.SetElementVisibility(TopBarElementType.ApplyTransformHorizontalFlip, false);
             _topBar.SetElementVisibility(TopBarElementType.ApplyTransformVerticalFlip, false);
             _topBar.SetElementVisibility(TopBarElementType.ApplyTransformNudge, false);
@@ -79,7 +79,7 @@ namespace GeminiAppUICommon
             _topBar.SetElementVisibility(TopBarElementType.IncorrectGrid, false);
             _topBar.SetElementVisibility(TopBarElementType.PinEdges, false);
             _topBar.SetElementVisibility(TopBarElementType.RemoveTransformButton, false);
-            _topBar.SetElementVisibility(TopBarElementType.InviteInButton, false);
+            _topBar.SetElementVisibility(TopBarElementType.InviteIn, false);
             _topBar.SetElementVisibility(TopBarElementType.DocumentSettings, false);
             _topBar.SetElementVisibility(TopBarElementType.SaveIndicator, false);
 
@@ -336,14 +336,14 @@ namespace GeminiAppUICommon
         private void SetUpTopBar()
         {
             _topBar.SetLabelText(TopBarLabeltype.DOCUMENT_NAME_LABEL_TYPE, Path.GetFileNameWithoutExtension(_bridgeContainer.DocBridge(bridge => bridge.DocumentName())));
-            _topBar.SetElementVisibility(TopBarElementType.UndoButton, true);
-            _topBar.SetElementVisibility(TopBarElementType.RedoButton, true);
+            _topBar.SetElementVisibility(TopBarElementType.Undo, true);
+            _topBar.SetElementVisibility(TopBarElementType.Redo, true);
             _topBar.SetElementVisibility(TopBarElementType.HelpMenuButton, true);
-            _topBar.SetElementVisibility(TopBarElementType.InviteInButton, true);
+            _topBar.SetElementVisibility(TopBarElementType.InviteIn, true);
             _topBar.SetElementVisibility(TopBarElementType.DocumentSettings, true);
 
-            _topBar.SetButtonForegroundEnabled(TopBarElementType.UndoButton, true);
-            _topBar.SetButtonForegroundEnabled(TopBarElementType.RedoButton, true);
+            _topBar.SetButtonForegroundEnabled(TopBarElementType.Undo, true);
+            _topBar.SetButtonForegroundEnabled(TopBarElementType.Redo, true);
         }
 
         private void DrawingScaleChangedHandler(double scale, System.Numerics.Vector2 platformViewScale)
@@ -355,7 +355,7 @@ namespace GeminiAppUICommon
 
         private void DrawingChangedHandler(object sender, bool modified)
         {
-            var isTransformMode = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TRANSFORM;
+            var isTransformMode = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Transform;
             var isGridEditMode = _bridgeContainer.GridViewBridge(bridge => bridge.IsGridInEditMode());
             // The modified asterisk is hidden in transform and grid-edit modes, where the label
             // shows a mode heading instead of the document name.
@@ -375,12 +375,12 @@ namespace GeminiAppUICommon
 
         private void InviteInItemChecked(object val)
         {
-            _topBar.SetItemChecked(TopBarElementType.InviteInButton, (bool)val);
+            _topBar.SetItemChecked(TopBarElementType.InviteIn, (bool)val);
         }
 
         private void ShareItemChecked(object val)
         {
-            _topBar.SetItemChecked(TopBarElementType.ShareButton, (bool)val);
+            _topBar.SetItemChecked(TopBarElementType.Share, (bool)val);
         }
 
         private void OnTopBarButtonClicked(object sender, TopBarElementType type)
@@ -402,8 +402,8 @@ namespace GeminiAppUICommon
                 case TopBarElementType.ApplyCheckButton:
                     // In transform or liquify, the check button commits after the crop and flatten
                     // checks. Otherwise it ends grid editing, keeping the changes.
-                    if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TRANSFORM
-                        || _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.LIQUIFY)
+                    if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Transform
+                        || _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Liquify)
                     {
                         ShowCropArtworkDialog();
                         ViewNotifications.Notify("CLOSE_PANEL_TYPE_NOTIFICATION", PanelType.APPLY_FLUENCY);
@@ -420,14 +420,14 @@ namespace GeminiAppUICommon
                         });
                     }
                     break;
-                case TopBarElementType.HomeButton:
+                case TopBarElementType.Home:
                     ViewNotifications.Notify(kHomeButtonPressNotification, new AnalyticsViewDataModel(AnalyticsEventType.AE_VIEW_TAPPED, AnalyticsSubcategoryType.AS_HOME_BUTTON, AnalyticsWorkflowType.AW_PSDESIGN));
                     break;
                 // The cancel counterpart: it aborts a transform or liquify, or cancels grid
                 // editing and discards its changes.
                 case TopBarElementType.ApplyTransformButton:
-                    if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TRANSFORM
-                        || _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.LIQUIFY)
+                    if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Transform
+                        || _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Liquify)
                     {
                         EndOrAbortTransformMode(LocalizationUtils.GetLocalizedString("GEM_ABORTING_TRANSFORM_VIEW_LABEL"), 1, false);
                         ViewNotifications.Notify(kTransformModeNotification, false);
@@ -445,11 +445,11 @@ namespace GeminiAppUICommon
                         });
                     }
                     break;
-                case TopBarElementType.CreateGridButton:
+                case TopBarElementType.CreateGrid:
                     ViewNotifications.Notify("CREATE_GRID_NOTIFICATION", PerspectiveCaptureType.NORMAL);
                     AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AE_VIEW_TAPPED, AnalyticsSubEventType.AE_ADD_BUTTON_INTERACTED, AnalyticsSubcategoryType.AS_XD_EXIT_PERSPECTIVE_EXPAND_EDIT_TOOL, AnalyticsWorkflowType.AW_PSXD) { UIViewType = AnalyticsUIViewType.AUI_VIEW_DRAWING_VIEW, ContentCategory = AnalyticsContentCategoryType.ACCT_SKETCH_PLACEPHOTOS });
                     break;
-                case TopBarElementType.UndoButton:
+                case TopBarElementType.Undo:
                     // The toast is posted before the undo runs. When nothing can be undone, a
                     // different toast is shown while animation plays all, followed by haptic
                     // feedback.
@@ -469,7 +469,7 @@ namespace GeminiAppUICommon
                         _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.kErasePaintStroke));
                     }
                     break;
-                case TopBarElementType.RedoButton:
+                case TopBarElementType.Redo:
                     // Mirrors the undo branch, with the redo toast and redo call.
                     if (_bridgeContainer.DocBridge(bridge => bridge.CanRedo()))
                     {
@@ -490,13 +490,13 @@ namespace GeminiAppUICommon
                 case TopBarElementType.HelpMenuButton:
                     HelpMenuButtonTappedEvent?.Invoke(sender as FrameworkElement);
                     break;
-                case TopBarElementType.InviteInButton:
+                case TopBarElementType.InviteIn:
                     InviteInPopupOpenEvent?.Invoke();
                     break;
-                case TopBarElementType.FullScreenButton:
+                case TopBarElementType.FullScreen:
                     ViewNotifications.Notify(kFullScreenModeNotification);
                     break;
-                case TopBarElementType.ShareButton:
+                case TopBarElementType.Share:
                     SharePopupOpenEvent.Invoke(sender as FrameworkElement);
                     break;
                 case TopBarElementType.DocumentSettings:
@@ -721,8 +721,8 @@ namespace GeminiAppUICommon
 
         private void OnToolChanged(object sender, ToolArgs args)
         {
-            var isLiquifyTool = args.Type == ToolType.LIQUIFY;
-            var isTransformTool = args.Type == ToolType.TRANSFORM;
+            var isLiquifyTool = args.Type == ToolType.Liquify;
+            var isTransformTool = args.Type == ToolType.Transform;
             var isGridEditMode = _bridgeContainer.GridViewBridge(bridge => bridge.IsGridInEditMode());
 
             this.UpdateButtonsVisibilityState(isGridEditMode, isLiquifyTool, isTransformTool);
@@ -775,15 +775,15 @@ namespace GeminiAppUICommon
             _topBar.SetElementVisibility(TopBarElementType.ApplyTransformVerticalFlip, isTransformMode);
             _topBar.SetElementVisibility(TopBarElementType.ApplyTransformNudge, isTransformMode);
 
-            _topBar.SetElementVisibility(TopBarElementType.HomeButton, !showRedoUndo);
+            _topBar.SetElementVisibility(TopBarElementType.Home, !showRedoUndo);
             _topBar.SetElementVisibility(TopBarElementType.HelpMenuButton, !showRedoUndo);
-            _topBar.SetElementVisibility(TopBarElementType.InviteInButton, !showRedoUndo);
-            _topBar.SetElementVisibility(TopBarElementType.ShareButton, !showRedoUndo);
+            _topBar.SetElementVisibility(TopBarElementType.InviteIn, !showRedoUndo);
+            _topBar.SetElementVisibility(TopBarElementType.Share, !showRedoUndo);
             _topBar.SetElementVisibility(TopBarElementType.DocumentSettings, !showRedoUndo);
-            _topBar.SetElementVisibility(TopBarElementType.FullScreenButton, !showRedoUndo);
+            _topBar.SetElementVisibility(TopBarElementType.FullScreen, !showRedoUndo);
 
-            _topBar.SetButtonForegroundEnabled(TopBarElementType.UndoButton, true);
-            _topBar.SetButtonForegroundEnabled(TopBarElementType.RedoButton, true);
+            _topBar.SetButtonForegroundEnabled(TopBarElementType.Undo, true);
+            _topBar.SetButtonForegroundEnabled(TopBarElementType.Redo, true);
             _topBar.SetLabelText(TopBarLabeltype.DOCUMENT_NAME_LABEL_TYPE, txt);
 
             // The create-grid button appears only while a transform is being merged. The
@@ -793,13 +793,13 @@ namespace GeminiAppUICommon
                 bool isGridMode = _bridgeContainer.GridViewBridge(bridge => bridge.GetGridEditMode() == GridEditMode.CAPTURING);
                 bool isTransform = _bridgeContainer.EditStateBridge(bridge => bridge.TransformStateType() == TransformStateType.TRANSFORM_BEING_MERGED);
 
-                _topBar.SetElementVisibility(TopBarElementType.CreateGridButton, isTransform);
+                _topBar.SetElementVisibility(TopBarElementType.CreateGrid, isTransform);
                 _topBar.SetElementVisibility(TopBarElementType.IncorrectGrid, isGridMode && FeatureAvailabilityBridge.PerspectiveCaptureFeedback());
 
             }
             else
             {
-                _topBar.SetElementVisibility(TopBarElementType.CreateGridButton, false);
+                _topBar.SetElementVisibility(TopBarElementType.CreateGrid, false);
                 _topBar.SetElementVisibility(TopBarElementType.IncorrectGrid, false);
             }
 
@@ -840,8 +840,8 @@ namespace GeminiAppUICommon
                     bridge.DrawingScaleChangedEvent -= DrawingScaleChangedHandler;
                 });
 
-                _topBar.SetElementVisibility(TopBarElementType.UndoButton, false);
-                _topBar.SetElementVisibility(TopBarElementType.RedoButton, false);
+                _topBar.SetElementVisibility(TopBarElementType.Undo, false);
+                _topBar.SetElementVisibility(TopBarElementType.Redo, false);
 
                 _bridgeContainer.GridViewBridge(bridge =>
                 {

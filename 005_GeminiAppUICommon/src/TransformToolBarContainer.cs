@@ -251,7 +251,7 @@ namespace GeminiAppUICommon
 
             // The coaching event is recorded only when the transform tool is selected and liquify
             // is currently allowed.
-            if (toolType == ToolType.transform_tool && AllowLiquify())
+            if (toolType == ToolType.Transform && AllowLiquify())
             {
                 CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.transform_started);
             }
@@ -303,20 +303,20 @@ namespace GeminiAppUICommon
         private void SendTransformClickAnalyticsEvent(TransformToolBarItemIdentifier identifier)
         {
             // Defaults to scale_and_rotate if the identifier matches no case.
-            AnalyticsSubEventType subEventType = AnalyticsSubEventType.scale_and_rotate;
+            AnalyticsSubEventType subEventType = AnalyticsSubEventType.ScaleAndRotate;
             switch (identifier)
             {
                 case TransformToolBarItemIdentifier.scaleAndRotate:
-                    subEventType = AnalyticsSubEventType.scale_and_rotate;
+                    subEventType = AnalyticsSubEventType.ScaleAndRotate;
                     break;
                 case TransformToolBarItemIdentifier.skew:
-                    subEventType = AnalyticsSubEventType.skew;
+                    subEventType = AnalyticsSubEventType.Skew;
                     break;
                 case TransformToolBarItemIdentifier.distort:
-                    subEventType = AnalyticsSubEventType.distort;
+                    subEventType = AnalyticsSubEventType.Distort;
                     break;
                 case TransformToolBarItemIdentifier.perspective:
-                    subEventType = AnalyticsSubEventType.perspective;
+                    subEventType = AnalyticsSubEventType.Perspective;
                     break;
                 // Liquify clicks are not reported to analytics.
                 case TransformToolBarItemIdentifier.liquify:
@@ -349,9 +349,9 @@ namespace GeminiAppUICommon
                         if (error.NoError())
                         {
                             LayerBridge curLayerBridge = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer);
-                            bool isTextLayer = curLayerBridge.Type == LayerType.text_layer;
+                            bool isTextLayer = curLayerBridge.Type == LayerType.text;
                             bool isTranformLayer = curLayerBridge.Type == LayerType.transform_layer;
-                            bool isVecLayer = curLayerBridge.Type == LayerType.vector_layer;
+                            bool isVecLayer = curLayerBridge.Type == LayerType.vector;
                             bool isVecTextLayer = curLayerBridge.Type == LayerType.vector_text_layer;
                             bool needConvert = (isTextLayer || isVecLayer || isTranformLayer || isVecTextLayer);
                             
@@ -411,7 +411,7 @@ namespace GeminiAppUICommon
                         break;
                 }
             }
-            else if (toolType == ToolType.transform_tool)
+            else if (toolType == ToolType.Transform)
             {
                 // Verify transform sub tool state
                 ValidateTransformSubToolState(toolBarItemId);
@@ -563,8 +563,8 @@ namespace GeminiAppUICommon
                 if (shouldContinueTransform)
                 {
                     LayerBridge curLayerBridge = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer);
-                    bool isTextLayer = curLayerBridge.Type == LayerType.text_layer;
-                    bool isVecLayer = curLayerBridge.Type == LayerType.vector_layer;
+                    bool isTextLayer = curLayerBridge.Type == LayerType.text;
+                    bool isVecLayer = curLayerBridge.Type == LayerType.vector;
                     bool isVecTextLayer = curLayerBridge.Type == LayerType.vector_text_layer;
 
                     if (isTextLayer || isVecLayer || isVecTextLayer)
@@ -624,7 +624,7 @@ namespace GeminiAppUICommon
         {
             return new AnalyticsViewDataModel(
                 AnalyticsEventType.touch,
-                AnalyticsSubcategoryType.main,
+                AnalyticsSubcategoryType.Main,
                 AnalyticsWorkflowType.transform)
             {
                 UIViewType = AnalyticsUIViewType.left_context
@@ -765,11 +765,11 @@ namespace GeminiAppUICommon
                 case TransformToolBarItemIdentifier.skew:
                 case TransformToolBarItemIdentifier.distort:
                 case TransformToolBarItemIdentifier.perspective:
-                    return ToolType.transform_tool;
+                    return ToolType.Transform;
                 case TransformToolBarItemIdentifier.liquify:
                     return ToolType.warp_tool;
                 default:
-                    return ToolType.transform_tool;
+                    return ToolType.Transform;
             }
         }
 
@@ -782,7 +782,7 @@ namespace GeminiAppUICommon
             TransformToolBarItemIdentifier itemIdentifier = TransformToolBarItemIdentifier.scaleAndRotate;
             switch (toolType)
             {
-                case ToolType.transform_tool:
+                case ToolType.Transform:
                     TransformSubToolType subTool = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedTransformSubTool());
                     switch (subTool)
                     {
@@ -893,9 +893,9 @@ namespace GeminiAppUICommon
         /// </summary>
         private void PostVerifyTransformSubToolAndLayerType(TransformToolBarItemIdentifier itemIdentifier)
         {
-            if ( _currentSelectedTool != ToolType.transform_tool)
+            if ( _currentSelectedTool != ToolType.Transform)
             {
-                _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedToolType(ToolType.transform_tool, CreateAnalyticsViewDataModel()));
+                _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedToolType(ToolType.Transform, CreateAnalyticsViewDataModel()));
             }
             TransformSubToolType transformSubTool = SubToolForItemIdentifier(itemIdentifier);
             _bridgeContainer.ToolsBridge((bridge) => {
@@ -953,7 +953,7 @@ namespace GeminiAppUICommon
         private bool IsInTransformMode()
         {
             ToolType toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-            return (toolType == ToolType.transform_tool);
+            return (toolType == ToolType.Transform);
         }
     }
 }
