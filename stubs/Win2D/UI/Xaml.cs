@@ -4,16 +4,12 @@
 using Windows.Foundation;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Media;
 
 namespace Microsoft.Graphics.Canvas.UI
 {
-    /// <summary>Why a control asks for its resources again (the namespace the parts import).</summary>
-    public enum CanvasCreateResourcesReason
-    {
-        FirstTime = 0,
-        NewDevice = 1,
-        DpiChanged = 2,
-    }
+    // The parts import this namespace but call nothing in it; this empty marker makes it exist.
+    internal static class NamespaceMarker { }
 }
 
 namespace Microsoft.Graphics.Canvas.UI.Xaml
@@ -40,8 +36,6 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
 
         public event TypedEventHandler<CanvasControl, CanvasDrawEventArgs> Draw;
 
-        public CanvasDevice Device => CanvasDevice.GetSharedDevice();
-
         public Size Size => new Size(ActualWidth, ActualHeight);
 
         /// <summary>Asks for a redraw: Draw is raised once on the UI thread, after the current work.</summary>
@@ -55,7 +49,7 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
             DispatcherQueue.TryEnqueue(() =>
             {
                 _drawPending = false;
-                using (var session = new CanvasDrawingSession(Device))
+                using (var session = new CanvasDrawingSession())
                 {
                     Draw?.Invoke(this, new CanvasDrawEventArgs(session));
                 }
@@ -67,5 +61,26 @@ namespace Microsoft.Graphics.Canvas.UI.Xaml
     public class CanvasSwapChainPanel : SwapChainPanel
     {
         public CanvasSwapChain SwapChain { get; set; }
+
+        /// <summary>Takes the panel out of its parent and lets go of its swap chain.</summary>
+        public void RemoveFromVisualTree()
+        {
+            switch (VisualTreeHelper.GetParent(this))
+            {
+                case Panel panel:
+                    panel.Children.Remove(this);
+                    break;
+                case Border border:
+                    border.Child = null;
+                    break;
+                case UserControl userControl:
+                    userControl.Content = null;
+                    break;
+                case ContentControl contentControl:
+                    contentControl.Content = null;
+                    break;
+            }
+            SwapChain = null;
+        }
     }
 }

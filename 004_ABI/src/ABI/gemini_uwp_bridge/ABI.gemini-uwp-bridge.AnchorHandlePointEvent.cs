@@ -1,7 +1,7 @@
 namespace ABI.gemini_uwp_bridge
 {
     using global::System;
-    using System.Runtime.InteropServices;
+    using global::System.Runtime.InteropServices;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Runtime.InteropServices.Guid("72C5AE80-E203-3A01-8DE8-4EB9ED1F33F8")]
@@ -10,6 +10,8 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper("_nativeDelegate")]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             /// <summary>
             /// Same wrapper again, for the anchor handle point delegate.
             /// </summary>
