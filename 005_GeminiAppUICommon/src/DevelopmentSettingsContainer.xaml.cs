@@ -14,6 +14,42 @@ namespace GeminiAppUICommon
 {
     public sealed partial class DevelopmentSettingsContainer : RelativePanel
     {
+        /// <summary>
+        /// The rows of DevSettingItems, in their order.
+        /// </summary>
+        private enum ToggleType
+        {
+            FPS,
+            ShowVectorStatistics,
+            LogFPS,
+            LogSync,
+            CaptureETL,
+            ACPLLogLevel,
+            SignInOut,
+            StageSignIn,
+            UseMigratedDocFormat,
+            DumpPsMetadata,
+            LongPressEyedropperEnabled,
+            DummyCrasher,
+            RecoveryOnLaunch,
+            FreemiumExperience,
+            FastExpiringToken,
+            PerformanceBenchmark,
+            UseStageLearnVideoContent,
+            CoachmarksEnabled,
+            ShowPSDException,
+            LogAnalyticsMessagesToDevice,
+            WriteLogsToDevice,
+            FrescriptEnabled,
+            PeriodicGCRun,
+            SaveFailCount,
+            BackgroundSaveTriggerInterval,
+            ManualBackgroundSave,
+            ClearFloodGateCache,
+            PropertyWatcherResetCrash,
+            PSBrushRealTiltControls
+        }
+
         private GallerySettingsView _galleryDevSettingsView;
         private List<KeyValuePair<string, GallerySettingsItem>> _devSettingItems;
         private const int kMaxPredictorsCount = 4;

@@ -19,6 +19,16 @@ using Microsoft.UI.Input;
 
 namespace GeminiAppUICommon
 {
+    /// <summary>
+    /// The long editor operations that ShowDocumentOperationProgressIndicatorDialog shows progress for.
+    /// </summary>
+    public enum DocumentOperation
+    {
+        SaveAndClose,
+        ApplyTransform,
+        RefreshTutorials
+    }
+
     public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardShortcutProcessorDelegate, IKeyboardShortcutActionDelegate
     {
         /// <summary>

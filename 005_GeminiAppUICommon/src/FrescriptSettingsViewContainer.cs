@@ -21,6 +21,27 @@ using System.Threading.Tasks;
 
 namespace GeminiAppUICommon
 {
+    /// <summary>
+    /// The rows of _toggleItems, in their order.
+    /// </summary>
+    public enum FrescriptSettingToggleType
+    {
+        RecordStrokes,
+        ClearDocOnPlayback,
+        SetDocSizeOnPlayback,
+        LogPlaybackResults
+    }
+
+    /// <summary>
+    /// The buttons of _buttonItems, in their order.
+    /// </summary>
+    public enum FrescriptSettingButtonType
+    {
+        PlaybackLastRecorded,
+        PlaybackFromFile,
+        PlaybackFromFolder
+    }
+
     public sealed partial class FrescriptSettingsViewContainer : RelativePanel
     {
         /// <summary>

@@ -22,6 +22,32 @@ using Windows.UI;
 
 namespace GeminiAppUICommon;
 
+/// <summary>
+/// The groups of each adjustment's config, in the order of their LayerAdjustmentParameter blocks.
+/// </summary>
+public enum AdjustmentGroup
+{
+	BRIGHTNESS_CONTRAST
+}
+
+public enum HueSaturationAdjustmentGroup
+{
+	MASTER,
+	REDS,
+	YELLOWS,
+	GREENS,
+	CYANS,
+	BLUES,
+	MAGENTAS
+}
+
+public enum ColorBalanceAdjustmentGroup
+{
+	SHADOWS,
+	MIDTONES,
+	HIGHLIGHTS
+}
+
 public sealed partial class LayerPropertiesViewContainer : UserControl
 {
 	private BridgeContainer _bridgeContainer;

@@ -10,6 +10,21 @@ namespace GeminiAppUICommon
 {
     public delegate void ShowMotionExportViewHandler(ExportFormat format, Preset preset, Transparency GIFTransparency, uint numberOfLoops, string fileName);
 
+    public enum SharePageSideViewButtonType
+    {
+        SharePageButtonTypeQuickExport,
+        SharePageButtonTypeExportAsPNG,
+        SharePageButtonTypeTimelapse,
+        SharePageButtonTypeMotion
+    }
+
+    /// <summary>
+    /// The side view's delegate; the side view holds it for its owner and calls nothing on it.
+    /// </summary>
+    public interface ISharePageSideViewInterface
+    {
+    }
+
     /// <summary>
     /// Hosts a ListView with a list of Sharing options such as: "Quick Export", "Export As...", "Motion/Timelapse"
     /// </summary>

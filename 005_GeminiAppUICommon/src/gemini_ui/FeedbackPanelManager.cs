@@ -7,6 +7,13 @@ using gemini_ui;
 
 namespace gemini_ui
 {
+    public enum FeedbackPanelType
+    {
+        Feature,
+        BugReport,
+        Feedback
+    }
+
     public static class FeedbackPanelManager
     {
 
