@@ -335,7 +335,7 @@ namespace GeminiAppUICommon
             _popupPivotElement = placementTarget;
 
             // Light dismissal is off, so the popup closes only through notifications.
-            var popup = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.MoveUp)
+            var popup = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity)
             {
 
                 PopupContent = _offlineMenuPopup,
@@ -569,7 +569,7 @@ namespace GeminiAppUICommon
                 return;
             var list = new SelectList(ContextualMenuForAsset(), null);
 
-            AthenaPopup popup = new AthenaPopup(frameworkElement as Control, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.MoveUp)
+            AthenaPopup popup = new AthenaPopup(frameworkElement as Control, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = list,
                 Padding = new Thickness(0, 0, 0, 0),

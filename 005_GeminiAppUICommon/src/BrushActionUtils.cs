@@ -6,7 +6,7 @@ using Windows.System;
 using gemini_ui;
 using gemini_ui.selectList;
 using gemini_uwp_bridge;
-using Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 
 namespace GeminiAppUICommon
 {

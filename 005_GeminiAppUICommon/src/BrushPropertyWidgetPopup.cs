@@ -1,4 +1,4 @@
-using Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using gemini_ui;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;

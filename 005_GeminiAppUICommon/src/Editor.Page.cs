@@ -598,7 +598,7 @@ namespace GeminiAppUICommon
             _popupVerticalOffset = _topBarContainer.ActualHeight - (popupPlacementTarget.GetCoordinatesWRTPage().Y + popupPlacementTarget.ActualHeight);
 
             AthenaPopup a = new AthenaPopup(popupPlacementTarget as Control,
-                                          SpectrumPopoverAnimation.SlideLeft)
+                                          SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = _saveMenu,
                 PopupAnimation = PopupAnimation.SlideFromRight,
@@ -638,7 +638,7 @@ namespace GeminiAppUICommon
             _popupVerticalOffset = _topBarContainer.ActualHeight - (popupPlacementTarget.TransformToVisualWRTPage().TransformPoint(new Point(0, 0)).Y + popupPlacementTarget.ActualHeight);
 
             AthenaPopup a = new(popupPlacementTarget as Control,
-                                          SpectrumPopoverAnimation.SlideLeft)
+                                          SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = _gridEditMenu,
                 PopupAnimation = PopupAnimation.SlideFromRight,

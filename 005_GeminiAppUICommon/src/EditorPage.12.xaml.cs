@@ -662,7 +662,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     #region - IKeyboardShortcutActionDelegate
     public KeyboardShortcutWorkflow DefaultKeyboardShortcutWorkflow()
     {
-        return KeyboardShortcutWorkflow.Click;
+        return KeyboardShortcutWorkflow.Editor;
     }
     #endregion
 

@@ -476,7 +476,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     {
         if (_modalPopup == null)
         {
-            _keyboardShortcutMap = new KeyboardShortcutMap(new KeyboardShortcutMapDataSource(KeyboardShortcutWorkflow.Editing));
+            _keyboardShortcutMap = new KeyboardShortcutMap(new KeyboardShortcutMapDataSource(KeyboardShortcutWorkflow.Editor));
             _keyboardShortcutMap.PreviewKeyDown += KeyboardShortcutMapPreviewKeyDown;
             _keyboardShortcutMap.KeyboardShortcutMapClosedEvent += HideKeyboardShortcutMap;
             _modalPopup = new()

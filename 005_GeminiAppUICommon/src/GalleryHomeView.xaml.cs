@@ -666,7 +666,7 @@ namespace GeminiAppUICommon
                     }
                 }
 
-                var popup = new AthenaPopup(frameworkElement as Control, SpectrumPopoverAnimation.FadeInFadeOut)
+                var popup = new AthenaPopup(frameworkElement as Control, SpectrumPopoverAnimation.OpacityOnly)
                 {
                     PopupContent = menu,
                     Padding = new Thickness(0, 0, 0, 0),
@@ -852,7 +852,7 @@ namespace GeminiAppUICommon
 
             // No placement control is passed and light dismiss is off, so this message stays until
             // DismissOfflinePopOver runs on the next open or menu request.
-            var popup = new AthenaPopup(null, SpectrumPopoverAnimation.FadeInFadeOut)
+            var popup = new AthenaPopup(null, SpectrumPopoverAnimation.OpacityOnly)
             {
                 PopupContent = _offlineMenuPopup,
                 Padding = new Thickness(0, 0, 0, 0),

@@ -233,7 +233,7 @@ namespace GeminiAppUICommon
             // the fade-out clears it.
             if (_keyboardShortcutMapPopup == null)
             {
-                _keyboardShortcutMap = new KeyboardShortcutMap(new KeyboardShortcutMapDataSource(KeyboardShortcutWorkflow.GENERIC));
+                _keyboardShortcutMap = new KeyboardShortcutMap(new KeyboardShortcutMapDataSource(KeyboardShortcutWorkflow.Editor));
                 _keyboardShortcutMap.PreviewKeyDown += KeyboardShortcutMapPreviewKeyDown;
                 _keyboardShortcutMap.KeyboardShortcutMapClosedEvent += HideKeyboardShortcutMap;
 
@@ -422,7 +422,7 @@ namespace GeminiAppUICommon
 
                 _cloudSyncPopup = new AthenaPopup(
                     sender as Control,
-                    SpectrumPopover.SpectrumPopoverAnimation.Fade
+                    SpectrumPopover.SpectrumPopoverAnimation.OpacityOnly
                 );
 
                 _cloudSyncPopup.PopupContent = cloudSyncHeaderView;

@@ -1130,7 +1130,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig hueConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSV,
+				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
 				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_HUE_PARAMETER"),
 				AdjustmentSliderAutomationName =
@@ -1142,13 +1142,13 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
-					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 100, V = 100} },
-					{ 1.0 / 6.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 60, S = 100, V = 100} },
-					{ 1.0 / 3.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 120, S = 100, V = 100} },
-					{ 1.0 / 2.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 180, S = 100, V = 100} },
-					{ 2.0 / 3.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 240, S = 100, V = 100} },
-					{ 5.0 / 6.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 300, S = 100, V = 100} },
-					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 360, S = 100, V = 100} }
+					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 100, V = 100} },
+					{ 1.0 / 6.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 60, S = 100, V = 100} },
+					{ 1.0 / 3.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 120, S = 100, V = 100} },
+					{ 1.0 / 2.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 180, S = 100, V = 100} },
+					{ 2.0 / 3.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 240, S = 100, V = 100} },
+					{ 5.0 / 6.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 300, S = 100, V = 100} },
+					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 360, S = 100, V = 100} }
 				},
 				IsColorSliderBackgroundAndThumbEnable = i == defaultSelectedGroupIndex ? colorSliderBackgroundAndThumbEnable : true
 			};
@@ -1157,7 +1157,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig saturationConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSV,
+				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
 				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_SATURATION_PARAMETER"),
 				AdjustmentSliderAutomationName =
@@ -1169,9 +1169,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
-					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 0, V = 100} },
-					{ 0.5, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 50, V = 100} },
-					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 100, V = 100} }
+					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 100} },
+					{ 0.5, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 50, V = 100} },
+					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 100, V = 100} }
 				},
 				IsColorSliderBackgroundAndThumbEnable = i == defaultSelectedGroupIndex ? colorSliderBackgroundAndThumbEnable : true
 			};
@@ -1180,7 +1180,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig lightnessConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSV,
+				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
 				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_LIGHTNESS_PARAMETER"),
 				AdjustmentSliderAutomationName =
@@ -1192,9 +1192,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
                         (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
-					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 0, V = 0} },
-					{ 0.5, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 0, V = 50} },
-					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 0, V = 100} }
+					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 0} },
+					{ 0.5, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 50} },
+					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 100} }
 				},
 				IsColorSliderBackgroundAndThumbEnable = i == defaultSelectedGroupIndex ? colorSliderBackgroundAndThumbEnable : true
 			};

@@ -194,7 +194,7 @@ namespace GeminiAppUICommon
                 customizeTextBlock.PointerExited += SkipTutorialTextBlockExited;
 
                 customizedContentBorder.Child = customizeTextBlock;
-                var skipSkipTutorialPopup = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Off)
+                var skipSkipTutorialPopup = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.None)
                 {
                     PopupContent = customizedContentBorder,
                     SetShadowVisibility = Visibility.Collapsed,
@@ -414,7 +414,7 @@ namespace GeminiAppUICommon
                             verticalOffset,
                             PopupAnimation.Fade,
                             bounds,
-                            Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Off),
+                            Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.None),
                             PanelType.LEARN_LESSON,
                             this,
                             StepAnchorReference,

@@ -11,7 +11,7 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Shapes;
 using System.Runtime.CompilerServices;
-using Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using Microsoft.UI.Composition.Interactions;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Markup;

@@ -10,7 +10,7 @@ using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Automation.Peers;
 using static gemini_ui.XamlUtils;
-using Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using Microsoft.UI.Xaml.Media;
 using Path = System.IO.Path;
 
@@ -92,7 +92,7 @@ namespace GeminiAppUICommon
             double verticalOffset = _topBarHeight - (anchorElement.GetCoordinatesWRTPage().Y + anchorElement.ActualHeight);
             AthenaPopup popup = new AthenaPopup(
                 anchorElement as Control,
-                SpectrumPopoverAnimation.FadeIn)
+                SpectrumPopoverAnimation.OpacityOnly)
             {
                 PopupContent = exportViewList,
                 PopupAnimation = PopupAnimation.RightSlideMargin,

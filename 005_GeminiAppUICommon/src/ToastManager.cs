@@ -7,7 +7,7 @@ using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
-using Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using gemini_ui;
 
 namespace GeminiAppUICommon

@@ -70,7 +70,7 @@ using MenuFlyoutSeparator = Microsoft.UI.Xaml.Controls.MenuFlyoutSeparator;
 using System.Runtime.CompilerServices;
 using Windows.Storage.Pickers;
 using Microsoft.UI.Composition.Interactions;
-using Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using System.IO.Compression;
 using Color = Windows.UI.Color;
 using TrackBar = gemini_ui.TrackBar;

@@ -8,7 +8,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;
 using Windows.Foundation;
-using Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using Windows.System;
 using System.Linq;
 using Windows.Graphics.Imaging;
@@ -130,7 +130,7 @@ namespace GeminiAppUICommon
         {
             var importImages = new ImportImagesPanelContainer(imagePanelSource);
 
-            var importImageOptionsPopup = new AthenaPopup(anchorElement, SpectrumPopoverAnimation.Fade)
+            var importImageOptionsPopup = new AthenaPopup(anchorElement, SpectrumPopoverAnimation.OpacityOnly)
             {
                 PopupContent = importImages,
                 Padding = new Thickness(0, 0, 0, 0),
