@@ -61,7 +61,7 @@ namespace GeminiAppUICommon
             }
         }
 
-        public void HideAppSettingsPanel(bool hideWithAnimation)
+        public void HideAppSettingsPanel(bool hideWithAnimation = false)
         {
             if (_appSettingsPanel != null)
             {

@@ -32,7 +32,7 @@ namespace GeminiAppUICommon
             SelectListOption applyMaskOption = new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_APPLY_MASK_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.EDITING_APPLY_MASK),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_APPLY_MASK_LAYER),
                 AutomationId = "GEMLayerMoreMenuApplyMaskButton"
             };
 
@@ -40,10 +40,10 @@ namespace GeminiAppUICommon
             // signals completion so the panel can close or refresh.
             Action applyMaskActionAction = () =>
             {
-                var viewData = new AnalyticsViewDataModel(AnalyticsEventType.EventActionDefault,
-                                                                    AnalyticsSubcategoryType.Layer_ApplyMaskToContentLayer,
-                                                                    AnalyticsWorkflowType.LayersPanel);
-                viewData.UIViewType = AnalyticsUIViewType.LayersPanel;
+                var viewData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+                                                                    AnalyticsSubcategoryType.Mask,
+                                                                    AnalyticsWorkflowType.LayerOperations);
+                viewData.UIViewType = AnalyticsUIViewType.Panel;
                 _bridgeContainer.LayersBridge(bridge => bridge.ApplyLayerMaskToLayer(viewData));
                 // Raised after the bridge call returns, so listeners see the mask already applied.
                 _layerActionCompletedEvent?.Invoke();

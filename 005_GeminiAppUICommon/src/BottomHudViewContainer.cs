@@ -453,7 +453,7 @@ namespace GeminiAppUICommon
                         string secondaryButtonText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_GO_BACK_TEXT");
 
                         _dialogAlert = new Dialog(
-                            SpectrumDialogType.Alert,
+                            SpectrumDialogType.Confirmation,
                             dialogTitle,
                             dialogBody,
                             primaryButtonText,

@@ -165,7 +165,7 @@ namespace GeminiAppUICommon
             string messageString = LocalizationUtils.GetLocalizedString("GEM_IMPORT_BRUSHES_ERROR_ALERT_MESSAGE");
             string actionString = LocalizationUtils.GetLocalizedString("GEM_IMPORT_BRUSHES_ERROR_ALERT_ACTION");
             _errorDialog = new Dialog(
-                SpectrumDialogType.Alert, titleString, messageString, actionString, null, null, 
+                SpectrumDialogType.Confirmation, titleString, messageString, actionString, null, null, 
                 (object senderDialog, RoutedEventArgs e) => {
 					if (weakRef.TryGetTarget(out BrushImportView state))
                     {

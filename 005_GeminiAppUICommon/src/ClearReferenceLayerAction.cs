@@ -32,14 +32,14 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_RELEASE_REFERENCE_LAYER"),
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_RELEASE_REFERENCE),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_RELEASE_REFERENCE_LAYER),
 					AutomationId = "GEMLayerMoreMenuReleaseReferenceLayer"
 				},
 				() =>
 				{
-					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Action,
-						AnalyticsSubcategoryType.AppSubcategory, AnalyticsWorkflowType.AdjustWorkflow);
-					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.AdvancedPanel;
+					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+						AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.Panel;
 					_bridgeContainer.LayersBridge((bridge) =>
 					{
 						// Passing an empty id in place of a layer guid is how this action clears

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using gemini_ui;
 using gemini_uwp_bridge;
-using gemini_uwp_bridge.eventHandlers;
 
 namespace GeminiAppUICommon
 {

@@ -40,7 +40,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_COPY_SELECTION"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_copy),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_COPY_LAYER),
                 AutomationId = "GEMLayersMoreMenuCopyButton"
             }, () => {
                 // The copy runs only when the entry is chosen, not when the menu is built.
@@ -66,7 +66,7 @@ namespace GeminiAppUICommon
         public override bool isValid() {
             return _bridgeContainer.LayersBridge((bridge) => {
                 return  bridge.LayerSelection.Size == 1 &&
-                        bridge.SelectedLayer.EditingTarget == LayerTarget.kLAYER_TARGET_MASK &&
+                        bridge.SelectedLayer.EditingTarget == LayerTarget.rasterMask &&
                         bridge.CanCopyMask();
             });
         }
@@ -82,7 +82,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_COPY_MASK_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_copy),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_COPY_LAYER),
                 AutomationId = "GEMLayerMoreMenuCopyMaskButton"
             }, () => {
                 PerformLayerActions.PerformLayerAction( _bridgeContainer, PerformLayerActions.LayerActionBlockingMainThread.CopyMask, _layerActionCompletedEvent);
@@ -142,7 +142,7 @@ namespace GeminiAppUICommon
                 _completionToastText = "GEM_LAYER_GROUP_COPIED";
                 selectListOption.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_COPY_LAYER_GROUP");
             }
-            selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_copy);
+            selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_COPY_LAYER);
             selectListOption.AutomationId = "GEMLayersMoreMenuCopyButton";
             // The same copy action runs for one layer, several layers or a group; only the label
             // and toast differ.

@@ -41,7 +41,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_ADD_MASK_FROM_LAYER_LUMINANCE"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_AddMask_24_N),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MASK_LAYER),
                 AutomationId = "GEMLayerMoreMenuAddLuminanceMaskButton"
             }, () =>
             {
@@ -51,7 +51,7 @@ namespace GeminiAppUICommon
                 {
                     // Unlike the plain mask entry, the mask type here does not depend on a
                     // selection.
-                    MaskType maskType = MaskType.MT_HIDE_ALL_LUMINANCE;
+                    MaskType maskType = MaskType.MaskFromLayerLuminance;
                     var maskLayerDialog = new MaskLayerDialog(_bridgeContainer, maskType);
                     maskLayerDialog.ShowMaskLayerDialog();
                 }
@@ -69,7 +69,7 @@ namespace GeminiAppUICommon
                         // Assigned after construction so the handlers can refer to the dialog
                         // instance.
                         gemini_ui.Dialog dialogAlert = null;
-                        dialogAlert = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.DialogHorizontal, dialogTitle, dialogText, positiveButtonText, negativeButtonText, null,
+                        dialogAlert = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation, dialogTitle, dialogText, positiveButtonText, negativeButtonText, null,
                             (senderDialog, e) =>
                             {
                                 dialogAlert.Hide();

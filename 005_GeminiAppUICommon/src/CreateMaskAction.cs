@@ -50,7 +50,7 @@ namespace GeminiAppUICommon
             {
                 option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_ADD_MASK_LAYER");
             }
-            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_AddMask_24_N);
+            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MASK_LAYER);
             option.AutomationId = "GEMLayerMoreMenuAddMaskButton";
             return new SelectListOptionAction(option, () =>
             {
@@ -64,7 +64,7 @@ namespace GeminiAppUICommon
                 {
                     // With a selection the mask comes from it; without one the mask hides
                     // everything.
-                    MaskType maskType = _bridgeContainer.LayersBridge(bridge => bridge.DoesSelectionExist()) ? MaskType.MaskFromSelection : MaskType.MT_HIDE_ALL;
+                    MaskType maskType = _bridgeContainer.LayersBridge(bridge => bridge.DoesSelectionExist()) ? MaskType.MaskFromSelection : MaskType.BlankMask;
                     var maskLayerDialog = new MaskLayerDialog(_bridgeContainer, maskType);
                     maskLayerDialog.ShowMaskLayerDialog();
                 }
@@ -82,7 +82,7 @@ namespace GeminiAppUICommon
                         // Declared first so the button handlers can capture and hide the dialog
                         // they belong to.
                         gemini_ui.Dialog dialogAlert = null;
-                        dialogAlert = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.DialogHorizontal, dialogTitle, dialogText, positiveButtonText, negativeButtonText, null,
+                        dialogAlert = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation, dialogTitle, dialogText, positiveButtonText, negativeButtonText, null,
                             (senderDialog, e) =>
                             {
                                 dialogAlert.Hide();
@@ -101,9 +101,9 @@ namespace GeminiAppUICommon
                     }
                     else
                     {
-                        var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.AE_CLICK, AnalyticsSubcategoryType.AS_TASK_MENU_LAYERS, AnalyticsWorkflowType.AW_GLOBAL)
+                        var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations)
                         {
-                            UIViewType = AnalyticsUIViewType.AU_SELECTION_BAR
+                            UIViewType = AnalyticsUIViewType.Button
                         };
                         _bridgeContainer.LayersBridge(bridge => bridge.CreateMaskForLayer(analyticsData));
                     }

@@ -40,7 +40,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_ADD_MASK_FROM_LAYER_CONTENTS"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_AddMaskLayerFromContent24),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_LAYER_CONTENT_MASK),
                 AutomationId = "GEMLayerMoreMenuMaskFromLayerContentsButton"
             }, () =>
             {
@@ -50,7 +50,7 @@ namespace GeminiAppUICommon
                 // event.
                 if (_bridgeContainer.LayersBridge(bridge => bridge.PasteMaskRequiresRasterization()))
                 {
-                    var maskLayerDialog = new MaskLayerDialog(_bridgeContainer, MaskType.MT_FROM_CONTENTS);
+                    var maskLayerDialog = new MaskLayerDialog(_bridgeContainer, MaskType.MaskFromLayerContents);
                     maskLayerDialog.ShowMaskLayerDialog();
                 }
                 else
@@ -66,7 +66,7 @@ namespace GeminiAppUICommon
 
                         // Pre-declared so the handlers can close the dialog that invoked them.
                         gemini_ui.Dialog dialogAlert = null;
-                        dialogAlert = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.DialogHorizontal, dialogTitle, dialogText, positiveButtonText, negativeButtonText, null,
+                        dialogAlert = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation, dialogTitle, dialogText, positiveButtonText, negativeButtonText, null,
                             (senderDialog, e) =>
                             {
                                 dialogAlert.Hide();
@@ -85,9 +85,9 @@ namespace GeminiAppUICommon
                     }
                     else
                     {
-                        var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.AE_CLICK, AnalyticsSubcategoryType.AS_TASK_MENU_LAYERS, AnalyticsWorkflowType.AW_GLOBAL)
+                        var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations)
                         {
-                            UIViewType = AnalyticsUIViewType.AU_SELECTION_BAR
+                            UIViewType = AnalyticsUIViewType.Button
                         };
                         _bridgeContainer.LayersBridge(bridge => bridge.CreateMaskFromLayerContents(analyticsData));
                     }

@@ -40,7 +40,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_CUT_SELECTION"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_cut),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_CUT_LAYER),
                 AutomationId = "GEMLayersMoreMenuCutButton"
             }, () =>{
                 PerformLayerActions.PerformLayerAction( _bridgeContainer, PerformLayerActions.LayerActionBlockingMainThread.CutSelection, _layerActionCompletedEvent);
@@ -65,7 +65,7 @@ namespace GeminiAppUICommon
         public override bool isValid() {
             return _bridgeContainer.LayersBridge((bridge) => {
                 return  bridge.LayerSelection.Size == 1 &&
-                        bridge.SelectedLayer.EditingTarget == LayerTarget.kLAYER_TARGET_MASK &&
+                        bridge.SelectedLayer.EditingTarget == LayerTarget.rasterMask &&
                         bridge.CanCutMask();
             });
         }
@@ -80,7 +80,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_CUT_MASK_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_cut),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_CUT_LAYER),
                 AutomationId = "GEMLayerMoreMenuCutMaskButton"
             }, () =>{
                 PerformLayerActions.PerformLayerAction( _bridgeContainer, PerformLayerActions.LayerActionBlockingMainThread.CutMask, _layerActionCompletedEvent);
@@ -131,7 +131,7 @@ namespace GeminiAppUICommon
                 _completionToastText = "GEM_LAYER_GROUP_CUT";
                 selectListOption.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_CUT_LAYER_GROUP");
             }
-            selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_cut);
+            selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_CUT_LAYER);
             selectListOption.AutomationId = "GEMLayersMoreMenuCutButton";
             return new SelectListOptionAction(selectListOption, () =>{
                 PerformLayerActions.PerformLayerAction( _bridgeContainer, PerformLayerActions.LayerActionBlockingMainThread.CutLayer, _layerActionCompletedEvent);

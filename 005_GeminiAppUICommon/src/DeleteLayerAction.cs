@@ -54,7 +54,7 @@ namespace GeminiAppUICommon
 				dialogAlert.Hide();
 			};
 
-			dialogAlert = new Dialog(SpectrumDialogType.Alert, dialogTitle, deleteMessage, okText, cancelText, null,
+			dialogAlert = new Dialog(SpectrumDialogType.Destructive, dialogTitle, deleteMessage, okText, cancelText, null,
 				okClickedHandler, cancelClickedHandler, null);
 
 			DialogManager.GetInstance().ShowAsync(dialogAlert, null);
@@ -85,13 +85,13 @@ namespace GeminiAppUICommon
 					LayerBridge selectedLayer = bridge.SelectedLayer;
 					// The mask label is used only outside multi-select mode, and only when the
 					// single layer has a raster mask that is the current editing target.
-					if (!multiSelectMode && selectedLayer.RasterMask != null && selectedLayer.EditingTarget == LayerTarget.LayerTargetMask)
+					if (!multiSelectMode && selectedLayer.RasterMask != null && selectedLayer.EditingTarget == LayerTarget.rasterMask)
 					{
 						label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_DELETE_MASK_LAYER");
 					}
 					else
 					{
-						if (bridge.SelectedLayer.Type == LayerType.LayerTypeFolder)
+						if (bridge.SelectedLayer.Type == LayerType.group)
 						{
 							label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_DELETE_LAYER_GROUP");
 						}
@@ -107,7 +107,7 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = label,
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_DELETE),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DELETE_LAYER),
 					AutomationId = "GEMLayerMoreMenuDeleteLayerButton"
 				},
 				() =>
@@ -116,7 +116,7 @@ namespace GeminiAppUICommon
 					{
 						// The confirm dialog is reached only when the layer itself is the editing
 						// target; when a mask is the target, frames are deleted without asking.
-						if (bridge.SelectedLayer.EditingTarget == LayerTarget.LayerTargetLayer && bridge.LayerSelectionContainsAnyAnimationFrames())
+						if (bridge.SelectedLayer.EditingTarget == LayerTarget.contents && bridge.LayerSelectionContainsAnyAnimationFrames())
 						{
 							DeleteLayersContainingMotion(bridge.LayerSelection);
 						}
@@ -128,9 +128,9 @@ namespace GeminiAppUICommon
 							}
 							else
 							{
-								AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Action,
-									AnalyticsSubcategoryType.AppSubcategory, AnalyticsWorkflowType.AdjustWorkflow);
-								analyticsViewDataModel.UIViewType = AnalyticsUIViewType.AdvancedPanel;
+								AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+									AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+								analyticsViewDataModel.UIViewType = AnalyticsUIViewType.Panel;
 								bridge.DeleteSelectedSingleLayer(analyticsViewDataModel);
 							}
 						}

@@ -39,7 +39,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_DRY_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_Dry_24_N),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_BLOWER_LAYER),
                 AutomationId = "GEMLayerMoreMenuDryWatercolorButton"
             }, () =>
             {

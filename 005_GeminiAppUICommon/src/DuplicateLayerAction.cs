@@ -46,7 +46,7 @@ namespace GeminiAppUICommon
 			}
 			else
 			{
-				if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.LayerTypeFolder)
+				if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group)
 				{
 					option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_DUPLICATE_LAYER_GROUP");
 				}
@@ -55,7 +55,7 @@ namespace GeminiAppUICommon
 					option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_DUPLICATE_LAYER");
 				}
 			}
-			option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_DUPLICATE);
+			option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DUPLICATE_LAYER);
 			option.AutomationId = "GEMLayerMoreMenuDuplicateButton";
 
 			return new SelectListOptionAction(

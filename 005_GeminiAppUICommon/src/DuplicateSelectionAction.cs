@@ -1,7 +1,6 @@
 using gemini_ui;
 using gemini_ui.selectList;
 using gemini_uwp_bridge;
-using GeminiAppUICommon.SelectionListOptionsActions;
 
 namespace GeminiAppUICommon
 {

@@ -644,8 +644,8 @@ namespace GeminiAppUICommon
                 PopupAnimation = PopupAnimation.SlideFromRight,
                 VerticalOffset = _popupVerticalOffset,
                 LightDismissalOption = false,
-                PopupVerticalAlignment = PopupVerticalAlignment.bottom,
-                PopupHorizontalAlignment = PopupHorizontalAlignment.center,
+                PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
+                PopupHorizontalAlignment = PopupHorizontalAlignment.Center,
             };
             a.Closed += GridEditMenuAthenaPopupClosed;
             _gridEditMenuGeminiPopup = new(a, popupPlacementTarget, GeminiPopupType.Calendar);

@@ -24,7 +24,7 @@ namespace GeminiAppUICommon
     {
         #region Document Transform Operations
 
-        private void StartDocumentTransformOperation(Action action, bool flip)
+        private void StartDocumentTransformOperation(Action action, bool flip = false)
         {
             // Only the first transform in a document-settings session enters transform mode,
             // disables the surrounding UI and asks whether layers need flattening. Later flips or
@@ -194,7 +194,7 @@ namespace GeminiAppUICommon
             {
                 if (_appSettingsPanelController != null)
                 {
-                    _appSettingsPanelController.HideAppSettingsPanel(animate: true);
+                    _appSettingsPanelController.HideAppSettingsPanel(hideWithAnimation: true);
                 }
                 ToastItem toastItem = new ToastItem();
                 // A localization key is assigned rather than resolved text, so the toast is
@@ -217,7 +217,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public void ChangeAppColorThemeTo(AppColorTheme appColorTheme)
         {
-            _appSettingsPanelController.HideAppSettingsPanel(animate: false);
+            _appSettingsPanelController.HideAppSettingsPanel(hideWithAnimation: false);
             _panelManager.CloseAllPopupsAndPanels();
             ((ThemeManager)Application.Current.Resources["ThemeManager"]).SwitchAppTheme(appColorTheme, false);
             if (_taskbarPanelView.IsContentPresented())
@@ -233,7 +233,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public void ViewAllTutorials()
         {
-            _appSettingsPanelController.HideAppSettingsPanel(animate: false);
+            _appSettingsPanelController.HideAppSettingsPanel(hideWithAnimation: false);
 
             ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.TUTORIALS, null, null));
             FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.TOUCH_SHORTCUT, true);

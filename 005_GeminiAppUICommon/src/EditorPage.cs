@@ -368,7 +368,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             secondaryButtonText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CLOSE_DOC_CANCEL");
         }
 
-        _closeEditorDialog = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Alert, dialogTitle, dialogDescription, primaryButtonText, secondaryButtonText, null, (object senderDialog, RoutedEventArgs e) =>
+        _closeEditorDialog = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation, dialogTitle, dialogDescription, primaryButtonText, secondaryButtonText, null, (object senderDialog, RoutedEventArgs e) =>
         {
             // The continue button saves and navigates away. The cancel button instead tells the
             // sender that the import or open was dropped.

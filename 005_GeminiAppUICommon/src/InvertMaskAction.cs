@@ -39,7 +39,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_INVERT_MASK_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBarInvertMask24),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_INVERT_LAYER),
                 AutomationId = "GEMLayerMoreMenuInvertMaskButton"
             }, () =>
             {

@@ -35,7 +35,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_ADD_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_layerAdd),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ADD_LAYER),
                 AutomationId = "GEMLayerMoreMenuAddLayerButton"
             }, () => {
                 var error = _bridgeContainer.LayersBridge((bridge) => {
@@ -82,19 +82,19 @@ namespace GeminiAppUICommon
                 // The group label is based only on SelectedLayer, even when several layers are
                 // selected.
                 selectListOption.Label = _bridgeContainer.LayersBridge((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group ? LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SHOW_LAYER_GROUP") : LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SHOW_LAYER");
-                selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_show);
+                selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_SHOW_LAYER);
                 selectListOption.AutomationId = "GEMLayerMoreMenuShowLayerButton";
             }
             else
             {
                 selectListOption.Label = _bridgeContainer.LayersBridge((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group ? LocalizationUtils.GetLocalizedString("GEM_TASKBAR_HIDE_LAYER_GROUP") : LocalizationUtils.GetLocalizedString("GEM_TASKBAR_HIDE_LAYER");
-                selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_hide);
+                selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_HIDE_LAYER);
                 selectListOption.AutomationId = "GEMLayerMoreMenuHideLayerButton";
             }
             // Toggling flips the visibility of the current selection, whichever label was shown.
             return new SelectListOptionAction(selectListOption, () => {
-                AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.kEventTypeEdit, AnalyticsSubcategoryType.kBtnToggleLayerVisible, AnalyticsWorkflowType.kAnalyticsWorkflowGemini);
-                analyticsViewDataModel.UIViewType = AnalyticsUIViewType.kUIViewTypeActions;
+                AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+                analyticsViewDataModel.UIViewType = AnalyticsUIViewType.List;
                 _bridgeContainer.LayersBridge((bridge) => {
                     bridge.ToggleSelectedLayersVisibility(analyticsViewDataModel);
                 });
@@ -137,24 +137,24 @@ namespace GeminiAppUICommon
             });
             // If all other layers are hidden the entry shows them; if all are visible it hides
             // them.
-            if (showOrHideUnSelectedLayersType == LayerVisibleStateType.kLAYER_STATE_ALL_HIDDEN)
+            if (showOrHideUnSelectedLayersType == LayerVisibleStateType.hide)
             {
                 selectListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SHOW_OTHER_LAYERS");
-                selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_showOtherLayers);
+                selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_SHOW_ALL_OTHER_LAYERS);
                 selectListOption.AutomationId = "GEMShowOtherLayers";
             }
-            else if (showOrHideUnSelectedLayersType == LayerVisibleStateType.kLAYER_STATE_ALL_VISIBLE)
+            else if (showOrHideUnSelectedLayersType == LayerVisibleStateType.show)
             {
                 selectListOption.Label = LocalizationUtils.GetLocalizedString("GEM_HIDE_OTHER_LAYERS");
-                selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_hideOtherLayers);
+                selectListOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_HIDE_ALL_OTHER_LAYERS);
                 selectListOption.AutomationId = "GEMHideOtherLayers";
             }
             return new SelectListOptionAction(selectListOption, () => {
-                AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.kEventTypeEdit, AnalyticsSubcategoryType.kBtnToggleLayerVisible, AnalyticsWorkflowType.kAnalyticsWorkflowGemini);
-                analyticsViewDataModel.UIViewType = AnalyticsUIViewType.kUIViewTypeActions;
+                AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+                analyticsViewDataModel.UIViewType = AnalyticsUIViewType.List;
                 _bridgeContainer.LayersBridge((bridge) => {
                     // True means show the other layers, because they were all hidden.
-                    bridge.ToggleUnSelectedLayersVisibility((showOrHideUnSelectedLayersType == LayerVisibleStateType.kLAYER_STATE_ALL_HIDDEN), analyticsViewDataModel);
+                    bridge.ToggleUnSelectedLayersVisibility((showOrHideUnSelectedLayersType == LayerVisibleStateType.hide), analyticsViewDataModel);
                 });
                 _layerActionCompletedEvent?.Invoke();
             });
@@ -190,7 +190,7 @@ namespace GeminiAppUICommon
             string cancelButtonText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CANCEL_TEXT");
             Dialog dialogAlert = null;
             // dialogAlert is declared first so that the button handlers can hide the same dialog.
-            dialogAlert = new Dialog(SpectrumDialogType.OneButton, dialogTitle, dialogBodyText, okButtonText, cancelButtonText,
+            dialogAlert = new Dialog(SpectrumDialogType.Information, dialogTitle, dialogBodyText, okButtonText, cancelButtonText,
                 null,
                 (object senderDialog, Microsoft.UI.Xaml.RoutedEventArgs e) =>
                 {
@@ -223,12 +223,12 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption()
             {
                 Label = completedToastId,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.taskbar_edit_layerClear),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_CLEAR_LAYER),
                 AutomationId = "GEMLayerMoreMenuClearLayerButton"
             }, () =>
             {
-                AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.kEventTypeEdit, AnalyticsSubcategoryType.kBtnToggleLayerVisible, AnalyticsWorkflowType.kAnalyticsWorkflowGemini);
-                analyticsViewDataModel.UIViewType = AnalyticsUIViewType.kUIViewTypeActions;
+                AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+                analyticsViewDataModel.UIViewType = AnalyticsUIViewType.List;
                 _bridgeContainer.LayersBridge((bridge) => {
                     _bridgeContainer.MotionBridge((motionBridge) => {
                         // If the selected layer is a motion layer we need to check for whether or not

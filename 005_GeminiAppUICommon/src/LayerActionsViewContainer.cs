@@ -8,7 +8,6 @@ using gemini_uwp_bridge;
 using CommunityToolkit.WinUI;
 using System.Collections.Generic;
 using System;
-using gemini_uwp_bridge.eventHandlers;
 using Microsoft.UI.Xaml.Automation.Peers;
 using Microsoft.UI.Xaml.Automation;
 using Windows.System;

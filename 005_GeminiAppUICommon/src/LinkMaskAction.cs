@@ -39,13 +39,13 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_LINK_MASK_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_LinkMask_24_N),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_LINK_MASK_LAYER),
                 AutomationId = "GEMLayerMoreMenuLinkMaskButton"
             }, () =>
             {
-                var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.AE_CLICK, AnalyticsSubcategoryType.AS_TASK_MENU_LAYERS, AnalyticsWorkflowType.AW_GLOBAL)
+                var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations)
                 {
-                    UIViewType = AnalyticsUIViewType.AU_SELECTION_BAR
+                    UIViewType = AnalyticsUIViewType.Button
                 };
                 // Analytics data is tagged as a selection-bar click even though the entry lives in
                 // the layer menu.

@@ -3,7 +3,6 @@ using Microsoft.UI.Xaml.Media;
 using System;
 using gemini_uwp_bridge;
 using gemini_ui;
-using Microsoft.Windows.ApplicationResources;
 
 
 using gemini_ui.selectList;
@@ -39,7 +38,7 @@ namespace GeminiAppUICommon
 		private SelectListOptionAction LoadLayerAlphaAsSelection() {
 			var option = new SelectListOption() {
 				Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_LOAD_ALPHA_AS_SELECTION"),
-				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.LOAD_SELECTION),
+				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_LOAD_LAYER_ALPHA_AS_SELECTION),
 				AutomationId = "GEMLayerMoreMenuLoadAlphaAsSelectionButton"
 			};
 
@@ -49,10 +48,10 @@ namespace GeminiAppUICommon
 			{
 				// The analytics model travels with the bridge call and records a layers-panel menu
 				// selection.
-				AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.MENU,
-						AnalyticsSubcategoryType.LayersPanel,
-						AnalyticsWorkflowType.MakeASelection);
-				analyticsViewDataModel.UIViewType = AnalyticsUIViewType.MENU;
+				AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+						AnalyticsSubcategoryType.Layer,
+						AnalyticsWorkflowType.LayerOperations);
+				analyticsViewDataModel.UIViewType = AnalyticsUIViewType.List;
 
 				_bridgeContainer.LayersBridge(
 					(bridge) => { bridge.LoadLayerAlphaAsSelection(analyticsViewDataModel); }

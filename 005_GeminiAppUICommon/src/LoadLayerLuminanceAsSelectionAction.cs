@@ -3,7 +3,6 @@ using Microsoft.UI.Xaml.Media;
 using System;
 using gemini_uwp_bridge;
 using gemini_ui;
-using Microsoft.Windows.ApplicationResources;
 
 
 using gemini_ui.selectList;
@@ -37,7 +36,7 @@ namespace GeminiAppUICommon
 		private SelectListOptionAction LoadLayerLuminanceAsSelection() {
 			var option = new SelectListOption() {
 				Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_LOAD_LUMINANCE_AS_SELECTION"),
-				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.LOAD_LUMINANCE_SELECTION),
+				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_LOAD_LAYER_LUMINANCE_AS_SELECTION),
 				AutomationId = "GEMLayerMoreMenuLoadLuminanceAsSelectionButton"
 			};
 

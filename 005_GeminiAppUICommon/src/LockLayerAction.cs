@@ -38,7 +38,7 @@ namespace GeminiAppUICommon
 			}
 			else
 			{
-				if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.LayerTypeFolder)
+				if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group)
 				{
 					option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_LOCK_LAYER_GROUP");
 				}
@@ -47,16 +47,16 @@ namespace GeminiAppUICommon
 					option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_LOCK_LAYER");
 				}
 			}
-			option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_LOCK);
+			option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_LOCK_LAYER);
 			option.AutomationId = "GEMLayerMoreMenuLockButton";
 
 			return new SelectListOptionAction(
 				option,
 				() =>
 				{
-					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Action,
-						AnalyticsSubcategoryType.AppSubcategory, AnalyticsWorkflowType.AdjustWorkflow);
-					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.AdvancedPanel;
+					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+						AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.Panel;
 					_bridgeContainer.LayersBridge((bridge) =>
 					{
 						// The bridge call toggles the lock state rather than setting it, so this
@@ -74,7 +74,7 @@ namespace GeminiAppUICommon
 					}
 					else
 					{
-						if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.LayerTypeFolder)
+						if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group)
 						{
 							locKey = "GEM_GROUP_LOCKED_TOAST_MESSAGE_TEXT";
 						}

@@ -35,16 +35,16 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_LOCK_LAYER_TRANSPARENCY"),
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_LOCK_TRANSPARENCY),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_LOCK_UNLOCK_TRANSPARENCY_LAYER),
 					AutomationId = "GEMLayerMoreMenuLockTransparencyButton"
 				},
 				() =>
 				{
 					// Analytics data is built before the bridge call and marks the event as an
 					// action in the adjust workflow of the advanced panel.
-					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Action,
-						AnalyticsSubcategoryType.AppSubcategory, AnalyticsWorkflowType.AdjustWorkflow);
-					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.AdvancedPanel;
+					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+						AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.Panel;
 					_bridgeContainer.LayersBridge((bridge) =>
 					{
 						bridge.LockLayerTransparency(analyticsViewDataModel);

@@ -21,7 +21,7 @@ namespace GeminiAppUICommon
             _maskType = maskType;
 
             _asyncActionDialog = new AsyncActionDialog(
-                SpectrumDialogType.Normal,
+                SpectrumDialogType.Confirmation,
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_TITLE"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_BODY"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_BUTTON_TEXT"),

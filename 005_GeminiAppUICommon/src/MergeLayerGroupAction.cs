@@ -39,7 +39,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_MERGE_LAYER_GROUP"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_SelectedLayersMerge_24_N),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MERGE_LAYER),
                 AutomationId = "GEMLayerMoreMenuMergeGroupButton"
             }, () =>
             {

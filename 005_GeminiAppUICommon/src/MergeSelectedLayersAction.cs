@@ -47,7 +47,7 @@ namespace GeminiAppUICommon
             {
                 option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_MERGE_LAYER_DOWN");
             }
-            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_SelectedLayersMerge_24_N);
+            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MERGE_LAYER);
             option.AutomationId = "GEMLayerMoreMenuMergeButton";
             return new SelectListOptionAction(option, () =>
             {

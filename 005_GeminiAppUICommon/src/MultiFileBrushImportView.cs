@@ -203,7 +203,7 @@ namespace GeminiAppUICommon
             {
                 WeakReference<MultiFileBrushImportView> weakRef = new WeakReference<MultiFileBrushImportView>(this);
                 // One alert covers every failed file; it does not say which ones failed.
-                _errorDialog = new Dialog(SpectrumDialogType.Alert, LocalizationUtils.GetLocalizedString("GEM_IMPORT_BRUSHES_ERROR_ALERT_TITLE"),
+                _errorDialog = new Dialog(SpectrumDialogType.Confirmation, LocalizationUtils.GetLocalizedString("GEM_IMPORT_BRUSHES_ERROR_ALERT_TITLE"),
                     LocalizationUtils.GetLocalizedString("GEM_IMPORT_BRUSHES_FILE_ERROR_ALERT_MESSAGE"),
                     LocalizationUtils.GetLocalizedString("GEM_IMPORT_BRUSHES_ERROR_ALERT_ACTION"), null, null,
                     (object senderDialog, RoutedEventArgs e) =>

@@ -34,7 +34,7 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SELECT_MULTIPLE"),
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_SELECT_MULTIPLE),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MULTISELECT_LAYER),
 					AutomationId = "GEMLayerMoreMenuMultiSelectButton"
 				},
 				() =>

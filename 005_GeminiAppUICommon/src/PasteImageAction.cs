@@ -60,7 +60,7 @@ namespace GeminiAppUICommon
             SelectListOption selectOption = new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_PASTE_FROM_CLIPBOARD"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.EDITING_PASTE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PASTE_LAYER),
                 AutomationId = "GEMLayersMoreMenuPasteFromClipboardButton"
             };
 

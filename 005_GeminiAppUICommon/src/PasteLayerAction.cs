@@ -61,7 +61,7 @@ namespace GeminiAppUICommon
                 _completionToastText = "GEM_LAYER_PASTED";
                 pasteLayerOption.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_PASTE_LAYER");
             }
-            pasteLayerOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.EDITING_PASTE);
+            pasteLayerOption.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PASTE_LAYER);
             pasteLayerOption.AutomationId = "GEMLayersMoreMenuPasteButton";
 
             Action pasteLayerAction = () =>

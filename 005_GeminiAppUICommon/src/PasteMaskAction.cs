@@ -32,7 +32,7 @@ namespace GeminiAppUICommon
             SelectListOption pasteMaskOption = new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_PASTE_MASK_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.EDITING_PASTE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PASTE_LAYER),
                 AutomationId = "GEMLayerMoreMenuPasteMaskButton"
             };
 
@@ -42,7 +42,7 @@ namespace GeminiAppUICommon
 
                 // Image and point provider layers always go through the conversion prompt, before
                 // the rasterization check is made.
-                if (selectedLayerType == LayerType.image || selectedLayerType == LayerType.LAYER_TYPE_POINT_PROVIDER_OBJECT)
+                if (selectedLayerType == LayerType.image || selectedLayerType == LayerType.smartObject)
                 {
                     // show modal asking the user if it's ok to convert this layer to a point provider ppo & mask it
                    
@@ -54,7 +54,7 @@ namespace GeminiAppUICommon
                     // Declared before it is assigned so the button callbacks can close the dialog
                     // that contains them.
                     Dialog dialogAlert = null;
-                    dialogAlert = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Alert,
+                    dialogAlert = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation,
                                                         convertPPOLayerTitle,
                                                         convertPPOLayerBody,
                                                         convertPPOLayerButton1Text, // primary
@@ -82,7 +82,7 @@ namespace GeminiAppUICommon
                 {
                     // show modal asking the user if it is ok to convert this layer to something they can mask
                     Dialog dialogAlert = null;
-                    dialogAlert = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Alert,
+                    dialogAlert = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation,
                                                         LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_TITLE"),
                                                         LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_BODY"),
                                                         LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_BUTTON_TEXT"), // primary - continue

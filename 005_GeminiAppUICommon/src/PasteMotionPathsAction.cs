@@ -33,7 +33,7 @@ namespace GeminiAppUICommon
             SelectListOption pasteLayerOption = new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_PASTE_PATHS"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.EDITING_PASTE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PASTE_LAYER),
                 AutomationId = "GEMLayersMoreMenuPasteMotionPathsButton"
             };
 

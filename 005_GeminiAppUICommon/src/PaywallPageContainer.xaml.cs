@@ -70,7 +70,7 @@ namespace GeminiAppUICommon
             // The dismiss callback holds only a weak reference, so an open dialog does not keep
             // this container alive.
             var weakRef = new WeakReference<PaywallPageContainer>(this);
-            _noNetworkDialog = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Alert,
+            _noNetworkDialog = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation,
                                           LocalizationUtils.GetLocalizedString("GEM_IAP_ERROR_TITLE_NO_INTERNET_CONNECTION"),
                                           LocalizationUtils.GetLocalizedString("GEM_IAP_ERROR_MESSAGE_NO_INTERNET_CONNECTION"),
                                           LocalizationUtils.GetLocalizedString("GEM_IAP_ERROR_DISMISS"),

@@ -76,9 +76,9 @@ namespace GeminiAppUICommon
 
         static Gemini.AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation()
         {
-            return new Gemini.AnalyticsViewDataModel(Gemini.AnalyticsEventType.AnalyticsEventCustom, Gemini.AnalyticsSubcategoryType.AnalyticsSubcategoryPhotoshop, Gemini.AnalyticsWorkflowType.WorkflowAddContentBlankLayer)
+            return new Gemini.AnalyticsViewDataModel(Gemini.AnalyticsEventType.Click, Gemini.AnalyticsSubcategoryType.Layer, Gemini.AnalyticsWorkflowType.LayerOperations)
             {
-                UIViewType = Gemini.AnalyticsUIViewType.AnalyticsUIViewPhotoshopMainMenu
+                UIViewType = Gemini.AnalyticsUIViewType.List
             };
         }
 
@@ -89,7 +89,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public static void PerformCancellableLayerOperationsWhichBlockMainThread(LayerActionBlockingMainThread actionType, BridgeContainer bridgeContainer, LayerActionCompletedEventHandler layerActionCompletedEvent)
         {
-            var asyncProgressBridge = new Gemini.AsyncProgressBridge(spinnerMode: true);
+            var asyncProgressBridge = new Gemini.AsyncProgressBridge(isCancellable: true);
             // This handler runs for every finish, including a cancel. It reports only errors whose
             // domain is the fill error domain. Other errors are reported by
             // OnLayerAsyncActionFinished.
@@ -234,7 +234,7 @@ namespace GeminiAppUICommon
                         var toastItem = new ToastItem();
                         toastItem.ToastText = "GEM_LAYER_MASK_ADDED_TOAST_MESSAGE_TEXT";
                         toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/selectionBar/S_LayerMask_22_N.png";
-                        ViewNotifications.Notify(NotificationTypes.SHOW_TOAST_NOTIFICATION, toastItem);
+                        ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
                     }
                 }
                 // Runs on both success and error, so the static spinner field is always cleared
@@ -256,7 +256,7 @@ namespace GeminiAppUICommon
                         {
                             // Only the first four cases guard against a null bridge. The others
                             // dereference it directly.
-                            bridge?.PasteLayersFromPasteboardAsync(asyncProgressBridge, analyticsViewDataModel, Gemini.LayerPasteType.PasteAbove);
+                            bridge?.PasteLayersFromPasteboardAsync(asyncProgressBridge, analyticsViewDataModel, Gemini.LayerPasteType.Layer);
                         });
                         break;
 
@@ -284,21 +284,21 @@ namespace GeminiAppUICommon
                     case LayerActionBlockingMainThread.CreateEmptyMask:
                         bridgeContainer.LayersBridge((bridge) =>
                         {
-                            bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, Gemini.MaskType.Empty);
+                            bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, Gemini.MaskType.BlankMask);
                         });
                         break;
 
                     case LayerActionBlockingMainThread.MaskFromContents:
                         bridgeContainer.LayersBridge((bridge) =>
                         {
-                            bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, Gemini.MaskType.RGBChannel);
+                            bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, Gemini.MaskType.MaskFromLayerContents);
                         });
                         break;
 
                     case LayerActionBlockingMainThread.CreateLuminanceMask:
                         bridgeContainer.LayersBridge((bridge) =>
                         {
-                            bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, Gemini.MaskType.Luminance);
+                            bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, Gemini.MaskType.MaskFromLayerLuminance);
                         });
                         break;
 

@@ -30,7 +30,7 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_RASTERIZE_LAYER"),
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_TRANSFORM_RASTERIZE),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PIXEL_LAYER_UNSELECTED),
 					AutomationId = "GEMLayerMoreMenuRasterizeLayerButton"
 				},
 				() =>

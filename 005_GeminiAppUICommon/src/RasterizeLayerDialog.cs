@@ -45,7 +45,7 @@ namespace GeminiAppUICommon {
             string bodyString)
         {
             _asyncActionDialog = new(
-                type: SpectrumDialogType.Normal,
+                type: SpectrumDialogType.Confirmation,
                 title: titleString,
                 body: bodyString,
                 confirmButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_BUTTON_TEXT"),

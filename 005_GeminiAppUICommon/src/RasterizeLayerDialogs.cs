@@ -46,7 +46,7 @@ namespace GeminiAppUICommon
             _bridgeContainer = bridgeContainer;
 
             _asyncActionDialog = new AsyncActionDialog(
-                SpectrumDialogType.CE,
+                SpectrumDialogType.Confirmation,
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_LAYERS_TO_CLIP_TITLE"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_LAYERS_TO_CLIP_BODY"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_TEXT"),
@@ -79,7 +79,7 @@ namespace GeminiAppUICommon
             _bridgeContainer = bridgeContainer;
 
             _asyncActionDialog = new AsyncActionDialog(
-                SpectrumDialogType.CE,
+                SpectrumDialogType.Confirmation,
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_LAYERS_TO_CLIP_WITH_PPO_BELOW_TITLE"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_LAYERS_TO_CLIP_WITH_PPO_BELOW_BODY"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_TEXT"),

@@ -39,13 +39,13 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_APPLY_MASK_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBarApplyMask24),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_APPLY_MASK_LAYER),
                 AutomationId = "GEMLayerMoreMenuApplyMaskButton"
             }, () =>
             {
-                var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.AE_CLICK, AnalyticsSubcategoryType.AS_TASK_MENU_LAYERS, AnalyticsWorkflowType.AW_GLOBAL)
+                var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations)
                 {
-                    UIViewType = AnalyticsUIViewType.AU_SELECTION_BAR
+                    UIViewType = AnalyticsUIViewType.Button
                 };
                 // No toast is shown for this action, unlike link and unlink.
                 _bridgeContainer.LayersBridge(bridge => bridge.ApplyLayerMaskToLayer(analyticsData));

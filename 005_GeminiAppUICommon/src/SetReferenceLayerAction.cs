@@ -2,7 +2,6 @@ using gemini_ui;
 using gemini_ui.selectList;
 using gemini_uwp_bridge;
 using System;
-using static gemini_uwp_bridge.LocalizationBridge;
 
 namespace GeminiAppUICommon
 {
@@ -35,14 +34,14 @@ namespace GeminiAppUICommon
 		new SelectListOption
 		{
 		    Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SET_REFERENCE_LAYER"),
-		    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_SET_REFERENCE),
+		    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_SET_REFERENCE_LAYER),
 		    AutomationId = "GEMLayerMoreMenuSetReferenceLayer"
 		},
 		() =>
 		{
-		    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Action,
-			AnalyticsSubcategoryType.AppSubcategory, AnalyticsWorkflowType.AdjustWorkflow);
-		    analyticsViewDataModel.UIViewType = AnalyticsUIViewType.AdvancedPanel;
+		    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+			AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+		    analyticsViewDataModel.UIViewType = AnalyticsUIViewType.Panel;
 		    _bridgeContainer.LayersBridge((bridge) =>
 		    {
 			// The guid is read inside the bridge callback, so the reference is the layer selected

@@ -189,7 +189,7 @@ namespace GeminiAppUICommon
             var hasMask = selectedLayer.RasterMask != null;
             // Mask editing counts only when a mask exists and the layer's edit target is that
             // mask.
-            var isEditingMask = hasMask && selectedLayer.EditingTarget == LayerTarget.LayerTargetMask;
+            var isEditingMask = hasMask && selectedLayer.EditingTarget == LayerTarget.rasterMask;
             if (isEditingMask)
             {
                 _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonInvert, false, animate: true);

@@ -238,7 +238,7 @@ namespace GeminiAppUICommon {
                         errorTitleText = LocalizationUtils.GetLocalizedString("GEM_PSD_EXPORT_ERROR_ALERT_TITLE");
                     }
 
-                    _errorDialog = new Dialog(SpectrumDialogType.Alert,
+                    _errorDialog = new Dialog(SpectrumDialogType.Confirmation,
                         errorTitleText,
                         errorBodyText,
                         LocalizationUtils.GetLocalizedString("GEM_PSD_ERROR_ALERT_ACTION"),

@@ -40,7 +40,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = "Simplify layer",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_SelectedLayersMerge_24_N),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MERGE_LAYER),
                 AutomationId = "GEMLayerMoreMenuSimplifyLayerButton"
             }, () =>
             {
@@ -91,7 +91,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = "Remove retrograde path segments",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_SelectedLayersMerge_24_N),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MERGE_LAYER),
                 AutomationId = "GEMLayerMoreMenuRemoveRetrogradePathsButton"
             }, () =>
             {
@@ -141,7 +141,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = "Convert selection to vector layer",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_SelectedLayersMerge_24_N),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MERGE_LAYER),
                 AutomationId = "GEMLayerMoreMenuConvertSelectionToVectorLayerButton"
             }, () =>
             {

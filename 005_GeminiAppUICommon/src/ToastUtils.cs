@@ -118,16 +118,16 @@ namespace GeminiAppUICommon
         /// isAlertType picks only the background colour. The text is used as given, and no image is
         /// set.
         /// </summary>
-        public static ToastItem CreateToastWithText(string text, bool isAlertType) 
+        public static ToastItem CreateToastWithText(string text, bool isAlertType = false) 
         {
             ToastItem toast = new ToastItem() { ToastText = text };
             if (isAlertType)
             {
-                toast.BackgroundColor = ToastItem.ToastBackgroundColor.ToastBackgroundColorError;
+                toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             }
             else
             {
-                toast.BackgroundColor = ToastItem.ToastBackgroundColor.ToastBackgroundColorNonActive;
+                toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundGray;
             }
             return toast;
         }
@@ -137,7 +137,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public static ToastItem CreateCloudSuccessToast(CloudActionToastType type)
         {
-            ToastItem toast = new ToastItem() {  BackgroundColor = ToastItem.ToastBackgroundColor.ToastBackgroundColorActive,
+            ToastItem toast = new ToastItem() {  BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundBlue,
                                                  ToastImageUri = "ms-appx:///gemini_ui/Assets/Home/S_Checkmark_22_N.png"};
             switch (type)
             {
@@ -193,7 +193,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public static ToastItem CreateCloudErrorToast(CloudActionToastType type)
         {
-            ToastItem toast = new ToastItem() { BackgroundColor = ToastItem.ToastBackgroundColor.ToastBackgroundColorError,
+            ToastItem toast = new ToastItem() { BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed,
                                                 ToastImageUri = "ms-appx:///gemini_ui/Assets/Home/S_AlertCircleFilled_22_N.png" };
             switch (type)
             {
@@ -261,7 +261,7 @@ namespace GeminiAppUICommon
                                                                                          kToastTypeMoveNProgress, 
                                                                                          kToastTypeCopyNProgress, 
                                                                                          kToastTypeDeleteNProgress},
-                                                    BackgroundColor = ToastItem.ToastBackgroundColor.ToastBackgroundColorProgress,
+                                                    BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundBlue,
                                                     ProgressRingVisible = true};
             switch(type)
             {
@@ -319,7 +319,7 @@ namespace GeminiAppUICommon
             ToastItem toastItem = new ToastItem()
             {
                 ToastImageUri = "ms-appx:///gemini_ui/Assets/Home/S_Checkmark_22_N.png",
-                BackgroundColor = ToastItem.ToastBackgroundColor.ToastBackgroundColorActive
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundBlue
             };
             switch(type)
             {
@@ -365,7 +365,7 @@ namespace GeminiAppUICommon
             ToastItem toastItem = new ToastItem()
             {
                 ToastImageUri = "ms-appx:///gemini_ui/Assets/Home/S_AlertCircleFilled_22_N.png",
-                BackgroundColor = ToastItem.ToastBackgroundColor.ToastBackgroundColorError
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
             };
             switch(type)
             {
@@ -407,7 +407,7 @@ namespace GeminiAppUICommon
             ToastItem toastItem = new ToastItem()
             {
                 ToastImageUri = "ms-appx:///gemini_ui/Assets/Home/S_AlertCircleFilled_22_N.png",
-                BackgroundColor = ToastItem.ToastBackgroundColor.ToastBackgroundColorError
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
             };
             switch(type)
             {

@@ -24,7 +24,7 @@ public sealed partial class ToolBarContainer : Canvas
         // it.
         Dialog errorDialog = null;
         errorDialog = new Dialog(
-            Adobe.SpectrumComponents.Controls.SpectrumDialogType.Alert,
+            Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation,
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_TITLE"),
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_FOUR_K_DESCRIPTION"),
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_LIVE_BRUSH_UNAVAILABLE_CONTINUE"),
@@ -57,7 +57,7 @@ public sealed partial class ToolBarContainer : Canvas
         // Declared as null first so the dismiss callback below can refer to it.
         Dialog errorDialog = null;
         errorDialog = new Dialog(
-            Adobe.SpectrumComponents.Controls.SpectrumDialogType.Alert,
+            Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation,
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_SMUDGE_BRUSH_UNAVAILABLE_TITLE"),
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_SMUDGE_BRUSH_UNAVAILABLE_FOUR_K_DESCRIPTION"),
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_SMUDGE_BRUSH_UNAVAILABLE_CONTINUE"),

@@ -35,7 +35,7 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_UNGROUP_LAYERS"),
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_UNGROUP),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_UNGROUP_LAYER),
 					AutomationId = "GEMLayerMoreMenuUngroupButton"
 				},
 				() =>

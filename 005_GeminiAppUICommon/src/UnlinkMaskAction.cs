@@ -38,13 +38,13 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_UNLINK_MASK_LAYER"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_UnlinkMask_24_N),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_UNLINK_MASK_LAYER),
                 AutomationId = "GEMLayerMoreMenuUnlinkMaskButton"
             }, () =>
             {
-                var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.AE_CLICK, AnalyticsSubcategoryType.AS_TASK_MENU_LAYERS, AnalyticsWorkflowType.AW_GLOBAL)
+                var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations)
                 {
-                    UIViewType = AnalyticsUIViewType.AU_SELECTION_BAR
+                    UIViewType = AnalyticsUIViewType.Button
                 };
                 // Analytics are sent with the same click and subcategory tags as linking, so both
                 // actions report alike.

@@ -34,7 +34,7 @@ namespace GeminiAppUICommon
 			}
 			else
 			{
-				if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.LayerTypeFolder)
+				if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group)
 				{
 					option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_UNLOCK_LAYER_GROUP");
 				}
@@ -43,16 +43,16 @@ namespace GeminiAppUICommon
 					option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_UNLOCK_LAYER");
 				}
 			}
-			option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_UNLOCK);
+			option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_UNLOCK_LAYER);
 			option.AutomationId = "GEMLayerMoreMenuUnlockButton";
 
 			return new SelectListOptionAction(
 				option,
 				() =>
 				{
-					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Action,
-						AnalyticsSubcategoryType.AppSubcategory, AnalyticsWorkflowType.AdjustWorkflow);
-					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.AdvancedPanel;
+					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+						AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.Panel;
 					_bridgeContainer.LayersBridge((bridge) =>
 					{
 						// This is the same toggle used for locking, so whether it unlocks depends
@@ -70,7 +70,7 @@ namespace GeminiAppUICommon
 					}
 					else
 					{
-						if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.LayerTypeFolder)
+						if (_bridgeContainer.LayersBridge<LayerType>((bridge) => { return bridge.SelectedLayer.Type; }) == LayerType.group)
 						{
 							locKey = "GEM_GROUP_UNLOCKED_TOAST_MESSAGE_TEXT";
 						}

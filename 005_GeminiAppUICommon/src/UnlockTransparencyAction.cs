@@ -36,16 +36,16 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_UNLOCK_LAYER_TRANSPARENCY"),
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_LOCK_TRANSPARENCY),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_LOCK_UNLOCK_TRANSPARENCY_LAYER),
 					AutomationId = "GEMLayerMoreMenuUnlockTransparencyButton"
 				},
 				() =>
 				{
 					// These are the same analytics fields the other layer actions record, so the
 					// events can be grouped together.
-					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Action,
-						AnalyticsSubcategoryType.AppSubcategory, AnalyticsWorkflowType.AdjustWorkflow);
-					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.AdvancedPanel;
+					AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+						AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations);
+					analyticsViewDataModel.UIViewType = AnalyticsUIViewType.Panel;
 					_bridgeContainer.LayersBridge((bridge) =>
 					{
 						bridge.UnlockLayerTransparency(analyticsViewDataModel);

@@ -30,7 +30,7 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_VECTORIZE_LAYER"),
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_LAYER_TRANSFORM_VECTORIZE),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_VECTOR_LAYER_UNSELECTED),
 					AutomationId = "GEMLayerMoreMenuVectorizeLayerButton"
 				},
 				() =>

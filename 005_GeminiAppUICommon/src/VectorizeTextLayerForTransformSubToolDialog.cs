@@ -40,16 +40,16 @@ namespace GeminiAppUICommon {
             string bodyText;
             // Skew and distort get their own text; any other sub-tool, including values not
             // listed, falls back to the perspective body.
-            if (transformSubTool == TransformSubToolType.SKEWTRANSFORMTOOL) {
+            if (transformSubTool == TransformSubToolType.skew) {
                 bodyText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT_SKEW_BODY");
-            } else if (transformSubTool == TransformSubToolType.DISTORTTRANSFORMTOOL) {
+            } else if (transformSubTool == TransformSubToolType.distort) {
                 bodyText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT_DISTORT_BODY");
             } else {
                 bodyText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT_PERSPECTIVE_TRANSFORM_BODY");
             }
             
             _asyncActionDialog = new(
-                type: SpectrumDialogType.Normal,
+                type: SpectrumDialogType.Confirmation,
                 title: LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT_TITLE"),
                 body: bodyText,
                 confirmButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT"),

@@ -19,7 +19,7 @@ namespace GeminiAppUICommon
 
         public override bool isValid()
         {
-            return _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.EditingTarget == LayerTarget.LAYER_TARGET_MASK);
+            return _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.EditingTarget == LayerTarget.rasterMask);
         }
 
         public override SelectListOptionAction action()
@@ -32,7 +32,7 @@ namespace GeminiAppUICommon
             SelectListOption viewMaskOnLayersOption = new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_VIEW_MASK_ON_LAYERS"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.EDITING_VIEW_MASK_ON_LAYER),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MASK_ON_LAYER),
                 AutomationId = "GEMLayerMoreMenuViewMaskOnLayersButton",
                 Selected = !_bridgeContainer.LayersBridge(bridge => bridge.CanViewMaskOnLayers())
             };

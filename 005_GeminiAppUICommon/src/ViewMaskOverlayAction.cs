@@ -19,7 +19,7 @@ namespace GeminiAppUICommon
 
         public override bool isValid()
         {
-            return _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.EditingTarget == LayerTarget.LAYER_TARGET_MASK);
+            return _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.EditingTarget == LayerTarget.rasterMask);
         }
 
         public override SelectListOptionAction action()
@@ -32,7 +32,7 @@ namespace GeminiAppUICommon
             SelectListOption viewMaskOverlayOption = new SelectListOption
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_VIEW_MASK_OVERLAY"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.EDITING_VIEW_MASK_OVERLAY),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MASK_OVER_LAYER),
                 AutomationId = "GEMLayerMoreMenuViewMaskOverlayButton",
                 Selected = !_bridgeContainer.LayersBridge(bridge => bridge.CanViewMaskOverlay())
             };
