@@ -6,7 +6,6 @@ using global::CommunityToolkit.WinUI.UI.Controls.Input;
 using global::CommunityToolkit.WinUI.UI.Controls.Markdown;
 using global::CommunityToolkit.WinUI.UI.Controls.Media;
 using Adobe.SpectrumComponents.Controls;
-using Adobe.SpectrumComponents.Foundation.Media;
 using Microsoft.UI;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml;

@@ -10,7 +10,6 @@ using Windows.Graphics.Display;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
-using Windows.System;
 using Windows.UI.Input;
 using Adobe.SpectrumComponents.Controls;
 

@@ -68,7 +68,7 @@ namespace GeminiAppUICommon
             // single-layer sets are used even if more layers are selected.
             if (_bridgeContainer.LayersBridge(delegate (LayersBridge bridge)
             {
-                return (bridge.LayersViewMode() == LayersViewMode.SELECTION && bridge.MultipleLayersSelected);
+                return (bridge.LayersViewMode() == LayersViewMode.MultiSelect && bridge.MultipleLayersSelected);
             }))
             {
                 options = MultipleLayerOptions();
@@ -84,7 +84,7 @@ namespace GeminiAppUICommon
             }
             else if (sourceLayerBridge.RasterMask != null)
             {
-                if (sourceLayerBridge.EditingTarget == LayerTarget.MASK)
+                if (sourceLayerBridge.EditingTarget == LayerTarget.rasterMask)
                 {
                     options = MaskMoreLayerOptions();
                     title = LocalizationUtils.GetLocalizedString("GEM_MASK_ACTIONS_TITLE");

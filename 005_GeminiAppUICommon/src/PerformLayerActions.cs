@@ -211,7 +211,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public static void PerformLayerOperationsWhichBlockMainThread(LayerActionBlockingMainThread actionType, BridgeContainer bridgeContainer, LayerActionCompletedEventHandler layerActionCompletedEvent)
         {
-            var asyncProgressBridge = new Gemini.AsyncProgressBridge(spinnerMode: false);
+            var asyncProgressBridge = new Gemini.AsyncProgressBridge(isCancellable: false);
             asyncProgressBridge.FinishedEvent += (sender, finished, error) =>
             {
                 layerActionCompletedEvent?.Invoke();

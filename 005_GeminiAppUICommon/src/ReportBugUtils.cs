@@ -71,7 +71,7 @@ public static class ReportBugUtils
 
         // The composer is tied to the main window so that it has an owner under WinUI 3. The task
         // ends once the composer is shown, not once the mail is sent.
-        await new EmailManager(ApplicationBridge.MainWindow()).ShowComposeNewEmailAsync(email);
+        await new WinUIExtensions.EmailManager(ApplicationBridge.MainWindow()).ShowComposeNewEmailAsync(email);
     }
 
     public static string GetDeviceDetails()

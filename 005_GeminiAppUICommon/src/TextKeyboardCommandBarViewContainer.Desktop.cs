@@ -75,11 +75,11 @@ namespace GeminiAppUICommon
             {
                 // Undo and redo go to the document bridge rather than the text input bridge and
                 // are tagged as keyboard invocations.
-                _bridgeContainer.DocBridge(bridge => { bridge.Undo(gemini_uwp_bridge.UndoRedoInvocationMethod.KeyBoard); });
+                _bridgeContainer.DocBridge(bridge => { bridge.Undo(gemini_uwp_bridge.UndoRedoInvocationMethod.System); });
             }
             else if (type == gemini_ui.TextCommandBarButtonType.REDO)
             {
-                _bridgeContainer.DocBridge(bridge => { bridge.Redo(gemini_uwp_bridge.UndoRedoInvocationMethod.KeyBoard); });
+                _bridgeContainer.DocBridge(bridge => { bridge.Redo(gemini_uwp_bridge.UndoRedoInvocationMethod.System); });
             }
 
             // Refresh paste availability after every button, including ones that change no

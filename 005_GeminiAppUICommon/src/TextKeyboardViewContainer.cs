@@ -556,11 +556,11 @@ namespace GeminiAppUICommon
                     // match it. Alt excludes both.
                     if (_isControlPressed && _isShiftPressed && !_isAltKeyPressed)
                     {
-                        _bridgeContainer.DocBridge(bridge => bridge.Redo(UndoRedoInvocationMethod.KEYBOARD_SHORTCUT));
+                        _bridgeContainer.DocBridge(bridge => bridge.Redo(UndoRedoInvocationMethod.System));
                     }
                     else if (_isControlPressed && !_isAltKeyPressed)
                     {
-                        _bridgeContainer.DocBridge(bridge => bridge.Undo(UndoRedoInvocationMethod.KEYBOARD_SHORTCUT));
+                        _bridgeContainer.DocBridge(bridge => bridge.Undo(UndoRedoInvocationMethod.System));
                     }
                     break;
 

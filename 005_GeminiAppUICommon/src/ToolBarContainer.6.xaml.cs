@@ -21,7 +21,6 @@ using Windows.Storage;
 using Windows.Storage.FileProperties;
 using Windows.Storage.Pickers;
 using Windows.Storage.Streams;
-using Windows.UI.Xaml.Media.Imaging;
 
 using WinUI = Microsoft.UI;
 
@@ -61,7 +60,7 @@ namespace GeminiAppUICommon
 
                 // The captured file is deleted only after the bridge reports completion, because
                 // the layer reads from photo.Path until then.
-                asyncProgressBridge.FinishedEvent += async (error) =>
+                asyncProgressBridge.FinishedEvent += async (sender, finished, error) =>
                 {
                     await photo.DeleteAsync();
 

@@ -51,7 +51,7 @@ namespace GeminiAppUICommon
                     horizontaloffset = _toolbarWidth - (point.X +sender.ActualWidth) + 1;
                     panelAlignment = PanelHorizontalAlignment.Right;
                     popupAlignment = PopupHorizontalAlignment.Right;
-                    popupAnimation = PopupAnimation.SlideFromRight;
+                    popupAnimation = PopupAnimation.RightToLeft;
                     // Full-screen mode adds 4 here, while the right-toolbar branch subtracts 3.
                     horizontaloffset += OptionViewFactory.InFullScreenMode ? kTransientOffset : 0;
                 }
@@ -63,7 +63,7 @@ namespace GeminiAppUICommon
                     horizontaloffset = XamlUtils.PageWidth - _toolbarWidth - point.X - 1;
                     panelAlignment = PanelHorizontalAlignment.Left;
                     popupAlignment = PopupHorizontalAlignment.Left;
-                    popupAnimation = PopupAnimation.SlideFromLeft;
+                    popupAnimation = PopupAnimation.LeftToRight;
                     horizontaloffset += OptionViewFactory.InFullScreenMode ? -3 : 0;
                 }
             }
@@ -83,7 +83,7 @@ namespace GeminiAppUICommon
                     popupAlignment = PopupHorizontalAlignment.Left;
                 }
                 horizontaloffset = 0;
-                popupAnimation = PopupAnimation.None;
+                popupAnimation = PopupAnimation.NoAnimation;
             }
             return (horizontaloffset, popupAlignment, panelAlignment, popupAnimation);
         }

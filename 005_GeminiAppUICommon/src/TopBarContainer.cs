@@ -459,7 +459,7 @@ namespace GeminiAppUICommon
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastUndo);
                         _bridgeContainer.DocBridge(bridge =>
                         {
-                            bridge.Undo(UndoRedoInvocationMethod.UndoRedoFromUI);
+                            bridge.Undo(UndoRedoInvocationMethod.Button);
                         });
                     }
                     else
@@ -477,7 +477,7 @@ namespace GeminiAppUICommon
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastRedo);
                         _bridgeContainer.DocBridge(bridge =>
                         {
-                            bridge.Redo(UndoRedoInvocationMethod.UndoRedoFromUI);
+                            bridge.Redo(UndoRedoInvocationMethod.Button);
                         });
                     }
                     else

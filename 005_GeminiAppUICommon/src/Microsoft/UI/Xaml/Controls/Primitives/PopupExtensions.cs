@@ -73,7 +73,7 @@ namespace Microsoft.UI.Xaml.Controls.Primitives
             @this.Unloaded += unloadEventHandler;
 
             TaskCompletionSource<FrameworkElement> closedCompletitionSource = new TaskCompletionSource<FrameworkElement>();
-            System.EventHandler<object> eventHandler = (_, _) => closedCompletitionSource.SetResult(@this);
+            global::System.EventHandler<object> eventHandler = (_, _) => closedCompletitionSource.SetResult(@this);
             @this.Closed += eventHandler;
 
             try
