@@ -244,7 +244,7 @@ namespace GeminiAppUICommon
 
             // Uses the cached network state, which is refreshed on load, page update and reload,
             // so it can lag the live state.
-            bool isOnline = _currentNetworkState != NetworkState.NotConnected;
+            bool isOnline = _currentNetworkState != NetworkState.Offline;
             ViewNotifications.Notify("REFRESH_BUTTON_ENABLE_NOTIFICATION", isOnline);
             if (shouldShowEmptyView)
             {
@@ -277,7 +277,7 @@ namespace GeminiAppUICommon
 
             // Reads the live network state rather than the cached field, so the offline message
             // shows as soon as the connection drops.
-            if (gemini_ui.NetworkUtils.GetNetworkState() == NetworkState.NotConnected)
+            if (gemini_ui.NetworkUtils.GetNetworkState() == NetworkState.Offline)
             {
                 title = LocalizationUtils.GetLocalizedString("GEM_GENERAL_NO_INTERNET_TITLE");
                 subTitle = LocalizationUtils.GetLocalizedString("GEM_GENERAL_NO_INTERNET_SUB_TITLE");
@@ -376,8 +376,8 @@ namespace GeminiAppUICommon
             _currentNetworkState = NetworkUtils.GetNetworkState();
 
             // True only on a transition: online to offline, or offline to online.
-            if ((_currentNetworkState == NetworkState.NotConnected && previousNetworkState != NetworkState.NotConnected)
-              || (_currentNetworkState != NetworkState.NotConnected && previousNetworkState == NetworkState.NotConnected))
+            if ((_currentNetworkState == NetworkState.Offline && previousNetworkState != NetworkState.Offline)
+              || (_currentNetworkState != NetworkState.Offline && previousNetworkState == NetworkState.Offline))
             {
                 for (int index = 0; index < _documentBrowser.Documents.Count; index++)
                 {

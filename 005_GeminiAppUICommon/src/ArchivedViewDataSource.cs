@@ -225,8 +225,8 @@ namespace GeminiAppUICommon
             // NetworkChangedEvent fires only when the state crosses to or from Disconnected. A
             // change between two connected states is not reported. The field starts at the enum's
             // default value, so the first update is compared against that default.
-            if ((_currentNetworkState == NetworkState.Disconnected && oldState != NetworkState.Disconnected)
-                || (_currentNetworkState != NetworkState.Disconnected && oldState == NetworkState.Disconnected))
+            if ((_currentNetworkState == NetworkState.Offline && oldState != NetworkState.Offline)
+                || (_currentNetworkState != NetworkState.Offline && oldState == NetworkState.Offline))
             {
                 NetworkChangedEvent?.Invoke();
             }
@@ -267,7 +267,7 @@ namespace GeminiAppUICommon
                 }
                 // This reads the shared NetworkUtils state, not _currentNetworkState, so dimming
                 // does not depend on this instance having received a network event.
-                return (NetworkUtils.NetworkState == NetworkState.Disconnected &&
+                return (NetworkUtils.NetworkState == NetworkState.Offline &&
                     (assetInfo.SyncStatus == DocumentSyncStatus.NotSyncedToCloud ||
                     assetInfo.SyncStatus == DocumentSyncStatus.EditFailed));
             }
@@ -419,7 +419,7 @@ namespace GeminiAppUICommon
                 doc.RequestRenditionEvent -= OnRequestRendition;
 
                 // Workaround for folder.
-                if (doc.Type == AssetType.Folder)
+                if (doc.Type == AssetType.Directory)
                 {
                     if (LayoutStyle == OrganizerLayoutStyle.List)
                     {

@@ -81,7 +81,7 @@ namespace GeminiAppUICommon {
                         if (tappedIndex == 1) return BrushVelocityDynamicsSectionControlItems();
                     }
                     break;
-                case ToolType.Brush:
+                case ToolType.PixelBrush:
                     if (tappedIndex == 0) return BrushPressureDynamicsSectionControlItems();
                     if (tappedIndex == 1) return BrushVelocityDynamicsSectionControlItems();
                     if (tappedIndex == 2) return BrushShapeDynamicsSectionControlItems();

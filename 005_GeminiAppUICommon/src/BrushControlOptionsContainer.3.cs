@@ -129,7 +129,7 @@ namespace GeminiAppUICommon
                 _headerText = LocalizationUtils.GetLocalizedString("GEM_SMUDGE_CONTROLS_HEADER");
                 _brushPreviewView.HeaderText = LocalizationUtils.GetLocalizedString("GEM_SMUDGE_CONTROLS_TRY_SMUDGER");
                 break;
-                case ToolType.brush:
+                case ToolType.PixelBrush:
                 default:
                 _headerText = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_HEADER");
                 _brushPreviewView.HeaderText = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_TRY_BRUSH");
@@ -156,7 +156,7 @@ namespace GeminiAppUICommon
             // This check relies on the ToolType declaration order: only values from brush through
             // eraser rebuild the panel, and other tools leave it unchanged. Reordering the enum
             // changes which tools refresh it.
-            if (toolType >= ToolType.brush && toolType <= ToolType.Eraser)
+            if (toolType >= ToolType.PixelBrush && toolType <= ToolType.Eraser)
             {
                 InitializeViews();
             }
@@ -471,7 +471,7 @@ namespace GeminiAppUICommon
                 case ToolType.pickupBrush:
                 data.ToastText = "GEM_SMUDGER_RESET";
                 break;
-                case ToolType.brush:
+                case ToolType.PixelBrush:
                 default:
                 data.ToastText = "GEM_BRUSH_RESET";
                 break;

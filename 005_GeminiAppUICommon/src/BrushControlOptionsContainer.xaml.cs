@@ -80,13 +80,13 @@ namespace GeminiAppUICommon
             Width = 256;
             switch (selectedToolType)
             {
-                case ToolType.Smudge:
+                case ToolType.SmudgeBrush:
                     _headerText = LocalizationUtils.GetLocalizedString("GEM_SMUDGE_CONTROLS_HEADER");
                     break;
                 case ToolType.Eraser:
                     _headerText = LocalizationUtils.GetLocalizedString("GEM_ERASER_CONTROLS_HEADER");
                     break;
-                case ToolType.Brush:
+                case ToolType.PixelBrush:
                 // Any tool other than Smudge or Eraser, including Vector and Real, gets the brush
                 // header.
                 default:
@@ -112,7 +112,7 @@ namespace GeminiAppUICommon
             string pressureDynamicsSectionTitle = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_PRESSURE_DYNAMICS");
             // This title is chosen before the eraser remap, so an eraser on a vector layer gets
             // the shape dynamics title, not the shape and outline title.
-            string shapeDynamicsSectionTitle = equivalentToolType == ToolType.Vector
+            string shapeDynamicsSectionTitle = equivalentToolType == ToolType.VectorBrush
                 ? LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_SHAPE_AND_OUTLINE")
                 : LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_SHAPE_DYNAMICS");
 
@@ -130,14 +130,14 @@ namespace GeminiAppUICommon
             if (equivalentToolType == ToolType.Eraser)
             {
                 equivalentToolType = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.vector
-                    ? ToolType.Vector
-                    : ToolType.Brush;                
+                    ? ToolType.VectorBrush
+                    : ToolType.PixelBrush;                
             }
 
             // Brush and Smudge share one layout. Photoshop brushes get spacing, angle and the
             // scattering, transfer and mixing sections. Other brushes get only the pressure and
             // velocity sections.
-            if (equivalentToolType is ToolType.Brush or ToolType.Smudge)
+            if (equivalentToolType is ToolType.PixelBrush or ToolType.SmudgeBrush)
             {
                 _cascadeSectionView = new CascadeSectionView();
                 StackPanel headerViewControl = new StackPanel();                
@@ -153,7 +153,7 @@ namespace GeminiAppUICommon
                 // Spacing
                 if(_bridgeContainer.ToolsBridge(bridge => bridge.IsAnyPhotoshopBrushSelected()))
                 {
-                    string spacingSliderTitle = LocalizationUtils.GetLocalizedString(equivalentToolType == ToolType.Smudge
+                    string spacingSliderTitle = LocalizationUtils.GetLocalizedString(equivalentToolType == ToolType.SmudgeBrush
                         ? "GEM_BRUSH_CONTROLS_SMUDGE_SPACING"
                         : "GEM_BRUSH_CONTROLS_SPACING");
                     var spacingOption = CreateBrushControlSliderItem(0, 200, spacingSliderTitle, BrushControlSliderType.Spacing, SliderUnitType.Percentage);
@@ -198,16 +198,16 @@ namespace GeminiAppUICommon
                     string colorDynamicsSectionTitle = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_COLOR_DYNAMICS");
                     var cascadeMenuOptions = new List<CascadeSectionMenuItem>()
                     {
-                        CreateCascadeSectionMenuItem(shapeDynamicsSectionTitle, CascadeSectionMenuViewType.Blank),
-                        CreateCascadeSectionMenuItem(scatteringSectionTitle, CascadeSectionMenuViewType.Blank),
-                        CreateCascadeSectionMenuItem(transferSectionTitle, CascadeSectionMenuViewType.Blank)
+                        CreateCascadeSectionMenuItem(shapeDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault),
+                        CreateCascadeSectionMenuItem(scatteringSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault),
+                        CreateCascadeSectionMenuItem(transferSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault)
                     };
 
                     // Mixing appears only for a mixer brush used by the brush tool, not by smudge.
                     if (_bridgeContainer.ToolsBridge(bridge => bridge.IsPhotoshopMixerBrushSelected()) &&
-                        equivalentToolType != ToolType.Smudge)
+                        equivalentToolType != ToolType.SmudgeBrush)
                     {
-                        cascadeMenuOptions.Add(CreateCascadeSectionMenuItem(mixingSectionTitle, CascadeSectionMenuViewType.Blank));
+                        cascadeMenuOptions.Add(CreateCascadeSectionMenuItem(mixingSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault));
                     }
                     
                     _bridgeContainer.ToolsBridge(bridge =>
@@ -217,7 +217,7 @@ namespace GeminiAppUICommon
                         // a field so that UpdateColorDynamicsSectionForCurrentColorState can reach
                         // it later.
                         if (!bridge.IsPhotoshopMixerBrushSelected() &&
-                            equivalentToolType != ToolType.Smudge &&
+                            equivalentToolType != ToolType.SmudgeBrush &&
                             bridge.SelectedToolType != ToolType.Eraser)
                         {
                             var colorDynamicsSectionSwitch = CreateCascadeSectionMenuSwitchItem(colorDynamicsSectionTitle, CascadeSectionMenuViewType.Switch, ColorDynamicsSwitchChanged, bridge.IsUseColorDynamicsEnabled());
@@ -237,12 +237,12 @@ namespace GeminiAppUICommon
                 }
                 else
                 {
-                    var pressureDynamics = CreateCascadeSectionMenuItem(pressureDynamicsSectionTitle, CascadeSectionMenuViewType.Blank);
-                    var velocityDynamics = CreateCascadeSectionMenuItem(velocityDynamicsSectionTitle, CascadeSectionMenuViewType.Blank);
+                    var pressureDynamics = CreateCascadeSectionMenuItem(pressureDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault);
+                    var velocityDynamics = CreateCascadeSectionMenuItem(velocityDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault);
                     _cascadeSectionView.SetCascadeSectionMenuNames(new List<CascadeSectionMenuItem>() { pressureDynamics, velocityDynamics });
                 }
             }
-            else if (equivalentToolType == ToolType.Vector)
+            else if (equivalentToolType == ToolType.VectorBrush)
             {
                 // Vector brushes always show roundness, angle, taper mode and both tapers, and
                 // every dynamics section is an on/off switch backed by the bridge.
@@ -292,9 +292,9 @@ namespace GeminiAppUICommon
                 // neither.
                 _cascadeSectionView = new CascadeSectionView();
                 string brushAngleSliderTitle = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_ANGLE");
-                var shapeDynamics = CreateCascadeSectionMenuItem(shapeDynamicsSectionTitle, CascadeSectionMenuViewType.Blank);
-                var pressureDynamics = CreateCascadeSectionMenuItem(pressureDynamicsSectionTitle, CascadeSectionMenuViewType.Blank);
-                var velocityDynamics = CreateCascadeSectionMenuItem(velocityDynamicsSectionTitle, CascadeSectionMenuViewType.Blank);
+                var shapeDynamics = CreateCascadeSectionMenuItem(shapeDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault);
+                var pressureDynamics = CreateCascadeSectionMenuItem(pressureDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault);
+                var velocityDynamics = CreateCascadeSectionMenuItem(velocityDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault);
                 StackPanel headerViewControl = new StackPanel { Margin = new Thickness(0, 16, 0, 10) };                
                 var brushAngleOption = CreateBrushControlSliderItem(-180, 180, brushAngleSliderTitle, BrushControlSliderType.Angle, SliderUnitType.Degree);
                 headerViewControl.Children.Add(brushAngleOption);

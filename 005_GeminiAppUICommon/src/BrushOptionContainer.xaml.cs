@@ -87,7 +87,7 @@ namespace GeminiAppUICommon
             {
                 _BrushOption.SetFlowButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
             }
-            else if(type == ToolType.kOilBrushTool)
+            else if(type == ToolType.LiveBrush)
             {
                 _BrushOption.SetSmoothingButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
 
@@ -326,14 +326,14 @@ namespace GeminiAppUICommon
                 }
 
                 // Only the oil tool switches between the water and thickness buttons.
-                if (bridge.SelectedToolType == ToolType.kOilBrushTool)
+                if (bridge.SelectedToolType == ToolType.LiveBrush)
                 {
                     UpdateBrushOptionsForLive();
                 }
 
                 // Smoothing is hidden for both the oil brush and the capture brush, and shown for
                 // all others.
-                if (bridge.SelectedToolType == ToolType.kOilBrushTool || bridge.IsCaptureBrushSelected())
+                if (bridge.SelectedToolType == ToolType.LiveBrush || bridge.IsCaptureBrushSelected())
                 {
                     _BrushOption.SetSmoothingButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
                 }
@@ -538,13 +538,13 @@ namespace GeminiAppUICommon
 
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", false);
                     break;
-                case gemini_ui.GestureEvent.LongTap:
+                case gemini_ui.GestureEvent.Holding:
                     // A long tap opens the keypad unless a keypad is already anchored to this
                     // button, which prevents stacking a second keypad on it.
                     if (_numericKeypadPopupPlacementTarget != _BrushOption.GetFlowButtonContainer())
                         ShowBrushAmountNumericKeypad();
                     break;
-                case gemini_ui.GestureEvent.Tap:
+                case gemini_ui.GestureEvent.Tapped:
 
                     // Reopen only if this button's popup was not the one just dismissed by this
                     // tap, and no keypad is anchored here.
@@ -613,11 +613,11 @@ namespace GeminiAppUICommon
 
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", false);
                     break;
-                case gemini_ui.GestureEvent.LongTap:
+                case gemini_ui.GestureEvent.Holding:
                     if (_numericKeypadPopupPlacementTarget != _BrushOption.GetWaterLevelButtonContainer())
                         ShowBrushWaterLevelNumericKeypad();
                     break;
-                case gemini_ui.GestureEvent.Tap:
+                case gemini_ui.GestureEvent.Tapped:
 
                     if (_prevBrushStampPreviewWidgetPlacementTarget != _BrushOption.GetWaterLevelButtonContainer()
                         && _numericKeypadPopupPlacementTarget != _BrushOption.GetWaterLevelButtonContainer())
@@ -682,11 +682,11 @@ namespace GeminiAppUICommon
 
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", false);
                     break;
-                case gemini_ui.GestureEvent.LongTap:
+                case gemini_ui.GestureEvent.Holding:
                     if (_numericKeypadPopupPlacementTarget != _BrushOption.GetThicknessButtonContainer())
                         ShowBrushThicknessNumericKeypad();
                     break;
-                case gemini_ui.GestureEvent.Tap:
+                case gemini_ui.GestureEvent.Tapped:
 
                     // Unlike the flow and water handlers, this Tap does not check for a keypad
                     // anchored here and does not set a visibility flag.
@@ -795,11 +795,11 @@ namespace GeminiAppUICommon
 
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", false);
                     break;
-                case gemini_ui.GestureEvent.LongTap:
+                case gemini_ui.GestureEvent.Holding:
                     if (_numericKeypadPopupPlacementTarget != _BrushOption.GetSmoothingButtonContainer())
                         ShowBrushSmoothingNumericKeypad();
                     break;
-                case gemini_ui.GestureEvent.Tap:
+                case gemini_ui.GestureEvent.Tapped:
                     if (_prevBrushStampPreviewWidgetPlacementTarget != _BrushOption.GetSmoothingButtonContainer())
                     {
                         ShowBrushSmoothingWidgetFlyout(true);
@@ -1268,7 +1268,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 // Size shortcuts are ignored for the smudge tool.
-                if (bridge.SelectedToolType == ToolType.kSmudgeTool)
+                if (bridge.SelectedToolType == ToolType.SmudgeBrush)
                     return;
 
                 //Process increased in keyboard shortcuts
@@ -1284,7 +1284,7 @@ namespace GeminiAppUICommon
         {
             _bridgeContainer.ToolsBridge(bridge =>
             {
-                if (bridge.SelectedToolType == ToolType.kSmudgeTool)
+                if (bridge.SelectedToolType == ToolType.SmudgeBrush)
                     return;
 
                 //Process decreased in keyboard shortcuts
@@ -1315,7 +1315,7 @@ namespace GeminiAppUICommon
                 case ToolType.kFloodFillTool:
                     subCategoryType = AnalyticsSubcategoryType.kPaintbucket;
                     break;
-                case ToolType.kOilBrushTool:
+                case ToolType.LiveBrush:
                     subCategoryType = AnalyticsSubcategoryType.LiveBrush;
                     break;
                 case ToolType.Eraser:

@@ -522,7 +522,7 @@ namespace GeminiAppUICommon
             // Only drawing tools have a brush preview, so other tool changes are ignored.
             switch (toolType)
             {
-                case ToolType.Brush:
+                case ToolType.PixelBrush:
                 case ToolType.VectorBrush:
                 case ToolType.MixerBrush:
                 case ToolType.Pencil:

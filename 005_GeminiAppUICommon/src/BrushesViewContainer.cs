@@ -68,11 +68,11 @@ namespace GeminiAppUICommon
         {
             this.InitializeComponent();
             this._bridgeContainer = bridgeContainer;
-            this.BrushCollections = new BrushCollectionsObservableList(this._bridgeContainer, BrushCollectionFilter.BRUSH_FILTER_NONE, false);
+            this.BrushCollections = new BrushCollectionsObservableList(this._bridgeContainer, BrushCollectionFilter.All, false);
             this.DisplayedBrushCollectionPosition = null;
             this._brushesView = new BrushesView(this._bridgeContainer, this.BrushCollections);
             // The all/favorites tab bar is hidden while the eraser is the selected tool.
-            this._brushesView.SetAllFavoritesTabBarVisibility(this._bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) != gemini_uwp_bridge.ToolType.TOOLTYPE_ERASER);
+            this._brushesView.SetAllFavoritesTabBarVisibility(this._bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) != gemini_uwp_bridge.ToolType.Eraser);
             this._brushesViewContainer.Children.Add(this._brushesView);
             this._brushesFooterView = new BrushesFooterView();
             this._brushesViewContainer.Children.Add(this._brushesFooterView);
@@ -117,16 +117,16 @@ namespace GeminiAppUICommon
                 var menuItemTitle = "";
                 switch (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType))
                 {
-                    case gemini_uwp_bridge.ToolType.TOOLTYPE_BRUSH:
+                    case gemini_uwp_bridge.ToolType.PixelBrush:
                         menuItemTitle = LocalizationUtils.GetLocalizedString("GEM_MANAGE_PIXEL_BRUSHES_BUTTON_TITLE");
                         break;
-                    case gemini_uwp_bridge.ToolType.TOOLTYPE_VECTOR_BRUSH:
+                    case gemini_uwp_bridge.ToolType.VectorBrush:
                         menuItemTitle = LocalizationUtils.GetLocalizedString("GEM_MANAGE_VECTOR_BRUSHES_BUTTON_TITLE");
                         break;
-                    case gemini_uwp_bridge.ToolType.TOOLTYPE_LIVE_BRUSH:
+                    case gemini_uwp_bridge.ToolType.LiveBrush:
                         menuItemTitle = LocalizationUtils.GetLocalizedString("GEM_MANAGE_LIVE_BRUSHES_BUTTON_TITLE");
                         break;
-                    case gemini_uwp_bridge.ToolType.TOOLTYPE_SMUDGE_BRUSH:
+                    case gemini_uwp_bridge.ToolType.SmudgeBrush:
                         menuItemTitle = LocalizationUtils.GetLocalizedString("GEM_MANAGE_SMUDGE_BRUSHES_BUTTON_TITLE");
                         break;
                     default:
@@ -161,24 +161,24 @@ namespace GeminiAppUICommon
             AnalyticsContentCategoryType AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_NONE;
             switch (selectedTool)
             {
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_BRUSH:
+                case gemini_uwp_bridge.ToolType.PixelBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_PIXELBRUSHPICKER;
                     AnalyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSH_MANAGE_BRUSHES;
                     AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_PIXELBRUSHES;
                     break;
 
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_SMUDGE_BRUSH:
+                case gemini_uwp_bridge.ToolType.SmudgeBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_SMUDGEBRUSHPICKER;
                     AnalyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_SMUDGE_MANAGE_BRUSHES;
                     AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_SMUDGEBRUSHES;
                     break;
 
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_LIVE_BRUSH:
+                case gemini_uwp_bridge.ToolType.LiveBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_LIVEBRUSHPICKER;
                     AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_VECTORBRUSHES;
                     return;
 
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_VECTOR_BRUSH:
+                case gemini_uwp_bridge.ToolType.VectorBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_VECTORBRUSHPICKER;
                     AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_VECTORBRUSHES;
                     return;
@@ -278,7 +278,7 @@ namespace GeminiAppUICommon
             // Positions are saved under the tool and layer type recorded by the previous reload,
             // before ReloadBrushCollections overwrites them with the new tool's values.
             this.SaveScrollPositionsToDocument();
-            this._brushesView.SetAllFavoritesTabBarVisibility(this._bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) != gemini_uwp_bridge.ToolType.TOOLTYPE_ERASER);
+            this._brushesView.SetAllFavoritesTabBarVisibility(this._bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) != gemini_uwp_bridge.ToolType.Eraser);
             // Reload must come before the height update and the restore. The footer height depends
             // on the tab chosen during the reload, and the restore reads positions for the new
             // tool.
@@ -293,11 +293,11 @@ namespace GeminiAppUICommon
             // Only brush and eraser tools refresh the panel. Other tool changes leave it as it is.
             switch (toolType)
             {
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_BRUSH:
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_SMUDGE_BRUSH:
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_LIVE_BRUSH:
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_VECTOR_BRUSH:
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_ERASER:
+                case gemini_uwp_bridge.ToolType.PixelBrush:
+                case gemini_uwp_bridge.ToolType.SmudgeBrush:
+                case gemini_uwp_bridge.ToolType.LiveBrush:
+                case gemini_uwp_bridge.ToolType.VectorBrush:
+                case gemini_uwp_bridge.ToolType.Eraser:
                     this.RefreshBrushesView();
                     break;
             }
@@ -307,15 +307,15 @@ namespace GeminiAppUICommon
         {
             switch (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType))
             {
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_BRUSH:
+                case gemini_uwp_bridge.ToolType.PixelBrush:
                     return "GEM_BRUSHES_VIEW_TITLE_PIXEL";
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_VECTOR_BRUSH:
+                case gemini_uwp_bridge.ToolType.VectorBrush:
                     return "GEM_BRUSHES_VIEW_TITLE_VECTOR";
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_LIVE_BRUSH:
+                case gemini_uwp_bridge.ToolType.LiveBrush:
                     return "GEM_BRUSHES_VIEW_TITLE_LIVE";
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_SMUDGE_BRUSH:
+                case gemini_uwp_bridge.ToolType.SmudgeBrush:
                     return "GEM_BRUSHES_VIEW_TITLE_SMUDGE";
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_ERASER:
+                case gemini_uwp_bridge.ToolType.Eraser:
                     // The eraser header depends on the selected layer, using the vector erasers
                     // title on vector layers.
                     if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type == gemini_uwp_bridge.LayerType.LAYERTYPE_VECTOR))
@@ -332,7 +332,7 @@ namespace GeminiAppUICommon
         private bool IsPixelOrSmudgeBrush()
         {
             var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-            if (toolType == gemini_uwp_bridge.ToolType.TOOLTYPE_BRUSH || toolType == gemini_uwp_bridge.ToolType.TOOLTYPE_SMUDGE_BRUSH)
+            if (toolType == gemini_uwp_bridge.ToolType.PixelBrush || toolType == gemini_uwp_bridge.ToolType.SmudgeBrush)
             {
                 return true;
             }
@@ -417,23 +417,23 @@ namespace GeminiAppUICommon
             var analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_NONE;
             switch (selectedToolType)
             {
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_BRUSH:
+                case gemini_uwp_bridge.ToolType.PixelBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_PIXELBRUSHPICKER;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSHPICKER;
                     break;
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_VECTOR_BRUSH:
+                case gemini_uwp_bridge.ToolType.VectorBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_VECTORBRUSHPICKER;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_VECTORBRUSHPICKER;
                     break;
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_LIVE_BRUSH:
+                case gemini_uwp_bridge.ToolType.LiveBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_LIVEBRUSHPICKER;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_LIVEBRUSHPICKERTOOL;
                     break;
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_SMUDGE_BRUSH:
+                case gemini_uwp_bridge.ToolType.SmudgeBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_SMUDGEBRUSHPICKER;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_SMUDGEBRUSHPICKER;
                     break;
-                case gemini_uwp_bridge.ToolType.TOOLTYPE_ERASER:
+                case gemini_uwp_bridge.ToolType.Eraser:
                     analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ERASERPICKER;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_ERASERPICKER;
                     break;
@@ -451,7 +451,7 @@ namespace GeminiAppUICommon
 
         private void SelectedBrushChangedEventHandler(object sender, SelectedBrushChangedArgs e)
         {
-            BrushPosition currSelectedPosition = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedBrushPosition(BrushCollectionFilter.BRUSH_FILTER_NONE));
+            BrushPosition currSelectedPosition = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedBrushPosition(BrushCollectionFilter.All));
             BrushItemData brushItemData = _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushAtIndex(currSelectedPosition.BrushIndex, currSelectedPosition.CollectionIndex, currSelectedPosition.SectionIndex, currSelectedPosition.Filter));
             // The panel is updated only after its first reset has set _selectedBrush, and only
             // when the bridge's selection actually moved.
@@ -531,11 +531,11 @@ namespace GeminiAppUICommon
         {
             switch (this._bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType))
             {
-                case ToolType.TOOLTYPE_BRUSH:
-                case ToolType.TOOLTYPE_VECTOR_BRUSH:
-                case ToolType.TOOLTYPE_LIVE_BRUSH:
-                case ToolType.TOOLTYPE_SMUDGE_BRUSH:
-                case ToolType.TOOLTYPE_ERASER:
+                case ToolType.PixelBrush:
+                case ToolType.VectorBrush:
+                case ToolType.LiveBrush:
+                case ToolType.SmudgeBrush:
+                case ToolType.Eraser:
                     // A theme change rebuilds and restores the list only while a brush or eraser
                     // tool is selected.
                     this.ReloadBrushCollections();
@@ -557,7 +557,7 @@ namespace GeminiAppUICommon
                 {
                     // The position is looked up again by guid through the bridge, so it matches
                     // the unfiltered collection list.
-                    DisplayedBrushCollectionPosition = bridge.GetCollectionPositionForGuid(this._brushesView.CurrBrushCollection.CollectionGuid, gemini_uwp_bridge.BrushCollectionFilter.BRUSH_FILTER_NONE);
+                    DisplayedBrushCollectionPosition = bridge.GetCollectionPositionForGuid(this._brushesView.CurrBrushCollection.CollectionGuid, gemini_uwp_bridge.BrushCollectionFilter.All);
                 }
 
                 if (itemClicked)
@@ -593,7 +593,7 @@ namespace GeminiAppUICommon
         {
             this.CloseAllPopupsExceptBrushesPanel();
             BrushPosition brushPosition;
-            BrushCollectionPosition displayedCollectionPosition = _bridgeContainer.ToolsBridge(bridge => bridge.GetDisplayedCollectionPositionForCurrentTool(BrushCollectionFilter.BRUSH_FILTER_NONE));
+            BrushCollectionPosition displayedCollectionPosition = _bridgeContainer.ToolsBridge(bridge => bridge.GetDisplayedCollectionPositionForCurrentTool(BrushCollectionFilter.All));
             // While a collection in section 0 is displayed, the brush is looked up in that section
             // first, so the favorite applies to the copy the user sees there.
             if (displayedCollectionPosition != null && displayedCollectionPosition.SectionIndex == 0)
@@ -669,10 +669,10 @@ namespace GeminiAppUICommon
                 BrushItemObservableList recentBrushItems = null;
                 // Section 3, collection 0 supplies the recent brushes shown on the favorites tab.
                 // If the collection is missing, null is passed.
-                var recentlyUsedBrushesCollection = _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(0, 3, BrushCollectionFilter.BRUSH_FILTER_NONE));
+                var recentlyUsedBrushesCollection = _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(0, 3, BrushCollectionFilter.All));
 
                 if (recentlyUsedBrushesCollection != null)
-                    recentBrushItems = new BrushItemObservableList(_bridgeContainer, recentlyUsedBrushesCollection, BrushCollectionFilter.BRUSH_FILTER_NONE);
+                    recentBrushItems = new BrushItemObservableList(_bridgeContainer, recentlyUsedBrushesCollection, BrushCollectionFilter.All);
 
                 this._brushesView.UpdateSelectedTabVisibility(false, recentBrushItems);
                 if (this._favoritesScrollPosition != -1)
@@ -687,7 +687,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge => 
             {
                 bridge.prepareBrushesForDisplay();
-                BrushPosition brushIndexAndCollectionIndex = bridge.SelectedBrushPosition(BrushCollectionFilter.BRUSH_FILTER_NONE);
+                BrushPosition brushIndexAndCollectionIndex = bridge.SelectedBrushPosition(BrushCollectionFilter.All);
                 // If no brush is found at the selected position, the previous selection and view
                 // state are left as they were.
                 BrushItemData currBrush = bridge.GetBrushAtIndex(brushIndexAndCollectionIndex.BrushIndex, brushIndexAndCollectionIndex.CollectionIndex, brushIndexAndCollectionIndex.SectionIndex, brushIndexAndCollectionIndex.Filter);
@@ -709,13 +709,13 @@ namespace GeminiAppUICommon
 
             _selectedToolType = this._bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
             _selectedLayerType = this._bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type);
-            BrushCollectionPosition updatedPosition = this._bridgeContainer.ToolsBridge(bridge => bridge.GetDisplayedCollectionPositionForCurrentTool(BrushCollectionFilter.BRUSH_FILTER_NONE));
+            BrushCollectionPosition updatedPosition = this._bridgeContainer.ToolsBridge(bridge => bridge.GetDisplayedCollectionPositionForCurrentTool(BrushCollectionFilter.All));
             // ResetSelectedBrush prepares the bridge's brushes for display. It must run before the
             // collection count and the selected tab are read below.
             ResetSelectedBrush();
             // When only one collection exists, that collection is displayed no matter what the
             // document recorded.
-            updatedPosition = (BrushCollections.Count == 1) ? this._bridgeContainer.ToolsBridge(bridge => bridge.GetCollectionPositionForGuid(((this.BrushCollections[0])as BrushCollectionItemData).CollectionGuid, BrushCollectionFilter.BRUSH_FILTER_NONE)) : updatedPosition;
+            updatedPosition = (BrushCollections.Count == 1) ? this._bridgeContainer.ToolsBridge(bridge => bridge.GetCollectionPositionForGuid(((this.BrushCollections[0])as BrushCollectionItemData).CollectionGuid, BrushCollectionFilter.All)) : updatedPosition;
             this.DisplayedBrushCollectionPosition = updatedPosition;
             // With a single visible collection, the collection list view is hidden.
             this._brushesView.UpdateCollectionViewVisibility(!(BrushCollections.VisibleCount == 1));
@@ -728,7 +728,7 @@ namespace GeminiAppUICommon
         {
             _bridgeContainer.ToolsBridge(bridge =>
             {
-                BrushCollectionPosition displayedCollectionPosition = bridge.GetDisplayedCollectionPositionForCurrentTool(BrushCollectionFilter.BRUSH_FILTER_NONE);
+                BrushCollectionPosition displayedCollectionPosition = bridge.GetDisplayedCollectionPositionForCurrentTool(BrushCollectionFilter.All);
                 if (displayedCollectionPosition != null)
                 {
                     BrushCollectionItemData displayedCollection = bridge.GetBrushCollectionAtIndex(displayedCollectionPosition.CollectionIndex, displayedCollectionPosition.SectionIndex, displayedCollectionPosition.Filter);
@@ -860,7 +860,7 @@ namespace GeminiAppUICommon
                 // Analytics use the pixel brush source string for the pixel brush tool and the
                 // smudge source string for every other tool.
                 this.SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSHIMPORTFROMFILE, 
-                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TOOLTYPE_BRUSH ? kPaywallSourceImportFromFile : "canvas:smudge-brushes:add-brush:import-from-files");
+                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? kPaywallSourceImportFromFile : "canvas:smudge-brushes:add-brush:import-from-files");
             }
             else if (brushImportOptionType == BrushImportOptionType.BRUSHIMPORTOPTIONTYPE_DISCOVER)
             {
@@ -872,13 +872,13 @@ namespace GeminiAppUICommon
 
                 // send analytics
                 this.SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSHIMPORTDISCOVER, 
-                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TOOLTYPE_BRUSH ? kPaywallSourceImportFromFile : "canvas:smudge-brushes:add-brush:import-from-files");
+                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? kPaywallSourceImportFromFile : "canvas:smudge-brushes:add-brush:import-from-files");
             }
         }
 
         private void SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType subEventType, string eventValue)
         {
-            AnalyticsSubcategoryType analyticSubCategory = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TOOLTYPE_BRUSH ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDPIXELBRUSHES : (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.TOOLTYPE_SMUDGE_BRUSH ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDSMUDGEBRUSHES : AnalyticsSubcategoryType.None);
+            AnalyticsSubcategoryType analyticSubCategory = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDPIXELBRUSHES : (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.SmudgeBrush ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDSMUDGEBRUSHES : AnalyticsSubcategoryType.None);
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.ANALYTICS_EVENTTYPE_ACTION, subEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_ADDING)
             {
                 EventValue = eventValue
@@ -1025,19 +1025,19 @@ namespace GeminiAppUICommon
 
                 switch (toolType)
                 {
-                    case ToolType.TOOLTYPE_BRUSH:
+                    case ToolType.PixelBrush:
                         subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_PIXELBRUSHPICKER;
                         break;
 
-                    case ToolType.TOOLTYPE_SMUDGE_BRUSH:
+                    case ToolType.SmudgeBrush:
                         subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_SMUDGEBRUSHPICKER;
                         break;
 
-                    case ToolType.TOOLTYPE_LIVE_BRUSH:
+                    case ToolType.LiveBrush:
                         subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_LIVEBRUSHPICKER;
                         break;
 
-                    case ToolType.TOOLTYPE_VECTOR_BRUSH:
+                    case ToolType.VectorBrush:
                         subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_VECTORBRUSHPICKER;
                         break;
 
@@ -1057,7 +1057,7 @@ namespace GeminiAppUICommon
                 BrushPosition brushPosition = null;
                 // The lookup order is: section 0 when a section-0 collection is displayed, then
                 // any section, then section 3, the section that holds recent brushes.
-                BrushCollectionPosition displayedCollectionPosition = _bridgeContainer.ToolsBridge(bridge => bridge.GetDisplayedCollectionPositionForCurrentTool(BrushCollectionFilter.BRUSH_FILTER_NONE));
+                BrushCollectionPosition displayedCollectionPosition = _bridgeContainer.ToolsBridge(bridge => bridge.GetDisplayedCollectionPositionForCurrentTool(BrushCollectionFilter.All));
                 if (displayedCollectionPosition != null && displayedCollectionPosition.SectionIndex == 0)
                 {
                     brushPosition = this._bridgeContainer.ToolsBridge(bridge => bridge.GetBrushPositionForBrushInSection(0, brushItem.Guid, brushItem.ParentGuid, brushItem.BrushPosition.Filter));
@@ -1081,11 +1081,11 @@ namespace GeminiAppUICommon
 
         private void UpdateSelectedBrush(int brushIndex, int collectionIndex, int sectionIndex, bool navigateToBrush = true)
         {
-            BrushItemData updatedBrush = _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushAtIndex(brushIndex, collectionIndex, sectionIndex, BrushCollectionFilter.BRUSH_FILTER_NONE));
+            BrushItemData updatedBrush = _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushAtIndex(brushIndex, collectionIndex, sectionIndex, BrushCollectionFilter.All));
             if (updatedBrush == null)
                 return;
 
-            BrushCollectionItemData selectedCollectionItem = _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(collectionIndex, sectionIndex, BrushCollectionFilter.BRUSH_FILTER_NONE));
+            BrushCollectionItemData selectedCollectionItem = _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(collectionIndex, sectionIndex, BrushCollectionFilter.All));
             // Free users who pick a premium brush get the upgrade offer instead, and the selection
             // is left unchanged.
             if (!AccountModelBridge.Instance().IsPaidUser() && updatedBrush.IsPremium)
@@ -1101,19 +1101,19 @@ namespace GeminiAppUICommon
 
                 var paywallKey = "canvas:";
                 var selectedToolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-                if (selectedToolType == ToolType.TOOLTYPE_BRUSH)
+                if (selectedToolType == ToolType.PixelBrush)
                 {
                     paywallKey = paywallKey + "pixel-brushes:";
                 }
-                else if (selectedToolType == ToolType.TOOLTYPE_LIVE_BRUSH)
+                else if (selectedToolType == ToolType.LiveBrush)
                 {
                     paywallKey = paywallKey + "live-brushes:";
                 }
-                else if(selectedToolType == ToolType.TOOLTYPE_SMUDGE_BRUSH)
+                else if(selectedToolType == ToolType.SmudgeBrush)
                 {
                     paywallKey = paywallKey + "smudge-brushes:";
                 }
-                else if (selectedToolType == ToolType.TOOLTYPE_VECTOR_BRUSH)
+                else if (selectedToolType == ToolType.VectorBrush)
                 {
                     paywallKey = paywallKey + "vector-brushes:";
                 }
@@ -1125,14 +1125,14 @@ namespace GeminiAppUICommon
                 new PaywallPopup(paywallKey).Show();
                 // The brush is remembered rather than selected. OnIsPaidUserChangedEvent selects
                 // it if the user becomes paid while this panel is loaded.
-                this._pendingPremiumBrush = new BrushPosition(brushIndex, collectionIndex, sectionIndex, BrushCollectionFilter.BRUSH_FILTER_NONE);
+                this._pendingPremiumBrush = new BrushPosition(brushIndex, collectionIndex, sectionIndex, BrushCollectionFilter.All);
                 return;
             }
 
             if (navigateToBrush)
                 this._brushesView.ShowBrushCollectionAndBrushAnimated(selectedCollectionItem, updatedBrush, false, true);
 
-            BrushSelected?.Invoke(brushIndex, collectionIndex, sectionIndex, BrushCollectionFilter.BRUSH_FILTER_NONE);
+            BrushSelected?.Invoke(brushIndex, collectionIndex, sectionIndex, BrushCollectionFilter.All);
         }
 
         private void NavigateToSelectedBrushInCollection()
@@ -1148,7 +1148,7 @@ namespace GeminiAppUICommon
             {
                 // With showInCollection set, the position is the selected brush as it appears
                 // inside its collection. Otherwise it is the plain selected position.
-                currSelectedPosition = showInCollection ? bridge.SelectedBrushCollectionPosition(BrushCollectionFilter.BRUSH_FILTER_NONE) : bridge.SelectedBrushPosition(BrushCollectionFilter.BRUSH_FILTER_NONE);
+                currSelectedPosition = showInCollection ? bridge.SelectedBrushCollectionPosition(BrushCollectionFilter.All) : bridge.SelectedBrushPosition(BrushCollectionFilter.All);
                 brushItemData = bridge.GetBrushAtIndex(currSelectedPosition.BrushIndex, currSelectedPosition.CollectionIndex, currSelectedPosition.SectionIndex, currSelectedPosition.Filter);
             });
 
@@ -1218,7 +1218,7 @@ namespace GeminiAppUICommon
         private async void CollectionDeleted(object sender, CollectionChangedArgs collectionArgs)
         {
             // Only deletions in the unfiltered list affect this panel.
-            if (collectionArgs.CollectionPosition.Filter == BrushCollectionFilter.BRUSH_FILTER_NONE)
+            if (collectionArgs.CollectionPosition.Filter == BrushCollectionFilter.All)
             {
                 // The bridge may raise this event off the UI thread. In that case the handling is
                 // marshalled to the dispatcher queue, because it touches UI elements.

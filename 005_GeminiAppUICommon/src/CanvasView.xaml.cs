@@ -178,7 +178,7 @@ namespace GeminiAppUICommon
             {
                 _bridgeContainer.DocBridge(bridge => bridge.ShapeStateVisibilityChangedEvent -= onShapeVisibilityChanged);
             }
-            else if (_prevSelectedToolType == ToolType.LayerTransform)
+            else if (_prevSelectedToolType == ToolType.Transform)
             {
                 _bridgeContainer.LayersBridge(bridge => bridge.LayerSelectionChangedEvent -= LayerSelectionChanged);
                 _bridgeContainer.EditStateBridge(bridge => bridge.LayerTooLargeEvent -= PresentLayerTooLargeToast);
@@ -205,7 +205,7 @@ namespace GeminiAppUICommon
                 {
                     _bridgeContainer.DocBridge(bridge => bridge.ShapeStateVisibilityChangedEvent += onShapeVisibilityChanged);
                 }
-                else if (selectedTool == ToolType.LayerTransform)
+                else if (selectedTool == ToolType.Transform)
                 {
                     // Drawn before subscribing, so an early layer selection change finds a box to
                     // redraw.
@@ -266,7 +266,7 @@ namespace GeminiAppUICommon
 
             string msgText;
 
-            if (toolType == ToolType.Smudge)
+            if (toolType == ToolType.SmudgeBrush)
             {
                 msgText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_SMUDGE_CONVERT_IMAGE_LAYER_BODY");
             }
@@ -1223,14 +1223,14 @@ namespace GeminiAppUICommon
                 ToastItem toast = new ToastItem();
                 toast.ToastText = "GEM_SHAPE_TRANSFORM_LIMIT_REACHED_TEXT";
                 toast.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-                toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+                toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
             }
             else if (_bridgeContainer.DocBridge(bridge => ShapesBridge.ShapeLimitProjectionPlane(bridge)))
             {
                 ToastItem toast = new ToastItem();
                 toast.ToastText = "GEM_SHAPE_TRANSFORM_PROJECTING_PLANE_MAX_LIMIT_REACHED_TEXT";
-                toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+                toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
             }
         }
@@ -1240,7 +1240,7 @@ namespace GeminiAppUICommon
             ToastItem toast = new ToastItem();
             toast.ToastText = "GEM_TRANSFORM_LIMIT_REACHED_TEXT";
             toast.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-            toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+            toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
         }
 
@@ -1249,7 +1249,7 @@ namespace GeminiAppUICommon
             ToastItem toast = new ToastItem();
             toast.ToastText = "GEM_LAYER_OPERATION_FAILED_TOAST_MESSAGE_TEXT";
             toast.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-            toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+            toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
         }
 
@@ -2035,7 +2035,7 @@ namespace GeminiAppUICommon
                         ToastItem toast = new ToastItem();
                         toast.ToastText = errorMessage;
                         toast.ToastImageUri = "ms-appx:///Assets/Photoshop/S_AlertCircle_22_N.png";
-                        toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+                        toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
                     }
                 }
@@ -2061,7 +2061,7 @@ namespace GeminiAppUICommon
             ToastItem toast = new ToastItem();
             toast.ToastText = "GEM_TRANSFORM_LIMIT_REACHED_TEXT";
             toast.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-            toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+            toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
         }
 
@@ -2152,7 +2152,7 @@ namespace GeminiAppUICommon
                         {
                             _boundingBoxOverlayBridge = _bridgeContainer.DrawingViewBridge(bridge => bridge.GetTextBoundingBoxOverlay());
                         }
-                        else if (selectedTool == ToolType.LayerTransform)
+                        else if (selectedTool == ToolType.Transform)
                         {
                             _boundingBoxOverlayBridge = _bridgeContainer.DrawingViewBridge(bridge => bridge.GetLayerBoundingBoxOverlay());
                         }
@@ -2219,7 +2219,7 @@ namespace GeminiAppUICommon
                             }
                         }
                     }
-                    else if (selectedTool == ToolType.LayerTransform)
+                    else if (selectedTool == ToolType.Transform)
                     {
                         rect = _bridgeContainer.LayersBridge(bridge => bridge.LayerBounds(bridge.SelectedLayer.Guid));
 
@@ -2274,7 +2274,7 @@ namespace GeminiAppUICommon
                     {
                         _bridgeContainer.DrawingViewBridge(bridge => bridge.AddTextBoundingBoxOverlay());
                     }
-                    else if (selectedTool == ToolType.LayerTransform)
+                    else if (selectedTool == ToolType.Transform)
                     {
                         _bridgeContainer.DrawingViewBridge(bridge => bridge.AddLayerBoundingBoxOverlay());
                     }
@@ -2396,7 +2396,7 @@ namespace GeminiAppUICommon
             _prevSelectedToolType = _currSelectedTool;
             _currSelectedTool = e.Type;
 
-            if (e.Type == ToolType.LayerTransform)
+            if (e.Type == ToolType.Transform)
             {
                 SetTransformModeActive(true);
                 TriggerToastNotificationForPPO();

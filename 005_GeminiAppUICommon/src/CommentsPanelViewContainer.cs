@@ -164,7 +164,7 @@ namespace GeminiAppUICommon
             // The theme is pushed after every navigation because a theme change during loading is
             // not delivered until subscription happens below.
             UpdateColorTheme(gemini_ui.ThemeManager.Instance.IsCurrentThemeLight);
-            SendCommentsPanelAnalytics(gemini_uwp_bridge.AssetErrorType.ASSET_SUCCESS);
+            SendCommentsPanelAnalytics(gemini_uwp_bridge.AssetErrorType.kNone);
             // The token, network, theme and pin subscriptions start only after the page has
             // loaded, so scripts are not run against a page that is still loading.
             gemini_uwp_bridge.AccountModelBridge.Instance().AccessTokenRefreshedEvent += OnAccessTokenRefreshed;
@@ -578,7 +578,7 @@ namespace GeminiAppUICommon
                 case gemini_uwp_bridge.AssetErrorType.ASSET_IN_SYNC_ERROR:
                     analyticsData.ErrorDesc = "Asset sync error";
                     break;
-                case gemini_uwp_bridge.AssetErrorType.ASSET_SUCCESS:
+                case gemini_uwp_bridge.AssetErrorType.kNone:
                     eventValue = "success";
                     break;
             }
@@ -599,7 +599,7 @@ namespace GeminiAppUICommon
                     break;
                 // Every status not listed, including SYNC_COMPLETE, is reported as success.
                 default:
-                    errorType = gemini_uwp_bridge.AssetErrorType.ASSET_SUCCESS;
+                    errorType = gemini_uwp_bridge.AssetErrorType.kNone;
                     break;
             }
             return errorType;

@@ -461,7 +461,7 @@ namespace GeminiAppUICommon
                         );
                     }
 
-                    _taskBarContainer.ResetToggleButtons(TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES);
+                    _taskBarContainer.ResetToggleButtons(TaskBarItemType.LayerPropertiesButton);
 
                     storyboard.Begin();
                 }
@@ -503,7 +503,7 @@ namespace GeminiAppUICommon
         void OnTogglePanelButtonClicked(TaskBarItemType buttonType, bool pathMode)
         {
             // Layer and Properties.
-            if (buttonType == TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES)
+            if (buttonType == TaskBarItemType.LayerPropertiesButton)
             {
                 if (!_editorViewState.IsSidePanelVisible)
                 {

@@ -413,7 +413,7 @@ namespace GeminiAppUICommon
                     PopupVerticalAlignment = PopupVerticalAlignment.BelowAnchor,
                     PopupHorizontalAlignment = PopupHorizontalAlignment.Right
                 };
-                _topBarContainer.SetItemChecked(TopBarElementType.DocumentSettings, true);
+                _topBarContainer.SetItemChecked(TopBarElementType.ShowDocumentSettings, true);
                 _documentSettingsAthenaPopup.Closed += new EventHandler<RoutedEventArgs>(OnDocumentSettingsPopupClosed);
                 _documentSettingsGeminiPopup = new GeminiPopup(_documentSettingsAthenaPopup, popupPlacementTarget, GeminiPopupType.TopBar);
                 ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _documentSettingsGeminiPopup);
@@ -431,7 +431,7 @@ namespace GeminiAppUICommon
             {
                 _documentSettingsAthenaPopup.Closed -= new EventHandler<RoutedEventArgs>(OnDocumentSettingsPopupClosed);
             }
-            _topBarContainer.SetItemChecked(TopBarElementType.DocumentSettings, false);
+            _topBarContainer.SetItemChecked(TopBarElementType.ShowDocumentSettings, false);
             _documentSettings.DocumentSettingChangedEvent -= new DocumentSettingChangedHandler(OnDocumentSettingChangedEvent);
             _documentSettings.DocumentSettingTappedHandler -= new DocumentSettingTappedHandler(OnDocumentSettingsTappedEvent);
             FinishDocumentTransform();

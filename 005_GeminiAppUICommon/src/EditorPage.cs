@@ -209,7 +209,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             PopupHorizontalAlignment = PopupHorizontalAlignment.Right,
         };
 
-        _topBarContainer.SetItemChecked(TopBarElementType.HelpMenuButton, true);
+        _topBarContainer.SetItemChecked(TopBarElementType.ShowHelpMenu, true);
 
         // The closed handler resets the top bar button's checked state, which was set just above.
         _helpMenuAthenaPopup.Closed += HelpMenuAthenaPopupClosed;
@@ -224,7 +224,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             _helpMenuAthenaPopup.Closed -= HelpMenuAthenaPopupClosed;
             (_helpMenuAthenaPopup.PopupContent as HelpMenu).HelpMenuItemClickedEvent -= OnHelpMenuItemTapped;
         }
-        _topBarContainer.SetItemChecked(TopBarElementType.HelpMenuButton, false);
+        _topBarContainer.SetItemChecked(TopBarElementType.ShowHelpMenu, false);
         _helpMenuGeminiPopup = null;
     }
 

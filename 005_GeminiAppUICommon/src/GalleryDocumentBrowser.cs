@@ -201,7 +201,7 @@ namespace GeminiAppUICommon
             _dataSource.SetCloudDocsAsCurrentFolder();
             // The create-folder button is usable only while the network is reachable.
             // UpdateFolderIconVisibilityEventHandler changes it later.
-            if (NetworkUtils.GetNetworkState() == NetworkState.NOT_REACHABLE)
+            if (NetworkUtils.GetNetworkState() == NetworkState.Offline)
             {
                 _headerView.IsFolderButtonEnabled = false;
             }
@@ -327,7 +327,7 @@ namespace GeminiAppUICommon
                 Document doc = _documentBrowser.Documents[i];
 
                 //Update folder Icons
-                if (doc.Type == AssetType.Folder)
+                if (doc.Type == AssetType.Directory)
                     doc.ThumbnailRendition = _documentBrowser.ActiveView == DocumentViewPresenter.GridView ? ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) : ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
             }
         }
@@ -423,7 +423,7 @@ namespace GeminiAppUICommon
                 {
                     if (!_documentBrowser.Documents[i].IsPinned)
                     {
-                        if (state == NetworkState.NOT_REACHABLE)
+                        if (state == NetworkState.Offline)
                         {
                             _documentBrowser.Documents[i].IsEnabled = false;
                             _documentBrowser.Documents[i].IsPartialDim = true;
@@ -579,7 +579,7 @@ namespace GeminiAppUICommon
                 selectList.ChangeVisibility(5, Visibility.Collapsed);
                 selectList.ChangeVisibility(6, Visibility.Collapsed);
                 selectList.ChangeVisibility(7, Visibility.Collapsed);
-                if (asset.Type == AssetType.Folder)
+                if (asset.Type == AssetType.Directory)
                 {
                     // Folders keep only Rename (0) and the rows hidden above stay hidden. Export,
                     // Duplicate, Pin, Unpin, Share link and Version are removed.
@@ -752,7 +752,7 @@ namespace GeminiAppUICommon
                 {
                     // Success is reported only for drops onto a folder or a breadcrumb (-1). A
                     // drop onto a document leaves no toast.
-                    if ((dropItemIndex == -1) || (_dataSource.GetAssetAtIndex(dropItemIndex).Type == AssetType.Folder))
+                    if ((dropItemIndex == -1) || (_dataSource.GetAssetAtIndex(dropItemIndex).Type == AssetType.Directory))
                     {
                         if (isFolderMove)
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudSuccessToast(ToastUtils.CloudActionToastType.ToastTypeMoveFolder));
@@ -832,7 +832,7 @@ namespace GeminiAppUICommon
             // gets a wrong value (because cloudSource.NumberOfCloudDocuments is still 0)
             if (emptyViewShouldShow && _documentBrowser.Documents.Count != 0)
                 emptyViewShouldShow = false;
-            bool isNetworkReachable = (_currentNetworkState != NetworkState.NOT_REACHABLE);
+            bool isNetworkReachable = (_currentNetworkState != NetworkState.Offline);
             ViewNotifications.Notify("REFRESH_BUTTON_ENABLE_NOTIFICATION", isNetworkReachable);
 
             if (emptyViewShouldShow)
@@ -867,7 +867,7 @@ namespace GeminiAppUICommon
             string subTitleString = "";
             string imageSourceString = "";
 
-            if (NetworkUtils.GetNetworkState() == NetworkState.NOT_REACHABLE)
+            if (NetworkUtils.GetNetworkState() == NetworkState.Offline)
             {
                 titleString = LocalizationUtils.GetLocalizedString("GEM_GENERAL_NO_INTERNET_TITLE");
                 subTitleString = LocalizationUtils.GetLocalizedString("GEM_GENERAL_NO_INTERNET_SUB_TITLE");
@@ -1044,13 +1044,13 @@ namespace GeminiAppUICommon
                 NetworkState previousNetworkState = _currentNetworkState;
                 _currentNetworkState = NetworkUtils.GetNetworkState();
                 // Refresh sync-status UI for grid when transitioning from offline to online or vice-versa.
-                if (((_currentNetworkState == NetworkState.NOT_REACHABLE) && (previousNetworkState != NetworkState.NOT_REACHABLE)) || ((_currentNetworkState != NetworkState.NOT_REACHABLE) && (previousNetworkState == NetworkState.NOT_REACHABLE)))
+                if (((_currentNetworkState == NetworkState.Offline) && (previousNetworkState != NetworkState.Offline)) || ((_currentNetworkState != NetworkState.Offline) && (previousNetworkState == NetworkState.Offline)))
                 {
                     // Folders are skipped because only documents carry sync status, dimming and a
                     // more button that depend on connectivity.
                     for (int i = 0; i < _documentBrowser.Documents.Count; ++i)
                     {
-                        if (_documentBrowser.Documents[i].Type != AssetType.Folder)
+                        if (_documentBrowser.Documents[i].Type != AssetType.Directory)
                         {
                             _documentBrowser.Documents[i].SyncStatus = _dataSource.GetSyncStatusForAssetAtIndex(i);
                             _documentBrowser.Documents[i].IsPartialDim = _dataSource.IsItemDimmed(i);
@@ -1284,7 +1284,7 @@ namespace GeminiAppUICommon
                     if (!FeatureAvailabilityBridge.CCSpaces())
                         selectList.ChangeVisibility(6, Visibility.Collapsed);
                 }
-                if (document.Type == AssetType.Folder)
+                if (document.Type == AssetType.Directory)
                 {
                     selectList.ChangeVisibility(1, Visibility.Collapsed);
                     selectList.ChangeVisibility(2, Visibility.Collapsed);
@@ -1527,7 +1527,7 @@ namespace GeminiAppUICommon
             });
             // Share link and Version need both a network connection and a cloud id. An asset not
             // yet uploaded has no id, so these rows are shown disabled.
-            var isEnabled = (NetworkUtils.GetNetworkState() != NetworkState.NOT_REACHABLE) && !String.IsNullOrEmpty(document.CloudId);
+            var isEnabled = (NetworkUtils.GetNetworkState() != NetworkState.Offline) && !String.IsNullOrEmpty(document.CloudId);
             selectListItems.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"),
@@ -1897,7 +1897,7 @@ namespace GeminiAppUICommon
                 };
                 // Set before the switch so analytics and progress text reflect the selected asset.
                 // The completion lambda reads it later, after other code may have reset it.
-                _isFolder = (_dataSource.GetAssetAtIndex(selectedIndex).Type == AssetType.Folder);
+                _isFolder = (_dataSource.GetAssetAtIndex(selectedIndex).Type == AssetType.Directory);
                 switch (action)
                 {
                     case MoreActionItemTypeForAsset.Rename:

@@ -107,17 +107,17 @@ class GalleryFormatPickerDataSource : IFormatPickerDataSource
     {
         switch (mode)
         {
-            case FormatPickerMode.RECENT_FORMATS:
+            case FormatPickerMode.Recent:
                 // Recent formats are passed to the bridge with an index one lower than the
                 // picker's index, while saved formats keep theirs, so the two lists are offset
                 // differently by one.
                 _documentFormatBridge.UpdateRecentFormat(docFormat, index - 1);
                 break;
-            case FormatPickerMode.SAVED_FORMATS:
+            case FormatPickerMode.Saved:
                 _documentFormatBridge.UpdateSavedFormat(docFormat, index);
                 break;
-            case FormatPickerMode.PRINT_FORMATS:
-            case FormatPickerMode.DIGITAL_FORMATS:
+            case FormatPickerMode.Print:
+            case FormatPickerMode.Digital:
                 // Print and digital formats share one bridge call, and it takes no index.
                 _documentFormatBridge.UpdatePrintAndDigitalFormatsOrientation(docFormat);
                 break;

@@ -243,14 +243,14 @@ ShowToast(toastItem);
 else
 {
 toastItem.ToastText = "GEM_DOWNLOAD_ERROR";
-toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
 ShowToast(toastItem);
 }
 }
 else
 {
 toastItem.ToastText = "GEM_ACPL_FOLDER_CREATE_ERROR";
-toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
 toastItem.ToastImageUri = "ms-appx:///Assets/Photoshop/S_AlertCircle_22_N.png";
 ShowToast(toastItem);
 }
@@ -261,7 +261,7 @@ else
 if (finished == false)
 {
 toastItem.ToastText = "GEM_ACPL_FOLDER_CREATE_ERROR";
-toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
 toastItem.ToastImageUri = "ms-appx:///Assets/Photoshop/S_AlertCircle_22_N.png";
 ShowToast(toastItem);
 }
@@ -329,7 +329,7 @@ if (weakGalleryPage != null && weakGalleryPage.TryGetTarget(out var target))
 target.OpenDocumentAtIndex(docIndex, false);
 }
 }
-ShowErrorAlertDialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Warning, dialogHeader, linkForAlert, dialogEventButtonText1, dialogEventButtonText2, callback1, callback2);
+ShowErrorAlertDialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation, dialogHeader, linkForAlert, dialogEventButtonText1, dialogEventButtonText2, callback1, callback2);
 }
 
 async void ImportDocumentFinishedEventHandler(AsyncProgressBridge sender, bool finished, ErrorBridge error)
@@ -373,7 +373,7 @@ else
 ToastItem toastItem = new ToastItem
 {
 ToastText = "GEM_DOWNLOAD_ERROR",
-BackgroundColor = ToastItem.ToastBackgroundColor.Error
+BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
 };
 ShowToast(toastItem);
 }
@@ -482,7 +482,7 @@ else
 toastItem.ToastText = "GEM_DOWNLOAD_ERROR";
 }
 
-toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
 ShowToast(toastItem);
 // Marks the home navigation as the first one after a failed open, letting the home view tell it
 // apart from a normal return.
@@ -544,7 +544,7 @@ toastItem.ToastText = "GEM_ACPL_OFFLINE_DOCUMENT_DOWNLOAD_ERROR";
 }
 
 }
-toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
 ShowToast(toastItem);
 
 {
@@ -674,7 +674,7 @@ else
 ToastItem toastItem = new ToastItem
 {
 ToastText = "GEM_DOWNLOAD_ERROR",
-BackgroundColor = ToastItem.ToastBackgroundColor.Error
+BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
 };
 ShowToast(toastItem);
 }
@@ -727,7 +727,7 @@ HideDocumentOperationSpinnerDialog();
 ToastItem toastItem = new ToastItem
 {
 ToastText = "GEM_DOWNLOAD_ERROR",
-BackgroundColor = ToastItem.ToastBackgroundColor.Error
+BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
 };
 ShowToast(toastItem);
 IsHitTestVisible = true;

@@ -49,7 +49,7 @@ namespace GeminiAppUICommon
                 ToastItem toastItem = new()
                 {
                     ToastText = string.Format(LocalizationUtils.GetLocalizedString("GEM_CONFLICT_RESOLUTION"), _docName),
-                    BackgroundColor = ToastItem.ToastBackgroundColor.Grey
+                    BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundGray
                 };
                 ShowToast(toastItem);
             }
@@ -642,7 +642,7 @@ namespace GeminiAppUICommon
 
                 string title = LocalizationUtils.GetLocalizedString("GEM_LOW_STORAGE_TITLE");
                 string confirmBtnTxt = LocalizationUtils.GetLocalizedString("GEM_PSD_ERROR_ALERT_ACTION");
-                ShowErrorAlertDialog(SpectrumDialogType.Warning, title, textToAppend, confirmBtnTxt, null, null, null, ErrorCodes.LowOnStorage, afterErrorDialogHiddenDelegate);
+                ShowErrorAlertDialog(SpectrumDialogType.Confirmation, title, textToAppend, confirmBtnTxt, null, null, null, ErrorCodes.LowOnStorage, afterErrorDialogHiddenDelegate);
                 ChangeCloudSyncStatusIcon(CloudUtilitiesBridge.Instance, CloudUtilitiesBridge.Instance.GetCloudSyncStatus());
             }
             else

@@ -56,7 +56,7 @@ namespace GeminiAppUICommon
         {
             // When offline, the avatar cached on disk by a previous online fetch is used, or the
             // bundled placeholder if there is none.
-            if (_currentNetworkState == NetworkState.NONE)
+            if (_currentNetworkState == NetworkState.Offline)
             {
                 if (File.Exists(UWPFileUtilitiesBridge.geminiUserAvatarfilePath()))
                 {
@@ -386,8 +386,8 @@ namespace GeminiAppUICommon
 
             // Popups are closed only when connectivity moves between none and some, in either
             // direction. A change between two connected states leaves popups open.
-            if((_currentNetworkState == NetworkState.NONE && previousNetworkState != NetworkState.NONE ) ||
-                (_currentNetworkState != NetworkState.NONE && previousNetworkState == NetworkState.NONE))
+            if((_currentNetworkState == NetworkState.Offline && previousNetworkState != NetworkState.Offline ) ||
+                (_currentNetworkState != NetworkState.Offline && previousNetworkState == NetworkState.Offline))
             {
                 ViewNotifications.Notify("CLOSE_ALL_DISMISSIBLE_POPUPS_NOTIFICATION");
             }
@@ -415,7 +415,7 @@ namespace GeminiAppUICommon
                 _noStorageToastShown = true;
                 ToastItem toast = new ToastItem()
                 {
-                    BackgroundColor = ToastItem.ToastBackgroundColor.AIRY_BLUE,
+                    BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundBlue,
                     ToastImageUri = "ms-appx:///Assets/Photoshop/S_AlertCircle_22_N.png",
                     ToastDuration = 6000,
                     ToastText = "GEM_CLOUD_MENU_ERROR_QUOTA_EXCEEDED_TOAST",
@@ -439,7 +439,7 @@ namespace GeminiAppUICommon
                 string body = LocalizationUtils.GetLocalizedString("GEM_CLOUD_SYNC_INIT_ERROR_BODY");
                 string primaryButtonText = LocalizationUtils.GetLocalizedString("GEM_PSD_ERROR_ALERT_ACTION");
 
-                ShowErrorAlertDialog(SpectrumDialogType.SpectrumAlertDialog, headerText, body, primaryButtonText, null, null, null, ErrorCodes.ASSETS_BRUSHES_NOT_READY, afterErrorDialogHidden);
+                ShowErrorAlertDialog(SpectrumDialogType.Confirmation, headerText, body, primaryButtonText, null, null, null, ErrorCodes.ASSETS_BRUSHES_NOT_READY, afterErrorDialogHidden);
             }
         }
 
@@ -768,7 +768,7 @@ namespace GeminiAppUICommon
                     afterErrorDialogHidden = () => { HomeButtonClicked(this, null); };
                 }
 
-                ShowErrorAlertDialog(SpectrumDialogType.SpectrumAlertDialog, title, noStorage ? new List<string>() { body, redirectBody } : body, primaryText, null, primaryActionCB, null, ErrorCodes.CREATE_NEW_DOCUMENTS_FAILED, afterErrorDialogHidden);
+                ShowErrorAlertDialog(SpectrumDialogType.Confirmation, title, noStorage ? new List<string>() { body, redirectBody } : body, primaryText, null, primaryActionCB, null, ErrorCodes.CREATE_NEW_DOCUMENTS_FAILED, afterErrorDialogHidden);
             }
         }
 

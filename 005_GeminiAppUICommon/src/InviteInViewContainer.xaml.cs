@@ -272,7 +272,7 @@ namespace GeminiAppUICommon
                 _inviteWebView.Visibility = Visibility.Visible;
                 _progressSpinner.Visibility = Visibility.Collapsed;
                 _inviteWebView.Focus(FocusState.Programmatic);
-                SendAnalytics(AssetErrorType.NoError);
+                SendAnalytics(AssetErrorType.kNone);
             }
         }
 
@@ -367,7 +367,7 @@ namespace GeminiAppUICommon
                 {
                     if (messageData["state"].GetString() == "error")
                     {
-                        toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+                        toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                     }
                 }
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
@@ -556,7 +556,7 @@ namespace GeminiAppUICommon
                 _inviteWebView.Visibility = Visibility.Visible;
                 _shareSheetLoaded = true;
 
-                SendAnalytics(AssetErrorType.NoError);
+                SendAnalytics(AssetErrorType.kNone);
             }
             _inviteWebView.Focus(FocusState.Programmatic);
         }
@@ -593,7 +593,7 @@ namespace GeminiAppUICommon
         
         private AssetErrorType CloudSyncStatusToErrorType(CloudSyncStatus syncStatus)
         {
-            AssetErrorType retVal = AssetErrorType.NoError;
+            AssetErrorType retVal = AssetErrorType.kNone;
 
             switch (syncStatus)
             {
@@ -608,7 +608,7 @@ namespace GeminiAppUICommon
                     break;
                 // Started, ErrorInUpload and any other status map to NoError.
                 default:
-                    retVal = AssetErrorType.NoError;
+                    retVal = AssetErrorType.kNone;
                     break;
             }
 
@@ -635,7 +635,7 @@ namespace GeminiAppUICommon
                 case AssetErrorType.AssetInSyncErrorType:
                     analyticsDataModel.ErrorDesc = "Asset sync error";
                     break;
-                case AssetErrorType.NoError:
+                case AssetErrorType.kNone:
                     valueString = "success";
                     break;
                 default:

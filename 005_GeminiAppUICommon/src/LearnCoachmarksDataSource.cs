@@ -35,7 +35,7 @@ namespace GeminiAppUICommon
             {
                 lessonName = "undo_redo_gesture_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.BasicShape)
+            else if (coachmarkType == CoachingCoachmarkType.basicShapeCategory)
             {
                 lessonName = "basic_shape_coachmark";
             }
@@ -47,13 +47,13 @@ namespace GeminiAppUICommon
             {
                 lessonName = "set_reference_layer_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.FillDCM)
+            else if (coachmarkType == CoachingCoachmarkType.fillDynamicColorMargin)
             {
                 // The three names ending in _windows must match the keys in GetCoachmarkLessonList
                 // exactly, or the lookup returns null.
                 lessonName = "fill_dynamic_color_margin_coachmark_windows";
             }
-            else if (coachmarkType == CoachingCoachmarkType.WandDCM)
+            else if (coachmarkType == CoachingCoachmarkType.wandDynamicColorMargin)
             {
                 lessonName = "wand_dynamic_color_margin_coachmark_windows";
             }
@@ -65,7 +65,7 @@ namespace GeminiAppUICommon
             {
                 lessonName = "free_transform_and_liquify_layers_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.PaintInside)
+            else if (coachmarkType == CoachingCoachmarkType.paintInsideEnabled)
             {
                 lessonName = "paint_inside_coachmark";
             }

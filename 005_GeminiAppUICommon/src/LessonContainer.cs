@@ -206,7 +206,7 @@ namespace GeminiAppUICommon
                 };
 
                 // The popup is anchored to the element that raised the dropdown click.
-                _skipTutorialPopup = new SecondaryGeminiPopup(skipSkipTutorialPopup, sender as FrameworkElement, PanelType.LEARN_LESSON, GeminiPopupType.DEFAULT);
+                _skipTutorialPopup = new SecondaryGeminiPopup(skipSkipTutorialPopup, sender as FrameworkElement, PanelType.LearnPanel, GeminiPopupType.DEFAULT);
                 _skipTutorialPopup.Popup.Closed += SkipTourPopupClosed;
 
                 var data = new Tuple<SecondaryGeminiPopup, GeminiPopupType>((SecondaryGeminiPopup)_skipTutorialPopup, GeminiPopupType.Adornment);
@@ -336,7 +336,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private void ExitFromTutorial(bool completed)
         {
-            ViewNotifications.Notify("CLOSE_PANEL_TYPE_NOTIFICATION", PanelType.LEARN_LESSON);
+            ViewNotifications.Notify("CLOSE_PANEL_TYPE_NOTIFICATION", PanelType.LearnPanel);
             if (_lessonData.identifier == basicShapesCoachMarkIdentifier)
             {
                 ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.NONE);
@@ -415,7 +415,7 @@ namespace GeminiAppUICommon
                             PopupAnimation.Fade,
                             bounds,
                             Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.None),
-                            PanelType.LEARN_LESSON,
+                            PanelType.LearnPanel,
                             this,
                             StepAnchorReference,
                             useOverlay: true,

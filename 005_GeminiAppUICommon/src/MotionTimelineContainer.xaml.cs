@@ -763,7 +763,7 @@ namespace GeminiAppUICommon
                 _waitForRebuild = true;
                 // Leaving transform mode through the Move tool rebuilds the animation from layers,
                 // but only when animation is available and enabled.
-                if (e.Type == ToolType.kMoveTool)
+                if (e.Type == ToolType.Transform)
                 {
                     if (FeatureAvailabilityBridge.Animation())
                     {

@@ -435,7 +435,7 @@ namespace GeminiAppUICommon
             {
                 // PsDocument items keep the menu even when an offline popup applies; other items
                 // keep it only if their sync is not blocked offline.
-                if (asset.Type == AssetType.PsDocument || (asset.SyncStatus != DocumentSyncStatus.SYNC_NOT_ALLOWED_BY_CCFILES_OFFLINE && asset.SyncStatus != DocumentSyncStatus.SYNC_PAUSED_OFFLINE))
+                if (asset.Type == AssetType.Document || (asset.SyncStatus != DocumentSyncStatus.SYNC_NOT_ALLOWED_BY_CCFILES_OFFLINE && asset.SyncStatus != DocumentSyncStatus.SYNC_PAUSED_OFFLINE))
                 {
                     return Visibility.Visible;
                 }
@@ -473,7 +473,7 @@ namespace GeminiAppUICommon
                 doc.RequestRenditionEvent -= OnRequestRendition;
                 // PsDocument items get a packaged folder image chosen by layout (icon or list) and
                 // theme (light or dark) instead of a rendition from the bridge.
-                if (doc.Type == AssetType.PsDocument)
+                if (doc.Type == AssetType.Document)
                 {
                     doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.IconView ?
                         (((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) :
@@ -567,7 +567,7 @@ namespace GeminiAppUICommon
                     SharedDate = DateTimeUtil.ConvertDateTimeToGeminiFormat(asset.AssetSharedDate),
                     SortOrder = SortField,
                     Type = asset.Type,
-                    SyncStatus = (asset.Type == AssetType.PsDocument) ? DocumentSyncStatus.UNKNOWNSYNCSTATUS : asset.SyncStatus,
+                    SyncStatus = (asset.Type == AssetType.Document) ? DocumentSyncStatus.UNKNOWNSYNCSTATUS : asset.SyncStatus,
                     IsPinned = asset.IsPinned,
                     IsEnabled = asset.IsEnabled,
                     IsPartialDim = IsItemDimmed(index),

@@ -111,7 +111,7 @@ namespace GeminiAppUICommon
                 }
                 // An enabled item is dimmed only when there is no internet and it is a cloud asset
                 // whose changes are updated offline or not yet synced.
-                return NetworkUtils.NetworkState == NetworkState.NoInternet && assetinfo.Type == AssetType.Cloud &&
+                return NetworkUtils.NetworkState == NetworkState.Offline && assetinfo.Type == AssetType.Cloud &&
                     (assetinfo.SyncStatus == DocumentSyncStatus.DocumentStatusUpdatedOffline ||
                     assetinfo.SyncStatus == DocumentSyncStatus.DocumentStatusNotSynced);
             }

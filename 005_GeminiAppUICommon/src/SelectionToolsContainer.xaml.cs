@@ -43,10 +43,10 @@ public sealed partial class SelectionToolsContainer : UserControl {
         case gemini_uwp_bridge.ToolType.Pixel:
           _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Pixel);
           break;
-        case gemini_uwp_bridge.ToolType.Rectangle:
+        case gemini_uwp_bridge.ToolType.RectangleMarquee:
           _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Rect);
           break;
-        case gemini_uwp_bridge.ToolType.Polygon:
+        case gemini_uwp_bridge.ToolType.PolygonMarquee:
           _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Polygon);
           break;
         case gemini_uwp_bridge.ToolType.Inverter:
@@ -76,11 +76,11 @@ public sealed partial class SelectionToolsContainer : UserControl {
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;
           case gemini_ui.SelectionToolType.Rect:
-            _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.Rectangle, analyticsModel));
+            _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.RectangleMarquee, analyticsModel));
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;
           case gemini_ui.SelectionToolType.Polygon:
-            _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.Polygon, analyticsModel));
+            _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.PolygonMarquee, analyticsModel));
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;
           // Restoring a saved selection does not change the selected tool type; it still notifies

@@ -47,7 +47,7 @@ namespace GeminiAppUICommon
             }
 
             // If current layer is Untyped (flat)
-            if (bridgeContainer.LayersBridge((bridge) => bridge.SelectedLayer.Type) == LayerType.Flat)
+            if (bridgeContainer.LayersBridge((bridge) => bridge.SelectedLayer.Type) == LayerType.pixel)
             {
                 // On a flat layer the user must pick pixel or vector before filling. If
                 // CanPerformFill reports an error, fall through to the normal conversion path
@@ -55,7 +55,7 @@ namespace GeminiAppUICommon
                 if (bridgeContainer.ShapesBridge(bridge => bridge.CanPerformFill().NoError()))
                 {
                     _dialogAlert = new Dialog(
-                        Spectrum.SpectrumDialogType.Ok,
+                        Spectrum.SpectrumDialogType.Information,
                         LocalizationUtils.GetLocalizedString("GEM_DIALOG_FILL_TITLE"),
                         LocalizationUtils.GetLocalizedString("GEM_DIALOG_FILL_BODY"),
                         LocalizationUtils.GetLocalizedString("GEM_DIALOG_FILL_PIXEL"),
@@ -144,7 +144,7 @@ namespace GeminiAppUICommon
                 // Cancellation is allowed by default and is limited only after rasterization,
                 // where it depends on a selection area existing.
                 bool hasSelectionArea = true;
-                if (convertLayerType == LayerConversionType.Rasterization)
+                if (convertLayerType == LayerConversionType.pixel)
                 {
                     hasSelectionArea = bridgeContainer.DocBridge((bridge) => bridge.DrawingHasSelectionArea());
                 }
@@ -213,7 +213,7 @@ namespace GeminiAppUICommon
                 };
 
                 bool hasSelectionArea = true;
-                if (convertLayerType == LayerConversionType.Rasterization)
+                if (convertLayerType == LayerConversionType.pixel)
                 {
                     hasSelectionArea = bridgeContainer.DocBridge((bridge) => bridge.DrawingHasSelectionArea());
                 }
@@ -350,13 +350,13 @@ namespace GeminiAppUICommon
             // Close other popups first so the modal warning is not shown beneath them.
             ViewNotifications.Notify("CLOSE_ALL_POPUPS_NOTIFICATION");
             
-            bool convertPixel = convertLayerType == LayerConversionType.Rasterization;
+            bool convertPixel = convertLayerType == LayerConversionType.pixel;
 
             string title = convertPixel ? "GEM_DIALOG_CONVERT_LAYER_TO_PIXEL_TITLE" : "GEM_DIALOG_CONVERT_LAYER_TO_VECTOR_TITLE";
             string body = convertPixel ? "GEM_DIALOG_CONVERT_LAYER_TO_PIXEL_BODY" : "GEM_DIALOG_CONVERT_LAYER_TO_VECTOR_BODY";
 
             _dialogAlert = new Dialog(
-                Spectrum.SpectrumDialogType.Warning,
+                Spectrum.SpectrumDialogType.Confirmation,
                 LocalizationUtils.GetLocalizedString(title),
                 LocalizationUtils.GetLocalizedString(body),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_BUTTON_TEXT"),

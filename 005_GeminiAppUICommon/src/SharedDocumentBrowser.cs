@@ -286,7 +286,7 @@ namespace GeminiAppUICommon
             for (int i = 0; i < _documentBrowser.Documents.Count; i++)
             {
                 gemini_ui.Document document = _documentBrowser.Documents[i];
-                if (document.Type == gemini_uwp_bridge.AssetType.Folder)
+                if (document.Type == gemini_uwp_bridge.AssetType.Directory)
                 {
                     // Only folders get a themed placeholder thumbnail. It is picked by view (grid
                     // or list) and by light or dark theme, so four images are possible.

@@ -200,8 +200,8 @@ namespace GeminiAppUICommon
             _currentNetworkState = state;
 
             // Fire event only if state crosses the Offline Boundary
-            if ((_currentNetworkState == NetworkState.NONE_OR_UNKNOWN && oldState != NetworkState.NONE_OR_UNKNOWN) || 
-                ((_currentNetworkState != NetworkState.NONE_OR_UNKNOWN && oldState == NetworkState.NONE_OR_UNKNOWN)))
+            if ((_currentNetworkState == NetworkState.Offline && oldState != NetworkState.Offline) || 
+                ((_currentNetworkState != NetworkState.Offline && oldState == NetworkState.Offline)))
             {
                 NetworkChangedEvent?.Invoke();
             }
@@ -219,10 +219,10 @@ namespace GeminiAppUICommon
         public bool ShouldShowEmptyView()
         {
             // The empty view is shown while offline even if the bridge still holds assets.
-            return NetworkUtils.GetNetworkState() == NetworkState.NONE_OR_UNKNOWN || (_sharedViewBridge.NumberOfAssets() == 0);
+            return NetworkUtils.GetNetworkState() == NetworkState.Offline || (_sharedViewBridge.NumberOfAssets() == 0);
         }
 
-        public bool IsOffline => NetworkUtils.GetNetworkState() == NetworkState.NONE_OR_UNKNOWN;
+        public bool IsOffline => NetworkUtils.GetNetworkState() == NetworkState.Offline;
 
         public DocumentViewPresenter OrganizerViewLayout()
         {

@@ -28,7 +28,7 @@ namespace GeminiAppUICommon
         private SpaceBridge _spaceBridge;
 
         private string _currentDirectoryPath = "";
-        private DocumentsDownloadStatus _downloadStatus = DocumentsDownloadStatus.NoItems;
+        private DocumentsDownloadStatus _downloadStatus = DocumentsDownloadStatus.ReadyEmpty;
         private EmptyViewDisplayState _emptyDisplayState = EmptyViewDisplayState.Empty;
         private readonly Dictionary<Document, IAsyncOperation<WriteableBitmap>> _renditionList;
         private ObservableDocumentCollection _currentDocuments;
@@ -80,7 +80,7 @@ namespace GeminiAppUICommon
                 if (SpaceBridge != null)
                 {
                     // Loading is shown right away, before RefreshAssets starts the native refresh.
-                    DownloadStatus = DocumentsDownloadStatus.Downloading;
+                    DownloadStatus = DocumentsDownloadStatus.Loading;
                     SpaceBridge.PropertyChanged += SpacePropertyChangedHandler;
 
                     RefreshAssets();
@@ -174,7 +174,7 @@ namespace GeminiAppUICommon
                 {
                     if (CurrentDocuments.Count == 0)
                     {
-                        DownloadStatus = DocumentsDownloadStatus.Downloading;
+                        DownloadStatus = DocumentsDownloadStatus.Loading;
                     }
                     else
                     {
@@ -518,12 +518,12 @@ namespace GeminiAppUICommon
                     }
                     else
                     {
-                        DownloadStatus = DocumentsDownloadStatus.Downloading;
+                        DownloadStatus = DocumentsDownloadStatus.Loading;
                     }
                 }
                 else
                 {
-                    DownloadStatus = DocumentsDownloadStatus.NoItems;
+                    DownloadStatus = DocumentsDownloadStatus.ReadyEmpty;
                 }
             }
         }
@@ -532,7 +532,7 @@ namespace GeminiAppUICommon
         {
             // Loading while offline is shown as the no-network view, since the download can't
             // finish. The other states map one to one.
-            if (!IsNetworkOnline && DownloadStatus == DocumentsDownloadStatus.Downloading)
+            if (!IsNetworkOnline && DownloadStatus == DocumentsDownloadStatus.Loading)
             {
                 EmptyDisplayState = EmptyViewDisplayState.NoNetwork;
             }
@@ -540,11 +540,11 @@ namespace GeminiAppUICommon
             {
                 switch (DownloadStatus)
                 {
-                    case DocumentsDownloadStatus.Downloading:
+                    case DocumentsDownloadStatus.Loading:
                         EmptyDisplayState = EmptyViewDisplayState.Loading;
                         break;
 
-                    case DocumentsDownloadStatus.NoItems:
+                    case DocumentsDownloadStatus.ReadyEmpty:
                         EmptyDisplayState = EmptyViewDisplayState.Empty;
                         break;
 
@@ -633,7 +633,7 @@ namespace GeminiAppUICommon
 
             // The more button shows if no offline popup applies. It also shows for any folder, and
             // for a file whose sync status is neither Forbidden nor DeleteInProgress.
-            return !OrganizerViewBridge.Instance.ShouldShowOfflineMenuPopup(index) || (asset.Type == AssetType.FOLDER_ASSET || (asset.SyncStatus != DocumentSyncStatus.Forbidden && asset.SyncStatus != DocumentSyncStatus.DeleteInProgress)) ? Visibility.Visible : Visibility.Collapsed;
+            return !OrganizerViewBridge.Instance.ShouldShowOfflineMenuPopup(index) || (asset.Type == AssetType.Directory || (asset.SyncStatus != DocumentSyncStatus.Forbidden && asset.SyncStatus != DocumentSyncStatus.DeleteInProgress)) ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void AssetContextChangeEventHandler(OrganizerViewBridge sender, bool assetsReady)
@@ -656,7 +656,7 @@ namespace GeminiAppUICommon
             doc.RequestRenditionEvent -= OnRequestRendition;
             // Folders never go to the native rendition call. They get a fixed icon picked by
             // layout (grid vs list) and by light or dark theme.
-            if (doc.Type == AssetType.FOLDER_ASSET)
+            if (doc.Type == AssetType.Directory)
             {
                 var themeManager = (ThemeManager)Application.Current.Resources["ThemeManager"];
                 doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.DEFAULT ? (themeManager.IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) : (themeManager.IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
@@ -702,7 +702,7 @@ namespace GeminiAppUICommon
             SpaceBridge.LoadAvatarsAsync();
 
             OrganizerViewBridge.Instance.RefreshAssets();
-            DownloadStatus = DocumentsDownloadStatus.Downloading;
+            DownloadStatus = DocumentsDownloadStatus.Loading;
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace GeminiAppUICommon
             {
                 // Folders hide the sync indicator and always report Synced, whatever the native
                 // status says.
-                Visibility isSyncStatusVisible = (asset.Type == AssetType.FOLDER_ASSET) ? Visibility.Collapsed : Visibility.Visible;
+                Visibility isSyncStatusVisible = (asset.Type == AssetType.Directory) ? Visibility.Collapsed : Visibility.Visible;
                 return new Document
                 {
                     LocalId = asset.AssetLocalId,
@@ -768,7 +768,7 @@ namespace GeminiAppUICommon
                     SharedDate = DateTimeUtil.ConvertDateTimeToGeminiFormat(asset.AssetSharedDate),
                     SortOrder = SortField,
                     Type = asset.Type,
-                    SyncStatus = (asset.Type == AssetType.FOLDER_ASSET) ? DocumentSyncStatus.Synced : asset.SyncStatus,
+                    SyncStatus = (asset.Type == AssetType.Directory) ? DocumentSyncStatus.Synced : asset.SyncStatus,
                     IsPinned = asset.IsPinned,
                     IsEnabled = asset.IsEnabled,
                     IsPartialDim = IsItemDimmed(index),

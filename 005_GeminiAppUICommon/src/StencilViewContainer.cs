@@ -420,7 +420,7 @@ namespace GeminiAppUICommon
             // Stencil types not listed here produce no toast.
             var toastItem = (ToastItem)null;
             var stencilType = _bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedStencilType());
-            if (stencilType == StencilType.Ruler)
+            if (stencilType == StencilType.straightEdge)
             {
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_RULER_MESSAGE_TEXT";
@@ -430,7 +430,7 @@ namespace GeminiAppUICommon
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_POLYGON_MESSAGE_TEXT";
             }
-            else if (stencilType == StencilType.Circle)
+            else if (stencilType == StencilType.ellipse)
             {
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_CIRCLE_MESSAGE_TEXT";

@@ -83,35 +83,35 @@ namespace GeminiAppUICommon
 
             var leftSection = new TaskBarSection(new List<TaskBarItem>
             {
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_LAYER_STACK),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_PRECISION_PANEL),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_COMMENTS_PANEL)
+                CreateTaskBarItem(TaskBarItemType.LayerStackButton),
+                CreateTaskBarItem(TaskBarItemType.LayerPropertiesButton),
+                CreateTaskBarItem(TaskBarItemType.PrecisionPanelButton),
+                CreateTaskBarItem(TaskBarItemType.CommentsPanelButton)
             });
 
             List<TaskBarItem> centerSectionItems = new List<TaskBarItem>()
             {
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_LAYER_ADD),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_LAYER_GROUP),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_MASK_LINKED),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP)
+                CreateTaskBarItem(TaskBarItemType.AddLayerButton),
+                CreateTaskBarItem(TaskBarItemType.ToggleLayerVisibilityButton),
+                CreateTaskBarItem(TaskBarItemType.GroupLayersButton),
+                CreateTaskBarItem(TaskBarItemType.DisableMaskButton),
+                CreateTaskBarItem(TaskBarItemType.MaskLinkToggleButton),
+                CreateTaskBarItem(TaskBarItemType.ToggleLayerClippingButton)
             };
             if (FeatureAvailabilityBridge.AdjustmentLayers())
             {
-                centerSectionItems.Add(CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_APPEARANCE_ADD));
+                centerSectionItems.Add(CreateTaskBarItem(TaskBarItemType.AppearancesButton));
             }
 
-            centerSectionItems.Add(CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_LAYER_MORE));
+            centerSectionItems.Add(CreateTaskBarItem(TaskBarItemType.MoreLayerActionsButton));
 
             var centerSection = new TaskBarSection(centerSectionItems);
 
             List<TaskBarItem> rightSectionItems = new List<TaskBarItem>{
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_MOTION),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_DUMMY_CRASHER),
-                CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_PERFORMANCE_BENCHMARK),
+                CreateTaskBarItem(TaskBarItemType.MotionButton),
+                CreateTaskBarItem(TaskBarItemType.StraightEdgeStencilButton),
+                CreateTaskBarItem(TaskBarItemType.DummyCrashButton),
+                CreateTaskBarItem(TaskBarItemType.PerformanceBenchMarkButton),
             };
 
             if (DevSettingsBridge.frescriptEnabled())
@@ -123,7 +123,7 @@ namespace GeminiAppUICommon
             if (FeatureAvailabilityBridge.SlackFeedback())
             {
                 _isFeedbackEnabled = true;
-                rightSectionItems.Add(CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_NEW_FEATURE_FEEDBACK));
+                rightSectionItems.Add(CreateTaskBarItem(TaskBarItemType.InAppFeedback));
             }
 
             var rightSection = new TaskBarSection(rightSectionItems);
@@ -242,7 +242,7 @@ namespace GeminiAppUICommon
                 return bridge.AnimationEnabled();
             });
 
-            SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_MOTION, animationEnabled);
+            SetItemChecked((int)TaskBarItemType.MotionButton, animationEnabled);
         }
 
         private void OnMotionPathEnabledChanged()
@@ -276,7 +276,7 @@ namespace GeminiAppUICommon
                 if ((_isMotionEnabled) && (bridge.MotionUINeedsShowing()))
                 {
                     bridge.SetAnimationEnabled(true, new AnalyticsViewDataModel());
-                    SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_MOTION, true);
+                    SetItemChecked((int)TaskBarItemType.MotionButton, true);
                 }
             });
         }
@@ -303,14 +303,14 @@ namespace GeminiAppUICommon
             // An unknown or missing stencil type leaves the drawing-aids icon as created.
             switch (stencilType)
             {
-                case StencilType.STENCIL_TYPE_LINE:
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png", "GEMStencils");
+                case StencilType.straightEdge:
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png", "GEMStencils");
                     break;
                 case StencilType.ellipse:
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Circle_22_N.png", "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Circle_22_N.png", "GEMStencils");
                     break;
-                case StencilType.STENCIL_TYPE_RECTANGLE:
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Square_22_N.png", "GEMStencils");
+                case StencilType.square:
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Square_22_N.png", "GEMStencils");
                     break;
                 case StencilType.polygon:
                     var vertices = AppSettingsBridge.polygonStencilVerticesCount();
@@ -337,7 +337,7 @@ namespace GeminiAppUICommon
                     {
                         polygonIcon = "ms-appx:///gemini_ui/Assets/drawingAids/S_Polygon8_22_N.png";
                     }
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: polygonIcon, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: polygonIcon, "GEMStencils");
                     break;
                 default:
                     return;
@@ -349,10 +349,10 @@ namespace GeminiAppUICommon
             var dispatchedHandler = new Windows.System.DispatcherQueueHandler(() =>
             {
                 UpdateButtonState();
-                UpdateTaskBarIcons(TaskBarItemType.TASKBAR_ITEM_MASK_LINKED);
-                UpdateTaskBarIcons(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED);
-                UpdateTaskBarIcons(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY);
-                UpdateTaskBarIcons(TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP);
+                UpdateTaskBarIcons(TaskBarItemType.MaskLinkToggleButton);
+                UpdateTaskBarIcons(TaskBarItemType.DisableMaskButton);
+                UpdateTaskBarIcons(TaskBarItemType.ToggleLayerVisibilityButton);
+                UpdateTaskBarIcons(TaskBarItemType.ToggleLayerClippingButton);
             });
 
             // Runs the refresh inline when already on the UI thread. From any other thread it is
@@ -389,30 +389,30 @@ namespace GeminiAppUICommon
                 // Pressing it then surfaces the limit error through ErrorPresenter instead of the
                 // button looking dead. Any other error disables it.
                 var canAddLayer = addLayerError.NoError() || (addLayerError.Domain == ErrorBridge.LayerErrorDomain() && addLayerError.ErrorCode == ErrorBridge.LayerLimitError());
-                _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_LAYER_ADD, enable: canAddLayer);
+                _taskBar.UpdateButtonState(TaskBarItemType.AddLayerButton, enable: canAddLayer);
                 // Adding an appearance needs exactly one selected layer as well as room for a new
                 // layer.
-                _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_APPEARANCE_ADD, enable: canAddLayer && bridge.LayerSelection.Size == 1);
+                _taskBar.UpdateButtonState(TaskBarItemType.AppearancesButton, enable: canAddLayer && bridge.LayerSelection.Size == 1);
                 
-                _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY, enable: bridge.CanHideSelectedLayers() || bridge.CanShowSelectedLayers());
+                _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerVisibilityButton, enable: bridge.CanHideSelectedLayers() || bridge.CanShowSelectedLayers());
 
                 var duplicateLayerError = bridge.CanDuplicateSelectedLayer();
                 // Duplicating follows the same rule as adding: the layer-limit error counts as
                 // allowed, so the more-options menu stays reachable and can report the limit
                 // itself.
                 var enableCopy = duplicateLayerError.NoError() || (duplicateLayerError.Domain == ErrorBridge.LayerErrorDomain() && duplicateLayerError.ErrorCode == ErrorBridge.LayerLimitError());
-                _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_LAYER_MORE, enable: bridge.CanCutSelectedLayer() || bridge.CanCopySelectedLayer() || enableCopy || bridge.CanMergeLayerGroup() || bridge.CanMergeSelectedLayers() || bridge.CanLockLayers() || bridge.CanUngroupLayers());
+                _taskBar.UpdateButtonState(TaskBarItemType.MoreLayerActionsButton, enable: bridge.CanCutSelectedLayer() || bridge.CanCopySelectedLayer() || enableCopy || bridge.CanMergeLayerGroup() || bridge.CanMergeSelectedLayers() || bridge.CanLockLayers() || bridge.CanUngroupLayers());
 
                 // A single selected vector layer shows the mask buttons and hides the visibility
                 // button. Any other selection, including several vector layers, does the opposite.
                 var isVectorLayer = ((bridge.SelectedLayer.EditingTarget == LayerTarget.LAYER_TARGET_VECTOR_LAYER) && (bridge.LayerSelection.Size == 1));
-                _taskBar.UpdateButtonVisibility(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED, (isVectorLayer ? Visibility.Visible : Visibility.Collapsed));
-                _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED, enable: bridge.IsCurrentLayerContentsEditable().NoError());
+                _taskBar.UpdateButtonVisibility(TaskBarItemType.DisableMaskButton, (isVectorLayer ? Visibility.Visible : Visibility.Collapsed));
+                _taskBar.UpdateButtonState(TaskBarItemType.DisableMaskButton, enable: bridge.IsCurrentLayerContentsEditable().NoError());
 
-                _taskBar.UpdateButtonVisibility(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY, (isVectorLayer ? Visibility.Collapsed : Visibility.Visible));
-                _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP, enable: bridge.CanEnablelayerClip());
+                _taskBar.UpdateButtonVisibility(TaskBarItemType.ToggleLayerVisibilityButton, (isVectorLayer ? Visibility.Collapsed : Visibility.Visible));
+                _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerClippingButton, enable: bridge.CanEnablelayerClip());
 
-                _taskBar.UpdateButtonVisibility(TaskBarItemType.TASKBAR_ITEM_MASK_LINKED, (isVectorLayer ? Visibility.Visible : Visibility.Collapsed));
+                _taskBar.UpdateButtonVisibility(TaskBarItemType.MaskLinkToggleButton, (isVectorLayer ? Visibility.Visible : Visibility.Collapsed));
 
 
                 var canGroupSelectedLayers = bridge.CanGroupSelectedLayers();
@@ -421,7 +421,7 @@ namespace GeminiAppUICommon
                 // allows grouping them. With a single selection the button is collapsed, not just
                 // disabled.
                 Visibility groupLayerVisibility = (multipleLayersSelected && canGroupSelectedLayers) ? Visibility.Visible : Visibility.Collapsed;
-                _taskBar.UpdateButtonVisibility(TaskBarItemType.TASKBAR_ITEM_LAYER_GROUP, groupLayerVisibility);
+                _taskBar.UpdateButtonVisibility(TaskBarItemType.GroupLayersButton, groupLayerVisibility);
             });
 
             // Must run after the per-layer checks above. When a motion path is on, it overrides
@@ -442,12 +442,12 @@ namespace GeminiAppUICommon
                 // the layer checks allowed.
                 if (motionPathEnabled)
                 {
-                    _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_LAYER_ADD, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_APPEARANCE_ADD, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_LAYER_MORE, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP, enable: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.AddLayerButton, enable: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.AppearancesButton, enable: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerVisibilityButton, enable: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.MoreLayerActionsButton, enable: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.DisableMaskButton, enable: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerClippingButton, enable: false);
                 }
             }
         }
@@ -463,7 +463,7 @@ namespace GeminiAppUICommon
             var variant = SpectrumActionButtonVariant.Primary;
             switch (taskItemType)
             {
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_STACK:
+                case TaskBarItemType.LayerStackButton:
                     name = "_layerStackButton";
                     automationId = "GEMLayersShowAllButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
@@ -471,7 +471,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_LAYER_PANEL_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_LAYER_PANEL_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES:
+                case TaskBarItemType.LayerPropertiesButton:
                     name = "_layerPropertiesButton";
                     automationId = "GEMLayerPropertiesButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Properties_22_N.png";
@@ -479,7 +479,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_LAYER_PROPERTIES_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_LAYER_PROPERTIES_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_PRECISION_PANEL:
+                case TaskBarItemType.PrecisionPanelButton:
                     name = "_precisionPanelButton";
                     automationId = "GEMPrecisionPanelButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/precisionPanel/S_Grids_22_N.png";
@@ -487,7 +487,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_PRECISION_PANEL_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_PRECISION_PANEL_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_COMMENTS_PANEL:
+                case TaskBarItemType.CommentsPanelButton:
                     name = "_commentsPanelButton";
                     automationId = "GEMCommentsPanelButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Comment_22_N.png";
@@ -495,7 +495,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_COMMENTING_PANEL_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_COMMENTING_PANEL_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_ADD:
+                case TaskBarItemType.AddLayerButton:
                     name = "_addLayerButton";
                     automationId = "GEMLayerAddButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_AddLayer_22_N.png";
@@ -504,7 +504,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_ADD_LAYER_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_ADD_LAYER_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY:
+                case TaskBarItemType.ToggleLayerVisibilityButton:
                     name = "_toggleLayerVisibilityButton";
                     if (_bridgeContainer.LayersBridge(bridge =>
                     {
@@ -524,7 +524,7 @@ namespace GeminiAppUICommon
                         taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_LAYER_VISIBLE_AUTOMATION_NAME_LABEL");
                     }
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP:
+                case TaskBarItemType.ToggleLayerClippingButton:
                     name = "_toggleLayerClippingButton";
                     if (_bridgeContainer.LayersBridge(bridge =>
                     {
@@ -544,7 +544,7 @@ namespace GeminiAppUICommon
                         taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_CLIP_LAYER_AUTOMATION_NAME_LABEL");
                     }
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_MORE:
+                case TaskBarItemType.MoreLayerActionsButton:
                     name = "_moreLayerOptionsButton";
                     automationId = "GEMLayerMoreButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_More_22_N.png";
@@ -552,13 +552,13 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_MORE_LAYER_OPTIONS_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_MORE_LAYER_OPTIONS_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_DUMMY_CRASHER:
+                case TaskBarItemType.DummyCrashButton:
                     name = "_dummyCrashButton";
                     automationId = "DummyCrashButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/discover/Close.png";
                     visibility = _isDummyCrasherEnabled ? Visibility.Visible : Visibility.Collapsed;
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS:
+                case TaskBarItemType.StraightEdgeStencilButton:
                     name = "_straightEdgeButton";
                     automationId = "GEMStencils";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png";
@@ -567,7 +567,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_DRAWING_AIDS_OPTIONS_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_DRAWING_AIDS_OPTIONS_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED:
+                case TaskBarItemType.DisableMaskButton:
                     name = "_disableMaskButton";
                     automationId = "DisableMaskButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_LayerMask_22_N.png";
@@ -575,7 +575,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_MASK_ENABLED_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_MASK_ENABLED_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_MASK_LINKED:
+                case TaskBarItemType.MaskLinkToggleButton:
                     name = "_maskLinkToggleButton";
                     automationId = "GEMLayerMaskLinkedToggle";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_LinkMask_22_N.png";
@@ -583,13 +583,13 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_MASK_LINKED_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_MASK_LINKED_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_PERFORMANCE_BENCHMARK:
+                case TaskBarItemType.PerformanceBenchMarkButton:
                     name = "_performanceBenchMarkButton";
                     automationId = "PerformanceBenchMarkButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/topbar/Settings.png";
                     visibility = _isPerformanceBenchmarkEnabled ? Visibility.Visible : Visibility.Collapsed;
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_GROUP:
+                case TaskBarItemType.GroupLayersButton:
                     name = "_groupLayersButton";
                     automationId = "GroupLayersButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Folder_22_N.png";
@@ -603,7 +603,7 @@ namespace GeminiAppUICommon
                     iconUri = "ms-appx:///gemini_ui/Assets/Layers/Smoothing.png";
                     visibility = _isFrescriptEnabled ? Visibility.Visible : Visibility.Collapsed;
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_NEW_FEATURE_FEEDBACK:
+                case TaskBarItemType.InAppFeedback:
                     name = "inAppFeedbackButton";
                     automationId = "InAppFeedbackButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Bug_22_N.png";
@@ -611,7 +611,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_FEEDBACK_BUTTON_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_FEEDBACK_BUTTON_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_MOTION:
+                case TaskBarItemType.MotionButton:
                     name = "_motionButton";
                     automationId = "GEMAnimationButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_PlayAnimation_22_N.png";
@@ -620,7 +620,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_MOTION_BUTTON_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_MOTION_BUTTON_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_APPEARANCE_ADD:
+                case TaskBarItemType.AppearancesButton:
                     name = "addAppearances";
                     automationId = "GEMAppearanceAddButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Looks_22_N.png";
@@ -661,19 +661,19 @@ namespace GeminiAppUICommon
 
             switch ((TaskBarItemType)itemType)
             {
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_STACK:
+                case TaskBarItemType.LayerStackButton:
                     LayerStackButtonClicked();
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES:
-                case TaskBarItemType.TASKBAR_ITEM_PRECISION_PANEL:
-                case TaskBarItemType.TASKBAR_ITEM_COMMENTS_PANEL:
+                case TaskBarItemType.LayerPropertiesButton:
+                case TaskBarItemType.PrecisionPanelButton:
+                case TaskBarItemType.CommentsPanelButton:
                     TogglePanelButtonClickedEvent?.Invoke((TaskBarItemType)itemType, false);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_ADD:
+                case TaskBarItemType.AddLayerButton:
                     GeminiEventSource.LogPanelOpenEvent();
-                    ResetToggleButtons(TaskBarItemType.TASKBAR_ITEM_LAYER_ADD);
+                    ResetToggleButtons(TaskBarItemType.AddLayerButton);
                     var addLayerData = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
                                                                   AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN,
                                                                   AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
@@ -685,29 +685,29 @@ namespace GeminiAppUICommon
                     }
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY:
+                case TaskBarItemType.ToggleLayerVisibilityButton:
                     ToggleSelectedLayerVisibility();
-                    UpdateTaskBarIcons(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY);
+                    UpdateTaskBarIcons(TaskBarItemType.ToggleLayerVisibilityButton);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP:
+                case TaskBarItemType.ToggleLayerClippingButton:
                     HandleToggleClip();
-                    UpdateTaskBarIcons(TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP);
+                    UpdateTaskBarIcons(TaskBarItemType.ToggleLayerClippingButton);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_APPEARANCE_ADD:
+                case TaskBarItemType.AppearancesButton:
                     AppearancesLayerActions(itemClicked);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_MORE:
+                case TaskBarItemType.MoreLayerActionsButton:
                     MoreLayerActions(itemClicked);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_DUMMY_CRASHER:
+                case TaskBarItemType.DummyCrashButton:
                     // Developer button: it deliberately throws to raise a crash.
                     throw new Exception("Dummy");
 
-                case TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS:
+                case TaskBarItemType.StraightEdgeStencilButton:
                     SendDrawingAidButtonAnalyticsEvent("tap");
                     var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
                                                                        AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_STENCIL_EVENT,
@@ -751,13 +751,13 @@ namespace GeminiAppUICommon
                             });
                             switch (selectedStencil)
                             {
-                                case StencilType.STENCIL_TYPE_LINE:
+                                case StencilType.straightEdge:
                                     _bridgeContainer.DocBridge(bridge =>
                                     {
                                         StencilCommandsBridge.SelectStraightEdge(bridge, analyticsData);
                                     });
                                     break;
-                                case StencilType.STENCIL_TYPE_RECTANGLE:
+                                case StencilType.square:
                                     _bridgeContainer.DocBridge(bridge =>
                                     {
                                         StencilCommandsBridge.SelectSquare(bridge, analyticsData);
@@ -789,12 +789,12 @@ namespace GeminiAppUICommon
                     }
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED:
+                case TaskBarItemType.DisableMaskButton:
                     _bridgeContainer.LayersBridge(bridge => bridge?.ChangeMaskStateForSelectedLayer());
-                    UpdateTaskBarIcons(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED);
+                    UpdateTaskBarIcons(TaskBarItemType.DisableMaskButton);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_MASK_LINKED:
+                case TaskBarItemType.MaskLinkToggleButton:
                     // The toast shows whichever action was just performed, linking or unlinking.
                     if (_bridgeContainer.LayersBridge(bridge => bridge.CanLinkMask()))
                     {
@@ -812,14 +812,14 @@ namespace GeminiAppUICommon
                         toastItem2.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_UnlinkMask_22_N.png";
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem2);
                     }
-                    UpdateTaskBarIcons(TaskBarItemType.TASKBAR_ITEM_MASK_LINKED);
+                    UpdateTaskBarIcons(TaskBarItemType.MaskLinkToggleButton);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_PERFORMANCE_BENCHMARK:
+                case TaskBarItemType.PerformanceBenchMarkButton:
                     PerformanceBenchMark(itemClicked);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_GROUP:
+                case TaskBarItemType.GroupLayersButton:
                     _bridgeContainer.LayersBridge(bridge => bridge.GroupSelectedLayers());
                     break;
 
@@ -827,11 +827,11 @@ namespace GeminiAppUICommon
                     FrescriptSettings(itemClicked);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_NEW_FEATURE_FEEDBACK:
+                case TaskBarItemType.InAppFeedback:
                     ShowInAppFeedbackMenu(itemClicked);
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_MOTION:
+                case TaskBarItemType.MotionButton:
                     _motionButtonDebouncer?.Debounce();
                     break;
             }
@@ -841,7 +841,7 @@ namespace GeminiAppUICommon
         {
             switch (actionItem)
             {
-                case TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED:
+                case TaskBarItemType.DisableMaskButton:
                     var layerMaskAvailabe = _bridgeContainer.LayersBridge(bridge =>
                     {
                         // The mask icon changes only for a selected vector layer that has a raster
@@ -854,51 +854,51 @@ namespace GeminiAppUICommon
                     if (layerMaskAvailabe)
                     {
                         var isMaskVisible = _bridgeContainer.LayersBridge(bridge => bridge.IsLayerMaskVisibleForSelectedLayer());
-                        _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED, isMaskVisible ? "ms-appx:///gemini_ui/Assets/TaskBar/S_LayerMask_22_N.png" : "ms-appx:///gemini_ui/Assets/TaskBar/S_DisableLayerMask_22_N.png",
+                        _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.DisableMaskButton, isMaskVisible ? "ms-appx:///gemini_ui/Assets/TaskBar/S_LayerMask_22_N.png" : "ms-appx:///gemini_ui/Assets/TaskBar/S_DisableLayerMask_22_N.png",
                             isMaskVisible ? "GEMEnableMaskButton" : "GEMDisableMaskButton");
-                        _taskBar.UpdateTaskbarItemTooltipLabel(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED, isMaskVisible ? LocalizationUtils.GetLocalizedString("GEM_MASK_ENABLED_TOOLTIP")
+                        _taskBar.UpdateTaskbarItemTooltipLabel(TaskBarItemType.DisableMaskButton, isMaskVisible ? LocalizationUtils.GetLocalizedString("GEM_MASK_ENABLED_TOOLTIP")
                             : LocalizationUtils.GetLocalizedString("GEM_MASK_DISABLED_TOOLTIP"));
-                        _taskBar.UpdateTaskbarAutomationNameLabel(TaskBarItemType.TASKBAR_ITEM_MASK_ENABLED, isMaskVisible ?  LocalizationUtils.GetLocalizedString("GEM_MASK_ENABLED_AUTOMATION_NAME_LABEL")
+                        _taskBar.UpdateTaskbarAutomationNameLabel(TaskBarItemType.DisableMaskButton, isMaskVisible ?  LocalizationUtils.GetLocalizedString("GEM_MASK_ENABLED_AUTOMATION_NAME_LABEL")
                             : LocalizationUtils.GetLocalizedString("GEM_MASK_DISABLED_AUTOMATION_NAME_LABEL"));
                     }
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_MASK_LINKED:
+                case TaskBarItemType.MaskLinkToggleButton:
                     // When CanLinkMask is true, the button shows the unlink icon and labels. When
                     // it is false, it shows the link ones.
                     var isMaskLinked = _bridgeContainer.LayersBridge(bridge => bridge.CanLinkMask());
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_MASK_LINKED, isMaskLinked ? "ms-appx:///gemini_ui/Assets/TaskBar/S_UnlinkMask_22_N.png" : "ms-appx:///gemini_ui/Assets/TaskBar/S_LinkMask_22_N.png",
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.MaskLinkToggleButton, isMaskLinked ? "ms-appx:///gemini_ui/Assets/TaskBar/S_UnlinkMask_22_N.png" : "ms-appx:///gemini_ui/Assets/TaskBar/S_LinkMask_22_N.png",
                         isMaskLinked ? "GEMLayerMaskUnLinkButton" : "GEMLayerMaskLinkButton");
-                    _taskBar.UpdateTaskbarItemTooltipLabel(TaskBarItemType.TASKBAR_ITEM_MASK_LINKED, isMaskLinked ? LocalizationUtils.GetLocalizedString("GEM_MASK_UNLINKED_TOOLTIP")
+                    _taskBar.UpdateTaskbarItemTooltipLabel(TaskBarItemType.MaskLinkToggleButton, isMaskLinked ? LocalizationUtils.GetLocalizedString("GEM_MASK_UNLINKED_TOOLTIP")
                             : LocalizationUtils.GetLocalizedString("GEM_MASK_LINKED_TOOLTIP"));
-                    _taskBar.UpdateTaskbarAutomationNameLabel(TaskBarItemType.TASKBAR_ITEM_MASK_LINKED, isMaskLinked ? LocalizationUtils.GetLocalizedString("GEM_MASK_UNLINKED_AUTOMATION_NAME_LABEL")
+                    _taskBar.UpdateTaskbarAutomationNameLabel(TaskBarItemType.MaskLinkToggleButton, isMaskLinked ? LocalizationUtils.GetLocalizedString("GEM_MASK_UNLINKED_AUTOMATION_NAME_LABEL")
                             : LocalizationUtils.GetLocalizedString("GEM_MASK_LINKED_AUTOMATION_NAME_LABEL"));
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY:
+                case TaskBarItemType.ToggleLayerVisibilityButton:
                     // The same test picks the icon here as in CreateTaskBarItem, so the button
                     // looks the same after a refresh as when first built.
                     var canShowSeletedLayers = _bridgeContainer.LayersBridge(bridge =>
                     {
                         return bridge.CanShowSelectedLayers();
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY,
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.ToggleLayerVisibilityButton,
                         canShowSeletedLayers ? "ms-appx:///gemini_ui/Assets/TaskBar/S_VisibilityOff_22_N.png" : "ms-appx:///gemini_ui/Assets/TaskBar/S_Visibility_22_N.png",
                          canShowSeletedLayers ? "GEMLayerHideButton" : "GEMLayerShowButton");
-                    _taskBar.UpdateTaskbarItemTooltipLabel(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY, canShowSeletedLayers ? LocalizationUtils.GetLocalizedString("GEM_LAYER_INVISIBLE_TOOLTIP")
+                    _taskBar.UpdateTaskbarItemTooltipLabel(TaskBarItemType.ToggleLayerVisibilityButton, canShowSeletedLayers ? LocalizationUtils.GetLocalizedString("GEM_LAYER_INVISIBLE_TOOLTIP")
                             : LocalizationUtils.GetLocalizedString("GEM_LAYER_VISIBLE_TOOLTIP"));
-                    _taskBar.UpdateTaskbarAutomationNameLabel(TaskBarItemType.TASKBAR_ITEM_LAYER_VISIBILITY, canShowSeletedLayers ? LocalizationUtils.GetLocalizedString("GEM_LAYER_INVISIBLE_AUTOMATION_NAME_LABEL")
+                    _taskBar.UpdateTaskbarAutomationNameLabel(TaskBarItemType.ToggleLayerVisibilityButton, canShowSeletedLayers ? LocalizationUtils.GetLocalizedString("GEM_LAYER_INVISIBLE_AUTOMATION_NAME_LABEL")
                             : LocalizationUtils.GetLocalizedString("GEM_LAYER_VISIBLE_AUTOMATION_NAME_LABEL"));
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP:
+                case TaskBarItemType.ToggleLayerClippingButton:
                     var layerClipped = _bridgeContainer.LayersBridge(bridge =>
                     {
                         return bridge.SelectedLayer.IsClipped;
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP,
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.ToggleLayerClippingButton,
                         layerClipped ? "ms-appx:///gemini_ui/Assets/TaskBar/S_ActiveClippingMask_22_N.png" : "ms-appx:///gemini_ui/Assets/TaskBar/S_PossibleClippingMask_22_N.png",
                         layerClipped ? "GEMLayerRemoveClippingMaskButton" : "GEMLayerApplyClippingMaskButton");
-                    _taskBar.UpdateTaskbarItemTooltipLabel(TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP, layerClipped ? LocalizationUtils.GetLocalizedString("GEM_LAYER_CLIPPED_TOOLTIP")
+                    _taskBar.UpdateTaskbarItemTooltipLabel(TaskBarItemType.ToggleLayerClippingButton, layerClipped ? LocalizationUtils.GetLocalizedString("GEM_LAYER_CLIPPED_TOOLTIP")
                             : LocalizationUtils.GetLocalizedString("GEM_CLIP_LAYER_TOOLTIP"));
-                    _taskBar.UpdateTaskbarAutomationNameLabel(TaskBarItemType.TASKBAR_ITEM_LAYER_CLIP, layerClipped ? LocalizationUtils.GetLocalizedString("GEM_LAYER_CLIPPED_AUTOMATION_NAME_LABEL")
+                    _taskBar.UpdateTaskbarAutomationNameLabel(TaskBarItemType.ToggleLayerClippingButton, layerClipped ? LocalizationUtils.GetLocalizedString("GEM_LAYER_CLIPPED_AUTOMATION_NAME_LABEL")
                             : LocalizationUtils.GetLocalizedString("GEM_CLIP_LAYER_AUTOMATION_NAME_LABEL"));
                     break;
             }
@@ -909,10 +909,10 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge => bridge.EndLassoMode(new AnalyticsViewDataModel()));
             switch ((TaskBarItemType)itemType)
             {
-                case TaskBarItemType.TASKBAR_ITEM_LAYER_ADD:
+                case TaskBarItemType.AddLayerButton:
                     ShowAddLayerFlyout(itemLongClicked);
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS:
+                case TaskBarItemType.StraightEdgeStencilButton:
                     SendDrawingAidButtonAnalyticsEvent("long-press");
                     Focus(FocusState.Programmatic);
                     ShowStencilsFlyout(itemLongClicked);
@@ -927,7 +927,7 @@ namespace GeminiAppUICommon
             // are not shown as active together.
             if (e.Type == ToolType.TOOL_TYPE_LASSO_SELECTION || e.Type == ToolType.TOOL_TYPE_LASSO_SELECTION_POLYGON)
             {
-                _taskBar.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, false);
+                _taskBar.SetItemChecked((int)TaskBarItemType.StraightEdgeStencilButton, false);
             }
         }
 
@@ -955,7 +955,7 @@ namespace GeminiAppUICommon
             RoutedEventHandler loadedEvent = null;
             // Drawing aids show as checked as soon as the flyout is requested, not when its
             // content loads.
-            _taskBar.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, true);
+            _taskBar.SetItemChecked((int)TaskBarItemType.StraightEdgeStencilButton, true);
             loadedEvent = (s, e) =>
             {
                 stencilOptionsViewContainer.Loaded -= loadedEvent;
@@ -994,7 +994,7 @@ namespace GeminiAppUICommon
                                                                      AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
             { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
             _bridgeContainer.ToolsBridge(bridge => bridge.EndLassoMode(new AnalyticsViewDataModel()));
-            _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, iconPath, "GEMStencils");
+            _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath, "GEMStencils");
             _bridgeContainer.DocBridge(bridge => {
                 StencilCommandsBridge.SetPolygonStencilVerticesCount(bridge, vertexCount, analyticsData);
                 // The new vertex count is stored first, so the polygon stencil is selected with
@@ -1019,7 +1019,7 @@ namespace GeminiAppUICommon
                 return;
             }
             _bridgeContainer.ToolsBridge(bridge => bridge.EndLassoMode(new AnalyticsViewDataModel()));
-            _taskBar.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, true);
+            _taskBar.SetItemChecked((int)TaskBarItemType.StraightEdgeStencilButton, true);
             _bridgeContainer.DocBridge(bridge =>
             {
                 // The current stencil is deactivated before the chosen one is selected, so only
@@ -1032,33 +1032,33 @@ namespace GeminiAppUICommon
             { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
             switch (stencilType)
             {
-                case StencilType.STENCIL_TYPE_LINE:
+                case StencilType.straightEdge:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectStraightEdge(bridge, analyticsData);
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: iconPath, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: iconPath, "GEMStencils");
                     break;
                 case StencilType.ellipse:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectEllipse(bridge, analyticsData);
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: iconPath, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: iconPath, "GEMStencils");
                     break;
-                case StencilType.STENCIL_TYPE_RECTANGLE:
+                case StencilType.square:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectSquare(bridge, analyticsData);
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: iconPath, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: iconPath, "GEMStencils");
                     break;
                 case StencilType.polygon:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectPolygon(bridge, analyticsData);
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.TASKBAR_ITEM_DRAWING_AIDS, imagePath: iconPath, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: iconPath, "GEMStencils");
                     break;
                 default:
                     return;
@@ -1091,7 +1091,7 @@ namespace GeminiAppUICommon
                 {
                     // The add button shows as checked only while the layer-type list is on screen.
                     // The unloaded handler unchecks it.
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_ADD, true);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.AddLayerButton, true);
                 }
             });
 
@@ -1108,7 +1108,7 @@ namespace GeminiAppUICommon
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
                     _c._addLayerPopup = null;
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_ADD, false);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.AddLayerButton, false);
                 }
             });
 
@@ -1203,7 +1203,7 @@ namespace GeminiAppUICommon
                 layerPropertiesContainer.Loaded -= loadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES, true);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.LayerPropertiesButton, true);
                 }
             });
             layerPropertiesContainer.Loaded += loadedEvent;
@@ -1216,7 +1216,7 @@ namespace GeminiAppUICommon
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
 
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES, false);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.LayerPropertiesButton, false);
                 }
             });
             layerPropertiesContainer.Unloaded += unloadedEvent;
@@ -1301,7 +1301,7 @@ namespace GeminiAppUICommon
                 appearancesList.Loaded -= loadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_APPEARANCE_ADD, true);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.AppearancesButton, true);
                 }
             });
 
@@ -1313,7 +1313,7 @@ namespace GeminiAppUICommon
                 appearancesList.Unloaded -= unloadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_APPEARANCE_ADD, false);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.AppearancesButton, false);
                 }
             });
 
@@ -1330,10 +1330,10 @@ namespace GeminiAppUICommon
         {
             // Checks the layer properties button first. The panel event is raised only when the
             // bar reports the check took effect.
-            var addPropertyCompleted = _taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES, true);
+            var addPropertyCompleted = _taskBar?.SetItemChecked((int)TaskBarItemType.LayerPropertiesButton, true);
             if (addPropertyCompleted.Value)
             {
-                TogglePanelButtonClickedEvent?.Invoke(TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES, false);
+                TogglePanelButtonClickedEvent?.Invoke(TaskBarItemType.LayerPropertiesButton, false);
             }
         }
         private void MoreLayerActions(FrameworkElement anchorElement)
@@ -1372,7 +1372,7 @@ namespace GeminiAppUICommon
                 layerActionsContainer.Loaded -= loadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_MORE, true);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.MoreLayerActionsButton, true);
                 }
             });
 
@@ -1385,7 +1385,7 @@ namespace GeminiAppUICommon
                 layerActionsContainer.Unloaded -= unloadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_MORE, false);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.MoreLayerActionsButton, false);
                 }
             });
             layerActionsContainer.Unloaded += unloadedEvent;
@@ -1419,7 +1419,7 @@ namespace GeminiAppUICommon
                 dataBasePage.Loaded -= loadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_PERFORMANCE_BENCHMARK, true);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.PerformanceBenchMarkButton, true);
                 }
             });
 
@@ -1432,7 +1432,7 @@ namespace GeminiAppUICommon
                 dataBasePage.Unloaded -= unloadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_PERFORMANCE_BENCHMARK, false);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.PerformanceBenchMarkButton, false);
                 }
             });
             dataBasePage.Unloaded += unloadedEvent;
@@ -1529,13 +1529,13 @@ namespace GeminiAppUICommon
         /// </summary>
         public void LayerStackPanelViewUpdated(bool isAdded)
         {
-            _taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_STACK, isAdded);
+            _taskBar?.SetItemChecked((int)TaskBarItemType.LayerStackButton, isAdded);
             _taskBar?.SetCenterSectionVisibility(isAdded);
         }
 
         public void LayerPropertiesPanelViewUpdated(bool isAdded)
         {
-            _taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_LAYER_PROPERTIES, isAdded);
+            _taskBar?.SetItemChecked((int)TaskBarItemType.LayerPropertiesButton, isAdded);
         }
 
         public void OnToolBarPositionSwitched()

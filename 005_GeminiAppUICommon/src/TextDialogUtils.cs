@@ -221,7 +221,7 @@ namespace GeminiAppUICommon
 
                 // The activation link is appended only when some network is present. Offline, the
                 // dialog shows only the font list.
-                if (NetworkUtils.GetNetworkState() != NetworkState.NONE)
+                if (NetworkUtils.GetNetworkState() != NetworkState.Offline)
                 {
                     textInDialog += "["
                     + LocalizationUtils.GetLocalizedString("GEM_DIALOG_MISSING_FONTS_INSTALL_TUTORIAL_LINK_TEXT")

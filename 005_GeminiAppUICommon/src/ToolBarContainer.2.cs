@@ -110,8 +110,8 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
     /// an error dialog is shown.
     /// </summary>
     private bool AllowSmudgeBrushSelection() {
-        if(!_bridgeContainer.ToolsBridge(bridge => bridge.CanUseTool(ToolType.kSmudgeTool))) {
-            SetToolBarButton(ToolType.kSmudgeTool);
+        if(!_bridgeContainer.ToolsBridge(bridge => bridge.CanUseTool(ToolType.SmudgeBrush))) {
+            SetToolBarButton(ToolType.SmudgeBrush);
             ShowSmudgeBrushesUnsupportedCanvasSizeErrorDialog();
             return false;
         }
@@ -280,7 +280,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         if (toolType == ToolType.kBrushMaskAlphaModifyTool && !AllowLiveBrushSelection())
             return;
 
-        if(toolType == ToolType.kSmudgeTool && !AllowSmudgeBrushSelection())
+        if(toolType == ToolType.SmudgeBrush && !AllowSmudgeBrushSelection())
             return;
 
         // If a transient bar is minimized and no height animation is pending, the tap only expands
@@ -291,7 +291,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         }
         else if (_bridgeContainer.MotionBridge(bridge => bridge.MotionPathEnabled()))
         {
-            if (!_isMinimized && _isTransient && toolType == ToolType.kMoveTool)
+            if (!_isMinimized && _isTransient && toolType == ToolType.Transform)
                 MinimizeToolBar(_isTransient);
         }
         else
@@ -308,13 +308,13 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
 
                 switch (toolType)
                 {
-                    case ToolType.kMoveTool:
+                    case ToolType.Transform:
                     case ToolType.kHandTool:
                     case ToolType.kBrushMaskAlphaModifyTool:
                     case ToolType.Eyedropper:
-                    case ToolType.kSmudgeTool:
+                    case ToolType.SmudgeBrush:
                         var selectedTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-                        if (selectedTool == ToolType.kPreciseEyedropperTool)
+                        if (selectedTool == ToolType.Eyedropper)
                         {
                             HideEyedropper();
                         }
@@ -334,7 +334,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
 
                     case ToolType.Shape:
                         var selectedShapeTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-                        if (selectedShapeTool == ToolType.kPreciseEyedropperTool) {
+                        if (selectedShapeTool == ToolType.Eyedropper) {
                             HideEyedropper();
                         }
 
@@ -360,7 +360,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     case ToolType.kAIPromptSelectTool:
                     case ToolType.kBrushSelectionMaskTool:
                         var selectedSelectTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-                        if (selectedSelectTool == ToolType.kPreciseEyedropperTool) {
+                        if (selectedSelectTool == ToolType.Eyedropper) {
                             HideEyedropper();
                         }
 
@@ -395,7 +395,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                         }
                         break;
 
-                    case ToolType.kPreciseEyedropperTool:
+                    case ToolType.Eyedropper:
                         toolTypeResult = _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedToolType(toolType, viewAnalyticsDataModel));
                         break;
 

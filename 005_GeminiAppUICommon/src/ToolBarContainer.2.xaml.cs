@@ -496,7 +496,7 @@ namespace GeminiAppUICommon
             // Minimize transient toolbar after selecting selection tools
             if (_isTransient && _isMinimized && _wasSelectionTool)
             {
-                if (e.Type == ToolType.ToolTypePaintCan || e.Type == ToolType.ToolTypeSmudge)
+                if (e.Type == ToolType.ToolTypePaintCan || e.Type == ToolType.SmudgeBrush)
                 {
                     _wasSelectionTool = false;
                     _toolBar.MinimizeToolbar(_isTransient);
@@ -559,7 +559,7 @@ namespace GeminiAppUICommon
             // These tools can refuse a long press; in that case nothing happens, not even popup
             // setup.
             if (toolType == ToolType.ToolTypeColorFillTolerance && !AllowLiveBrushSelection()) return;
-            if (toolType == ToolType.ToolTypeSmudge && !AllowSmudgeBrushSelection()) return;
+            if (toolType == ToolType.SmudgeBrush && !AllowSmudgeBrushSelection()) return;
 
             SpectrumTool spectrumTool = _toolBar.SpectrumToolWithIdentifier((int)toolType);
 
@@ -582,7 +582,7 @@ namespace GeminiAppUICommon
                 case ToolType.ToolTypePaintCan:
                 case ToolType.ToolTypePaintbrush:
                 case ToolType.ToolTypeColorFillTolerance:
-                case ToolType.ToolTypeSmudge:
+                case ToolType.SmudgeBrush:
                 case ToolType.Eraser:
                 {
                     GeminiEventSource.LogPanelOpenEvent();

@@ -320,7 +320,7 @@ public sealed partial class ToolBarContainer : Canvas
             // Only the bucket and magic wand tools rebuild their options when the layer selection
             // changes.
             if (bridge.SelectedToolType == ToolType.Bucket ||
-                bridge.SelectedToolType == ToolType.MagicWand)
+                bridge.SelectedToolType == ToolType.Wand)
             {
                 UpdateToolOptions(bridge.SelectedToolType);
             }
@@ -402,10 +402,10 @@ public sealed partial class ToolBarContainer : Canvas
                 // For selection groups, the default button index comes from the bridge's selection
                 // tool index. Every other group starts at index 0.
                 case ToolType.Lasso:
-                case ToolType.Rectangle:
+                case ToolType.RectangleMarquee:
                 case ToolType.Ellipse:
-                case ToolType.Polygon:
-                case ToolType.MagicWand:
+                case ToolType.PolygonMarquee:
+                case ToolType.Wand:
                 case ToolType.Draw:
                     defaultIndex = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectionToolIndex());
                     keepToolOptionItemDropdownVisible = true;
@@ -529,7 +529,7 @@ public sealed partial class ToolBarContainer : Canvas
                 toolbarAutomationNameLabel = LocalizationUtils.GetLocalizedString("GEM_LASSO_SELECTION_AUTOMATION_NAME_LABEL");
                 break;
 
-            case ToolType.Rectangle:
+            case ToolType.RectangleMarquee:
                 name = "Rectangle Marquee";
                 guid = "GEMToolbarRectangleMarquee";
                 media = rectSelectShadow;
@@ -547,7 +547,7 @@ public sealed partial class ToolBarContainer : Canvas
                 toolbarAutomationNameLabel = LocalizationUtils.GetLocalizedString("GEM_ELLIPTICAL_SELECTION_AUTOMATION_NAME_LABEL");
                 break;
 
-            case ToolType.Polygon:
+            case ToolType.PolygonMarquee:
                 name = "Polygon Marquee";
                 guid = "GEMToolbarPloygonMarquee";
                 // The polygon icon name includes the vertex count setting. For example, a count of
@@ -558,7 +558,7 @@ public sealed partial class ToolBarContainer : Canvas
                 toolbarAutomationNameLabel = LocalizationUtils.GetLocalizedString("GEM_POLYGON_SELECTION_AUTOMATION_NAME_LABEL");
                 break;
 
-            case ToolType.MagicWand:
+            case ToolType.Wand:
                 name = "Magic Wand";
                 guid = "GEMToolbarMagicWand";
                 media = wandShadow;

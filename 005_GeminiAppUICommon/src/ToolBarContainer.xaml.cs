@@ -392,7 +392,7 @@ namespace GeminiAppUICommon
             }
             ToolType toolType = toolGroupBridge.ToolAtIndex((int)toolIndex).Type();
             // When smudge cannot be used, it is replaced with the first tool and no tool type.
-            if (toolType == ToolType.kSmudge && !FeatureAvailabilityBridge.EnableSmudgeBrushInARM64())
+            if (toolType == ToolType.SmudgeBrush && !FeatureAvailabilityBridge.EnableSmudgeBrushInARM64())
             {
                 groupIndex = 0L;
                 toolIndex = 0L;
@@ -401,10 +401,10 @@ namespace GeminiAppUICommon
             // Tools outside this list, and select when it cannot be used, get no restore. The
             // options are reset through kNone and then kSmudge, and the stored selection is left
             // as it is.
-            if ((toolType != ToolType.kSelect || !_bridgeContainer.ToolsBridge((ToolsBridge bridge) => bridge.CanUseTool(ToolType.kSelect))) && toolType != ToolType.Eyedropper && toolType != ToolType.Text && toolType != ToolType.kSmudge && toolType != ToolType.kPen && toolType != ToolType.Shape && toolType != ToolType.kLine && toolType != ToolType.kCurve && toolType != ToolType.kPath && toolType != ToolType.Eraser && toolType != ToolType.kFill)
+            if ((toolType != ToolType.kSelect || !_bridgeContainer.ToolsBridge((ToolsBridge bridge) => bridge.CanUseTool(ToolType.kSelect))) && toolType != ToolType.Eyedropper && toolType != ToolType.Text && toolType != ToolType.SmudgeBrush && toolType != ToolType.kPen && toolType != ToolType.Shape && toolType != ToolType.kLine && toolType != ToolType.kCurve && toolType != ToolType.kPath && toolType != ToolType.Eraser && toolType != ToolType.kFill)
             {
                 UpdateToolOptions(ToolType.kNone);
-                UpdateToolOptions(ToolType.kSmudge);
+                UpdateToolOptions(ToolType.SmudgeBrush);
             }
             else
             {

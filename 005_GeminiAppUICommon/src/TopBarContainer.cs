@@ -67,20 +67,20 @@ namespace GeminiAppUICommon
             // the document buttons.
             _topBar.SetElementVisibility(TopBarElementType.Home, true);
 
-            _topBar.SetElementVisibility(TopBarElementType.ApplyCheckButton, false);
+            _topBar.SetElementVisibility(TopBarElementType.Done, false);
             _topBar.SetElementVisibility(TopBarElementType.ApplyTransformButton, false);
             _topBar.SetElementVisibility(TopBarElementType.CreateGrid, false);
             _topBar.SetElementVisibility(TopBarElementType.Undo, false);
             _topBar.SetElementVisibility(TopBarElementType.Redo, false);
-            _topBar.SetElementVisibility(TopBarElementType.ApplyTransformHorizontalFlip, false);
-            _topBar.SetElementVisibility(TopBarElementType.ApplyTransformVerticalFlip, false);
-            _topBar.SetElementVisibility(TopBarElementType.ApplyTransformNudge, false);
-            _topBar.SetElementVisibility(TopBarElementType.HelpMenuButton, false);
+            _topBar.SetElementVisibility(TopBarElementType.FlipLayerHorizontally, false);
+            _topBar.SetElementVisibility(TopBarElementType.FlipLayerVertically, false);
+            _topBar.SetElementVisibility(TopBarElementType.Nudge, false);
+            _topBar.SetElementVisibility(TopBarElementType.ShowHelpMenu, false);
             _topBar.SetElementVisibility(TopBarElementType.IncorrectGrid, false);
-            _topBar.SetElementVisibility(TopBarElementType.PinEdges, false);
-            _topBar.SetElementVisibility(TopBarElementType.RemoveTransformButton, false);
+            _topBar.SetElementVisibility(TopBarElementType.TogglePinEdgesLiquify, false);
+            _topBar.SetElementVisibility(TopBarElementType.Cancel, false);
             _topBar.SetElementVisibility(TopBarElementType.InviteIn, false);
-            _topBar.SetElementVisibility(TopBarElementType.DocumentSettings, false);
+            _topBar.SetElementVisibility(TopBarElementType.ShowDocumentSettings, false);
             _topBar.SetElementVisibility(TopBarElementType.SaveIndicator, false);
 
             // Subscriptions are made in Loaded and removed in Unloaded as a pair, so a control
@@ -338,9 +338,9 @@ namespace GeminiAppUICommon
             _topBar.SetLabelText(TopBarLabeltype.DOCUMENT_NAME_LABEL_TYPE, Path.GetFileNameWithoutExtension(_bridgeContainer.DocBridge(bridge => bridge.DocumentName())));
             _topBar.SetElementVisibility(TopBarElementType.Undo, true);
             _topBar.SetElementVisibility(TopBarElementType.Redo, true);
-            _topBar.SetElementVisibility(TopBarElementType.HelpMenuButton, true);
+            _topBar.SetElementVisibility(TopBarElementType.ShowHelpMenu, true);
             _topBar.SetElementVisibility(TopBarElementType.InviteIn, true);
-            _topBar.SetElementVisibility(TopBarElementType.DocumentSettings, true);
+            _topBar.SetElementVisibility(TopBarElementType.ShowDocumentSettings, true);
 
             _topBar.SetButtonForegroundEnabled(TopBarElementType.Undo, true);
             _topBar.SetButtonForegroundEnabled(TopBarElementType.Redo, true);
@@ -399,7 +399,7 @@ namespace GeminiAppUICommon
 
             switch (type)
             {
-                case TopBarElementType.ApplyCheckButton:
+                case TopBarElementType.Done:
                     // In transform or liquify, the check button commits after the crop and flatten
                     // checks. Otherwise it ends grid editing, keeping the changes.
                     if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Transform
@@ -487,7 +487,7 @@ namespace GeminiAppUICommon
                         _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.kErasePaintStroke));
                     }
                     break;
-                case TopBarElementType.HelpMenuButton:
+                case TopBarElementType.ShowHelpMenu:
                     HelpMenuButtonTappedEvent?.Invoke(sender as FrameworkElement);
                     break;
                 case TopBarElementType.InviteIn:
@@ -499,31 +499,31 @@ namespace GeminiAppUICommon
                 case TopBarElementType.Share:
                     SharePopupOpenEvent.Invoke(sender as FrameworkElement);
                     break;
-                case TopBarElementType.DocumentSettings:
+                case TopBarElementType.ShowDocumentSettings:
                     DocumentSettingsButtonTappedEvent?.Invoke(sender as FrameworkElement);
                     break;
-                case TopBarElementType.ApplyTransformHorizontalFlip:
+                case TopBarElementType.FlipLayerHorizontally:
                     _bridgeContainer.LayersBridge(bridge =>
                     {
                         bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.CWHorizontally, new AnalyticsViewDataModel(AnalyticsEventType.AE_VIEW_TAPPED, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
                     });
                     break;
-                case TopBarElementType.ApplyTransformVerticalFlip:
+                case TopBarElementType.FlipLayerVertically:
                     _bridgeContainer.LayersBridge(bridge =>
                     {
                         bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.CWVertically, new AnalyticsViewDataModel(AnalyticsEventType.AE_VIEW_TAPPED, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
                     });
                     break;
-                case TopBarElementType.ApplyTransformNudge:
+                case TopBarElementType.Nudge:
                     ViewNotifications.Notify(kNudgeNotification);
                     break;
                 case TopBarElementType.IncorrectGrid:
                     this.ShowIncorrectGridDialog();
                     break;
-                case TopBarElementType.RemoveTransformButton:
+                case TopBarElementType.Cancel:
                     _bridgeContainer.DocBridge(bridge => LiquifyCommandsBridge.ResetMesh(bridge));
                     break;
-                case TopBarElementType.PinEdges:
+                case TopBarElementType.TogglePinEdgesLiquify:
                     _bridgeContainer.DocBridge(bridge => LiquifyCommandsBridge.TogglePinEdges(bridge));
                     break;
             }
@@ -745,7 +745,7 @@ namespace GeminiAppUICommon
                     LocalizationUtils.GetLocalizedString("GEM_EDITOR_TOPBAR_TRANSFORM_MODE_HEADING");
                 _topBar.HideShowArrow(false);
                 _topBar.HideShowAsterik(false);
-                _topBar.SetItemChecked(TopBarElementType.ApplyTransformNudge, !AppSettingsBridge.GetNudgeToolHidden());
+                _topBar.SetItemChecked(TopBarElementType.Nudge, !AppSettingsBridge.GetNudgeToolHidden());
             }
             else if (isGridEditMode)
             {
@@ -770,16 +770,16 @@ namespace GeminiAppUICommon
             // Apply and cancel appear in any edit mode, and the normal document buttons are hidden
             // while they do. The flip and nudge buttons appear only in transform.
             _topBar.SetElementVisibility(TopBarElementType.ApplyTransformButton, showRedoUndo);
-            _topBar.SetElementVisibility(TopBarElementType.ApplyCheckButton, showRedoUndo);
-            _topBar.SetElementVisibility(TopBarElementType.ApplyTransformHorizontalFlip, isTransformMode);
-            _topBar.SetElementVisibility(TopBarElementType.ApplyTransformVerticalFlip, isTransformMode);
-            _topBar.SetElementVisibility(TopBarElementType.ApplyTransformNudge, isTransformMode);
+            _topBar.SetElementVisibility(TopBarElementType.Done, showRedoUndo);
+            _topBar.SetElementVisibility(TopBarElementType.FlipLayerHorizontally, isTransformMode);
+            _topBar.SetElementVisibility(TopBarElementType.FlipLayerVertically, isTransformMode);
+            _topBar.SetElementVisibility(TopBarElementType.Nudge, isTransformMode);
 
             _topBar.SetElementVisibility(TopBarElementType.Home, !showRedoUndo);
-            _topBar.SetElementVisibility(TopBarElementType.HelpMenuButton, !showRedoUndo);
+            _topBar.SetElementVisibility(TopBarElementType.ShowHelpMenu, !showRedoUndo);
             _topBar.SetElementVisibility(TopBarElementType.InviteIn, !showRedoUndo);
             _topBar.SetElementVisibility(TopBarElementType.Share, !showRedoUndo);
-            _topBar.SetElementVisibility(TopBarElementType.DocumentSettings, !showRedoUndo);
+            _topBar.SetElementVisibility(TopBarElementType.ShowDocumentSettings, !showRedoUndo);
             _topBar.SetElementVisibility(TopBarElementType.FullScreen, !showRedoUndo);
 
             _topBar.SetButtonForegroundEnabled(TopBarElementType.Undo, true);
@@ -803,8 +803,8 @@ namespace GeminiAppUICommon
                 _topBar.SetElementVisibility(TopBarElementType.IncorrectGrid, false);
             }
 
-            _topBar.SetElementVisibility(TopBarElementType.PinEdges, isLiquifyMode);
-            _topBar.SetElementVisibility(TopBarElementType.RemoveTransformButton, isLiquifyMode);
+            _topBar.SetElementVisibility(TopBarElementType.TogglePinEdgesLiquify, isLiquifyMode);
+            _topBar.SetElementVisibility(TopBarElementType.Cancel, isLiquifyMode);
 
             // This method is async void and runs on the UI thread. Closing the dismissible popups
             // is queued to a later dispatcher turn after the visibility changes.

@@ -344,7 +344,7 @@ namespace GeminiAppUICommon
             {
                 switch (toolType)
                 {
-                    case ToolType.warp_tool:
+                    case ToolType.Liquify:
                         var error = _bridgeContainer.ToolsBridge(bridge => bridge.CanSelectTool(toolType));
                         if (error.NoError())
                         {
@@ -767,7 +767,7 @@ namespace GeminiAppUICommon
                 case TransformToolBarItemIdentifier.perspective:
                     return ToolType.Transform;
                 case TransformToolBarItemIdentifier.liquify:
-                    return ToolType.warp_tool;
+                    return ToolType.Liquify;
                 default:
                     return ToolType.Transform;
             }
@@ -800,7 +800,7 @@ namespace GeminiAppUICommon
                             break;
                     }
                     break;
-                case ToolType.warp_tool:
+                case ToolType.Liquify:
                     itemIdentifier = TransformToolBarItemIdentifier.liquify;
                     break;
             }
