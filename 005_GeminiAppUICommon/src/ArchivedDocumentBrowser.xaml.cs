@@ -503,7 +503,7 @@ namespace GeminiAppUICommon
             _dataSource.LayoutStyle = isListView ? OrganizerLayoutStyle.List : OrganizerLayoutStyle.Grid;
             // Grid and list use different thumbnail sizes.
             _documentBrowser.UpdateRenditionsSize();
-            AnalyticsUIViewType uiViewType = isListView ? AnalyticsUIViewType.ReorganizeListView : AnalyticsUIViewType.ReorganizeGridView;
+            AnalyticsUIViewType uiViewType = isListView ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid;
             _headerView.SendAnalyticsForPresenterViewChange(uiViewType, AnalyticsWorkflowType.GalleryEdit);
         }
 
@@ -511,7 +511,7 @@ namespace GeminiAppUICommon
         {
             DismissOfflinePopOver();
             _dataSource.SortField = selectedSortOrder;
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.SortOrderChanged, AnalyticsWorkflowType.GalleryEdit);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.SortOrder, AnalyticsWorkflowType.GalleryEdit);
         }
 
         /// <summary>
@@ -638,7 +638,7 @@ namespace GeminiAppUICommon
             }
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UIInteraction, subEventType, subcategoryType, AnalyticsWorkflowType.GalleryEdit)
             {
-                UIViewType = (_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ? AnalyticsUIViewType.ReorganizeGridView : AnalyticsUIViewType.ReorganizeListView
+                UIViewType = (_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ? AnalyticsUIViewType.Grid : AnalyticsUIViewType.List
             });
         }
 

@@ -350,18 +350,18 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel CreateSelectionAnalyticsViewData()
         {
             return new AnalyticsViewDataModel(
-                AnalyticsEventType.BUTTON_TAP,
+                AnalyticsEventType.Click,
                 AnalyticsSubcategoryType.MenuBar_BottomHud,
                 AnalyticsWorkflowType.WORKFLOW_SELECTIONS)
             {
-                UIViewType = AnalyticsUIViewType.TOOL_PANEL
+                UIViewType = AnalyticsUIViewType.Panel
             };
         }
 
         private void sendMoreSelectionsOptionsAnalytics()
         {
             var analyticsDataModel = new AnalyticsDataModel(
-                AnalyticsEventType.BUTTON_TAP,
+                AnalyticsEventType.Click,
                 AnalyticsSubEventType.C_OPEN,
                 AnalyticsSubcategoryType.MenuBar_BottomHud,
                 AnalyticsWorkflowType.WORKFLOW_SELECTIONS);
@@ -772,7 +772,7 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel AnalyticsViewDataModelForMotionOperation()
         {
             return new AnalyticsViewDataModel(
-                AnalyticsEventType.BUTTON_TAP,
+                AnalyticsEventType.Click,
                 AnalyticsSubcategoryType.MENU_BAR_BOTTOMHUD,
                 AnalyticsWorkflowType.WORKFLOW_SELECTIONS)
             {

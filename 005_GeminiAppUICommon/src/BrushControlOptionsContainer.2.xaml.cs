@@ -159,17 +159,17 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
 
             case BrushControlSliderType.PenTilt:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetPenTiltSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.CustomRotation:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetCustomRotationSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.CustomRoundness:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetCustomRoundnessSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.WetEdgeMixRate:
@@ -323,11 +323,11 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         switch (name)
         {
             case BrushControlParameterName.TailOpacity:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlParameterName.TailFlow:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlParameterName.FlipXFalloff:
@@ -432,7 +432,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
     private void ShapeDynamicsFlipAxisSwitchChanged(bool selected, bool isXAxis)
     {
         CloseNumericKeypadPopup();
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.ShapeDynamics, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetFlipAxisJitter(selected, isXAxis, analyticsDataModel));
     }
 

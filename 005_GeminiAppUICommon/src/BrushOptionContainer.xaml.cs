@@ -1322,7 +1322,7 @@ namespace GeminiAppUICommon
                     subCategoryType = AnalyticsSubcategoryType.Eraser;
                     break;
                 case ToolType.kCaptureBrushTool:
-                    subCategoryType = AnalyticsSubcategoryType.kCaptureBrush;
+                    subCategoryType = AnalyticsSubcategoryType.Brush;
                     break;
             }
 

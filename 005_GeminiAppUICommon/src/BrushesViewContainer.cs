@@ -414,7 +414,7 @@ namespace GeminiAppUICommon
         {
             var selectedToolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
             var analyticSubCategory = AnalyticsSubcategoryType.None;
-            var analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_NONE;
+            var analyticsSubEventType = AnalyticsSubEventType.None;
             switch (selectedToolType)
             {
                 case gemini_uwp_bridge.ToolType.PixelBrush:

@@ -351,9 +351,9 @@ namespace GeminiAppUICommon
         void EndColorChange()
         {
             if (_isBackgroundColor)
-                ColorEventsBridge.reportColorSelected(_bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColor()), AnalyticsSubcategoryType.SubcategoryTypeColorPanel);
+                ColorEventsBridge.reportColorSelected(_bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColor()), AnalyticsSubcategoryType.Color);
             else
-                ColorEventsBridge.reportColorSelected(_bridgeContainer.ColorStateBridge(bridge => bridge.CurrentColor()), AnalyticsSubcategoryType.SubcategoryTypeColorPanel);
+                ColorEventsBridge.reportColorSelected(_bridgeContainer.ColorStateBridge(bridge => bridge.CurrentColor()), AnalyticsSubcategoryType.Color);
         }
 
         /// <summary>
@@ -780,7 +780,7 @@ namespace GeminiAppUICommon
         void ColorWheelExpanded(bool expand)
         {
             _bridgeContainer.DocumentViewStateBridge(bridge => bridge.SetValueForKey(ColorKeyType.IsColorWheelExpanded, expand));
-            ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.SubEventTypeColorWheelExpandCollapseButton, expand);
+            ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.ColorWheel, expand);
         }
 
         void ColorHistoryExpanded(bool expand)

@@ -552,7 +552,7 @@ namespace GeminiAppUICommon
         {
             gemini_ui.ViewNotifications.Notify("SHARE_ASSET_NOTIFICATION");
             // The asset content id is used both as the event context and as the content id.
-            gemini_uwp_bridge.AnalyticsDataModel analyticsData = new(gemini_uwp_bridge.AnalyticsEventType.INFORMATION, gemini_uwp_bridge.AnalyticsSubEventType.SHARE_FOR_REVIEW_STARTED, gemini_uwp_bridge.AnalyticsSubcategoryType.SHARE_FOR_REVIEW, gemini_uwp_bridge.AnalyticsWorkflowType.ISSUE_LOGGING)
+            gemini_uwp_bridge.AnalyticsDataModel analyticsData = new(gemini_uwp_bridge.AnalyticsEventType.INFORMATION, gemini_uwp_bridge.AnalyticsSubEventType.SHARE_FOR_REVIEW_STARTED, gemini_uwp_bridge.AnalyticsSubcategoryType.Share, gemini_uwp_bridge.AnalyticsWorkflowType.ISSUE_LOGGING)
                 {
                     EventContextGUID = _sharedAssetURLBridge.GetAssetContentID(),
                     ContentId = _sharedAssetURLBridge.GetAssetContentID()

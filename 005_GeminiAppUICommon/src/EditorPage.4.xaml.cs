@@ -521,7 +521,7 @@ namespace GeminiAppUICommon
                         _canvasView.IsDocumentUndergoingRotation = true;
                     };
                     StartDocumentTransformOperation(rotateCounterClockwiseAction);
-                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.DocumentRotation);
+                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
                 case DocumentSettingType.DocumentSettingsRotateClockwise:
                     if (_canvasView.IsDocumentUndergoingRotation)
@@ -535,7 +535,7 @@ namespace GeminiAppUICommon
                         _canvasView.IsDocumentUndergoingRotation = true;
                     };
                     StartDocumentTransformOperation(rotateClockwiseAction);
-                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.DocumentRotation);
+                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
                 case DocumentSettingType.DocumentSettingsTouchModifier:
                     OnTouchModifierStateToggled();

@@ -296,7 +296,7 @@ namespace GeminiAppUICommon
             // The open-started impression is sent only for new documents. Learn lessons also send
             // their own lesson-open impression.
             if (!_bridgeContainer.DocBridge(bridge => bridge.isPreExistingDoc()))
-                SendAnalyticsForRenderingSelectedCanvas(AnalyticsEventType.Impression,
+                SendAnalyticsForRenderingSelectedCanvas(AnalyticsEventType.Open,
                     AnalyticsSubEventType.OpenStarted,
                     AnalyticsSubcategoryType.EditorSessionState,
                     AnalyticsWorkflowType.DocumentOpen,
@@ -305,7 +305,7 @@ namespace GeminiAppUICommon
 
             if (_isLearn)
             {
-                SendAnalyticsForRenderingSelectedCanvas(AnalyticsEventType.Impression,
+                SendAnalyticsForRenderingSelectedCanvas(AnalyticsEventType.Open,
                     AnalyticsSubEventType.LearnLessonOpenStarted,
                     AnalyticsSubcategoryType.EditorSessionState,
                     AnalyticsWorkflowType.LearnLessonOpen,

@@ -113,8 +113,8 @@ namespace GeminiAppUICommon
         private void SendEyedropperModeSelectedAnalyticsEvent(bool isMultiColor)
         {
             AnalyticsDataModel analyticsEvent = new AnalyticsDataModel(
-                AnalyticsEventType.UserInteractionClickEvent,
-                isMultiColor ? AnalyticsSubEventType.EyedropperToolSelectMultiColor : AnalyticsSubEventType.EyedropperToolSelectSingleColor,
+                AnalyticsEventType.Click,
+                isMultiColor ? AnalyticsSubEventType.MultiColor : AnalyticsSubEventType.SingleColor,
                 AnalyticsSubcategoryType.EyedropperTool,
                 AnalyticsWorkflowType.Protools)
             { UIViewType = AnalyticsUIViewType.ToolOptionsPicker };

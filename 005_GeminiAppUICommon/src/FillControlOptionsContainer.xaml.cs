@@ -91,13 +91,13 @@ namespace GeminiAppUICommon
         private void FillControlPreserveTransparencyChanged(bool value)
         {
             _bridgeContainer.ToolsBridge(bridge => bridge.SetFillPreserveTransparency(value));
-            this.SendFillAnalyticsEvent(AnalyticsSubEventType.FillPreserveTransparency, value ? "true" : "false");
+            this.SendFillAnalyticsEvent(AnalyticsSubEventType.PreserveTransparency, value ? "true" : "false");
         }
 
         private void FillControlContiguousChanged(bool value)
         {
             _bridgeContainer.ToolsBridge(bridge => bridge.SetFillContiguous(value));
-            this.SendFillAnalyticsEvent(AnalyticsSubEventType.FillContiguous, value ? "true" : "false");
+            this.SendFillAnalyticsEvent(AnalyticsSubEventType.Contiguous, value ? "true" : "false");
         }
 
         /// <inheritdoc/>
@@ -226,7 +226,7 @@ namespace GeminiAppUICommon
             // when the wand is selected, and to fill otherwise.
             bool isWandTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType == ToolType.Wand);
             AnalyticsSubcategoryType subcategory = isWandTool ? AnalyticsSubcategoryType.MagicWandTool : AnalyticsSubcategoryType.FillTool;
-            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.UserInteractionClickEvent, subEventType, subcategory, AnalyticsWorkflowType.Protools)
+            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategory, AnalyticsWorkflowType.Protools)
             {
                 EventValue = eventValue
             };

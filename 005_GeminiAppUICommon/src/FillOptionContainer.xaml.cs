@@ -680,7 +680,7 @@ namespace GeminiAppUICommon
         public void SelectionOptionHandlerComplete(gemini_ui.SelectionOptionType type)
         {
             var analyticsParams = new AnalyticsViewDataModel(
-                     AnalyticsEventType.UIClick,
+                     AnalyticsEventType.Click,
                      AnalyticsSubcategoryType.Tools,
                      AnalyticsWorkflowType.SelectionOptionTool)
             {

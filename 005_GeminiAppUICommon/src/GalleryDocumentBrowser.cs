@@ -1156,7 +1156,7 @@ namespace GeminiAppUICommon
                     change = "descending";
                     break;
             };
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, change, AnalyticsSubEventType.Sort_By_Order, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, change, AnalyticsSubEventType.SortOrder, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
         }
 
         private void SortOrderChangedEventHandler(object sender, SortOrder selectedSortField)
@@ -1918,13 +1918,13 @@ namespace GeminiAppUICommon
                         }
                     case MoreActionItemTypeForAsset.MakeAvailableOnline:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Make_Available_Offline_Button_NO_ON);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOffline);
                             _dataSource.UnpinAsssetAtIndex(progressBridge, selectedIndex);
                             break;
                         }
                     case MoreActionItemTypeForAsset.MakeAvailableOffline:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Make_Available_Offline_Button_NO_OFF);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOffline);
                             // The spinner dialog is created before its content's cancel hook is
                             // attached, so the dialog must not be null here. MakeAvailableOffline
                             // always creates one.
@@ -2238,8 +2238,8 @@ namespace GeminiAppUICommon
             if (_isFolder)
                 assetType = AnalyticsSubcategoryType.CloudDocumentFolder;
             else
-                assetType = AnalyticsSubcategoryType.CloudDocument;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.DataRendering, AnalyticsSubEventType.Rename_Modal, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
+                assetType = AnalyticsSubcategoryType.Document;
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Render, AnalyticsSubEventType.Rename_Modal, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
 
         }
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
@@ -2248,7 +2248,7 @@ namespace GeminiAppUICommon
             if (_isFolder)
                 assetType = AnalyticsSubcategoryType.CloudDocumentFolder;
             else
-                assetType = AnalyticsSubcategoryType.CloudDocument;
+                assetType = AnalyticsSubcategoryType.Document;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, subEventType, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
 
         }

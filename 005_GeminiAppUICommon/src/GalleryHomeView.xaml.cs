@@ -442,7 +442,7 @@ namespace GeminiAppUICommon
             if (_documentBrowser.Documents.Count > 0)
             {
                 _recentsContainer.Visibility = Visibility.Visible;
-                _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.HomeView);
+                _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.Home);
             }
             else
             {
@@ -538,10 +538,10 @@ namespace GeminiAppUICommon
             }
             else
             {
-                OpenAssetIndexAndWorkflow tuple = new OpenAssetIndexAndWorkflow() { index = index, workflowType = AnalyticsWorkflowType.HomeView };
+                OpenAssetIndexAndWorkflow tuple = new OpenAssetIndexAndWorkflow() { index = index, workflowType = AnalyticsWorkflowType.Home };
                 ViewNotifications.Notify(kDocumentBrowserOpenSelectedDocumentNotification, tuple);
             }
-            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.HomeView);
+            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.Home);
         }
 
         private void OnOpenContextualMenuForSelectedDocumentEvent(FrameworkElement sender, int index)
@@ -722,7 +722,7 @@ namespace GeminiAppUICommon
 
                         case MoreActionItemTypeForAsset.ShareLink:
                             {
-                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ShareLinkOptionClickedInHomeView);
+                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ShareLink);
                                 ViewNotifications.Notify(kDocumentBrowserShareLinkNotification, _documentBrowser.GetAssetIndex());
                                 break;
                             }
@@ -773,10 +773,10 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType subEventType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UserClick,
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click,
                                                                 subEventType,
                                                                 AnalyticsSubcategoryType.MoreOptionsMenu,
-                                                                AnalyticsWorkflowType.HomeView)
+                                                                AnalyticsWorkflowType.Home)
             {
                 UIViewType = _documentBrowser.ActiveView == DocumentViewPresenter.View_Normal ? AnalyticsUIViewType.HomeView_LayoutGrid : AnalyticsUIViewType.HomeView_LayoutList
             });
@@ -786,16 +786,16 @@ namespace GeminiAppUICommon
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AppUI,
                                                                 AnalyticsSubEventType.RenameModal,
-                                                                AnalyticsSubcategoryType.HomeView,
-                                                                AnalyticsWorkflowType.HomeView));
+                                                                AnalyticsSubcategoryType.Home,
+                                                                AnalyticsWorkflowType.Home));
         }
 
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UserClick,
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click,
                                                                subEventType,
-                                                               AnalyticsSubcategoryType.HomeView,
-                                                               AnalyticsWorkflowType.HomeView));
+                                                               AnalyticsSubcategoryType.Home,
+                                                               AnalyticsWorkflowType.Home));
         }
 
         private void DismissOfflinePopOver()
@@ -1259,10 +1259,10 @@ namespace GeminiAppUICommon
 
         void WhatsNewClicked(object sender, RoutedEventArgs e)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UserClick, 
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, 
                                                                 AnalyticsSubEventType.WhatsNew, 
                                                                 AnalyticsSubcategoryType.WhatsNew, 
-                                                                AnalyticsWorkflowType.HomeView));
+                                                                AnalyticsWorkflowType.Home));
 
             ShowUpcomingFeaturesEvent?.Invoke(sender);
         }
@@ -1275,10 +1275,10 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForBannerClick(AnalyticsSubEventType subEventType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UserClick,
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click,
                                                                 subEventType,
                                                                 AnalyticsSubcategoryType.WebPage,
-                                                                AnalyticsWorkflowType.HomeView));
+                                                                AnalyticsWorkflowType.Home));
         }
 
         void HomeTourButtonKeyUpHandler(object sender, KeyRoutedEventArgs e)

@@ -650,7 +650,7 @@ void callback1(object s, Microsoft.UI.Xaml.RoutedEventArgs e)
 {
 if (weakGalleryPage != null && weakGalleryPage.TryGetTarget(out var target))
 {
-AnalyticsDataModel collabAlertCtaClickAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.CollabOk, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.HomeGalleryScan);
+AnalyticsDataModel collabAlertCtaClickAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.OK, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.HomeGalleryScan);
 collabAlertCtaClickAnalyticsModel.ContentCategory = AnalyticsContentCategoryType.MessageBar;
 AnalyticsBridge.reportEvent(collabAlertCtaClickAnalyticsModel);
 }
@@ -662,7 +662,7 @@ if (weakGalleryPage != null && weakGalleryPage.TryGetTarget(out var target))
 {
 // Opening a copy leaves the original untouched while collaborators have it open.
 CopyAndOpenDocument();
-AnalyticsDataModel collabAlertCtaClickAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.CollabMakeACopy, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.HomeGalleryScan);
+AnalyticsDataModel collabAlertCtaClickAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.MakeCopy, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.HomeGalleryScan);
 collabAlertCtaClickAnalyticsModel.ContentCategory = AnalyticsContentCategoryType.MessageBar;
 AnalyticsBridge.reportEvent(collabAlertCtaClickAnalyticsModel);
 }

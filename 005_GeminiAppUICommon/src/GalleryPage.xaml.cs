@@ -213,7 +213,7 @@ namespace GeminiAppUICommon
                 ShowToast(toast);
 
                 // send analytics data for pay wall page exit
-                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_PAYWALL, AnalyticsSubEventType.AE_SUB_EVENT_TYPE_METRIC, AnalyticsSubcategoryType.AE_SUB_CATEGORY_TYPE_CANCEL_UPGRADE_BTN, AnalyticsWorkflowType.AE_WORKFLOW_UPSELL)
+                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_PAYWALL, AnalyticsSubEventType.AE_SUB_EVENT_TYPE_METRIC, AnalyticsSubcategoryType.Upgrade, AnalyticsWorkflowType.AE_WORKFLOW_UPSELL)
                 {
                     UIViewType = AnalyticsUIViewType.AE_UI_VIEW_PAYWALL,
                     EventValue = PaywallPageContainer.UpgradePageSource
@@ -497,7 +497,7 @@ namespace GeminiAppUICommon
 
         void SendAnalyticsEventForNavigation(AnalyticsSubEventType subEventType)
         {
-            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_UI, subEventType, AnalyticsSubcategoryType.AE_SUB_CATEGORY_TYPE_BTN_HIT, AnalyticsWorkflowType.AE_WORKFLOW_HOME_PAGE);
+            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_UI, subEventType, AnalyticsSubcategoryType.AE_SUB_CATEGORY_TYPE_BTN_HIT, AnalyticsWorkflowType.Home);
             AnalyticsBridge.reportEvent(analyticsDataModel);
         }
         private void RunPerformanceTestCases(object sender, RoutedEventArgs e)

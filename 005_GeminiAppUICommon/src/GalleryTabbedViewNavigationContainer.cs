@@ -241,7 +241,7 @@ namespace GeminiAppUICommon
                         _topGalleryContainer.Children.Add(_sharedDocumentBrowser);
 
                         SetRelativeViewParams(_sharedDocumentBrowser);
-                        SendAnalyticsEventForPageRender(AnalyticsWorkflowType.ShareMenuWorkflow);
+                        SendAnalyticsEventForPageRender(AnalyticsWorkflowType.Share);
                     }
                     break;
 

@@ -253,7 +253,7 @@ namespace GeminiAppUICommon
     {
       var featuresPopup = new UpcomingFeaturesPopup(true, sender);
       featuresPopup.Show();
-      AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Impression,
+      AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open,
                                                    AnalyticsSubEventType.Popover_OpenedWalkThroughOfUpcomingFeatures,
                                                    AnalyticsSubcategoryType.ViewSupplementalContent,
                                                    AnalyticsWorkflowType.Awareness)
@@ -516,7 +516,7 @@ namespace GeminiAppUICommon
         var animDoubleX = _formatPickerPopup.PopupElement.AnimateDoubleProperty("(UIElement.Opacity)", 0, 1, 200);
         animDoubleX.Begin();
 
-        AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Impression,
+        AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open,
                                               AnalyticsSubEventType.Popover_OpenedFormatEditor,
                                               AnalyticsSubcategoryType.CreateFile,
                                               AnalyticsWorkflowType.Creation)

@@ -441,7 +441,7 @@ namespace GeminiAppUICommon
             // Unloaded first so the dialog is gone before the editor is told to leave.
             UnloadInviteInWebView();
             // send notification to home screen/cc_fe to show an EDH banner
-            ViewNotifications.Notify("INVITE_LEAVE_EDITOR_NOTIFICATION", new AnalyticsViewDataModel(AnalyticsEventType.AnalyticsOnTapEvent, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow));
+            ViewNotifications.Notify("INVITE_LEAVE_EDITOR_NOTIFICATION", new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow));
         }
 
         private void RemoveFulfilled(JsonObject messageData)

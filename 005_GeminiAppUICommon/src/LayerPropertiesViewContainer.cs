@@ -2107,7 +2107,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		return new AnalyticsViewDataModel(AnalyticsEventType.ACTION,
 			AnalyticsSubcategoryType.PROPERTIES,
 			AnalyticsWorkflowType.LAYERS)
-		{ UIViewType = AnalyticsUIViewType.PROPERTY_PANEL };
+		{ UIViewType = AnalyticsUIViewType.Panel };
 	}
 
 	/// <summary>
@@ -2117,8 +2117,8 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private AnalyticsViewDataModel AnalyticsViewDataModelForMotionOperation()
 	{
 		return new AnalyticsViewDataModel(AnalyticsEventType.ACTION,
-			AnalyticsSubcategoryType.MOTION_SETTINGS_PANEL,
+			AnalyticsSubcategoryType.MotionSettings,
 			AnalyticsWorkflowType.ANIMATE)
-		{ UIViewType = AnalyticsUIViewType.PROPERTY_PANEL };
+		{ UIViewType = AnalyticsUIViewType.Panel };
 	}
 }

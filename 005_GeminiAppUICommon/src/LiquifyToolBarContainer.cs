@@ -1007,7 +1007,7 @@ namespace GeminiAppUICommon
         private static AnalyticsViewDataModel CreateAnalyticsViewDataModel()
         {
             var analyticsSubcategoryType = AnalyticsSubcategoryType.ModalTools;
-            var analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.ViewSelect, analyticsSubcategoryType,
+            var analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, analyticsSubcategoryType,
                 AnalyticsWorkflowType.ModalToolBar)
             {
                 UIViewType = AnalyticsUIViewType.ToolBar

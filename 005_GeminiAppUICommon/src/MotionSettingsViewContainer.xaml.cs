@@ -195,7 +195,7 @@ namespace GeminiAppUICommon
         /// animation workflow, shown in bottom-panel view mode.
         /// </summary>
         private AnalyticsViewDataModel AnalyticsViewDataModelForMotionSettingsOperation() =>
-            new AnalyticsViewDataModel(AnalyticsEventType.UserAction, AnalyticsSubcategoryType.UserActionMotionSettings, AnalyticsWorkflowType.AnimationWorkflow)
+            new AnalyticsViewDataModel(AnalyticsEventType.UserAction, AnalyticsSubcategoryType.MotionSettings, AnalyticsWorkflowType.AnimationWorkflow)
             {
                 UIViewType = AnalyticsUIViewType.BottomPanelViewMode,
             };

@@ -38,12 +38,12 @@ namespace GeminiAppUICommon
 
             // The impression is reported from the constructor, so it counts each container built
             // even if it is never shown.
-            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Impression, gemini_uwp_bridge.AnalyticsSubEventType.Default, gemini_uwp_bridge.AnalyticsUIViewType.UpgradePageContainer, "", "");
+            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Open, gemini_uwp_bridge.AnalyticsSubEventType.Default, gemini_uwp_bridge.AnalyticsUIViewType.UpgradePageContainer, "", "");
         }
 
         private void CloseButtonClicked()
         {
-            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.ButtonTapped, gemini_uwp_bridge.AnalyticsSubEventType.Cancel, gemini_uwp_bridge.AnalyticsUIViewType.Modal, "", "");
+            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Click, gemini_uwp_bridge.AnalyticsSubEventType.Cancel, gemini_uwp_bridge.AnalyticsUIViewType.Modal, "", "");
             HidePaywallEvent?.Invoke();
         }
 
@@ -57,7 +57,7 @@ namespace GeminiAppUICommon
                 // The purchase is started before the tap is reported, so the event goes out only
                 // after BeginPurchase returns without throwing.
                 BeginPurchase();
-                SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.ButtonTapped, gemini_uwp_bridge.AnalyticsSubEventType.PurchaseProduct, gemini_uwp_bridge.AnalyticsUIViewType.Modal, "", "");
+                SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Click, gemini_uwp_bridge.AnalyticsSubEventType.PurchaseProduct, gemini_uwp_bridge.AnalyticsUIViewType.Modal, "", "");
             }
             else
             {
@@ -89,7 +89,7 @@ namespace GeminiAppUICommon
                                           null,
                                           null);
             DialogManager.GetInstance().ShowAsync(_noNetworkDialog);
-            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Impression, gemini_uwp_bridge.AnalyticsSubEventType.Impression, gemini_uwp_bridge.AnalyticsUIViewType.Dialog, LocalizationUtils.GetLocalizedString("GEM_IAP_ERROR_TITLE_NO_INTERNET_CONNECTION"), LocalizationUtils.GetLocalizedString("GEM_IAP_ERROR_MESSAGE_NO_INTERNET_CONNECTION"));
+            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Open, gemini_uwp_bridge.AnalyticsSubEventType.Impression, gemini_uwp_bridge.AnalyticsUIViewType.Dialog, LocalizationUtils.GetLocalizedString("GEM_IAP_ERROR_TITLE_NO_INTERNET_CONNECTION"), LocalizationUtils.GetLocalizedString("GEM_IAP_ERROR_MESSAGE_NO_INTERNET_CONNECTION"));
         }
 
         private void BeginPurchase()

@@ -209,7 +209,7 @@ namespace GeminiAppUICommon
                                 AnalyticsSubcategoryType.GridConfigure,
                                 AnalyticsWorkflowType.Guides)
             {
-                UIViewType = AnalyticsUIViewType.ControlPanel,
+                UIViewType = AnalyticsUIViewType.Panel,
                 ContentCategory = AnalyticsContentCategoryType.Guides
             };
             AnalyticsBridge.reportEvent(analyticsData);
@@ -476,11 +476,11 @@ namespace GeminiAppUICommon
             AppSettingsBridge.SetRotationSnappingEnabled(value);
             var analyticsData = new AnalyticsDataModel(
                                 AnalyticsEventType.Tracking,
-                                AnalyticsSubEventType.TrackingViewRotationSnappingUsed,
+                                AnalyticsSubEventType.RotationSnapping,
                                 AnalyticsSubcategoryType.GestureSnapping,
                                 AnalyticsWorkflowType.Guides)
             {
-                UIViewType = AnalyticsUIViewType.ControlPanel,
+                UIViewType = AnalyticsUIViewType.Panel,
                 EventValue = value.ToString()
             };
             AnalyticsBridge.reportEvent(analyticsData);
@@ -495,7 +495,7 @@ namespace GeminiAppUICommon
                                 AnalyticsSubcategoryType.GestureSnapping,
                                 AnalyticsWorkflowType.Guides)
             {
-                UIViewType = AnalyticsUIViewType.ControlPanel,
+                UIViewType = AnalyticsUIViewType.Panel,
                 EventValue = value.ToString()
             };
             AnalyticsBridge.reportEvent(analyticsData);
@@ -506,11 +506,11 @@ namespace GeminiAppUICommon
             AppSettingsBridge.SetRotationSnappingAngle(angle);
             var analyticsData = new AnalyticsDataModel(
                                 AnalyticsEventType.Tracking,
-                                AnalyticsSubEventType.TrackingViewRotationSnappingUsed,
+                                AnalyticsSubEventType.RotationSnapping,
                                 AnalyticsSubcategoryType.GestureSnapping,
                                 AnalyticsWorkflowType.Guides)
             {
-                UIViewType = AnalyticsUIViewType.ControlPanel,
+                UIViewType = AnalyticsUIViewType.Panel,
                 EventValue = angle.ToString()
             };
             AnalyticsBridge.reportEvent(analyticsData);

@@ -25,7 +25,7 @@ namespace GeminiAppUICommon
             Unloaded += PremiumFeaturesContainerUnloaded;
             // Reported at construction, not on Loaded, so the count covers containers built even
             // if never shown.
-            SendAnalyticEvent(AnalyticsEventType.Impression, AnalyticsSubEventType.Default, AnalyticsUIViewType.UpgradePageContainer);
+            SendAnalyticEvent(AnalyticsEventType.Open, AnalyticsSubEventType.Default, AnalyticsUIViewType.UpgradePageContainer);
         }
 
         private void PremiumFeaturesContainerLoaded(object sender, RoutedEventArgs e)
@@ -45,7 +45,7 @@ namespace GeminiAppUICommon
             // Listeners are told first, so the cancel event is reported after the close handler
             // has run and started hiding.
             PremiumFeaturesCloseButtonEvent?.Invoke();
-            SendAnalyticEvent(AnalyticsEventType.ButtonTapped, AnalyticsSubEventType.Cancel, AnalyticsUIViewType.Modal);
+            SendAnalyticEvent(AnalyticsEventType.Click, AnalyticsSubEventType.Cancel, AnalyticsUIViewType.Modal);
         }
 
         private void SendAnalyticEvent(AnalyticsEventType eventType, AnalyticsSubEventType subEventType, AnalyticsUIViewType viewType)

@@ -146,7 +146,7 @@ namespace GeminiAppUICommon
         public void SelectionOptionHandlerComplete(gemini_ui.SelectionOptionType type)
         {
             AnalyticsViewDataModel actionDataModel = new AnalyticsViewDataModel(gemini_uwp_bridge.AnalyticsEventType.AETUIEvent,
-                                                                                gemini_uwp_bridge.AnalyticsSubcategoryType.ASCNoneType,
+                                                                                gemini_uwp_bridge.AnalyticsSubcategoryType.None,
                                                                                 gemini_uwp_bridge.AnalyticsWorkflowType.AWTDocumentOpen);
             actionDataModel.UIViewType = AnalyticsUIViewType.AUITOolbar;
 

@@ -730,7 +730,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private AnalyticsViewDataModel createShapeSelectionAnalyticsData(bool isBasicShape)
         {
-            return new AnalyticsViewDataModel(AnalyticsEventType.AnalyticsEventClickSameState, isBasicShape ? AnalyticsSubcategoryType.BasicShapeButton : AnalyticsSubcategoryType.Shapes, AnalyticsWorkflowType.UsingShapes)
+            return new AnalyticsViewDataModel(AnalyticsEventType.Click, isBasicShape ? AnalyticsSubcategoryType.BasicShapeButton : AnalyticsSubcategoryType.Shapes, AnalyticsWorkflowType.UsingShapes)
             {
                 UIViewType = AnalyticsUIViewType.WorkspaceUIView
             };

@@ -145,7 +145,7 @@ namespace GeminiAppUICommon {
 
         private AnalyticsViewDataModel createExportPSDAnalyticsViewData()
         {
-            AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.operation, AnalyticsSubcategoryType.esExportPSD, AnalyticsWorkflowType.canvasView);
+            AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.operation, AnalyticsSubcategoryType.esExportPSD, AnalyticsWorkflowType.Canvas);
             viewDataModel.UIViewType = AnalyticsUIViewType.Canvas;
             return viewDataModel;
         }
@@ -154,7 +154,7 @@ namespace GeminiAppUICommon {
         private async void CancelExportOperation()
         {
             // Send analytics event of operation cancelation
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.operationCancel, AnalyticsSubEventType.operationCanceledUndefined, AnalyticsSubcategoryType.esSendToDesktopAppExportPSD, AnalyticsWorkflowType.canvasView) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Close, AnalyticsSubEventType.operationCanceledUndefined, AnalyticsSubcategoryType.esSendToDesktopAppExportPSD, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
 
             if (_asyncExportProgressBridge != null)
             {
@@ -292,14 +292,14 @@ void LaunchDesktopApplicationResponseHandlerAsync(ShareToDesktopApplicationBridg
                 ToastItem toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_SEND_TO_ILLUSTRATOR_EXPORT_SUCCESS_TOAST";
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
-                analyticsEvent = AnalyticsEventType.apResponseSuccess;
+                analyticsEvent = AnalyticsEventType.Success;
             }
             else
             {
                 ToastItem toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_SHARE_APP_NOT_LAUNCHED_TOAST";
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
-                analyticsEvent = AnalyticsEventType.apResponseFailure;
+                analyticsEvent = AnalyticsEventType.Failure;
 
                 if (error != null)
                 {
@@ -316,7 +316,7 @@ void LaunchDesktopApplicationResponseHandlerAsync(ShareToDesktopApplicationBridg
             }
 
             // Report analytics event
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(analyticsEvent, AnalyticsSubEventType.apLaunchSent, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.canvasView) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas, ErrorDesc = errorDescription, ErrorCode = errorCode, ErrorType = domain, ErrorEventValue = eventValue });
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(analyticsEvent, AnalyticsSubEventType.apLaunchSent, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas, ErrorDesc = errorDescription, ErrorCode = errorCode, ErrorType = domain, ErrorEventValue = eventValue });
         }
 
 
@@ -337,12 +337,12 @@ void LaunchDesktopApplicationResponseHandlerAsync(ShareToDesktopApplicationBridg
                 toastItem.ToastText = "GEM_SHARE_ILLUSTRATOR_APP_NOT_FOUND_TOAST";
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
 
-                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.shareAppNotFound, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.canvasView) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.shareAppNotFound, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
             }
             else
             {
                 // Desktop Application is installed, Launch Illustrator
-                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.shareAppFound, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.canvasView) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.shareAppFound, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
 
                 ExportFileAndLaunchApplicationAsync(_bridgeContainer, _sapIdentifier);
             }

@@ -270,7 +270,7 @@ namespace GeminiAppUICommon
                 subEventType,
                 gemini_uwp_bridge.AnalyticsSubcategoryType.Ui,
                 gemini_uwp_bridge.AnalyticsWorkflowType.SharedView)
-            { UIViewType = (_documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.GridView) ? gemini_uwp_bridge.AnalyticsUIViewType.Small_Grid : gemini_uwp_bridge.AnalyticsUIViewType.List });
+            { UIViewType = (_documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.GridView) ? gemini_uwp_bridge.AnalyticsUIViewType.Grid : gemini_uwp_bridge.AnalyticsUIViewType.List });
         }
 
         private void PropertyChangedEventHandler(object sender, PropertyChangedEventArgs e)
@@ -482,7 +482,7 @@ namespace GeminiAppUICommon
                     sortDirectionString = "descending";
                     break;
             }
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, sortDirectionString, gemini_uwp_bridge.AnalyticsSubEventType.SelectSortDirectionFilter, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, sortDirectionString, gemini_uwp_bridge.AnalyticsSubEventType.SortFilter, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
         }
 
         private void ViewPresenterChangedClickHandler(bool isListView)
@@ -498,7 +498,7 @@ namespace GeminiAppUICommon
             // thumbnail sizes.
             _documentBrowser.UpdateRenditionsSize();
 
-            gemini_uwp_bridge.AnalyticsUIViewType presenterType = isListView ? gemini_uwp_bridge.AnalyticsUIViewType.List : gemini_uwp_bridge.AnalyticsUIViewType.Small_Grid;
+            gemini_uwp_bridge.AnalyticsUIViewType presenterType = isListView ? gemini_uwp_bridge.AnalyticsUIViewType.List : gemini_uwp_bridge.AnalyticsUIViewType.Grid;
             _headerView.SendAnalyticsForPresenterViewChange(presenterType, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
         }
 

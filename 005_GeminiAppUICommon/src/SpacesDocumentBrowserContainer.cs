@@ -633,7 +633,7 @@ namespace GeminiAppUICommon
                                 ViewNotifications.Notify(kDocumentBrowserSpaceAssetShareLinkNotification, spaceShareResultArgs);
                                 break;
                             case MoreActionItemTypeForAsset.Version:
-                                this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.AnalyticsSubEventTypeVersionHistoryClickCloudDocGallery);
+                                this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ViewVersionHistory);
                                 ViewNotifications.Notify(kDocumentBrowserVersionNotification, index);
                                 break;
                             case MoreActionItemTypeForAsset.ReportAbuse:
@@ -661,7 +661,7 @@ namespace GeminiAppUICommon
             var subCategoryType = this._isFolder ? AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocFolder : AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocDocument;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeAction, subEventType, subCategoryType, AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces)
             {
-                UIViewType = this.DataSource.LayoutStyle == OrganizerLayoutStyle.List ? AnalyticsUIViewType.AnalyticsUIViewTypeSpacesList : AnalyticsUIViewType.AnalyticsUIViewTypeSpacesGrid
+                UIViewType = this.DataSource.LayoutStyle == OrganizerLayoutStyle.List ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid
             });
         }
         private void DismissOfflinePopOver()
@@ -1196,12 +1196,12 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForRenderingRenameModal()
         {
-            var subCategoryType = _isFolder ? AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocRenameModalFolder : AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocRenameModalDocument;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeScreen, AnalyticsSubEventType.AnalyticsSubEventTypeRenderCloudDocRenameModal, subCategoryType, AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces));
+            var subCategoryType = _isFolder ? AnalyticsSubcategoryType.FolderRename : AnalyticsSubcategoryType.DocumentRename;
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeScreen, AnalyticsSubEventType.ModalRender, subCategoryType, AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces));
         }
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
         {
-            var subCategoryType = _isFolder ? AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocRenameModalFolder : AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocRenameModalDocument;
+            var subCategoryType = _isFolder ? AnalyticsSubcategoryType.FolderRename : AnalyticsSubcategoryType.DocumentRename;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeAction, subEventType, subCategoryType, AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces));
         }
 

@@ -58,7 +58,7 @@ namespace GeminiAppUICommon
             bool isStencilActive = _bridgeContainer.StencilViewContainerBridge<bool>(bridge => bridge.IsStencilActive());
 
             var analyticsData = new AnalyticsViewDataModel(
-                AnalyticsEventType.SubcategorySelected,
+                AnalyticsEventType.Click,
                 AnalyticsSubcategoryType.Stencil,
                 AnalyticsWorkflowType.Toolbox)
             {

@@ -638,7 +638,7 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel CreateSelectionAnalyticsViewData()
         {
             AnalyticsViewDataModel data = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
-                                                                     AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_LAYER_EVENT,
+                                                                     AnalyticsSubcategoryType.Layer,
                                                                      AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW);
             data.UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TASKBAR;
             return data;
@@ -647,7 +647,7 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel CreateMotionAnalyticsViewData()
         {
             AnalyticsViewDataModel data = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
-                                                                     AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_MOTION_EVENT,
+                                                                     AnalyticsSubcategoryType.Motion,
                                                                      AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW);
             data.UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TASKBAR;
             return data;
@@ -1592,7 +1592,7 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation()
         {
             var analyticsViewModel = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
-                                       AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_LAYER_OPERATION,
+                                       AnalyticsSubcategoryType.Layer,
                                        AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_VIA_CONTEXT_MENU)
             { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
             return analyticsViewModel;

@@ -138,7 +138,7 @@ namespace GeminiAppUICommon
                 {
                     missingFontsDialog.Hide();
                     missingFontsDialog = null;
-                    SendDialogClickAnalyticsEvent(false, AnalyticsSubEventType.ADOBE_ANALYTICS_SUB_EVENT_TYPE_OK);
+                    SendDialogClickAnalyticsEvent(false, AnalyticsSubEventType.OK);
                     _missingFontDialogPresented = false;
                 },
                 (senderDialog, e) =>
@@ -405,7 +405,7 @@ namespace GeminiAppUICommon
             {
                 analyticsData = new AnalyticsDataModel(AnalyticsEventType.ADOBE_ANALYTICS_EVENT_TYPE_QOS,
                                                   subEventType,
-                                                  AnalyticsSubcategoryType.ADOBE_ANALYTICS_SUBCATEGORY_TEXT_MISSING_FONTS,
+                                                  AnalyticsSubcategoryType.MissingFonts,
                                                   AnalyticsWorkflowType.ADOBE_ANALYTICS_WORKFLOW_TEXT);
             }
             else
@@ -430,7 +430,7 @@ namespace GeminiAppUICommon
             {
                 analyticsData = new AnalyticsDataModel(AnalyticsEventType.ADOBE_ANALYTICS_EVENT_TYPE_INTERNAL_STATUSEVENT,
                                                AnalyticsSubEventType.ADOBE_ANALYTICS_SUB_EVENT_TEXT_MISSING_FONT_POPUP,
-                                               AnalyticsSubcategoryType.ADOBE_ANALYTICS_SUBCATEGORY_TEXT_MISSING_FONTS,
+                                               AnalyticsSubcategoryType.MissingFonts,
                                                AnalyticsWorkflowType.ADOBE_ANALYTICS_WORKFLOW_TEXT);
             }
             else

@@ -228,7 +228,7 @@ namespace GeminiAppUICommon
                     bridge.SetFont(_fontNames[fontFamilyIndex].getAsciiName(), fontStyleIndex));
 
                 SendAnalyticsForFontsDropdownClickEvent(
-                            isFontFamilySelected ? AnalyticsSubEventType.FontFamilyClick : AnalyticsSubEventType.FontStyleClick,
+                            isFontFamilySelected ? AnalyticsSubEventType.FontFamily : AnalyticsSubEventType.FontStyle,
                             psName
                 );
             }
@@ -274,7 +274,7 @@ namespace GeminiAppUICommon
 
         void FontFamilyDropdownTappedEventHandler(int noOfFontFamilies)
         {
-            SendAnalyticsForFontsDropdownRenderEvent(AnalyticsSubEventType.FontFamilyClick, noOfFontFamilies.ToString());
+            SendAnalyticsForFontsDropdownRenderEvent(AnalyticsSubEventType.FontFamily, noOfFontFamilies.ToString());
         }
 
         void FontStyleDropdownTappedEventHandler(int noOfFontStyles)
@@ -287,7 +287,7 @@ namespace GeminiAppUICommon
             {
                 _textPropertiesView.OpenFontStyleDropdown();
 
-                SendAnalyticsForFontsDropdownRenderEvent(AnalyticsSubEventType.FontStyleClick, noOfFontStyles.ToString());
+                SendAnalyticsForFontsDropdownRenderEvent(AnalyticsSubEventType.FontStyle, noOfFontStyles.ToString());
             }
         }
 
@@ -747,7 +747,7 @@ namespace GeminiAppUICommon
                 bridge => bridge.GetFontSize());
 
             SendAnalyticsForTextPropertiesChangedEvent(
-                AnalyticsSubEventType.FontSizeChange,
+                AnalyticsSubEventType.FontSize,
                 AnalyticsUIViewType.ContextualUI,
                 currentFontSize.ToString()
             );

@@ -421,7 +421,7 @@ namespace GeminiAppUICommon
                     }
                     break;
                 case TopBarElementType.Home:
-                    ViewNotifications.Notify(kHomeButtonPressNotification, new AnalyticsViewDataModel(AnalyticsEventType.AE_VIEW_TAPPED, AnalyticsSubcategoryType.AS_HOME_BUTTON, AnalyticsWorkflowType.AW_PSDESIGN));
+                    ViewNotifications.Notify(kHomeButtonPressNotification, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Home, AnalyticsWorkflowType.AW_PSDESIGN));
                     break;
                 // The cancel counterpart: it aborts a transform or liquify, or cancels grid
                 // editing and discards its changes.
@@ -447,7 +447,7 @@ namespace GeminiAppUICommon
                     break;
                 case TopBarElementType.CreateGrid:
                     ViewNotifications.Notify("CREATE_GRID_NOTIFICATION", PerspectiveCaptureType.NORMAL);
-                    AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AE_VIEW_TAPPED, AnalyticsSubEventType.AE_ADD_BUTTON_INTERACTED, AnalyticsSubcategoryType.AS_XD_EXIT_PERSPECTIVE_EXPAND_EDIT_TOOL, AnalyticsWorkflowType.AW_PSXD) { UIViewType = AnalyticsUIViewType.AUI_VIEW_DRAWING_VIEW, ContentCategory = AnalyticsContentCategoryType.ACCT_SKETCH_PLACEPHOTOS });
+                    AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.AE_ADD_BUTTON_INTERACTED, AnalyticsSubcategoryType.AS_XD_EXIT_PERSPECTIVE_EXPAND_EDIT_TOOL, AnalyticsWorkflowType.AW_PSXD) { UIViewType = AnalyticsUIViewType.AUI_VIEW_DRAWING_VIEW, ContentCategory = AnalyticsContentCategoryType.ACCT_SKETCH_PLACEPHOTOS });
                     break;
                 case TopBarElementType.Undo:
                     // The toast is posted before the undo runs. When nothing can be undone, a
@@ -505,13 +505,13 @@ namespace GeminiAppUICommon
                 case TopBarElementType.FlipLayerHorizontally:
                     _bridgeContainer.LayersBridge(bridge =>
                     {
-                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.CWHorizontally, new AnalyticsViewDataModel(AnalyticsEventType.AE_VIEW_TAPPED, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
+                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.CWHorizontally, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
                     });
                     break;
                 case TopBarElementType.FlipLayerVertically:
                     _bridgeContainer.LayersBridge(bridge =>
                     {
-                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.CWVertically, new AnalyticsViewDataModel(AnalyticsEventType.AE_VIEW_TAPPED, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
+                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.CWVertically, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
                     });
                     break;
                 case TopBarElementType.Nudge:
