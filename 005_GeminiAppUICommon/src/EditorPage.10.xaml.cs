@@ -97,13 +97,13 @@ namespace GeminiAppUICommon
                     // slide-in from off screen.
                     if (!_wasInTransformMode)
                     {
-                        storyboard.AddNewDoubleAnimationToStoryboard(from: -_topBarContainer.ActualHeight, to: 0, duration: 200, target: _topBarContainer.RenderTransform, propertyPath: "Y");
+                        storyboard.AddNewDoubleAnimationToStoryboard(fromValue: -_topBarContainer.ActualHeight, toValue: 0, durationInMilliSeconds: 200, target: _topBarContainer.RenderTransform, targetProperty: "Y");
                         AddAnimationForHidingTaskbarPanel(storyboard);
                     }
                     // Set after the check above, so repeated calls in full screen do not animate
                     // again. The exit branches reset it to false.
                     _wasInTransformMode = true;
-                    storyboard.AddNewDoubleAnimationToStoryboard(from: 1, to: 0, duration: 200, target: _exitFullScreenControl, propertyPath: "(UIElement.Opacity)");
+                    storyboard.AddNewDoubleAnimationToStoryboard(fromValue: 1, toValue: 0, durationInMilliSeconds: 200, target: _exitFullScreenControl, targetProperty: "(UIElement.Opacity)");
 
                     // Otherwise, we need to preserve the layer stack's visibility state.
                     if (_layerStackVisible)
@@ -246,7 +246,7 @@ namespace GeminiAppUICommon
                     Storyboard storyboard = new Storyboard();
                     // Start from the top bar's current Y rather than 0, so an interrupted slide-in
                     // reverses smoothly to -ActualHeight.
-                    storyboard.AddNewDoubleAnimationToStoryboard(from: ((TranslateTransform)_topBarContainer.RenderTransform).Y, to: -_topBarContainer.ActualHeight, duration: 150, target: _topBarContainer.RenderTransform, propertyPath: "Y");
+                    storyboard.AddNewDoubleAnimationToStoryboard(fromValue: ((TranslateTransform)_topBarContainer.RenderTransform).Y, toValue: -_topBarContainer.ActualHeight, durationInMilliSeconds: 150, target: _topBarContainer.RenderTransform, targetProperty: "Y");
 
                     EnableDisableTaskbarToolbar(isTransformMode, isLiquifyMode);
 
@@ -255,7 +255,7 @@ namespace GeminiAppUICommon
                     // showing.
                     if (_exitFullScreenControl.Opacity == 0)
                     {
-                        storyboard.AddNewDoubleAnimationToStoryboard(from: 0, to: 1, duration: 150, target: _exitFullScreenControl, propertyPath: "(UIElement.Opacity)");
+                        storyboard.AddNewDoubleAnimationToStoryboard(fromValue: 0, toValue: 1, durationInMilliSeconds: 150, target: _exitFullScreenControl, targetProperty: "(UIElement.Opacity)");
                         _exitFullScreenButton.IsHitTestVisible = true;
                     }
 
@@ -308,10 +308,10 @@ namespace GeminiAppUICommon
                     Storyboard storyboard = new Storyboard();
 
                     // Animating the toolbars back to their original positions.
-                    storyboard.AddNewDoubleAnimationToStoryboard(from: ((TranslateTransform)_toolBarContainer.RenderTransform).X, to: 0,
+                    storyboard.AddNewDoubleAnimationToStoryboard(fromValue: ((TranslateTransform)_toolBarContainer.RenderTransform).X, toValue: 0,
                                                                         duration: 200, target: _toolBarContainer.RenderTransform, propertyPath: "X");
 
-                    storyboard.AddNewDoubleAnimationToStoryboard(from: ((TranslateTransform)_toolBarOption.RenderTransform).X, to: 0,
+                    storyboard.AddNewDoubleAnimationToStoryboard(fromValue: ((TranslateTransform)_toolBarOption.RenderTransform).X, toValue: 0,
                                                                         duration: 200, target: _toolBarOption.RenderTransform, propertyPath: "X");
 
                     AddAnimationForShowingTaskbarPanel(storyboard);

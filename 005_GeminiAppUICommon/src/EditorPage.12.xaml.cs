@@ -139,7 +139,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             var toastItem = new ToastItem();
             toastItem.ToastText = "GEM_CONFLICT_COPY";
             toastItem.ValidAcrossApp = true;
-            ViewNotifications.Notify(ViewNotificationConstants.kShowToastNotification, toastItem);
+            ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
             // Once a save conflict is reported, all annotations are cleared.
             _bridgeContainer.AnnotationViewContainerBridge(bridge =>
             {
@@ -464,7 +464,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
 
         if (toastItem != null)
         {
-            ViewNotifications.Notify(ViewNotificationConstants.kShowToastNotification, toastItem);
+            ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
         }
     }
 
@@ -738,7 +738,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
                 });
                 if (finalized)
                 {
-                    ViewNotifications.Notify(ViewNotificationConstants.kCloseAllDismissiblePopupsNotification);
+                    ViewNotifications.Notify("CLOSE_ALL_DISMISSIBLE_POPUPS_NOTIFICATION");
                 }
             }
         }
@@ -753,7 +753,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     public void PerformAction(KeyAction action)
     {
         // Learn adornments are closed before every shortcut action runs.
-        ViewNotifications.Notify(ViewNotificationConstants.kCloseLearnAdornmentsNotification);
+        ViewNotifications.Notify("CLOSE_LEARN_ADORNMENTS_NOTIFICATION");
         _bridgeContainer.KeyboardShortcutBridge(bridge =>
         {
             bridge.PerformAction(action);

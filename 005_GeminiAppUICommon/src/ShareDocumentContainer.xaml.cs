@@ -225,7 +225,7 @@ namespace GeminiAppUICommon
                 Source = new Uri("ms-appx:///Assets/ShareMode/QuickExport.png"),
                 MenuItemType = (int)ShareDocumentMenuItemType.QuickExport
             };
-            AutomationProperties.SetAutomationId(quickExport, GEMAutomationIDConstants.GEMShareViewQuickExportButton);
+            AutomationProperties.SetAutomationId(quickExport, "GEMShareViewQuickExportButton");
             AutomationProperties.SetAccessibilityView(quickExport, AccessibilityView.Raw);
             // Quick export is still added to the list but collapsed, so it takes up no space and
             // cannot be clicked.
@@ -239,7 +239,7 @@ namespace GeminiAppUICommon
                 Source = new Uri("ms-appx:///Assets/ShareMode/QuickExport.png"),
                 MenuItemType = (int)ShareDocumentMenuItemType.SaveToDevice,
             };
-            AutomationProperties.SetAutomationId(exportToDevice, GEMAutomationIDConstants.GEMShareViewSaveToDeviceButton);
+            AutomationProperties.SetAutomationId(exportToDevice, "GEMShareViewSaveToDeviceButton");
             listItems.Add(exportToDevice);
 
             if (FeatureAvailabilityBridge.SendToIllustrator())
@@ -251,7 +251,7 @@ namespace GeminiAppUICommon
                     Source = new Uri("ms-appx:///Assets/ShareMode/SendToIllustrator.png"),
                     MenuItemType = (int)ShareDocumentMenuItemType.SendToIllustrator
                 };
-                AutomationProperties.SetAutomationId(sendToDesktopApp, GEMAutomationIDConstants.GEMShareViewSendToIllustratorButton);
+                AutomationProperties.SetAutomationId(sendToDesktopApp, "GEMShareViewSendToIllustratorButton");
                 listItems.Add(sendToDesktopApp);
             }
 
@@ -274,7 +274,7 @@ namespace GeminiAppUICommon
                     shareForReview.SeparatingBorderProperty = Visibility.Visible;
                 }
 
-                AutomationProperties.SetAutomationId(shareForReview, GEMAutomationIDConstants.GEMShareViewShareAssetButton);
+                AutomationProperties.SetAutomationId(shareForReview, "GEMShareViewShareAssetButton");
                 listItems.Add(shareForReview);
             }
 
