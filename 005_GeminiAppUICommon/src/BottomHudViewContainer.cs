@@ -99,9 +99,9 @@ namespace GeminiAppUICommon
                 // Register Bottom HUD Buttons for learn lessons
                 this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MASK_TYPE_TO_MOTION);
                 this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MASK_TYPE_FROM_MOTION);
-                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MOTION_PLAY_PAUSE);
-                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MOTION_PAUSE);
-                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MORE_MOTION_SETTINGS);
+                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionPlay);
+                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionStop);
+                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionSettings);
 
                 // Restore Focus
                 this.Focus(FocusState.Programmatic);
@@ -330,7 +330,7 @@ namespace GeminiAppUICommon
                 // The settings button is marked as selected for as long as its popup field is set.
                 if (this._motionSettingsPopup != null)
                 {
-                    selectedButtons.Add(BottomHudButtonType.MORE_MOTION_SETTINGS);
+                    selectedButtons.Add(BottomHudButtonType.MotionSettings);
                 }
 
                 if (IsLayerPropertiesPanelOpen())
@@ -557,13 +557,13 @@ namespace GeminiAppUICommon
                     _bridgeContainer.ToolsBridge(bridge => bridge.SetMarkingToolsErase(true));
                     break;
                 
-                case BottomHudButtonType.MOTION_PLAY_PAUSE:
+                case BottomHudButtonType.MotionPlay:
                     var analyticsViewDataModel = AnalyticsViewDataModelForMotionOperation();
                     _bridgeContainer.MotionBridge(bridge => bridge.Play(analyticsViewDataModel));
                     this.UpdateMotionPlayPauseButtons();
                     break;
 
-                case BottomHudButtonType.MOTION_PAUSE:
+                case BottomHudButtonType.MotionStop:
                     analyticsViewDataModel = AnalyticsViewDataModelForMotionOperation();
                     _bridgeContainer.MotionBridge(bridge => bridge.Pause(analyticsViewDataModel));
                     this.UpdateMotionPlayPauseButtons();
@@ -598,7 +598,7 @@ namespace GeminiAppUICommon
                     MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MotionButton, false);
                     break;
 
-                case BottomHudButtonType.MORE_MOTION_SETTINGS:
+                case BottomHudButtonType.MotionSettings:
                     // A second press only clears the field and does not hide the popup. The
                     // selected state is then worked out again by the caller without the settings
                     // button.
@@ -658,8 +658,8 @@ namespace GeminiAppUICommon
                 // shows while motion is stopped, and the pause button shows while it plays. The
                 // two calls below are always inverse, so exactly one of the pair is visible.
                 var isMotionPlaying = !this._bridgeContainer.MotionBridge(bridge => bridge.IsAnyMotionPlaying());
-                this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MOTION_PLAY_PAUSE, isMotionPlaying);
-                this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MOTION_PAUSE, !isMotionPlaying);
+                this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MotionPlay, isMotionPlaying);
+                this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MotionStop, !isMotionPlaying);
             }
         }
 
@@ -723,7 +723,7 @@ namespace GeminiAppUICommon
                 _moreSelectionGeminiPopup = null;
             };
 
-            _moreSelectionGeminiPopup = new GeminiPopup(morePopup, anchorElement, GeminiPopupType.DEFAULT);
+            _moreSelectionGeminiPopup = new GeminiPopup(morePopup, anchorElement, GeminiPopupType.None);
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _moreSelectionGeminiPopup);
 
             sendMoreSelectionsOptionsAnalytics();
@@ -765,7 +765,7 @@ namespace GeminiAppUICommon
                 this.UpdateButtonSelectedState();
             };
 
-            _motionSettingsPopup = new GeminiPopup(morePopup, anchorElement, GeminiPopupType.DEFAULT);
+            _motionSettingsPopup = new GeminiPopup(morePopup, anchorElement, GeminiPopupType.None);
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _motionSettingsPopup);
         }
 

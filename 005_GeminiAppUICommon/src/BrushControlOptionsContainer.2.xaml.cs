@@ -133,7 +133,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
-            case BrushControlSliderType.Spacing:
+            case BrushControlSliderType.PenSpacing:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetSpacingSliderValue;
                 break;
 
@@ -236,7 +236,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
                 break;
 
-            case BrushControlSliderType.Wetness:
+            case BrushControlSliderType.Wet:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetWetnessSliderValue;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
                 break;
@@ -417,7 +417,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             // from the engine value and its enabled state.
             if (sliderType == BrushControlSliderType.Mix)
             {
-                _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Wetness, GetValueForParameterSlider(BrushControlSliderType.Wetness), GetParameterSliderIsEnabled(BrushControlSliderType.Wetness));
+                _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Wet, GetValueForParameterSlider(BrushControlSliderType.Wet), GetParameterSliderIsEnabled(BrushControlSliderType.Wet));
             }
         }
     }

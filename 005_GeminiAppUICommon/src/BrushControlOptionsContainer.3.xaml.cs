@@ -149,7 +149,7 @@ public sealed partial class BrushControlOptionsContainer
                     _bridgeContainer.ToolsBridge(bridge => bridge.SelectedBrushBlendModeIndex()));
             }
         }
-        else if (toolType is ToolType.PEN or ToolType.PEN_VECTOR)
+        else if (toolType is ToolType.VectorBrush or ToolType.PEN_VECTOR)
         {
             if (_cascadeSectionView != null)
             {
@@ -300,7 +300,7 @@ public sealed partial class BrushControlOptionsContainer
         });
         
         _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SizeJitter, GetValueForParameterSlider(BrushControlSliderType.SizeJitter));
-        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.MIN_ROUNDNESS, GetValueForParameterSlider(BrushControlSliderType.MIN_ROUNDNESS));
+        _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PenRoundness, GetValueForParameterSlider(BrushControlSliderType.PenRoundness));
         _bridgeContainer.ToolsBridge(bridge =>
         {
             _psBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.SizeJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.SizeJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.SizeJitter));
@@ -364,7 +364,7 @@ public sealed partial class BrushControlOptionsContainer
     private void ResetLiveBrushShapeDynamicsSettings()
     {
         _liveBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AngleJitter, GetValueForParameterSlider(BrushControlSliderType.AngleJitter));
-        _liveBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.MIN_ROUNDNESS, GetValueForParameterSlider(BrushControlSliderType.MIN_ROUNDNESS));
+        _liveBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PenRoundness, GetValueForParameterSlider(BrushControlSliderType.PenRoundness));
         _bridgeContainer.ToolsBridge(bridge =>
         {
             // Angle and roundness are refreshed here, but the dropdown is bound to SizeJitter.

@@ -156,7 +156,7 @@ namespace GeminiAppUICommon
                     string spacingSliderTitle = LocalizationUtils.GetLocalizedString(equivalentToolType == ToolType.SmudgeBrush
                         ? "GEM_BRUSH_CONTROLS_SMUDGE_SPACING"
                         : "GEM_BRUSH_CONTROLS_SPACING");
-                    var spacingOption = CreateBrushControlSliderItem(0, 200, spacingSliderTitle, BrushControlSliderType.Spacing, SliderUnitType.Percentage);
+                    var spacingOption = CreateBrushControlSliderItem(0, 200, spacingSliderTitle, BrushControlSliderType.PenSpacing, SliderUnitType.Percentage);
                     headerViewControl.Children.Add(spacingOption);
                     spacingOption.Margin = new Thickness(0, 16, 0, 0);
                     _penControlOptionsSlider.Add(spacingOption);
@@ -168,7 +168,7 @@ namespace GeminiAppUICommon
                     string brushAngleSliderTitle = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_ANGLE");
                     // The angle covers a full turn from -180 to 180 degrees, while the vector
                     // layout further down uses 0 to 180.
-                    var brushAngleOption = CreateBrushControlSliderItem(-180, 180, brushAngleSliderTitle, BrushControlSliderType.Angle, SliderUnitType.Degree);
+                    var brushAngleOption = CreateBrushControlSliderItem(-180, 180, brushAngleSliderTitle, BrushControlSliderType.PenAngle, SliderUnitType.Degree);
                     headerViewControl.Children.Add(brushAngleOption);
                     _penControlOptionsSlider.Add(brushAngleOption);
                 }                
@@ -257,7 +257,7 @@ namespace GeminiAppUICommon
                 var roundnessOption = CreateBrushControlSliderItem(5, 100, roundnessSliderTitle, BrushControlSliderType.Roundness, SliderUnitType.Percentage);
                 headerViewControl.Children.Add(roundnessOption);
                 _penControlOptionsSlider.Add(roundnessOption);
-                var brushAngleOption = CreateBrushControlSliderItem(0, 180, brushAngleSliderTitle, BrushControlSliderType.Angle, SliderUnitType.Degree);
+                var brushAngleOption = CreateBrushControlSliderItem(0, 180, brushAngleSliderTitle, BrushControlSliderType.PenAngle, SliderUnitType.Degree);
                 headerViewControl.Children.Add(brushAngleOption);
                 _penControlOptionsSlider.Add(brushAngleOption);
                 headerViewControl.Children.Add(TaperModeOption());
@@ -296,7 +296,7 @@ namespace GeminiAppUICommon
                 var pressureDynamics = CreateCascadeSectionMenuItem(pressureDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault);
                 var velocityDynamics = CreateCascadeSectionMenuItem(velocityDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewDefault);
                 StackPanel headerViewControl = new StackPanel { Margin = new Thickness(0, 16, 0, 10) };                
-                var brushAngleOption = CreateBrushControlSliderItem(-180, 180, brushAngleSliderTitle, BrushControlSliderType.Angle, SliderUnitType.Degree);
+                var brushAngleOption = CreateBrushControlSliderItem(-180, 180, brushAngleSliderTitle, BrushControlSliderType.PenAngle, SliderUnitType.Degree);
                 headerViewControl.Children.Add(brushAngleOption);
                 _penControlOptionsSlider.Add(brushAngleOption);
 
@@ -328,7 +328,7 @@ namespace GeminiAppUICommon
                 {
                     string watercolorSpreadTitle = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_SCATTER");
                     string watercolorSpacingSliderTitle = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_SPACING");
-                    var watercolorSpacingOption = CreateBrushControlSliderItem(0, 200, watercolorSpacingSliderTitle, BrushControlSliderType.Spacing, SliderUnitType.Percentage);
+                    var watercolorSpacingOption = CreateBrushControlSliderItem(0, 200, watercolorSpacingSliderTitle, BrushControlSliderType.PenSpacing, SliderUnitType.Percentage);
                     headerViewControl.Children.Add(watercolorSpacingOption);
                     _penControlOptionsSlider.Add(watercolorSpacingOption);
                     var watercolorSpreadOption = CreateBrushControlSliderItem(0, 200, watercolorSpreadTitle, BrushControlSliderType.Spread, SliderUnitType.Percentage);

@@ -492,7 +492,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position;
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", true);
                     break;
-                case gemini_ui.GestureEvent.Move:
+                case gemini_ui.GestureEvent.PanUpdated:
                     // The first Move of a drag opens the popup and does not change the value. Only
                     // later Moves adjust it. Any keypad already anchored to this same button is
                     // closed first so the two never overlap.
@@ -572,7 +572,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position;
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", true);
                     break;
-                case gemini_ui.GestureEvent.Move:
+                case gemini_ui.GestureEvent.PanUpdated:
                     if (!_isBrushWaterLevelWidgetVisible)
                     {
                         _isBrushWaterLevelWidgetVisible = true;
@@ -642,7 +642,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position;
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", true);
                     break;
-                case gemini_ui.GestureEvent.Move:
+                case gemini_ui.GestureEvent.PanUpdated:
                     if (!_isBrushOilpaintThicknessWidgetVisible)
                     {
                         _isBrushOilpaintThicknessWidgetVisible = true;
@@ -754,7 +754,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position;
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", true);
                     break;
-                case gemini_ui.GestureEvent.Move:
+                case gemini_ui.GestureEvent.PanUpdated:
                     if (!_isBrushSmoothingWidgetVisible)
                     {
                         _isBrushSmoothingWidgetVisible = true;

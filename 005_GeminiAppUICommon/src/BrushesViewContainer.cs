@@ -632,7 +632,7 @@ namespace GeminiAppUICommon
         {
             this.CloseAllPopupsExceptBrushesPanel();
             // The chosen tab is stored per tool in the bridge so a reload reopens the same tab.
-            _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedTabForToolType(_selectedToolType, allBrushesTab ? BrushesViewTab.TABTYPE_ALLBRUSHES : BrushesViewTab.TABTYPE_FAVORITES));
+            _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedTabForToolType(_selectedToolType, allBrushesTab ? BrushesViewTab.BrushesViewTabAll : BrushesViewTab.TABTYPE_FAVORITES));
             this._brushesView.UpdateSelectedTabView(allBrushesTab);
             this.UpdateSelectedTab(allBrushesTab);
         }
@@ -719,7 +719,7 @@ namespace GeminiAppUICommon
             this.DisplayedBrushCollectionPosition = updatedPosition;
             // With a single visible collection, the collection list view is hidden.
             this._brushesView.UpdateCollectionViewVisibility(!(BrushCollections.VisibleCount == 1));
-            bool allBrushesTab = this._bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedTabForToolType(_selectedToolType)) == BrushesViewTab.TABTYPE_ALLBRUSHES;
+            bool allBrushesTab = this._bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedTabForToolType(_selectedToolType)) == BrushesViewTab.BrushesViewTabAll;
             this._brushesView.UpdateSelectedTabView(allBrushesTab);
             this.UpdateSelectedTab(allBrushesTab);
         }
@@ -1160,7 +1160,7 @@ namespace GeminiAppUICommon
                     {
                         // Navigating to a brush inside a collection needs the all-brushes tab, so
                         // the favorites tab is switched away first.
-                        if (bridge.GetSelectedTabForToolType(_selectedToolType) != BrushesViewTab.TABTYPE_ALLBRUSHES)
+                        if (bridge.GetSelectedTabForToolType(_selectedToolType) != BrushesViewTab.BrushesViewTabAll)
                         {
                             this.BrushesTabSwitched(true);
                         }

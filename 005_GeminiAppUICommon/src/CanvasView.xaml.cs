@@ -968,7 +968,7 @@ namespace GeminiAppUICommon
             }
             else
             {
-                if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode) == StencilDrawingMode.Normal)
+                if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode) == StencilDrawingMode.Edit)
                 {
                     DrawBoundingBox();
                 }
@@ -2085,7 +2085,7 @@ namespace GeminiAppUICommon
             // Ignore removal request if the new tool is basic shape stencil.
             if (_boundingBoxOverlayBridge is StencilBoundingBoxOverlayBridge)
             {
-                if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.IsBasicShapeStencilActive() && bridge.SelectedDrawingMode == StencilDrawingMode.Normal))
+                if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.IsBasicShapeStencilActive() && bridge.SelectedDrawingMode == StencilDrawingMode.Edit))
                 {
                     return;
                 }
@@ -2144,7 +2144,7 @@ namespace GeminiAppUICommon
                         {
                             _boundingBoxOverlayBridge = _bridgeContainer.DrawingViewBridge(bridge => bridge.GetShapeBoundingBoxOverlay());
                         }
-                        else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Normal && bridge.IsBasicShapeStencilActive()))
+                        else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Edit && bridge.IsBasicShapeStencilActive()))
                         {
                             _boundingBoxOverlayBridge = _bridgeContainer.StencilViewContainerBridge(bridge => bridge.GetStencilBoundingBoxOverlayBridge());
                         }
@@ -2187,7 +2187,7 @@ namespace GeminiAppUICommon
                         rect = _bridgeContainer.ShapesBridge(bridge => bridge.ShapeBounds());
                         _boundingBoxOverlay.SetBoundingBoxType(BoundingBoxTransformType.shape);
                     }
-                    else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Normal && bridge.IsBasicShapeStencilActive()))
+                    else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Edit && bridge.IsBasicShapeStencilActive()))
                     {
                         rect = _bridgeContainer.StencilViewContainerBridge(bridge => bridge.GetStencilBounds());
                         _boundingBoxOverlay.SetBoundingBoxType(BoundingBoxTransformType.stencil);
@@ -2266,7 +2266,7 @@ namespace GeminiAppUICommon
                     {
                         _bridgeContainer.DrawingViewBridge(bridge => bridge.AddShapeBoundingBoxOverlay());
                     }
-                    else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Normal && bridge.IsBasicShapeStencilActive()))
+                    else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Edit && bridge.IsBasicShapeStencilActive()))
                     {
                         _bridgeContainer.StencilViewContainerBridge(bridge => bridge.AddStencilBoundingBoxOverlay());
                     }

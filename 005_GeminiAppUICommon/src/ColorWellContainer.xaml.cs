@@ -232,7 +232,7 @@ namespace GeminiAppUICommon
             {
                 switch (gestureEvent)
                 {
-                    case GestureEvent.Started:
+                    case GestureEvent.PanStarted:
                         _lastPosition = position;
                         break;
                     case GestureEvent.Updated:
@@ -269,7 +269,7 @@ namespace GeminiAppUICommon
             {
                 switch (gestureEvent)
                 {
-                    case GestureEvent.Started:
+                    case GestureEvent.PanStarted:
                         _lastPosition = position;
                         break;
                     case GestureEvent.Updated:

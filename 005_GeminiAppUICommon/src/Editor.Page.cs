@@ -393,16 +393,16 @@ namespace GeminiAppUICommon
             switch (_prevOrientation)
             {
                 case DisplayOrientations.Portrait:
-                    rotateDirectionToDo = newOrientation == DisplayOrientations.LandscapeFlipped ? rotateDirectionToDo : DocumentSettingsRotateDirection.Clockwise;
+                    rotateDirectionToDo = newOrientation == DisplayOrientations.LandscapeFlipped ? rotateDirectionToDo : DocumentSettingsRotateDirection.Clockwise90;
                     break;
                 case DisplayOrientations.PortraitFlipped:
-                    rotateDirectionToDo = newOrientation == DisplayOrientations.LandscapeFlipped ? DocumentSettingsRotateDirection.Clockwise : rotateDirectionToDo;
+                    rotateDirectionToDo = newOrientation == DisplayOrientations.LandscapeFlipped ? DocumentSettingsRotateDirection.Clockwise90 : rotateDirectionToDo;
                     break;
                 case DisplayOrientations.LandscapeFlipped:
-                    rotateDirectionToDo = newOrientation == DisplayOrientations.Portrait ? DocumentSettingsRotateDirection.Clockwise : rotateDirectionToDo;
+                    rotateDirectionToDo = newOrientation == DisplayOrientations.Portrait ? DocumentSettingsRotateDirection.Clockwise90 : rotateDirectionToDo;
                     break;
                 case DisplayOrientations.Landscape:
-                    rotateDirectionToDo = newOrientation == DisplayOrientations.Portrait ? rotateDirectionToDo : DocumentSettingsRotateDirection.Clockwise;
+                    rotateDirectionToDo = newOrientation == DisplayOrientations.Portrait ? rotateDirectionToDo : DocumentSettingsRotateDirection.Clockwise90;
                     break;
                 default:
                     break;

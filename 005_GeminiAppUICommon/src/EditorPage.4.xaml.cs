@@ -531,7 +531,7 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify(kNotifyDocumentRotation, true);
                     Action rotateClockwiseAction = () =>
                     {
-                        _bridgeContainer.DrawingViewBridge((bridge) => bridge.ApplyDocumentRotate(DocumentSettingsRotateDirection.Clockwise));
+                        _bridgeContainer.DrawingViewBridge((bridge) => bridge.ApplyDocumentRotate(DocumentSettingsRotateDirection.Clockwise90));
                         _canvasView.IsDocumentUndergoingRotation = true;
                     };
                     StartDocumentTransformOperation(rotateClockwiseAction);

@@ -324,14 +324,14 @@ namespace GeminiAppUICommon
         {
             switch (modifierStateUI)
             {
-                case ModifierState.TouchModifierStateNone:
-                    return TouchModifierStateType.TouchModifierStateNoneType;
+                case ModifierState.None:
+                    return TouchModifierStateType.NoneActive;
                 case ModifierState.TouchModifierStateAlt:
                     return TouchModifierStateType.TouchModifierStateAltType;
                 case ModifierState.TouchModifierStateShift:
                     return TouchModifierStateType.TouchModifierStateShiftType;
                 default:
-                    return TouchModifierStateType.TouchModifierStateNoneType;
+                    return TouchModifierStateType.NoneActive;
             }
         }
 
@@ -339,14 +339,14 @@ namespace GeminiAppUICommon
         {
             switch (modifierStateModel)
             {
-                case TouchModifierStateType.TouchModifierStateNoneType:
-                    return ModifierState.TouchModifierStateNone;
+                case TouchModifierStateType.NoneActive:
+                    return ModifierState.None;
                 case TouchModifierStateType.TouchModifierStateAltType:
                     return ModifierState.TouchModifierStateAlt;
                 case TouchModifierStateType.TouchModifierStateShiftType:
                     return ModifierState.TouchModifierStateShift;
                 default:
-                    return ModifierState.TouchModifierStateNone;
+                    return ModifierState.None;
             }
         }
 

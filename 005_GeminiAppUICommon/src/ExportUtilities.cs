@@ -48,16 +48,16 @@ namespace GeminiAppUICommon
             // on the first call. GetTempFilePathAsync then returns null and nothing is exported.
             switch (fileFormat)
             {
-                case QuickExportFileFormat.kJPGBasic:
+                case QuickExportFileFormat.JPG:
                     _exportFileFormat = _fileExtensionJPG;
                     break;
                 case QuickExportFileFormat.kPNGBasic:
                     _exportFileFormat = _fileExtensionPNG;
                     break;
-                case QuickExportFileFormat.kPSDBasic:
+                case QuickExportFileFormat.PSD:
                     _exportFileFormat = _fileExtensionPSD;
                     break;
-                case QuickExportFileFormat.kPDFBasic:
+                case QuickExportFileFormat.PDF:
                     _exportFileFormat = _fileExtensionPDF;
                     break;
                 default:
@@ -94,7 +94,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public async void ShareToDeviceLocally(string fileName, QuickExportFileFormat fileFormat)
         {
-            if (fileFormat == QuickExportFileFormat.kPDFBasic)
+            if (fileFormat == QuickExportFileFormat.PDF)
             {
                 // A PDF cannot hold some layer blend modes, so the user must confirm before a PDF
                 // export starts. If they dismiss the dialog without pressing Export, nothing is
@@ -133,7 +133,7 @@ namespace GeminiAppUICommon
 
                     if (filePathToExportTo != null)
                     {
-                        if (fileFormat == QuickExportFileFormat.kJPGBasic)
+                        if (fileFormat == QuickExportFileFormat.JPG)
                         {
                             _exportedTempPath = filePathToExportTo;
                             _bridgeContainer.DocBridge(bridge => bridge.ExportJPEGAsync(_asyncExportProgressBridge, _exportedTempPath, _exportFileQuality));
@@ -143,7 +143,7 @@ namespace GeminiAppUICommon
                             _exportedTempPath = filePathToExportTo;
                             _bridgeContainer.DocBridge(bridge => bridge.ExportPNGAsync(_asyncExportProgressBridge, _exportedTempPath));
                         }
-                        else if (fileFormat == QuickExportFileFormat.kPSDBasic)
+                        else if (fileFormat == QuickExportFileFormat.PSD)
                         {
                             _exportedTempPath = filePathToExportTo;
                             var viewDataModel = createExportPSDAnalyticsViewData();
@@ -408,13 +408,13 @@ namespace GeminiAppUICommon
             // the format that will be written. Any format not listed falls back to PNG.
             switch (fileFormat)
             {
-                case QuickExportFileFormat.kPSDBasic:
+                case QuickExportFileFormat.PSD:
                     fileSavePicker.FileTypeChoices.Add(_fileExtensionPSD, new List<string>() { _fileExtensionPSD });
                     break;
-                case QuickExportFileFormat.kJPGBasic:
+                case QuickExportFileFormat.JPG:
                     fileSavePicker.FileTypeChoices.Add(_fileExtensionJPG, new List<string>() { _fileExtensionJPG });
                     break;
-                case QuickExportFileFormat.kPDFBasic:
+                case QuickExportFileFormat.PDF:
                     fileSavePicker.FileTypeChoices.Add(_fileExtensionPDF, new List<string>() { _fileExtensionPDF });
                     break;
                 default:

@@ -305,12 +305,12 @@ namespace GeminiAppUICommon
             {
                 if (error != null && !sender.IsCancelled())
                 {
-                    var title = ErrorMessageHelpersBridge.getTitleTextForError(error, DocumentWorkflow.Create);
+                    var title = ErrorMessageHelpersBridge.getTitleTextForError(error, DocumentWorkflow.creating);
                     if (title.Length == 0)
                     {
                         title = LocalizationUtils.GetLocalizedString("GEM_PSD_ERROR_ALERT_TITLE");
                     }
-                    var body = ErrorMessageHelpersBridge.getBodyTextForError(error, DocumentWorkflow.Create);
+                    var body = ErrorMessageHelpersBridge.getBodyTextForError(error, DocumentWorkflow.creating);
                     if (body.Length == 0)
                     {
                         body = error.Description;
@@ -325,7 +325,7 @@ namespace GeminiAppUICommon
                         body = title + "\n" + body;
                         foreach (var errorItem in sender.AdditionalErrors())
                         {
-                            body = body + "\n\n" + ErrorMessageHelpersBridge.getTitleTextForError(errorItem, DocumentWorkflow.Create) + "\n" + ErrorMessageHelpersBridge.getBodyTextForError(errorItem, DocumentWorkflow.Create);
+                            body = body + "\n\n" + ErrorMessageHelpersBridge.getTitleTextForError(errorItem, DocumentWorkflow.creating) + "\n" + ErrorMessageHelpersBridge.getBodyTextForError(errorItem, DocumentWorkflow.creating);
                             errorCode = errorCode + "\n" + errorItem.ErrorCode.ToString();
                             errorDomain += "\n" + errorItem.Domain;
                             errorDesc += "\n" + errorItem.Description;

@@ -76,7 +76,7 @@ namespace GeminiAppUICommon
 
         private bool _appInitInProgress = true;
 
-        private CloudSyncStatus _currentSyncStatus = CloudSyncStatus.eCloudSyncSuccessfullyCompleted;
+        private CloudSyncStatus _currentSyncStatus = CloudSyncStatus.synchronized;
 
         private AppSettingsPanelController _appSettingsPanelController;
 

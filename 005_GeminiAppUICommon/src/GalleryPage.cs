@@ -733,7 +733,7 @@ namespace GeminiAppUICommon
                         // If there is an error detected then the corresponding cloud availability event will have shown error dialog.
                         if (!_noCloudStorageAvailable)
                         {
-                            ShowRestartDialog(CloudSyncStatus.CloudUnavailable);
+                            ShowRestartDialog(CloudSyncStatus.offline);
                         }
                     }
 

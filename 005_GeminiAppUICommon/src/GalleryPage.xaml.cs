@@ -311,14 +311,14 @@ namespace GeminiAppUICommon
                 Uri iconUri = new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Default_28x22_N.png");
                 switch (syncStatus)
                 {
-                case CloudSyncStatus.CLOUD_SYNC_STATUS_NONE:
-                case CloudSyncStatus.CLOUD_SYNC_STATUS_DISCONNECTED:
+                case CloudSyncStatus.offline:
+                case CloudSyncStatus.offline:
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? 
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Disconnected_28x22_N.png") :
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSyncDisconnected_28x22_N_D.png");
                         break;
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_INIT:
+                    case CloudSyncStatus.notStarted:
 
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         if (_notStartedShowsAsDisconnected)
@@ -332,21 +332,21 @@ namespace GeminiAppUICommon
                             RefreshCloudSync();
                         }
                         break;
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_SYNCING:
+                    case CloudSyncStatus.inProgress:
                         _progressSpinner.Visibility = Visibility.Visible;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? 
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Default_28x22_N.png") :
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSyncDefault_28x22_N_D.png");
                         break;
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_COMPLETE:
+                    case CloudSyncStatus.synchronized:
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? 
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Default_28x22_N.png") :
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSyncDefault_28x22_N_D.png");
                         break;
                     case CloudSyncStatus.errorQuotaExceeded:
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_UNKNOWN:
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_NETWORK:
+                    case CloudSyncStatus.errorOther:
+                    case CloudSyncStatus.errorOther:
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Error_28x22_N.png") :
@@ -359,7 +359,7 @@ namespace GeminiAppUICommon
                 // so the first INIT after startup draws the disconnected icon. Any other status
                 // clears the flag, and later INIT statuses then schedule a retry through
                 // RefreshCloudSync instead.
-                if (syncStatus != CloudSyncStatus.CLOUD_SYNC_STATUS_INIT)
+                if (syncStatus != CloudSyncStatus.notStarted)
                 {
                     _notStartedShowsAsDisconnected = false;
                 }
@@ -394,7 +394,7 @@ namespace GeminiAppUICommon
 
             HideScrimPopup();
 
-            if (syncStatus == CloudSyncStatus.CLOUD_SYNC_STATUS_INIT)
+            if (syncStatus == CloudSyncStatus.notStarted)
             {
                 ShowRestartDialog(syncStatus);
             }

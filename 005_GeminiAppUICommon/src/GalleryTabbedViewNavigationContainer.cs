@@ -153,7 +153,7 @@ namespace GeminiAppUICommon
             SpaceBridge selectedSpace = selectedTeam?.SpaceWithID(selectedSpaceId);
 
             bool teamViewShown = CurrentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Team;
-            bool spacesViewShown = CurrentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Spaces;
+            bool spacesViewShown = CurrentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Space;
 
             // A live space wins over its team. If both IDs are set, the Spaces view is shown
             // rather than the Team view.
@@ -285,7 +285,7 @@ namespace GeminiAppUICommon
                     }
                     break;
 
-                case GalleryNavigationViewButtonTypeEnum.Spaces:
+                case GalleryNavigationViewButtonTypeEnum.Space:
                     if (type.Space != null && !type.Space.IsDeleted)
                     {
                         // The spaces browser is also created on first use. Assigning it through

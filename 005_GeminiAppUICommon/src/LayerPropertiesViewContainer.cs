@@ -842,7 +842,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 								if (mode == LayerAdjustmentMode.hueSaturation &&
 										parameter ==
 										LayerAdjustmentParameter
-												.HUE_SATURATION_COLORIZE)
+												.hueSaturationMode_colorize_bool)
 								{
 									groupIndex = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterValueForLayer(selectedLayer, parameter)) == 0 ? 0 : 7;
 								}
@@ -1077,9 +1077,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// Add a configuration for a slider
 		SliderParameterConfig brightnessConfiguration = new SliderParameterConfig()
 				{
-						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.BRIGHTNESS)),
-						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.BRIGHTNESS)),
-						AdjustmentParameter = LayerAdjustmentParameter.BRIGHTNESS,
+						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.brightnessContrastMode_brightness)),
+						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.brightnessContrastMode_brightness)),
+						AdjustmentParameter = LayerAdjustmentParameter.brightnessContrastMode_brightness,
 						Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_BRIGHTNESS_PARAMETER"),
 						AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
@@ -1094,9 +1094,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// Add a configuration for a slider
 		SliderParameterConfig contrastConfiguration = new SliderParameterConfig()
 				{
-						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.CONTRAST)),
-						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.CONTRAST)),
-						AdjustmentParameter = LayerAdjustmentParameter.CONTRAST,
+						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.brightnessContrastMode_contrast)),
+						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.brightnessContrastMode_contrast)),
+						AdjustmentParameter = LayerAdjustmentParameter.brightnessContrastMode_contrast,
 						Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_CONTRAST_PARAMETER"),
 						AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
@@ -1131,15 +1131,15 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			SliderParameterConfig hueConfiguration = new SliderParameterConfig()
 			{
 				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_HUE_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_HUE_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 100, V = 100} },
@@ -1158,15 +1158,15 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			SliderParameterConfig saturationConfiguration = new SliderParameterConfig()
 			{
 				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_SATURATION_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_SATURATION_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 100} },
@@ -1181,15 +1181,15 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			SliderParameterConfig lightnessConfiguration = new SliderParameterConfig()
 			{
 				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_LIGHTNESS_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_LIGHTNESS_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 0} },
@@ -1209,7 +1209,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 									"GEM_LAYER_ADJUSTMENT_MODE_HUE_SATURATION_COLORIZE"),
 			AdjustmentSwitchAutomationName = LocalizationUtils.GetLocalizedString(
 									"GEM_LAYER_ADJUSTMENT_MODE_HUE_SATURATION_COLORIZE_AUTOMATION_NAME"),
-			AdjustmentParameter = LayerAdjustmentParameter.HUE_SATURATION_COLORIZE
+			AdjustmentParameter = LayerAdjustmentParameter.hueSaturationMode_colorize_bool
 		};
 
 		// The colorize switch sets group 7 through AdjustmentParameterValueChanged and
@@ -1293,12 +1293,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig cyanRedConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_CYAN_RED_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge =>  bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 0, G = 255, B = 255 } },
@@ -1312,12 +1312,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig magentaGreenConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_MAGENTA_GREEN_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 255, G = 0, B = 255 } },
@@ -1331,12 +1331,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig yellowBlueConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_YELLOW_BLUE_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3))),
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 255, G = 255, B = 0 } },
@@ -1630,7 +1630,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 				bridge.LayerSelection, parameter, value));
 
 		if (_currentAdjustmentMode == LayerAdjustmentMode.hueSaturation &&
-				parameter == LayerAdjustmentParameter.HUE_SATURATION_COLORIZE)
+				parameter == LayerAdjustmentParameter.hueSaturationMode_colorize_bool)
 		{
 			_layerPropertiesView.SetAdjustmentSelectedGroupIndex(value == 0 ? 0 : 7);
 		}

@@ -1237,7 +1237,7 @@ namespace GeminiAppUICommon
                 {
                     _currentlyActiveStackView.ReloadLayerWithIdentifier(layerIdentifier, DevSettingsBridge.showMaskOverlay());
 
-                    if (bridge.LayersViewMode() == LayersViewMode.LayersAndGroupStack)
+                    if (bridge.LayersViewMode() == LayersViewMode.Normal)
                     {
                         _scrollToSelectedLayerDebouncer.Debounce();
                     }
@@ -1268,7 +1268,7 @@ namespace GeminiAppUICommon
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
             {
                 return bridge.LayersViewMode();
-            }) == LayersViewMode.LayersAndGroupStack;
+            }) == LayersViewMode.Normal;
 
             if (multiSelectLayerView)
             {
@@ -1299,7 +1299,7 @@ namespace GeminiAppUICommon
             {
                 if (transformSelection == 0)
                 {
-                    SelectToolType(ToolType.MotionTransform, MotionTransformType.MovingSingleFrameNotLayingUnderEntireMotionGroup);
+                    SelectToolType(ToolType.MotionTransform, MotionTransformType.singleFrameOnly);
                 }
                 else if (transformSelection == 1)
                 {
@@ -1341,7 +1341,7 @@ namespace GeminiAppUICommon
             {
                 if (transformSelection == 0)
                 {
-                    SelectToolType(ToolType.MotionTransform, MotionTransformType.MovingSingleFrameNotLayingUnderEntireMotionGroup);
+                    SelectToolType(ToolType.MotionTransform, MotionTransformType.singleFrameOnly);
                 }
                 else if (transformSelection == 1)
                 {
@@ -1386,7 +1386,7 @@ namespace GeminiAppUICommon
             {
                 if (transformSelection == 0)
                 {
-                    SelectToolType(ToolType.MotionTransform, MotionTransformType.MovingSingleFrameNotLayingUnderEntireMotionGroup);
+                    SelectToolType(ToolType.MotionTransform, MotionTransformType.singleFrameOnly);
                 }
                 else if (transformSelection == 1)
                 {
@@ -3140,7 +3140,7 @@ namespace GeminiAppUICommon
         {
             _bridgeContainer.LayersBridge((bridge) =>
             {
-                bridge.SetLayersViewMode(LayersViewMode.LayersAndGroupStack);
+                bridge.SetLayersViewMode(LayersViewMode.Normal);
             });
         }
 

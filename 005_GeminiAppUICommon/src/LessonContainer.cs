@@ -206,7 +206,7 @@ namespace GeminiAppUICommon
                 };
 
                 // The popup is anchored to the element that raised the dropdown click.
-                _skipTutorialPopup = new SecondaryGeminiPopup(skipSkipTutorialPopup, sender as FrameworkElement, PanelType.LearnPanel, GeminiPopupType.DEFAULT);
+                _skipTutorialPopup = new SecondaryGeminiPopup(skipSkipTutorialPopup, sender as FrameworkElement, PanelType.LearnPanel, GeminiPopupType.None);
                 _skipTutorialPopup.Popup.Closed += SkipTourPopupClosed;
 
                 var data = new Tuple<SecondaryGeminiPopup, GeminiPopupType>((SecondaryGeminiPopup)_skipTutorialPopup, GeminiPopupType.Adornment);

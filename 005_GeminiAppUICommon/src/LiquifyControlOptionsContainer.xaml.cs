@@ -73,7 +73,7 @@ namespace GeminiAppUICommon
 
             // Density is always present. Pressure and rate are added only when the selected brush
             // has them, so the list holds one to three sliders.
-            BrushControlOptionsSlider densitySlider = CreateBrushControlSliderItem(0, 100, density, BrushControlSliderType.Density, SliderUnitType.Percentage);
+            BrushControlOptionsSlider densitySlider = CreateBrushControlSliderItem(0, 100, density, BrushControlSliderType.LiquifyDensity, SliderUnitType.Percentage);
             headerView.Children.Add(densitySlider);
             _liquifyControlOptionsSlider.Add(densitySlider);
 
@@ -84,7 +84,7 @@ namespace GeminiAppUICommon
             if (pressureEnabled)
             {
                 // Pressure starts at 1, while density and rate start at 0.
-                BrushControlOptionsSlider pressureSlider = CreateBrushControlSliderItem(1, 100, pressure, BrushControlSliderType.Pressure, SliderUnitType.Percentage);
+                BrushControlOptionsSlider pressureSlider = CreateBrushControlSliderItem(1, 100, pressure, BrushControlSliderType.LiquifyPressure, SliderUnitType.Percentage);
                 headerView.Children.Add(pressureSlider);
                 _liquifyControlOptionsSlider.Add(pressureSlider);
             }
@@ -93,7 +93,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.DocBridge((bridge) => rateEnabled = LiquifyCommandsBridge.SelectedBrushHasRate(bridge));
             if (rateEnabled)
             {
-                BrushControlOptionsSlider rateSlider = CreateBrushControlSliderItem(0, 100, rate, BrushControlSliderType.Rate, SliderUnitType.Percentage);
+                BrushControlOptionsSlider rateSlider = CreateBrushControlSliderItem(0, 100, rate, BrushControlSliderType.LiquifyRate, SliderUnitType.Percentage);
                 headerView.Children.Add(rateSlider);
                 _liquifyControlOptionsSlider.Add(rateSlider);
             }
@@ -114,13 +114,13 @@ namespace GeminiAppUICommon
             double value = 0;
             switch (sliderType)
             {
-                case BrushControlSliderType.Density:
+                case BrushControlSliderType.LiquifyDensity:
                     value = _bridgeContainer.DocBridge(bridge => LiquifyCommandsBridge.SelectedBrushDensity(bridge));
                     break;
-                case BrushControlSliderType.Pressure:
+                case BrushControlSliderType.LiquifyPressure:
                     value = _bridgeContainer.DocBridge(bridge => LiquifyCommandsBridge.SelectedBrushPressure(bridge));
                     break;
-                case BrushControlSliderType.Rate:
+                case BrushControlSliderType.LiquifyRate:
                     value = _bridgeContainer.DocBridge(bridge => LiquifyCommandsBridge.SelectedBrushRate(bridge));
                     break;
             }
@@ -351,19 +351,19 @@ namespace GeminiAppUICommon
                 var status = SetStatus.Success;
                 switch (sliderType)
                 {
-                    case BrushControlSliderType.Density:
+                    case BrushControlSliderType.LiquifyDensity:
                         status = _bridgeContainer.DocBridge((bridge) =>
                         {
                             return LiquifyCommandsBridge.SetBrushDensity(bridge, value);
                         });
                         break;
-                    case BrushControlSliderType.Pressure:
+                    case BrushControlSliderType.LiquifyPressure:
                         status = _bridgeContainer.DocBridge((bridge) =>
                         {
                             return LiquifyCommandsBridge.SetBrushPressure(bridge, value);
                         });
                         break;
-                    case BrushControlSliderType.Rate:
+                    case BrushControlSliderType.LiquifyRate:
                         status = _bridgeContainer.DocBridge((bridge) =>
                         {
                             return LiquifyCommandsBridge.SetBrushRate(bridge, value);

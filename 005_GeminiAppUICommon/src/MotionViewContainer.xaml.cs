@@ -414,10 +414,10 @@ namespace GeminiAppUICommon
 
         private Transparency GetExportTransparency(bool transparentBackground)
         {
-            Transparency desiredTransparency = Transparency.None;
+            Transparency desiredTransparency = Transparency.NoTransparency;
             if (transparentBackground)
             {
-                desiredTransparency = Transparency.White;
+                desiredTransparency = Transparency.WhiteIsTransparent;
             }
             return desiredTransparency;
         }
@@ -440,7 +440,7 @@ namespace GeminiAppUICommon
             var desiredPreset = SetExportQuality(_motionExportView.getFileQualityDropdownIndex());
 
             // If the selected file format is GIF, and white transparency is selected, change the export preset to None
-            var desiredTransparency = Transparency.None;
+            var desiredTransparency = Transparency.NoTransparency;
             // For GIF the quality dropdown holds transparency labels, so its index cannot be read
             // as a preset. The preset is forced to Best_Quality and the transparency comes from
             // the switch instead.

@@ -551,7 +551,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case GestureEvent.Started:
+                case GestureEvent.PanStarted:
                     _lastPosition = position; _isPanGestureInProgress = true;
                     break;
 
@@ -613,7 +613,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case GestureEvent.Started:
+                case GestureEvent.PanStarted:
                     _isPanGestureInProgress = true;
                     _lastOpacityPosition = position;
                     break;

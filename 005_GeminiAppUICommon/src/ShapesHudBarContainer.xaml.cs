@@ -193,14 +193,14 @@ namespace GeminiAppUICommon
             if (isEditingMask)
             {
                 _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonInvert, false, animate: true);
-                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarSelection, false, animate: true);
+                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateSelection, false, animate: true);
             }
             else
             {
                 // Animates only when the layer has no mask, so the switch between mask and layer
                 // editing does not animate this button.
                 _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonInvert, isSelectionToolSelected && !isGridInEditMode, animate: !hasMask);
-                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarSelection, isSelectionToolSelected && !isGridInEditMode, animate: true);
+                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateSelection, isSelectionToolSelected && !isGridInEditMode, animate: true);
             }
             // Exactly one of the Add/Subtract and AddWriting/SubtractWriting pairs is enabled at a
             // time. Both are disabled when the selection tool is not active or the grid is in edit
@@ -369,7 +369,7 @@ namespace GeminiAppUICommon
                 case ShapeHudBarButtonType.ToolbarButtonSubtractWriting:
                     _actionUtils.ShowEraseShapeDialogIfNeeded(_bridgeContainer);
                     break;
-                case ShapeHudBarButtonType.ToolbarSelection:
+                case ShapeHudBarButtonType.CreateSelection:
                     {
                         // Taking the bridge disables input until the operation finishes.
                         var asyncProgressBridge = InitializeAsyncProgress();

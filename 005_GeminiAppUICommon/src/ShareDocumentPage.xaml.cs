@@ -393,7 +393,7 @@ namespace GeminiAppUICommon
                 this._contentView.Visibility = Visibility.Visible;
             };
 
-            bool whiteTransparentGIFBackground = GIFTransparency == Transparency.White;
+            bool whiteTransparentGIFBackground = GIFTransparency == Transparency.WhiteIsTransparent;
 
             // Cached frames can be used only when caching is enabled and the bridge has frames for
             // this exact format, preset and white-background setting.

@@ -188,7 +188,7 @@ namespace GeminiAppUICommon {
 
             // The null-conditional makes both flags false when no view type is set.
             bool teamsPageVisible = _currentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Teams;
-            bool spacesPageVisible = _currentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Spaces;
+            bool spacesPageVisible = _currentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Space;
 
             // Priority order: a live selected space, then a live selected team, and only then a
             // fallback to all assets, and that fallback happens only when a teams or spaces page
@@ -293,7 +293,7 @@ namespace GeminiAppUICommon {
                     _spacesAssetPickerNavigationView.ButtonSelected = type;
                     break;
                 }
-                case GalleryNavigationViewButtonTypeEnum.Spaces: {
+                case GalleryNavigationViewButtonTypeEnum.Space: {
                     _currentViewType = type;
                     if (type.Space == null || type.Space.IsDeleted)
                         break;

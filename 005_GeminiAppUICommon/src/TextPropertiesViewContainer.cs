@@ -336,7 +336,7 @@ namespace GeminiAppUICommon
                         _bridgeContainer.TextBridge((bridge) =>
                             bridge.SetCapsVariant(gemini_uwp_bridge.FontCapsOption.FontSmallCaps));
                         break;
-                    case FontCapsOption.Normal:
+                    case FontCapsOption.None:
                         _bridgeContainer.TextBridge((bridge) =>
                             bridge.SetCapsVariant(gemini_uwp_bridge.FontCapsOption.FontNormalCaps));
                         break;
@@ -449,7 +449,7 @@ namespace GeminiAppUICommon
                     break;
                 // Any engine value other than AllCaps or SmallCaps is shown as Normal.
                 default:
-                    newOption = FontCapsOption.Normal;
+                    newOption = FontCapsOption.None;
                     break;
             }
             SetCapsVariant(newOption);
@@ -839,7 +839,7 @@ namespace GeminiAppUICommon
                     return "all-caps";
                 case FontCapsOption.FontSmallCaps:
                     return "small-caps";
-                case FontCapsOption.Normal:
+                case FontCapsOption.None:
                     return "normal";
                 default:
                     return "";
