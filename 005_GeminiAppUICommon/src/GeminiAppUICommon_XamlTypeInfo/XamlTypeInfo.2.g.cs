@@ -92,12 +92,12 @@ namespace GeminiAppUICommon.GeminiAppUICommon_XamlTypeInfo
     }
     private object get_1_BottomHudViewContainer_HideBottomBarEvent(object instance)
     {
-        var that = (global::BottomHudViewContainer)instance;
+        var that = (global::GeminiAppUICommon.BottomHudViewContainer)instance;
         return that.HideBottomBarEvent;
     }
     private void set_1_BottomHudViewContainer_HideBottomBarEvent(object instance, object Value)
     {
-        var that = (global::BottomHudViewContainer)instance;
+        var that = (global::GeminiAppUICommon.BottomHudViewContainer)instance;
         that.HideBottomBarEvent = (global::System.Action)Value;
     }
     private object get_2_WebView2_CanGoBack(object instance)
@@ -327,32 +327,32 @@ namespace GeminiAppUICommon.GeminiAppUICommon_XamlTypeInfo
     }
     private object get_26_ColorPanelContainer_PanelContentUpdatedEvent(object instance)
     {
-        var that = (global::ColorPanelContainer)instance;
+        var that = (global::GeminiAppUICommon.ColorPanelContainer)instance;
         return that.PanelContentUpdatedEvent;
     }
     private void set_26_ColorPanelContainer_PanelContentUpdatedEvent(object instance, object Value)
     {
-        var that = (global::ColorPanelContainer)instance;
+        var that = (global::GeminiAppUICommon.ColorPanelContainer)instance;
         that.PanelContentUpdatedEvent = (global::gemini_ui.PanelContentUpdatedHandler)Value;
     }
     private object get_27_ColorPanelContainer_UpdateHeaderEvent(object instance)
     {
-        var that = (global::ColorPanelContainer)instance;
+        var that = (global::GeminiAppUICommon.ColorPanelContainer)instance;
         return that.UpdateHeaderEvent;
     }
     private void set_27_ColorPanelContainer_UpdateHeaderEvent(object instance, object Value)
     {
-        var that = (global::ColorPanelContainer)instance;
+        var that = (global::GeminiAppUICommon.ColorPanelContainer)instance;
         that.UpdateHeaderEvent = (global::gemini_ui.UpdateHeaderHandler)Value;
     }
     private object get_28_CanvasView_IsDocumentUndergoingRotation(object instance)
     {
-        var that = (global::CanvasView)instance;
+        var that = (global::GeminiAppUICommon.CanvasView)instance;
         return that.IsDocumentUndergoingRotation;
     }
     private void set_28_CanvasView_IsDocumentUndergoingRotation(object instance, object Value)
     {
-        var that = (global::CanvasView)instance;
+        var that = (global::GeminiAppUICommon.CanvasView)instance;
         that.IsDocumentUndergoingRotation = (global::System.Boolean)Value;
     }
     private object get_29_SpectrumTooltip_IsIconShown(object instance)
