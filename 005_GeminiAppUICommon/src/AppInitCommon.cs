@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Microsoft.UI.Windowing;
 using gemini_ui;
 using gemini_uwp_bridge;
-using gemini_uwp_bridge.Models;
 using Windows.Storage.Streams;
 using Windows.System.Threading;
 using Microsoft.UI.Xaml.Media.Imaging;

@@ -2,7 +2,6 @@ using gemini_ui;
 using gemini_ui.selectList;
 using gemini_uwp_bridge;
 using gemini_uwp_bridge.athena_model;
-using GeminiAppUICommon.GeminiIconRepository;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Documents;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using gemini_ui;
 using gemini_ui.selectList;
-using gemini_ui.ui;
 using gemini_ui.layers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

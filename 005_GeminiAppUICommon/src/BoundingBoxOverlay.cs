@@ -4,7 +4,6 @@ using System.Linq;
 using System.Numerics;
 using CommunityToolkit.WinUI.UI;
 using gemini_ui;
-using gemini_ui._1p.Models;
 using gemini_uwp_bridge;
 using Microsoft.UI;
 using Microsoft.UI.Text;
@@ -15,7 +14,6 @@ using Microsoft.UI.Xaml.Media.Animation;
 using Windows.Foundation;
 using Windows.Storage.Streams;
 using Windows.UI;
-using static gemini_uwp_bridge.DevUtils;
 
 namespace GeminiAppUICommon
 {

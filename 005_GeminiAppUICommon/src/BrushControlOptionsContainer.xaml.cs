@@ -1,12 +1,10 @@
 using gemini_ui;
 using gemini_uwp_bridge;
-using GeminiAppUICommon.Dialogs;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using static gemini_ui.GlobalConstants.BrushControlSpaces;
 using Adobe.SpectrumComponents.Controls;
 namespace GeminiAppUICommon
 {

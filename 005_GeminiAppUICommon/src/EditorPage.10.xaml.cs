@@ -1,5 +1,3 @@
-using Adobe.DigitalCanvas;
-using Adobe.DigitalCanvas.BitmapDrawing;
 using Adobe.SpectrumComponents.Controls;
 using CommunityToolkit.WinUI;
 using Microsoft.UI.Xaml;

@@ -7,13 +7,8 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
-using GeminiAppUICommon.LifecycleViewers;
 using gemini_ui;
 using gemini_uwp_bridge;
-using GeminiAppUICommon.Views;
-using static GeminiAppUICommon.LifecycleViewers.ToolBarLifecycleViewer;
-using static GeminiAppUICommon.PopupNotification;
-using GeminiAppUICommon.Resources;
 
 namespace GeminiAppUICommon
 {

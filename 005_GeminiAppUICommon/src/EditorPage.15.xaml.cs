@@ -22,7 +22,6 @@ namespace GeminiAppUICommon
     using Microsoft.UI.Xaml.Media;
     using CommunityToolkit.WinUI.UI.Controls;
     using gemini_ui;
-    using gemini_ui.images;
 
     public sealed partial class EditorPage : Page, gemini_ui.IAppSettingsDelegate, IKeyboardShortcutProcessorDelegate, IKeyboardShortcutActionDelegate
     {

@@ -15,7 +15,6 @@ using Microsoft.UI.Xaml.Navigation;
 
 using gemini_ui;
 using gemini_uwp_bridge;
-using Adobe.Spectrum.Controls.Primitives;
 
 
 namespace GeminiAppUICommon

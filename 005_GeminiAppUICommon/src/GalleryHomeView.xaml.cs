@@ -13,7 +13,6 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using gemini_ui;
 using gemini_uwp_bridge;
-using Microsoft.UI.ViewManagement;
 using Windows.Graphics;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System.Net.Http;

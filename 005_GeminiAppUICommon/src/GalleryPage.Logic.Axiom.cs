@@ -1,8 +1,5 @@
-using Adobe.Spectrum.Tokens;
 using Adobe.SpectrumComponents;
 using Adobe.SpectrumComponents.Controls;
-using Adobe.SpectrumComponents.Controls.Constants;
-using Adobe.SpectrumComponents.Controls.Enums;
 using gemini_uwp_bridge;
 using gemini_ui;
 using Microsoft.UI.Xaml;
@@ -10,7 +7,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Navigation;
-using Namespace = gemini_uwp_bridge.Namespace;
 using System;
 using System.Buffers;
 using System.Buffers.Text;
@@ -18,14 +14,11 @@ using Windows.Data.Json;
 using Windows.Foundation;
 using Windows.Storage;
 using Microsoft.UI.Dispatching;
-using static global::GeminiAppUICommon.PlatformUIConfiguration;
-using static global::GeminiAppUICommon.BatchOperationsUtils;
 using System.Threading.Tasks;
 using Microsoft.UI.Xaml.Shapes;
 using Windows.System;
 using Microsoft.UI.Xaml.Hosting;
 using Microsoft.UI.Composition;
-using GeminiAppUICommon.Models;
 
 namespace GeminiAppUICommon
 {

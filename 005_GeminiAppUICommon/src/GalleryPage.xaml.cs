@@ -18,14 +18,8 @@ using Microsoft.UI.Xaml.Markup;
 using gemini_ui;
 using gemini_uwp_bridge;
 using Adobe.SpectrumComponents.Controls;
-using Adobe.SpectrumColorCore;
 using Microsoft.UI.Xaml.Media.Animation;
 using Microsoft.Windows.ApplicationModel.DynamicDependency;
-using gemini_uwp_bridge.AI;
-using gemini_uwp_bridge.AIContent;
-using gemini_uwp_bridge.GZip;
-using gemini_uwp_bridge.Runtime;
-using static GeminiAppUICommon.LandingSpacePicker;
 
 namespace GeminiAppUICommon
 {

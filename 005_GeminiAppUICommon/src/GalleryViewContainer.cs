@@ -21,11 +21,6 @@ using Microsoft.UI.Xaml.Media.Animation;
 using gemini_ui;
 using gemini_uwp_bridge;
 
-using static gemini_ui.PRUtility;
-using static gemini_ui.CSUtility;
-using static gemini_ui.CSUtility.CSExceptionHandling;
-using static gemini_uwp_bridge.UWPUtility;
-using static gemini_uwp_bridge.UWPUtility.UWPExceptionHandling;
 
 using Object = System.Object;
 using Type = System.Type;

@@ -19,7 +19,6 @@ using gemini_ui.selectList;
 
 using Microsoft.UI;
 
-using Microsoft.Windows.ApplicationResources;
 using static gemini_ui.AppIconResources;
 
 namespace GeminiAppUICommon

@@ -1,10 +1,7 @@
 using gemini_uwp_bridge;using gemini_ui;
 using Microsoft.UI.Content;
 using Microsoft.UI.Dispatching;
-using Microsoft.UI.Xaml.Core.Direct;
 using Microsoft.UI.Xaml.Media;
-using Microsoft.UwpBridge.UI.Controls;
-using Microsoft.UwpBridge.UI.Input;
 using Windows.Foundation;
 using Windows.Graphics;
 using Windows.UI.Core;

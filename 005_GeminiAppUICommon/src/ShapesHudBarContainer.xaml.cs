@@ -4,7 +4,6 @@ using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Controls;
-using static gemini_ui.FontIconUtils;
 using Microsoft.Windows.AppNotifications;
 using WinUIExtensions;
 using WinRT;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using Adobe.SpectrumComponents.Controls;
 using gemini_ui;
-using gemini_ui.common;
 using gemini_uwp_bridge;
 using gemini_uwp_bridge.athena_model;
 using Microsoft.UI;

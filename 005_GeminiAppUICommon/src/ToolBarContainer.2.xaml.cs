@@ -1,6 +1,6 @@
 using System;
 using gemini_ui;
-using static LocalizationUtils;
+using static GeminiAppUICommon.LocalizationUtils;
 using CommunityToolkit.WinUI.UI.Controls;
 using gemini_ui.tool_bar;
 using gemini_uwp_bridge;

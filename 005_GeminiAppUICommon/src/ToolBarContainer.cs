@@ -1,7 +1,6 @@
 using gemini_ui;
 using gemini_ui.tool_bar;
 using gemini_uwp_bridge;
-using GeminiAppUICommon.tool_options;
 using Microsoft.UI.Input;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
