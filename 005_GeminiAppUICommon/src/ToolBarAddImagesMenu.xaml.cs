@@ -25,6 +25,7 @@ using Windows.Storage;
 using Windows.Storage.FileProperties;
 using Windows.Storage.Pickers;
 using Windows.Storage.Streams;
+using Windows.UI.Xaml.Media.Imaging;
 
 using WinUI = Microsoft.UI;
 
@@ -119,6 +120,22 @@ namespace GeminiAppUICommon
                 return true;
             });
         }
+
+        /// <summary>
+        /// The stream is opened read-write on the file just created with ReplaceExisting, so the
+        /// encoder starts on an empty file.
+        /// </summary>
+        static async Task CreatePNG(StorageFile file, SoftwareBitmap softwareBitmap)
+        {
+            using (IRandomAccessStream stream = await file.OpenAsync(FileAccessMode.ReadWrite))
+            {
+                BitmapEncoder encoder = await BitmapEncoder.CreateAsync(BitmapEncoder.PngEncoderId, stream);
+                encoder.SetSoftwareBitmap(softwareBitmap);
+
+                await encoder.FlushAsync();
+            }
+        }
+
         async Task<StorageFile> CreateTempStorageFileAsync(ImageProperties imageProperties, StorageFile imageFile)
         {
             StorageFile? returnFile = null;
@@ -144,6 +161,22 @@ namespace GeminiAppUICommon
             }
 
             return returnFile;
+        }
+
+        static async Task<SoftwareBitmap> ReadBitmap(StorageFile file)
+        {
+            // The decoded bitmap is returned from inside the using block. The pixels live in the
+            // SoftwareBitmap, so disposing the stream here does not affect them.
+            using (IRandomAccessStream stream = await file.OpenAsync(FileAccessMode.Read))
+            {
+                // Create the decoder from the stream
+                BitmapDecoder decoder = await BitmapDecoder.CreateAsync(stream);
+
+                // Get the SoftwareBitmap representation of the file in BGRA8 format
+                SoftwareBitmap softwareBitmap = await decoder.GetSoftwareBitmapAsync(BitmapPixelFormat.Bgra8, BitmapAlphaMode.Premultiplied);
+
+                return softwareBitmap;
+            }
         }
     }
 }

@@ -102,6 +102,53 @@ namespace GeminiAppUICommon
         }
 
         /// <summary>
+        /// Queues the layer creation on the bridge. The spinner is hidden and the temporary file
+        /// deleted only when the bridge reports completion.
+        /// </summary>
+        private void AddImageLayer(String imagePath, double imageWidth, double imageHeight, bool deleteTempFile)
+        {
+            FinishedEventHandler finishedEventHandler = null;
+
+            // The handler captures only a weak reference to the container, so a pending bridge
+            // operation does not keep the toolbar alive.
+            WeakReference<ToolBarContainer> weakContainer = new WeakReference<ToolBarContainer>(this);
+            AsyncProgressBridge asyncProgressBridge = new AsyncProgressBridge();
+            finishedEventHandler =
+                async (AsyncProgressBridge sender, bool finished, ErrorBridge error) =>
+                {
+                    // Unsubscribes first, so the handler runs at most once even if the bridge
+                    // raises the event again.
+                    sender.FinishedEvent -= finishedEventHandler;
+                    ToolBarContainer container;
+                    if(weakContainer.TryGetTarget(out container))
+                    {
+                        container.HideImageLoadingProgressSpinnerDialog();
+                        // Non-short-circuit &: both sides are evaluated, which is harmless here
+                        // because both operands are plain booleans.
+                        if(container._temporaryFile != null & deleteTempFile)
+                        {
+                            await container._temporaryFile.DeleteAsync();
+                            this._temporaryFile = null;
+                        }
+                        if(error != null)
+                        {
+                            ErrorPresenter.PresentError(error);
+                        }
+                    }
+                };
+            asyncProgressBridge.FinishedEvent += finishedEventHandler;
+
+            this._bridgeContainer.LayersBridge(
+                (LayersBridge bridge) =>
+                {
+                    // The sizes are truncated to whole pixels by the uint cast, so for example
+                    // 1023.7 becomes 1023.
+                    bridge.AddImageLayer(imagePath, (uint)imageWidth, (uint)imageHeight, asyncProgressBridge);
+                }
+            );
+        }
+
+        /// <summary>
         /// Builds a saved colour palette from the image in the temporary file. On success it
         /// switches the colour panel to the saved tab and opens the picker.
         /// </summary>
