@@ -2,7 +2,6 @@ using gemini_ui;
 using gemini_ui.selectList;
 using gemini_uwp_bridge;
 using gemini_uwp_bridge.athena_model;
-using GeminiAppUICommon.GeminiIconRepository;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Documents;
@@ -113,7 +112,7 @@ namespace GeminiAppUICommon
             _documentBrowser.ContextualMenuDocumentEvent += OnExportSelectedDocumentEvent;
             // The presenter is taken from the persisted layout style, not from the header's last
             // click.
-            _documentBrowser.ActiveView = _dataSource.LayoutStyle == OrganizerLayoutStyle.List ? DocumentViewPresenter.List : DocumentViewPresenter.Grid;
+            _documentBrowser.ActiveView = _dataSource.LayoutStyle == OrganizerLayoutStyle.List ? DocumentViewPresenter.ListView : DocumentViewPresenter.GridView;
 
             _headerView.SortOrderChangedEvent += SortOrderChangedEventHandler;
             _headerView.SortDirectionChangedEvent += SortDirectionChangedEventHandler;
@@ -193,7 +192,7 @@ namespace GeminiAppUICommon
             {
                 // Layout changes from any source, including the header toggle, reach the browser
                 // through this path.
-                _documentBrowser.ActiveView = (_dataSource.LayoutStyle == OrganizerLayoutStyle.Grid) ? DocumentViewPresenter.Grid : DocumentViewPresenter.List;
+                _documentBrowser.ActiveView = (_dataSource.LayoutStyle == OrganizerLayoutStyle.Grid) ? DocumentViewPresenter.GridView : DocumentViewPresenter.ListView;
             }
         }
 
@@ -209,7 +208,7 @@ namespace GeminiAppUICommon
                 Document document = _documentBrowser.Documents[index];
                 if (document.Type == AssetType.FileFolder)
                 {
-                    document.ThumbnailRendition = (_documentBrowser.ActiveView == DocumentViewPresenter.Grid) ?
+                    document.ThumbnailRendition = (_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ?
                         ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
                         new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png")) :
                         ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
@@ -244,7 +243,7 @@ namespace GeminiAppUICommon
 
             // Uses the cached network state, which is refreshed on load, page update and reload,
             // so it can lag the live state.
-            bool isOnline = _currentNetworkState != NetworkState.NotConnected;
+            bool isOnline = _currentNetworkState != NetworkState.Offline;
             ViewNotifications.Notify("REFRESH_BUTTON_ENABLE_NOTIFICATION", isOnline);
             if (shouldShowEmptyView)
             {
@@ -277,7 +276,7 @@ namespace GeminiAppUICommon
 
             // Reads the live network state rather than the cached field, so the offline message
             // shows as soon as the connection drops.
-            if (gemini_ui.NetworkUtils.GetNetworkState() == NetworkState.NotConnected)
+            if (gemini_ui.NetworkUtils.GetNetworkState() == NetworkState.Offline)
             {
                 title = LocalizationUtils.GetLocalizedString("GEM_GENERAL_NO_INTERNET_TITLE");
                 subTitle = LocalizationUtils.GetLocalizedString("GEM_GENERAL_NO_INTERNET_SUB_TITLE");
@@ -335,7 +334,7 @@ namespace GeminiAppUICommon
             _popupPivotElement = placementTarget;
 
             // Light dismissal is off, so the popup closes only through notifications.
-            var popup = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.MoveUp)
+            var popup = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity)
             {
 
                 PopupContent = _offlineMenuPopup,
@@ -376,8 +375,8 @@ namespace GeminiAppUICommon
             _currentNetworkState = NetworkUtils.GetNetworkState();
 
             // True only on a transition: online to offline, or offline to online.
-            if ((_currentNetworkState == NetworkState.NotConnected && previousNetworkState != NetworkState.NotConnected)
-              || (_currentNetworkState != NetworkState.NotConnected && previousNetworkState == NetworkState.NotConnected))
+            if ((_currentNetworkState == NetworkState.Offline && previousNetworkState != NetworkState.Offline)
+              || (_currentNetworkState != NetworkState.Offline && previousNetworkState == NetworkState.Offline))
             {
                 for (int index = 0; index < _documentBrowser.Documents.Count; index++)
                 {
@@ -503,7 +502,7 @@ namespace GeminiAppUICommon
             _dataSource.LayoutStyle = isListView ? OrganizerLayoutStyle.List : OrganizerLayoutStyle.Grid;
             // Grid and list use different thumbnail sizes.
             _documentBrowser.UpdateRenditionsSize();
-            AnalyticsUIViewType uiViewType = isListView ? AnalyticsUIViewType.ReorganizeListView : AnalyticsUIViewType.ReorganizeGridView;
+            AnalyticsUIViewType uiViewType = isListView ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid;
             _headerView.SendAnalyticsForPresenterViewChange(uiViewType, AnalyticsWorkflowType.GalleryEdit);
         }
 
@@ -511,7 +510,7 @@ namespace GeminiAppUICommon
         {
             DismissOfflinePopOver();
             _dataSource.SortField = selectedSortOrder;
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.SortOrderChanged, AnalyticsWorkflowType.GalleryEdit);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.SortOrder, AnalyticsWorkflowType.GalleryEdit);
         }
 
         /// <summary>
@@ -530,13 +529,13 @@ namespace GeminiAppUICommon
             {
                 switch (_documentBrowser.ActiveView)
                 {
-                    case DocumentViewPresenter.List:
+                    case DocumentViewPresenter.ListView:
                         // These child paths follow the item templates of the list and grid
                         // presenters. If those templates change, the casts here return null.
                         ShowDropDownPopupForAsset(((sender as StackPanel).Children[0] as StackPanel).Children[0] as FrameworkElement, index);
                         _documentBrowser.SetTappedGrid((((sender as StackPanel).Children[1] as StackPanel).Children[1] as StackPanel).Children[1] as FrameworkElement);
                         break;
-                    case DocumentViewPresenter.Grid:
+                    case DocumentViewPresenter.GridView:
                         ShowDropDownPopupForAsset((sender as RelativePanel).Children[0] as FrameworkElement, index);
                         _documentBrowser.SetTappedGrid((sender as RelativePanel).Children[1] as FrameworkElement);
                         break;
@@ -569,7 +568,7 @@ namespace GeminiAppUICommon
                 return;
             var list = new SelectList(ContextualMenuForAsset(), null);
 
-            AthenaPopup popup = new AthenaPopup(frameworkElement as Control, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.MoveUp)
+            AthenaPopup popup = new AthenaPopup(frameworkElement as Control, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = list,
                 Padding = new Thickness(0, 0, 0, 0),
@@ -638,7 +637,7 @@ namespace GeminiAppUICommon
             }
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UIInteraction, subEventType, subcategoryType, AnalyticsWorkflowType.GalleryEdit)
             {
-                UIViewType = (_documentBrowser.ActiveView == DocumentViewPresenter.Grid) ? AnalyticsUIViewType.ReorganizeGridView : AnalyticsUIViewType.ReorganizeListView
+                UIViewType = (_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ? AnalyticsUIViewType.Grid : AnalyticsUIViewType.List
             });
         }
 

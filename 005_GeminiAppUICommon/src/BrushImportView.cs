@@ -10,7 +10,6 @@ using Windows.Graphics.Display;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
-using Windows.System;
 using Windows.UI.Input;
 using Adobe.SpectrumComponents.Controls;
 
@@ -165,7 +164,7 @@ namespace GeminiAppUICommon
             string messageString = LocalizationUtils.GetLocalizedString("GEM_IMPORT_BRUSHES_ERROR_ALERT_MESSAGE");
             string actionString = LocalizationUtils.GetLocalizedString("GEM_IMPORT_BRUSHES_ERROR_ALERT_ACTION");
             _errorDialog = new Dialog(
-                SpectrumDialogType.Alert, titleString, messageString, actionString, null, null, 
+                SpectrumDialogType.Confirmation, titleString, messageString, actionString, null, null, 
                 (object senderDialog, RoutedEventArgs e) => {
 					if (weakRef.TryGetTarget(out BrushImportView state))
                     {

@@ -164,7 +164,7 @@ namespace GeminiAppUICommon
             // The theme is pushed after every navigation because a theme change during loading is
             // not delivered until subscription happens below.
             UpdateColorTheme(gemini_ui.ThemeManager.Instance.IsCurrentThemeLight);
-            SendCommentsPanelAnalytics(gemini_uwp_bridge.AssetErrorType.ASSET_SUCCESS);
+            SendCommentsPanelAnalytics(gemini_uwp_bridge.AssetErrorType.kNone);
             // The token, network, theme and pin subscriptions start only after the page has
             // loaded, so scripts are not run against a page that is still loading.
             gemini_uwp_bridge.AccountModelBridge.Instance().AccessTokenRefreshedEvent += OnAccessTokenRefreshed;
@@ -241,7 +241,7 @@ namespace GeminiAppUICommon
             {
                 NavigateToCommentsPanelAsync();
             }
-            else if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.getAssetCloudId(); }) != "" || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_OTHER_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_COMPLETE)
+            else if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.getAssetCloudId(); }) != "" || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.errorOther || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_COMPLETE)
             {
                 NavigateToCommentsPanelAsync();
                 // The load result reported here comes from the sync status. NavigationCompleted
@@ -552,7 +552,7 @@ namespace GeminiAppUICommon
         {
             gemini_ui.ViewNotifications.Notify("SHARE_ASSET_NOTIFICATION");
             // The asset content id is used both as the event context and as the content id.
-            gemini_uwp_bridge.AnalyticsDataModel analyticsData = new(gemini_uwp_bridge.AnalyticsEventType.INFORMATION, gemini_uwp_bridge.AnalyticsSubEventType.SHARE_FOR_REVIEW_STARTED, gemini_uwp_bridge.AnalyticsSubcategoryType.SHARE_FOR_REVIEW, gemini_uwp_bridge.AnalyticsWorkflowType.ISSUE_LOGGING)
+            gemini_uwp_bridge.AnalyticsDataModel analyticsData = new(gemini_uwp_bridge.AnalyticsEventType.INFORMATION, gemini_uwp_bridge.AnalyticsSubEventType.SHARE_FOR_REVIEW_STARTED, gemini_uwp_bridge.AnalyticsSubcategoryType.Share, gemini_uwp_bridge.AnalyticsWorkflowType.ISSUE_LOGGING)
                 {
                     EventContextGUID = _sharedAssetURLBridge.GetAssetContentID(),
                     ContentId = _sharedAssetURLBridge.GetAssetContentID()
@@ -569,16 +569,16 @@ namespace GeminiAppUICommon
             var eventValue = "failure";
             switch (errorType)
             {
-                case gemini_uwp_bridge.AssetErrorType.ASSET_SYNC_DOWN_ERROR:
+                case gemini_uwp_bridge.AssetErrorType.kSyncDownError:
                     analyticsData.ErrorDesc = "Sync Down error";
                     break;
-                case gemini_uwp_bridge.AssetErrorType.ASSET_OTHER_ERROR:
+                case gemini_uwp_bridge.AssetErrorType.kOtherError:
                     analyticsData.ErrorDesc = "Other error";
                     break;
                 case gemini_uwp_bridge.AssetErrorType.ASSET_IN_SYNC_ERROR:
                     analyticsData.ErrorDesc = "Asset sync error";
                     break;
-                case gemini_uwp_bridge.AssetErrorType.ASSET_SUCCESS:
+                case gemini_uwp_bridge.AssetErrorType.kNone:
                     eventValue = "success";
                     break;
             }
@@ -592,14 +592,14 @@ namespace GeminiAppUICommon
             switch (syncStatus)
             {
                 case gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR:
-                    errorType = gemini_uwp_bridge.AssetErrorType.ASSET_SYNC_DOWN_ERROR;
+                    errorType = gemini_uwp_bridge.AssetErrorType.kSyncDownError;
                     break;
-                case gemini_uwp_bridge.CloudSyncStatus.SYNC_OTHER_ERROR:
-                    errorType = gemini_uwp_bridge.AssetErrorType.ASSET_OTHER_ERROR;
+                case gemini_uwp_bridge.CloudSyncStatus.errorOther:
+                    errorType = gemini_uwp_bridge.AssetErrorType.kOtherError;
                     break;
                 // Every status not listed, including SYNC_COMPLETE, is reported as success.
                 default:
-                    errorType = gemini_uwp_bridge.AssetErrorType.ASSET_SUCCESS;
+                    errorType = gemini_uwp_bridge.AssetErrorType.kNone;
                     break;
             }
             return errorType;

@@ -270,10 +270,10 @@ namespace GeminiAppUICommon
                       LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_FULL_STORAGE_ERROR_BODY"),
                       LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_ERROR_DILOAG_OK_TEXT"));
                     AnalyticsDataModel data = new AnalyticsDataModel(
-                    AnalyticsEventType.ErrorEvent,
+                    AnalyticsEventType.Error,
                     AnalyticsSubEventType.ErrorCloudCoordinationFailure,
                     AnalyticsSubcategoryType.SubcategoryComments,
-                    AnalyticsWorkflowType.workflowComments
+                    AnalyticsWorkflowType.Comments
                     );
                     string eventValue = "failure";
                     data.ErrorDesc = "Full Storage error";
@@ -362,7 +362,7 @@ namespace GeminiAppUICommon
 
         private void ShowFontBrowser()
         {
-            OnTogglePanelButtonClicked(TaskBarItemType.FontBrowserItem, false);
+            OnTogglePanelButtonClicked(TaskBarItemType.FontBrowser, false);
         }
 
         private void CloseDocAndOpenCaptureShapeLesson(object lessonId)
@@ -413,7 +413,7 @@ namespace GeminiAppUICommon
                     PopupVerticalAlignment = PopupVerticalAlignment.BelowAnchor,
                     PopupHorizontalAlignment = PopupHorizontalAlignment.Right
                 };
-                _topBarContainer.SetItemChecked(TopBarElementType.DocumentSettings, true);
+                _topBarContainer.SetItemChecked(TopBarElementType.ShowDocumentSettings, true);
                 _documentSettingsAthenaPopup.Closed += new EventHandler<RoutedEventArgs>(OnDocumentSettingsPopupClosed);
                 _documentSettingsGeminiPopup = new GeminiPopup(_documentSettingsAthenaPopup, popupPlacementTarget, GeminiPopupType.TopBar);
                 ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _documentSettingsGeminiPopup);
@@ -431,7 +431,7 @@ namespace GeminiAppUICommon
             {
                 _documentSettingsAthenaPopup.Closed -= new EventHandler<RoutedEventArgs>(OnDocumentSettingsPopupClosed);
             }
-            _topBarContainer.SetItemChecked(TopBarElementType.DocumentSettings, false);
+            _topBarContainer.SetItemChecked(TopBarElementType.ShowDocumentSettings, false);
             _documentSettings.DocumentSettingChangedEvent -= new DocumentSettingChangedHandler(OnDocumentSettingChangedEvent);
             _documentSettings.DocumentSettingTappedHandler -= new DocumentSettingTappedHandler(OnDocumentSettingsTappedEvent);
             FinishDocumentTransform();
@@ -521,7 +521,7 @@ namespace GeminiAppUICommon
                         _canvasView.IsDocumentUndergoingRotation = true;
                     };
                     StartDocumentTransformOperation(rotateCounterClockwiseAction);
-                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.DocumentRotation);
+                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
                 case DocumentSettingType.DocumentSettingsRotateClockwise:
                     if (_canvasView.IsDocumentUndergoingRotation)
@@ -531,11 +531,11 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify(kNotifyDocumentRotation, true);
                     Action rotateClockwiseAction = () =>
                     {
-                        _bridgeContainer.DrawingViewBridge((bridge) => bridge.ApplyDocumentRotate(DocumentSettingsRotateDirection.Clockwise));
+                        _bridgeContainer.DrawingViewBridge((bridge) => bridge.ApplyDocumentRotate(DocumentSettingsRotateDirection.Clockwise90));
                         _canvasView.IsDocumentUndergoingRotation = true;
                     };
                     StartDocumentTransformOperation(rotateClockwiseAction);
-                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.DocumentRotation);
+                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
                 case DocumentSettingType.DocumentSettingsTouchModifier:
                     OnTouchModifierStateToggled();
@@ -689,14 +689,14 @@ namespace GeminiAppUICommon
                     else
                     {
                         toast.ToastText = "GEM_GENERIC_ERROR_TEXT";
-                        toast.BackgroundColor = ToastItem.ToastBackgroundColor.Red;
+                        toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                         ShowToast(toast);
                     }
                 }
                 else
                 {
                     toast.ToastText = "GEM_GENERIC_ERROR_TEXT";
-                    toast.BackgroundColor = ToastItem.ToastBackgroundColor.Red;
+                    toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                     ShowToast(toast);
                 }
             }

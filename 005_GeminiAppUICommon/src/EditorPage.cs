@@ -209,7 +209,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             PopupHorizontalAlignment = PopupHorizontalAlignment.Right,
         };
 
-        _topBarContainer.SetItemChecked(TopBarElementType.HelpMenuButton, true);
+        _topBarContainer.SetItemChecked(TopBarElementType.ShowHelpMenu, true);
 
         // The closed handler resets the top bar button's checked state, which was set just above.
         _helpMenuAthenaPopup.Closed += HelpMenuAthenaPopupClosed;
@@ -224,7 +224,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             _helpMenuAthenaPopup.Closed -= HelpMenuAthenaPopupClosed;
             (_helpMenuAthenaPopup.PopupContent as HelpMenu).HelpMenuItemClickedEvent -= OnHelpMenuItemTapped;
         }
-        _topBarContainer.SetItemChecked(TopBarElementType.HelpMenuButton, false);
+        _topBarContainer.SetItemChecked(TopBarElementType.ShowHelpMenu, false);
         _helpMenuGeminiPopup = null;
     }
 
@@ -368,7 +368,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             secondaryButtonText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CLOSE_DOC_CANCEL");
         }
 
-        _closeEditorDialog = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Alert, dialogTitle, dialogDescription, primaryButtonText, secondaryButtonText, null, (object senderDialog, RoutedEventArgs e) =>
+        _closeEditorDialog = new Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation, dialogTitle, dialogDescription, primaryButtonText, secondaryButtonText, null, (object senderDialog, RoutedEventArgs e) =>
         {
             // The continue button saves and navigates away. The cancel button instead tells the
             // sender that the import or open was dropped.
@@ -476,7 +476,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     {
         if (_modalPopup == null)
         {
-            _keyboardShortcutMap = new KeyboardShortcutMap(new KeyboardShortcutMapDataSource(KeyboardShortcutWorkflow.Editing));
+            _keyboardShortcutMap = new KeyboardShortcutMap(new KeyboardShortcutMapDataSource(KeyboardShortcutWorkflow.Editor));
             _keyboardShortcutMap.PreviewKeyDown += KeyboardShortcutMapPreviewKeyDown;
             _keyboardShortcutMap.KeyboardShortcutMapClosedEvent += HideKeyboardShortcutMap;
             _modalPopup = new()

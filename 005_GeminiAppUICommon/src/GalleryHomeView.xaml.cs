@@ -13,7 +13,6 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using gemini_ui;
 using gemini_uwp_bridge;
-using Microsoft.UI.ViewManagement;
 using Windows.Graphics;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System.Net.Http;
@@ -104,7 +103,7 @@ namespace GeminiAppUICommon
         private SpacesAssetPickerViewContainer _spacesAssetPicker = null;
         private gemini_ui.AppPopup _spacesAssetPickerPopup = null;
         private int _openedContextualMenuDocumentIndex;
-        private NetworkState _currentNetworkState = NetworkState.offline;
+        private NetworkState _currentNetworkState = NetworkState.Offline;
 
         public event LearnWalkThroughTourHandler LearnWalkThroughTourEvent;
         public event ShowUpcomingFeaturesHandler ShowUpcomingFeaturesEvent;
@@ -336,8 +335,8 @@ namespace GeminiAppUICommon
                 // A partial reload touches only the sync status, dim state and more-button
                 // visibility, and only when connectivity flipped between offline and any
                 // non-offline state. A change between two online states refreshes nothing.
-                if ((_currentNetworkState == NetworkState.offline && networkState != NetworkState.offline)
-                    || (_currentNetworkState != NetworkState.offline && networkState == NetworkState.offline))
+                if ((_currentNetworkState == NetworkState.Offline && networkState != NetworkState.Offline)
+                    || (_currentNetworkState != NetworkState.Offline && networkState == NetworkState.Offline))
                 {
                     for (int i = 0; i < _documentBrowser.Documents.Count; i++)
                     {
@@ -442,7 +441,7 @@ namespace GeminiAppUICommon
             if (_documentBrowser.Documents.Count > 0)
             {
                 _recentsContainer.Visibility = Visibility.Visible;
-                _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.HomeView);
+                _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.Home);
             }
             else
             {
@@ -532,16 +531,16 @@ namespace GeminiAppUICommon
             {
                 ShowOfflineMessagePopup(sender, true);
             }
-            else if (_documentsDataSource.GetSyncStatusForAssetAtIndex(index) == DocumentSyncStatus.suspended)
+            else if (_documentsDataSource.GetSyncStatusForAssetAtIndex(index) == DocumentSyncStatus.DocumentSyncStatusSuspended)
             {
                 ViewNotifications.Notify(kDocumentBrowserOpenSelectedDocumentWithSyncStatusSuspendedNotification, index);
             }
             else
             {
-                OpenAssetIndexAndWorkflow tuple = new OpenAssetIndexAndWorkflow() { index = index, workflowType = AnalyticsWorkflowType.HomeView };
+                OpenAssetIndexAndWorkflow tuple = new OpenAssetIndexAndWorkflow() { index = index, workflowType = AnalyticsWorkflowType.Home };
                 ViewNotifications.Notify(kDocumentBrowserOpenSelectedDocumentNotification, tuple);
             }
-            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.HomeView);
+            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.Home);
         }
 
         private void OnOpenContextualMenuForSelectedDocumentEvent(FrameworkElement sender, int index)
@@ -596,7 +595,7 @@ namespace GeminiAppUICommon
                 // A suspended document allows only delete, plus copy-to when spaces are enabled.
                 // Version and ReportAbuse are toggled only when their feature flag is on, because
                 // only then were they added to the list.
-                if (asset.SyncStatus == DocumentSyncStatus.suspended) // suspended -> upload stalled
+                if (asset.SyncStatus == DocumentSyncStatus.DocumentSyncStatusSuspended) // suspended -> upload stalled
                 {
                     menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Rename, Visibility.Collapsed);
                     menu.ChangeVisibility((int)MoreActionItemTypeForAsset.ExportAsPsd, Visibility.Collapsed);
@@ -624,7 +623,7 @@ namespace GeminiAppUICommon
                         menu.ChangeVisibility((int)MoreActionItemTypeForAsset.MakeAvailableOnline, Visibility.Collapsed);
                         menu.ChangeVisibility((int)MoreActionItemTypeForAsset.ShareLink, Visibility.Collapsed);
 
-                        if (OrganizerViewBridge.Instance.NetworkStatus == NetworkState.offline)
+                        if (OrganizerViewBridge.Instance.NetworkStatus == NetworkState.Offline)
                         {
                             menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Rename, Visibility.Collapsed);
                             menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Duplicate, Visibility.Collapsed);
@@ -666,7 +665,7 @@ namespace GeminiAppUICommon
                     }
                 }
 
-                var popup = new AthenaPopup(frameworkElement as Control, SpectrumPopoverAnimation.FadeInFadeOut)
+                var popup = new AthenaPopup(frameworkElement as Control, SpectrumPopoverAnimation.OpacityOnly)
                 {
                     PopupContent = menu,
                     Padding = new Thickness(0, 0, 0, 0),
@@ -695,7 +694,7 @@ namespace GeminiAppUICommon
                     {
                         case MoreActionItemTypeForAsset.Rename:
                             {
-                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.RenameButton);
+                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Rename);
                                 PresentRenameDialog();
                                 break;
                             }
@@ -712,7 +711,7 @@ namespace GeminiAppUICommon
                         case MoreActionItemTypeForAsset.ExportAsPsd:
                             {
 
-                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ExportAsPSDButton);
+                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ExportAsPSD);
                                 // The index is read from the browser's current selection at click
                                 // time, not from the index captured when the menu opened.
                                 Tuple<int, string> tuple = new Tuple<int, string>(_documentBrowser.GetAssetIndex(), _documentsDataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name);
@@ -722,7 +721,7 @@ namespace GeminiAppUICommon
 
                         case MoreActionItemTypeForAsset.ShareLink:
                             {
-                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ShareLinkOptionClickedInHomeView);
+                                SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ShareLink);
                                 ViewNotifications.Notify(kDocumentBrowserShareLinkNotification, _documentBrowser.GetAssetIndex());
                                 break;
                             }
@@ -773,10 +772,10 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType subEventType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UserClick,
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click,
                                                                 subEventType,
                                                                 AnalyticsSubcategoryType.MoreOptionsMenu,
-                                                                AnalyticsWorkflowType.HomeView)
+                                                                AnalyticsWorkflowType.Home)
             {
                 UIViewType = _documentBrowser.ActiveView == DocumentViewPresenter.View_Normal ? AnalyticsUIViewType.HomeView_LayoutGrid : AnalyticsUIViewType.HomeView_LayoutList
             });
@@ -786,16 +785,16 @@ namespace GeminiAppUICommon
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AppUI,
                                                                 AnalyticsSubEventType.RenameModal,
-                                                                AnalyticsSubcategoryType.HomeView,
-                                                                AnalyticsWorkflowType.HomeView));
+                                                                AnalyticsSubcategoryType.Home,
+                                                                AnalyticsWorkflowType.Home));
         }
 
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UserClick,
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click,
                                                                subEventType,
-                                                               AnalyticsSubcategoryType.HomeView,
-                                                               AnalyticsWorkflowType.HomeView));
+                                                               AnalyticsSubcategoryType.Home,
+                                                               AnalyticsWorkflowType.Home));
         }
 
         private void DismissOfflinePopOver()
@@ -830,7 +829,7 @@ namespace GeminiAppUICommon
             // Share link, version history and report abuse are enabled only with a network
             // connection and a non-empty CloudId. A document that has never reached the cloud
             // therefore shows these entries greyed out rather than hidden.
-            bool isDocumentOnline = (NetworkUtils.GetNetworkState() != NetworkState.offline && !String.IsNullOrEmpty(document.CloudId));
+            bool isDocumentOnline = (NetworkUtils.GetNetworkState() != NetworkState.Offline && !String.IsNullOrEmpty(document.CloudId));
 
             items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"), AutomationId = "GEMOrganizerHomeMoreMenuShareLinkButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.DOCUMENT_LINK), IsEnabled = isDocumentOnline });
             if (FeatureAvailabilityBridge.CDOVersioning())
@@ -852,7 +851,7 @@ namespace GeminiAppUICommon
 
             // No placement control is passed and light dismiss is off, so this message stays until
             // DismissOfflinePopOver runs on the next open or menu request.
-            var popup = new AthenaPopup(null, SpectrumPopoverAnimation.FadeInFadeOut)
+            var popup = new AthenaPopup(null, SpectrumPopoverAnimation.OpacityOnly)
             {
                 PopupContent = _offlineMenuPopup,
                 Padding = new Thickness(0, 0, 0, 0),
@@ -979,7 +978,7 @@ namespace GeminiAppUICommon
 
                     case MoreActionItemTypeForAsset.Delete:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.DeleteButton);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Delete);
 
                             var toastForDeletingDocumentInProgress = ToastUtils.CreateToastWithText("GEM_DOCUMENT_DELETING");
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastForDeletingDocumentInProgress);
@@ -989,14 +988,14 @@ namespace GeminiAppUICommon
 
                     case MoreActionItemTypeForAsset.MakeAvailableOnline:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOfflineButton);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOffline);
                             _documentsDataSource.UnpinAsssetAtIndex(progress, currentAssetIndex);
                             break;
                         }
 
                     case MoreActionItemTypeForAsset.MakeAvailableOffline:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOnlineButton);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOnline);
                             // The spinner must exist before its cancel handler is attached,
                             // because _assetOperationProgressSpinnerDialog is read right after.
                             // Cancelling hides the spinner and cancels the pin in progress.
@@ -1014,7 +1013,7 @@ namespace GeminiAppUICommon
                     case MoreActionItemTypeForAsset.Duplicate:
 
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.DuplicateButton);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Duplicate);
 
                             var toastForDuplicationInProgress = ToastUtils.CreateToastWithText("GEM_DOCUMENT_DUPLICATING");
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastForDuplicationInProgress);
@@ -1210,7 +1209,7 @@ namespace GeminiAppUICommon
             if (_renameDialog is null)
             {
                 // With no selection the dialog starts with an empty name.
-                _renameDialog = new gemini_ui.RenameAssetDialog((_documentBrowser.GetAssetIndex() == -1) ? String.Empty : _documentsDataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name, gemini_ui.RenameAssetDialog.RenameType.RenameTypeDocument);
+                _renameDialog = new gemini_ui.RenameAssetDialog((_documentBrowser.GetAssetIndex() == -1) ? String.Empty : _documentsDataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name, gemini_ui.RenameAssetDialog.RenameType.Document);
                 _customDialog = new gemini_ui.Dialog
                 {
                     Content = _renameDialog
@@ -1259,10 +1258,10 @@ namespace GeminiAppUICommon
 
         void WhatsNewClicked(object sender, RoutedEventArgs e)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UserClick, 
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, 
                                                                 AnalyticsSubEventType.WhatsNew, 
                                                                 AnalyticsSubcategoryType.WhatsNew, 
-                                                                AnalyticsWorkflowType.HomeView));
+                                                                AnalyticsWorkflowType.Home));
 
             ShowUpcomingFeaturesEvent?.Invoke(sender);
         }
@@ -1275,10 +1274,10 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForBannerClick(AnalyticsSubEventType subEventType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UserClick,
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click,
                                                                 subEventType,
                                                                 AnalyticsSubcategoryType.WebPage,
-                                                                AnalyticsWorkflowType.HomeView));
+                                                                AnalyticsWorkflowType.Home));
         }
 
         void HomeTourButtonKeyUpHandler(object sender, KeyRoutedEventArgs e)

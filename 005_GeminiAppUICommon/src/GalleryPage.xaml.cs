@@ -18,14 +18,8 @@ using Microsoft.UI.Xaml.Markup;
 using gemini_ui;
 using gemini_uwp_bridge;
 using Adobe.SpectrumComponents.Controls;
-using Adobe.SpectrumColorCore;
 using Microsoft.UI.Xaml.Media.Animation;
 using Microsoft.Windows.ApplicationModel.DynamicDependency;
-using gemini_uwp_bridge.AI;
-using gemini_uwp_bridge.AIContent;
-using gemini_uwp_bridge.GZip;
-using gemini_uwp_bridge.Runtime;
-using static GeminiAppUICommon.LandingSpacePicker;
 
 namespace GeminiAppUICommon
 {
@@ -56,7 +50,7 @@ namespace GeminiAppUICommon
         {
             // When offline, the avatar cached on disk by a previous online fetch is used, or the
             // bundled placeholder if there is none.
-            if (_currentNetworkState == NetworkState.NONE)
+            if (_currentNetworkState == NetworkState.Offline)
             {
                 if (File.Exists(UWPFileUtilitiesBridge.geminiUserAvatarfilePath()))
                 {
@@ -213,7 +207,7 @@ namespace GeminiAppUICommon
                 ShowToast(toast);
 
                 // send analytics data for pay wall page exit
-                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_PAYWALL, AnalyticsSubEventType.AE_SUB_EVENT_TYPE_METRIC, AnalyticsSubcategoryType.AE_SUB_CATEGORY_TYPE_CANCEL_UPGRADE_BTN, AnalyticsWorkflowType.AE_WORKFLOW_UPSELL)
+                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_PAYWALL, AnalyticsSubEventType.AE_SUB_EVENT_TYPE_METRIC, AnalyticsSubcategoryType.Upgrade, AnalyticsWorkflowType.AE_WORKFLOW_UPSELL)
                 {
                     UIViewType = AnalyticsUIViewType.AE_UI_VIEW_PAYWALL,
                     EventValue = PaywallPageContainer.UpgradePageSource
@@ -311,14 +305,14 @@ namespace GeminiAppUICommon
                 Uri iconUri = new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Default_28x22_N.png");
                 switch (syncStatus)
                 {
-                case CloudSyncStatus.CLOUD_SYNC_STATUS_NONE:
-                case CloudSyncStatus.CLOUD_SYNC_STATUS_DISCONNECTED:
+                case CloudSyncStatus.offline:
+                case CloudSyncStatus.offline:
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? 
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Disconnected_28x22_N.png") :
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSyncDisconnected_28x22_N_D.png");
                         break;
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_INIT:
+                    case CloudSyncStatus.notStarted:
 
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         if (_notStartedShowsAsDisconnected)
@@ -332,21 +326,21 @@ namespace GeminiAppUICommon
                             RefreshCloudSync();
                         }
                         break;
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_SYNCING:
+                    case CloudSyncStatus.inProgress:
                         _progressSpinner.Visibility = Visibility.Visible;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? 
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Default_28x22_N.png") :
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSyncDefault_28x22_N_D.png");
                         break;
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_COMPLETE:
+                    case CloudSyncStatus.synchronized:
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? 
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Default_28x22_N.png") :
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSyncDefault_28x22_N_D.png");
                         break;
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_QUOTA_EXCEEDED:
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_UNKNOWN:
-                    case CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_NETWORK:
+                    case CloudSyncStatus.errorQuotaExceeded:
+                    case CloudSyncStatus.errorOther:
+                    case CloudSyncStatus.errorOther:
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Error_28x22_N.png") :
@@ -359,7 +353,7 @@ namespace GeminiAppUICommon
                 // so the first INIT after startup draws the disconnected icon. Any other status
                 // clears the flag, and later INIT statuses then schedule a retry through
                 // RefreshCloudSync instead.
-                if (syncStatus != CloudSyncStatus.CLOUD_SYNC_STATUS_INIT)
+                if (syncStatus != CloudSyncStatus.notStarted)
                 {
                     _notStartedShowsAsDisconnected = false;
                 }
@@ -386,19 +380,19 @@ namespace GeminiAppUICommon
 
             // Popups are closed only when connectivity moves between none and some, in either
             // direction. A change between two connected states leaves popups open.
-            if((_currentNetworkState == NetworkState.NONE && previousNetworkState != NetworkState.NONE ) ||
-                (_currentNetworkState != NetworkState.NONE && previousNetworkState == NetworkState.NONE))
+            if((_currentNetworkState == NetworkState.Offline && previousNetworkState != NetworkState.Offline ) ||
+                (_currentNetworkState != NetworkState.Offline && previousNetworkState == NetworkState.Offline))
             {
                 ViewNotifications.Notify("CLOSE_ALL_DISMISSIBLE_POPUPS_NOTIFICATION");
             }
 
             HideScrimPopup();
 
-            if (syncStatus == CloudSyncStatus.CLOUD_SYNC_STATUS_INIT)
+            if (syncStatus == CloudSyncStatus.notStarted)
             {
                 ShowRestartDialog(syncStatus);
             }
-            else if (syncStatus == CloudSyncStatus.CLOUD_SYNC_STATUS_ERROR_QUOTA_EXCEEDED)
+            else if (syncStatus == CloudSyncStatus.errorQuotaExceeded)
             {
                 ShowQuotaExceedErrorToast();
             }
@@ -415,7 +409,7 @@ namespace GeminiAppUICommon
                 _noStorageToastShown = true;
                 ToastItem toast = new ToastItem()
                 {
-                    BackgroundColor = ToastItem.ToastBackgroundColor.AIRY_BLUE,
+                    BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundBlue,
                     ToastImageUri = "ms-appx:///Assets/Photoshop/S_AlertCircle_22_N.png",
                     ToastDuration = 6000,
                     ToastText = "GEM_CLOUD_MENU_ERROR_QUOTA_EXCEEDED_TOAST",
@@ -439,7 +433,7 @@ namespace GeminiAppUICommon
                 string body = LocalizationUtils.GetLocalizedString("GEM_CLOUD_SYNC_INIT_ERROR_BODY");
                 string primaryButtonText = LocalizationUtils.GetLocalizedString("GEM_PSD_ERROR_ALERT_ACTION");
 
-                ShowErrorAlertDialog(SpectrumDialogType.SpectrumAlertDialog, headerText, body, primaryButtonText, null, null, null, ErrorCodes.ASSETS_BRUSHES_NOT_READY, afterErrorDialogHidden);
+                ShowErrorAlertDialog(SpectrumDialogType.Confirmation, headerText, body, primaryButtonText, null, null, null, ErrorCodes.ASSETS_BRUSHES_NOT_READY, afterErrorDialogHidden);
             }
         }
 
@@ -497,7 +491,7 @@ namespace GeminiAppUICommon
 
         void SendAnalyticsEventForNavigation(AnalyticsSubEventType subEventType)
         {
-            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_UI, subEventType, AnalyticsSubcategoryType.AE_SUB_CATEGORY_TYPE_BTN_HIT, AnalyticsWorkflowType.AE_WORKFLOW_HOME_PAGE);
+            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_UI, subEventType, AnalyticsSubcategoryType.AE_SUB_CATEGORY_TYPE_BTN_HIT, AnalyticsWorkflowType.Home);
             AnalyticsBridge.reportEvent(analyticsDataModel);
         }
         private void RunPerformanceTestCases(object sender, RoutedEventArgs e)
@@ -768,7 +762,7 @@ namespace GeminiAppUICommon
                     afterErrorDialogHidden = () => { HomeButtonClicked(this, null); };
                 }
 
-                ShowErrorAlertDialog(SpectrumDialogType.SpectrumAlertDialog, title, noStorage ? new List<string>() { body, redirectBody } : body, primaryText, null, primaryActionCB, null, ErrorCodes.CREATE_NEW_DOCUMENTS_FAILED, afterErrorDialogHidden);
+                ShowErrorAlertDialog(SpectrumDialogType.Confirmation, title, noStorage ? new List<string>() { body, redirectBody } : body, primaryText, null, primaryActionCB, null, ErrorCodes.CREATE_NEW_DOCUMENTS_FAILED, afterErrorDialogHidden);
             }
         }
 

@@ -21,11 +21,6 @@ using Microsoft.UI.Xaml.Media.Animation;
 using gemini_ui;
 using gemini_uwp_bridge;
 
-using static gemini_ui.PRUtility;
-using static gemini_ui.CSUtility;
-using static gemini_ui.CSUtility.CSExceptionHandling;
-using static gemini_uwp_bridge.UWPUtility;
-using static gemini_uwp_bridge.UWPUtility.UWPExceptionHandling;
 
 using Object = System.Object;
 using Type = System.Type;
@@ -253,7 +248,7 @@ namespace GeminiAppUICommon
     {
       var featuresPopup = new UpcomingFeaturesPopup(true, sender);
       featuresPopup.Show();
-      AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Impression,
+      AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open,
                                                    AnalyticsSubEventType.Popover_OpenedWalkThroughOfUpcomingFeatures,
                                                    AnalyticsSubcategoryType.ViewSupplementalContent,
                                                    AnalyticsWorkflowType.Awareness)
@@ -516,7 +511,7 @@ namespace GeminiAppUICommon
         var animDoubleX = _formatPickerPopup.PopupElement.AnimateDoubleProperty("(UIElement.Opacity)", 0, 1, 200);
         animDoubleX.Begin();
 
-        AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Impression,
+        AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open,
                                               AnalyticsSubEventType.Popover_OpenedFormatEditor,
                                               AnalyticsSubcategoryType.CreateFile,
                                               AnalyticsWorkflowType.Creation)

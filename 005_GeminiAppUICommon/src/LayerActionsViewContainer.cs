@@ -8,7 +8,6 @@ using gemini_uwp_bridge;
 using CommunityToolkit.WinUI;
 using System.Collections.Generic;
 using System;
-using gemini_uwp_bridge.eventHandlers;
 using Microsoft.UI.Xaml.Automation.Peers;
 using Microsoft.UI.Xaml.Automation;
 using Windows.System;
@@ -69,7 +68,7 @@ namespace GeminiAppUICommon
             // single-layer sets are used even if more layers are selected.
             if (_bridgeContainer.LayersBridge(delegate (LayersBridge bridge)
             {
-                return (bridge.LayersViewMode() == LayersViewMode.SELECTION && bridge.MultipleLayersSelected);
+                return (bridge.LayersViewMode() == LayersViewMode.MultiSelect && bridge.MultipleLayersSelected);
             }))
             {
                 options = MultipleLayerOptions();
@@ -78,14 +77,14 @@ namespace GeminiAppUICommon
             else if (_bridgeContainer.EditStateBridge(delegate (EditStateBridge bridge)
             {
                 return bridge.TransformStateType();
-            }) != TransformStateType.NONE)
+            }) != TransformStateType.none)
             {
                 title = LocalizationUtils.GetLocalizedString("GEM_TRANSFORM_ACTIONS_TITLE");
                 options = TransformModeLayerOptions();
             }
             else if (sourceLayerBridge.RasterMask != null)
             {
-                if (sourceLayerBridge.EditingTarget == LayerTarget.MASK)
+                if (sourceLayerBridge.EditingTarget == LayerTarget.rasterMask)
                 {
                     options = MaskMoreLayerOptions();
                     title = LocalizationUtils.GetLocalizedString("GEM_MASK_ACTIONS_TITLE");
@@ -100,7 +99,7 @@ namespace GeminiAppUICommon
             {
                 options = MoreLayerOptions();
 
-                if (sourceLayerBridge.Type == LayerType.GROUP)
+                if (sourceLayerBridge.Type == LayerType.group)
                 {
                     title = LocalizationUtils.GetLocalizedString("GEM_GROUP_ACTIONS_TITLE");
                 }

@@ -22,6 +22,32 @@ using Windows.UI;
 
 namespace GeminiAppUICommon;
 
+/// <summary>
+/// The groups of each adjustment's config, in the order of their LayerAdjustmentParameter blocks.
+/// </summary>
+public enum AdjustmentGroup
+{
+	BRIGHTNESS_CONTRAST
+}
+
+public enum HueSaturationAdjustmentGroup
+{
+	MASTER,
+	REDS,
+	YELLOWS,
+	GREENS,
+	CYANS,
+	BLUES,
+	MAGENTAS
+}
+
+public enum ColorBalanceAdjustmentGroup
+{
+	SHADOWS,
+	MIDTONES,
+	HIGHLIGHTS
+}
+
 public sealed partial class LayerPropertiesViewContainer : UserControl
 {
 	private BridgeContainer _bridgeContainer;
@@ -64,7 +90,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		InitializeComponent();
 
-		_currentAdjustmentMode = LayerAdjustmentMode.NONE;
+		_currentAdjustmentMode = LayerAdjustmentMode.none;
 		_isLayerOpacityChangeInProgresss = false;
 		_layerOpacityValueChanged = false;
 
@@ -795,7 +821,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 				switch (mode)
 				{
-					case LayerAdjustmentMode.BRIGHTNESS_CONTRAST:
+					case LayerAdjustmentMode.brightnessContrast:
 						// A new configuration is built only when the mode changes. Otherwise the
 						// existing sliders are kept and only their values are updated below.
 						if (_currentAdjustmentMode != mode)
@@ -804,7 +830,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 						}
 
 						break;
-					case LayerAdjustmentMode.HUE_SATURATION:
+					case LayerAdjustmentMode.hueSaturation:
 						{
 							// Only the colorize switch decides the group. When it is off, group 0
 							// is selected; when it is on, group 7 is selected, which is the last
@@ -813,10 +839,10 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 							{
 								LayerAdjustmentParameter parameter = (LayerAdjustmentParameter)i;
 
-								if (mode == LayerAdjustmentMode.HUE_SATURATION &&
+								if (mode == LayerAdjustmentMode.hueSaturation &&
 										parameter ==
 										LayerAdjustmentParameter
-												.HUE_SATURATION_COLORIZE)
+												.hueSaturationMode_colorize_bool)
 								{
 									groupIndex = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterValueForLayer(selectedLayer, parameter)) == 0 ? 0 : 7;
 								}
@@ -834,7 +860,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 						}
 
 						break;
-					case LayerAdjustmentMode.COLOR_BALANCE:
+					case LayerAdjustmentMode.colorBalance:
 						// Colour balance always selects group 1 of its three groups.
 						groupIndex = 1;
 
@@ -844,7 +870,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 						}
 
 						break;
-					case LayerAdjustmentMode.NONE:
+					case LayerAdjustmentMode.none:
 						break;
 				}
 
@@ -856,14 +882,14 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 					// configuration is set; the other modes need nothing extra here.
 					switch (mode)
 					{
-						case LayerAdjustmentMode.BRIGHTNESS_CONTRAST:
+						case LayerAdjustmentMode.brightnessContrast:
 							_layerPropertiesView.SetSlidersEvents();
 							break;
-						case LayerAdjustmentMode.NONE:
+						case LayerAdjustmentMode.none:
 							break;
-						case LayerAdjustmentMode.HUE_SATURATION:
+						case LayerAdjustmentMode.hueSaturation:
 							break;
-						case LayerAdjustmentMode.COLOR_BALANCE:
+						case LayerAdjustmentMode.colorBalance:
 							break;
 					}
 
@@ -1051,9 +1077,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// Add a configuration for a slider
 		SliderParameterConfig brightnessConfiguration = new SliderParameterConfig()
 				{
-						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.BRIGHTNESS_CONTRAST, LayerAdjustmentParameter.BRIGHTNESS)),
-						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.BRIGHTNESS_CONTRAST, LayerAdjustmentParameter.BRIGHTNESS)),
-						AdjustmentParameter = LayerAdjustmentParameter.BRIGHTNESS,
+						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.brightnessContrastMode_brightness)),
+						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.brightnessContrastMode_brightness)),
+						AdjustmentParameter = LayerAdjustmentParameter.brightnessContrastMode_brightness,
 						Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_BRIGHTNESS_PARAMETER"),
 						AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
@@ -1068,9 +1094,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// Add a configuration for a slider
 		SliderParameterConfig contrastConfiguration = new SliderParameterConfig()
 				{
-						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.BRIGHTNESS_CONTRAST, LayerAdjustmentParameter.CONTRAST)),
-						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.BRIGHTNESS_CONTRAST, LayerAdjustmentParameter.CONTRAST)),
-						AdjustmentParameter = LayerAdjustmentParameter.CONTRAST,
+						MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.brightnessContrastMode_contrast)),
+						MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.brightnessContrast, LayerAdjustmentParameter.brightnessContrastMode_contrast)),
+						AdjustmentParameter = LayerAdjustmentParameter.brightnessContrastMode_contrast,
 						Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_CONTRAST_PARAMETER"),
 						AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
@@ -1104,25 +1130,25 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig hueConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSV,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3),
+				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_HUE_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_HUE_AUTOMATION_NAME"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.HUE_SATURATION,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.HUE_SATURATION,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.HUE + i * 3))),
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
-					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 100, V = 100} },
-					{ 1.0 / 6.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 60, S = 100, V = 100} },
-					{ 1.0 / 3.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 120, S = 100, V = 100} },
-					{ 1.0 / 2.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 180, S = 100, V = 100} },
-					{ 2.0 / 3.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 240, S = 100, V = 100} },
-					{ 5.0 / 6.0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 300, S = 100, V = 100} },
-					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 360, S = 100, V = 100} }
+					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 100, V = 100} },
+					{ 1.0 / 6.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 60, S = 100, V = 100} },
+					{ 1.0 / 3.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 120, S = 100, V = 100} },
+					{ 1.0 / 2.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 180, S = 100, V = 100} },
+					{ 2.0 / 3.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 240, S = 100, V = 100} },
+					{ 5.0 / 6.0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 300, S = 100, V = 100} },
+					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 360, S = 100, V = 100} }
 				},
 				IsColorSliderBackgroundAndThumbEnable = i == defaultSelectedGroupIndex ? colorSliderBackgroundAndThumbEnable : true
 			};
@@ -1131,21 +1157,21 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig saturationConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSV,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3),
+				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_SATURATION_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_SATURATION_AUTOMATION_NAME"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.HUE_SATURATION,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.HUE_SATURATION,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.SATURATION + i * 3))),
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
-					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 0, V = 100} },
-					{ 0.5, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 50, V = 100} },
-					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 100, V = 100} }
+					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 100} },
+					{ 0.5, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 50, V = 100} },
+					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 100, V = 100} }
 				},
 				IsColorSliderBackgroundAndThumbEnable = i == defaultSelectedGroupIndex ? colorSliderBackgroundAndThumbEnable : true
 			};
@@ -1154,21 +1180,21 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig lightnessConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSV,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3),
+				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_LIGHTNESS_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_LIGHTNESS_AUTOMATION_NAME"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.HUE_SATURATION,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.HUE_SATURATION,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.LIGHTNESS + i * 3))),
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
-					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 0, V = 0} },
-					{ 0.5, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 0, V = 50} },
-					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSV, A = 255, H = 0, S = 0, V = 100} }
+					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 0} },
+					{ 0.5, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 50} },
+					{ 1, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 100} }
 				},
 				IsColorSliderBackgroundAndThumbEnable = i == defaultSelectedGroupIndex ? colorSliderBackgroundAndThumbEnable : true
 			};
@@ -1183,7 +1209,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 									"GEM_LAYER_ADJUSTMENT_MODE_HUE_SATURATION_COLORIZE"),
 			AdjustmentSwitchAutomationName = LocalizationUtils.GetLocalizedString(
 									"GEM_LAYER_ADJUSTMENT_MODE_HUE_SATURATION_COLORIZE_AUTOMATION_NAME"),
-			AdjustmentParameter = LayerAdjustmentParameter.HUE_SATURATION_COLORIZE
+			AdjustmentParameter = LayerAdjustmentParameter.hueSaturationMode_colorize_bool
 		};
 
 		// The colorize switch sets group 7 through AdjustmentParameterValueChanged and
@@ -1267,12 +1293,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig cyanRedConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_CYAN_RED_PARAMETER"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.COLOR_BALANCE,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge =>  bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.COLOR_BALANCE,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.RED_COLOR_BALANCE + i * 3))),
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
+				MaximumValue = _bridgeContainer.LayersBridge(bridge =>  bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 0, G = 255, B = 255 } },
@@ -1286,12 +1312,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig magentaGreenConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_MAGENTA_GREEN_PARAMETER"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.COLOR_BALANCE,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.COLOR_BALANCE,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.GREEN_COLOR_BALANCE + i * 3))),
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 255, G = 0, B = 255 } },
@@ -1305,12 +1331,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig yellowBlueConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_YELLOW_BLUE_PARAMETER"),
-				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.COLOR_BALANCE,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3))),
-				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.COLOR_BALANCE,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.BLUE_COLOR_BALANCE + i * 3))),
+				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
+				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
+                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 255, G = 255, B = 0 } },
@@ -1603,8 +1629,8 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		_bridgeContainer.LayersBridge(bridge => bridge.ContinueAdjustmentParameterValueChange(
 				bridge.LayerSelection, parameter, value));
 
-		if (_currentAdjustmentMode == LayerAdjustmentMode.HUE_SATURATION &&
-				parameter == LayerAdjustmentParameter.HUE_SATURATION_COLORIZE)
+		if (_currentAdjustmentMode == LayerAdjustmentMode.hueSaturation &&
+				parameter == LayerAdjustmentParameter.hueSaturationMode_colorize_bool)
 		{
 			_layerPropertiesView.SetAdjustmentSelectedGroupIndex(value == 0 ? 0 : 7);
 		}
@@ -1712,7 +1738,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		_bridgeContainer.MotionBridge(bridge =>
 		bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.SCATTER, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.scatter, AnalyticsViewDataModelForMotionOperation()));
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
 
@@ -1762,7 +1788,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void PerlinNoiseSliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.PERLIN_NOISE, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.perlinNoise, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1779,7 +1805,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void OscillationSliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.oscillation, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1808,7 +1834,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void RipplingSliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.RIPPLING, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.rippling, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1826,7 +1852,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void RippleCountSliderValueChangeComplete(uint value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.RIPPLE_COUNT, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.rippleCount, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1913,7 +1939,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void SwayAngleSliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.oscillation, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1931,7 +1957,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void OscillationCountSliderValueChangeComplete(uint value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION_COUNT, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.oscillationCount, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1973,7 +1999,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.ScatterValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.SCATTER, value));
+				MotionBrushProperty.scatter, value));
 		SendHapticFeedback(status);
 	}
 
@@ -1989,7 +2015,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.PerlinNoiseValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.PERLIN_NOISE, value));
+				MotionBrushProperty.perlinNoise, value));
 		SendHapticFeedback(status);
 	}
 
@@ -1997,7 +2023,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.OscillationValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION, value));
+				MotionBrushProperty.oscillation, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2005,7 +2031,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.RipplingValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.RIPPLING, value));
+				MotionBrushProperty.rippling, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2013,7 +2039,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.OscillationCountValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION_COUNT, value));
+				MotionBrushProperty.oscillationCount, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2021,7 +2047,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.OscillationValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.OSCILLATION, value));
+				MotionBrushProperty.oscillation, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2029,7 +2055,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.RippleCountValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.RIPPLE_COUNT, value));
+				MotionBrushProperty.rippleCount, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2081,7 +2107,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		return new AnalyticsViewDataModel(AnalyticsEventType.ACTION,
 			AnalyticsSubcategoryType.PROPERTIES,
 			AnalyticsWorkflowType.LAYERS)
-		{ UIViewType = AnalyticsUIViewType.PROPERTY_PANEL };
+		{ UIViewType = AnalyticsUIViewType.Panel };
 	}
 
 	/// <summary>
@@ -2091,8 +2117,8 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private AnalyticsViewDataModel AnalyticsViewDataModelForMotionOperation()
 	{
 		return new AnalyticsViewDataModel(AnalyticsEventType.ACTION,
-			AnalyticsSubcategoryType.MOTION_SETTINGS_PANEL,
+			AnalyticsSubcategoryType.MotionSettings,
 			AnalyticsWorkflowType.ANIMATE)
-		{ UIViewType = AnalyticsUIViewType.PROPERTY_PANEL };
+		{ UIViewType = AnalyticsUIViewType.Panel };
 	}
 }

@@ -20,7 +20,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public override bool isValid()
         {
-            return _bridgeContainer.LayersBridge<bool>((bridge) => { return !(bridge.LayersViewMode() == LayersViewMode.LayersViewModeMultiSelect); });
+            return _bridgeContainer.LayersBridge<bool>((bridge) => { return !(bridge.LayersViewMode() == LayersViewMode.MultiSelect); });
         }
 
         public override SelectListOptionAction action()
@@ -34,14 +34,14 @@ namespace GeminiAppUICommon
 				new SelectListOption
 				{
 					Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_SELECT_MULTIPLE"),
-					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.APPICON_SELECT_MULTIPLE),
+					ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MULTISELECT_LAYER),
 					AutomationId = "GEMLayerMoreMenuMultiSelectButton"
 				},
 				() =>
 				{
 					_bridgeContainer.LayersBridge((bridge) =>
 					{
-						bridge.SetLayersViewMode(LayersViewMode.LayersViewModeMultiSelect);
+						bridge.SetLayersViewMode(LayersViewMode.MultiSelect);
 					});
 					// Invoked outside the bridge callback, after the mode change has been
 					// requested.

@@ -50,20 +50,20 @@ namespace GeminiAppUICommon
         // The list conatins the tool type, collection name and name of the brush for which the performance statistics will be captured for the automation test
         private List<Tuple<BrushToolType, string, string>> _brushesList = new List<Tuple<BrushToolType, string, string>>()
         {
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_PAINTING", "GEM_PS_BUILT_IN_BRUSH_PAINTING_OLD_BRISTLES"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_PAINTING", "GEM_PS_BUILT_IN_BRUSH_PAINTING_RUFFIN_BRUSH"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_COMICS", "GEM_PS_BUILT_IN_BRUSH_COMICS_HALFTONE_3"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_COMICS", "GEM_PS_BUILT_IN_BRUSH_COMICS_HALFTONE_5"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_RAKES", "GEM_PS_BUILT_IN_BRUSH_RAKES_RAKE_GRIT"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_RAKES", "GEM_PS_BUILT_IN_BRUSH_RAKES_RAKE_TILT"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_FX", "GEM_PS_BUILT_IN_BRUSH_FX_CLOUDS_SOFT"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_FX", "GEM_PS_BUILT_IN_BRUSH_FX_CLOUDS_SCATTERED"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_FX", "GEM_PS_BUILT_IN_BRUSH_FX_SPATTER_MIXED"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_BRUSH_COLLECTION_NAME_SKETCHING", "GEM_BRUSH_PENCIL"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.RASTER_PHOTO_BRUSH,  "GEM_BRUSH_COLLECTION_NAME_MARKER", "GEM_BRUSH_MARKERCHISEL"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.PURE_VECTOR_BRUSH, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_BASICROUND"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.PURE_VECTOR_BRUSH, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_BASICTAPER"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.PURE_VECTOR_BRUSH, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_HEAVYBUMPY"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_PAINTING", "GEM_PS_BUILT_IN_BRUSH_PAINTING_OLD_BRISTLES"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_PAINTING", "GEM_PS_BUILT_IN_BRUSH_PAINTING_RUFFIN_BRUSH"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_COMICS", "GEM_PS_BUILT_IN_BRUSH_COMICS_HALFTONE_3"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_COMICS", "GEM_PS_BUILT_IN_BRUSH_COMICS_HALFTONE_5"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_RAKES", "GEM_PS_BUILT_IN_BRUSH_RAKES_RAKE_GRIT"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_RAKES", "GEM_PS_BUILT_IN_BRUSH_RAKES_RAKE_TILT"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_FX", "GEM_PS_BUILT_IN_BRUSH_FX_CLOUDS_SOFT"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_FX", "GEM_PS_BUILT_IN_BRUSH_FX_CLOUDS_SCATTERED"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_PS_BUILT_IN_BRUSH_COLLECTION_NAME_FX", "GEM_PS_BUILT_IN_BRUSH_FX_SPATTER_MIXED"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_BRUSH_COLLECTION_NAME_SKETCHING", "GEM_BRUSH_PENCIL"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.PixelBrush,  "GEM_BRUSH_COLLECTION_NAME_MARKER", "GEM_BRUSH_MARKERCHISEL"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.VectorBrush, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_BASICROUND"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.VectorBrush, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_BASICTAPER"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.VectorBrush, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_HEAVYBUMPY"),
             new Tuple <BrushToolType, string, string>( BrushToolType.GRAPHIC_PHOTO_BRUSH, "GEM_BRUSH_COLLECTION_NAME_OIL", "GEM_BRUSH_OILPAINT_CHUNKY"),
             new Tuple <BrushToolType, string, string>( BrushToolType.GRAPHIC_PHOTO_BRUSH, "GEM_BRUSH_COLLECTION_NAME_OIL", "GEM_BRUSH_OILPAINT_DETAIL"),
             new Tuple <BrushToolType, string, string>( BrushToolType.GRAPHIC_PHOTO_BRUSH, "GEM_BRUSH_COLLECTION_NAME_WATERCOLOR", "GEM_BRUSH_WATERCOLOR_WASH_FLAT"),
@@ -225,10 +225,10 @@ namespace GeminiAppUICommon
                size, // width, height
                72, // resolution
                1, // bleed size
-               FormatUnit.PIXELS, // unit of above widths
+               FormatUnit.Pixels, // unit of above widths
                FormatResolutionUnit.INCHES, // unit of above resolution
                FormatGraphicType.TABLET_LARGE, // apptype
-               FormatOrientation.PORTRAIT, // orientation
+               FormatOrientation.Portrait, // orientation
                FormatPicker.kColorWhite, // background stock color
                false); // is default preset
 

@@ -209,7 +209,7 @@ namespace GeminiAppUICommon
                                 AnalyticsSubcategoryType.GridConfigure,
                                 AnalyticsWorkflowType.Guides)
             {
-                UIViewType = AnalyticsUIViewType.ControlPanel,
+                UIViewType = AnalyticsUIViewType.Panel,
                 ContentCategory = AnalyticsContentCategoryType.Guides
             };
             AnalyticsBridge.reportEvent(analyticsData);
@@ -231,7 +231,7 @@ namespace GeminiAppUICommon
             var panelInitialAlignmentProperties = new PanelInitialAlignmentProperties(
                 uiElement: colorCell,
                 showHandle: false,
-                panelHorizontalAlignment: PanelHorizontalAlignment.RightRight,
+                panelHorizontalAlignment: PanelHorizontalAlignment.Right,
                 panelVerticalAlignment: PanelVerticalAlignment.TopBottom,
                 horizontalOffset: 0,
                 verticalOffset: 0);
@@ -476,11 +476,11 @@ namespace GeminiAppUICommon
             AppSettingsBridge.SetRotationSnappingEnabled(value);
             var analyticsData = new AnalyticsDataModel(
                                 AnalyticsEventType.Tracking,
-                                AnalyticsSubEventType.TrackingViewRotationSnappingUsed,
+                                AnalyticsSubEventType.RotationSnapping,
                                 AnalyticsSubcategoryType.GestureSnapping,
                                 AnalyticsWorkflowType.Guides)
             {
-                UIViewType = AnalyticsUIViewType.ControlPanel,
+                UIViewType = AnalyticsUIViewType.Panel,
                 EventValue = value.ToString()
             };
             AnalyticsBridge.reportEvent(analyticsData);
@@ -495,7 +495,7 @@ namespace GeminiAppUICommon
                                 AnalyticsSubcategoryType.GestureSnapping,
                                 AnalyticsWorkflowType.Guides)
             {
-                UIViewType = AnalyticsUIViewType.ControlPanel,
+                UIViewType = AnalyticsUIViewType.Panel,
                 EventValue = value.ToString()
             };
             AnalyticsBridge.reportEvent(analyticsData);
@@ -506,11 +506,11 @@ namespace GeminiAppUICommon
             AppSettingsBridge.SetRotationSnappingAngle(angle);
             var analyticsData = new AnalyticsDataModel(
                                 AnalyticsEventType.Tracking,
-                                AnalyticsSubEventType.TrackingViewRotationSnappingUsed,
+                                AnalyticsSubEventType.RotationSnapping,
                                 AnalyticsSubcategoryType.GestureSnapping,
                                 AnalyticsWorkflowType.Guides)
             {
-                UIViewType = AnalyticsUIViewType.ControlPanel,
+                UIViewType = AnalyticsUIViewType.Panel,
                 EventValue = angle.ToString()
             };
             AnalyticsBridge.reportEvent(analyticsData);
@@ -551,7 +551,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case GestureEvent.Started:
+                case GestureEvent.PanStarted:
                     _lastPosition = position; _isPanGestureInProgress = true;
                     break;
 
@@ -613,7 +613,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case GestureEvent.Started:
+                case GestureEvent.PanStarted:
                     _isPanGestureInProgress = true;
                     _lastOpacityPosition = position;
                     break;
@@ -701,7 +701,7 @@ namespace GeminiAppUICommon
                 ShowNumericKeypadAndKeepAnchorHitTestDisabled(
                     anchor: _precisionView.GetGuidesView().GetGridSpacingParent(),
                     popupHorizontalAlignment: _popupHorizontalAlignment,
-                    popupVerticalAlignment: PopupVerticalAlignment.CenterCenter,
+                    popupVerticalAlignment: PopupVerticalAlignment.Center,
                     horizontalOffset: _popupHorizontalOffset,
                     verticalOffset: 0,
                     numericKeypadConfiguration:
@@ -770,7 +770,7 @@ namespace GeminiAppUICommon
                 ShowNumericKeypadAndKeepAnchorHitTestDisabled(
                     anchor: _precisionView.GetGuidesView().GetGridOpacityParent(),
                     popupHorizontalAlignment: _popupHorizontalAlignment,
-                    popupVerticalAlignment: PopupVerticalAlignment.CenterCenter,
+                    popupVerticalAlignment: PopupVerticalAlignment.Center,
                     horizontalOffset: _popupHorizontalOffset,
                     verticalOffset: 0,
                     numericKeypadConfiguration:

@@ -115,7 +115,7 @@ namespace GeminiAppUICommon
         void StencilTransformLimitReached(bool maxLimitReached, bool minLimitReached)
         {
             var toastItem = new ToastItem();
-            toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Red;
+            toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             if (maxLimitReached)
             {
                 // At the max limit, perspective mode gets a different message asking for a smaller
@@ -420,22 +420,22 @@ namespace GeminiAppUICommon
             // Stencil types not listed here produce no toast.
             var toastItem = (ToastItem)null;
             var stencilType = _bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedStencilType());
-            if (stencilType == StencilType.Ruler)
+            if (stencilType == StencilType.straightEdge)
             {
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_RULER_MESSAGE_TEXT";
             }
-            else if (stencilType == StencilType.Polygon)
+            else if (stencilType == StencilType.polygon)
             {
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_POLYGON_MESSAGE_TEXT";
             }
-            else if (stencilType == StencilType.Circle)
+            else if (stencilType == StencilType.ellipse)
             {
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_CIRCLE_MESSAGE_TEXT";
             }
-            else if (stencilType == StencilType.Square)
+            else if (stencilType == StencilType.square)
             {
                 toastItem = new ToastItem();
                 toastItem.ToastText = "GEM_CANT_DISPLAY_SQUARE_MESSAGE_TEXT";
