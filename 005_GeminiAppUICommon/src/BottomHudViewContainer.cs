@@ -99,9 +99,9 @@ namespace GeminiAppUICommon
                 // Register Bottom HUD Buttons for learn lessons
                 this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MASK_TYPE_TO_MOTION);
                 this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MASK_TYPE_FROM_MOTION);
-                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MOTION_PLAY_PAUSE);
-                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MOTION_PAUSE);
-                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MORE_MOTION_SETTINGS);
+                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionPlay);
+                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionStop);
+                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionSettings);
 
                 // Restore Focus
                 this.Focus(FocusState.Programmatic);
@@ -330,7 +330,7 @@ namespace GeminiAppUICommon
                 // The settings button is marked as selected for as long as its popup field is set.
                 if (this._motionSettingsPopup != null)
                 {
-                    selectedButtons.Add(BottomHudButtonType.MORE_MOTION_SETTINGS);
+                    selectedButtons.Add(BottomHudButtonType.MotionSettings);
                 }
 
                 if (IsLayerPropertiesPanelOpen())
@@ -350,18 +350,18 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel CreateSelectionAnalyticsViewData()
         {
             return new AnalyticsViewDataModel(
-                AnalyticsEventType.BUTTON_TAP,
+                AnalyticsEventType.Click,
                 AnalyticsSubcategoryType.MenuBar_BottomHud,
                 AnalyticsWorkflowType.WORKFLOW_SELECTIONS)
             {
-                UIViewType = AnalyticsUIViewType.TOOL_PANEL
+                UIViewType = AnalyticsUIViewType.Panel
             };
         }
 
         private void sendMoreSelectionsOptionsAnalytics()
         {
             var analyticsDataModel = new AnalyticsDataModel(
-                AnalyticsEventType.BUTTON_TAP,
+                AnalyticsEventType.Click,
                 AnalyticsSubEventType.C_OPEN,
                 AnalyticsSubcategoryType.MenuBar_BottomHud,
                 AnalyticsWorkflowType.WORKFLOW_SELECTIONS);
@@ -444,7 +444,7 @@ namespace GeminiAppUICommon
                         maskLayerDialog.ShowMaskLayerDialog();
 
                     } 
-                    else if (selectedLayerType == LayerType.BITMAP || selectedLayerType == LayerType.VECTOR)
+                    else if (selectedLayerType == LayerType.BITMAP || selectedLayerType == LayerType.vector)
                     {
                         // Show rasterize alert
                         string dialogTitle = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_TITLE");
@@ -453,7 +453,7 @@ namespace GeminiAppUICommon
                         string secondaryButtonText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_GO_BACK_TEXT");
 
                         _dialogAlert = new Dialog(
-                            SpectrumDialogType.Alert,
+                            SpectrumDialogType.Confirmation,
                             dialogTitle,
                             dialogBody,
                             primaryButtonText,
@@ -557,13 +557,13 @@ namespace GeminiAppUICommon
                     _bridgeContainer.ToolsBridge(bridge => bridge.SetMarkingToolsErase(true));
                     break;
                 
-                case BottomHudButtonType.MOTION_PLAY_PAUSE:
+                case BottomHudButtonType.MotionPlay:
                     var analyticsViewDataModel = AnalyticsViewDataModelForMotionOperation();
                     _bridgeContainer.MotionBridge(bridge => bridge.Play(analyticsViewDataModel));
                     this.UpdateMotionPlayPauseButtons();
                     break;
 
-                case BottomHudButtonType.MOTION_PAUSE:
+                case BottomHudButtonType.MotionStop:
                     analyticsViewDataModel = AnalyticsViewDataModelForMotionOperation();
                     _bridgeContainer.MotionBridge(bridge => bridge.Pause(analyticsViewDataModel));
                     this.UpdateMotionPlayPauseButtons();
@@ -588,17 +588,17 @@ namespace GeminiAppUICommon
                         bridge.SetMotionPathEnabled(pathModeEnabled);
                         if (pathModeEnabled != this.IsLayerPropertiesPanelOpen())
                         {
-                            MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MOTION, pathModeEnabled);
+                            MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MotionButton, pathModeEnabled);
                         }
                     });
 
                     break;
 
                 case BottomHudButtonType.MASK_TYPE_FROM_MOTION:
-                    MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MOTION, false);
+                    MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MotionButton, false);
                     break;
 
-                case BottomHudButtonType.MORE_MOTION_SETTINGS:
+                case BottomHudButtonType.MotionSettings:
                     // A second press only clears the field and does not hide the popup. The
                     // selected state is then worked out again by the caller without the settings
                     // button.
@@ -658,8 +658,8 @@ namespace GeminiAppUICommon
                 // shows while motion is stopped, and the pause button shows while it plays. The
                 // two calls below are always inverse, so exactly one of the pair is visible.
                 var isMotionPlaying = !this._bridgeContainer.MotionBridge(bridge => bridge.IsAnyMotionPlaying());
-                this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MOTION_PLAY_PAUSE, isMotionPlaying);
-                this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MOTION_PAUSE, !isMotionPlaying);
+                this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MotionPlay, isMotionPlaying);
+                this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MotionStop, !isMotionPlaying);
             }
         }
 
@@ -723,7 +723,7 @@ namespace GeminiAppUICommon
                 _moreSelectionGeminiPopup = null;
             };
 
-            _moreSelectionGeminiPopup = new GeminiPopup(morePopup, anchorElement, GeminiPopupType.DEFAULT);
+            _moreSelectionGeminiPopup = new GeminiPopup(morePopup, anchorElement, GeminiPopupType.None);
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _moreSelectionGeminiPopup);
 
             sendMoreSelectionsOptionsAnalytics();
@@ -765,14 +765,14 @@ namespace GeminiAppUICommon
                 this.UpdateButtonSelectedState();
             };
 
-            _motionSettingsPopup = new GeminiPopup(morePopup, anchorElement, GeminiPopupType.DEFAULT);
+            _motionSettingsPopup = new GeminiPopup(morePopup, anchorElement, GeminiPopupType.None);
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _motionSettingsPopup);
         }
 
         private AnalyticsViewDataModel AnalyticsViewDataModelForMotionOperation()
         {
             return new AnalyticsViewDataModel(
-                AnalyticsEventType.BUTTON_TAP,
+                AnalyticsEventType.Click,
                 AnalyticsSubcategoryType.MENU_BAR_BOTTOMHUD,
                 AnalyticsWorkflowType.WORKFLOW_SELECTIONS)
             {

@@ -31,7 +31,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         if (_strokeQualityLevelOption.DropdownSelectedIndex == -1)
             return;
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Dropdown);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.DropDown);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetStrokeQualityLevelSelectedIndex(_strokeQualityLevelOption.DropdownSelectedIndex, analyticsDataModel));
     }
 
@@ -42,7 +42,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         if (_taperModeOption.DropdownSelectedIndex == -1)
             return;
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Dropdown);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.DropDown);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetBrushTaperModeSelectedIndex(_taperModeOption.DropdownSelectedIndex, analyticsDataModel));
     }
 
@@ -125,15 +125,15 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             // apart only by the ShapeDynamics nested category.
             case BrushControlSliderType.FlipXJitterPercentage:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumSizeSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamics;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.FlipYJitterPercentage:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumRoundnessSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamics;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
-            case BrushControlSliderType.Spacing:
+            case BrushControlSliderType.PenSpacing:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetSpacingSliderValue;
                 break;
 
@@ -159,17 +159,17 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
 
             case BrushControlSliderType.PenTilt:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetPenTiltSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.CustomRotation:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetCustomRotationSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.CustomRoundness:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetCustomRoundnessSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.WetEdgeMixRate:
@@ -203,7 +203,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             case BrushControlSliderType.BufferChargeRate:
                 // The buffer charge rate and strength sliders report eraser-specific sub-events
                 // when the eraser is the selected tool.
-                if (toolType == ToolType.ToolType_Eraser)
+                if (toolType == ToolType.Eraser)
                 {
                     _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetEraserLoadRateSliderValue;
                 }
@@ -215,7 +215,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlSliderType.BufferStrength:
-                if (toolType == ToolType.ToolType_Eraser)
+                if (toolType == ToolType.Eraser)
                 {
                     _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetEraserStrengthSliderValue;
                 }
@@ -236,7 +236,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
                 break;
 
-            case BrushControlSliderType.Wetness:
+            case BrushControlSliderType.Wet:
                 _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetWetnessSliderValue;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
                 break;
@@ -262,7 +262,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             case ToolType.ToolType_RasterPen:
                 return AnalyticsSubcategoryType.SubcategoryTypeRasterPenToolOptionControls;
 
-            case ToolType.ToolType_Eraser:
+            case ToolType.Eraser:
                 return AnalyticsSubcategoryType.SubcategoryTypeEraserToolOptionControls;
 
             case ToolType.ToolType_Mixer:
@@ -282,7 +282,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         // The slider value is rounded to the nearest integer for the event. Percent sliders arrive
         // here before they are divided by 100, so 37.6 is reported as "38".
         AnalyticsBridge.reportEvent(
-            new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeSlider, _subEventType, subcategoryType, AnalyticsWorkflowType.WorkflowTypeAll)
+            new AnalyticsDataModel(AnalyticsEventType.Slider, _subEventType, subcategoryType, AnalyticsWorkflowType.WorkflowTypeAll)
             {
                 EventValue = ((int)Math.Round(_brushControlAnalyticsValue)).ToString(),
                 NestedSubcategoryType = _nestedSubcategoryType,
@@ -323,11 +323,11 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         switch (name)
         {
             case BrushControlParameterName.TailOpacity:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlParameterName.TailFlow:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlParameterName.FlipXFalloff:
@@ -351,7 +351,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
         }
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(nestedSubCategoryType, AnalyticsUIViewType.Dropdown);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(nestedSubCategoryType, AnalyticsUIViewType.DropDown);
         return analyticsDataModel;
     }
 
@@ -404,7 +404,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 HapticFeedback feedback = ToolsBridge.GetFeedback(bridge.SetBrushParameterResponseForSliderType(sliderType, value));
                 // Haptics fire only when the engine reports a response such as a detent. They are
                 // sent to the pen that is dragging the slider, at full intensity.
-                if (feedback is not HapticFeedback.HapticFeedback_None)
+                if (feedback is not HapticFeedback.None)
                 {
                     _bridgeContainer.DocBridge(doc =>
                     {
@@ -417,7 +417,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             // from the engine value and its enabled state.
             if (sliderType == BrushControlSliderType.Mix)
             {
-                _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Wetness, GetValueForParameterSlider(BrushControlSliderType.Wetness), GetParameterSliderIsEnabled(BrushControlSliderType.Wetness));
+                _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Wet, GetValueForParameterSlider(BrushControlSliderType.Wet), GetParameterSliderIsEnabled(BrushControlSliderType.Wet));
             }
         }
     }
@@ -432,7 +432,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
     private void ShapeDynamicsFlipAxisSwitchChanged(bool selected, bool isXAxis)
     {
         CloseNumericKeypadPopup();
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeShapeDynamicsPenShape, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.ShapeDynamics, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetFlipAxisJitter(selected, isXAxis, analyticsDataModel));
     }
 

@@ -22,8 +22,8 @@ namespace GeminiAppUICommon
 
         private bool _isBrushOilpaintThicknessWidgetVisible = false;
 
-        private gemini_ui.PanelHorizontalAlignment _panelHorizontalAlignment = gemini_ui.PanelHorizontalAlignment.right;
-        private gemini_ui.PopupHorizontalAlignment _popupHorizontalAlignment = gemini_ui.PopupHorizontalAlignment.right;
+        private gemini_ui.PanelHorizontalAlignment _panelHorizontalAlignment = gemini_ui.PanelHorizontalAlignment.Right;
+        private gemini_ui.PopupHorizontalAlignment _popupHorizontalAlignment = gemini_ui.PopupHorizontalAlignment.Right;
 
         private Action<bool, Microsoft.UI.Xaml.FrameworkElement> ShouldCreateInternalViewInstanceEvent = null;
 
@@ -87,7 +87,7 @@ namespace GeminiAppUICommon
             {
                 _BrushOption.SetFlowButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
             }
-            else if(type == ToolType.kOilBrushTool)
+            else if(type == ToolType.LiveBrush)
             {
                 _BrushOption.SetSmoothingButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
 
@@ -99,7 +99,7 @@ namespace GeminiAppUICommon
                 _bridgeContainer.LayersBridge(bridge => {
                     // Image layers hide the flow button for the capture brush. The listener below
                     // keeps this correct as the selection changes.
-                    if(bridge.SelectedLayer.Type == LayerType.Image)
+                    if(bridge.SelectedLayer.Type == LayerType.image)
                     {
                         _BrushOption.SetFlowButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
                     }
@@ -148,7 +148,7 @@ namespace GeminiAppUICommon
             // selection.
             var layerType = _bridgeContainer.LayersBridge(bridge => bridge.FindLayer(layerIdentifier).Type );
 
-            if(layerType == LayerType.Image)
+            if(layerType == LayerType.image)
             {
                 _BrushOption.SetFlowButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
             }
@@ -326,14 +326,14 @@ namespace GeminiAppUICommon
                 }
 
                 // Only the oil tool switches between the water and thickness buttons.
-                if (bridge.SelectedToolType == ToolType.kOilBrushTool)
+                if (bridge.SelectedToolType == ToolType.LiveBrush)
                 {
                     UpdateBrushOptionsForLive();
                 }
 
                 // Smoothing is hidden for both the oil brush and the capture brush, and shown for
                 // all others.
-                if (bridge.SelectedToolType == ToolType.kOilBrushTool || bridge.IsCaptureBrushSelected())
+                if (bridge.SelectedToolType == ToolType.LiveBrush || bridge.IsCaptureBrushSelected())
                 {
                     _BrushOption.SetSmoothingButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
                 }
@@ -492,7 +492,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position;
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", true);
                     break;
-                case gemini_ui.GestureEvent.Move:
+                case gemini_ui.GestureEvent.PanUpdated:
                     // The first Move of a drag opens the popup and does not change the value. Only
                     // later Moves adjust it. Any keypad already anchored to this same button is
                     // closed first so the two never overlap.
@@ -538,13 +538,13 @@ namespace GeminiAppUICommon
 
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", false);
                     break;
-                case gemini_ui.GestureEvent.LongTap:
+                case gemini_ui.GestureEvent.Holding:
                     // A long tap opens the keypad unless a keypad is already anchored to this
                     // button, which prevents stacking a second keypad on it.
                     if (_numericKeypadPopupPlacementTarget != _BrushOption.GetFlowButtonContainer())
                         ShowBrushAmountNumericKeypad();
                     break;
-                case gemini_ui.GestureEvent.Tap:
+                case gemini_ui.GestureEvent.Tapped:
 
                     // Reopen only if this button's popup was not the one just dismissed by this
                     // tap, and no keypad is anchored here.
@@ -572,7 +572,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position;
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", true);
                     break;
-                case gemini_ui.GestureEvent.Move:
+                case gemini_ui.GestureEvent.PanUpdated:
                     if (!_isBrushWaterLevelWidgetVisible)
                     {
                         _isBrushWaterLevelWidgetVisible = true;
@@ -613,11 +613,11 @@ namespace GeminiAppUICommon
 
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", false);
                     break;
-                case gemini_ui.GestureEvent.LongTap:
+                case gemini_ui.GestureEvent.Holding:
                     if (_numericKeypadPopupPlacementTarget != _BrushOption.GetWaterLevelButtonContainer())
                         ShowBrushWaterLevelNumericKeypad();
                     break;
-                case gemini_ui.GestureEvent.Tap:
+                case gemini_ui.GestureEvent.Tapped:
 
                     if (_prevBrushStampPreviewWidgetPlacementTarget != _BrushOption.GetWaterLevelButtonContainer()
                         && _numericKeypadPopupPlacementTarget != _BrushOption.GetWaterLevelButtonContainer())
@@ -642,7 +642,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position;
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", true);
                     break;
-                case gemini_ui.GestureEvent.Move:
+                case gemini_ui.GestureEvent.PanUpdated:
                     if (!_isBrushOilpaintThicknessWidgetVisible)
                     {
                         _isBrushOilpaintThicknessWidgetVisible = true;
@@ -682,11 +682,11 @@ namespace GeminiAppUICommon
 
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", false);
                     break;
-                case gemini_ui.GestureEvent.LongTap:
+                case gemini_ui.GestureEvent.Holding:
                     if (_numericKeypadPopupPlacementTarget != _BrushOption.GetThicknessButtonContainer())
                         ShowBrushThicknessNumericKeypad();
                     break;
-                case gemini_ui.GestureEvent.Tap:
+                case gemini_ui.GestureEvent.Tapped:
 
                     // Unlike the flow and water handlers, this Tap does not check for a keypad
                     // anchored here and does not set a visibility flag.
@@ -728,7 +728,7 @@ namespace GeminiAppUICommon
             var panelProperties = new DockTypePanelProperties
                                   (
                                    new PanelInitialAlignmentProperties
-                                   (sender, false, _panelHorizontalAlignment, gemini_ui.PanelVerticalAlignment.top, _popupHorizontalOffset, 0, 
+                                   (sender, false, _panelHorizontalAlignment, gemini_ui.PanelVerticalAlignment.Top, _popupHorizontalOffset, 0, 
                                        _popupAnimation)
                                    , PanelType.kExpandableGridOptionPopup
                                    , paintInsideOptionsContainer
@@ -754,7 +754,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position;
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", true);
                     break;
-                case gemini_ui.GestureEvent.Move:
+                case gemini_ui.GestureEvent.PanUpdated:
                     if (!_isBrushSmoothingWidgetVisible)
                     {
                         _isBrushSmoothingWidgetVisible = true;
@@ -795,11 +795,11 @@ namespace GeminiAppUICommon
 
                     gemini_ui.ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", false);
                     break;
-                case gemini_ui.GestureEvent.LongTap:
+                case gemini_ui.GestureEvent.Holding:
                     if (_numericKeypadPopupPlacementTarget != _BrushOption.GetSmoothingButtonContainer())
                         ShowBrushSmoothingNumericKeypad();
                     break;
-                case gemini_ui.GestureEvent.Tap:
+                case gemini_ui.GestureEvent.Tapped:
                     if (_prevBrushStampPreviewWidgetPlacementTarget != _BrushOption.GetSmoothingButtonContainer())
                     {
                         ShowBrushSmoothingWidgetFlyout(true);
@@ -898,7 +898,7 @@ namespace GeminiAppUICommon
 
             _brushPropertyWidgetPopup.BrushWidgetValueChangedEvent += BrushPropertyWidgetFlowValueChanged;
 
-            _subEventType = AnalyticsSubEventType.kFlow;
+            _subEventType = AnalyticsSubEventType.Flow;
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 // Tool values are fractions from 0 to 1, while popups, keypads and analytics use 0
@@ -920,7 +920,7 @@ namespace GeminiAppUICommon
                 // setter's result is turned into haptic feedback, and nothing is sent when it maps
                 // to kNone.
                 var feedback = ToolsBridge.GetFeedback(bridge.SetToolOptionAmount((float)value / 100.0f));
-                if (feedback != HapticFeedback.kNone)
+                if (feedback != HapticFeedback.None)
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(feedback, 1.0f));
                 _BrushOption.BrushAmount = bridge.GetToolOptionAmount();
                 _lastAnalyticsValue = value;
@@ -942,7 +942,7 @@ namespace GeminiAppUICommon
                 _numericKeypadContainer.NumericKeypadPopupDismissedEvent += OnNumericKeypadPopupDismissed;
                 _numericKeypadContainer.NumericKeypadValueChangedEvent += NumericKeypadBrushFlowValueChanged;
 
-                _subEventType = AnalyticsSubEventType.kFlow;
+                _subEventType = AnalyticsSubEventType.Flow;
                 _lastAnalyticsValue = 100.0 * bridge.GetToolOptionAmount();
             }
             );
@@ -953,7 +953,7 @@ namespace GeminiAppUICommon
 
             // The anchor stays hit-testable, so the button keeps receiving gestures while the
             // keypad is open; a drag on it closes the keypad.
-            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.top,
+            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
                 _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
         }
 
@@ -1007,7 +1007,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 var feedback = ToolsBridge.GetFeedback(bridge.SetToolOptionWaterLevel((float)value / 100.0f));
-                if (feedback != HapticFeedback.kNone)
+                if (feedback != HapticFeedback.None)
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(feedback, 1.0f));
 
                 _lastAnalyticsValue = value;
@@ -1036,7 +1036,7 @@ namespace GeminiAppUICommon
 
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
-            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.top,
+            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
                 _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
         }
 
@@ -1088,7 +1088,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 var feedback = ToolsBridge.GetFeedback(bridge.SetToolOptionThickness((float)value / 100.0f));
-                if (feedback != HapticFeedback.kNone)
+                if (feedback != HapticFeedback.None)
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(feedback, 1.0f));
                 _lastAnalyticsValue = value;
             }
@@ -1116,7 +1116,7 @@ namespace GeminiAppUICommon
 
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
-            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.top,
+            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
                 _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
         }
 
@@ -1146,7 +1146,7 @@ namespace GeminiAppUICommon
                 _brushPropertyWidgetPopup.BrushWidgetPopupDismissedEvent += OnBrushStampPreviewWidgetPopupDismissed;
             }
             
-            _subEventType = AnalyticsSubEventType.kSmoothing;
+            _subEventType = AnalyticsSubEventType.Smoothing;
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 
@@ -1173,7 +1173,7 @@ namespace GeminiAppUICommon
                 // Smoothing is divided as a double, while the other properties cast to float
                 // before dividing.
                 var feedback = ToolsBridge.GetFeedback(bridge.SetToolOptionSmoothing( (value) / 100));
-                if (feedback != HapticFeedback.kNone)
+                if (feedback != HapticFeedback.None)
                     _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(feedback, 1.0f));
 
                 _lastAnalyticsValue = value;
@@ -1193,7 +1193,7 @@ namespace GeminiAppUICommon
                 _numericKeypadContainer.NumericKeypadPopupDismissedEvent += OnNumericKeypadPopupDismissed;
                 _numericKeypadContainer.NumericKeypadValueChangedEvent += NumericKeypadBrushSmoothingValueChanged;
 
-                _subEventType = AnalyticsSubEventType.kSmoothing;
+                _subEventType = AnalyticsSubEventType.Smoothing;
                 _lastAnalyticsValue = 100.0 * bridge.GetToolOptionSmoothing();
             }
             );
@@ -1202,7 +1202,7 @@ namespace GeminiAppUICommon
 
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
-            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.top,
+            _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
                 _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
         }
 
@@ -1246,7 +1246,7 @@ namespace GeminiAppUICommon
                 _weakBrushControlOptionsContainer = new WeakReference(brushControlOptionsContainer);
 
                 var panelInitialAlignmentProperties = new PanelInitialAlignmentProperties( sender, false, _panelHorizontalAlignment, 
-                                                       gemini_ui.PanelVerticalAlignment.top, _popupHorizontalOffset, 0, _popupAnimation, 
+                                                       gemini_ui.PanelVerticalAlignment.Top, _popupHorizontalOffset, 0, _popupAnimation, 
                                                        default(Windows.Foundation.Rect?), Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Cascade);
 
                 // The canvas is dimmed only when the panel has no brush preview of its own.
@@ -1268,7 +1268,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 // Size shortcuts are ignored for the smudge tool.
-                if (bridge.SelectedToolType == ToolType.kSmudgeTool)
+                if (bridge.SelectedToolType == ToolType.SmudgeBrush)
                     return;
 
                 //Process increased in keyboard shortcuts
@@ -1284,7 +1284,7 @@ namespace GeminiAppUICommon
         {
             _bridgeContainer.ToolsBridge(bridge =>
             {
-                if (bridge.SelectedToolType == ToolType.kSmudgeTool)
+                if (bridge.SelectedToolType == ToolType.SmudgeBrush)
                     return;
 
                 //Process decreased in keyboard shortcuts
@@ -1315,14 +1315,14 @@ namespace GeminiAppUICommon
                 case ToolType.kFloodFillTool:
                     subCategoryType = AnalyticsSubcategoryType.kPaintbucket;
                     break;
-                case ToolType.kOilBrushTool:
-                    subCategoryType = AnalyticsSubcategoryType.kLiveBrush;
+                case ToolType.LiveBrush:
+                    subCategoryType = AnalyticsSubcategoryType.LiveBrush;
                     break;
-                case ToolType.kEraserTool:
-                    subCategoryType = AnalyticsSubcategoryType.kEraser;
+                case ToolType.Eraser:
+                    subCategoryType = AnalyticsSubcategoryType.Eraser;
                     break;
                 case ToolType.kCaptureBrushTool:
-                    subCategoryType = AnalyticsSubcategoryType.kCaptureBrush;
+                    subCategoryType = AnalyticsSubcategoryType.Brush;
                     break;
             }
 

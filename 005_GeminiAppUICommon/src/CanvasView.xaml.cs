@@ -178,7 +178,7 @@ namespace GeminiAppUICommon
             {
                 _bridgeContainer.DocBridge(bridge => bridge.ShapeStateVisibilityChangedEvent -= onShapeVisibilityChanged);
             }
-            else if (_prevSelectedToolType == ToolType.LayerTransform)
+            else if (_prevSelectedToolType == ToolType.Transform)
             {
                 _bridgeContainer.LayersBridge(bridge => bridge.LayerSelectionChangedEvent -= LayerSelectionChanged);
                 _bridgeContainer.EditStateBridge(bridge => bridge.LayerTooLargeEvent -= PresentLayerTooLargeToast);
@@ -205,7 +205,7 @@ namespace GeminiAppUICommon
                 {
                     _bridgeContainer.DocBridge(bridge => bridge.ShapeStateVisibilityChangedEvent += onShapeVisibilityChanged);
                 }
-                else if (selectedTool == ToolType.LayerTransform)
+                else if (selectedTool == ToolType.Transform)
                 {
                     // Drawn before subscribing, so an early layer selection change finds a box to
                     // redraw.
@@ -266,7 +266,7 @@ namespace GeminiAppUICommon
 
             string msgText;
 
-            if (toolType == ToolType.Smudge)
+            if (toolType == ToolType.SmudgeBrush)
             {
                 msgText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_SMUDGE_CONVERT_IMAGE_LAYER_BODY");
             }
@@ -398,7 +398,7 @@ namespace GeminiAppUICommon
                                                     canvasView._bridgeContainer.StencilViewContainerBridge(bridge => bridge.UpdateStencilMaskArea(p.X, p.Y));
 
                                                     canvasView._bridgeContainer.DocBridge(bridge =>
-                                                        FillCommandsBridge.ConvertLayerAndFill(bridge, canvasView._asyncProgressBridge, FillType.FillVector, point));
+                                                        FillCommandsBridge.ConvertLayerAndFill(bridge, canvasView._asyncProgressBridge, FillType.vector, point));
 
                                                     canvasView._dialogAlert.Hide();
                                                     canvasView._dialogAlert = null;
@@ -968,7 +968,7 @@ namespace GeminiAppUICommon
             }
             else
             {
-                if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode) == StencilDrawingMode.Normal)
+                if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode) == StencilDrawingMode.Edit)
                 {
                     DrawBoundingBox();
                 }
@@ -1223,14 +1223,14 @@ namespace GeminiAppUICommon
                 ToastItem toast = new ToastItem();
                 toast.ToastText = "GEM_SHAPE_TRANSFORM_LIMIT_REACHED_TEXT";
                 toast.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-                toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+                toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
             }
             else if (_bridgeContainer.DocBridge(bridge => ShapesBridge.ShapeLimitProjectionPlane(bridge)))
             {
                 ToastItem toast = new ToastItem();
                 toast.ToastText = "GEM_SHAPE_TRANSFORM_PROJECTING_PLANE_MAX_LIMIT_REACHED_TEXT";
-                toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+                toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
             }
         }
@@ -1240,7 +1240,7 @@ namespace GeminiAppUICommon
             ToastItem toast = new ToastItem();
             toast.ToastText = "GEM_TRANSFORM_LIMIT_REACHED_TEXT";
             toast.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-            toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+            toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
         }
 
@@ -1249,7 +1249,7 @@ namespace GeminiAppUICommon
             ToastItem toast = new ToastItem();
             toast.ToastText = "GEM_LAYER_OPERATION_FAILED_TOAST_MESSAGE_TEXT";
             toast.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-            toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+            toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
         }
 
@@ -1261,7 +1261,7 @@ namespace GeminiAppUICommon
         {
             switch (notification)
             {
-                case BridgeCanvasNotifications.InteractingWithCanvas:
+                case BridgeCanvasNotifications.BridgeCanvasNotificationsInteractingWithCanvas:
                     ViewNotifications.Notify("INTERACTING_WITH_CANVAS", enable);
                     break;
                 case BridgeCanvasNotifications.EnableDisableUI:
@@ -1298,16 +1298,16 @@ namespace GeminiAppUICommon
 
             switch (toast)
             {
-                case BridgeToast.Undo:
+                case BridgeToast.BridgeToastUndo:
                     toastItem = ToastUtils.CreateUndoToast();
                     break;
-                case BridgeToast.NothingToUndo:
+                case BridgeToast.BridgeToastNothingToUndo:
                     toastItem = ToastUtils.CreateNothingToUndoToast();
                     break;
-                case BridgeToast.Redo:
+                case BridgeToast.BridgeToastRedo:
                     toastItem = ToastUtils.CreateRedoToast();
                     break;
-                case BridgeToast.NothingToRedo:
+                case BridgeToast.BridgeToastNothingToRedo:
                     toastItem = ToastUtils.CreateNothingToRedoToast();
                     break;
                 case BridgeToast.CantUndoRedo:
@@ -1393,17 +1393,17 @@ namespace GeminiAppUICommon
                     toastItem.ToastsToReplace = new System.Collections.Generic.List<string>();
                     toastItem.ToastsToReplace.Add(kConstrainXToastText);
                     break;
-                case BridgeToast.ScaleFromCenterToast:
+                case BridgeToast.BridgeToastScaleFromCenter:
                     toastItem.ToastText = "GEM_SCALE_FROM_CENTER_TEXT";
                     toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Layers/LockedLayer.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.ConstrainOppositeEdges:
+                case BridgeToast.BridgeToastConstrainOppositeEdges:
                     toastItem.ToastText = "GEM_CONSTRAIN_OPPOSITE_EDGES_TEXT";
                     toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Layers/LockedLayer.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.SkewToast:
+                case BridgeToast.BridgeToastSkew:
                     toastItem.ToastText = "GEM_SKEW_TEXT";
                     toastItem.ToastDuration = -1;
                     break;
@@ -2013,7 +2013,7 @@ namespace GeminiAppUICommon
                 if (!isSelectedLayerLocked)
                 {
                     LayerType selectedLayerType = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type);
-                    if (selectedLayerType == LayerType.Group)
+                    if (selectedLayerType == LayerType.group)
                     {
                         bool hasNonGESupportedlayers = _bridgeContainer.LayersBridge(bridge => bridge.HasNonGESupportedLayers(bridge.SelectedLayer.Guid));
                         if (hasNonGESupportedlayers)
@@ -2035,7 +2035,7 @@ namespace GeminiAppUICommon
                         ToastItem toast = new ToastItem();
                         toast.ToastText = errorMessage;
                         toast.ToastImageUri = "ms-appx:///Assets/Photoshop/S_AlertCircle_22_N.png";
-                        toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+                        toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
                     }
                 }
@@ -2061,7 +2061,7 @@ namespace GeminiAppUICommon
             ToastItem toast = new ToastItem();
             toast.ToastText = "GEM_TRANSFORM_LIMIT_REACHED_TEXT";
             toast.ToastImageUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-            toast.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+            toast.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
         }
 
@@ -2085,7 +2085,7 @@ namespace GeminiAppUICommon
             // Ignore removal request if the new tool is basic shape stencil.
             if (_boundingBoxOverlayBridge is StencilBoundingBoxOverlayBridge)
             {
-                if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.IsBasicShapeStencilActive() && bridge.SelectedDrawingMode == StencilDrawingMode.Normal))
+                if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.IsBasicShapeStencilActive() && bridge.SelectedDrawingMode == StencilDrawingMode.Edit))
                 {
                     return;
                 }
@@ -2144,7 +2144,7 @@ namespace GeminiAppUICommon
                         {
                             _boundingBoxOverlayBridge = _bridgeContainer.DrawingViewBridge(bridge => bridge.GetShapeBoundingBoxOverlay());
                         }
-                        else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Normal && bridge.IsBasicShapeStencilActive()))
+                        else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Edit && bridge.IsBasicShapeStencilActive()))
                         {
                             _boundingBoxOverlayBridge = _bridgeContainer.StencilViewContainerBridge(bridge => bridge.GetStencilBoundingBoxOverlayBridge());
                         }
@@ -2152,7 +2152,7 @@ namespace GeminiAppUICommon
                         {
                             _boundingBoxOverlayBridge = _bridgeContainer.DrawingViewBridge(bridge => bridge.GetTextBoundingBoxOverlay());
                         }
-                        else if (selectedTool == ToolType.LayerTransform)
+                        else if (selectedTool == ToolType.Transform)
                         {
                             _boundingBoxOverlayBridge = _bridgeContainer.DrawingViewBridge(bridge => bridge.GetLayerBoundingBoxOverlay());
                         }
@@ -2187,7 +2187,7 @@ namespace GeminiAppUICommon
                         rect = _bridgeContainer.ShapesBridge(bridge => bridge.ShapeBounds());
                         _boundingBoxOverlay.SetBoundingBoxType(BoundingBoxTransformType.shape);
                     }
-                    else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Normal && bridge.IsBasicShapeStencilActive()))
+                    else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Edit && bridge.IsBasicShapeStencilActive()))
                     {
                         rect = _bridgeContainer.StencilViewContainerBridge(bridge => bridge.GetStencilBounds());
                         _boundingBoxOverlay.SetBoundingBoxType(BoundingBoxTransformType.stencil);
@@ -2209,7 +2209,7 @@ namespace GeminiAppUICommon
                         {
                             _boundingBoxOverlay.SetBoundingBoxType(BoundingBoxTransformType.layer);
                         }
-                        if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.Adjustment)
+                        if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.adjustment)
                         {
                             if (!_bridgeContainer.DocBridge(bridge => bridge.IsSelectionOutlineTransform()))
                             {
@@ -2219,7 +2219,7 @@ namespace GeminiAppUICommon
                             }
                         }
                     }
-                    else if (selectedTool == ToolType.LayerTransform)
+                    else if (selectedTool == ToolType.Transform)
                     {
                         rect = _bridgeContainer.LayersBridge(bridge => bridge.LayerBounds(bridge.SelectedLayer.Guid));
 
@@ -2266,7 +2266,7 @@ namespace GeminiAppUICommon
                     {
                         _bridgeContainer.DrawingViewBridge(bridge => bridge.AddShapeBoundingBoxOverlay());
                     }
-                    else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Normal && bridge.IsBasicShapeStencilActive()))
+                    else if (_bridgeContainer.StencilViewContainerBridge(bridge => bridge.SelectedDrawingMode == StencilDrawingMode.Edit && bridge.IsBasicShapeStencilActive()))
                     {
                         _bridgeContainer.StencilViewContainerBridge(bridge => bridge.AddStencilBoundingBoxOverlay());
                     }
@@ -2274,7 +2274,7 @@ namespace GeminiAppUICommon
                     {
                         _bridgeContainer.DrawingViewBridge(bridge => bridge.AddTextBoundingBoxOverlay());
                     }
-                    else if (selectedTool == ToolType.LayerTransform)
+                    else if (selectedTool == ToolType.Transform)
                     {
                         _bridgeContainer.DrawingViewBridge(bridge => bridge.AddLayerBoundingBoxOverlay());
                     }
@@ -2396,7 +2396,7 @@ namespace GeminiAppUICommon
             _prevSelectedToolType = _currSelectedTool;
             _currSelectedTool = e.Type;
 
-            if (e.Type == ToolType.LayerTransform)
+            if (e.Type == ToolType.Transform)
             {
                 SetTransformModeActive(true);
                 TriggerToastNotificationForPPO();

@@ -50,7 +50,7 @@ namespace GeminiAppUICommon
             {
                 option.Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_ADD_MASK_LAYER");
             }
-            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TaskBar_AddMask_24_N);
+            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MASK_LAYER);
             option.AutomationId = "GEMLayerMoreMenuAddMaskButton";
             return new SelectListOptionAction(option, () =>
             {
@@ -64,7 +64,7 @@ namespace GeminiAppUICommon
                 {
                     // With a selection the mask comes from it; without one the mask hides
                     // everything.
-                    MaskType maskType = _bridgeContainer.LayersBridge(bridge => bridge.DoesSelectionExist()) ? MaskType.MT_FROM_SELECTION : MaskType.MT_HIDE_ALL;
+                    MaskType maskType = _bridgeContainer.LayersBridge(bridge => bridge.DoesSelectionExist()) ? MaskType.MaskFromSelection : MaskType.BlankMask;
                     var maskLayerDialog = new MaskLayerDialog(_bridgeContainer, maskType);
                     maskLayerDialog.ShowMaskLayerDialog();
                 }
@@ -72,7 +72,7 @@ namespace GeminiAppUICommon
                 {
                     // Vector and text layers must be converted first, so the user is asked before
                     // anything changes.
-                    if (layerType == LayerType.LT_VECTOR || layerType == LayerType.LT_TEXT)
+                    if (layerType == LayerType.vector || layerType == LayerType.text)
                     {
                         string dialogTitle = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_TITLE");
                         string dialogText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_BODY");
@@ -82,7 +82,7 @@ namespace GeminiAppUICommon
                         // Declared first so the button handlers can capture and hide the dialog
                         // they belong to.
                         gemini_ui.Dialog dialogAlert = null;
-                        dialogAlert = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.DialogHorizontal, dialogTitle, dialogText, positiveButtonText, negativeButtonText, null,
+                        dialogAlert = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Confirmation, dialogTitle, dialogText, positiveButtonText, negativeButtonText, null,
                             (senderDialog, e) =>
                             {
                                 dialogAlert.Hide();
@@ -101,9 +101,9 @@ namespace GeminiAppUICommon
                     }
                     else
                     {
-                        var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.AE_CLICK, AnalyticsSubcategoryType.AS_TASK_MENU_LAYERS, AnalyticsWorkflowType.AW_GLOBAL)
+                        var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Layer, AnalyticsWorkflowType.LayerOperations)
                         {
-                            UIViewType = AnalyticsUIViewType.AU_SELECTION_BAR
+                            UIViewType = AnalyticsUIViewType.Button
                         };
                         _bridgeContainer.LayersBridge(bridge => bridge.CreateMaskForLayer(analyticsData));
                     }

@@ -1,7 +1,6 @@
 using gemini_ui;
 using gemini_ui.selectList;
 using gemini_uwp_bridge;
-using GeminiAppUICommon.SelectionListOptionsActions;
 
 namespace GeminiAppUICommon
 {
@@ -42,7 +41,7 @@ namespace GeminiAppUICommon
             return new SelectListOptionAction(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_DUPLICATE_SELECTION"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.LayerDuplicate),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DUPLICATE_LAYER),
                 AutomationId = "GEMLayerMoreMenuDuplicateButton"
             }, () =>
             {

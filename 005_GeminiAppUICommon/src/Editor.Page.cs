@@ -393,16 +393,16 @@ namespace GeminiAppUICommon
             switch (_prevOrientation)
             {
                 case DisplayOrientations.Portrait:
-                    rotateDirectionToDo = newOrientation == DisplayOrientations.LandscapeFlipped ? rotateDirectionToDo : DocumentSettingsRotateDirection.Clockwise;
+                    rotateDirectionToDo = newOrientation == DisplayOrientations.LandscapeFlipped ? rotateDirectionToDo : DocumentSettingsRotateDirection.Clockwise90;
                     break;
                 case DisplayOrientations.PortraitFlipped:
-                    rotateDirectionToDo = newOrientation == DisplayOrientations.LandscapeFlipped ? DocumentSettingsRotateDirection.Clockwise : rotateDirectionToDo;
+                    rotateDirectionToDo = newOrientation == DisplayOrientations.LandscapeFlipped ? DocumentSettingsRotateDirection.Clockwise90 : rotateDirectionToDo;
                     break;
                 case DisplayOrientations.LandscapeFlipped:
-                    rotateDirectionToDo = newOrientation == DisplayOrientations.Portrait ? DocumentSettingsRotateDirection.Clockwise : rotateDirectionToDo;
+                    rotateDirectionToDo = newOrientation == DisplayOrientations.Portrait ? DocumentSettingsRotateDirection.Clockwise90 : rotateDirectionToDo;
                     break;
                 case DisplayOrientations.Landscape:
-                    rotateDirectionToDo = newOrientation == DisplayOrientations.Portrait ? rotateDirectionToDo : DocumentSettingsRotateDirection.Clockwise;
+                    rotateDirectionToDo = newOrientation == DisplayOrientations.Portrait ? rotateDirectionToDo : DocumentSettingsRotateDirection.Clockwise90;
                     break;
                 default:
                     break;
@@ -598,14 +598,14 @@ namespace GeminiAppUICommon
             _popupVerticalOffset = _topBarContainer.ActualHeight - (popupPlacementTarget.GetCoordinatesWRTPage().Y + popupPlacementTarget.ActualHeight);
 
             AthenaPopup a = new AthenaPopup(popupPlacementTarget as Control,
-                                          SpectrumPopoverAnimation.SlideLeft)
+                                          SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = _saveMenu,
                 PopupAnimation = PopupAnimation.SlideFromRight,
                 VerticalOffset = _popupVerticalOffset,
                 LightDismissalOption = false,
-                PopupVerticalAlignment = PopupVerticalAlignment.bottom,
-                PopupHorizontalAlignment = PopupHorizontalAlignment.center,
+                PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
+                PopupHorizontalAlignment = PopupHorizontalAlignment.Center,
             };
             a.Closed += SaveMenuAthenaPopupClosed;
             _saveMenuGeminiPopup = new GeminiPopup(a, popupPlacementTarget, GeminiPopupType.Calendar);
@@ -638,14 +638,14 @@ namespace GeminiAppUICommon
             _popupVerticalOffset = _topBarContainer.ActualHeight - (popupPlacementTarget.TransformToVisualWRTPage().TransformPoint(new Point(0, 0)).Y + popupPlacementTarget.ActualHeight);
 
             AthenaPopup a = new(popupPlacementTarget as Control,
-                                          SpectrumPopoverAnimation.SlideLeft)
+                                          SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = _gridEditMenu,
                 PopupAnimation = PopupAnimation.SlideFromRight,
                 VerticalOffset = _popupVerticalOffset,
                 LightDismissalOption = false,
-                PopupVerticalAlignment = PopupVerticalAlignment.bottom,
-                PopupHorizontalAlignment = PopupHorizontalAlignment.center,
+                PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
+                PopupHorizontalAlignment = PopupHorizontalAlignment.Center,
             };
             a.Closed += GridEditMenuAthenaPopupClosed;
             _gridEditMenuGeminiPopup = new(a, popupPlacementTarget, GeminiPopupType.Calendar);

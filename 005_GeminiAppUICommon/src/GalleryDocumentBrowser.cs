@@ -201,7 +201,7 @@ namespace GeminiAppUICommon
             _dataSource.SetCloudDocsAsCurrentFolder();
             // The create-folder button is usable only while the network is reachable.
             // UpdateFolderIconVisibilityEventHandler changes it later.
-            if (NetworkUtils.GetNetworkState() == NetworkState.NOT_REACHABLE)
+            if (NetworkUtils.GetNetworkState() == NetworkState.Offline)
             {
                 _headerView.IsFolderButtonEnabled = false;
             }
@@ -327,8 +327,8 @@ namespace GeminiAppUICommon
                 Document doc = _documentBrowser.Documents[i];
 
                 //Update folder Icons
-                if (doc.Type == AssetType.Folder)
-                    doc.ThumbnailRendition = _documentBrowser.ActiveView == DocumentViewPresenter.DocumentViewPresenterGrid ? ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) : ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
+                if (doc.Type == AssetType.Directory)
+                    doc.ThumbnailRendition = _documentBrowser.ActiveView == DocumentViewPresenter.GridView ? ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) : ((true == ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ? new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
             }
         }
 
@@ -423,7 +423,7 @@ namespace GeminiAppUICommon
                 {
                     if (!_documentBrowser.Documents[i].IsPinned)
                     {
-                        if (state == NetworkState.NOT_REACHABLE)
+                        if (state == NetworkState.Offline)
                         {
                             _documentBrowser.Documents[i].IsEnabled = false;
                             _documentBrowser.Documents[i].IsPartialDim = true;
@@ -579,7 +579,7 @@ namespace GeminiAppUICommon
                 selectList.ChangeVisibility(5, Visibility.Collapsed);
                 selectList.ChangeVisibility(6, Visibility.Collapsed);
                 selectList.ChangeVisibility(7, Visibility.Collapsed);
-                if (asset.Type == AssetType.Folder)
+                if (asset.Type == AssetType.Directory)
                 {
                     // Folders keep only Rename (0) and the rows hidden above stay hidden. Export,
                     // Duplicate, Pin, Unpin, Share link and Version are removed.
@@ -752,7 +752,7 @@ namespace GeminiAppUICommon
                 {
                     // Success is reported only for drops onto a folder or a breadcrumb (-1). A
                     // drop onto a document leaves no toast.
-                    if ((dropItemIndex == -1) || (_dataSource.GetAssetAtIndex(dropItemIndex).Type == AssetType.Folder))
+                    if ((dropItemIndex == -1) || (_dataSource.GetAssetAtIndex(dropItemIndex).Type == AssetType.Directory))
                     {
                         if (isFolderMove)
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudSuccessToast(ToastUtils.CloudActionToastType.ToastTypeMoveFolder));
@@ -832,7 +832,7 @@ namespace GeminiAppUICommon
             // gets a wrong value (because cloudSource.NumberOfCloudDocuments is still 0)
             if (emptyViewShouldShow && _documentBrowser.Documents.Count != 0)
                 emptyViewShouldShow = false;
-            bool isNetworkReachable = (_currentNetworkState != NetworkState.NOT_REACHABLE);
+            bool isNetworkReachable = (_currentNetworkState != NetworkState.Offline);
             ViewNotifications.Notify("REFRESH_BUTTON_ENABLE_NOTIFICATION", isNetworkReachable);
 
             if (emptyViewShouldShow)
@@ -867,7 +867,7 @@ namespace GeminiAppUICommon
             string subTitleString = "";
             string imageSourceString = "";
 
-            if (NetworkUtils.GetNetworkState() == NetworkState.NOT_REACHABLE)
+            if (NetworkUtils.GetNetworkState() == NetworkState.Offline)
             {
                 titleString = LocalizationUtils.GetLocalizedString("GEM_GENERAL_NO_INTERNET_TITLE");
                 subTitleString = LocalizationUtils.GetLocalizedString("GEM_GENERAL_NO_INTERNET_SUB_TITLE");
@@ -945,13 +945,13 @@ namespace GeminiAppUICommon
             // The layout style is stored on the data source, so it is read back as ActiveView on
             // the next load.
             _dataSource.LayoutStyle = isListView ? OrganizerLayoutStyle.List : OrganizerLayoutStyle.Grid;
-            _documentBrowser.ActiveView = isListView ? DocumentViewPresenter.DocumentViewPresenterList : DocumentViewPresenter.DocumentViewPresenterGrid;
+            _documentBrowser.ActiveView = isListView ? DocumentViewPresenter.ListView : DocumentViewPresenter.GridView;
             // Grid and list use different rendition sizes, so thumbnails are re-requested after
             // switching.
             _documentBrowser.UpdateRenditionsSize();
 
             //send analytics event to change grid/list view
-            AnalyticsUIViewType viewType = isListView ? AnalyticsUIViewType.List_View : AnalyticsUIViewType.Grid_View;
+            AnalyticsUIViewType viewType = isListView ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid;
             _headerView.SendAnalyticsForPresenterViewChange(viewType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
 
         }
@@ -1044,13 +1044,13 @@ namespace GeminiAppUICommon
                 NetworkState previousNetworkState = _currentNetworkState;
                 _currentNetworkState = NetworkUtils.GetNetworkState();
                 // Refresh sync-status UI for grid when transitioning from offline to online or vice-versa.
-                if (((_currentNetworkState == NetworkState.NOT_REACHABLE) && (previousNetworkState != NetworkState.NOT_REACHABLE)) || ((_currentNetworkState != NetworkState.NOT_REACHABLE) && (previousNetworkState == NetworkState.NOT_REACHABLE)))
+                if (((_currentNetworkState == NetworkState.Offline) && (previousNetworkState != NetworkState.Offline)) || ((_currentNetworkState != NetworkState.Offline) && (previousNetworkState == NetworkState.Offline)))
                 {
                     // Folders are skipped because only documents carry sync status, dimming and a
                     // more button that depend on connectivity.
                     for (int i = 0; i < _documentBrowser.Documents.Count; ++i)
                     {
-                        if (_documentBrowser.Documents[i].Type != AssetType.Folder)
+                        if (_documentBrowser.Documents[i].Type != AssetType.Directory)
                         {
                             _documentBrowser.Documents[i].SyncStatus = _dataSource.GetSyncStatusForAssetAtIndex(i);
                             _documentBrowser.Documents[i].IsPartialDim = _dataSource.IsItemDimmed(i);
@@ -1156,7 +1156,7 @@ namespace GeminiAppUICommon
                     change = "descending";
                     break;
             };
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, change, AnalyticsSubEventType.Sort_By_Order, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, change, AnalyticsSubEventType.SortOrder, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
         }
 
         private void SortOrderChangedEventHandler(object sender, SortOrder selectedSortField)
@@ -1284,7 +1284,7 @@ namespace GeminiAppUICommon
                     if (!FeatureAvailabilityBridge.CCSpaces())
                         selectList.ChangeVisibility(6, Visibility.Collapsed);
                 }
-                if (document.Type == AssetType.Folder)
+                if (document.Type == AssetType.Directory)
                 {
                     selectList.ChangeVisibility(1, Visibility.Collapsed);
                     selectList.ChangeVisibility(2, Visibility.Collapsed);
@@ -1449,7 +1449,7 @@ namespace GeminiAppUICommon
                 assetType = AnalyticsSubcategoryType.Clouddocument;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, subEventType, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop)
             {
-                UIViewType = ((_documentBrowser.ActiveView == DocumentViewPresenter.DocumentViewPresenterGrid) ? AnalyticsUIViewType.Grid_View : AnalyticsUIViewType.List_View)
+                UIViewType = ((_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ? AnalyticsUIViewType.Grid : AnalyticsUIViewType.List)
             });
         }
 
@@ -1527,7 +1527,7 @@ namespace GeminiAppUICommon
             });
             // Share link and Version need both a network connection and a cloud id. An asset not
             // yet uploaded has no id, so these rows are shown disabled.
-            var isEnabled = (NetworkUtils.GetNetworkState() != NetworkState.NOT_REACHABLE) && !String.IsNullOrEmpty(document.CloudId);
+            var isEnabled = (NetworkUtils.GetNetworkState() != NetworkState.Offline) && !String.IsNullOrEmpty(document.CloudId);
             selectListItems.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"),
@@ -1897,7 +1897,7 @@ namespace GeminiAppUICommon
                 };
                 // Set before the switch so analytics and progress text reflect the selected asset.
                 // The completion lambda reads it later, after other code may have reset it.
-                _isFolder = (_dataSource.GetAssetAtIndex(selectedIndex).Type == AssetType.Folder);
+                _isFolder = (_dataSource.GetAssetAtIndex(selectedIndex).Type == AssetType.Directory);
                 switch (action)
                 {
                     case MoreActionItemTypeForAsset.Rename:
@@ -1918,13 +1918,13 @@ namespace GeminiAppUICommon
                         }
                     case MoreActionItemTypeForAsset.MakeAvailableOnline:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Make_Available_Offline_Button_NO_ON);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOffline);
                             _dataSource.UnpinAsssetAtIndex(progressBridge, selectedIndex);
                             break;
                         }
                     case MoreActionItemTypeForAsset.MakeAvailableOffline:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Make_Available_Offline_Button_NO_OFF);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.MakeAvailableOffline);
                             // The spinner dialog is created before its content's cancel hook is
                             // attached, so the dialog must not be null here. MakeAvailableOffline
                             // always creates one.
@@ -2238,8 +2238,8 @@ namespace GeminiAppUICommon
             if (_isFolder)
                 assetType = AnalyticsSubcategoryType.CloudDocumentFolder;
             else
-                assetType = AnalyticsSubcategoryType.CloudDocument;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.DataRendering, AnalyticsSubEventType.Rename_Modal, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
+                assetType = AnalyticsSubcategoryType.Document;
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Render, AnalyticsSubEventType.Rename_Modal, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
 
         }
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
@@ -2248,7 +2248,7 @@ namespace GeminiAppUICommon
             if (_isFolder)
                 assetType = AnalyticsSubcategoryType.CloudDocumentFolder;
             else
-                assetType = AnalyticsSubcategoryType.CloudDocument;
+                assetType = AnalyticsSubcategoryType.Document;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, subEventType, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
 
         }
@@ -2256,7 +2256,7 @@ namespace GeminiAppUICommon
         private void CreateNewFolderClickEventHandler()
         {
             HideContextualMenuPopup();
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, AnalyticsSubEventType.New_Folder_Button, AnalyticsSubcategoryType.CloudDocumentHomes, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, AnalyticsSubEventType.NewFolder, AnalyticsSubcategoryType.CloudDocumentHomes, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
             PresentRenameOrCreateFolderDialog(true);
         }
 

@@ -49,7 +49,7 @@ namespace GeminiAppUICommon
                 ToastItem toastItem = new()
                 {
                     ToastText = string.Format(LocalizationUtils.GetLocalizedString("GEM_CONFLICT_RESOLUTION"), _docName),
-                    BackgroundColor = ToastItem.ToastBackgroundColor.Grey
+                    BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundGray
                 };
                 ShowToast(toastItem);
             }
@@ -172,7 +172,7 @@ namespace GeminiAppUICommon
                     ToastItem toastItem = new()
                     {
                         ToastText = "GEM_DOWNLOAD_ERROR",
-                        BackgroundColor = ToastItem.ToastBackgroundColor.Red
+                        BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
                     };
                     ShowToast(toastItem);
                     this.IsHitTestVisible = true;
@@ -298,7 +298,7 @@ namespace GeminiAppUICommon
                         ToastItem toastItem = new()
                         {
                             ToastText = LocalizationUtils.GetLocalizedString("GEM_FILE_EXPORT_FAILED_TOAST"),
-                            BackgroundColor = ToastItem.ToastBackgroundColor.Red
+                            BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
                         };
                         ShowToast(toastItem);
                         return;
@@ -323,7 +323,7 @@ namespace GeminiAppUICommon
                     ToastItem toastItem = new()
                     {
                         ToastText = LocalizationUtils.GetLocalizedString("GEM_FILE_EXPORT_FAILED_TOAST"),
-                        BackgroundColor = ToastItem.ToastBackgroundColor.Red
+                        BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
                     };
                     ShowToast(toastItem);
 
@@ -475,7 +475,7 @@ namespace GeminiAppUICommon
             ToastItem toastItem = new()
             {
                 ToastText = "GEM_DOWNLOAD_ERROR",
-                BackgroundColor = ToastItem.ToastBackgroundColor.Red
+                BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
             };
             ShowToast(toastItem);
         }
@@ -642,7 +642,7 @@ namespace GeminiAppUICommon
 
                 string title = LocalizationUtils.GetLocalizedString("GEM_LOW_STORAGE_TITLE");
                 string confirmBtnTxt = LocalizationUtils.GetLocalizedString("GEM_PSD_ERROR_ALERT_ACTION");
-                ShowErrorAlertDialog(SpectrumDialogType.Warning, title, textToAppend, confirmBtnTxt, null, null, null, ErrorCodes.LowOnStorage, afterErrorDialogHiddenDelegate);
+                ShowErrorAlertDialog(SpectrumDialogType.Confirmation, title, textToAppend, confirmBtnTxt, null, null, null, ErrorCodes.LowOnStorage, afterErrorDialogHiddenDelegate);
                 ChangeCloudSyncStatusIcon(CloudUtilitiesBridge.Instance, CloudUtilitiesBridge.Instance.GetCloudSyncStatus());
             }
             else
@@ -733,7 +733,7 @@ namespace GeminiAppUICommon
                         // If there is an error detected then the corresponding cloud availability event will have shown error dialog.
                         if (!_noCloudStorageAvailable)
                         {
-                            ShowRestartDialog(CloudSyncStatus.CloudUnavailable);
+                            ShowRestartDialog(CloudSyncStatus.offline);
                         }
                     }
 

@@ -272,7 +272,7 @@ namespace GeminiAppUICommon
                 _inviteWebView.Visibility = Visibility.Visible;
                 _progressSpinner.Visibility = Visibility.Collapsed;
                 _inviteWebView.Focus(FocusState.Programmatic);
-                SendAnalytics(AssetErrorType.NoError);
+                SendAnalytics(AssetErrorType.kNone);
             }
         }
 
@@ -367,7 +367,7 @@ namespace GeminiAppUICommon
                 {
                     if (messageData["state"].GetString() == "error")
                     {
-                        toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Error;
+                        toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
                     }
                 }
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
@@ -441,7 +441,7 @@ namespace GeminiAppUICommon
             // Unloaded first so the dialog is gone before the editor is told to leave.
             UnloadInviteInWebView();
             // send notification to home screen/cc_fe to show an EDH banner
-            ViewNotifications.Notify("INVITE_LEAVE_EDITOR_NOTIFICATION", new AnalyticsViewDataModel(AnalyticsEventType.AnalyticsOnTapEvent, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow));
+            ViewNotifications.Notify("INVITE_LEAVE_EDITOR_NOTIFICATION", new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow));
         }
 
         private void RemoveFulfilled(JsonObject messageData)
@@ -556,7 +556,7 @@ namespace GeminiAppUICommon
                 _inviteWebView.Visibility = Visibility.Visible;
                 _shareSheetLoaded = true;
 
-                SendAnalytics(AssetErrorType.NoError);
+                SendAnalytics(AssetErrorType.kNone);
             }
             _inviteWebView.Focus(FocusState.Programmatic);
         }
@@ -593,7 +593,7 @@ namespace GeminiAppUICommon
         
         private AssetErrorType CloudSyncStatusToErrorType(CloudSyncStatus syncStatus)
         {
-            AssetErrorType retVal = AssetErrorType.NoError;
+            AssetErrorType retVal = AssetErrorType.kNone;
 
             switch (syncStatus)
             {
@@ -601,14 +601,14 @@ namespace GeminiAppUICommon
                     retVal = AssetErrorType.SyncFullStorageErrorType;
                     break;
                 case CloudSyncStatus.ErrorInDownload:
-                    retVal = AssetErrorType.SyncDownErrorType;
+                    retVal = AssetErrorType.kSyncDownError;
                     break;
                 case CloudSyncStatus.ErrorInOperations:
                     retVal = AssetErrorType.SyncIncompleteErrorType;
                     break;
                 // Started, ErrorInUpload and any other status map to NoError.
                 default:
-                    retVal = AssetErrorType.NoError;
+                    retVal = AssetErrorType.kNone;
                     break;
             }
 
@@ -620,13 +620,13 @@ namespace GeminiAppUICommon
             // Defaults to "failure" for every error type, including ones with no description; only
             // NoError reports "success".
             string valueString = "failure";
-            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AnalyticsErrorEvent, AnalyticsSubEventType.EvtInviteInPopup, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow);
+            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Error, AnalyticsSubEventType.EvtInviteInPopup, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow);
             switch (errorType)
             {
                 case AssetErrorType.SyncFullStorageErrorType:
                     analyticsDataModel.ErrorDesc = "Full Storage error";
                     break;
-                case AssetErrorType.SyncDownErrorType:
+                case AssetErrorType.kSyncDownError:
                     analyticsDataModel.ErrorDesc = "Sync Down error";
                     break;
                 case AssetErrorType.SyncIncompleteErrorType:
@@ -635,7 +635,7 @@ namespace GeminiAppUICommon
                 case AssetErrorType.AssetInSyncErrorType:
                     analyticsDataModel.ErrorDesc = "Asset sync error";
                     break;
-                case AssetErrorType.NoError:
+                case AssetErrorType.kNone:
                     valueString = "success";
                     break;
                 default:

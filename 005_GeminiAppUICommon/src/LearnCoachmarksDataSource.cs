@@ -31,11 +31,11 @@ namespace GeminiAppUICommon
             {
                 lessonName = "edit_mask_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.UndoRedoGesture)
+            else if (coachmarkType == CoachingCoachmarkType.undoRedoGesture)
             {
                 lessonName = "undo_redo_gesture_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.BasicShape)
+            else if (coachmarkType == CoachingCoachmarkType.basicShapeCategory)
             {
                 lessonName = "basic_shape_coachmark";
             }
@@ -43,29 +43,29 @@ namespace GeminiAppUICommon
             {
                 lessonName = "motion_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.SetReferenceLayer)
+            else if (coachmarkType == CoachingCoachmarkType.setReferenceLayer)
             {
                 lessonName = "set_reference_layer_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.FillDCM)
+            else if (coachmarkType == CoachingCoachmarkType.fillDynamicColorMargin)
             {
                 // The three names ending in _windows must match the keys in GetCoachmarkLessonList
                 // exactly, or the lookup returns null.
                 lessonName = "fill_dynamic_color_margin_coachmark_windows";
             }
-            else if (coachmarkType == CoachingCoachmarkType.WandDCM)
+            else if (coachmarkType == CoachingCoachmarkType.wandDynamicColorMargin)
             {
                 lessonName = "wand_dynamic_color_margin_coachmark_windows";
             }
-            else if (coachmarkType == CoachingCoachmarkType.MagicWand)
+            else if (coachmarkType == CoachingCoachmarkType.magicWand)
             {
                 lessonName = "magic_wand_coachmark_windows";
             }
-            else if (coachmarkType == CoachingCoachmarkType.FreeTransformAndLiquifyLayers)
+            else if (coachmarkType == CoachingCoachmarkType.freeTransformAndLiquifyLayers)
             {
                 lessonName = "free_transform_and_liquify_layers_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.PaintInside)
+            else if (coachmarkType == CoachingCoachmarkType.paintInsideEnabled)
             {
                 lessonName = "paint_inside_coachmark";
             }

@@ -194,7 +194,7 @@ namespace GeminiAppUICommon
                 customizeTextBlock.PointerExited += SkipTutorialTextBlockExited;
 
                 customizedContentBorder.Child = customizeTextBlock;
-                var skipSkipTutorialPopup = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Off)
+                var skipSkipTutorialPopup = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.None)
                 {
                     PopupContent = customizedContentBorder,
                     SetShadowVisibility = Visibility.Collapsed,
@@ -206,10 +206,10 @@ namespace GeminiAppUICommon
                 };
 
                 // The popup is anchored to the element that raised the dropdown click.
-                _skipTutorialPopup = new SecondaryGeminiPopup(skipSkipTutorialPopup, sender as FrameworkElement, PanelType.LEARN_LESSON, GeminiPopupType.DEFAULT);
+                _skipTutorialPopup = new SecondaryGeminiPopup(skipSkipTutorialPopup, sender as FrameworkElement, PanelType.LearnPanel, GeminiPopupType.None);
                 _skipTutorialPopup.Popup.Closed += SkipTourPopupClosed;
 
-                var data = new Tuple<SecondaryGeminiPopup, GeminiPopupType>((SecondaryGeminiPopup)_skipTutorialPopup, GeminiPopupType.ADORNMENT);
+                var data = new Tuple<SecondaryGeminiPopup, GeminiPopupType>((SecondaryGeminiPopup)_skipTutorialPopup, GeminiPopupType.Adornment);
                 ViewNotifications.Notify("SHOW_SECONDARY_POPUP_NOTIFICATION", data);
             }
             else
@@ -336,7 +336,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private void ExitFromTutorial(bool completed)
         {
-            ViewNotifications.Notify("CLOSE_PANEL_TYPE_NOTIFICATION", PanelType.LEARN_LESSON);
+            ViewNotifications.Notify("CLOSE_PANEL_TYPE_NOTIFICATION", PanelType.LearnPanel);
             if (_lessonData.identifier == basicShapesCoachMarkIdentifier)
             {
                 ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.NONE);
@@ -414,8 +414,8 @@ namespace GeminiAppUICommon
                             verticalOffset,
                             PopupAnimation.Fade,
                             bounds,
-                            Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Off),
-                            PanelType.LEARN_LESSON,
+                            Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.None),
+                            PanelType.LearnPanel,
                             this,
                             StepAnchorReference,
                             useOverlay: true,
@@ -815,12 +815,12 @@ namespace GeminiAppUICommon
         {
             if (_lessonData.identifier == basicShapesCoachMarkIdentifier)
             {
-                var data = new Tuple<PanelType, GeminiPopupType>(PanelType.NONE, GeminiPopupType.ADORNMENT);
+                var data = new Tuple<PanelType, GeminiPopupType>(PanelType.NONE, GeminiPopupType.Adornment);
                 ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", data);
             }
             else if (_lessonData.lessonType != kCoachMark)
             {
-                ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", GeminiPopupType.ADORNMENT);
+                ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", GeminiPopupType.Adornment);
             }
         }
     }

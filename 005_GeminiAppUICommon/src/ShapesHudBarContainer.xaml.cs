@@ -4,7 +4,6 @@ using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Controls;
-using static gemini_ui.FontIconUtils;
 using Microsoft.Windows.AppNotifications;
 using WinUIExtensions;
 using WinRT;
@@ -189,18 +188,18 @@ namespace GeminiAppUICommon
             var hasMask = selectedLayer.RasterMask != null;
             // Mask editing counts only when a mask exists and the layer's edit target is that
             // mask.
-            var isEditingMask = hasMask && selectedLayer.EditingTarget == LayerTarget.LayerTargetMask;
+            var isEditingMask = hasMask && selectedLayer.EditingTarget == LayerTarget.rasterMask;
             if (isEditingMask)
             {
                 _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonInvert, false, animate: true);
-                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarSelection, false, animate: true);
+                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateSelection, false, animate: true);
             }
             else
             {
                 // Animates only when the layer has no mask, so the switch between mask and layer
                 // editing does not animate this button.
                 _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonInvert, isSelectionToolSelected && !isGridInEditMode, animate: !hasMask);
-                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarSelection, isSelectionToolSelected && !isGridInEditMode, animate: true);
+                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateSelection, isSelectionToolSelected && !isGridInEditMode, animate: true);
             }
             // Exactly one of the Add/Subtract and AddWriting/SubtractWriting pairs is enabled at a
             // time. Both are disabled when the selection tool is not active or the grid is in edit
@@ -369,7 +368,7 @@ namespace GeminiAppUICommon
                 case ShapeHudBarButtonType.ToolbarButtonSubtractWriting:
                     _actionUtils.ShowEraseShapeDialogIfNeeded(_bridgeContainer);
                     break;
-                case ShapeHudBarButtonType.ToolbarSelection:
+                case ShapeHudBarButtonType.CreateSelection:
                     {
                         // Taking the bridge disables input until the operation finishes.
                         var asyncProgressBridge = InitializeAsyncProgress();

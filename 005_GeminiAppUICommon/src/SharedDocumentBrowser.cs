@@ -270,7 +270,7 @@ namespace GeminiAppUICommon
                 subEventType,
                 gemini_uwp_bridge.AnalyticsSubcategoryType.Ui,
                 gemini_uwp_bridge.AnalyticsWorkflowType.SharedView)
-            { UIViewType = (_documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.Grid) ? gemini_uwp_bridge.AnalyticsUIViewType.Small_Grid : gemini_uwp_bridge.AnalyticsUIViewType.List });
+            { UIViewType = (_documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.GridView) ? gemini_uwp_bridge.AnalyticsUIViewType.Grid : gemini_uwp_bridge.AnalyticsUIViewType.List });
         }
 
         private void PropertyChangedEventHandler(object sender, PropertyChangedEventArgs e)
@@ -286,11 +286,11 @@ namespace GeminiAppUICommon
             for (int i = 0; i < _documentBrowser.Documents.Count; i++)
             {
                 gemini_ui.Document document = _documentBrowser.Documents[i];
-                if (document.Type == gemini_uwp_bridge.AssetType.Folder)
+                if (document.Type == gemini_uwp_bridge.AssetType.Directory)
                 {
                     // Only folders get a themed placeholder thumbnail. It is picked by view (grid
                     // or list) and by light or dark theme, so four images are possible.
-                    document.ThumbnailRendition = _documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.Grid ?
+                    document.ThumbnailRendition = _documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.GridView ?
                         ((((gemini_ui.ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight) ?
                         new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) :
                         new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) :
@@ -482,7 +482,7 @@ namespace GeminiAppUICommon
                     sortDirectionString = "descending";
                     break;
             }
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, sortDirectionString, gemini_uwp_bridge.AnalyticsSubEventType.SelectSortDirectionFilter, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, sortDirectionString, gemini_uwp_bridge.AnalyticsSubEventType.SortFilter, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
         }
 
         private void ViewPresenterChangedClickHandler(bool isListView)
@@ -493,12 +493,12 @@ namespace GeminiAppUICommon
             // layout.
             gemini_ui.ViewNotifications.Notify("CLOSE_ALL_DISMISSIBLE_POPUPS_NOTIFICATION");
             _dataSource.LayoutStyle = isListView ? gemini_uwp_bridge.athena_model.OrganizerLayoutStyle.List : gemini_uwp_bridge.athena_model.OrganizerLayoutStyle.Grid;
-            _documentBrowser.ActiveView = isListView ? gemini_uwp_bridge.DocumentViewPresenter.List : gemini_uwp_bridge.DocumentViewPresenter.Grid;
+            _documentBrowser.ActiveView = isListView ? gemini_uwp_bridge.DocumentViewPresenter.ListView : gemini_uwp_bridge.DocumentViewPresenter.GridView;
             // Renditions are resized after the switch because grid and list use different
             // thumbnail sizes.
             _documentBrowser.UpdateRenditionsSize();
 
-            gemini_uwp_bridge.AnalyticsUIViewType presenterType = isListView ? gemini_uwp_bridge.AnalyticsUIViewType.List : gemini_uwp_bridge.AnalyticsUIViewType.Small_Grid;
+            gemini_uwp_bridge.AnalyticsUIViewType presenterType = isListView ? gemini_uwp_bridge.AnalyticsUIViewType.List : gemini_uwp_bridge.AnalyticsUIViewType.Grid;
             _headerView.SendAnalyticsForPresenterViewChange(presenterType, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
         }
 

@@ -1,6 +1,6 @@
 using System;
 using gemini_ui;
-using static LocalizationUtils;
+using static GeminiAppUICommon.LocalizationUtils;
 using CommunityToolkit.WinUI.UI.Controls;
 using gemini_ui.tool_bar;
 using gemini_uwp_bridge;
@@ -452,7 +452,7 @@ namespace GeminiAppUICommon
             ToolType toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
 
             // If clicking on icons exit minimized state
-            if (_isTransient && _wasInTransfromMode && toolType != ToolType.ToolTypeTransform)
+            if (_isTransient && _wasInTransfromMode && toolType != ToolType.Transform)
             {
                 _wasInTransfromMode = false;
 
@@ -464,7 +464,7 @@ namespace GeminiAppUICommon
                     _colorWellContainer.SetColorWellTabStop(true);
                 }
             }
-            else if (_isTransient && !_wasInTransfromMode && toolType == ToolType.ToolTypeTransform)
+            else if (_isTransient && !_wasInTransfromMode && toolType == ToolType.Transform)
             {
                 _wasInTransfromMode = true;
 
@@ -481,7 +481,7 @@ namespace GeminiAppUICommon
             sb.AddNewDoubleAnimationToStoryboard(_dockLocationBoundary.ActualHeight, 0, 1, _dockLocationBoundary, "UIElement.Height");
             sb.Begin();
 
-            if (e.Type == ToolType.ToolTypeEyeDropper)
+            if (e.Type == ToolType.Eyedropper)
             {
                 ShowEyedropper();
             }
@@ -496,7 +496,7 @@ namespace GeminiAppUICommon
             // Minimize transient toolbar after selecting selection tools
             if (_isTransient && _isMinimized && _wasSelectionTool)
             {
-                if (e.Type == ToolType.ToolTypePaintCan || e.Type == ToolType.ToolTypeSmudge)
+                if (e.Type == ToolType.ToolTypePaintCan || e.Type == ToolType.SmudgeBrush)
                 {
                     _wasSelectionTool = false;
                     _toolBar.MinimizeToolbar(_isTransient);
@@ -559,7 +559,7 @@ namespace GeminiAppUICommon
             // These tools can refuse a long press; in that case nothing happens, not even popup
             // setup.
             if (toolType == ToolType.ToolTypeColorFillTolerance && !AllowLiveBrushSelection()) return;
-            if (toolType == ToolType.ToolTypeSmudge && !AllowSmudgeBrushSelection()) return;
+            if (toolType == ToolType.SmudgeBrush && !AllowSmudgeBrushSelection()) return;
 
             SpectrumTool spectrumTool = _toolBar.SpectrumToolWithIdentifier((int)toolType);
 
@@ -582,8 +582,8 @@ namespace GeminiAppUICommon
                 case ToolType.ToolTypePaintCan:
                 case ToolType.ToolTypePaintbrush:
                 case ToolType.ToolTypeColorFillTolerance:
-                case ToolType.ToolTypeSmudge:
-                case ToolType.ToolTypeEraser:
+                case ToolType.SmudgeBrush:
+                case ToolType.Eraser:
                 {
                     GeminiEventSource.LogPanelOpenEvent();
 
