@@ -4,7 +4,6 @@ using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
-using ColorPickerView = gemini_ui.colorPanel.ColorPickerView;
 
 namespace gemini_ui;
 

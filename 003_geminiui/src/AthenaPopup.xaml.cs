@@ -112,7 +112,7 @@ namespace gemini_ui {
             }
         }
 
-        public AthenaPopup(Control pivotFocusElement, SpectrumPopover.SpectrumPopoverAnimation showPopupAnimation = SpectrumPopover.SpectrumPopoverAnimation.PopIn) {
+        public AthenaPopup(Control pivotFocusElement, SpectrumPopover.SpectrumPopoverAnimation showPopupAnimation = SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity) {
             _showPopupAnimation = showPopupAnimation;
 
             this.InitializeComponent();
@@ -378,7 +378,7 @@ namespace gemini_ui {
 
             // Checking if animation flag is enabled. PopOver always checks the flag and applies animation accordingly.
             // Here we are trying to infer if Dismissal animation has been completed and eventually remove the dummy view over popup.
-            if (_showPopupAnimation.HasFlag(SpectrumPopover.SpectrumPopoverAnimation.PopIn)) {
+            if (_showPopupAnimation.HasFlag(SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity)) {
 
                 // We need to store storyboard to perform some operations after animation has been completed. 
                 _animationStoryboard = _popup.GetStoryboard();

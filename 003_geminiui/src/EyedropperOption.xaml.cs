@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using Adobe.Spectrum.WinUI.Controls;
-using Adobe.Spectrum.WinUI.Styles;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;

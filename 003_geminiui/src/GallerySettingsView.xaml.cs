@@ -1,5 +1,5 @@
+using Microsoft.UI.Xaml.Controls.Primitives;
 using Adobe.SpectrumComponents.Controls;
-using gemini_ui_winrt;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;

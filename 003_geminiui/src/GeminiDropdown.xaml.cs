@@ -3,7 +3,6 @@ using System.Linq;
 using Windows.Foundation.Collections;
 using Adobe.SpectrumComponents.Controls;
 using Microsoft.UI;
-using Microsoft.UI.Markup;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;

@@ -1,4 +1,3 @@
-using adobe.lib.interactive_experiences.views;
 using Adobe.SpectrumComponents.Controls;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;

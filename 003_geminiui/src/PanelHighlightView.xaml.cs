@@ -1,4 +1,3 @@
-using Gemini.Messages;
 using Microsoft.UI.Composition;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -22,9 +22,9 @@ namespace gemini_ui
 
         /// <summary>
         /// Only the pivot element, dismissal flag, alignments and offsets are required; the rest
-        /// default to no popup animation, no boundary and the MoveIn Spectrum animation.
+        /// default to no popup animation, no boundary and the sliding Spectrum animation.
         /// </summary>
-        public PanelInitialAlignmentProperties(UIElement pivotFocusElement, bool lightDismissalOption, PanelHorizontalAlignment panelHorizontalAlignment, PanelVerticalAlignment panelVerticalAlignment, double horizontalOffset, double verticalOffset, PopupAnimation popupAnimation = PopupAnimation.NoAnimation, Rect? boundaries = null, SpectrumPopoverAnimation spectrumAnimation = SpectrumPopoverAnimation.MoveIn)
+        public PanelInitialAlignmentProperties(UIElement pivotFocusElement, bool lightDismissalOption, PanelHorizontalAlignment panelHorizontalAlignment, PanelVerticalAlignment panelVerticalAlignment, double horizontalOffset, double verticalOffset, PopupAnimation popupAnimation = PopupAnimation.NoAnimation, Rect? boundaries = null, SpectrumPopoverAnimation spectrumAnimation = SpectrumPopoverAnimation.SlidingAndOpacity)
         {
             LightDismissalOption = lightDismissalOption;
             HorizontalAlignment = panelHorizontalAlignment;

@@ -1,5 +1,4 @@
 using System;
-using Adobe.CEPTElements.Controls;
 using Adobe.SpectrumComponents.Controls;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation.Peers;

@@ -1,6 +1,4 @@
 using Adobe.SpectrumComponents.Controls;
-using Adobe.SpectrumComponents.UI.Controls.TooltipControl;
-using Adobe.SpectrumComponents.IconCreation.Enumerations;
 using Adobe.SpectrumComponents.Utils.Helpers;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
@@ -12,7 +10,6 @@ using Windows.Graphics;
 using Windows.Graphics.Display;
 using Windows.System;
 using Microsoft.UI.Xaml.Input;
-using Adobe.SpectrumComponents.Core.Foundation;
 using Microsoft.UI;
 using Microsoft.UI.Input;
 

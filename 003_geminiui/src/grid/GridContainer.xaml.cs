@@ -8,7 +8,7 @@ using System.Numerics;
 using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
-using static AffineTransformUtils;
+using static gemini_ui.AffineTransformUtils;
 
 namespace gemini_ui.grid;
 public sealed partial class GridContainer : UserControl, IGridControlDelegate, IGridEditHeaderBarDelegate, IGridEditFooterBarDelegate

@@ -14,7 +14,6 @@ using Windows.Foundation;
 using Windows.Foundation.Collections;
 using Windows.System;
 using Windows.UI;
-using static gemini_ui.Utils;
 
 public sealed partial class SelectListItem : ListViewItem, INotifyPropertyChanged
 {
