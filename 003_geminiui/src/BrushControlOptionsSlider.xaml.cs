@@ -118,7 +118,7 @@ public sealed partial class BrushControlOptionsSlider : UserControl
         _currValue.Text = SliderValueToText();
         _currValue.Visibility = Enabled ? Visibility.Visible : Visibility.Collapsed;
 
-        _slider.Variant = Adobe.SpectrumComponents.Controls.SpectrumSliderVariant.Medium;
+        _slider.Variant = Adobe.SpectrumComponents.Controls.SpectrumSliderVariant.Standard;
 
         AutomationProperties.SetAutomationId(_slider, "GEMBrushControlOptions" + Label + "Slider");
         AutomationProperties.SetName(_currValue, Label + _currValue.Text);

@@ -755,14 +755,14 @@ namespace gemini_ui
                     switch (_sortOrder)
                     {
                         case (SortOrder.Name):
-                        case (SortOrder.Created):
+                        case (SortOrder.Added):
                         {
                             IsCreateDateVisibile = Visibility.Visible;
                             IsModifyDateVisibile = Visibility.Collapsed;
                             IsSharedDateVisibile = Visibility.Collapsed;
                             break;
                         }
-                        case (SortOrder.Modified):
+                        case (SortOrder.Changed):
                         {
                             IsCreateDateVisibile = Visibility.Collapsed;
                             IsModifyDateVisibile = Visibility.Visible;

@@ -329,8 +329,8 @@ namespace gemini_ui
             // Any layout style other than list falls back to the grid.
             return layoutStyle switch
             {
-                OrganizerLayoutStyle.GridView => DocumentViewPresenter.GridView,
-                OrganizerLayoutStyle.ListView => DocumentViewPresenter.ListView,
+                OrganizerLayoutStyle.Grid => DocumentViewPresenter.GridView,
+                OrganizerLayoutStyle.List => DocumentViewPresenter.ListView,
                 _ => DocumentViewPresenter.GridView,
             };
         }

@@ -190,7 +190,7 @@ namespace gemini_ui
             }
             if (filteredString != _fileName.Text)
             {
-                _fileName.State = SpectrumTextFieldState.Invalid;
+                _fileName.State = SpectrumTextFieldState.Error;
                 // This character list is shown to the user and should match the filter set above.
                 _fileName.TooltipErrorMessage = string.Format(StringLocalize.LocalizedString("GEMUI_FILENAME_ERROR"),
                     "\\/*?\"|:<>");

@@ -131,7 +131,7 @@ public sealed partial class FillControlOptions : UserControl
         // against the slider's default range instead of 0 to 255, so it may be clamped early.
         _colorMarginSlider.Minimum = 0;
         _colorMarginSlider.Maximum = 255;
-        _colorMarginSlider.Variant = SpectrumSliderVariant.Spectrum;
+        _colorMarginSlider.Variant = SpectrumSliderVariant.Standard;
         // The panel width is fixed at 256 so the 0 to 255 slider has one pixel per step.
         _baseStackPanel.Width = 256;
     }

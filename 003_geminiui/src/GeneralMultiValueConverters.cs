@@ -131,7 +131,7 @@ namespace gemini_ui
 
         public static bool SpectrumColorTypeHSVToBoolean(SpectrumColorType colorType)
         {
-            return colorType == SpectrumColorType.HSV;
+            return colorType == SpectrumColorType.HSVA;
         }
 
         public static bool NetworkStateOnlineToBoolean(gemini_uwp_bridge.NetworkState networkState)
@@ -165,7 +165,7 @@ namespace gemini_ui
 
         public static Adobe.SpectrumComponents.Controls.SpectrumTextFieldState SpectrumTextFieldStateForErrorString(string str)
         {
-            return (str == EmptyString) ? Adobe.SpectrumComponents.Controls.SpectrumTextFieldState.None : Adobe.SpectrumComponents.Controls.SpectrumTextFieldState.Invalid;
+            return (str == EmptyString) ? Adobe.SpectrumComponents.Controls.SpectrumTextFieldState.Default : Adobe.SpectrumComponents.Controls.SpectrumTextFieldState.Error;
         }
 
         public static Microsoft.UI.Xaml.Thickness TextFieldBorderThicknessForReadOnly(bool readOnly)

@@ -48,7 +48,7 @@ namespace gemini_ui
         {
             string translationKey = "GEMUI_LIST_VIEW_BUTTON_TOOLTIP";
 
-            if (layoutStyle == OrganizerLayoutStyle.GRID_LAYOUT)
+            if (layoutStyle == OrganizerLayoutStyle.Grid)
             {
                 translationKey = "GEMUI_GRID_VIEW_BUTTON_TOOLTIP";
             }
@@ -64,7 +64,7 @@ namespace gemini_ui
         {
             if (spectrumButton == _listStyleButton)
             {
-                if (_layout != OrganizerLayoutStyle.LIST_LAYOUT)
+                if (_layout != OrganizerLayoutStyle.List)
                 {
                     return "";
                 }
@@ -72,7 +72,7 @@ namespace gemini_ui
             }
             else if (spectrumButton == _gridStyleButton)
             {
-                if (_layout != OrganizerLayoutStyle.GRID_LAYOUT)
+                if (_layout != OrganizerLayoutStyle.Grid)
                 {
                     return "";
                 }
@@ -85,7 +85,7 @@ namespace gemini_ui
         {
             if (spectrumButton == _listStyleButton)
             {
-                if (_layout != OrganizerLayoutStyle.LIST_LAYOUT)
+                if (_layout != OrganizerLayoutStyle.List)
                 {
                     return 0;
                 }
@@ -93,7 +93,7 @@ namespace gemini_ui
             }
             else if (spectrumButton == _gridStyleButton)
             {
-                if (_layout != OrganizerLayoutStyle.GRID_LAYOUT)
+                if (_layout != OrganizerLayoutStyle.Grid)
                 {
                     return 0;
                 }
@@ -110,11 +110,11 @@ namespace gemini_ui
         {
             if (spectrumButton == _listStyleButton)
             {
-                return _layout == OrganizerLayoutStyle.LIST_LAYOUT;
+                return _layout == OrganizerLayoutStyle.List;
             }
             else if (spectrumButton == _gridStyleButton)
             {
-                return _layout == OrganizerLayoutStyle.GRID_LAYOUT;
+                return _layout == OrganizerLayoutStyle.Grid;
             }
 
             return false;
@@ -124,9 +124,9 @@ namespace gemini_ui
         {
             // The new style is derived from Layout, not from which button raised the click,
             // because only the current view's button can be clicked.
-            var newStyle = Layout == OrganizerLayoutStyle.LIST_LAYOUT
-                ? OrganizerLayoutStyle.GRID_LAYOUT
-                : OrganizerLayoutStyle.LIST_LAYOUT;
+            var newStyle = Layout == OrganizerLayoutStyle.List
+                ? OrganizerLayoutStyle.Grid
+                : OrganizerLayoutStyle.List;
 
             // Layout is not set here, so the buttons keep their state until the handler assigns
             // the new Layout.

@@ -231,7 +231,7 @@ namespace gemini_ui
             _eventContainer.AddEvent(slider, PointerReleasedEvent, OnSliderPointerReleasedOrCaptureLostOrCancelled, true);
             _eventContainer.AddEvent(slider, PointerCanceledEvent, OnSliderPointerReleasedOrCaptureLostOrCancelled, true);
             _eventContainer.AddEvent(slider, PointerCaptureLostEvent, OnSliderPointerReleasedOrCaptureLostOrCancelled, true);
-            slider.Variant = SpectrumSliderVariant.VariantMedium;
+            slider.Variant = SpectrumSliderVariant.Standard;
         }
 
         private void RemoveHandlersFromSlider(SpectrumSlider slider)

@@ -361,7 +361,7 @@ namespace gemini_ui
 
             if (filteredName != _motionFileName.Text)
             {
-                _motionFileName.State = SpectrumTextFieldState.Invalid;
+                _motionFileName.State = SpectrumTextFieldState.Error;
                 _motionFileName.TooltipErrorMessage = string.Format(StringLocalize.LocalizedString("GEMUI_FILENAME_ERROR"), "\\/*?\"|:<>");
                 SetExportButtonInactiveEvent?.Invoke(true);
                 return;

@@ -69,7 +69,7 @@ public sealed partial class PaintInsideOptions: UserControl
         // Range 0 to 255 is only applied on Loaded; a value set through SetColorMarginValue before
         // then is clamped against the slider's prior range.
         _colorMarginSlider.Maximum = 255.0;
-        _colorMarginSlider.Variant = SpectrumSliderVariant.FilledRange;
+        _colorMarginSlider.Variant = SpectrumSliderVariant.Filled;
 
         // Workaround to force the width of the panel in the Visual Layer
         _baseStackPanel.Width = 256;

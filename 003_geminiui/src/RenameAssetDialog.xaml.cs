@@ -128,7 +128,7 @@ namespace gemini_ui
             }
             else if (regex.IsMatch(stringToCheck))
             {
-               _assetNameTextBlock.State = Adobe.SpectrumComponents.Controls.SpectrumTextFieldState.Invalid;
+               _assetNameTextBlock.State = Adobe.SpectrumComponents.Controls.SpectrumTextFieldState.Error;
                _errorTextBlock.Text = string.Format(StringLocalize.LocalizedString("GEMUI_FILENAME_ERROR"), "\\/*?\"|:<>");
                _saveButton.IsEnabled = false;
 
@@ -147,7 +147,7 @@ namespace gemini_ui
             // Test is 200 chars max for Win
             else if (stringToCheck.Trim(new char[] { '.', ' ', '…' }).Length > kAssetNameMaxLength)
             {
-               _assetNameTextBlock.State = Adobe.SpectrumComponents.Controls.SpectrumTextFieldState.Invalid;
+               _assetNameTextBlock.State = Adobe.SpectrumComponents.Controls.SpectrumTextFieldState.Error;
                _errorTextBlock.Text = string.Format(StringLocalize.LocalizedString("GEMUI_ASSETNAME_LENGTH_ERROR"), kAssetNameMaxLength);
                _saveButton.IsEnabled = false;
 

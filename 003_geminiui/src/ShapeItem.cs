@@ -77,7 +77,7 @@ public sealed class ShapeItem : INotifyPropertyChanged
         {
             Adobe.SpectrumComponents.Utils.SpectrumTheme theme =
                 Adobe.SpectrumComponents.Utils.SpectrumThemeManager.GetSpectrumTheme();
-            if (theme == Adobe.SpectrumComponents.Utils.SpectrumTheme.SpectrumDark)
+            if (theme == Adobe.SpectrumComponents.Utils.SpectrumTheme.Dark)
             {
                 ThemeManager tm = (ThemeManager)Application.Current.Resources["ThemeManager"];
                 return tm.SpectrumGray700Brush.Color;

@@ -70,12 +70,12 @@ namespace gemini_ui
 
         private Visibility LayoutStyleToGridVisibility(OrganizerLayoutStyle layoutStyle)
         {
-            return layoutStyle == OrganizerLayoutStyle.GRID ? Visibility.Visible : Visibility.Collapsed;
+            return layoutStyle == OrganizerLayoutStyle.Grid ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private Visibility LayoutStyleToListVisibility(OrganizerLayoutStyle layoutStyle)
         {
-            return layoutStyle == OrganizerLayoutStyle.LIST ? Visibility.Visible : Visibility.Collapsed;
+            return layoutStyle == OrganizerLayoutStyle.List ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void IsFavoriteChanged(FavoriteStar sender, bool isFavorite)

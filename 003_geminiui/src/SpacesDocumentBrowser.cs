@@ -356,7 +356,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
     //Updates an instance of the ScrollViewer
     private void UpdateScrollViewer()
     {
-        var layoutPresenter = this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.LIST
+        var layoutPresenter = this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.List
             ? (FrameworkElement) this._listViewPresenter
             : (FrameworkElement) this._gridViewPresenter;
 
@@ -912,7 +912,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
 
                 break;
 
-            case OrganizerLayoutStyle.LIST:
+            case OrganizerLayoutStyle.List:
                 this._gridViewPresenter.Visibility = Visibility.Collapsed;
                 this._listViewPresenter.Visibility = Visibility.Visible;
                 if (!this._mainDocumentView.Children.Contains(this._listViewPresenter))

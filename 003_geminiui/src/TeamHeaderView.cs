@@ -109,11 +109,11 @@ namespace gemini_ui
             switch (direction)
             {
                 case SpacesSortDirection.ASCENDING:
-                    return SortDirection.ASCENDING;
+                    return SortDirection.Ascending;
                 case SpacesSortDirection.DESCENDING:
-                    return SortDirection.DESCENDING;
+                    return SortDirection.Descending;
                 default:
-                    return SortDirection.DESCENDING;
+                    return SortDirection.Descending;
             }
         }
 
@@ -142,9 +142,9 @@ namespace gemini_ui
         {
             switch (direction)
             {
-                case SortDirection.ASCENDING:
+                case SortDirection.Ascending:
                     return SpacesSortDirection.ASCENDING;
-                case SortDirection.DESCENDING:
+                case SortDirection.Descending:
                 default:
                     return SpacesSortDirection.DESCENDING;
             }
@@ -250,7 +250,7 @@ namespace gemini_ui
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_ORDER_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.GRID_VIEW ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST
+                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST
             });
         }
 
@@ -258,17 +258,17 @@ namespace gemini_ui
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_DIRECTION_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.GRID_VIEW ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST,
-                EventValue = direction == SortDirection.ASCENDING ? "ascending" : "descending"
+                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST,
+                EventValue = direction == SortDirection.Ascending ? "ascending" : "descending"
             });
         }
 
         private void SendLayoutStyleAnalytics(OrganizerLayoutStyle layoutStyle)
         {
-            AnalyticsSubEventType subevent = layoutStyle == OrganizerLayoutStyle.GRID_VIEW ? AnalyticsSubEventType.GEMINI_ORGANIZER_THUMBNAIL_VIEW_SELECT : AnalyticsSubEventType.GEMINI_ORGANIZER_LIST_VIEW_SELECT;
+            AnalyticsSubEventType subevent = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsSubEventType.GEMINI_ORGANIZER_THUMBNAIL_VIEW_SELECT : AnalyticsSubEventType.GEMINI_ORGANIZER_LIST_VIEW_SELECT;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, subevent, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = layoutStyle == OrganizerLayoutStyle.GRID_VIEW ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST
+                UIViewType = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST
             });
         }
 

@@ -502,13 +502,13 @@ namespace gemini_ui
 
         // SpectrumTheme mirrors the resolved light or dark choice, never the SYSTEM setting
         // itself.
-        SpectrumTheme theme = shouldSetLightTheme ? SpectrumTheme.light : SpectrumTheme.dark;
+        SpectrumTheme theme = shouldSetLightTheme ? SpectrumTheme.Light : SpectrumTheme.Dark;
         // Initialize the theme if it's not been already.
         if (shouldSetLightTheme && !_lightThemeInitialized || !shouldSetLightTheme && !_darkThemeInitialized)
         {
           // Spectrum is initialized at most once per theme. After that, a switch back to a theme
           // seen before only calls SetSpectrumTheme.
-          SpectrumThemeManager.InitializeSpectrum(SpectrumScale.medium, theme);
+          SpectrumThemeManager.InitializeSpectrum(SpectrumScale.Desktop, theme);
           if (shouldSetLightTheme)
             _lightThemeInitialized = true;
           else

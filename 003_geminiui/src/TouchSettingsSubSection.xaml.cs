@@ -60,7 +60,7 @@ namespace gemini_ui
                 _longPressDuration = res.GetLongPressDurationForEyeDropper();
                 _longPressDurationForEyeDropperSlider.Value = _longPressDuration;
                 _longPressDurationForEyeDropperSliderValueTextLabel.Text = _longPressDuration.ToString();
-                _longPressDurationForEyeDropperSlider.Variant = SpectrumSliderVariant.LabeledVertical;
+                _longPressDurationForEyeDropperSlider.Variant = SpectrumSliderVariant.Standard;
                 // handledEventsToo is true because the slider marks pointer events as handled
                 // itself, and these handlers would not run otherwise.
                 _eventContainer.AddEvent(

@@ -70,7 +70,7 @@ namespace gemini_ui.colorPanel
                 var spectrumColor = ColorPanelUtils.ConvertToSpectrumModel(color.Color());
                 // H, S and V are only filled in for RGB colors after CalculateHSV, so this must
                 // run before they are read below.
-                if (spectrumColor.ColorType == SpectrumColorType.RGB)
+                if (spectrumColor.ColorType == SpectrumColorType.RGBA)
                 {
                     spectrumColor.CalculateHSV();
                 }

@@ -72,7 +72,7 @@ namespace gemini_ui.colorPanel
             SpectrumColor spectrumColor = new SpectrumColor();
             if (color.ColorSpace == gemini_uwp_bridge.ColorSpaceType.RGB)
             {
-                spectrumColor.ColorType = SpectrumColorType.RGB;
+                spectrumColor.ColorType = SpectrumColorType.RGBA;
                 // The bridge holds channels as 0-1 fractions; 0.5 * 255 = 127.5 rounds to 128.
                 spectrumColor.R = (byte)Math.Round((color.ColorComponent(0) * 255));
                 spectrumColor.G = (byte)Math.Round((color.ColorComponent(1) * 255));
@@ -81,7 +81,7 @@ namespace gemini_ui.colorPanel
             }
             else if (color.ColorSpace == gemini_uwp_bridge.ColorSpaceType.HSV)
             {
-                spectrumColor.ColorType = SpectrumColorType.HSV;
+                spectrumColor.ColorType = SpectrumColorType.HSVA;
                 // HSV stays fractional: a hue of 0.25 becomes 90 degrees, with no rounding.
                 spectrumColor.H = color.ColorComponent(0) * 360;
                 spectrumColor.S = color.ColorComponent(1) * 100;
@@ -111,7 +111,7 @@ namespace gemini_ui.colorPanel
         /// <returns>The TPullControl's value of this color and alpha</returns>
         public static gemini_uwp_bridge.ColorCoords MakeColor(SpectrumColor spectrumColor, byte Alpha)
         {
-            if (spectrumColor.ColorType == SpectrumColorType.RGB)
+            if (spectrumColor.ColorType == SpectrumColorType.RGBA)
             {
                 // Unlike alpha, the channels are passed as exact fractions with no rounding.
                 return gemini_uwp_bridge.ColorCoords.FromRGB(
@@ -121,7 +121,7 @@ namespace gemini_ui.colorPanel
                     AdjustConversionLoss(Alpha / 255d)
                     );
             }
-            else if (spectrumColor.ColorType == SpectrumColorType.HSV)
+            else if (spectrumColor.ColorType == SpectrumColorType.HSVA)
             {
                 return gemini_uwp_bridge.ColorCoords.FromHSV(
                     spectrumColor.H / 360d,
@@ -192,7 +192,7 @@ namespace gemini_ui.colorPanel
             }
 
             // If one color is HSV, but the other doesnt have same values for HSV
-            if ((color1.ColorType == SpectrumColorType.HSV && color1.H != color2.H) ||
+            if ((color1.ColorType == SpectrumColorType.HSVA && color1.H != color2.H) ||
                 color1.S != color2.S ||
                 color1.V != color2.V)
             {
@@ -200,7 +200,7 @@ namespace gemini_ui.colorPanel
             }
 
             // If one color is RGB, but the other doesnt have same values for RGB
-            if ((color1.ColorType == SpectrumColorType.RGB && color1.R != color2.R) ||
+            if ((color1.ColorType == SpectrumColorType.RGBA && color1.R != color2.R) ||
                 color1.G != color2.G ||
                 color1.B != color2.B)
             {

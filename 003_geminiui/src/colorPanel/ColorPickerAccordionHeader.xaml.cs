@@ -93,11 +93,11 @@ namespace gemini_ui.colorPanel
                 switch (this._colorSpacePopoverMenu.SelectedIndex)
                 {
                     case 0:
-                        return SpectrumColorType.HSV;
+                        return SpectrumColorType.HSVA;
                     case 1:
-                        return SpectrumColorType.RGB;
+                        return SpectrumColorType.RGBA;
                     default:
-                        return SpectrumColorType.HSV;
+                        return SpectrumColorType.HSVA;
                 }
             }
             set
@@ -108,11 +108,11 @@ namespace gemini_ui.colorPanel
 
                 // Types other than RGB and HSV leave the selection as it is, but the label is
                 // still refreshed.
-                if(value == SpectrumColorType.RGB)
+                if(value == SpectrumColorType.RGBA)
                 {
                     this._colorSpacePopoverMenu.SelectedIndex = 1;
                 }
-                else if (value == SpectrumColorType.HSV)
+                else if (value == SpectrumColorType.HSVA)
                 {
                     this._colorSpacePopoverMenu.SelectedIndex = 0;
                 }
@@ -149,7 +149,7 @@ namespace gemini_ui.colorPanel
         {
             var type = DropdownSelection;
 
-            this._titleLabel.Text = type == SpectrumColorType.HSV ? _hsvSlider : _rgbSlider;
+            this._titleLabel.Text = type == SpectrumColorType.HSVA ? _hsvSlider : _rgbSlider;
         }
 
         private void UpdateArrow(bool inversionFactor)

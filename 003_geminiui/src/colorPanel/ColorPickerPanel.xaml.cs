@@ -221,7 +221,7 @@ namespace gemini_ui.colorPanel
         public void SetColorWheelData(ColorCoords pickerCoords, bool showCoords, bool showOpacitySlider)
         {
             SpectrumColor currentColor = ColorPanelUtils.ConvertToSpectrumModel(pickerCoords);
-            if(currentColor.ColorType == SpectrumColorType.Rgb)
+            if(currentColor.ColorType == SpectrumColorType.RGBA)
             {
                 currentColor.CalculateHSV();
             }
@@ -236,14 +236,14 @@ namespace gemini_ui.colorPanel
         public void SetColorSlidersData(ColorCoords sliderCoords, ColorSpaceType sliderColorSpace)
         {
             SpectrumColor currentColor = ColorPanelUtils.ConvertToSpectrumModel(sliderCoords);
-            SpectrumColorType currentColorSpace = SpectrumColorType.Hsv;
+            SpectrumColorType currentColorSpace = SpectrumColorType.HSVA;
             switch (sliderColorSpace)
             {
                 case ColorSpaceType.Hsv:
-                    currentColorSpace = SpectrumColorType.Hsv;
+                    currentColorSpace = SpectrumColorType.HSVA;
                     break;
                 case ColorSpaceType.Rgb:
-                    currentColorSpace = SpectrumColorType.Rgb;
+                    currentColorSpace = SpectrumColorType.RGBA;
                     break;
             }
 
@@ -536,10 +536,10 @@ namespace gemini_ui.colorPanel
             ColorSpaceType bridgeEnumValue = ColorSpaceType.Hsv;
             switch (colorSpace)
             {
-                case SpectrumColorType.Hsv:
+                case SpectrumColorType.HSVA:
                     bridgeEnumValue = ColorSpaceType.Hsv;
                     break;
-                case SpectrumColorType.Rgb:
+                case SpectrumColorType.RGBA:
                     bridgeEnumValue = ColorSpaceType.Rgb;
                     break;
             }

@@ -23,8 +23,8 @@ namespace gemini_ui.colorPanel
 
             // The two spaces start out different, so the first UpdateUIForColorChange always fills
             // the sliders and fields.
-            CurrentColorSpace = SpectrumColorType.HSB;
-            PreviousColorSpace = SpectrumColorType.RGB;
+            CurrentColorSpace = SpectrumColorType.HSVA;
+            PreviousColorSpace = SpectrumColorType.RGBA;
             SlidersEnabled = (true);
 
             // Wiring happens on Loaded and is undone on Unloaded, so a control that is removed and
@@ -83,7 +83,7 @@ namespace gemini_ui.colorPanel
         /// </summary>
         private void InitializeAutomationLabel()
         {
-            if (CurrentColorSpace == SpectrumColorType.HSB)
+            if (CurrentColorSpace == SpectrumColorType.HSVA)
             {
                 AutomationProperties.SetName(_firstColorComponentSlider, string.Format(LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_HUE_AUTOMATION_LABEL"), _firstColorComponentTextField.Text));
                 AutomationProperties.SetName(_secondColorComponentSlider, string.Format(LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_SATURATION_AUTOMATION_LABEL"), _secondColorComponentTextField.Text));
@@ -109,11 +109,11 @@ namespace gemini_ui.colorPanel
         {
             get
             {
-                if (CurrentColorSpace == SpectrumColorType.HSB)
+                if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
                     return new SpectrumColor()
                     {
-                        ColorType = SpectrumColorType.HSB,
+                        ColorType = SpectrumColorType.HSVA,
                         H = _currentColor.H,
                         S = _currentColor.S,
                         V = _currentColor.V,
@@ -124,7 +124,7 @@ namespace gemini_ui.colorPanel
                 {
                     return new SpectrumColor()
                     {
-                        ColorType = SpectrumColorType.RGB,
+                        ColorType = SpectrumColorType.RGBA,
                         R = _currentColor.R,
                         G = _currentColor.G,
                         B = _currentColor.B,
@@ -158,7 +158,7 @@ namespace gemini_ui.colorPanel
         public void ReloadBackgroundColorData(BridgeContainer bridgeContainer) {
             var colorSpace = bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelBackgroundColorSlidersMode());
             var colorCoords = bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColorSliderCoords());
-            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.HSB ? SpectrumColorType.HSB : SpectrumColorType.RGB);
+            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.HSB ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
             CurrentColor = ColorPanelUtils.ConvertToSpectrumModel(colorCoords);
             UpdateUIForColorChange();
         }
@@ -167,7 +167,7 @@ namespace gemini_ui.colorPanel
         {
             var colorSpace = bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelSlidersMode());
             var colorCoords = bridgeContainer.ColorStateBridge(bridge => bridge.CurrentSliderCoords());
-            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.HSB ? SpectrumColorType.HSB : SpectrumColorType.RGB);
+            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.HSB ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
             CurrentColor = ColorPanelUtils.ConvertToSpectrumModel(colorCoords);
             UpdateUIForColorChange();
         }
@@ -194,14 +194,14 @@ namespace gemini_ui.colorPanel
             {
                 switch (CurrentColorSpace)
                 {
-                    case SpectrumColorType.RGB:
+                    case SpectrumColorType.RGBA:
                         // double.Parse reads the field's current text as the keypad's starting
                         // value. The last two numbers are the channel range: 0 to 255 for RGB, 0
                         // to 360 for hue, and 0 to 100 for saturation and brightness.
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_firstColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
                         ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_RED);
                         break;
-                    case SpectrumColorType.HSB:
+                    case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_firstColorComponentTextField.Text), 0, 360, OnColorComponentNumericKeypadValueChanged);
                         ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_HUE);
                         break;
@@ -211,11 +211,11 @@ namespace gemini_ui.colorPanel
             {
                 switch (CurrentColorSpace)
                 {
-                    case SpectrumColorType.RGB:
+                    case SpectrumColorType.RGBA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_secondColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
                         ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_GREEN);
                         break;
-                    case SpectrumColorType.HSB:
+                    case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_secondColorComponentTextField.Text), 0, 100, OnColorComponentNumericKeypadValueChanged);
                         ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_SATURATION);
                         break;
@@ -225,11 +225,11 @@ namespace gemini_ui.colorPanel
             {
                 switch (CurrentColorSpace)
                 {
-                    case SpectrumColorType.RGB:
+                    case SpectrumColorType.RGBA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_thirdColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
                         ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_BLUE);
                         break;
-                    case SpectrumColorType.HSB:
+                    case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_thirdColorComponentTextField.Text), 0, 100, OnColorComponentNumericKeypadValueChanged);
                         ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_BRIGHTNESS);
                         break;
@@ -247,15 +247,15 @@ namespace gemini_ui.colorPanel
             bool changed = false;
             if (_currentNumericKeypadPopupPlacementTarget == _firstColorComponentTextFieldContainerPanel)
             {
-                var channel = (CurrentColorSpace == SpectrumColorType.HSB) ? SpectrumColorAreaConstantChannel.Hue : SpectrumColorAreaConstantChannel.Red;
+                var channel = (CurrentColorSpace == SpectrumColorType.HSVA) ? SpectrumColorAreaConstantChannel.Hue : SpectrumColorAreaConstantChannel.Red;
                 var newColor = ColorPanelUtils.ValidColorComponentValue(value, channel);
                 _firstColorComponentTextField.Text = newColor.ToString();
-                if (CurrentColorSpace == SpectrumColorType.HSB && _currentColor.H != newColor)
+                if (CurrentColorSpace == SpectrumColorType.HSVA && _currentColor.H != newColor)
                 {
                     _currentColor.H = newColor;
                     changed = true;
                 }
-                else if (CurrentColorSpace != SpectrumColorType.HSB && _currentColor.R != newColor)
+                else if (CurrentColorSpace != SpectrumColorType.HSVA && _currentColor.R != newColor)
                 {
                     // RGB channels are bytes, so the checked value is cast. HSB channels keep the
                     // double.
@@ -265,15 +265,15 @@ namespace gemini_ui.colorPanel
             }
             else if (_currentNumericKeypadPopupPlacementTarget == _secondColorComponentTextFieldContainerPanel)
             {
-                var channel = (CurrentColorSpace == SpectrumColorType.HSB) ? SpectrumColorAreaConstantChannel.Saturation : SpectrumColorAreaConstantChannel.Green;
+                var channel = (CurrentColorSpace == SpectrumColorType.HSVA) ? SpectrumColorAreaConstantChannel.Saturation : SpectrumColorAreaConstantChannel.Green;
                 var newColor = ColorPanelUtils.ValidColorComponentValue(value, channel);
                 _secondColorComponentTextField.Text = newColor.ToString();
-                if (CurrentColorSpace == SpectrumColorType.HSB && _currentColor.S != newColor)
+                if (CurrentColorSpace == SpectrumColorType.HSVA && _currentColor.S != newColor)
                 {
                     _currentColor.S = newColor;
                     changed = true;
                 }
-                else if (CurrentColorSpace != SpectrumColorType.HSB && _currentColor.G != newColor)
+                else if (CurrentColorSpace != SpectrumColorType.HSVA && _currentColor.G != newColor)
                 {
                     _currentColor.G = (byte)newColor;
                     changed = true;
@@ -281,15 +281,15 @@ namespace gemini_ui.colorPanel
             }
             else if (_currentNumericKeypadPopupPlacementTarget == _thirdColorComponentTextFieldContainerPanel)
             {
-                var channel = (CurrentColorSpace == SpectrumColorType.HSB) ? SpectrumColorAreaConstantChannel.Brightness : SpectrumColorAreaConstantChannel.Blue;
+                var channel = (CurrentColorSpace == SpectrumColorType.HSVA) ? SpectrumColorAreaConstantChannel.Brightness : SpectrumColorAreaConstantChannel.Blue;
                 var newColor = ColorPanelUtils.ValidColorComponentValue(value, channel);
                 _thirdColorComponentTextField.Text = newColor.ToString();
-                if (CurrentColorSpace == SpectrumColorType.HSB && _currentColor.V != newColor)
+                if (CurrentColorSpace == SpectrumColorType.HSVA && _currentColor.V != newColor)
                 {
                     _currentColor.V = newColor;
                     changed = true;
                 }
-                else if (CurrentColorSpace != SpectrumColorType.HSB && _currentColor.B != newColor)
+                else if (CurrentColorSpace != SpectrumColorType.HSVA && _currentColor.B != newColor)
                 {
                     _currentColor.B = (byte)newColor;
                     changed = true;
@@ -327,7 +327,7 @@ namespace gemini_ui.colorPanel
             // RGB.
             if ((Slider)sender == _firstColorComponentSlider)
             {
-                if (CurrentColorSpace == SpectrumColorType.HSB)
+                if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
                     ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_HUE, _firstColorComponentSlider.Value * 360);
                 }
@@ -338,7 +338,7 @@ namespace gemini_ui.colorPanel
             }
             else if ((Slider)sender == _secondColorComponentSlider)
             {
-                if (CurrentColorSpace == SpectrumColorType.HSB)
+                if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
                     ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_SATURATION, _secondColorComponentSlider.Value * 100);
                 }
@@ -349,7 +349,7 @@ namespace gemini_ui.colorPanel
             }
             else if ((Slider)sender == _thirdColorComponentSlider)
             {
-                if (CurrentColorSpace == SpectrumColorType.HSB)
+                if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
                     ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_BRIGHTNESS, _thirdColorComponentSlider.Value * 100);
                 }
@@ -376,7 +376,7 @@ namespace gemini_ui.colorPanel
             if (_passiveUpdate || _currentColor == null) { return; }
             if ((Slider)sender == _firstColorComponentSlider)
             {
-                if (CurrentColorSpace == SpectrumColorType.HSB)
+                if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
                     // Slider values run from 0 to 1 and are scaled to the channel range. For
                     // example, 0.5 becomes hue 180, saturation or brightness 50, or an RGB channel
@@ -393,7 +393,7 @@ namespace gemini_ui.colorPanel
             }
             else if ((Slider)sender == _secondColorComponentSlider)
             {
-                if (CurrentColorSpace == SpectrumColorType.HSB)
+                if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
                     _currentColor.S = _secondColorComponentSlider.Value * 100;
                 }
@@ -405,7 +405,7 @@ namespace gemini_ui.colorPanel
             }
             else if ((Slider)sender == _thirdColorComponentSlider)
             {
-                if (CurrentColorSpace == SpectrumColorType.HSB)
+                if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
                     _currentColor.V = _thirdColorComponentSlider.Value * 100;
                 }
@@ -446,13 +446,13 @@ namespace gemini_ui.colorPanel
         {
             return new Dictionary<double, SpectrumColor>()
             {
-                { 0.0, new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 255, G = 0, B = 0, A = 255 } },
-                { 0.16666666666666666, new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 255, G = 255, B = 0, A = 255 } },
-                { 0.33333333333333331, new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 0, G = 255, B = 0, A = 255 } },
-                { 0.5, new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 0, G = 255, B = 255, A = 255 } },
-                { 0.66666666666666663, new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 0, G = 0, B = 255, A = 255 } },
-                { 0.83333333333333337, new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 255, G = 0, B = 255, A = 255 } },
-                { 1.0, new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 255, G = 0, B = 0, A = 255 } }
+                { 0.0, new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 255, G = 0, B = 0, A = 255 } },
+                { 0.16666666666666666, new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 255, G = 255, B = 0, A = 255 } },
+                { 0.33333333333333331, new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 0, G = 255, B = 0, A = 255 } },
+                { 0.5, new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 0, G = 255, B = 255, A = 255 } },
+                { 0.66666666666666663, new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 0, G = 0, B = 255, A = 255 } },
+                { 0.83333333333333337, new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 255, G = 0, B = 255, A = 255 } },
+                { 1.0, new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 255, G = 0, B = 0, A = 255 } }
             };
         }
 
@@ -461,8 +461,8 @@ namespace gemini_ui.colorPanel
             // The saturation and brightness tracks use the current hue and the other current
             // channel, with full alpha, so the track previews exactly what each slider position
             // would produce.
-            SpectrumColor fullyDesaturatedColor = new SpectrumColor() { ColorType = SpectrumColorType.HSB, H = _currentColor.H, S = 0, V = _currentColor.V, A = 255 };
-            SpectrumColor fullyExposedColor = new SpectrumColor() { ColorType = SpectrumColorType.HSB, H = _currentColor.H, S = 100, V = _currentColor.V, A = 255 };
+            SpectrumColor fullyDesaturatedColor = new SpectrumColor() { ColorType = SpectrumColorType.HSVA, H = _currentColor.H, S = 0, V = _currentColor.V, A = 255 };
+            SpectrumColor fullyExposedColor = new SpectrumColor() { ColorType = SpectrumColorType.HSVA, H = _currentColor.H, S = 100, V = _currentColor.V, A = 255 };
             return new Dictionary<double, SpectrumColor>()
             {
                 { 0.0, fullyDesaturatedColor },
@@ -472,8 +472,8 @@ namespace gemini_ui.colorPanel
 
         Dictionary<double, SpectrumColor> brightnessSliderColors()
         {
-            SpectrumColor fullyDarkColor = new SpectrumColor() { ColorType = SpectrumColorType.HSB, H = _currentColor.H, S = _currentColor.S, V = 0, A = 255 };
-            SpectrumColor fullyBrightColor = new SpectrumColor() { ColorType = SpectrumColorType.HSB, H = _currentColor.H, S = _currentColor.S, V = 100, A = 255 };
+            SpectrumColor fullyDarkColor = new SpectrumColor() { ColorType = SpectrumColorType.HSVA, H = _currentColor.H, S = _currentColor.S, V = 0, A = 255 };
+            SpectrumColor fullyBrightColor = new SpectrumColor() { ColorType = SpectrumColorType.HSVA, H = _currentColor.H, S = _currentColor.S, V = 100, A = 255 };
             return new Dictionary<double, SpectrumColor>()
             {
                 { 0.0, fullyDarkColor },
@@ -485,8 +485,8 @@ namespace gemini_ui.colorPanel
         {
             // Each RGB track keeps the other two channels fixed and runs the given channel from 0
             // at the left to 255 at the right.
-            SpectrumColor fullyRedColor = new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 0, G = _currentColor.G, B = _currentColor.B, A = 255 };
-            SpectrumColor zeroRedColor = new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = 255, G = _currentColor.G, B = _currentColor.B, A = 255 };
+            SpectrumColor fullyRedColor = new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 0, G = _currentColor.G, B = _currentColor.B, A = 255 };
+            SpectrumColor zeroRedColor = new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = 255, G = _currentColor.G, B = _currentColor.B, A = 255 };
             return new Dictionary<double, SpectrumColor>()
             {
                 { 0.0, fullyRedColor },
@@ -496,8 +496,8 @@ namespace gemini_ui.colorPanel
 
         Dictionary<double, SpectrumColor> greenSliderColors()
         {
-            SpectrumColor fullyGreenColor = new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = _currentColor.R, G = 0, B = _currentColor.B, A = 255 };
-            SpectrumColor zeroGreenColor = new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = _currentColor.R, G = 255, B = _currentColor.B, A = 255 };
+            SpectrumColor fullyGreenColor = new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = _currentColor.R, G = 0, B = _currentColor.B, A = 255 };
+            SpectrumColor zeroGreenColor = new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = _currentColor.R, G = 255, B = _currentColor.B, A = 255 };
             return new Dictionary<double, SpectrumColor>()
             {
                 { 0.0, fullyGreenColor },
@@ -507,8 +507,8 @@ namespace gemini_ui.colorPanel
 
         Dictionary<double, SpectrumColor> blueSliderColors()
         {
-            SpectrumColor fullyBlueColor = new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = _currentColor.R, G = _currentColor.G, B = 0, A = 255 };
-            SpectrumColor zeroBlueColor = new SpectrumColor() { ColorType = SpectrumColorType.RGB, R = _currentColor.R, G = _currentColor.G, B = 255, A = 255 };
+            SpectrumColor fullyBlueColor = new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = _currentColor.R, G = _currentColor.G, B = 0, A = 255 };
+            SpectrumColor zeroBlueColor = new SpectrumColor() { ColorType = SpectrumColorType.RGBA, R = _currentColor.R, G = _currentColor.G, B = 255, A = 255 };
             return new Dictionary<double, SpectrumColor>()
             {
                 { 0.0, fullyBlueColor },
@@ -526,17 +526,17 @@ namespace gemini_ui.colorPanel
             // each programmatic update would write back into _currentColor and raise
             // ColorSpaceColorChangedEvent as if the user had dragged.
             _passiveUpdate = true;
-            _firstColorComponentSlider.ColorIsHSBA = CurrentColorSpace == SpectrumColorType.HSB;
-            _secondColorComponentSlider.ColorIsHSBA = CurrentColorSpace == SpectrumColorType.HSB;
-            _thirdColorComponentSlider.ColorIsHSBA = CurrentColorSpace == SpectrumColorType.HSB;
+            _firstColorComponentSlider.ColorIsHSBA = CurrentColorSpace == SpectrumColorType.HSVA;
+            _secondColorComponentSlider.ColorIsHSBA = CurrentColorSpace == SpectrumColorType.HSVA;
+            _thirdColorComponentSlider.ColorIsHSBA = CurrentColorSpace == SpectrumColorType.HSVA;
 
-            if (CurrentColorSpace == SpectrumColorType.HSB)
+            if (CurrentColorSpace == SpectrumColorType.HSVA)
             {
                 _firstColorComponentLabel.Text = LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_HUE");
                 _secondColorComponentLabel.Text = LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_SATURATION");
                 _thirdColorComponentLabel.Text = LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_BRIGHTNESS");
             }
-            else if (CurrentColorSpace == SpectrumColorType.RGB)
+            else if (CurrentColorSpace == SpectrumColorType.RGBA)
             {
                 _firstColorComponentLabel.Text = LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_RED");
                 _secondColorComponentLabel.Text = LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_GREEN");
@@ -552,7 +552,7 @@ namespace gemini_ui.colorPanel
             if (CurrentColorSpace != PreviousColorSpace || _previousColor == null || _previousColor != _currentColor)
             {
                 _previousColor = _currentColor;
-                if (CurrentColorSpace == SpectrumColorType.HSB)
+                if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
                     // Update Slider Stack
                     _currentColor.CalculateHSV();
@@ -570,7 +570,7 @@ namespace gemini_ui.colorPanel
                     _secondColorComponentSlider.GradientColors = saturationSliderColors();
                     _thirdColorComponentSlider.GradientColors = brightnessSliderColors();
                 }
-                else if (CurrentColorSpace == SpectrumColorType.RGB)
+                else if (CurrentColorSpace == SpectrumColorType.RGBA)
                 {
                     // Update Slider Stack
                     _currentColor.CalculateRGB();
@@ -609,7 +609,7 @@ namespace gemini_ui.colorPanel
         /// </summary>
         private void FirstColorComponentSliderTooltipOpened(object sender, RoutedEventArgs e)
         {
-            if (CurrentColorSpace == SpectrumColorType.RGB)
+            if (CurrentColorSpace == SpectrumColorType.RGBA)
             {
                 __firstColorComponentSliderTooltip.Text = string.Format(LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_RED_TOOLTIP"), _firstColorComponentTextField.Text);
                
@@ -622,7 +622,7 @@ namespace gemini_ui.colorPanel
 
         private void SecondColorComponentSliderTooltipOpened(object sender, RoutedEventArgs e)
         {
-            if (CurrentColorSpace == SpectrumColorType.RGB)
+            if (CurrentColorSpace == SpectrumColorType.RGBA)
             {
                 __secondColorComponentSliderTooltip.Text = string.Format(LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_GREEN_TOOLTIP"), _secondColorComponentTextField.Text);
             }
@@ -634,7 +634,7 @@ namespace gemini_ui.colorPanel
 
         private void ThirdColorComponentSliderTooltipOpened(object sender, RoutedEventArgs e)
         {
-            if (CurrentColorSpace == SpectrumColorType.RGB)
+            if (CurrentColorSpace == SpectrumColorType.RGBA)
             {
                 __thirdColorComponentSliderTooltip.Text = string.Format(LocalizationUtils.GetLocalizedString("GEMUI_COLOR_PICKER_BLUE_TOOLTIP"), _thirdColorComponentTextField.Text);
             }

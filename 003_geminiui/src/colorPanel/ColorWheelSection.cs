@@ -168,7 +168,7 @@ namespace gemini_ui.colorPanel
             SpectrumColor committedColor = ColorPanelUtils.ConvertToSpectrumModel(bridgeContainer.ColorStateBridge(bridge => bridge.CurrentSolidColor()));
             // HSV values are computed only for Regular colours, and other colour types are passed
             // on unchanged.
-            if (committedColor.ColorType == SpectrumColorType.Regular)
+            if (committedColor.ColorType == SpectrumColorType.RGBA)
             {
                 committedColor.CalculateHSV();
             }
@@ -182,7 +182,7 @@ namespace gemini_ui.colorPanel
         public void ReloadBackgroundColorData(BridgeContainer bridgeContainer)
         {
             SpectrumColor committedColor = ColorPanelUtils.ConvertToSpectrumModel(bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColor()).Color());
-            if (committedColor.ColorType == SpectrumColorType.Regular)
+            if (committedColor.ColorType == SpectrumColorType.RGBA)
             {
                 committedColor.CalculateHSV();
             }

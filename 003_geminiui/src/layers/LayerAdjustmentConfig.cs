@@ -26,7 +26,7 @@ namespace gemini_ui.layers
         public event PropertyChangedEventHandler PropertyChanged;
         public SliderParameterConfig()
         {
-            ColorMode = Adobe.SpectrumComponents.Utils.Helpers.SpectrumColorType.Default;
+            ColorMode = Adobe.SpectrumComponents.Utils.Helpers.SpectrumColorType.RGBA;
         }
 
         public Dictionary<double, SpectrumColor> TrackColors

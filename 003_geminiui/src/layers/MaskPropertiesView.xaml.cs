@@ -55,7 +55,7 @@ public sealed partial class MaskPropertiesView : RelativePanel
         _eventContainer.AddEvent(_maskDensitySlider, PointerReleasedEvent, OnDensitySliderPointerReleasedCancelledOrCaptureLost, true);
         _eventContainer.AddEvent(_maskDensitySlider, PointerCanceledEvent, OnDensitySliderPointerReleasedCancelledOrCaptureLost, true);
         _eventContainer.AddEvent(_maskDensitySlider, PointerCaptureLostEvent, OnDensitySliderPointerReleasedCancelledOrCaptureLost, true);
-        _maskDensitySlider.Variant = SpectrumSliderVariant.Representative;
+        _maskDensitySlider.Variant = SpectrumSliderVariant.Standard;
         _maskDensitySlider.ValueChanged += MaskDensitySliderValueChanged;
     }
 
