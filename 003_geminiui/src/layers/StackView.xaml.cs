@@ -111,9 +111,9 @@ namespace gemini_ui.layers
 
         public event LayerTargetChangedHandler LayerTargetChangedEvent;
 
-        public event ExpectedContentSizeChangedHandler ExpectedContentSizeChangedEvent;
+        public event StackViewExpectedContentSizeChangedHandler ExpectedContentSizeChangedEvent;
 
-        public event InternalListViewUpdatedHandler InternalListViewUpdatedEvent;
+        public event StackViewInternalListViewUpdatedHandler InternalListViewUpdatedEvent;
 
         public event DraggableListViewDragPotentialLongHoverDetectedHandler PotentialLongHoverDetectedEvent;
 

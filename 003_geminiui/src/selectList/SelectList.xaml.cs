@@ -21,7 +21,7 @@ namespace gemini_ui.selectList
     /// clickedItem is the zero-based index of the picked option, or -1 when the selection is
     /// cleared.
     /// </summary>
-    public delegate void ItemClickedHandler(object sender, int clickedItem);
+    public delegate void ItemClickedHandler(SelectList sender, int clickedItem);
 
     /// <summary>
     /// isChecked is true on Checked and false on Unchecked; an indeterminate state raises neither.
