@@ -48,7 +48,7 @@ namespace gemini_ui
         /// <param name="durationInMilliSeconds">The duration of the animation.</param>
         /// <param name="target">The element that needs to be animated</param>
         /// <param name="targetProperty">The property to be animated.</param>
-        public static void AddNewDoubleAnimationToStoryboard(Storyboard storyboard, double? fromValue, double? toValue, double durationInMilliSeconds, DependencyObject target, string targetProperty)
+        public static void AddNewDoubleAnimationToStoryboard(this Storyboard storyboard, double? fromValue, double? toValue, double durationInMilliSeconds, DependencyObject target, string targetProperty)
         {
             // Only popups whose DataContext is an AppPopup get the title-bar shift. Any other
             // target, or any other property, passes its values through unchanged.
