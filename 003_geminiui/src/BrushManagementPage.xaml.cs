@@ -1,4 +1,3 @@
-using Adobe.Spectrum.Draw.Models.Color;
 using Adobe.SpectrumComponents.Controls;
 using CommunityToolkit.WinUI;
 using gemini_uwp_bridge;

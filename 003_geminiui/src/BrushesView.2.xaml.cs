@@ -1,6 +1,5 @@
 using Adobe.SpectrumComponents.Controls;
 using gemini_uwp_bridge;
-using Gemini;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;

@@ -4,7 +4,6 @@ using Microsoft.UI.Xaml;
 using Windows.UI.Core;
 using Microsoft.UI.Xaml.Media;
 using Adobe.SpectrumComponents.Controls;
-using Adobe.SpectrumComponents.Shared;
 using Windows.Foundation;
 using System.Numerics;
 using Windows.UI.Input.Inking;
@@ -35,7 +34,6 @@ namespace gemini_ui
 
 
     public delegate void ShapeSelectedHandler(string collectionGuid, string shapeGuid);
-    public delegate void SelectedShapeCollectionChangedHandler(ShapesView shapesView, string collectionGuid);
     public delegate void ShapeViewLearnSectionClickedHandler();
     public delegate void ShapeCollectionClosedHandler();
     public delegate void ShapeViewCloseLearnSectionHandler();

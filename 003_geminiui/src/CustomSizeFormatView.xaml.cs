@@ -1,4 +1,3 @@
-using gemini_ui.WinUIExtensions;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;

@@ -11,7 +11,6 @@ using Windows.ApplicationModel.DataTransfer;
 using Windows.Foundation;
 using Windows.Graphics.Imaging;
 using static gemini_ui.MainUIConstants;
-using gemini_uwp_bridge_interop;
 
 namespace gemini_ui
 {

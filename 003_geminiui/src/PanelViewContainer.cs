@@ -16,7 +16,6 @@ using PanelType = gemini_uwp_bridge.PanelType;
 using gemini_ui.colorPanel;
 using Microsoft.UI.Xaml.Media.Animation;
 using Windows.UI;
-using gemini_ui.home;
 
 namespace gemini_ui
 {

@@ -14,7 +14,6 @@ using Windows.Foundation;
 using Windows.Foundation.Collections;
 using Microsoft.UI.Xaml.Media.Animation;
 
-using gemini_uwp_bridge_interop;
 
 namespace gemini_ui
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media.Imaging;
 using gemini_uwp_bridge;
-using Adobe.Internal.Creativity;
 using WinRT;
 
 
