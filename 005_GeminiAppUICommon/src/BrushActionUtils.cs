@@ -79,7 +79,7 @@ namespace GeminiAppUICommon
                 options = ContextualMenuForBrushCollection(bridgeContainer, collectionItem);
             }
 
-            SelectList selectList = new SelectList(options, null, SelectListItemSelectedIndicatorType.eCheckmark)
+            SelectList selectList = new SelectList(options, null, SelectListItemSelectedIndicatorType.CheckMark)
             {
                 Width = 256,
             };

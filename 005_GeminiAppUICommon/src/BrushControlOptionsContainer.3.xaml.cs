@@ -141,7 +141,7 @@ public sealed partial class BrushControlOptionsContainer
     {
         var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
         
-        if (toolType is ToolType.PAINTBRUSH or ToolType.Eraser)
+        if (toolType is ToolType.PixelBrush or ToolType.Eraser)
         {
             if (_brushBlendModeView != null)
             {

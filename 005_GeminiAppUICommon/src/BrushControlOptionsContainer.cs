@@ -203,7 +203,7 @@ namespace GeminiAppUICommon
             if (_bridgeContainer.ToolsBridge<ToolType>((bridge) =>
             {
                 return bridge.SelectedToolType;
-            })== ToolType.PsSmudgeBrush)
+            })== ToolType.SmudgeBrush)
                 strengthFlowJitterLabel = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_STRENGTH_JITTER");
             else 
                 strengthFlowJitterLabel = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_FLOW_JITTER");
@@ -261,7 +261,7 @@ namespace GeminiAppUICommon
               new Action<ToolsBridge>(
                   (bridge) =>
                   {
-                      if (bridge.SelectedToolType == ToolType.PsSmudgeBrush) { 
+                      if (bridge.SelectedToolType == ToolType.SmudgeBrush) { 
                         strengthOrOpacityControlName=BrushControlParameterName.StrengthFlowJitter;
                       }
                       sectionControl.SetUpControlDropdownForType(strengthOrOpacityControlName,
@@ -454,7 +454,7 @@ namespace GeminiAppUICommon
                 }
             );      
 
-            var showFlowSliderItems = toolType != ToolType.VectorBrush && toolType != ToolType.VectorEraser;
+            var showFlowSliderItems = toolType != ToolType.VectorBrush && toolType != ToolType.Eraser;
     
             var sectionControl = new BrushPressureDynamicsSettings(showFlowSliderItems);
 
@@ -491,7 +491,7 @@ namespace GeminiAppUICommon
                 }
             );
 
-            var showFlowSliderItems = toolType != ToolType.VectorBrush && toolType != ToolType.VectorEraser;
+            var showFlowSliderItems = toolType != ToolType.VectorBrush && toolType != ToolType.Eraser;
 
             var isCaptureBrushSelected = _bridgeContainer.ToolsBridge<bool>(
                 (bridge) =>

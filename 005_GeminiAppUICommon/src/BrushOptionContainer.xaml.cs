@@ -83,7 +83,7 @@ namespace GeminiAppUICommon
             // changes below.
             _BrushOption.Init(_bridgeContainer.ToolsBridge(bridge => bridge.GetToolOptionColor()), _brushOptionSizeContainer.GetBrushOptionSize());
 
-            if(type == ToolType.kFloodFillTool)
+            if(type == ToolType.Bucket)
             {
                 _BrushOption.SetFlowButtonVisibility(Microsoft.UI.Xaml.Visibility.Collapsed);
             }
@@ -1309,10 +1309,10 @@ namespace GeminiAppUICommon
             // Tools not listed here are reported as kInvalid.
             switch (toolType)
             {
-                case ToolType.kPaintBrushTool:
+                case ToolType.PixelBrush:
                     subCategoryType = AnalyticsSubcategoryType.kPaintbrush;
                     break;
-                case ToolType.kFloodFillTool:
+                case ToolType.Bucket:
                     subCategoryType = AnalyticsSubcategoryType.kPaintbucket;
                     break;
                 case ToolType.LiveBrush:

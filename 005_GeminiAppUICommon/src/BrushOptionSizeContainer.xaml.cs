@@ -498,7 +498,7 @@ namespace GeminiAppUICommon
             var analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.UNDEFINED;
             switch (selectedTool)
             {
-                case gemini_uwp_bridge.ToolType.BRUSH:
+                case gemini_uwp_bridge.ToolType.PixelBrush:
                     analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.PixelBrush;
                     break;
                 case gemini_uwp_bridge.ToolType.VectorBrush:

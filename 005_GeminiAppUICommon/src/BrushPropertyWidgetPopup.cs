@@ -95,7 +95,7 @@ namespace GeminiAppUICommon
             string localised;
             var currentToolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
             // The eyedropper labels this value as strength; every other tool labels it as flow.
-            if (currentToolType == ToolType.TOOLTYPE_EYEDROPPER)
+            if (currentToolType == ToolType.Eyedropper)
             {
                 localised = LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_STRENGTH_LABEL");
             }

@@ -364,7 +364,7 @@ namespace GeminiAppUICommon
         {
             _errorPresenterDebounced.Debounce();
 
-            if (source == ColorChangeSource.ColorWheel)
+            if (source == ColorChangeSource.wheel)
                 _colorChangedDebounced.Debounce();
         }
 
@@ -388,12 +388,12 @@ namespace GeminiAppUICommon
 
             switch (source)
             {
-                case ColorChangeSource.ColorWheel:
+                case ColorChangeSource.wheel:
                     broadcast = true;
                     _modelUpdateDelayedDispatcher?.SetColor(color);
                     break;
 
-                case ColorChangeSource.ColorOpacity:
+                case ColorChangeSource.opacity:
                     // Feedback needs a previous value to tell that alpha has just reached 0 or 1
                     // rather than resting there.
                     if (_prevColor != null)
@@ -409,7 +409,7 @@ namespace GeminiAppUICommon
                     _modelUpdateDelayedDispatcher?.SetOpacity(color);
                     break;
 
-                case ColorChangeSource.ColorSliders:
+                case ColorChangeSource.sliders:
                     _modelUpdateDelayedDispatcher?.AdjustColor(color);
                     if (_prevColor != null)
                     {

@@ -20,16 +20,16 @@ public static class DataSourceHelper
             {
                 // The ascending client modification date is labelled "created", and the descending
                 // one "modified".
-                case SortOrder.CLIENT_MOD_DATE_ASCENDING:
+                case SortOrder.Added:
                     title = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_CREATED");
                     break;
-                case SortOrder.CLIENT_MOD_DATE_DESCENDING:
+                case SortOrder.Changed:
                     title = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_MODIFIED");
                     break;
-                case SortOrder.SHARED_DATE_DESCENDING:
+                case SortOrder.Shared:
                     title = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARED");
                     break;
-                case SortOrder.FILE_NAME_ASCENDING:
+                case SortOrder.Name:
                     title = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_NAME");
                     break;
             }

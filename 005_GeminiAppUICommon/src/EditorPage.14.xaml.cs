@@ -91,7 +91,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             });
             // The session is released through the dispatcher queue, and exit waits for that
             // release to finish.
-            await queueObject.EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, f);
+            await queueObject.EnqueueInDispatcherQueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal, f);
 
             // When only the page is going away, the watchers stay running and the app keeps going.
             if (_isAppShuttingDown)

@@ -442,7 +442,7 @@ namespace GeminiAppUICommon
             switch (e)
             {
                 case ToolType.VectorBrush:
-                case ToolType.ToolTypeBrush:
+                case ToolType.PixelBrush:
                 case ToolType.ToolTypeMarker:
                 case ToolType.ToolTypeCalligraphyPen:
                 case ToolType.Eraser:
@@ -454,13 +454,13 @@ namespace GeminiAppUICommon
 
                 // The contiguous fill tool always shows color, and shows selection only when the
                 // bridge reports a fill option to display.
-                case ToolType.ToolTypeContiguousFill:
+                case ToolType.Bucket:
                     if (EnableFillOption())
                         _visiblePanelList!.Add(PanelType.PanelTypeSelection);
                     _visiblePanelList!.Add(PanelType.ColorPanel);
                     break;
 
-                case ToolType.ToolTypeColorFill:
+                case ToolType.Bucket:
                     // The color fill tool shows the selection panel only when a fill option
                     // applies; otherwise its set stays empty.
                     if (!EnableFillOption()) break;

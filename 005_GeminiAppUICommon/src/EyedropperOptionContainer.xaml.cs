@@ -76,7 +76,7 @@ namespace GeminiAppUICommon
             }
             else
             {
-                _EyedropperOption.SetSelectedButton(gemini_ui.EyedropperOptionType.EyedropperOptionSingleColor);
+                _EyedropperOption.SetSelectedButton(gemini_ui.EyedropperOptionType.SolidColor);
             }
         }
 
@@ -90,7 +90,7 @@ namespace GeminiAppUICommon
             // the two handled here are ignored and send no analytics.
             switch (type)
             {
-                case EyedropperOptionType.EyedropperOptionSingleColor:
+                case EyedropperOptionType.SolidColor:
                     {
                         _bridgeContainer.ToolsBridge(bridge => bridge.SetEyedropperToolMultiColorSampling(false));
                         this.SendEyedropperModeSelectedAnalyticsEvent(false);

@@ -195,7 +195,7 @@ namespace GeminiAppUICommon
         {
             // Only the fill bucket and the wand share these options; switching to any other tool
             // leaves the panel untouched.
-            if (toolArgs.Type != ToolType.FillBucket && toolArgs.Type != ToolType.Wand)
+            if (toolArgs.Type != ToolType.Bucket && toolArgs.Type != ToolType.Wand)
             {
                 return;
             }
@@ -212,7 +212,7 @@ namespace GeminiAppUICommon
             // whether a refresh is needed.
             ToolType selectedTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
 
-            if (selectedTool != ToolType.FillBucket && selectedTool != ToolType.Wand)
+            if (selectedTool != ToolType.Bucket && selectedTool != ToolType.Wand)
             {
                 return;
             }

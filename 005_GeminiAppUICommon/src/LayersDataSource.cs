@@ -207,7 +207,7 @@ namespace GeminiAppUICommon
             switch (layerType)
             {
                 case LayerType.group:
-                    badgeType = LayerBadgeType.BadgeTypeGroup;
+                    badgeType = LayerBadgeType.group;
                     break;
                 case LayerType.text:
                     badgeType = LayerBadgeType.BadgeTypeText;

@@ -35,22 +35,22 @@ namespace GeminiAppUICommon
         {
             switch (type)
             {
-                case ToolType.BrushTool:
+                case ToolType.PixelBrush:
                 case ToolType.VectorBrush:
                 case ToolType.PencilTool:
                 case ToolType.BlurBrushTool:
                 // The resize tool shares the brush panel and passes its own type so the panel can
                 // tell them apart.
-                case ToolType.ResizeTool:
+                case ToolType.Transform:
                     {
                         return new BrushOptionContainer(bridgeContainer, type);
 
                     }
-                case ToolType.MagicWandTool:
-                case ToolType.RectangleSelectTool:
-                case ToolType.EllipseSelectTool:
+                case ToolType.Wand:
+                case ToolType.RectangleMarquee:
+                case ToolType.EllipseMarquee:
                 case ToolType.BrushSelectTool:
-                case ToolType.PolyLassoSelectTool:
+                case ToolType.PolygonMarquee:
                     {
                         return new SelectionOptionContainer(bridgeContainer);
                     }
@@ -61,7 +61,7 @@ namespace GeminiAppUICommon
                     {
                         return new FillOptionContainer(bridgeContainer, false);
                     }
-                case ToolType.ShapesTool:
+                case ToolType.Shape:
                     {
                         return new FillOptionContainer(bridgeContainer, true);
                     }

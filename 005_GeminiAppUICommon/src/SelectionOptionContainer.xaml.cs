@@ -95,7 +95,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private void OnSelectionDrawingStateChanged(BridgeSelectionDrawingState state)
         {
-            bool magicWandToolActive = _bridgeContainer.ToolsBridge((bridge) => bridge.SelectedToolType) == ToolType.MagicWandTool;
+            bool magicWandToolActive = _bridgeContainer.ToolsBridge((bridge) => bridge.SelectedToolType) == ToolType.Wand;
             bool selectionMadeEmpty = !_bridgeContainer.DocBridge((bridge) => bridge.DrawingHasSelectionArea());
             bool selectionModifierStateActive = _bridgeContainer.ToolsBridge((bridge) => bridge.GetTouchModifierState()) == TouchModifierStateType.NoSelection;
             bool selectionWantsToFinish = state == BridgeSelectionDrawingState.BRIDGE_IDLE;

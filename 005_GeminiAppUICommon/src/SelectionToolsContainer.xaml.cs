@@ -52,7 +52,7 @@ public sealed partial class SelectionToolsContainer : UserControl {
         case gemini_uwp_bridge.ToolType.Inverter:
           _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Inverter);
           break;
-        case gemini_uwp_bridge.ToolType.Mover:
+        case gemini_uwp_bridge.ToolType.Transform:
           _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Mover);
           break;
         case gemini_uwp_bridge.ToolType.Shrinker:
@@ -94,7 +94,7 @@ public sealed partial class SelectionToolsContainer : UserControl {
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;
           case gemini_ui.SelectionToolType.Mover:
-            _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.Mover, analyticsModel));
+            _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.Transform, analyticsModel));
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;
           case gemini_ui.SelectionToolType.Shrinker:

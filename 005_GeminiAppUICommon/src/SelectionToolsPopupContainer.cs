@@ -167,7 +167,7 @@ namespace GeminiAppUICommon
             lassoListOption.AutomationId = "GEMSelectionToolLasso";
             // The highlight reflects the tool active when the popup was built. It is not refreshed
             // if the tool changes while the popup stays open.
-            lassoListOption.Selected = currentlySelectedTool == ToolType.FREEFORM_SELECT_TOOL;
+            lassoListOption.Selected = currentlySelectedTool == ToolType.Lasso;
 
             // The action is stored in _actionList, and the option list is handed to the popup. The
             // weak reference stops these closures from keeping the container alive. If the target
@@ -187,7 +187,7 @@ namespace GeminiAppUICommon
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
-						return bridge.SetSelectedToolType(ToolType.FREEFORM_SELECT_TOOL, analyticsViewDataModel);
+						return bridge.SetSelectedToolType(ToolType.Lasso, analyticsViewDataModel);
 					});
                 }
             });
@@ -204,7 +204,7 @@ namespace GeminiAppUICommon
             magicWandListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_WAND");
             magicWandListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_COLORTOQUERYBY);
             magicWandListOption.AutomationId = "GEMSelectionActionMagicWand";
-            magicWandListOption.Selected = currentlySelectedTool == ToolType.MAGICWAND_TOOL;
+            magicWandListOption.Selected = currentlySelectedTool == ToolType.Wand;
 
             // The magic wand's automation id is registered without an element. Only the id is
             // recorded here.
@@ -222,7 +222,7 @@ namespace GeminiAppUICommon
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
-						return bridge.SetSelectedToolType(ToolType.MAGICWAND_TOOL, analyticsViewDataModel);
+						return bridge.SetSelectedToolType(ToolType.Wand, analyticsViewDataModel);
 					});
                 }
             });
@@ -270,7 +270,7 @@ namespace GeminiAppUICommon
             rectangleListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_RECTANGLE");
             rectangleListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_RECTANGLE);
             rectangleListOption.AutomationId = "GEMToolbarRectangleMarquee";
-            rectangleListOption.Selected = currentlySelectedTool == ToolType.RECT_SELECT_TOOL;
+            rectangleListOption.Selected = currentlySelectedTool == ToolType.RectangleMarquee;
 
             WeakReference<SelectionToolsPopupContainer> weakContainer = new WeakReference<SelectionToolsPopupContainer>(this);
 
@@ -284,7 +284,7 @@ namespace GeminiAppUICommon
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
-						return bridge.SetSelectedToolType(ToolType.RECT_SELECT_TOOL, analyticsViewDataModel);
+						return bridge.SetSelectedToolType(ToolType.RectangleMarquee, analyticsViewDataModel);
 					});
                 }
             });
@@ -301,7 +301,7 @@ namespace GeminiAppUICommon
             ellipseListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_ELLIPSE");
             ellipseListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_ELLIPSE);
             ellipseListOption.AutomationId = "GEMToolbarEllipseMarquee";
-            ellipseListOption.Selected = currentlySelectedTool == ToolType.ELLIPSE_SELECT_TOOL;
+            ellipseListOption.Selected = currentlySelectedTool == ToolType.EllipseMarquee;
 
             WeakReference<SelectionToolsPopupContainer> weakContainer = new WeakReference<SelectionToolsPopupContainer>(this);
 
@@ -315,7 +315,7 @@ namespace GeminiAppUICommon
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
-						return bridge.SetSelectedToolType(ToolType.ELLIPSE_SELECT_TOOL, analyticsViewDataModel);
+						return bridge.SetSelectedToolType(ToolType.EllipseMarquee, analyticsViewDataModel);
 					});
                 }
             });
@@ -342,7 +342,7 @@ namespace GeminiAppUICommon
             polygonListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_POLYGON");
             polygonListOption.ImageUri = AppIconResources.GetIcon(getPolygonSelectionIcon(vertexCount));
             polygonListOption.AutomationId = "GEMToolbarPolygonMarquee";
-            polygonListOption.Selected = currentlySelectedTool == ToolType.POLYGON_SELECT_TOOL;
+            polygonListOption.Selected = currentlySelectedTool == ToolType.PolygonMarquee;
             // The counter is embedded in the polygon row, so the side count can be changed without
             // leaving the popup.
             polygonListOption.ListItemActionControls = _polygonBlock;
@@ -359,7 +359,7 @@ namespace GeminiAppUICommon
                     };
                     controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate (ToolsBridge bridge)
                    {
-                       return bridge.SetSelectedToolType(ToolType.POLYGON_SELECT_TOOL, analyticsViewDataModel);
+                       return bridge.SetSelectedToolType(ToolType.PolygonMarquee, analyticsViewDataModel);
                    });
                 }
             });

@@ -925,7 +925,7 @@ namespace GeminiAppUICommon
         {
             // Switching to either lasso tool unchecks drawing aids, since a stencil and a lasso
             // are not shown as active together.
-            if (e.Type == ToolType.TOOL_TYPE_LASSO_SELECTION || e.Type == ToolType.TOOL_TYPE_LASSO_SELECTION_POLYGON)
+            if (e.Type == ToolType.Lasso || e.Type == ToolType.PolygonMarquee)
             {
                 _taskBar.SetItemChecked((int)TaskBarItemType.StraightEdgeStencilButton, false);
             }

@@ -59,25 +59,25 @@ namespace GeminiAppUICommon
 
         public void TextCommandBarButtonClick(gemini_ui.TextCommandBarButtonType type)
         {
-            if (type == gemini_ui.TextCommandBarButtonType.CUT)
+            if (type == gemini_ui.TextCommandBarButtonType.TextCommandBarCutButton)
             {
                 _bridgeContainer.TextKeyboardInputBridge(bridge => { bridge.CutCommand(); });
             }
-            else if (type == gemini_ui.TextCommandBarButtonType.COPY)
+            else if (type == gemini_ui.TextCommandBarButtonType.TextCommandBarCopyButton)
             {
                 _bridgeContainer.TextKeyboardInputBridge(bridge => { bridge.CopyCommand(); });
             }
-            else if (type == gemini_ui.TextCommandBarButtonType.PASTE)
+            else if (type == gemini_ui.TextCommandBarButtonType.TextCommandBarPasteButton)
             {
                 _bridgeContainer.TextKeyboardInputBridge(bridge => { bridge.PasteCommand(); });
             }
-            else if (type == gemini_ui.TextCommandBarButtonType.UNDO)
+            else if (type == gemini_ui.TextCommandBarButtonType.TextCommandBarUndoButton)
             {
                 // Undo and redo go to the document bridge rather than the text input bridge and
                 // are tagged as keyboard invocations.
                 _bridgeContainer.DocBridge(bridge => { bridge.Undo(gemini_uwp_bridge.UndoRedoInvocationMethod.System); });
             }
-            else if (type == gemini_ui.TextCommandBarButtonType.REDO)
+            else if (type == gemini_ui.TextCommandBarButtonType.TextCommandBarRedoButton)
             {
                 _bridgeContainer.DocBridge(bridge => { bridge.Redo(gemini_uwp_bridge.UndoRedoInvocationMethod.System); });
             }

@@ -353,10 +353,10 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                         }
                         break;
 
-                    case ToolType.kRectangleSelectTool:
-                    case ToolType.kEllipseSelectTool:
-                    case ToolType.kPolyLassoSelectTool:
-                    case ToolType.kFreehandSelectTool:
+                    case ToolType.RectangleMarquee:
+                    case ToolType.EllipseMarquee:
+                    case ToolType.PolygonMarquee:
+                    case ToolType.Lasso:
                     case ToolType.kAIPromptSelectTool:
                     case ToolType.kBrushSelectionMaskTool:
                         var selectedSelectTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
@@ -380,7 +380,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                         }
                         break;
 
-                    case ToolType.kImageImportTool:
+                    case ToolType.Image:
                         ShowImageImportAt(toolItem.Parent as FrameworkElement, toolItem);
                         break;
 
@@ -421,7 +421,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
             // is the exception: it opens its popup at once and leaves the bar as it is.
             if (_isTransient)
             {
-                if (toolType == ToolType.kImageImportTool)
+                if (toolType == ToolType.Image)
                 {
                     ShowImageImportAt(toolItem.Parent as FrameworkElement, toolItem);
                     return;
@@ -452,7 +452,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     return;
                 }
 
-                if (toolType == ToolType.kRectangleSelectTool || toolType == ToolType.kBrushSelectionMaskTool || toolType == ToolType.kPolyLassoSelectTool || toolType == ToolType.kEllipseSelectTool || toolType == ToolType.kFreehandSelectTool || toolType == ToolType.kAIPromptSelectTool)
+                if (toolType == ToolType.RectangleMarquee || toolType == ToolType.kBrushSelectionMaskTool || toolType == ToolType.PolygonMarquee || toolType == ToolType.EllipseMarquee || toolType == ToolType.Lasso || toolType == ToolType.kAIPromptSelectTool)
                 {
                     _wasSelectionTool = true;
                 }

@@ -434,7 +434,7 @@ namespace GeminiAppUICommon
 
         void OnToolSelected(object sender, ToolArgs e)
         {
-            if (e.Type == ToolType.ToolTypeMagicWand)
+            if (e.Type == ToolType.Wand)
             {
                 _toolBar.UpdatePolygonSelectionToolGroupIcon(e.GroupIndex, e.ToolIndex); 
                 _toolBar.SetSelectedTool(e.GroupIndex, e.ToolIndex, isMRToolAnimation: true);
@@ -496,7 +496,7 @@ namespace GeminiAppUICommon
             // Minimize transient toolbar after selecting selection tools
             if (_isTransient && _isMinimized && _wasSelectionTool)
             {
-                if (e.Type == ToolType.ToolTypePaintCan || e.Type == ToolType.SmudgeBrush)
+                if (e.Type == ToolType.Bucket || e.Type == ToolType.SmudgeBrush)
                 {
                     _wasSelectionTool = false;
                     _toolBar.MinimizeToolbar(_isTransient);
@@ -579,8 +579,8 @@ namespace GeminiAppUICommon
 
             switch (toolType)
             {
-                case ToolType.ToolTypePaintCan:
-                case ToolType.ToolTypePaintbrush:
+                case ToolType.Bucket:
+                case ToolType.PixelBrush:
                 case ToolType.ToolTypeColorFillTolerance:
                 case ToolType.SmudgeBrush:
                 case ToolType.Eraser:
@@ -624,7 +624,7 @@ namespace GeminiAppUICommon
                 case ToolType.ToolTypeRectSelectTransformer:
                 case ToolType.ToolTypeLassoSelectTransformer:
                 case ToolType.ToolTypePolygonSelectTransformer:
-                case ToolType.ToolTypeMagicWand:
+                case ToolType.Wand:
                 case ToolType.ToolTypeColorReplacementEraser:
                 case ToolType.ToolTypeSelectByClick:
                     {

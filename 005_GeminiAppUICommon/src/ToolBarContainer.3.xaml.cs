@@ -390,10 +390,10 @@ public sealed partial class ToolBarContainer : Canvas
                 case ToolType.VectorBrush:
                 case ToolType.LiveBrush:
                 case ToolType.SmudgeBrush:
-                case ToolType.Shapes:
+                case ToolType.Shape:
                 case ToolType.Transform:
                 case ToolType.Bucket:
-                case ToolType.ImageImport:
+                case ToolType.Image:
                 case ToolType.Eyedropper:
                 case ToolType.Text:
                     keepToolOptionItemDropdownVisible = true;
@@ -503,7 +503,7 @@ public sealed partial class ToolBarContainer : Canvas
                 toolbarAutomationNameLabel = LocalizationUtils.GetLocalizedString("GEM_ERASER_AUTOMATION_NAME_LABEL");
                 break;
 
-            case ToolType.Shapes:
+            case ToolType.Shape:
                 name = "Shape";
                 guid = "GEMToolbarShape";
                 media = shapesToolShadow;
@@ -582,7 +582,7 @@ public sealed partial class ToolBarContainer : Canvas
                 toolbartooltipLabel = LocalizationUtils.GetLocalizedString("GEM_FILL_TOOLTIP");
                 toolbarAutomationNameLabel = LocalizationUtils.GetLocalizedString("GEM_FILL_AUTOMATION_NAME_LABEL");
                 break;
-            case ToolType.ImageImport:
+            case ToolType.Image:
                 name = "Image Import";
                 guid = "GEMToolbarImage";
                 media = place_imageShadow;

@@ -241,13 +241,13 @@ namespace GeminiAppUICommon
             switch (tool)
             {
                 case ToolType.Pressure:
-                case ToolType.Transformation:
+                case ToolType.Transform:
                 case ToolType.Type:
                 case ToolType.Eraser:
                 case ToolType.Selection:
                 case ToolType.EraserPlus:
-                case ToolType.LassoSelection:
-                case ToolType.CreateShape:
+                case ToolType.Lasso:
+                case ToolType.Shape:
                 case ToolType.QuickShape:
                 case ToolType.ImageTracing:
                     _toolBar.DeselectTool();

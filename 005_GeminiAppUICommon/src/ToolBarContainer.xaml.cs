@@ -401,7 +401,7 @@ namespace GeminiAppUICommon
             // Tools outside this list, and select when it cannot be used, get no restore. The
             // options are reset through kNone and then kSmudge, and the stored selection is left
             // as it is.
-            if ((toolType != ToolType.kSelect || !_bridgeContainer.ToolsBridge((ToolsBridge bridge) => bridge.CanUseTool(ToolType.kSelect))) && toolType != ToolType.Eyedropper && toolType != ToolType.Text && toolType != ToolType.SmudgeBrush && toolType != ToolType.kPen && toolType != ToolType.Shape && toolType != ToolType.kLine && toolType != ToolType.kCurve && toolType != ToolType.kPath && toolType != ToolType.Eraser && toolType != ToolType.kFill)
+            if ((toolType != ToolType.Lasso || !_bridgeContainer.ToolsBridge((ToolsBridge bridge) => bridge.CanUseTool(ToolType.Lasso))) && toolType != ToolType.Eyedropper && toolType != ToolType.Text && toolType != ToolType.SmudgeBrush && toolType != ToolType.kPen && toolType != ToolType.Shape && toolType != ToolType.kLine && toolType != ToolType.kCurve && toolType != ToolType.kPath && toolType != ToolType.Eraser && toolType != ToolType.Bucket)
             {
                 UpdateToolOptions(ToolType.kNone);
                 UpdateToolOptions(ToolType.SmudgeBrush);

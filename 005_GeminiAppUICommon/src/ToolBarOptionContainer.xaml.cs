@@ -306,7 +306,7 @@ namespace GeminiAppUICommon
         private bool ShouldHideToolOptions(ToolType toolType)
         {
             bool shouldShowColorWell = false;
-            if (toolType == ToolType.MoveTool ||
+            if (toolType == ToolType.Transform ||
                 toolType == ToolType.ZoomTool ||
                 toolType == ToolType.EmojiTool ||
                 toolType == ToolType.AddOn)
