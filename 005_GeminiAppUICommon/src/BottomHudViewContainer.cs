@@ -379,7 +379,7 @@ namespace GeminiAppUICommon
             switch (type)
             {
                 case BottomHudButtonType.MASK_EDIT_ACTION_INVERT:
-                    _bridgeContainer.ToolsBridge(bridge => { bridge.SelectionOptionToolSelected(SelectionOptionType.INVERT, this.CreateSelectionAnalyticsViewData()); });
+                    _bridgeContainer.ToolsBridge(bridge => { bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Invert, this.CreateSelectionAnalyticsViewData()); });
 
                     // Inverting can change whether a selection exists, so the bar's layout is
                     // worked out again at once rather than waiting for the debounced event.
@@ -390,7 +390,7 @@ namespace GeminiAppUICommon
                     var canBeginTransformError = _bridgeContainer.LayersBridge(bridge => bridge.CanBeginTransformMode());
                     if (canBeginTransformError.NoError())
                     {
-                        _bridgeContainer.ToolsBridge(bridge => { bridge.SelectionOptionToolSelected(SelectionOptionType.TRANSFORM, this.CreateSelectionAnalyticsViewData()); });
+                        _bridgeContainer.ToolsBridge(bridge => { bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Transform, this.CreateSelectionAnalyticsViewData()); });
                     }
                     else
                     {
@@ -482,7 +482,7 @@ namespace GeminiAppUICommon
                     {
                         _bridgeContainer.ToolsBridge(bridge =>
                         {
-                            bridge.SelectionOptionToolSelected(SelectionOptionType.MASK_FROM_SELECTION, this.CreateSelectionAnalyticsViewData());
+                            bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.CreateMask, this.CreateSelectionAnalyticsViewData());
                         });
 
                         ToastItem toastItem = new ToastItem();

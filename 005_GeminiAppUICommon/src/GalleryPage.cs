@@ -532,7 +532,7 @@ namespace GeminiAppUICommon
             if (_documentOperationsProgressIndicator == null) return;
 
             // The queue is read on the calling thread before the switch.
-            DispatcherQueue dispatcherQueue = DispatcherQueue.GetForCurrentThread();
+            Microsoft.UI.Dispatching.DispatcherQueue dispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();
             await XamlUtils.SwitchThreadUsingDispatcherAsync(dispatcherQueue);
 
             if (_documentOperationsProgressIndicator != null &&
@@ -544,7 +544,7 @@ namespace GeminiAppUICommon
 
         private async void UpdateProgressEventHandlerDuringOpening(float progress)
         {
-            DispatcherQueue dispatcherQueue = DispatcherQueue.GetForCurrentThread();
+            Microsoft.UI.Dispatching.DispatcherQueue dispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();
             await XamlUtils.SwitchThreadUsingDispatcherAsync(dispatcherQueue);
 
             // This maps the bridge's 0–1 progress into [_initialProgress, _finishProgress]. After
@@ -555,7 +555,7 @@ namespace GeminiAppUICommon
 
         private async void UpdateProgressEventHandlerDuringDownload(float progress)
         {
-            DispatcherQueue dispatcherQueue = DispatcherQueue.GetForCurrentThread();
+            Microsoft.UI.Dispatching.DispatcherQueue dispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();
             await XamlUtils.SwitchThreadUsingDispatcherAsync(dispatcherQueue);
 
             // The same mapping as opening. The bounds in the fields decide which part of the bar
@@ -566,7 +566,7 @@ namespace GeminiAppUICommon
 
         private async void UpdateProgressEventHandlerDuringCopyAndPurge(float progress)
         {
-            DispatcherQueue dispatcherQueue = DispatcherQueue.GetForCurrentThread();
+            Microsoft.UI.Dispatching.DispatcherQueue dispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();
             await XamlUtils.SwitchThreadUsingDispatcherAsync(dispatcherQueue);
 
             // The same mapping as opening, using whatever bounds were last stored in

@@ -241,7 +241,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
             {
                 _bridgeContainer.ToolsBridge((bridge) =>
                 {
-                    bridge.SelectionOptionToolSelected(SelectionOptionType.Transform, CreateSelectionOptionsAnalyticsViewData());
+                    bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Transform, CreateSelectionOptionsAnalyticsViewData());
                 });
             }
         });
@@ -261,7 +261,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
             {
                 _bridgeContainer.ToolsBridge((bridge) =>
                 {
-                    bridge.SelectionOptionToolSelected(SelectionOptionType.Invert, CreateSelectionOptionsAnalyticsViewData());
+                    bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Invert, CreateSelectionOptionsAnalyticsViewData());
                 });
                 // The toast is shown right after the invert request is sent, without waiting for
                 // any result from the engine.

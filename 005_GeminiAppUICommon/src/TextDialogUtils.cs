@@ -343,7 +343,7 @@ namespace GeminiAppUICommon
 
             ThreadPoolTimer.CreateTimer(async (source) =>
             {
-                await new DispatcherQueueObject().EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, ReloadFontsAndHideSpinner);
+                await new DispatcherQueueObject().EnqueueInDispatcherQueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal, ReloadFontsAndHideSpinner);
             }, TimeSpan.FromSeconds(0.01));
         }
 

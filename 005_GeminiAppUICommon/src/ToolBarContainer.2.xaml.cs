@@ -202,7 +202,7 @@ namespace GeminiAppUICommon
 
                 this.SetBinding(Canvas.BackgroundProperty, binding);
 
-                completionHandler?.Invoke(this, EventArgs.Empty);
+                completionHandler?.Invoke(this, System.EventArgs.Empty);
             };
 
             // Second stage. This runs only after the fade finishes, so the slide starts from an

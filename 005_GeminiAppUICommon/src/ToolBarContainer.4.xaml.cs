@@ -705,7 +705,7 @@ namespace GeminiAppUICommon
                     toolExpanded.Begin();
                     return true;
                 };
-                dispatcherQueue.EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, callback);
+                dispatcherQueue.EnqueueInDispatcherQueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal, callback);
             }
         }
         void OnEditTypeChanged()
