@@ -375,7 +375,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         // The outline checkbox is re-read from the engine after the change, so the UI shows the
         // value the engine actually kept.
         if (_brushShapeDynamicsSettings != null)
-            _brushShapeDynamicsSettings.SetupOutlineCheckBox(LocalizationUtils.GetLocalizedString(strId: "GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_OUTLINE"), _bridgeContainer.ToolsBridge(bridge => bridge.areHollowBrushParametersEnabled()));
+            _brushShapeDynamicsSettings.SetupOutlineCheckBox(LocalizationUtils.GetLocalizedString(key: "GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_OUTLINE"), _bridgeContainer.ToolsBridge(bridge => bridge.areHollowBrushParametersEnabled()));
     }
 
     private void BrushShapeDynamicsJitterToggledEvent(bool enabled)
@@ -386,7 +386,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         // The jitter checkbox is likewise refreshed from the engine state, not from the requested
         // value.
         if (_brushShapeDynamicsSettings != null)
-            _brushShapeDynamicsSettings.SetupJitterCheckBox(LocalizationUtils.GetLocalizedString(strId: "GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_JITTER"), _bridgeContainer.ToolsBridge(bridge => bridge.UseShapeDynamics()));
+            _brushShapeDynamicsSettings.SetupJitterCheckBox(LocalizationUtils.GetLocalizedString(key: "GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_JITTER"), _bridgeContainer.ToolsBridge(bridge => bridge.UseShapeDynamics()));
     }
 
     private void BrushControlSliderValueChanged(object sender, float value)

@@ -270,7 +270,7 @@ namespace GeminiAppUICommon
             AddEventsOnDocumentTimelineStackView(_documentTimelineStackView);
             _documentTimelineStackView.AllowedMaxWidth = MaxDocumentTimelineViewWidth();
             _documentTimelineStackView.ReloadAll();
-            _documentTimelineStackView.UpdateListForInteraction(shouldRegister: true);
+            _documentTimelineStackView.UpdateListForInteraction(shouldInteract: true);
             (_documentTimelineStackPanel.RenderTransform as TranslateTransform).X = 0; //Ensures that the timelines are aligned to the left edge even when ancimated from Compact to Full or vice-versa
         }
 

@@ -115,11 +115,11 @@ namespace GeminiAppUICommon
                             // taskbar width plus its own width so it slides fully off screen. Left
                             // toolbar layouts move it positively and right layouts negatively. The
                             // final false marks the stack as not visible.
-                            RepositionLayerStackPanel(animated: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth : -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth), false);
+                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth : -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth), false);
                         }
                         else
                         {
-                            RepositionLayerStackPanel(animated: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
+                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
                         }
                     }
 
@@ -226,13 +226,13 @@ namespace GeminiAppUICommon
                         // layer is hidden.
                         if (isTransformMode && (shouldHideLayerStackInTransformMode || isAnyAncestorHidden) || isGridEditMode || isLiquifyMode)
                         {
-                            RepositionLayerStackPanel(animated: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth : -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth), false);
+                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth : -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth), false);
                         }
                         else
                         {
                             // Otherwise shift the stack only by the taskbar width, which follows
                             // the taskbar as it slides out, and keep the stack visible.
-                            RepositionLayerStackPanel(animated: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
+                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
                         }
                     }
                 }
@@ -266,7 +266,7 @@ namespace GeminiAppUICommon
                         // is, because that panel already occupies the offset.
                         if (!IsSidePanelVisibleInMode(SidePanelMode.layerProperties))
                         {
-                            RepositionLayerStackPanel(animated: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
+                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
                         }
                     }
 
@@ -329,7 +329,7 @@ namespace GeminiAppUICommon
                         // with a 320-wide panel and a right toolbar, it moves by +320.
                         double taskbarPanelViewAnimationWidth = _taskbarPanelView.IsContentPresented() ? _taskbarPanelView.Width : 0;
                         double direction = _isLeftToolbar ? -taskbarPanelViewAnimationWidth : taskbarPanelViewAnimationWidth;
-                        RepositionLayerStackPanel(animated: true, by: direction, _layerStackVisible);
+                        RepositionLayerStackPanel(shouldAnimate: true, by: direction, _layerStackVisible);
                     }
 
                     ((TranslateTransform)_taskBarContainer.RenderTransform).AnimateDoubleProperty("X", from: ((TranslateTransform)_taskBarContainer.RenderTransform).X,
@@ -357,12 +357,12 @@ namespace GeminiAppUICommon
                 {
                     // When hiding, the offset also includes the side panel width if a panel is
                     // shown, so the stack clears the panel as well as the taskbar.
-                    RepositionLayerStackPanel(animated: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth + taskbarPanelViewAnimationWidth :
+                    RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth + taskbarPanelViewAnimationWidth :
                         -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth + taskbarPanelViewAnimationWidth), false);
                 }
                 else
                 {
-                    RepositionLayerStackPanel(animated: true, by: _isLeftToolbar ? -taskbarPanelViewAnimationWidth : taskbarPanelViewAnimationWidth, true);
+                    RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? -taskbarPanelViewAnimationWidth : taskbarPanelViewAnimationWidth, true);
                 }
                 // The flag flips after the animation is queued. RepositionLayerStackPanel is given
                 // the new state explicitly rather than reading this field.

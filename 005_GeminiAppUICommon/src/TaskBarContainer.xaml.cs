@@ -304,13 +304,13 @@ namespace GeminiAppUICommon
             switch (stencilType)
             {
                 case StencilType.straightEdge:
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png", "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath: "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png", "GEMStencils");
                     break;
                 case StencilType.ellipse:
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Circle_22_N.png", "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Circle_22_N.png", "GEMStencils");
                     break;
                 case StencilType.square:
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Square_22_N.png", "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath: "ms-appx:///gemini_ui/Assets/drawingAids/S_Square_22_N.png", "GEMStencils");
                     break;
                 case StencilType.polygon:
                     var vertices = AppSettingsBridge.polygonStencilVerticesCount();
@@ -337,7 +337,7 @@ namespace GeminiAppUICommon
                     {
                         polygonIcon = "ms-appx:///gemini_ui/Assets/drawingAids/S_Polygon8_22_N.png";
                     }
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: polygonIcon, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath: polygonIcon, "GEMStencils");
                     break;
                 default:
                     return;
@@ -389,28 +389,28 @@ namespace GeminiAppUICommon
                 // Pressing it then surfaces the limit error through ErrorPresenter instead of the
                 // button looking dead. Any other error disables it.
                 var canAddLayer = addLayerError.NoError() || (addLayerError.Domain == ErrorBridge.LayerErrorDomain() && addLayerError.ErrorCode == ErrorBridge.LayerLimitError());
-                _taskBar.UpdateButtonState(TaskBarItemType.AddLayerButton, enable: canAddLayer);
+                _taskBar.UpdateButtonState(TaskBarItemType.AddLayerButton, enabled: canAddLayer);
                 // Adding an appearance needs exactly one selected layer as well as room for a new
                 // layer.
-                _taskBar.UpdateButtonState(TaskBarItemType.AppearancesButton, enable: canAddLayer && bridge.LayerSelection.Size == 1);
+                _taskBar.UpdateButtonState(TaskBarItemType.AppearancesButton, enabled: canAddLayer && bridge.LayerSelection.Size == 1);
                 
-                _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerVisibilityButton, enable: bridge.CanHideSelectedLayers() || bridge.CanShowSelectedLayers());
+                _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerVisibilityButton, enabled: bridge.CanHideSelectedLayers() || bridge.CanShowSelectedLayers());
 
                 var duplicateLayerError = bridge.CanDuplicateSelectedLayer();
                 // Duplicating follows the same rule as adding: the layer-limit error counts as
                 // allowed, so the more-options menu stays reachable and can report the limit
                 // itself.
                 var enableCopy = duplicateLayerError.NoError() || (duplicateLayerError.Domain == ErrorBridge.LayerErrorDomain() && duplicateLayerError.ErrorCode == ErrorBridge.LayerLimitError());
-                _taskBar.UpdateButtonState(TaskBarItemType.MoreLayerActionsButton, enable: bridge.CanCutSelectedLayer() || bridge.CanCopySelectedLayer() || enableCopy || bridge.CanMergeLayerGroup() || bridge.CanMergeSelectedLayers() || bridge.CanLockLayers() || bridge.CanUngroupLayers());
+                _taskBar.UpdateButtonState(TaskBarItemType.MoreLayerActionsButton, enabled: bridge.CanCutSelectedLayer() || bridge.CanCopySelectedLayer() || enableCopy || bridge.CanMergeLayerGroup() || bridge.CanMergeSelectedLayers() || bridge.CanLockLayers() || bridge.CanUngroupLayers());
 
                 // A single selected vector layer shows the mask buttons and hides the visibility
                 // button. Any other selection, including several vector layers, does the opposite.
                 var isVectorLayer = ((bridge.SelectedLayer.EditingTarget == LayerTarget.LAYER_TARGET_VECTOR_LAYER) && (bridge.LayerSelection.Size == 1));
                 _taskBar.UpdateButtonVisibility(TaskBarItemType.DisableMaskButton, (isVectorLayer ? Visibility.Visible : Visibility.Collapsed));
-                _taskBar.UpdateButtonState(TaskBarItemType.DisableMaskButton, enable: bridge.IsCurrentLayerContentsEditable().NoError());
+                _taskBar.UpdateButtonState(TaskBarItemType.DisableMaskButton, enabled: bridge.IsCurrentLayerContentsEditable().NoError());
 
                 _taskBar.UpdateButtonVisibility(TaskBarItemType.ToggleLayerVisibilityButton, (isVectorLayer ? Visibility.Collapsed : Visibility.Visible));
-                _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerClippingButton, enable: bridge.CanEnablelayerClip());
+                _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerClippingButton, enabled: bridge.CanEnablelayerClip());
 
                 _taskBar.UpdateButtonVisibility(TaskBarItemType.MaskLinkToggleButton, (isVectorLayer ? Visibility.Visible : Visibility.Collapsed));
 
@@ -442,12 +442,12 @@ namespace GeminiAppUICommon
                 // the layer checks allowed.
                 if (motionPathEnabled)
                 {
-                    _taskBar.UpdateButtonState(TaskBarItemType.AddLayerButton, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.AppearancesButton, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerVisibilityButton, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.MoreLayerActionsButton, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.DisableMaskButton, enable: false);
-                    _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerClippingButton, enable: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.AddLayerButton, enabled: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.AppearancesButton, enabled: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerVisibilityButton, enabled: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.MoreLayerActionsButton, enabled: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.DisableMaskButton, enabled: false);
+                    _taskBar.UpdateButtonState(TaskBarItemType.ToggleLayerClippingButton, enabled: false);
                 }
             }
         }
@@ -1037,28 +1037,28 @@ namespace GeminiAppUICommon
                     {
                         StencilCommandsBridge.SelectStraightEdge(bridge, analyticsData);
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: iconPath, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath: iconPath, "GEMStencils");
                     break;
                 case StencilType.ellipse:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectEllipse(bridge, analyticsData);
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: iconPath, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath: iconPath, "GEMStencils");
                     break;
                 case StencilType.square:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectSquare(bridge, analyticsData);
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: iconPath, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath: iconPath, "GEMStencils");
                     break;
                 case StencilType.polygon:
                     _bridgeContainer.DocBridge(bridge =>
                     {
                         StencilCommandsBridge.SelectPolygon(bridge, analyticsData);
                     });
-                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, imagePath: iconPath, "GEMStencils");
+                    _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath: iconPath, "GEMStencils");
                     break;
                 default:
                     return;
