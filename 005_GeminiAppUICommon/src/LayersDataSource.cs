@@ -12,6 +12,8 @@ namespace GeminiAppUICommon
     public delegate void LayerDeletedHandler(ILayersDataSource sender, string parentIdentifier, string layerIdentifier);
     public delegate void GroupGotFocusHandler(ILayersDataSource sender, string groupInFocusIdentifier);
     public delegate void UpdatedShowMaskOverlayHandler(ILayersDataSource sender, bool showOverlay);
+    public delegate void LayerContentOrMetadataChangedHandler(ILayersDataSource sender, List<string> layerIdentifiers);
+    public delegate void LayersViewModeChangedHandler(ILayersDataSource sender, LayersViewMode layersViewMode);
 
     public sealed class LayersDataSource : ILayersDataSource
     {
