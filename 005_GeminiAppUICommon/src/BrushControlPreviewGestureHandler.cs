@@ -495,7 +495,7 @@ namespace GeminiAppUICommon
                 // device type of their own.
                 UpdatePressureAndAngle(
                     canvasTouchPoint.Pressure,
-                    _isPen ? Gesture.InputDeviceType.Stylus : Gesture.InputDeviceType.Other,
+                    _isPen ? Gesture.InputDeviceType.Stylus : Gesture.InputDeviceType.Finger,
                     canvasTouchPoint.XTilt,
                     canvasTouchPoint.YTilt);
 

@@ -1612,19 +1612,19 @@ namespace GeminiAppUICommon
             {
                 case MoreActionItemTypeForAsset.Move:
                     {
-                        ToastUtils.BatchDocumentCommandToastType type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.MoveOfOneInProgress : ToastUtils.BatchDocumentCommandToastType.MoveOfMultipleInProgress;
+                        ToastUtils.BatchDocumentCommandToastType type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeMoveProgress : ToastUtils.BatchDocumentCommandToastType.ToastTypeMoveNProgress;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateProgressToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
                 case MoreActionItemTypeForAsset.CopyTo:
                     {
-                        ToastUtils.BatchDocumentCommandToastType type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.CopyOfOneInProgress : ToastUtils.BatchDocumentCommandToastType.CopyOfMultipleInProgress;
+                        ToastUtils.BatchDocumentCommandToastType type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeCopyProgress : ToastUtils.BatchDocumentCommandToastType.ToastTypeCopyNProgress;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateProgressToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
                 case MoreActionItemTypeForAsset.Delete:
                     {
-                        ToastUtils.BatchDocumentCommandToastType type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.DeleteOfOneInProgress : ToastUtils.BatchDocumentCommandToastType.DeleteOfMultipleInProgress;
+                        ToastUtils.BatchDocumentCommandToastType type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeDeleteProgress : ToastUtils.BatchDocumentCommandToastType.ToastTypeDeleteNProgress;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateProgressToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
@@ -1637,19 +1637,19 @@ namespace GeminiAppUICommon
             {
                 case MoreActionItemTypeForAsset.Move:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.MoveOfOneCompleted : ToastUtils.BatchDocumentCommandToastType.MoveOfMultipleCompleted;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeMoveSuccess : ToastUtils.BatchDocumentCommandToastType.ToastTypeMoveNSuccess;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateSuccessToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
                 case MoreActionItemTypeForAsset.CopyTo:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.CopyOfOneCompleted : ToastUtils.BatchDocumentCommandToastType.CopyOfMultipleCompleted;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeCopySuccess : ToastUtils.BatchDocumentCommandToastType.ToastTypeCopyNSuccess;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateSuccessToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
                 case MoreActionItemTypeForAsset.Delete:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.DeleteOfOneCompleted : ToastUtils.BatchDocumentCommandToastType.DeleteOfMultipleCompleted;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeDeleteSuccess : ToastUtils.BatchDocumentCommandToastType.ToastTypeDeleteNSuccess;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateSuccessToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
@@ -1662,19 +1662,19 @@ namespace GeminiAppUICommon
             {
                 case MoreActionItemTypeForAsset.Move:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.MoveOfOneFailed : ToastUtils.BatchDocumentCommandToastType.MoveOfMultipleFailed;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeMoveFailed : ToastUtils.BatchDocumentCommandToastType.ToastTypeMoveNFailed;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateFailedToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
                 case MoreActionItemTypeForAsset.CopyTo:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.CopyOfOneFailed : ToastUtils.BatchDocumentCommandToastType.CopyOfMultipleFailed;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeCopyFailed : ToastUtils.BatchDocumentCommandToastType.ToastTypeCopyNFailed;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateFailedToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
                 case MoreActionItemTypeForAsset.Delete:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.DeleteOfOneFailed : ToastUtils.BatchDocumentCommandToastType.DeleteOfMultipleFailed;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeDeleteFailed : ToastUtils.BatchDocumentCommandToastType.ToastTypeDeleteNFailed;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateFailedToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
@@ -1687,19 +1687,19 @@ namespace GeminiAppUICommon
             {
                 case MoreActionItemTypeForAsset.Move:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.MoveOfOneCancelled : ToastUtils.BatchDocumentCommandToastType.MoveOfMultipleCancelled;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeMoveCancelled : ToastUtils.BatchDocumentCommandToastType.ToastTypeMoveNCancelled;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCancelledToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
                 case MoreActionItemTypeForAsset.CopyTo:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.CopyOfOneCancelled : ToastUtils.BatchDocumentCommandToastType.CopyOfMultipleCancelled;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeCopyCancelled : ToastUtils.BatchDocumentCommandToastType.ToastTypeCopyNCancelled;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCancelledToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }
                 case MoreActionItemTypeForAsset.Delete:
                     {
-                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.DeleteOfOneCancelled : ToastUtils.BatchDocumentCommandToastType.DeleteOfMultipleCancelled;
+                        var type = operationInitiatedForOnlyOneDocument ? ToastUtils.BatchDocumentCommandToastType.ToastTypeDeleteCancelled : ToastUtils.BatchDocumentCommandToastType.ToastTypeDeleteNCancelled;
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCancelledToastForBatchDocumentCommand(type, countOfDocuments));
                         break;
                     }

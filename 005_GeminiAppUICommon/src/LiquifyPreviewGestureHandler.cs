@@ -449,7 +449,7 @@ namespace GeminiAppUICommon
                 _currentTimestamp = samplePoint.Timestamp / kTimeStampNormalizationFactor;
                 // The device type is rebuilt from _isPen because buffered points do not carry one;
                 // pen pressure and tilt are read again for each point.
-                UpdatePressureAndAngle(samplePoint.Pressure, _isPen ? Gesture.InputDeviceType.Stylus : Gesture.InputDeviceType.Other, samplePoint.XTilt, samplePoint.YTilt);
+                UpdatePressureAndAngle(samplePoint.Pressure, _isPen ? Gesture.InputDeviceType.Stylus : Gesture.InputDeviceType.Finger, samplePoint.XTilt, samplePoint.YTilt);
                 double duration = _currentTimestamp - _previousTimestamp;
                 Point translation = new Point(_currentPoint.X - _previousTouchPoint.X, _currentPoint.Y - _previousTouchPoint.Y);
                 // Points with no time gap or no movement are dropped and leave the baseline

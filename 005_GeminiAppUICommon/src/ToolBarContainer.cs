@@ -101,7 +101,7 @@ namespace GeminiAppUICommon
         {
             // Only a docked-in panel on a transient toolbar is re-centred. Detached panels keep
             // their own position.
-            if (_toolBarOption.ToolsOptionState() == ToolBarOptionContainer.State.In && _isTransient)
+            if (_toolBarOption.ToolsOptionState() == ToolBarOptionContainer.State.Docked && _isTransient)
             {
                 // Centres the options panel on the bar, with a 4 px upward nudge. For example,
                 // PageHeight 800, ActualWidth 60, _toolBarHeight 400 and a panel height of 200
@@ -119,7 +119,7 @@ namespace GeminiAppUICommon
         private void ToolsOptionDockingCompleteEventHandler()
         {
             _toolsOptionDockingScheduled = false;
-            if (_toolBarOption.ToolsOptionState() == ToolBarOptionContainer.State.In)
+            if (_toolBarOption.ToolsOptionState() == ToolBarOptionContainer.State.Docked)
             {
                 // (-1, -1) is saved when the panel is docked in, so no floating position is
                 // stored.
