@@ -115,9 +115,9 @@ namespace GeminiAppUICommon
             AnalyticsDataModel analyticsEvent = new AnalyticsDataModel(
                 AnalyticsEventType.Click,
                 isMultiColor ? AnalyticsSubEventType.MultiColor : AnalyticsSubEventType.SingleColor,
-                AnalyticsSubcategoryType.EyedropperTool,
-                AnalyticsWorkflowType.Protools)
-            { UIViewType = AnalyticsUIViewType.ToolOptionsPicker };
+                AnalyticsSubcategoryType.Color,
+                AnalyticsWorkflowType.Canvas)
+            { UIViewType = AnalyticsUIViewType.Panel };
 
             AnalyticsBridge.reportEvent(analyticsEvent);
         }

@@ -225,8 +225,8 @@ namespace GeminiAppUICommon
             // The tool is read at send time, so the event goes to the magic wand subcategory only
             // when the wand is selected, and to fill otherwise.
             bool isWandTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType == ToolType.Wand);
-            AnalyticsSubcategoryType subcategory = isWandTool ? AnalyticsSubcategoryType.MagicWandTool : AnalyticsSubcategoryType.FillTool;
-            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategory, AnalyticsWorkflowType.Protools)
+            AnalyticsSubcategoryType subcategory = isWandTool ? AnalyticsSubcategoryType.WandSettings : AnalyticsSubcategoryType.FillSettings;
+            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategory, AnalyticsWorkflowType.Canvas)
             {
                 EventValue = eventValue
             };

@@ -1006,11 +1006,11 @@ namespace GeminiAppUICommon
 
         private static AnalyticsViewDataModel CreateAnalyticsViewDataModel()
         {
-            var analyticsSubcategoryType = AnalyticsSubcategoryType.ModalTools;
+            var analyticsSubcategoryType = AnalyticsSubcategoryType.Transformation;
             var analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, analyticsSubcategoryType,
-                AnalyticsWorkflowType.ModalToolBar)
+                AnalyticsWorkflowType.Canvas)
             {
-                UIViewType = AnalyticsUIViewType.ToolBar
+                UIViewType = AnalyticsUIViewType.SideBar
             };
             return analyticsViewDataModel;
         }

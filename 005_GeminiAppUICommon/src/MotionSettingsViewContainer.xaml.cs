@@ -195,9 +195,9 @@ namespace GeminiAppUICommon
         /// animation workflow, shown in bottom-panel view mode.
         /// </summary>
         private AnalyticsViewDataModel AnalyticsViewDataModelForMotionSettingsOperation() =>
-            new AnalyticsViewDataModel(AnalyticsEventType.UserAction, AnalyticsSubcategoryType.MotionSettings, AnalyticsWorkflowType.AnimationWorkflow)
+            new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.MotionSettings, AnalyticsWorkflowType.Canvas)
             {
-                UIViewType = AnalyticsUIViewType.BottomPanelViewMode,
+                UIViewType = AnalyticsUIViewType.Panel,
             };
     }
 }

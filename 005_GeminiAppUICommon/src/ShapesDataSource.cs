@@ -730,9 +730,9 @@ namespace GeminiAppUICommon
         /// </summary>
         private AnalyticsViewDataModel createShapeSelectionAnalyticsData(bool isBasicShape)
         {
-            return new AnalyticsViewDataModel(AnalyticsEventType.Click, isBasicShape ? AnalyticsSubcategoryType.BasicShapeButton : AnalyticsSubcategoryType.Shapes, AnalyticsWorkflowType.UsingShapes)
+            return new AnalyticsViewDataModel(AnalyticsEventType.Click, isBasicShape ? AnalyticsSubcategoryType.BasicShapes : AnalyticsSubcategoryType.Shapes, AnalyticsWorkflowType.Canvas)
             {
-                UIViewType = AnalyticsUIViewType.WorkspaceUIView
+                UIViewType = AnalyticsUIViewType.Canvas
             };
         }
     }

@@ -155,7 +155,7 @@ namespace GeminiAppUICommon
 
                 case (int)ShareDocumentMenuItemType.SendToIllustrator:
                     {
-                        ShareEventsBridge.reportSendToIllustratorClick(AnalyticsSubEventType.Utility_SendtoIllustratorClick);
+                        ShareEventsBridge.reportSendToIllustratorClick(AnalyticsSubEventType.SendToIllustrator);
                         ShareExportToDesktopApplication exportToDesktopApp = new ShareExportToDesktopApplication();
                         // This call is not awaited, so the handler returns while the copy is still
                         // being sent.

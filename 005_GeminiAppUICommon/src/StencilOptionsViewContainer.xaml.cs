@@ -59,10 +59,10 @@ namespace GeminiAppUICommon
 
             var analyticsData = new AnalyticsViewDataModel(
                 AnalyticsEventType.Click,
-                AnalyticsSubcategoryType.Stencil,
-                AnalyticsWorkflowType.Toolbox)
+                AnalyticsSubcategoryType.DrawingAid,
+                AnalyticsWorkflowType.Canvas)
             {
-                UIViewType = AnalyticsUIViewType.PopoverMenu
+                UIViewType = AnalyticsUIViewType.List
             };
 
             // The highlight indices 0 to 3 follow the order of the options in StencilOptionsView:
