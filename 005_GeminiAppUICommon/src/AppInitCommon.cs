@@ -386,7 +386,7 @@ namespace GeminiAppUICommon
             }
             catch (Exception exception)
             {
-                LogUtil.LogException(ErrorCodes.OSAPP_BASE_DIALOG_EXCEPTION, exception.Message);
+                LogUtil.LogException(ErrorCodes.ShowSpectrumDialogError, exception.Message);
             }
         }
 
@@ -482,7 +482,7 @@ namespace GeminiAppUICommon
             // Not awaited, so the session may not be granted before AppDidEnterBackground runs,
             // and the disposal below may come before the request ends; a request that finds a
             // session already open returns Denied and logs it.
-            TryRequestExtendedExecutionSessionAsync("Suspending Tasks", ErrorCodes.OSAPP_EXTENDEDEXECUTIONSESSION_SUSPENDING);
+            TryRequestExtendedExecutionSessionAsync("Suspending Tasks", ErrorCodes.ErrorSuspendingApp);
 
             ApplicationBridge.AppDidEnterBackground();
 
@@ -496,7 +496,7 @@ namespace GeminiAppUICommon
 
         public void OnResuming(Object sender, Object e)
         {
-            TryRequestExtendedExecutionSessionAsync("Resuming Tasks", ErrorCodes.OSAPP_EXTENDEDEXECUTIONSESSION_RESUMING);
+            TryRequestExtendedExecutionSessionAsync("Resuming Tasks", ErrorCodes.ErrorResumingApp);
 
             // Foreground work is sent only after app init has fully finished.
             if (ApplicationBridge.Instance().InitializationState() == AppInitializationState.APP_INIT_DONE)
@@ -653,7 +653,7 @@ namespace GeminiAppUICommon
                                 }
                                 catch (Exception exception)
                                 {
-                                    LogUtil.LogException(ErrorCodes.OSAPP_BASE_DELETE_IMPORTED_FILES_ERROR, exception.Message);
+                                    LogUtil.LogException(ErrorCodes.ErrorDeletingTempFile, exception.Message);
                                 }
 
                                 AppInitCommon target;

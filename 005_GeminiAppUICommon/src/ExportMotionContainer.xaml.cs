@@ -137,7 +137,7 @@ namespace GeminiAppUICommon
             if (!finished)
             {
                 GenerateCompleteHandler();
-                ExportComplete(false, gemini_ui.ErrorCodes.ExportMotionFailed);
+                ExportComplete(false, gemini_ui.ErrorCodes.ExportDocumentError);
                 return;
             }
 
@@ -210,8 +210,8 @@ namespace GeminiAppUICommon
                 }
                 catch (Exception exception)
                 {
-                    LogUtil.LogException(gemini_ui.ErrorCodes.ExportMotionFailed, exception.Message);
-                    ExportComplete(false, gemini_ui.ErrorCodes.ExportMotionFailed);
+                    LogUtil.LogException(gemini_ui.ErrorCodes.ExportDocumentError, exception.Message);
+                    ExportComplete(false, gemini_ui.ErrorCodes.ExportDocumentError);
                 }
             }
 
@@ -243,7 +243,7 @@ namespace GeminiAppUICommon
             if (!finished)
             {
                 GenerateCompleteHandler();
-                ExportComplete(false, gemini_ui.ErrorCodes.ExportMotionFailed);
+                ExportComplete(false, gemini_ui.ErrorCodes.ExportDocumentError);
                 return;
             }
 
@@ -309,8 +309,8 @@ namespace GeminiAppUICommon
                 }
                 catch (Exception exception)
                 {
-                    LogUtil.LogException(gemini_ui.ErrorCodes.ExportMotionFailed, exception.Message);
-                    ExportComplete(false, gemini_ui.ErrorCodes.ExportMotionFailed);
+                    LogUtil.LogException(gemini_ui.ErrorCodes.ExportDocumentError, exception.Message);
+                    ExportComplete(false, gemini_ui.ErrorCodes.ExportDocumentError);
                 }
             }
 

@@ -256,7 +256,7 @@ namespace GeminiAppUICommon
                 }
                 // This runs after the UI-thread hide has completed or been awaited, so the failure
                 // toast and the caller's handler come after the spinner is gone.
-                this.ExportComplete(false, ErrorCodes.FAILED_PREVIEW_EXPORT_TIMELAPSE);
+                this.ExportComplete(false, ErrorCodes.ExportDocumentError);
             }
             else
             {
@@ -294,8 +294,8 @@ namespace GeminiAppUICommon
                     {
                         // A missing or unreadable video path ends up here; the failure toast is
                         // shown, but the spinner is still hidden by the call below.
-                        LogUtil.LogException(ErrorCodes.FAILED_PREVIEW_EXPORT_TIMELAPSE, ex.Message);
-                        this.ExportComplete(false, ErrorCodes.FAILED_PREVIEW_EXPORT_TIMELAPSE);
+                        LogUtil.LogException(ErrorCodes.ExportDocumentError, ex.Message);
+                        this.ExportComplete(false, ErrorCodes.ExportDocumentError);
                     }
                 }
                 this.TimelapseGeneratedComplete();

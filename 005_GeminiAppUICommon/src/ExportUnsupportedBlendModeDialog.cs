@@ -35,7 +35,7 @@ namespace GeminiAppUICommon
             }
             catch (Exception e)
             {
-                LogUtil.LogException(ErrorCodes.ImportFromPsd, e.Message);
+                LogUtil.LogException(ErrorCodes.PSDFilePickerError, e.Message);
             }
         }
 

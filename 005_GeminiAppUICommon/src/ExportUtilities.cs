@@ -84,7 +84,7 @@ namespace GeminiAppUICommon
             catch (Exception e)
             {
                 ShareEventsBridge.reportExportFailure();
-                LogUtil.LogException(ErrorCodes.SHARE_LOCAL_SAVE, e.Message);
+                LogUtil.LogException(ErrorCodes.ShareSaveImageInFileError, e.Message);
             }
         }
         
@@ -153,7 +153,7 @@ namespace GeminiAppUICommon
                 }
                 catch (Exception e)
                 {
-                    LogUtil.LogException(ErrorCodes.EXPORT_SYSTEM_BRIDGE_ERROR, e.Message);
+                    LogUtil.LogException(ErrorCodes.ExportDocumentError, e.Message);
                 }
             }
         }
@@ -182,7 +182,7 @@ namespace GeminiAppUICommon
             }
             catch (Exception e)
             {
-                LogUtil.LogException(ErrorCodes.EXPORT_SYSTEM_BRIDGE_ERROR, e.Message);
+                LogUtil.LogException(ErrorCodes.ExportDocumentError, e.Message);
             }
         }
 
@@ -373,7 +373,7 @@ namespace GeminiAppUICommon
                 {
                     // Any failure while getting, moving or deleting the files ends here and is
                     // logged.
-                    LogUtil.LogException(ErrorCodes.EXPORT_SYNC_SAVE_TO_SHARE_FOLDER_FILE_FAILED, e.Message);
+                    LogUtil.LogException(ErrorCodes.ShareSaveImageInFileError, e.Message);
                 }
                 finally
                 {

@@ -135,7 +135,7 @@ namespace GeminiAppUICommon
             {
                 // Failures to show the dialog are logged under the recovery error code and not
                 // rethrown.
-                LogUtil.LogException(ErrorCodes.RECOVERY_FILE_READ_FAILED, e.Message);
+                LogUtil.LogException(ErrorCodes.RetryRecoveryDialogError, e.Message);
             }
         }
 

@@ -642,7 +642,7 @@ namespace GeminiAppUICommon
 
                 string title = LocalizationUtils.GetLocalizedString("GEM_LOW_STORAGE_TITLE");
                 string confirmBtnTxt = LocalizationUtils.GetLocalizedString("GEM_PSD_ERROR_ALERT_ACTION");
-                ShowErrorAlertDialog(SpectrumDialogType.Confirmation, title, textToAppend, confirmBtnTxt, null, null, null, ErrorCodes.LowOnStorage, afterErrorDialogHiddenDelegate);
+                ShowErrorAlertDialog(SpectrumDialogType.Confirmation, title, textToAppend, confirmBtnTxt, null, null, null, ErrorCodes.MinSpaceNotAvailableToInitPieError, afterErrorDialogHiddenDelegate);
                 ChangeCloudSyncStatusIcon(CloudUtilitiesBridge.Instance, CloudUtilitiesBridge.Instance.GetCloudSyncStatus());
             }
             else

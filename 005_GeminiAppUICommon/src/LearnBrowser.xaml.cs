@@ -248,7 +248,7 @@ public sealed partial class LearnBrowser : UserControl
         }
         catch (Exception e)
         {
-            LogUtil.LogException(ErrorCodes.EID_LEARN_SPINNER_CRASH_WEB_TUTORIAL, e.Message);
+            LogUtil.LogException(ErrorCodes.WebLessonLoadingSpinnerError, e.Message);
         }
     }
 

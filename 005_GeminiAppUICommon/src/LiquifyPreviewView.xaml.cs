@@ -211,7 +211,7 @@ public sealed partial class LiquifyPreviewView : UserControl, INotifyPropertyCha
             }
             catch (Exception ex)
             {
-                LogUtil.LogException(ErrorCodes.LIQUIFY_PREVIEW_VIEW_PANEL_COULD_NOT_ADD_GESTURES, ex.Message);
+                LogUtil.LogException(ErrorCodes.LiquifyPreviewAddGestureError, ex.Message);
             }
         }
     }
@@ -267,7 +267,7 @@ public sealed partial class LiquifyPreviewView : UserControl, INotifyPropertyCha
                 }
                 catch (Exception ex)
                 {
-                    LogUtil.LogException(ErrorCodes.LIQUIFY_PREVIEW_VIEW_PANEL_COULD_NOT_REMOVE_GESTURES, ex.Message);
+                    LogUtil.LogException(ErrorCodes.LiquifyPreviewDetachGestureError, ex.Message);
                 }
             }
             _loadedEvents = false;

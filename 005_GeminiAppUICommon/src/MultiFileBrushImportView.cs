@@ -125,7 +125,7 @@ namespace GeminiAppUICommon
                 }
                 catch (Exception exc)
                 {
-                    LogUtil.LogException(ErrorCodes.E_FILE_IMPORT_TEMP_FOLDER, exc.Message);
+                    LogUtil.LogException(ErrorCodes.ErrorCreatingTempFile, exc.Message);
                 }
 
                 if (temporaryFile != null)
@@ -142,7 +142,7 @@ namespace GeminiAppUICommon
                         }
                         catch (Exception exc)
                         {
-                            LogUtil.LogException(ErrorCodes.E_FILE_DELETION, exc.Message);
+                            LogUtil.LogException(ErrorCodes.ErrorDeletingTempFile, exc.Message);
                         }
 
                         // An error caused by user cancellation is not counted, so cancelling alone

@@ -106,7 +106,7 @@ namespace GeminiAppUICommon {
             }
             catch (Exception e)
             {
-                LogUtil.LogException(ErrorCodes.ExportPSDFailure, e.Message);
+                LogUtil.LogException(ErrorCodes.FileSaveAsPSDError, e.Message);
             }
         }
 
