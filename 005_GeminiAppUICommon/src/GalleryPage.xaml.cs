@@ -748,7 +748,7 @@ namespace GeminiAppUICommon
                     // main window root is restored before showing the message dialog.
                     if (this.XamlRoot == null)
                     {
-                        this.XamlRoot = XamlUtils.GetMainWindowXamlRoot();
+                        this.XamlRoot = XamlUtils.RootElement;
                     }
                     // Show progress spinner here until we reached the URL Open, to handle network latency
                     ShowMessageDialogAfterDelay(this, null, LocalizationUtils.GetLocalizedString("GEM_OPEN_WEB_ON_BROWSER"));

@@ -1056,7 +1056,7 @@ namespace GeminiAppUICommon
 
         private bool DragModeActive(StackView stackView)
         {
-            return _interactionManager.PointerExistsForUserAction(UserAction.StackViewDragging);
+            return _interactionManager.PointerExistsForUserAction(UserAction.Drag);
         }
 
         private void LayerTargetChangedForLayerIdentifier(string identifier, LayerTarget newTarget)

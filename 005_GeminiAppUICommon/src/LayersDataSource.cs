@@ -204,7 +204,7 @@ namespace GeminiAppUICommon
         {
             // FindLayer is dereferenced directly, so an unknown identifier throws here.
             var layerType = _bridgeContainer.LayersBridge(bridge => bridge.FindLayer(layerIdentifier).Type);
-            var badgeType = LayerBadgeType.BadgeTypeNone;
+            var badgeType = LayerBadgeType.untyped;
 
             switch (layerType)
             {
@@ -212,7 +212,7 @@ namespace GeminiAppUICommon
                     badgeType = LayerBadgeType.group;
                     break;
                 case LayerType.text:
-                    badgeType = LayerBadgeType.BadgeTypeText;
+                    badgeType = LayerBadgeType.availableFontText;
                     break;
                 
                 case LayerType.LayerTypeVideo:
@@ -241,11 +241,11 @@ namespace GeminiAppUICommon
                         .LayersBridge(bridge => bridge.FindLayer(layerIdentifier))).Guid;
                     if (_bridgeContainer.TextBridge(bridge => bridge.HasMissingFonts(resolvedLayerIdentifier)))
                     {
-                        badgeType = LayerBadgeType.BadgeTypeMissingFonts;
+                        badgeType = LayerBadgeType.missingFontText;
                     }
                     else if (_bridgeContainer.TextBridge(bridge => bridge.HasUnavailableFonts(resolvedLayerIdentifier)))
                     {
-                        badgeType = LayerBadgeType.BadgeTypeFontUnavailable;
+                        badgeType = LayerBadgeType.unavailableFontText;
                     }
                     else
                     {

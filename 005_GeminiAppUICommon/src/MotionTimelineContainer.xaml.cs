@@ -544,7 +544,7 @@ namespace GeminiAppUICommon
 
         private bool DragModeActive(MotionFramesStackView stackView)
         {
-            return _interactionManager.PointerExistsForUserAction(UserAction.DragDrop);
+            return _interactionManager.PointerExistsForUserAction(UserAction.Drag);
         }
 
         private bool IsMotionBrushLayer(string identifier)

@@ -475,10 +475,10 @@ namespace GeminiAppUICommon
             // Sort directions other than Asc and Desc are reported with an empty direction string.
             switch (order)
             {
-                case gemini_uwp_bridge.athena_model.SortDirection.Asc:
+                case gemini_uwp_bridge.athena_model.SortDirection.Ascending:
                     sortDirectionString = "ascending";
                     break;
-                case gemini_uwp_bridge.athena_model.SortDirection.Desc:
+                case gemini_uwp_bridge.athena_model.SortDirection.Descending:
                     sortDirectionString = "descending";
                     break;
             }

@@ -305,9 +305,9 @@ namespace GeminiAppUICommon
                 // The item's SortOrder drives which date it displays. With DATE_SHARED selected,
                 // each item is marked DATE_CREATED instead, while SortField itself stays
                 // DATE_SHARED.
-                if (document.SortOrder == SortOrder.DATE_SHARED) // treat documents with the same 'Shared' date as 'CreatedDate'
+                if (document.SortOrder == SortOrder.Shared) // treat documents with the same 'Shared' date as 'CreatedDate'
                 {
-                    document.SortOrder = SortOrder.DATE_CREATED;
+                    document.SortOrder = SortOrder.Added;
                 }
                 // The handler detaches itself on its first call, so each document requests a
                 // thumbnail at most once.
@@ -356,9 +356,9 @@ namespace GeminiAppUICommon
                         AssetSize = "",
                         IsEnabled = asset.IsEnabled
                     };
-                    if (document.SortOrder == SortOrder.DATE_SHARED) // treat documents with the same 'Shared' date as 'CreatedDate'
+                    if (document.SortOrder == SortOrder.Shared) // treat documents with the same 'Shared' date as 'CreatedDate'
                     {
-                        document.SortOrder = SortOrder.DATE_CREATED;
+                        document.SortOrder = SortOrder.Added;
                     }
                     document.RequestRenditionEvent += OnRequestRendition;
 
@@ -464,9 +464,9 @@ namespace GeminiAppUICommon
                 AssetSize = "",
                 IsEnabled = asset.IsEnabled
             };
-            if (document.SortOrder == SortOrder.DATE_SHARED) // treat documents with the same 'Shared' date as 'CreatedDate'
+            if (document.SortOrder == SortOrder.Shared) // treat documents with the same 'Shared' date as 'CreatedDate'
             {
-                document.SortOrder = SortOrder.DATE_CREATED;
+                document.SortOrder = SortOrder.Added;
             }
             return document;
         }

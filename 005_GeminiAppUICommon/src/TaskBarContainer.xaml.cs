@@ -1069,7 +1069,7 @@ namespace GeminiAppUICommon
         private void ShowAddLayerFlyout(FrameworkElement anchorElement)
         {
             SetPopupConfigurations(anchorElement);
-            var addLayerListOptions = new SelectList(AddLayerListOptions(), null, SelectListItemSelectedIndicatorType.Check);
+            var addLayerListOptions = new SelectList(AddLayerListOptions(), null, SelectListItemSelectedIndicatorType.CheckMark);
 
             var popupControl = new AthenaPopup(anchorElement as Control)
             {
