@@ -1,6 +1,5 @@
 using CommunityToolkit.WinUI.UI.Controls;
 using gemini_ui;
-using gemini_ui.core;
 using GeminiAppUICommon;
 using Microsoft.UI;
 using Microsoft.UI.Input;
@@ -19,22 +18,14 @@ using Windows.Storage;
 using Windows.UI;
 using Windows.UI.Core;
 using Windows.UI.Popups;
-using Windows.UI.Xaml.Shapes;
-using Windows.UI.Xaml.Media.Animation;
-using gemini_ui.markers;
 using RelativePanel = Microsoft.UI.Xaml.Controls.RelativePanel;
 using Visibility = Microsoft.UI.Xaml.Visibility;
 using Windows.System.Display;
-using Windows.UI.Xaml.Navigation;
-using gemini_ui.tool_options;
-using gemini_ui.tool_manager;
 using gemini_ui.grid;
-using gemini_ui.input_handling;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage.Streams;
 using Windows.UI.Input.Inking;
 using gemini_uwp_bridge;
-using CanvasControl = gemini_ui.CanvasControl;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Windows.Storage.Pickers;
 using Windows.UI.Text;
@@ -49,6 +40,16 @@ namespace GeminiAppUICommon
     public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardShortcutProcessorDelegate, IKeyboardShortcutActionDelegate
     {
         #region Layout
+
+        // The elements EditorPage.xaml names; InitializeComponent below builds them in code.
+        private EditorPage _editorPage;
+        private RelativePanel _hostPanel;
+        private Grid _gridContainer;
+        private TopBarContainer _topBarContainer;
+        private DropShadowPanel _exitFullScreenControl;
+        private Button _exitFullScreenButton;
+        private SpectrumTooltip _exitFullscreenButtonTooltip;
+        private Image _fullscreenIcon;
 
         /// <summary>
         /// The template wraps the content in a bare Border, so its background can be bound to a
@@ -341,9 +342,9 @@ namespace GeminiAppUICommon
                 case SidePanelMode.layerProperties:
                     return TaskBarItemType.LayerPropertiesButton;
                 case SidePanelMode.precision:
-                    return TaskBarItemType.Precision;
+                    return TaskBarItemType.PrecisionPanelButton;
                 case SidePanelMode.comments:
-                    return TaskBarItemType.Comments;
+                    return TaskBarItemType.CommentsPanelButton;
                 // Any mode without a task bar button, including None, maps to
                 // TaskBarItemType.None.
                 default:
