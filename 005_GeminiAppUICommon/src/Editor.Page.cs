@@ -388,7 +388,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private DocumentSettingsRotateDirection RotationDirectionFromNewOrientation(DisplayOrientations newOrientation)
         {
-            DocumentSettingsRotateDirection rotateDirectionToDo = DocumentSettingsRotateDirection.CounterClockwise;
+            DocumentSettingsRotateDirection rotateDirectionToDo = DocumentSettingsRotateDirection.CounterClockwise90;
 
             switch (_prevOrientation)
             {
@@ -601,7 +601,7 @@ namespace GeminiAppUICommon
                                           SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = _saveMenu,
-                PopupAnimation = PopupAnimation.SlideFromRight,
+                PopupAnimation = PopupAnimation.RightToLeft,
                 VerticalOffset = _popupVerticalOffset,
                 LightDismissalOption = false,
                 PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
@@ -641,7 +641,7 @@ namespace GeminiAppUICommon
                                           SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = _gridEditMenu,
-                PopupAnimation = PopupAnimation.SlideFromRight,
+                PopupAnimation = PopupAnimation.RightToLeft,
                 VerticalOffset = _popupVerticalOffset,
                 LightDismissalOption = false,
                 PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
@@ -677,7 +677,7 @@ namespace GeminiAppUICommon
         // key-binded to Ctrl + S
         private void SaveWithKeyboardShortcut()
         {
-            SaveNow(SaveSource.Keyboard);
+            SaveNow(SaveSource.kSaveKeyboardShortcut);
         }
 
         private void SaveNow(SaveSource source)
@@ -692,7 +692,7 @@ namespace GeminiAppUICommon
 
             switch (source)
             {
-                case SaveSource.Keyboard:
+                case SaveSource.kSaveKeyboardShortcut:
                     subcategory = AnalyticsSubcategoryType.kSaveNowKeyboard;
                     break;
                 case SaveSource.Timer:

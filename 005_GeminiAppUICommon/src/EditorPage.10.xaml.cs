@@ -115,11 +115,11 @@ namespace GeminiAppUICommon
                             // taskbar width plus its own width so it slides fully off screen. Left
                             // toolbar layouts move it positively and right layouts negatively. The
                             // final false marks the stack as not visible.
-                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth : -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth), false);
+                            RepositionLayerStackPanel(shouldAnimate: true, finalPosition: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth : -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth), false);
                         }
                         else
                         {
-                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
+                            RepositionLayerStackPanel(shouldAnimate: true, finalPosition: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
                         }
                     }
 
@@ -226,13 +226,13 @@ namespace GeminiAppUICommon
                         // layer is hidden.
                         if (isTransformMode && (shouldHideLayerStackInTransformMode || isAnyAncestorHidden) || isGridEditMode || isLiquifyMode)
                         {
-                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth : -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth), false);
+                            RepositionLayerStackPanel(shouldAnimate: true, finalPosition: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth : -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth), false);
                         }
                         else
                         {
                             // Otherwise shift the stack only by the taskbar width, which follows
                             // the taskbar as it slides out, and keep the stack visible.
-                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
+                            RepositionLayerStackPanel(shouldAnimate: true, finalPosition: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
                         }
                     }
                 }
@@ -266,7 +266,7 @@ namespace GeminiAppUICommon
                         // is, because that panel already occupies the offset.
                         if (!IsSidePanelVisibleInMode(SidePanelMode.layerProperties))
                         {
-                            RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
+                            RepositionLayerStackPanel(shouldAnimate: true, finalPosition: _isLeftToolbar ? _taskBarContainer.ActualWidth : -_taskBarContainer.ActualWidth, _layerStackVisible);
                         }
                     }
 
@@ -329,7 +329,7 @@ namespace GeminiAppUICommon
                         // with a 320-wide panel and a right toolbar, it moves by +320.
                         double taskbarPanelViewAnimationWidth = _taskbarPanelView.IsContentPresented() ? _taskbarPanelView.Width : 0;
                         double direction = _isLeftToolbar ? -taskbarPanelViewAnimationWidth : taskbarPanelViewAnimationWidth;
-                        RepositionLayerStackPanel(shouldAnimate: true, by: direction, _layerStackVisible);
+                        RepositionLayerStackPanel(shouldAnimate: true, finalPosition: direction, _layerStackVisible);
                     }
 
                     ((TranslateTransform)_taskBarContainer.RenderTransform).AnimateDoubleProperty("X", from: ((TranslateTransform)_taskBarContainer.RenderTransform).X,
@@ -357,12 +357,12 @@ namespace GeminiAppUICommon
                 {
                     // When hiding, the offset also includes the side panel width if a panel is
                     // shown, so the stack clears the panel as well as the taskbar.
-                    RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth + taskbarPanelViewAnimationWidth :
+                    RepositionLayerStackPanel(shouldAnimate: true, finalPosition: _isLeftToolbar ? _taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth + taskbarPanelViewAnimationWidth :
                         -(_taskBarContainer.ActualWidth + _layerAndPropertiesStackPanel.ActualWidth + taskbarPanelViewAnimationWidth), false);
                 }
                 else
                 {
-                    RepositionLayerStackPanel(shouldAnimate: true, by: _isLeftToolbar ? -taskbarPanelViewAnimationWidth : taskbarPanelViewAnimationWidth, true);
+                    RepositionLayerStackPanel(shouldAnimate: true, finalPosition: _isLeftToolbar ? -taskbarPanelViewAnimationWidth : taskbarPanelViewAnimationWidth, true);
                 }
                 // The flag flips after the animation is queued. RepositionLayerStackPanel is given
                 // the new state explicitly rather than reading this field.
@@ -524,7 +524,7 @@ namespace GeminiAppUICommon
                 // the item that is already shown falls through to closing it.
                 if ((_taskbarPanelView.IsContentPresented() && SelectedTaskBarItemType() != buttonType) || !_taskbarPanelView.IsContentPresented())
                 {
-                    if (buttonType == TaskBarItemType.TASKBAR_ITEM_COMMENTS)
+                    if (buttonType == TaskBarItemType.CommentsPanelButton)
                     {
                         // The comments panel is not shown here. The flag marks it as pending and
                         // the save is started, so the panel can be opened after the save finishes.
@@ -583,7 +583,7 @@ namespace GeminiAppUICommon
                 }
                 else if (_taskbarPanelView.IsContentPresented() && !pathMode)
                 {
-                    if (SelectedTaskBarItemType() == TaskBarItemType.TASKBAR_ITEM_COMMENTS)
+                    if (SelectedTaskBarItemType() == TaskBarItemType.CommentsPanelButton)
                     {
                         _bridgeContainer.AnnotationViewContainerBridge(bridge => { bridge.SetAnnotationsVisible(false); });
                     }

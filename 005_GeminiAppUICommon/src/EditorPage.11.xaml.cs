@@ -277,7 +277,7 @@ namespace GeminiAppUICommon
             _editorPage.BottomAppBar = null;
             // The selection is kept when focus moves to text properties or comments, or when the
             // style button started the hide.
-            if (focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_PROPERTIES_BUTTON &&
+            if (focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.StyleTextButton &&
                 focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_COMMENT_BUTTON &&
                 !_styleTextButtonTapped)
             {
@@ -290,7 +290,7 @@ namespace GeminiAppUICommon
                 // own panel. Otherwise the two would compete.
                 if (focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.PROPERTIES_PANEL_BUTTON &&
                     focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.PARAGRAPH_BUTTON &&
-                    focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_PROPERTIES_BUTTON &&
+                    focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.StyleTextButton &&
                     focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_STYLES_PANEL_BUTTON &&
                     focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_LAYOUT_PANEL_BUTTON &&
                     focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_ENHANCEMENT_BUTTON)

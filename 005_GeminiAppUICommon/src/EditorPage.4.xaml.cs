@@ -517,7 +517,7 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify(kNotifyDocumentRotation, true);
                     Action rotateCounterClockwiseAction = () =>
                     {
-                        _bridgeContainer.DrawingViewBridge((bridge) => bridge.ApplyDocumentRotate(DocumentSettingsRotateDirection.CounterClockwise));
+                        _bridgeContainer.DrawingViewBridge((bridge) => bridge.ApplyDocumentRotate(DocumentSettingsRotateDirection.CounterClockwise90));
                         _canvasView.IsDocumentUndergoingRotation = true;
                     };
                     StartDocumentTransformOperation(rotateCounterClockwiseAction);
