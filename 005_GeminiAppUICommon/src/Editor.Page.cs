@@ -110,6 +110,7 @@ namespace GeminiAppUICommon
                 // Sets the document view to receive user input
                 _bridgeContainer.DrawingViewBridge(
                     bridge => bridge?.SetInputSource(_canvasView.SoftInputSource));
+                return true;
             };
 
             _queueObject.EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, f);
@@ -246,6 +247,7 @@ namespace GeminiAppUICommon
                 {
                     lessonContainer.LoadLesson(update);
                 }
+                return true;
             };
 
             TimeSpan delayInterval = TimeSpan.FromMilliseconds(delayTime);

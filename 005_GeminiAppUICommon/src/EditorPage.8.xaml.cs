@@ -313,6 +313,7 @@ public sealed partial class EditorPage :
                 currentX += deltaX;
                 currentY += deltaY;
                 _nudgeTool.Margin = new Thickness(currentX, currentY, 0, 0);
+                return true;
             });
 
             TimeSpan delay = TimeSpan.FromMilliseconds(kDocumentTimelineContainerLeftOffset);
@@ -322,7 +323,7 @@ public sealed partial class EditorPage :
             ThreadPoolTimer DelayTimer = ThreadPoolTimer.CreateTimer(
                 async (source) =>
                 {
-                    queueObject.ExecuteInDispatcherThread(f);
+                    await queueObject.EnqueueInDispatcherQueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal, f);
                 },
                 delay);
 
@@ -406,13 +407,14 @@ public sealed partial class EditorPage :
                 currentX += deltaX;
                 currentY += deltaY;
                 _touchModifier.Margin = new Thickness(currentX, currentY, 0, 0);
+                return true;
             });
 
             TimeSpan delay = TimeSpan.FromMilliseconds(kDocumentTimelineContainerLeftOffset);
             ThreadPoolTimer DelayTimer = ThreadPoolTimer.CreateTimer(
                 async (source) =>
                 {
-                    queueObject.ExecuteInDispatcherThread(f);
+                    await queueObject.EnqueueInDispatcherQueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal, f);
                 },
                 delay);
 
