@@ -29,7 +29,7 @@ namespace GeminiAppUICommon
     public sealed class BrushImportView
     {
 
-        public void StartImportWithProgressBridge(AsyncProgressBridge asyncProgressBridge, StorageFile fileToImport, bool convertToDCX)
+        public void StartImportWithProgressBridge(AsyncProgressBridge asyncProgressBridge, StorageFile fileToImport, bool convertToDCX = false)
         {
             // Bind Progress feedback
             WeakReference<BrushImportView> weakRef = new WeakReference<BrushImportView>(this);

@@ -145,7 +145,7 @@ namespace GeminiAppUICommon
         /// A second request while the panel is already showing is ignored. The controller exists
         /// only between show and dismiss.
         /// </summary>
-        void ShowAppSettingsPanel(object sender)
+        void ShowAppSettingsPanel(object sender = null)
         {
             if (_appSettingsPanelController == null)
             {

@@ -512,7 +512,7 @@ namespace GeminiAppUICommon
             }
         }
 
-        private void ShowDocumentOperationProgressBarDialogAsync(string titleText, string subtitleText, double timeInSec, ProgressIndicatorCancelHandler cancelHandler)
+        private void ShowDocumentOperationProgressBarDialogAsync(string titleText, string subtitleText, double timeInSec, ProgressIndicatorCancelHandler cancelHandler = null)
         {
             try
             {

@@ -17,7 +17,7 @@ namespace GeminiAppUICommon
         /// sender is used only as the parent element. When it is not a UIElement, ParentElement is
         /// null.
         /// </summary>
-        public UpcomingFeaturesPopup(bool showFullList, object sender)
+        public UpcomingFeaturesPopup(bool showFullList, object sender = null)
         {
             _upcomingFeaturesContainer = new UpcomingFeaturesContainer(showFullList);
             _upcomingFeaturesContainer.PreviewKeyDown += UpcomingFeaturesContainerPreviewKeyDown;
