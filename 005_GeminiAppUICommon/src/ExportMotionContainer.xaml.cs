@@ -9,7 +9,7 @@ using Microsoft.UI.Xaml;
 
 namespace GeminiAppUICommon
 {
-    public sealed partial class ExportMotionContainer
+    public sealed partial class ExportMotionContainer : Microsoft.UI.Xaml.Controls.UserControl
     {
         private BridgeContainer _bridgeContainer;
         private ExportMotionAsyncProgressBridge _asyncExportMotion;

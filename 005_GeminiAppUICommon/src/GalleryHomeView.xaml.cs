@@ -25,7 +25,7 @@ using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 
 namespace GeminiAppUICommon
 {
-    public sealed partial class GalleryHomeView
+    public sealed partial class GalleryHomeView : UserControl
     {
         private const uint kminWidthForWhatsNew = 694;
         private const uint kHomeViewMaxWidth = 1296;
