@@ -195,7 +195,7 @@ namespace GeminiAppUICommon
         {
             // Only the fill bucket and the wand share these options; switching to any other tool
             // leaves the panel untouched.
-            if (toolArgs.Type != ToolType.FillBucket && toolArgs.Type != ToolType.Wand)
+            if (toolArgs.Type != ToolType.Bucket && toolArgs.Type != ToolType.Wand)
             {
                 return;
             }
@@ -212,7 +212,7 @@ namespace GeminiAppUICommon
             // whether a refresh is needed.
             ToolType selectedTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
 
-            if (selectedTool != ToolType.FillBucket && selectedTool != ToolType.Wand)
+            if (selectedTool != ToolType.Bucket && selectedTool != ToolType.Wand)
             {
                 return;
             }
@@ -225,8 +225,8 @@ namespace GeminiAppUICommon
             // The tool is read at send time, so the event goes to the magic wand subcategory only
             // when the wand is selected, and to fill otherwise.
             bool isWandTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType == ToolType.Wand);
-            AnalyticsSubcategoryType subcategory = isWandTool ? AnalyticsSubcategoryType.MagicWandTool : AnalyticsSubcategoryType.FillTool;
-            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategory, AnalyticsWorkflowType.Protools)
+            AnalyticsSubcategoryType subcategory = isWandTool ? AnalyticsSubcategoryType.WandSettings : AnalyticsSubcategoryType.FillSettings;
+            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategory, AnalyticsWorkflowType.Canvas)
             {
                 EventValue = eventValue
             };
