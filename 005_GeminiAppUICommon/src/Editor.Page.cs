@@ -110,6 +110,7 @@ namespace GeminiAppUICommon
                 // Sets the document view to receive user input
                 _bridgeContainer.DrawingViewBridge(
                     bridge => bridge?.SetInputSource(_canvasView.SoftInputSource));
+                return true;
             };
 
             _queueObject.EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, f);
@@ -246,6 +247,7 @@ namespace GeminiAppUICommon
                 {
                     lessonContainer.LoadLesson(update);
                 }
+                return true;
             };
 
             TimeSpan delayInterval = TimeSpan.FromMilliseconds(delayTime);
@@ -388,7 +390,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private DocumentSettingsRotateDirection RotationDirectionFromNewOrientation(DisplayOrientations newOrientation)
         {
-            DocumentSettingsRotateDirection rotateDirectionToDo = DocumentSettingsRotateDirection.CounterClockwise;
+            DocumentSettingsRotateDirection rotateDirectionToDo = DocumentSettingsRotateDirection.CounterClockwise90;
 
             switch (_prevOrientation)
             {
@@ -601,7 +603,7 @@ namespace GeminiAppUICommon
                                           SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = _saveMenu,
-                PopupAnimation = PopupAnimation.SlideFromRight,
+                PopupAnimation = PopupAnimation.RightToLeft,
                 VerticalOffset = _popupVerticalOffset,
                 LightDismissalOption = false,
                 PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
@@ -641,7 +643,7 @@ namespace GeminiAppUICommon
                                           SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = _gridEditMenu,
-                PopupAnimation = PopupAnimation.SlideFromRight,
+                PopupAnimation = PopupAnimation.RightToLeft,
                 VerticalOffset = _popupVerticalOffset,
                 LightDismissalOption = false,
                 PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
@@ -677,7 +679,7 @@ namespace GeminiAppUICommon
         // key-binded to Ctrl + S
         private void SaveWithKeyboardShortcut()
         {
-            SaveNow(SaveSource.Keyboard);
+            SaveNow(SaveSource.kSaveKeyboardShortcut);
         }
 
         private void SaveNow(SaveSource source)
@@ -692,7 +694,7 @@ namespace GeminiAppUICommon
 
             switch (source)
             {
-                case SaveSource.Keyboard:
+                case SaveSource.kSaveKeyboardShortcut:
                     subcategory = AnalyticsSubcategoryType.kSaveNowKeyboard;
                     break;
                 case SaveSource.Timer:

@@ -12,6 +12,8 @@ namespace GeminiAppUICommon
     public delegate void LayerDeletedHandler(ILayersDataSource sender, string parentIdentifier, string layerIdentifier);
     public delegate void GroupGotFocusHandler(ILayersDataSource sender, string groupInFocusIdentifier);
     public delegate void UpdatedShowMaskOverlayHandler(ILayersDataSource sender, bool showOverlay);
+    public delegate void LayerContentOrMetadataChangedHandler(ILayersDataSource sender, List<string> layerIdentifiers);
+    public delegate void LayersViewModeChangedHandler(ILayersDataSource sender, LayersViewMode layersViewMode);
 
     public sealed class LayersDataSource : ILayersDataSource
     {
@@ -202,15 +204,15 @@ namespace GeminiAppUICommon
         {
             // FindLayer is dereferenced directly, so an unknown identifier throws here.
             var layerType = _bridgeContainer.LayersBridge(bridge => bridge.FindLayer(layerIdentifier).Type);
-            var badgeType = LayerBadgeType.BadgeTypeNone;
+            var badgeType = LayerBadgeType.untyped;
 
             switch (layerType)
             {
                 case LayerType.group:
-                    badgeType = LayerBadgeType.BadgeTypeGroup;
+                    badgeType = LayerBadgeType.group;
                     break;
                 case LayerType.text:
-                    badgeType = LayerBadgeType.BadgeTypeText;
+                    badgeType = LayerBadgeType.availableFontText;
                     break;
                 
                 case LayerType.LayerTypeVideo:
@@ -239,11 +241,11 @@ namespace GeminiAppUICommon
                         .LayersBridge(bridge => bridge.FindLayer(layerIdentifier))).Guid;
                     if (_bridgeContainer.TextBridge(bridge => bridge.HasMissingFonts(resolvedLayerIdentifier)))
                     {
-                        badgeType = LayerBadgeType.BadgeTypeMissingFonts;
+                        badgeType = LayerBadgeType.missingFontText;
                     }
                     else if (_bridgeContainer.TextBridge(bridge => bridge.HasUnavailableFonts(resolvedLayerIdentifier)))
                     {
-                        badgeType = LayerBadgeType.BadgeTypeFontUnavailable;
+                        badgeType = LayerBadgeType.unavailableFontText;
                     }
                     else
                     {
