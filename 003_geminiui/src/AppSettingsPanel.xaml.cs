@@ -13,9 +13,7 @@ using Windows.System;
 using Windows.UI.Input;
 using Windows.UI.Popups;
 using WinRT.Interop;
-using static gemini_uwp_bridge.Bridge_ModelDownloadServiceEventHandlers;
 using Windows.UI.ViewManagement;
-using static gemini_ui.Constants;
 using Point = Windows.Foundation.Point;
 using Adobe.SpectrumComponents.Controls;
 

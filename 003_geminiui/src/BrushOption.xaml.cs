@@ -17,7 +17,6 @@ using Microsoft.UI.Xaml.Automation.Peers;
 using gemini_uwp_bridge;
 using Adobe.SpectrumComponents.Utils.Helpers;
 using Microsoft.UI.Xaml.Automation;
-using static gemini_ui.controls.LearnListView;
 
 namespace gemini_ui
 {

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Foundation;
 using Windows.Graphics.Imaging;
-using static gemini_ui.MainUIConstants;
 
 namespace gemini_ui
 {
