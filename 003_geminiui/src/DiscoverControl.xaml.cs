@@ -5,7 +5,6 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using CommunityToolkit.WinUI.UI.Controls;
-using gemini_ui.cache;
 using Microsoft.UI;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;

@@ -1,7 +1,3 @@
-using dm.common.enums;
-using dm.service.enums;
-using gemini_ui.Utils;
-using gemini_ui.ViewModelEnum;
 using Microsoft.UI.Input;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml;
