@@ -8,7 +8,7 @@ namespace gemini_ui
     /// An empty view to be used for the Document Browser component.
     /// This will be used to set the text and image in the empty view.
     /// </summary>
-    public sealed partial class DocumentBrowserEmptyView
+    public sealed partial class DocumentBrowserEmptyView : Microsoft.UI.Xaml.Controls.UserControl
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="DocumentBrowserEmptyView"/> class.

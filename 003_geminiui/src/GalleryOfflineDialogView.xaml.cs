@@ -3,7 +3,7 @@ namespace gemini_ui
     /// <summary>
     /// User Control that contains the offline disclaimer UI for the Document Browser. 
     /// </summary>
-    public sealed partial class GalleryOfflineDialogView
+    public sealed partial class GalleryOfflineDialogView : Microsoft.UI.Xaml.Controls.RelativePanel
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="GalleryOfflineDialogView"/> class.

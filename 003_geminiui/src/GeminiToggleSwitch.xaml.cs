@@ -5,7 +5,7 @@ using Windows.System;
 
 namespace gemini_ui;
 
-public sealed partial class GeminiToggleSwitch
+public sealed partial class GeminiToggleSwitch : Microsoft.UI.Xaml.Controls.UserControl
 {
     private const string PressedState = "Pressed";
     private const string FocusedState = "Focused";

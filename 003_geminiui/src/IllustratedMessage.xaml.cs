@@ -8,7 +8,7 @@ namespace gemini_ui;
 ///     only and flow nicely with the format it is expected to be used in. Positioning will be left to the user of this
 ///     control.
 /// </summary>
-public sealed partial class IllustratedMessage
+public sealed partial class IllustratedMessage : Microsoft.UI.Xaml.Controls.UserControl
 {
     /// <summary>
     /// These properties have no default metadata, so Illustration, Heading and Description start as

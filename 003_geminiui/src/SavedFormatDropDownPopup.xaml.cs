@@ -15,7 +15,7 @@ using WinUIExtensions;
 
 namespace gemini_ui
 {
-    public sealed partial class SavedFormatDropDownPopup
+    public sealed partial class SavedFormatDropDownPopup : Microsoft.UI.Xaml.Controls.UserControl
     {
         /// <summary>
         /// Added to the measured panel width so the drop shadow panel leaves room for the shadow

@@ -5,7 +5,7 @@ using Microsoft.UI.Xaml.Input;
 
 namespace gemini_ui
 {
-    public sealed partial class ShapesHudBar
+    public sealed partial class ShapesHudBar : Microsoft.UI.Xaml.Controls.UserControl
     {
         public event OnShapeHudButtonClicked ButtonClickedEvent;
         private int _pointerId = -1;
