@@ -235,7 +235,7 @@ namespace GeminiAppUICommon
         {
             _appSettingsPanelController.HideAppSettingsPanel(hideWithAnimation: false);
 
-            ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.TUTORIALS, null, null));
+            ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Learn, null, null));
             FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.TOUCH_SHORTCUT, true);
         }
         #endregion

@@ -460,7 +460,7 @@ namespace GeminiAppUICommon
                     _visiblePanelList!.Add(PanelType.ColorPanel);
                     break;
 
-                case ToolType.Bucket:
+                case ToolType.ToolTypeColorFill:
                     // The color fill tool shows the selection panel only when a fill option
                     // applies; otherwise its set stays empty.
                     if (!EnableFillOption()) break;

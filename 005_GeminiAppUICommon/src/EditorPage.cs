@@ -467,7 +467,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     void CloseDocAndOpenLearnLesson(string lessonIdentifier)
     {
         _closeWebView2Processes = false;
-        ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Tutorial));
+        ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Learn));
         GalleryNavigationView.TutorialLessonIdentifierToAutoLoad = lessonIdentifier;
         FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.LearnPath);
     }
@@ -665,14 +665,14 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         // Feature levels with no case here are ignored and leave the current level as it is.
         switch (featureLevel)
         {
-            case InternalAppSettingsFeatureLevel.Beta:
-                FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Beta);
+            case InternalAppSettingsFeatureLevel.Prerelease:
+                FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Prerelease);
                 break;
-            case InternalAppSettingsFeatureLevel.Alpha:
-                FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Alpha);
+            case InternalAppSettingsFeatureLevel.Internal:
+                FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Internal);
                 break;
-            case InternalAppSettingsFeatureLevel.Develop:
-                FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Develop);
+            case InternalAppSettingsFeatureLevel.Custom:
+                FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Development);
                 break;
         }
     }

@@ -329,14 +329,14 @@ namespace GeminiAppUICommon
             // Beta or Release leaves the current level unchanged.
             switch (featureLevel)
             {
-                case InternalAppSettingsFeatureLevel.Alpha:
-                    FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.ALPHA);
+                case InternalAppSettingsFeatureLevel.Internal:
+                    FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Internal);
                     break;
-                case InternalAppSettingsFeatureLevel.Beta:
-                    FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.BETA);
+                case InternalAppSettingsFeatureLevel.Prerelease:
+                    FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Prerelease);
                     break;
-                case InternalAppSettingsFeatureLevel.Release:
-                    FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.RELEASE);
+                case InternalAppSettingsFeatureLevel.Retail:
+                    FeatureSetCommandsBridge.SetFeatureLevel(FeatureLevel.Retail);
                     break;
                 default:
                     break;
@@ -516,7 +516,7 @@ namespace GeminiAppUICommon
                 case NavigateGalleryOnLoadType.Tutorials:
                     ViewNotifications.Notify(
                         "NAVIGATE_GALLERY_NOTIFICATION",
-                        new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.GALLERY_TUTORIALS)
+                        new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Learn)
                     );
                     break;
                 case NavigateGalleryOnLoadType.None:

@@ -306,7 +306,6 @@ namespace GeminiAppUICommon
                 switch (syncStatus)
                 {
                 case CloudSyncStatus.offline:
-                case CloudSyncStatus.offline:
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? 
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSync_Disconnected_28x22_N.png") :
@@ -339,7 +338,6 @@ namespace GeminiAppUICommon
                             new Uri("ms-appx:///gemini_ui/Assets/topBar/S_CloudSyncDefault_28x22_N_D.png");
                         break;
                     case CloudSyncStatus.errorQuotaExceeded:
-                    case CloudSyncStatus.errorOther:
                     case CloudSyncStatus.errorOther:
                         _progressSpinner.Visibility = Visibility.Collapsed;
                         iconUri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
@@ -520,7 +518,7 @@ namespace GeminiAppUICommon
         public void ViewAllTutorials()
         {
             _appSettingsPanelController.HideAppSettingsPanel();
-            GalleryNavigationViewButtonInfo buttonInfo = new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.GALLERY_NAVIGATE_ALL_TUTORIALS_TYPE);
+            GalleryNavigationViewButtonInfo buttonInfo = new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Learn);
             ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", buttonInfo);
         }
 

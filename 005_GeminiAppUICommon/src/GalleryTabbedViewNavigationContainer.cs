@@ -214,7 +214,7 @@ namespace GeminiAppUICommon
 
             switch (type.Type)
             {
-                case GalleryNavigationViewButtonTypeEnum.Gallery:
+                case GalleryNavigationViewButtonTypeEnum.Home:
 
                     // The Contains check makes a repeated request for the shown view a no-op.
                     // Without it the browser would be re-added and another page-view event
@@ -232,7 +232,7 @@ namespace GeminiAppUICommon
                     }
                     break;
 
-                case GalleryNavigationViewButtonTypeEnum.Shared:
+                case GalleryNavigationViewButtonTypeEnum.SharedWithYou:
 
                     if (!_topGalleryContainer.Children.Contains(_sharedDocumentBrowser))
                     {
@@ -245,7 +245,7 @@ namespace GeminiAppUICommon
                     }
                     break;
 
-                case GalleryNavigationViewButtonTypeEnum.Archived:
+                case GalleryNavigationViewButtonTypeEnum.Deleted:
 
                     if (!_topGalleryContainer.Children.Contains(_archivedDocumentBrowser))
                     {
@@ -352,7 +352,7 @@ namespace GeminiAppUICommon
         private void UpdatedHeaderAndTabbedView(XamlRoot xamlRoot)
         {
             // The Archived and Shared views never update the gallery header for breadcrumbs.
-            if (CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.Archived || CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.Shared)
+            if (CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.Deleted || CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.SharedWithYou)
                 return;
 
             // Whether the breadcrumb appears depends on the window and orientation together. When

@@ -70,7 +70,7 @@ namespace GeminiAppUICommon
         }
 
         // Store the prev view type for certain options
-        if (value.Type != GalleryNavigationViewButtonTypeEnum.CreateNewDocument &&
+        if (value.Type != GalleryNavigationViewButtonTypeEnum.Document &&
             value.Type != GalleryNavigationViewButtonTypeEnum.OpenPSD)
         {
           _currentViewType = value;
@@ -85,7 +85,7 @@ namespace GeminiAppUICommon
     private readonly GalleryTabbedViewNavigationContainer _galleryTabbedView = new();
     private LearnBrowser _learnBrowser;
     private readonly GalleryHomeView _galleryHomeView = new(
-      new GalleryFormatPickerDataSource(FormatPickerType.HomeScreen),
+      new GalleryFormatPickerDataSource(FormatPickerType.HomeView),
       new RecentDocumentsDataSource(),
       LocalizationUtils.GetLocalizedString("GEM_HOME_VIEW_WHATS_NEW_TITLE"),
       LocalizationUtils.GetLocalizedString("GEM_HOME_VIEW_WHATS_NEW_SUBTITLE"));
@@ -279,9 +279,9 @@ namespace GeminiAppUICommon
     {
       // After a document is created from one of these views, the gallery returns to home the next
       // time it loads. Home itself and the spaces views are left where they are.
-      if (CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.CloudDocuments ||
+      if (CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.YourFiles ||
           CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.Libraries ||
-          CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.LocalDocuments ||
+          CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.YourFiles ||
           CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.Settings ||
           CurrentViewType.Type == GalleryNavigationViewButtonTypeEnum.Learn)
       {
@@ -385,10 +385,9 @@ namespace GeminiAppUICommon
           _rightGalleryContainer.Children.Add(settingsScroller);
           break;
 
-        case GalleryNavigationViewButtonTypeEnum.LocalDocuments:
-        case GalleryNavigationViewButtonTypeEnum.CloudDocuments:
+        case GalleryNavigationViewButtonTypeEnum.YourFiles:
         case GalleryNavigationViewButtonTypeEnum.Libraries:
-        case GalleryNavigationViewButtonTypeEnum.SpacesBrowser:
+        case GalleryNavigationViewButtonTypeEnum.Space:
         case GalleryNavigationViewButtonTypeEnum.EditDocument:
           // The tabbed view is swapped in again when it is not showing or when it shows a
           // different tab. The equality check compares GalleryNavigationViewButtonInfo values.
@@ -422,7 +421,7 @@ namespace GeminiAppUICommon
         _formatPickerPopup = new AppPopup();
 
         _formatPicker = new FormatPicker(new GalleryFormatPickerDataSource(FormatPickerType.CustomFormatEditor));
-        _formatPicker.AddCustomFormatView(documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>, false, FormatEditorMode.QuickCreate);
+        _formatPicker.AddCustomFormatView(documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>, false, FormatEditorMode.FormatEditorModeCreate);
 
         _formatPicker.PreviewKeyDown += FormatPickerPreviewKeyDownInHomeView;
         _formatPicker.DismissFormatpickerEvent += DismissFormatPickerInHomeView;

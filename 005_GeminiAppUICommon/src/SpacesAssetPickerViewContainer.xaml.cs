@@ -186,7 +186,7 @@ namespace GeminiAppUICommon {
             SpaceBridge selectedSpace = selectedTeam?.SpaceWithID(selectedSpaceID);
 
             // The null-conditional makes both flags false when no view type is set.
-            bool teamsPageVisible = _currentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Teams;
+            bool teamsPageVisible = _currentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Team;
             bool spacesPageVisible = _currentViewType?.Type == GalleryNavigationViewButtonTypeEnum.Space;
 
             // Priority order: a live selected space, then a live selected team, and only then a
@@ -265,7 +265,7 @@ namespace GeminiAppUICommon {
                     _spacesAssetPickerNavigationView.ButtonSelected = type;
                     break;
                 }
-                case GalleryNavigationViewButtonTypeEnum.Teams: {
+                case GalleryNavigationViewButtonTypeEnum.Team: {
                     _currentViewType = type;
 
                     // The current view type is recorded even when the team is missing or deleted,
@@ -316,7 +316,7 @@ namespace GeminiAppUICommon {
                 }
                 // Creating a space opens a dialog and does not change the current view type or the
                 // right panel.
-                case GalleryNavigationViewButtonTypeEnum.CreateSpace:
+                case GalleryNavigationViewButtonTypeEnum.NewSpace:
                     if (type.Team != null && !type.Team.IsDeleted) {
                         ShowNewSpaceDialog(type.Team);
                         break;

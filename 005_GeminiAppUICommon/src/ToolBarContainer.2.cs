@@ -395,7 +395,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                         }
                         break;
 
-                    case ToolType.Eyedropper:
+                    case ToolType.kPreciseEyedropperTool:
                         toolTypeResult = _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedToolType(toolType, viewAnalyticsDataModel));
                         break;
 
