@@ -62,7 +62,7 @@ namespace GeminiAppUICommon
             ApplicationBridge.InitializeDispatcherQueue();
             DispatcherQueueUtil.InitializeDispatcherQueue();
             ThemeManager.Instance.SwitchAppTheme(AppSettingsBridge.AppColorThemeCurrentDevice());
-            DevSettingsBridge.SetBuildConfiguration(BuildConfiguration.PROD);
+            DevSettingsBridge.SetBuildConfiguration(BuildConfiguration.Retail);
             ViewNotifications.Subscribe("APP_INITIALIZATION_FINISHED", AppinitializationFinished);
             AccountModelBridge.InitializeAccountModel();
             AppIconResources.FillIconsList();
@@ -499,7 +499,7 @@ namespace GeminiAppUICommon
             TryRequestExtendedExecutionSessionAsync("Resuming Tasks", ErrorCodes.ErrorResumingApp);
 
             // Foreground work is sent only after app init has fully finished.
-            if (ApplicationBridge.Instance().InitializationState() == AppInitializationState.APP_INIT_DONE)
+            if (ApplicationBridge.Instance().InitializationState() == AppInitializationState.Initialized)
             {
                 ApplicationBridge.Instance().AppWillEnterForeground();
             }

@@ -435,7 +435,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_BRUSH_SAVE_AS_MENU_OPTION"),
                         AutomationId = kBrushActionSaveAsNewID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.editMakeCopy)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_DUPLICATE)
                     });
                 }
 
@@ -457,7 +457,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_RENAME_BRUSH_MENU_OPTION"),
                         AutomationId = kBrushActionRenameID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.editRename)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_RENAME)
                     });
                 }
 
@@ -468,7 +468,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_MOVE_BRUSH_MENU_OPTION"),
                         AutomationId = kBrushActionMoveID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.editMove)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_MOVE)
                     });
                 }
 
@@ -490,7 +490,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_HIDE_BRUSH_MENU_OPTION"),
                         AutomationId = kBrushActionHideID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.editEyeHidden)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_HIDE_LAYER)
                     });
                 }
 
@@ -501,7 +501,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_DELETE_BRUSH_MENU_OPTION"),
                         AutomationId = kBrushActionDeleteID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.editDelete)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_DELETE)
                     });
                 }
             });
@@ -525,7 +525,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_RENAME_BRUSH_MENU_OPTION"),
                         AutomationId = kBrushCollectionActionRenameID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.editRename)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_RENAME)
                     });
                 }
 
@@ -536,7 +536,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_HIDE_BRUSH_MENU_OPTION"),
                         AutomationId = kBrushCollectionActionHideID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.editEyeHidden)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_HIDE_LAYER)
                     });
                 }
             });

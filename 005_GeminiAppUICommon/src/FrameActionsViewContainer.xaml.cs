@@ -251,7 +251,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.DELETE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DELETE_LAYER),
                 AutomationId = "GEMFrameActionMenuDeleteFrameButton",
                 IsEnabled = true
             };
@@ -307,7 +307,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.PASTE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PASTE_LAYER),
                 AutomationId = "GEMFrameActionMenuPasteMotionPathsFrameButton",
                 IsEnabled = true
             };
@@ -330,7 +330,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.DUPLICATE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DUPLICATE_LAYER),
                 AutomationId = "GEMFrameActionMenuDuplicateFrameButton",
                 IsEnabled = true
             };
@@ -370,7 +370,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.PASTE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PASTE_LAYER),
                 AutomationId = "GEMUIAnimationPasteFrameButton",
                 IsEnabled = true,
             };
@@ -424,7 +424,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.COPY),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_COPY_LAYER),
                 AutomationId = "GEMUIAnimationCopyButton",
                 IsEnabled = true,
             };

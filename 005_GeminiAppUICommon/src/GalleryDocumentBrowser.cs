@@ -1479,20 +1479,20 @@ namespace GeminiAppUICommon
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_RENAME"),
                 AutomationId = "GEMOrganizerMoreMenuRenameButton",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_RENAME_32)
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_RENAME)
             });
             selectListItems.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_EXPORT"),
                 AutomationId = "GEMOrganizerMoreMenuExportButton",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_EXPORT_32)
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_EXPORT_PSD)
             });
 
             selectListItems.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_DUPLICATE"),
                 AutomationId = "GEMOrganizerMoreMenuDuplicateButton",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_DUPLICATE_32)
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_DUPLICATE)
             });
 
             selectListItems.Add(new SelectListOption()
@@ -1505,25 +1505,25 @@ namespace GeminiAppUICommon
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_PIN"),
                 AutomationId = "GEMOrganizerMoreMenuPinButton",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_CLOUD_32)
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_CLOUD)
             });
             selectListItems.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_MOVE_TO"),
                 AutomationId = "GEMOrganizerMoreMenuMoveToButton",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_MOVE_TO_32)
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_MOVE)
             });
             selectListItems.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_COPY_TO"),
                 AutomationId = "GEMOrganizerMoreMenuCopyToButton",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_COPY_TO_32)
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_COPY_TO)
             });
             selectListItems.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_DELETE"),
                 AutomationId = "GEMOrganizerMoreMenuDeleteButton",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_DELETE_32)
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_DELETE)
             });
             // Share link and Version need both a network connection and a cloud id. An asset not
             // yet uploaded has no id, so these rows are shown disabled.
@@ -1532,7 +1532,7 @@ namespace GeminiAppUICommon
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"),
                 AutomationId = "GEMOrganizerMoreMenuShareLinkButton",
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_SHARE_LINK_32),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_SHARE_LINK),
                 IsEnabled = isEnabled 
             });
             if (FeatureAvailabilityBridge.CDOVersioning())
@@ -1541,7 +1541,7 @@ namespace GeminiAppUICommon
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_VERSION_HISTORY"),
                     AutomationId = "GEMOrganizerMoreMenuVersionButton",
-                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.GEM_ICON_VERSION_32),
+                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_VERSION_HISTORY),
                     IsEnabled = isEnabled
                 });
             }
@@ -2197,7 +2197,7 @@ namespace GeminiAppUICommon
         {
             if (_renameDialog == null)
             {
-                _renameDialog = new RenameAssetDialog(((createFolder) || (_documentBrowser.GetAssetIndex() == -1)) ? String.Empty : (_dataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name), createFolder ? RenameAssetDialog.RenameType.TypeCreateFolder : RenameAssetDialog.RenameType.TypeRename);
+                _renameDialog = new RenameAssetDialog(((createFolder) || (_documentBrowser.GetAssetIndex() == -1)) ? String.Empty : (_dataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name), createFolder ? RenameAssetDialog.RenameType.Folder : RenameAssetDialog.RenameType.TypeRename);
 
                 _customDialog = new gemini_ui.Dialog()
                 {

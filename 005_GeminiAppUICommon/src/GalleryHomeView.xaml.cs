@@ -250,7 +250,7 @@ namespace GeminiAppUICommon
             if (_canLoad)
             {
                 _canLoad = false;
-                _documentBrowser.ActiveView = DocumentViewPresenter.View_Normal;
+                _documentBrowser.ActiveView = DocumentViewPresenter.GridView;
                 SetBannerState();
                 UpdateScrollViewer();
                 _documentsDataSource.SetRecentDocsAsCurrentFolder();
@@ -342,7 +342,7 @@ namespace GeminiAppUICommon
                     {
                         // Folders keep their entries; only documents carry the per-item sync state
                         // refreshed here.
-                        if (_documentBrowser.Documents[i].Type != AssetType.folder)
+                        if (_documentBrowser.Documents[i].Type != AssetType.Directory)
                         {
                             _documentBrowser.Documents[i].SyncStatus = _documentsDataSource.GetSyncStatusForAssetAtIndex(i);
                             _documentBrowser.Documents[i].IsPartialDim = _documentsDataSource.IsItemDimmed(i);
@@ -777,7 +777,7 @@ namespace GeminiAppUICommon
                                                                 AnalyticsSubcategoryType.MoreOptionsMenu,
                                                                 AnalyticsWorkflowType.Home)
             {
-                UIViewType = _documentBrowser.ActiveView == DocumentViewPresenter.View_Normal ? AnalyticsUIViewType.HomeView_LayoutGrid : AnalyticsUIViewType.HomeView_LayoutList
+                UIViewType = _documentBrowser.ActiveView == DocumentViewPresenter.GridView ? AnalyticsUIViewType.HomeView_LayoutGrid : AnalyticsUIViewType.HomeView_LayoutList
             });
         }
 
@@ -817,28 +817,28 @@ namespace GeminiAppUICommon
         private List<gemini_ui.selectList.SelectListOption> ContextualMenuForAsset(gemini_ui.Document document)
         {
             List<gemini_ui.selectList.SelectListOption> items = new List<gemini_ui.selectList.SelectListOption>();
-            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_RENAME"), AutomationId = "GEMOrganizerHomeMoreMenuRenameButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.RENAME) });
-            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_EXPORT"), AutomationId = "GEMOrganizerHomeMoreMenuExportButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.EXPORT_PSD) });
-            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_DUPLICATE"), AutomationId = "GEMOrganizerHomeMoreMenuDuplicateButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.DUPLICATE) });
-            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_MOVE_TO"), AutomationId = "GEMOrganizerMoreMenuMoveToButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.MOVE_TO) });
-            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_COPY_TO"), AutomationId = "GEMOrganizerMoreMenuCopyToButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.COPY_TO) });
+            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_RENAME"), AutomationId = "GEMOrganizerHomeMoreMenuRenameButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_RENAME) });
+            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_EXPORT"), AutomationId = "GEMOrganizerHomeMoreMenuExportButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_EXPORT_PSD) });
+            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_DUPLICATE"), AutomationId = "GEMOrganizerHomeMoreMenuDuplicateButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_DUPLICATE) });
+            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_MOVE_TO"), AutomationId = "GEMOrganizerMoreMenuMoveToButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_MOVE) });
+            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_COPY_TO"), AutomationId = "GEMOrganizerMoreMenuCopyToButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_COPY_TO) });
             items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_UNPIN"), AutomationId = "GEMOrganizerMoreMenuUnpinButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.UNPIN_DARK) });
             items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_PIN"), AutomationId = "GEMOrganizerMoreMenuPinButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.PIN) });
-            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_DELETE"), AutomationId = "GEMOrganizerHomeMoreMenuDeleteButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.DELETE) });
+            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_DELETE"), AutomationId = "GEMOrganizerHomeMoreMenuDeleteButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_DELETE) });
 
             // Share link, version history and report abuse are enabled only with a network
             // connection and a non-empty CloudId. A document that has never reached the cloud
             // therefore shows these entries greyed out rather than hidden.
             bool isDocumentOnline = (NetworkUtils.GetNetworkState() != NetworkState.Offline && !String.IsNullOrEmpty(document.CloudId));
 
-            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"), AutomationId = "GEMOrganizerHomeMoreMenuShareLinkButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.DOCUMENT_LINK), IsEnabled = isDocumentOnline });
+            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"), AutomationId = "GEMOrganizerHomeMoreMenuShareLinkButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_SHARE_LINK), IsEnabled = isDocumentOnline });
             if (FeatureAvailabilityBridge.CDOVersioning())
             {
-                items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_VERSION_HISTORY"), AutomationId = "GEMOrganizerMoreMenuVersionButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.VERSION_HISTORY), IsEnabled = isDocumentOnline });
+                items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_VERSION_HISTORY"), AutomationId = "GEMOrganizerMoreMenuVersionButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_VERSION_HISTORY), IsEnabled = isDocumentOnline });
             }
             if (FeatureAvailabilityBridge.ReportAbuse())
             {
-                items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_REPORT_ABUSE"), AutomationId = "GEMOrganizerMoreMenuReportAbuseButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.REPORT_ABUSE), IsEnabled = isDocumentOnline });
+                items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_REPORT_ABUSE"), AutomationId = "GEMOrganizerMoreMenuReportAbuseButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_REPORT_ABUSE), IsEnabled = isDocumentOnline });
             }
             return items;
         }

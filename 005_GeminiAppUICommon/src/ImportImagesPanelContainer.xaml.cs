@@ -302,19 +302,19 @@ namespace GeminiAppUICommon
                 new SelectListOption()
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_IMAGEPICKER_CAMERA"),
-                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.IMPORTCAMERA),
+                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_CAMERA),
                     AutomationId = "GEMImagePickerCameraButton",
                 },
                 new SelectListOption()
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_IMAGEPICKER_FILES"),
-                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.IMPORTFROMCOMPUTER),
+                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_FILES),
                     AutomationId = "GEMImagePickerFilesButton",
                 },
                 new SelectListOption()
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_IMAGEPICKER_LIBRARIES"),
-                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.IMPORTFROMLIBRARIES),
+                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_CCLIBRARIES),
                     AutomationId = "GEMImagePickerLibrariesButton",
                     ShowCaret = true
                 }

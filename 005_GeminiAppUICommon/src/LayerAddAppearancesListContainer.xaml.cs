@@ -204,7 +204,7 @@ namespace GeminiAppUICommon
 		{
 			var option = new SelectListOption() {
 				Label = LocalizationUtils.GetLocalizedString("GEM_APPEARANCES_ADJUSTMENT_BRIGHTNESS_CONTRAST"),
-				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.ADD_ADJUSTMENT_LAYER_BRIGHTNESS_CONTRAST),
+				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ADJUSTMENT_BRIGHTNESS_CONTRAST_LAYER),
 				AutomationId = "GEMLayerAppearancesMenuAddBrightnessContrastButton"
 			};
 
@@ -238,7 +238,7 @@ namespace GeminiAppUICommon
 		{
 			var option = new SelectListOption() {
 				Label = LocalizationUtils.GetLocalizedString("GEM_APPEARANCES_ADJUSTMENT_HUE_SATURATION"),
-				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.ADD_ADJUSTMENT_LAYER_HUE_SATURATION),
+				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ADJUSTMENT_HUE_SATURATION_LAYER),
 				AutomationId = "GEMLayerAppearancesMenuAddHueSaturationButton"
 			};
 
@@ -269,7 +269,7 @@ namespace GeminiAppUICommon
 		{
 			var option = new SelectListOption() {
 				Label = LocalizationUtils.GetLocalizedString("GEM_APPEARANCES_ADJUSTMENT_COLOR_BALANCE"),
-				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.ADD_ADJUSTMENT_LAYER_COLOR_BALANCE),
+				ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ADJUSTMENT_COLOR_BALANCE_LAYER),
 				AutomationId = "GEMLayerAppearancesMenuAddColorBalanceButton"
 			};
 

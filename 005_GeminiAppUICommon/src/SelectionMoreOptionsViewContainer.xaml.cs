@@ -280,7 +280,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
         SelectListOption marchingAntsOption = new SelectListOption
         {
             Label = LocalizationUtils.GetLocalizedString("GEM_SELECTBAR_MARCHING_ANTS"),
-            ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.SELECTION_ANTS),
+            ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MARCHING_ANTS_SELECTION),
             AutomationId = "GEMUISelectBarMarchingAntsButton",
             Selected = selection == SelectionAppearance.marchingAnts
         };
@@ -303,7 +303,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
         SelectListOption movingLinesOption = new SelectListOption
         {
             Label = LocalizationUtils.GetLocalizedString("GEM_SELECTBAR_MOVING_LINES"),
-            ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.SELECTION_MOVING),
+            ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MOVE_SELECTION),
             AutomationId = "GEMUISelectBarMovingLinesButton",
             Selected = selection == SelectionAppearance.kMovingLines
         };

@@ -163,7 +163,7 @@ namespace GeminiAppUICommon
 
 			SelectListOption lassoListOption = new SelectListOption();
             lassoListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_LASSO");
-            lassoListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_LASSO);
+            lassoListOption.ImageUri = AppIconResources.GetIcon(APPICONS.k_SELECTION_LASSO);
             lassoListOption.AutomationId = "GEMSelectionToolLasso";
             // The highlight reflects the tool active when the popup was built. It is not refreshed
             // if the tool changes while the popup stays open.
@@ -202,7 +202,7 @@ namespace GeminiAppUICommon
 
 			SelectListOption magicWandListOption = new SelectListOption();
             magicWandListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_WAND");
-            magicWandListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_COLORTOQUERYBY);
+            magicWandListOption.ImageUri = AppIconResources.GetIcon(APPICONS.k_SELECTION_WAND);
             magicWandListOption.AutomationId = "GEMSelectionActionMagicWand";
             magicWandListOption.Selected = currentlySelectedTool == ToolType.Wand;
 
@@ -237,7 +237,7 @@ namespace GeminiAppUICommon
 
 			SelectListOption paintListOption = new SelectListOption();
             paintListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_PAINT");
-            paintListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_PAINT);
+            paintListOption.ImageUri = AppIconResources.GetIcon(APPICONS.k_SELECTION_PAINT);
             paintListOption.AutomationId = "GEMToolbarLassoAlt";
             paintListOption.Selected = currentlySelectedTool == ToolType.SMARTBRUSH_TOOL;
 
@@ -268,7 +268,7 @@ namespace GeminiAppUICommon
 
 			SelectListOption rectangleListOption = new SelectListOption();
             rectangleListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_RECTANGLE");
-            rectangleListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_RECTANGLE);
+            rectangleListOption.ImageUri = AppIconResources.GetIcon(APPICONS.k_SELECTION_RECTANGLE);
             rectangleListOption.AutomationId = "GEMToolbarRectangleMarquee";
             rectangleListOption.Selected = currentlySelectedTool == ToolType.RectangleMarquee;
 
@@ -299,7 +299,7 @@ namespace GeminiAppUICommon
 
 			SelectListOption ellipseListOption = new SelectListOption();
             ellipseListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_ELLIPSE");
-            ellipseListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_ELLIPSE);
+            ellipseListOption.ImageUri = AppIconResources.GetIcon(APPICONS.k_SELECTION_ELLIPSE);
             ellipseListOption.AutomationId = "GEMToolbarEllipseMarquee";
             ellipseListOption.Selected = currentlySelectedTool == ToolType.EllipseMarquee;
 
@@ -394,19 +394,19 @@ namespace GeminiAppUICommon
             switch (vertexCount)
 			{
 				case 3:
-					return APPICONS.ICON_SELECT_TOOLS_TRIANGLE;
+					return APPICONS.k_SELECTION_POLYGON_3;
 				case 4:
-					return APPICONS.ICON_SELECT_TOOLS_QUADRILATERAL;
+					return APPICONS.k_SELECTION_POLYGON_4;
 				case 5:
-					return APPICONS.ICON_SELECT_TOOLS_PENTAGON;
+					return APPICONS.k_SELECTION_POLYGON_5;
 				case 6:
-					return APPICONS.ICON_SELECT_TOOLS_HEXAGON;
+					return APPICONS.k_SELECTION_POLYGON_6;
 				case 7:
-					return APPICONS.ICON_SELECT_TOOLS_HEPTAGON;
+					return APPICONS.k_SELECTION_POLYGON_7;
 				case 8:
-					return APPICONS.ICON_SELECT_TOOLS_OCTAGON;
+					return APPICONS.k_SELECTION_POLYGON_8;
 				default:
-					return APPICONS.ICON_SELECT_TOOLS_TRIANGLE;
+					return APPICONS.k_SELECTION_POLYGON_3;
 			}
         }
 
@@ -419,7 +419,7 @@ namespace GeminiAppUICommon
 
 			SelectListOption lastSelectionListOption = new SelectListOption();
             lastSelectionListOption.Label = LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_LOAD_SELECTION");
-            lastSelectionListOption.ImageUri = AppIconResources.GetIcon(APPICONS.ICON_SELECT_TOOLS_RECALL_SELECTION);
+            lastSelectionListOption.ImageUri = AppIconResources.GetIcon(APPICONS.k_SELECTION_LOAD_LAST);
             lastSelectionListOption.AutomationId = "GEMToolbarLoadLastSelection";
             // Recalling a selection is a one-off command, not a tool that stays active. Its row is
             // therefore never shown as the current tool.

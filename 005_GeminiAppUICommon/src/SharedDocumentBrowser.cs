@@ -178,7 +178,7 @@ namespace GeminiAppUICommon
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_EXPORT"),
                 AutomationId = "GEMOrganizerHomeMoreMenuExportButton",
-                ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.export)
+                ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_EXPORT_PSD)
             });
 
             if (gemini_uwp_bridge.FeatureAvailabilityBridge.ReportAbuse())
@@ -187,7 +187,7 @@ namespace GeminiAppUICommon
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_REPORT_ABUSE"),
                     AutomationId = "GEMOrganizerMoreMenuReportAbuseButton",
-                    ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.flag)
+                    ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_REPORT_ABUSE)
                 });
             }
             return dropDownContextMenu;

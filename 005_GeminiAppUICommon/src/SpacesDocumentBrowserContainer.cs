@@ -696,7 +696,7 @@ namespace GeminiAppUICommon
             documentOptions.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_RENAME"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.RenameIcon),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_RENAME),
                 AutomationId = "GEMOrganizerMoreMenuRenameButton",
                 IsEnabled = toggleSync
             });
@@ -705,7 +705,7 @@ namespace GeminiAppUICommon
             documentOptions.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_EXPORT"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.ExportIcon),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_EXPORT_PSD),
                 AutomationId = "GEMOrganizerMoreMenuExportButton",
                 IsEnabled = toggleSync
             });
@@ -714,7 +714,7 @@ namespace GeminiAppUICommon
             documentOptions.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.ShareLinkIcon),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_SHARE_LINK),
                 AutomationId = "GEMOrganizerMoreMenuShareLinkButton",
                 IsEnabled = toggleSync
             });
@@ -723,7 +723,7 @@ namespace GeminiAppUICommon
             documentOptions.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_DELETE"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.TrashIcon),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_DELETE),
                 AutomationId = "GEMOrganizerMoreMenuDeleteButton",
             });
 
@@ -731,7 +731,7 @@ namespace GeminiAppUICommon
             documentOptions.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_DUPLICATE"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.DuplicateIcon),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_DUPLICATE),
                 AutomationId = "GEMOrganizerMoreMenuDuplicateButton",
                 IsEnabled = toggleSync
             });
@@ -739,7 +739,7 @@ namespace GeminiAppUICommon
             documentOptions.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_MOVE_TO"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.MoveToIcon),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_MOVE),
                 AutomationId = "GEMOrganizerMoreMenuMoveToButton",
                 IsEnabled = toggleSync
             });
@@ -748,7 +748,7 @@ namespace GeminiAppUICommon
             documentOptions.Add(new SelectListOption()
             {
                 Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_COPY_TO"),
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.CopyToIcon),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_COPY_TO),
                 AutomationId = "GEMOrganizerMoreMenuCopyToButton",
                 IsEnabled = toggleSync
             });
@@ -759,7 +759,7 @@ namespace GeminiAppUICommon
                 documentOptions.Add(new SelectListOption()
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_VERSION_HISTORY"),
-                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.VersionIcon),
+                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_VERSION_HISTORY),
                     AutomationId = "GEMOrganizerMoreMenuVersionButton",
                     IsEnabled = toggleSync
                 });
@@ -771,7 +771,7 @@ namespace GeminiAppUICommon
                 documentOptions.Add(new SelectListOption()
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_REPORT_ABUSE"),
-                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.FlagIcon),
+                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_REPORT_ABUSE),
                     AutomationId = "GEMOrganizerMoreMenuReportAbuseButton",
                     IsEnabled = toggleSync
                 });

@@ -1130,13 +1130,13 @@ namespace GeminiAppUICommon
                 new SelectListOption()
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_ADD_PIXEL_LAYER"),
-                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.ADD_RASTER_LAYER),
+                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PIXEL_LAYER_UNSELECTED),
                     AutomationId = "GEMLayerTypeMenuAddPixelButton"
                 },
                 new SelectListOption()
                 {
                     Label = LocalizationUtils.GetLocalizedString("GEM_TASKBAR_ADD_VECTOR_LAYER"),
-                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.ADD_VECTOR_LAYER),
+                    ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_VECTOR_LAYER_UNSELECTED),
                     AutomationId = "GEMLayerTypeMenuAddVectorButton"
                 }
             };
