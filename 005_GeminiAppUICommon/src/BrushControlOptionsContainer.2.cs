@@ -44,7 +44,7 @@ namespace GeminiAppUICommon {
             brushShapeDynamicsSettings.BrushOutlineToggledEvent += BrushShapeDynamicsOutlineToggledEvent;
             brushShapeDynamicsSettings.SetUpSliderValueForType(BrushControlSliderType.SizeJitter, GetValueForParameterSlider(BrushControlSliderType.SizeJitter), sizeJitterText);
             brushShapeDynamicsSettings.SetUpSliderValueForType(BrushControlSliderType.JitterDistance, GetValueForParameterSlider(BrushControlSliderType.JitterDistance), jitterDistanceText);
-            brushShapeDynamicsSettings.SetUpSliderValueForType(BrushControlSliderType.MinimumDiameter, GetValueForParameterSlider(BrushControlSliderType.MinimumDiameter), minimumDiameterText);
+            brushShapeDynamicsSettings.SetUpSliderValueForType(BrushControlSliderType.SizeMinimumDiameter, GetValueForParameterSlider(BrushControlSliderType.SizeMinimumDiameter), minimumDiameterText);
             brushShapeDynamicsSettings.BrushShapeDynamicsSliderValueChangedEvent += BrushControlSliderValueChanged;
             brushShapeDynamicsSettings.BrushShapeDynamicsSliderCaptureLostEvent += BrushControlSliderCaptureLostHandler;
             RemoveBrushShapeDynamicsSettingRegisteredEvent();

@@ -317,8 +317,8 @@ public sealed partial class BrushControlOptionsContainer
             _psBrushScatteringSettings.UpdateControlDropdownForType(BrushControlParameterName.Scatter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Scatter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Scatter));
         });
         
-        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.SCATTER_COUNT, GetValueForParameterSlider(BrushControlSliderType.SCATTER_COUNT));
-        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.SCATTER_COUNT_JITTER, GetValueForParameterSlider(BrushControlSliderType.SCATTER_COUNT_JITTER));
+        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.StampCount, GetValueForParameterSlider(BrushControlSliderType.StampCount));
+        _psBrushScatteringSettings.UpdateSliderValueForType(BrushControlSliderType.StampCountJitter, GetValueForParameterSlider(BrushControlSliderType.StampCountJitter));
         _bridgeContainer.ToolsBridge(bridge =>
         {
             _psBrushScatteringSettings.UpdateControlDropdownForType(BrushControlParameterName.ScatterCountControl, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.ScatterCountControl), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.ScatterCountControl));
@@ -405,7 +405,7 @@ public sealed partial class BrushControlOptionsContainer
         var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
         if (toolType != ToolType.PEN)
         {
-            _brushVelocityDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SPEED_SIZE, GetValueForParameterSlider(BrushControlSliderType.SPEED_SIZE));
+            _brushVelocityDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.VelocitySize, GetValueForParameterSlider(BrushControlSliderType.VelocitySize));
         }
     }
     

@@ -74,8 +74,8 @@ namespace GeminiAppUICommon
                })
             );
 
-            sectionControl.SetUpSliderValueForType(BrushControlSliderType.MinimumDiamater,
-                GetValueForParameterSlider(BrushControlSliderType.MinimumDiamater),
+            sectionControl.SetUpSliderValueForType(BrushControlSliderType.SizeMinimumDiameter,
+                GetValueForParameterSlider(BrushControlSliderType.SizeMinimumDiameter),
                 minimumDiameterParameterSliderLabel);
 
             sectionControl.SetUpSliderValueForType(BrushControlSliderType.AngleJitter,
@@ -174,8 +174,8 @@ namespace GeminiAppUICommon
                 GetValueForParameterSlider(BrushControlSliderType.StampCount),
                 stampCountSliderLabel);
 
-            sectionControl.SetUpSliderValueForType(BrushControlSliderType.CountJitter,
-                 GetValueForParameterSlider(BrushControlSliderType.CountJitter),
+            sectionControl.SetUpSliderValueForType(BrushControlSliderType.StampCountJitter,
+                 GetValueForParameterSlider(BrushControlSliderType.StampCountJitter),
                  countJitterSliderLabel);
 
             _bridgeContainer.ToolsBridge(
@@ -252,8 +252,8 @@ namespace GeminiAppUICommon
               GetValueForParameterSlider(BrushControlSliderType.Minimum),
               minimumLabel);
 
-            sectionControl.SetUpSliderValueForType(BrushControlSliderType.StrengthFlowJitter,
-              GetValueForParameterSlider(BrushControlSliderType.StrengthFlowJitter),
+            sectionControl.SetUpSliderValueForType(BrushControlSliderType.FlowJitter,
+              GetValueForParameterSlider(BrushControlSliderType.FlowJitter),
               strengthFlowJitterLabel);       
 
             var strengthOrOpacityControlName = BrushControlParameterName.FlowJitter;
@@ -271,8 +271,8 @@ namespace GeminiAppUICommon
                           fadeStepsLabel,
                           bridge.GetResponseTypeFadeStepsCurrentValue(strengthOrOpacityControlName));
 
-                       sectionControl.SetUpSliderValueForType(BrushControlSliderType.FlowJitterMinimum,
-                        GetValueForParameterSlider(BrushControlSliderType.FlowJitterMinimum),
+                       sectionControl.SetUpSliderValueForType(BrushControlSliderType.FlowMinimumDiameter,
+                        GetValueForParameterSlider(BrushControlSliderType.FlowMinimumDiameter),
                         minimumLabel);
 
                         if (bridge.IsPhotoshopMixerBrushSelected() || bridge.IsPhotoshopSmudgeBrushSelected())
@@ -465,13 +465,13 @@ namespace GeminiAppUICommon
                 new BrushControlSliderCaptureLostHandler(BrushControlSliderCaptureLostHandler);
 
 
-            sectionControl.SetUpSliderValueForType(BrushControlSliderType.BrushSizePressureDynamics,
-                GetValueForParameterSlider(BrushControlSliderType.BrushSizePressureDynamics),
+            sectionControl.SetUpSliderValueForType(BrushControlSliderType.PressureSize,
+                GetValueForParameterSlider(BrushControlSliderType.PressureSize),
                 sizeSliderLabel);
 
             if (showFlowSliderItems)
-                sectionControl.SetUpSliderValueForType(BrushControlSliderType.FlowPressureDynamics,
-                    GetValueForParameterSlider(BrushControlSliderType.FlowPressureDynamics),
+                sectionControl.SetUpSliderValueForType(BrushControlSliderType.PressureFlow,
+                    GetValueForParameterSlider(BrushControlSliderType.PressureFlow),
                     flowSliderLabel);
 
             RemoveBrushPressureDynamicsSettingRegisteredEvent();
@@ -508,13 +508,13 @@ namespace GeminiAppUICommon
             sectionControl.BrushVelocityDynamicsSliderCaptureLostEvent +=
                 new BrushControlSliderCaptureLostHandler(BrushControlSliderCaptureLostHandler);
 
-            sectionControl.SetUpSliderValueForType(BrushControlSliderType.BrushSizeVelocityDynamics,
-                GetValueForParameterSlider(BrushControlSliderType.BrushSizeVelocityDynamics),
+            sectionControl.SetUpSliderValueForType(BrushControlSliderType.VelocitySize,
+                GetValueForParameterSlider(BrushControlSliderType.VelocitySize),
                 sizeSliderLabel);
             
             if (showFlowSliderItems)
-                sectionControl.SetUpSliderValueForType(BrushControlSliderType.FlowVelocityDynamics,
-                    GetValueForParameterSlider(BrushControlSliderType.FlowVelocityDynamics),
+                sectionControl.SetUpSliderValueForType(BrushControlSliderType.VelocityFlow,
+                    GetValueForParameterSlider(BrushControlSliderType.VelocityFlow),
                     flowSliderLabel);
 
             RemoveBrushVelocityDynamicsSettingRegisteredEvent();
