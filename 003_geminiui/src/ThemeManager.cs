@@ -478,7 +478,7 @@ namespace gemini_ui
       }
     }
 
-    public void SwitchAppTheme(AppColorTheme appColorTheme, bool isThemeChangedBySystem)
+    public void SwitchAppTheme(AppColorTheme appColorTheme, bool isThemeChangedBySystem = false)
     {
         // Skips only when the setting is unchanged and a color set is already loaded. The very
         // first call always gets through, because the dictionary starts out null.
@@ -502,13 +502,13 @@ namespace gemini_ui
 
         // SpectrumTheme mirrors the resolved light or dark choice, never the SYSTEM setting
         // itself.
-        SpectrumTheme theme = shouldSetLightTheme ? SpectrumTheme.light : SpectrumTheme.dark;
+        SpectrumTheme theme = shouldSetLightTheme ? SpectrumTheme.Light : SpectrumTheme.Dark;
         // Initialize the theme if it's not been already.
         if (shouldSetLightTheme && !_lightThemeInitialized || !shouldSetLightTheme && !_darkThemeInitialized)
         {
           // Spectrum is initialized at most once per theme. After that, a switch back to a theme
           // seen before only calls SetSpectrumTheme.
-          SpectrumThemeManager.InitializeSpectrum(SpectrumScale.medium, theme);
+          SpectrumThemeManager.InitializeSpectrum(SpectrumScale.Desktop, theme);
           if (shouldSetLightTheme)
             _lightThemeInitialized = true;
           else

@@ -1,6 +1,4 @@
 using Adobe.SpectrumComponents.Controls;
-using Adobe.SpectrumComponents.UI.Controls.TooltipControl;
-using Adobe.SpectrumComponents.IconCreation.Enumerations;
 using Adobe.SpectrumComponents.Utils.Helpers;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
@@ -12,7 +10,6 @@ using Windows.Graphics;
 using Windows.Graphics.Display;
 using Windows.System;
 using Microsoft.UI.Xaml.Input;
-using Adobe.SpectrumComponents.Core.Foundation;
 using Microsoft.UI;
 using Microsoft.UI.Input;
 
@@ -171,7 +168,7 @@ namespace gemini_ui.colorPanel
             SpectrumColor committedColor = ColorPanelUtils.ConvertToSpectrumModel(bridgeContainer.ColorStateBridge(bridge => bridge.CurrentSolidColor()));
             // HSV values are computed only for Regular colours, and other colour types are passed
             // on unchanged.
-            if (committedColor.ColorType == SpectrumColorType.Regular)
+            if (committedColor.ColorType == SpectrumColorType.RGBA)
             {
                 committedColor.CalculateHSV();
             }
@@ -185,7 +182,7 @@ namespace gemini_ui.colorPanel
         public void ReloadBackgroundColorData(BridgeContainer bridgeContainer)
         {
             SpectrumColor committedColor = ColorPanelUtils.ConvertToSpectrumModel(bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColor()).Color());
-            if (committedColor.ColorType == SpectrumColorType.Regular)
+            if (committedColor.ColorType == SpectrumColorType.RGBA)
             {
                 committedColor.CalculateHSV();
             }
