@@ -46,12 +46,11 @@ namespace GeminiAppUICommon {
         {
             _asyncActionDialog = new(
                 type: SpectrumDialogType.Confirmation,
-                title: titleString,
-                body: bodyString,
-                confirmButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_BUTTON_TEXT"),
-                cancelButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CANCEL_TEXT"),
-                progressTitle: LocalizationUtils.GetLocalizedString("GEM_TASKBAR_RASTERIZING_LAYER"),
-                cancelIsPrimary: true
+                titleString: titleString,
+                bodyString: bodyString,
+                okButtonString: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_BUTTON_TEXT"),
+                cancelButtonString: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CANCEL_TEXT"),
+                progressDialogString: LocalizationUtils.GetLocalizedString("GEM_TASKBAR_RASTERIZING_LAYER")
             );
             // The action shares the dialog's progress bridge so progress from the bridge call
             // shows in this dialog.

@@ -50,12 +50,11 @@ namespace GeminiAppUICommon {
             
             _asyncActionDialog = new(
                 type: SpectrumDialogType.Confirmation,
-                title: LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT_TITLE"),
-                body: bodyText,
-                confirmButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT"),
-                cancelButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CANCEL_TEXT"),
-                progressTitle: LocalizationUtils.GetLocalizedString("GEM_VECTORIZE_TEXT_LAYERS_FOR_FREE_TRANSFORM_TOOLS_VIEW_LABEL"),
-                cancelIsPrimary: true
+                titleString: LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT_TITLE"),
+                bodyString: bodyText,
+                okButtonString: LocalizationUtils.GetLocalizedString("GEM_DIALOG_VECTORIZE_TEXT"),
+                cancelButtonString: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CANCEL_TEXT"),
+                progressDialogString: LocalizationUtils.GetLocalizedString("GEM_VECTORIZE_TEXT_LAYERS_FOR_FREE_TRANSFORM_TOOLS_VIEW_LABEL")
             );
             // The action is given the dialog's own progress bridge so the conversion's progress
             // appears under the progress title set above.
