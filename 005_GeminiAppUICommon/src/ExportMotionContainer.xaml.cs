@@ -67,7 +67,7 @@ namespace GeminiAppUICommon
 
             // Only WhiteTransparent selects the white transparent GIF background. Every other
             // Transparency value passes false.
-            bool whiteTransparentGIFBackground = ((transparency == Transparency.WhiteTransparent) ? true : false);
+            bool whiteTransparentGIFBackground = ((transparency == Transparency.WhiteIsTransparent) ? true : false);
 
             // Clears any abort flag left by an earlier cancelled export before the new export
             // starts.
@@ -188,7 +188,7 @@ namespace GeminiAppUICommon
                         });
                     }
 
-                    else if (_format == ExportFormat.PNG_SEQUENCE)
+                    else if (_format == ExportFormat.exportFormatPNGSET)
                     {
                         string motionFolder = _bridgeContainer.MotionBridge((bridge) => { return bridge.PNGZipFilePath(); });
                         var videoFolder = await StorageFolder.GetFolderFromPathAsync(FolderFromPath(motionFolder));
@@ -283,7 +283,7 @@ namespace GeminiAppUICommon
                         });
                     }
 
-                    if (_format == ExportFormat.PNG_SEQUENCE)
+                    if (_format == ExportFormat.exportFormatPNGSET)
                     {
                         var tempFolder = await StorageFolder.GetFolderFromPathAsync(UWPFileUtilitiesBridge.GeminiTempDirectory());
                         var geminiMotionFolder = await StorageFolder.GetFolderFromPathAsync(UWPFileUtilitiesBridge.GeminiMotionDirectory());

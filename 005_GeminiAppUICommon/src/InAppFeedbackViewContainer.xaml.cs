@@ -15,6 +15,16 @@ using gemini_ui;
 
 namespace GeminiAppUICommon
 {
+    /// <summary>
+    /// The rows of GetFeedbackOptionsList, in their order.
+    /// </summary>
+    public enum FeedbackMenuItemType
+    {
+        ReportBug,
+        SuggestFeature,
+        SendFeedback
+    }
+
     public sealed partial class InAppFeedbackViewContainer : UserControl
     {
         /// <summary>

@@ -383,7 +383,7 @@ namespace GeminiAppUICommon
                 // Detaching happens before the fetch, so a failed or cancelled request is not
                 // retried through this event.
                 doc.RequestRenditionEvent -= OnRequestRendition;
-                if (doc.Type == AssetType.FOLDER)
+                if (doc.Type == AssetType.Directory)
                 {
                     // make the folder image now since there's no rendition
                     doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.GridView ?
