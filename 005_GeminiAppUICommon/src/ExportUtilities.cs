@@ -51,7 +51,7 @@ namespace GeminiAppUICommon
                 case QuickExportFileFormat.JPG:
                     _exportFileFormat = _fileExtensionJPG;
                     break;
-                case QuickExportFileFormat.kPNGBasic:
+                case QuickExportFileFormat.PNG:
                     _exportFileFormat = _fileExtensionPNG;
                     break;
                 case QuickExportFileFormat.PSD:
@@ -138,7 +138,7 @@ namespace GeminiAppUICommon
                             _exportedTempPath = filePathToExportTo;
                             _bridgeContainer.DocBridge(bridge => bridge.ExportJPEGAsync(_asyncExportProgressBridge, _exportedTempPath, _exportFileQuality));
                         }
-                        else if (fileFormat == QuickExportFileFormat.kPNGBasic)
+                        else if (fileFormat == QuickExportFileFormat.PNG)
                         {
                             _exportedTempPath = filePathToExportTo;
                             _bridgeContainer.DocBridge(bridge => bridge.ExportPNGAsync(_asyncExportProgressBridge, _exportedTempPath));
@@ -325,14 +325,14 @@ namespace GeminiAppUICommon
                     {
                         if (error != null)
                         {
-                            string errorMessage = ErrorMessageHelpersBridge.getBodyTextForError(error, DocumentWorkflow.kSaveDocumentWorkflow);
+                            string errorMessage = ErrorMessageHelpersBridge.getBodyTextForError(error, DocumentWorkflow.saving);
                             // An empty body or title from the bridge falls back to a generic
                             // localized string, so the error dialog never shows blank text.
                             if(errorMessage.Length == 0)
                             {
                                 errorMessage = LocalizationUtils.GetLocalizedString("GEM_DIALOG_EXPORT_GENERIC_DESCRIPTION");
                             }
-                            string titleText = ErrorMessageHelpersBridge.getTitleTextForError(error, DocumentWorkflow.kSaveDocumentWorkflow);
+                            string titleText = ErrorMessageHelpersBridge.getTitleTextForError(error, DocumentWorkflow.saving);
                             if (titleText.Length == 0)
                             {
                                 titleText = LocalizationUtils.GetLocalizedString("GEM_PSD_EXPORT_ERROR_ALERT_TITLE");

@@ -89,11 +89,11 @@ namespace GeminiAppUICommon
                 {
                     // Falls back to the defaults when the document has no saved value. Stored
                     // values are longs and are narrowed to int here.
-                    var FileFormatIndex = (int)bridge.ValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileFormatIndex, (long)_exportFormatTypeDefaultValue);
-                    var QualityIndex = (int)bridge.ValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileQualityIndex, (long)_exportQualityDefaultValue);
+                    var FileFormatIndex = (int)bridge.ValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileFormat, (long)_exportFormatTypeDefaultValue);
+                    var QualityIndex = (int)bridge.ValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileQuality, (long)_exportQualityDefaultValue);
                     // With no saved name the current document name is returned, so a null result
                     // only comes from the bridge itself.
-                    var FileName = bridge.ValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsDocName, _documentName);
+                    var FileName = bridge.ValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileName, _documentName);
 
                     return (FileFormatIndex, QualityIndex, FileName);
                 });
@@ -176,13 +176,13 @@ namespace GeminiAppUICommon
             // Writes whatever the last setting events or export recorded.
             _bridgeContainer.DocumentViewStateBridge(bridge =>
             {
-                bridge.SetValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileFormatIndex, _selectedExportAsFileFormatindex);
-                bridge.SetValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileQualityIndex, _selectedExportAsFileQualityindex);
+                bridge.SetValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileFormat, _selectedExportAsFileFormatindex);
+                bridge.SetValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileQuality, _selectedExportAsFileQualityindex);
                 // A null name leaves the stored name as it was, so reopening still shows the
                 // earlier name or the document name.
                 if (_selectedExportAsFileName != null)
                 {
-                    bridge.SetValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsDocName, _selectedExportAsFileName);
+                    bridge.SetValueForKey(gemini_uwp_bridge.ExportKeyType.ExportAsFileName, _selectedExportAsFileName);
                 }
             });
         }

@@ -117,10 +117,10 @@ namespace GeminiAppUICommon
 		}
 
 		AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation() {
-			var adm = new AnalyticsViewDataModel(AnalyticsEventType.MENU,
-						AnalyticsSubcategoryType.LayersPanel,
-						AnalyticsWorkflowType.MakeASelection);
-			adm.UIViewType = AnalyticsUIViewType.MENU;
+			var adm = new AnalyticsViewDataModel(AnalyticsEventType.Click,
+						AnalyticsSubcategoryType.Layer,
+						AnalyticsWorkflowType.LayerOperations);
+			adm.UIViewType = AnalyticsUIViewType.List;
 			return adm;
 		}
 

@@ -145,12 +145,12 @@ namespace GeminiAppUICommon
 
                 // The stored format index is in the saved-file space, where motion formats start
                 // at 5, so the default of 5 maps to MP4 after conversion.
-                var lastExportFormat = (int)bridge.ValueForKey(MotionExportKeyType.FormatIndex, _exportFormatDefaultValue);
-                var lastExportMotionQuality = (int)bridge.ValueForKey(MotionExportKeyType.MotionQualityIndex, _exportQualityDefaultValue);
-                var lastExportMotionTransparency = (int)bridge.ValueForKey(MotionExportKeyType.MotionTransparencyIndex, _exportTransparencyDefaultValue);
-                var lastExportMotionNumberOfLoops = (int)bridge.ValueForKey(MotionExportKeyType.NumberOfLoops, _exportNumberOfLoopsDefaultValue);
+                var lastExportFormat = (int)bridge.ValueForKey(MotionExportKeyType.MotionExportAsFileFormat, _exportFormatDefaultValue);
+                var lastExportMotionQuality = (int)bridge.ValueForKey(MotionExportKeyType.MotionExportAsFileQuality, _exportQualityDefaultValue);
+                var lastExportMotionTransparency = (int)bridge.ValueForKey(MotionExportKeyType.MotionExportAsTransparency, _exportTransparencyDefaultValue);
+                var lastExportMotionNumberOfLoops = (int)bridge.ValueForKey(MotionExportKeyType.MotionExportAsNumberOfLoops, _exportNumberOfLoopsDefaultValue);
                 // The document name is the fallback when no filename was saved.
-                var filenameKey = bridge.ValueForKey(MotionExportKeyType.Filename, _documentName);
+                var filenameKey = bridge.ValueForKey(MotionExportKeyType.MotionExportAsFileName, _documentName);
 
                 var motionFormatIndex = ConvertSavedFileFormatToMotionFormat(lastExportFormat);
 
@@ -320,22 +320,22 @@ namespace GeminiAppUICommon
             {
                 // Store back in the save format type so as to not change what the underlying framework is expecting
                 var motionExportIndex = ConvertMotionFormatToSavedFileFormat(_selectedMotionExportFileFormatindex);
-                bridge.SetValueForKey(MotionExportKeyType.FormatIndex, motionExportIndex);
-                bridge.SetValueForKey(MotionExportKeyType.MotionQualityIndex, _selectedMotionExportFileQualityindex);
-                bridge.SetValueForKey(MotionExportKeyType.MotionTransparencyIndex, _selectedMotionExportTransparencyindex);
+                bridge.SetValueForKey(MotionExportKeyType.MotionExportAsFileFormat, motionExportIndex);
+                bridge.SetValueForKey(MotionExportKeyType.MotionExportAsFileQuality, _selectedMotionExportFileQualityindex);
+                bridge.SetValueForKey(MotionExportKeyType.MotionExportAsTransparency, _selectedMotionExportTransparencyindex);
 
                 // The loop count is persisted only while the feature is available, so a forced
                 // value of 1 never overwrites a stored count.
                 if (IsNumberOfLoopsAvailable())
                 {
-                    bridge.SetValueForKey(MotionExportKeyType.NumberOfLoops, _numberOfLoops);
+                    bridge.SetValueForKey(MotionExportKeyType.MotionExportAsNumberOfLoops, _numberOfLoops);
                 }
 
                 // The filename is stored only after the view has reported one through a settings
                 // event. Until then the stored key keeps its previous value.
                 if (_selectedMotionExportFileName != null)
                 {
-                    bridge.SetValueForKey(MotionExportKeyType.Filename, _selectedMotionExportFileName);
+                    bridge.SetValueForKey(MotionExportKeyType.MotionExportAsFileName, _selectedMotionExportFileName);
                 }
             });
         }

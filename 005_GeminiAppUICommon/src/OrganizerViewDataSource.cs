@@ -298,7 +298,7 @@ namespace GeminiAppUICommon
 
                 // While offline, only GeminiFile items that cannot sync are dimmed. Items that are
                 // not enabled are dimmed in any network state.
-                if (NetworkUtils.NetworkState == NetworkState.Offline && asset.Type == AssetType.GeminiFile)
+                if (NetworkUtils.NetworkState == NetworkState.Offline && asset.Type == AssetType.Document)
                 {
                     return asset.SyncStatus == DocumentSyncStatus.SYNC_PAUSED_OFFLINE || asset.SyncStatus == DocumentSyncStatus.SYNC_NOT_ALLOWED_BY_CCFILES_OFFLINE;
                 }
@@ -475,7 +475,7 @@ namespace GeminiAppUICommon
                 // theme (light or dark) instead of a rendition from the bridge.
                 if (doc.Type == AssetType.Document)
                 {
-                    doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.IconView ?
+                    doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.GridView ?
                         (((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) :
                         (((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
                 }

@@ -211,7 +211,7 @@ namespace GeminiAppUICommon {
                     OnSpaceAssetPickerNavigationViewButtonClicked(this, gblwrap);
                 }
             } else if (teamsPageVisible || spacesPageVisible) {
-                var gblwrap = new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.AllAssets);
+                var gblwrap = new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.YourFiles);
                 OnSpaceAssetPickerNavigationViewButtonClicked(this, gblwrap);
             }
         }
@@ -249,7 +249,7 @@ namespace GeminiAppUICommon {
                 return;
 
             switch (type.Type) {
-                case GalleryNavigationViewButtonTypeEnum.AllAssets: {
+                case GalleryNavigationViewButtonTypeEnum.YourFiles: {
                     _currentViewType = type;
 
                     // The all assets browser is created once as a readonly field and reused; if it

@@ -49,7 +49,7 @@ namespace GeminiAppUICommon
                 _whatsComingView = new WhatsComingView(_upcomingFeaturesDataSource);
                 // The what's-coming view is reported as an opened event here, because this branch
                 // runs only when the element is shown.
-                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Action, AnalyticsSubEventType.WhatsComing, AnalyticsSubcategoryType.WelcomeBar, AnalyticsWorkflowType.Learn);
+                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.WhatsComing, AnalyticsSubcategoryType.WelcomeBar, AnalyticsWorkflowType.Learn);
                 analyticsDataModel.UIViewType = AnalyticsUIViewType.Gemini_WelcomeView;
                 AnalyticsBridge.reportEvent(analyticsDataModel);
                 _upcomingFeaturesContainer.Children.Add(_whatsComingView);
@@ -73,7 +73,7 @@ namespace GeminiAppUICommon
         {
             // The view type is set after reportEvent has already been called, so it is not part of
             // the reported event.
-            AnalyticsDataModel analyticsDataModelForSuggestionButton = new AnalyticsDataModel(AnalyticsEventType.Action, AnalyticsSubEventType.Tap, AnalyticsSubcategoryType.WelcomeBar, AnalyticsWorkflowType.Learn);
+            AnalyticsDataModel analyticsDataModelForSuggestionButton = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.Tap, AnalyticsSubcategoryType.WelcomeBar, AnalyticsWorkflowType.Learn);
             AnalyticsBridge.reportEvent(analyticsDataModelForSuggestionButton);
             analyticsDataModelForSuggestionButton.UIViewType = AnalyticsUIViewType.Gemini_WelcomeView;
             gemini_ui.AppResources.OpenURIInDefaultBrowserAsync(LocalizationUtils.GetLocalizedString("GEM_SEND_FEEDBACK_URL"));
