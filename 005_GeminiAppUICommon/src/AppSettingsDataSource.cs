@@ -320,14 +320,14 @@ namespace GeminiAppUICommon
         /// </summary>
         public InternalAppSettingsFeatureLevel FeatureLevel() {
             switch (FeatureSetBridge.FeatureLevel()) {
-                case gemini_uwp_bridge.FeatureLevel.LevelOff: return InternalAppSettingsFeatureLevel.LevelOff;
-                case gemini_uwp_bridge.FeatureLevel.Level1: return InternalAppSettingsFeatureLevel.Level1;
-                case gemini_uwp_bridge.FeatureLevel.Level2: return InternalAppSettingsFeatureLevel.Level2;
-                case gemini_uwp_bridge.FeatureLevel.Level3: return InternalAppSettingsFeatureLevel.Level3;
+                case gemini_uwp_bridge.FeatureLevel.Retail: return InternalAppSettingsFeatureLevel.Retail;
+                case gemini_uwp_bridge.FeatureLevel.Prerelease: return InternalAppSettingsFeatureLevel.Prerelease;
+                case gemini_uwp_bridge.FeatureLevel.Internal: return InternalAppSettingsFeatureLevel.Internal;
+                case gemini_uwp_bridge.FeatureLevel.Development: return InternalAppSettingsFeatureLevel.Custom;
             }
 
             // Safe default
-            return InternalAppSettingsFeatureLevel.LevelOff;
+            return InternalAppSettingsFeatureLevel.Retail;
         }
 
         public bool HasFeatureAvailabilityOverrides() {

@@ -328,11 +328,11 @@ namespace GeminiAppUICommon
             switch (experience)
             {
                 case 0: return FreemiumExperience.accountEntitlement;
-                case 1: return FreemiumExperience.AsPaidAccount;
-                case 2: return FreemiumExperience.AsFreeAccount;
-                case 3: return FreemiumExperience.AsNoTrialFreeAccount;
-                case 4: return FreemiumExperience.FreeNoStorage;
-                case 5: return FreemiumExperience.AccessDeniedStorage;
+                case 1: return FreemiumExperience.paid;
+                case 2: return FreemiumExperience.free;
+                case 3: return FreemiumExperience.freeNoTrial;
+                case 4: return FreemiumExperience.noStorage;
+                case 5: return FreemiumExperience.accessDenied;
             }
             return FreemiumExperience.accountEntitlement;
         }
@@ -361,8 +361,8 @@ namespace GeminiAppUICommon
             switch (fastExpiringToken)
             {
                 case 0: return FastExpiringToken.None;
-                case 1: return FastExpiringToken.SixMonths;
-                case 2: return FastExpiringToken.TenMin;
+                case 1: return FastExpiringToken.Type1;
+                case 2: return FastExpiringToken.Type2;
             }
             return FastExpiringToken.None;
         }

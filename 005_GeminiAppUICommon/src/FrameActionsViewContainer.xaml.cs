@@ -92,7 +92,7 @@ namespace GeminiAppUICommon
             _firstActionsView.LayerActionsViewListClickEvent += new LayerActionsViewListClickHandler(DidSelectItemInSectionAtIndex);
 
             _secondActionsView.LayerActionsViewListClickEvent += new LayerActionsViewListClickHandler(DidSelectItemInSectionAtIndex);
-            _frameOpacitySlider.Variant = Adobe.SpectrumComponents.Controls.SpectrumSliderVariant.Flower;
+            _frameOpacitySlider.Variant = Adobe.SpectrumComponents.Controls.SpectrumSliderVariant.Standard;
             // Handlers are registered with handledEventsToo set to true because the slider may
             // mark pointer events as handled while dragging, which would otherwise hide press and
             // release from this container.

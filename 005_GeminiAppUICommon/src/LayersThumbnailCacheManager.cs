@@ -44,7 +44,7 @@ namespace GeminiAppUICommon
             var thumbnailSize = isOnMotionTimeline ? AppResources.FrameThumbnailSize() : AppResources.LayerThumbnailSize();
 
             var adjustmentMode = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentModeForLayer(bridge.FindLayer(layerIdentifier)));
-            if(adjustmentMode != LayerAdjustmentMode.Invalid)
+            if(adjustmentMode != LayerAdjustmentMode.none)
             {
                 BitmapImage? bitmapImage = null;
 
@@ -53,7 +53,7 @@ namespace GeminiAppUICommon
                     case LayerAdjustmentMode.LevelEffect:
                         bitmapImage = AppIconResources.GetIcon(AppIconResources.APPICONS.TIMELINE_LAYERS_ADJUSTMENT_LEVELS_ICON);
                         break;
-                    case LayerAdjustmentMode.HueSaturationEffect:
+                    case LayerAdjustmentMode.hueSaturation:
                         bitmapImage = AppIconResources.GetIcon(AppIconResources.APPICONS.TIMELINE_LAYERS_ADJUSTMENT_FILTER_ICON);
                         break;
                     case LayerAdjustmentMode.ColorSpaceConversion:

@@ -380,10 +380,10 @@ namespace GeminiAppUICommon
                     exportFormat = ExportFormat.exportFormatMP4;
                     break;
                 case 1:
-                    exportFormat = ExportFormat.Animated_Gif;
+                    exportFormat = ExportFormat.exportFormatGIF;
                     break;
                 case 2:
-                    exportFormat = ExportFormat.Png_Sequence;
+                    exportFormat = ExportFormat.exportFormatPNGSET;
                     break;
                 default:
                     // Unknown indices, including -1 from an empty selection, fall back to MP4.
@@ -444,7 +444,7 @@ namespace GeminiAppUICommon
             // For GIF the quality dropdown holds transparency labels, so its index cannot be read
             // as a preset. The preset is forced to Best_Quality and the transparency comes from
             // the switch instead.
-            if (exportFormat == ExportFormat.Animated_Gif)
+            if (exportFormat == ExportFormat.exportFormatGIF)
             {
                 desiredPreset = Preset.Best_Quality;
                 desiredTransparency = GetExportTransparency(_motionExportView.getTransparentBackground());

@@ -90,7 +90,7 @@ namespace GeminiAppUICommon
                 case LassoBarButtonType.Cancel:
                     _bridgeContainer.ToolsBridge(bridge => bridge.CancelLassoMode(analyticsViewModel));
                     break;
-                case LassoBarButtonType.Confirm:
+                case LassoBarButtonType.Close:
                     _bridgeContainer.ToolsBridge(bridge => bridge.EndLassoMode(analyticsViewModel));
                     break;
             }
