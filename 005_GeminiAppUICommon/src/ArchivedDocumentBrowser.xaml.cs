@@ -367,7 +367,7 @@ namespace GeminiAppUICommon
             if (fullUpdate)
             {
                 _documentBrowser.ReloadAll(_dataSource.Documents());
-                _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.GalleryEdit);
+                _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.Home);
                 UpdateEmptyViewVisibility();
                 return;
             }
@@ -490,7 +490,7 @@ namespace GeminiAppUICommon
             }
 
             // Directions other than ascending and descending are reported with an empty string.
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, sortOrderString, AnalyticsSubEventType.FilterChanged, AnalyticsWorkflowType.GalleryEdit);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, sortOrderString, AnalyticsSubEventType.FilterChanged, AnalyticsWorkflowType.Home);
         }
 
         private void ViewPresenterChangedClickHandler(bool isListView)
@@ -503,14 +503,14 @@ namespace GeminiAppUICommon
             // Grid and list use different thumbnail sizes.
             _documentBrowser.UpdateRenditionsSize();
             AnalyticsUIViewType uiViewType = isListView ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid;
-            _headerView.SendAnalyticsForPresenterViewChange(uiViewType, AnalyticsWorkflowType.GalleryEdit);
+            _headerView.SendAnalyticsForPresenterViewChange(uiViewType, AnalyticsWorkflowType.Home);
         }
 
         private void SortOrderChangedEventHandler(object sender, SortOrder selectedSortOrder)
         {
             DismissOfflinePopOver();
             _dataSource.SortField = selectedSortOrder;
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.SortOrder, AnalyticsWorkflowType.GalleryEdit);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.SortOrder, AnalyticsWorkflowType.Home);
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace GeminiAppUICommon
             {
                 ShowOfflineMessagePopup(sender);
             }
-           _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.GalleryEdit);
+           _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.Home);
         }
 
         private void OnExportSelectedDocumentEvent(FrameworkElement sender, int index)
@@ -635,7 +635,7 @@ namespace GeminiAppUICommon
             {
                 subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesDocument;
             }
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UIInteraction, subEventType, subcategoryType, AnalyticsWorkflowType.GalleryEdit)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategoryType, AnalyticsWorkflowType.Home)
             {
                 UIViewType = (_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ? AnalyticsUIViewType.Grid : AnalyticsUIViewType.List
             });
@@ -751,7 +751,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForRenderingRestoreMessage(AnalyticsSubcategoryType subcategoryType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.FeatureUsage, AnalyticsSubEventType.ArchivedViewMoreRestoreOptionRenderMessage, subcategoryType, AnalyticsWorkflowType.GalleryEdit));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.FeatureUsage, AnalyticsSubEventType.ArchivedViewMoreRestoreOptionRenderMessage, subcategoryType, AnalyticsWorkflowType.Home));
         }
 
         /// <summary>
@@ -794,7 +794,7 @@ namespace GeminiAppUICommon
             {
                 subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesDocument;
             }
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.FeatureUsage, AnalyticsSubEventType.ArchivedPermanentlyDeleteRenderMessage, subcategoryType, AnalyticsWorkflowType.GalleryEdit)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.FeatureUsage, AnalyticsSubEventType.ArchivedPermanentlyDeleteRenderMessage, subcategoryType, AnalyticsWorkflowType.Home)
             {
                 UIViewType = AnalyticsUIViewType.DeleteModal
             });
@@ -811,7 +811,7 @@ namespace GeminiAppUICommon
             {
                 subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesDocument;
             }
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UIInteraction, subEventType, subcategoryType, AnalyticsWorkflowType.GalleryEdit)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategoryType, AnalyticsWorkflowType.Home)
             {
                 UIViewType = AnalyticsUIViewType.DeleteModal
             });

@@ -776,7 +776,7 @@ namespace GeminiAppUICommon
                 AnalyticsSubcategoryType.MENU_BAR_BOTTOMHUD,
                 AnalyticsWorkflowType.WORKFLOW_SELECTIONS)
             {
-                UIViewType = AnalyticsUIViewType.MENU_BAR
+                UIViewType = AnalyticsUIViewType.DropDown
             };
         }
     }

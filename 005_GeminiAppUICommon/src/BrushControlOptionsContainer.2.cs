@@ -182,7 +182,7 @@ namespace GeminiAppUICommon {
                 return;
             }
 
-            var analyticsViewDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.BrushParameterMenu, AnalyticsEventType.Click);
+            var analyticsViewDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.DropDown, AnalyticsEventType.Click);
 
             _bridgeContainer.ToolsBridge(bridge => {
                 bridge.SetBrushBlendModeSelectedIndex(index, analyticsViewDataModel);

@@ -293,14 +293,14 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
     private void SendBrushResetAnalytics()
     {
         AnalyticsBridge.reportEvent(
-            new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeButton, AnalyticsSubEventType.AnalyticsSubEventTypeResetBrushToDefault,
+            new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.AnalyticsSubEventTypeResetBrushToDefault,
             AnalyticsSubcategoryType.SubcategoryTypePressureControlsOptionControls, AnalyticsWorkflowType.WorkflowTypeAll)
             {
                 UIViewType = AnalyticsUIViewType.Switch,
             });
     }
 
-    private AnalyticsViewDataModel CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType nestedSubCategoryType, AnalyticsUIViewType uiViewType, AnalyticsEventType eventType = AnalyticsEventType.AnalyticsEventTypeButton)
+    private AnalyticsViewDataModel CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType nestedSubCategoryType, AnalyticsUIViewType uiViewType, AnalyticsEventType eventType = AnalyticsEventType.Click)
     {
         AnalyticsSubcategoryType subcategoryType = GetSubcategoryType();
 

@@ -514,8 +514,8 @@ namespace GeminiAppUICommon
             // The analytics model is built before the bridge call so the texture change and its
             // analytics event go through the bridge together.
             var analyticsViewDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.ModifierSlider,
-                AnalyticsUIViewType.PS_CANVAS_TEXTURE_SCALE,
-                AnalyticsEventType.ValueUpdate);
+                AnalyticsUIViewType.Canvas,
+                AnalyticsEventType.Slider);
 
             _bridgeContainer.ToolsBridge((bridge) =>
             {

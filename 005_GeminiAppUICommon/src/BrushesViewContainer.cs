@@ -184,7 +184,7 @@ namespace GeminiAppUICommon
                     return;
             }
 
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.ANALYTICS_EVENTTYPE_ACTION, AnalyticsSubEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_DIRECTACTION) { ContentCategory = AnalyticsContentCategoryType });
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_DIRECTACTION) { ContentCategory = AnalyticsContentCategoryType });
         }
 
         public void PanelViewHeaderTapped()
@@ -439,7 +439,7 @@ namespace GeminiAppUICommon
                     break;
             }
 
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.ANALYTICS_EVENTTYPE_VIEW, analyticsSubEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_LIBRARYMANAGEMENT)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open, analyticsSubEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_LIBRARYMANAGEMENT)
             {
                 ContentId = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushID()),
                 ContentName = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushName()),
@@ -879,7 +879,7 @@ namespace GeminiAppUICommon
         private void SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType subEventType, string eventValue)
         {
             AnalyticsSubcategoryType analyticSubCategory = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDPIXELBRUSHES : (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.SmudgeBrush ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDSMUDGEBRUSHES : AnalyticsSubcategoryType.None);
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.ANALYTICS_EVENTTYPE_ACTION, subEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_ADDING)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_ADDING)
             {
                 EventValue = eventValue
             });
@@ -1046,7 +1046,7 @@ namespace GeminiAppUICommon
                         break;
                 }
 
-                AnalyticsViewDataModel analyticModel = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENTTYPE_ACTION, subCategoryType, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_LIBRARYMANAGEMENT);
+                AnalyticsViewDataModel analyticModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, subCategoryType, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_LIBRARYMANAGEMENT);
                 analyticModel.UIViewType = AnalyticsUIViewType.ANALYTICS_UIVIEWTYPE_MAINTRAY;
                 brushItem.priorityLoadBrush(true /*async_*/, analyticModel);
             }

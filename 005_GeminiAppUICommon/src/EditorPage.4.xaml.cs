@@ -560,7 +560,7 @@ namespace GeminiAppUICommon
             AnalyticsDataModel dataModel = new AnalyticsDataModel(AnalyticsEventType.UserWorkflowEvent,
                                                                   analyticsSubEventType,
                                                                   AnalyticsSubcategoryType.SubcategoryInspector,
-                                                                  AnalyticsWorkflowType.workflowInspectorCanvasActions);
+                                                                  AnalyticsWorkflowType.Canvas);
             AnalyticsBridge.reportEvent(dataModel);
         }
 

@@ -428,7 +428,7 @@ namespace GeminiAppUICommon
 
         private void SendSaveHasFailedClickAnalyticsEvent(AnalyticsSubEventType subEventType, String contentType, float spaceRequiredForSave, float storageAvailable)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, AnalyticsSubcategoryType.Home, AnalyticsWorkflowType.CloudImageSave)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, AnalyticsSubcategoryType.Home, AnalyticsWorkflowType.CloudDocuments)
             {
                 UIViewType = AnalyticsUIViewType.SaveProgressAlertDialog,
                 ContentSize = spaceRequiredForSave,
@@ -439,7 +439,7 @@ namespace GeminiAppUICommon
 
         private void SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType subEventType, float spaceRequiredForSave, float storageAvailable, ErrorBridge? error)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Error, subEventType, AnalyticsSubcategoryType.Home, AnalyticsWorkflowType.CloudImageSave)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Error, subEventType, AnalyticsSubcategoryType.Home, AnalyticsWorkflowType.CloudDocuments)
             {
                 UIViewType = AnalyticsUIViewType.SaveProgressAlertDialog,
                 ContentSize = spaceRequiredForSave,

@@ -299,7 +299,7 @@ namespace GeminiAppUICommon
                 SendAnalyticsForRenderingSelectedCanvas(AnalyticsEventType.Open,
                     AnalyticsSubEventType.OpenStarted,
                     AnalyticsSubcategoryType.EditorSessionState,
-                    AnalyticsWorkflowType.DocumentOpen,
+                    AnalyticsWorkflowType.Documents,
                     AnalyticsContentCategoryType.Others,
                     AnalyticsUIViewType.Unknown);
 
@@ -308,7 +308,7 @@ namespace GeminiAppUICommon
                 SendAnalyticsForRenderingSelectedCanvas(AnalyticsEventType.Open,
                     AnalyticsSubEventType.LearnLessonOpenStarted,
                     AnalyticsSubcategoryType.EditorSessionState,
-                    AnalyticsWorkflowType.LearnLessonOpen,
+                    AnalyticsWorkflowType.Learn,
                     AnalyticsContentCategoryType.Unknown,
                     AnalyticsUIViewType.Learn);
             }

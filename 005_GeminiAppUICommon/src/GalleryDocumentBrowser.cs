@@ -952,7 +952,7 @@ namespace GeminiAppUICommon
 
             //send analytics event to change grid/list view
             AnalyticsUIViewType viewType = isListView ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid;
-            _headerView.SendAnalyticsForPresenterViewChange(viewType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
+            _headerView.SendAnalyticsForPresenterViewChange(viewType, AnalyticsWorkflowType.Documents);
 
         }
 
@@ -1022,7 +1022,7 @@ namespace GeminiAppUICommon
                 if (_isFirstLaunch || _isFolderChange)
                 {
                     _documentBrowser.ReloadAll(_dataSource.Documents());
-                    _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
+                    _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.Documents);
                     _updateEmptyViewVisibilityDebouncer.DispatchAsync();
                     _isFolderChange = false;
                     _isFirstLaunch = false;
@@ -1156,14 +1156,14 @@ namespace GeminiAppUICommon
                     change = "descending";
                     break;
             };
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, change, AnalyticsSubEventType.SortOrder, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, change, AnalyticsSubEventType.SortOrder, AnalyticsWorkflowType.Documents);
         }
 
         private void SortOrderChangedEventHandler(object sender, SortOrder selectedSortField)
         {
             DismissOfflinePopOver();
             _dataSource.SortField = selectedSortField;
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.Sort_By_Field, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.Sort_By_Field, AnalyticsWorkflowType.Documents);
         }
 
         /// <summary>
@@ -1204,10 +1204,10 @@ namespace GeminiAppUICommon
             {
                 GalleryHomeView.OpenAssetIndexAndWorkflow assetIndexAndWorkFlow = new GalleryHomeView.OpenAssetIndexAndWorkflow();
                 assetIndexAndWorkFlow.index = index;
-                assetIndexAndWorkFlow.workflowType = AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop;
+                assetIndexAndWorkFlow.workflowType = AnalyticsWorkflowType.Documents;
                 ViewNotifications.Notify("DOCUMENT_BROWSER_OPEN_SELECTED_DOCUMENT_NOTIFICATION", assetIndexAndWorkFlow);
             }
-            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop);
+            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.Documents);
         }
 
         private void OnOpenContextualMenuForSelectedDocumentEvent(FrameworkElement sender, int index)
@@ -1447,7 +1447,7 @@ namespace GeminiAppUICommon
                 assetType = AnalyticsSubcategoryType.CloudDocumentFolders;
             else
                 assetType = AnalyticsSubcategoryType.Clouddocument;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, subEventType, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, assetType, AnalyticsWorkflowType.Documents)
             {
                 UIViewType = ((_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ? AnalyticsUIViewType.Grid : AnalyticsUIViewType.List)
             });
@@ -2239,7 +2239,7 @@ namespace GeminiAppUICommon
                 assetType = AnalyticsSubcategoryType.CloudDocumentFolder;
             else
                 assetType = AnalyticsSubcategoryType.Document;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Render, AnalyticsSubEventType.Rename_Modal, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Render, AnalyticsSubEventType.Rename_Modal, assetType, AnalyticsWorkflowType.Documents));
 
         }
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
@@ -2249,14 +2249,14 @@ namespace GeminiAppUICommon
                 assetType = AnalyticsSubcategoryType.CloudDocumentFolder;
             else
                 assetType = AnalyticsSubcategoryType.Document;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, subEventType, assetType, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, assetType, AnalyticsWorkflowType.Documents));
 
         }
 
         private void CreateNewFolderClickEventHandler()
         {
             HideContextualMenuPopup();
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Actions, AnalyticsSubEventType.NewFolder, AnalyticsSubcategoryType.CloudDocumentHomes, AnalyticsWorkflowType.WorkflowBaseSpaceDocumentsDragDrop));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.NewFolder, AnalyticsSubcategoryType.CloudDocumentHomes, AnalyticsWorkflowType.Documents));
             PresentRenameOrCreateFolderDialog(true);
         }
 

@@ -777,7 +777,7 @@ namespace GeminiAppUICommon
                                                                 AnalyticsSubcategoryType.MoreOptionsMenu,
                                                                 AnalyticsWorkflowType.Home)
             {
-                UIViewType = _documentBrowser.ActiveView == DocumentViewPresenter.GridView ? AnalyticsUIViewType.HomeView_LayoutGrid : AnalyticsUIViewType.HomeView_LayoutList
+                UIViewType = _documentBrowser.ActiveView == DocumentViewPresenter.GridView ? AnalyticsUIViewType.Grid : AnalyticsUIViewType.List
             });
         }
 

@@ -641,7 +641,7 @@ else
 dialogText = LocalizationUtils.GetLocalizedString("GEM_CONFLICT_AVOIDANCE_MULTI_USER_BODY");
 }
 
-AnalyticsDataModel collabAlterScreenAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Presentation, AnalyticsSubEventType.CollabLocked, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.HomeGalleryScan);
+AnalyticsDataModel collabAlterScreenAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Presentation, AnalyticsSubEventType.CollabLocked, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.Home);
 AnalyticsBridge.reportEvent(collabAlterScreenAnalyticsModel);
 
 string dialogEventButtonText1 = LocalizationUtils.GetLocalizedString("GEM_CONFLICT_AVOIDANCE_OK_BUTTON");
@@ -650,7 +650,7 @@ void callback1(object s, Microsoft.UI.Xaml.RoutedEventArgs e)
 {
 if (weakGalleryPage != null && weakGalleryPage.TryGetTarget(out var target))
 {
-AnalyticsDataModel collabAlertCtaClickAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.OK, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.HomeGalleryScan);
+AnalyticsDataModel collabAlertCtaClickAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.OK, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.Home);
 collabAlertCtaClickAnalyticsModel.ContentCategory = AnalyticsContentCategoryType.MessageBar;
 AnalyticsBridge.reportEvent(collabAlertCtaClickAnalyticsModel);
 }
@@ -662,7 +662,7 @@ if (weakGalleryPage != null && weakGalleryPage.TryGetTarget(out var target))
 {
 // Opening a copy leaves the original untouched while collaborators have it open.
 CopyAndOpenDocument();
-AnalyticsDataModel collabAlertCtaClickAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.MakeCopy, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.HomeGalleryScan);
+AnalyticsDataModel collabAlertCtaClickAnalyticsModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.MakeCopy, AnalyticsSubcategoryType.Collaboration, AnalyticsWorkflowType.Home);
 collabAlertCtaClickAnalyticsModel.ContentCategory = AnalyticsContentCategoryType.MessageBar;
 AnalyticsBridge.reportEvent(collabAlertCtaClickAnalyticsModel);
 }

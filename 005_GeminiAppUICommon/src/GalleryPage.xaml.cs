@@ -207,7 +207,7 @@ namespace GeminiAppUICommon
                 ShowToast(toast);
 
                 // send analytics data for pay wall page exit
-                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_PAYWALL, AnalyticsSubEventType.AE_SUB_EVENT_TYPE_METRIC, AnalyticsSubcategoryType.Upgrade, AnalyticsWorkflowType.AE_WORKFLOW_UPSELL)
+                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_PAYWALL, AnalyticsSubEventType.AE_SUB_EVENT_TYPE_METRIC, AnalyticsSubcategoryType.Upgrade, AnalyticsWorkflowType.Upgrade)
                 {
                     UIViewType = AnalyticsUIViewType.AE_UI_VIEW_PAYWALL,
                     EventValue = PaywallPageContainer.UpgradePageSource

@@ -228,7 +228,7 @@ namespace GeminiAppUICommon
                         _topGalleryContainer.Children.Add(_galleryDocumentBrowser);
 
                         SetRelativeViewParams(_galleryDocumentBrowser);
-                        SendAnalyticsEventForPageRender(AnalyticsWorkflowType.DocumentGalleryWorkflow);
+                        SendAnalyticsEventForPageRender(AnalyticsWorkflowType.Home);
                     }
                     break;
 
@@ -254,7 +254,7 @@ namespace GeminiAppUICommon
                         _topGalleryContainer.Children.Add(_archivedDocumentBrowser);
 
                         SetRelativeViewParams(_archivedDocumentBrowser);
-                        SendAnalyticsEventForPageRender(AnalyticsWorkflowType.ArchivedMenuWorkflow);
+                        SendAnalyticsEventForPageRender(AnalyticsWorkflowType.Deleted);
                     }
                     break;
 

@@ -477,7 +477,7 @@ namespace GeminiAppUICommon
           _formatPickerPopup = null;
         }
 
-        AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Completion,
+        AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Success,
                                               AnalyticsSubEventType.Popover_ClosedFormatEditor,
                                               AnalyticsSubcategoryType.CreateFile,
                                               AnalyticsWorkflowType.Creation));
@@ -558,7 +558,7 @@ namespace GeminiAppUICommon
           _formatPickerPopup = null;
         }
 
-        AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Completion,
+        AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Success,
                                               AnalyticsSubEventType.Popover_ClosedFormatEditor,
                                               AnalyticsSubcategoryType.CreateFile,
                                               AnalyticsWorkflowType.Creation));

@@ -2104,9 +2104,9 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	/// </summary>
 	private AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation()
 	{
-		return new AnalyticsViewDataModel(AnalyticsEventType.ACTION,
+		return new AnalyticsViewDataModel(AnalyticsEventType.Click,
 			AnalyticsSubcategoryType.PROPERTIES,
-			AnalyticsWorkflowType.LAYERS)
+			AnalyticsWorkflowType.LayerOperations)
 		{ UIViewType = AnalyticsUIViewType.Panel };
 	}
 
@@ -2116,7 +2116,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	/// </summary>
 	private AnalyticsViewDataModel AnalyticsViewDataModelForMotionOperation()
 	{
-		return new AnalyticsViewDataModel(AnalyticsEventType.ACTION,
+		return new AnalyticsViewDataModel(AnalyticsEventType.Click,
 			AnalyticsSubcategoryType.MotionSettings,
 			AnalyticsWorkflowType.ANIMATE)
 		{ UIViewType = AnalyticsUIViewType.Panel };

@@ -1472,7 +1472,7 @@ namespace GeminiAppUICommon
         private static AnalyticsViewDataModel CreateAnalyticsViewDataModel()
         {
             AnalyticsSubcategoryType arrangements_MotionTransformLayer = AnalyticsSubcategoryType.Arrangements_MotionTransformLayer;
-            AnalyticsEventType interactive = AnalyticsEventType.Interactive;
+            AnalyticsEventType interactive = AnalyticsEventType.Click;
             AnalyticsWorkflowType arrange = AnalyticsWorkflowType.Arrange;
 
             return new AnalyticsViewDataModel(interactive, arrangements_MotionTransformLayer, arrange)
@@ -3207,8 +3207,8 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation()
         {
             var subcategory = AnalyticsSubcategoryType.LayerPanel_LayerTap;
-            var interactive = AnalyticsEventType.Interactive;
-            var arrange = AnalyticsWorkflowType.LayerManagement;
+            var interactive = AnalyticsEventType.Click;
+            var arrange = AnalyticsWorkflowType.LayerOperations;
 
             return new AnalyticsViewDataModel(interactive, subcategory, arrange)
             {

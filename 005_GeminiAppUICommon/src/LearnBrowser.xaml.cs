@@ -66,7 +66,7 @@ public sealed partial class LearnBrowser : UserControl
                 (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
                 AnalyticsSubEventType.DM_ANALYTICS_EVENT_TYPE_LEARN_ALL_TUTORIALS_RENDERED,
                 AnalyticsSubcategoryType.DC_WINUI_SUBCATEGORY_LEARN_PAGE,
-                AnalyticsWorkflowType.AW_Lifecycle_HOME_MENU));
+                AnalyticsWorkflowType.Home));
         }
         for (var i = 0; i < _browser.VideoTutorialItems.Count; i++)
         {
@@ -74,7 +74,7 @@ public sealed partial class LearnBrowser : UserControl
                 (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
                 AnalyticsSubEventType.DM_ANALYTICS_EVENT_TYPE_LEARN_ALL_TUTORIALS_RENDERED,
                 AnalyticsSubcategoryType.DC_WINUI_SUBCATEGORY_LEARN_WEB,
-                AnalyticsWorkflowType.AW_Lifecycle_HOME_MENU));
+                AnalyticsWorkflowType.Home));
         }
     }
 
@@ -184,7 +184,7 @@ public sealed partial class LearnBrowser : UserControl
             (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
             AnalyticsSubEventType.DM_ANALYTICS_EVENT_TYPE_LEARN_WEB_PAGE_OPENED,
             AnalyticsSubcategoryType.DC_WINUI_SUBCATEGORY_LEARN_WEB,
-            AnalyticsWorkflowType.AW_Lifecycle_HOME_MENU));
+            AnalyticsWorkflowType.Home));
     }
 
     // Show webview only if page is rendered successfully

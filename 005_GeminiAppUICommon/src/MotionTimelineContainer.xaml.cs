@@ -962,7 +962,7 @@ namespace GeminiAppUICommon
         {
             var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.MUTATION_EVENT,
                 AnalyticsSubcategoryType.MUTATION_SUBCATEGORY_MC_ADD_FRAME,
-                AnalyticsWorkflowType.ADD_DUPLICATE_DELETE_COPY_WORKFLOW);
+                AnalyticsWorkflowType.LayerOperations);
             
             string frameIdentifier = _bridgeContainer.MotionBridge(bridge => bridge.AddMotionFrame(_currentlySelectedFrameIndex, false, analyticsData));
             UpdateRootIdentifier();

@@ -38,7 +38,7 @@ namespace GeminiAppUICommon
 
             // The impression is reported from the constructor, so it counts each container built
             // even if it is never shown.
-            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Open, gemini_uwp_bridge.AnalyticsSubEventType.Default, gemini_uwp_bridge.AnalyticsUIViewType.UpgradePageContainer, "", "");
+            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Open, gemini_uwp_bridge.AnalyticsSubEventType.Default, gemini_uwp_bridge.AnalyticsUIViewType.Page, "", "");
         }
 
         private void CloseButtonClicked()

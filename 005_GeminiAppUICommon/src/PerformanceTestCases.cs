@@ -168,7 +168,7 @@ namespace GeminiAppUICommon
             // notification.
             await Task.Delay(3000);
             ViewNotifications.Notify("HOME_BUTTON_PRESS_NOTIFICATION", new AnalyticsViewDataModel(
-                AnalyticsEventType.EDITOR, AnalyticsSubcategoryType.GLOBAL, AnalyticsWorkflowType.BRUSH_CREATED
+                AnalyticsEventType.EDITOR, AnalyticsSubcategoryType.GLOBAL, AnalyticsWorkflowType.BrushOperations
             ));
             if (_isAutomationCancelled)
             {

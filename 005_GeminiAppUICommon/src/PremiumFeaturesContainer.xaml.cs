@@ -25,7 +25,7 @@ namespace GeminiAppUICommon
             Unloaded += PremiumFeaturesContainerUnloaded;
             // Reported at construction, not on Loaded, so the count covers containers built even
             // if never shown.
-            SendAnalyticEvent(AnalyticsEventType.Open, AnalyticsSubEventType.Default, AnalyticsUIViewType.UpgradePageContainer);
+            SendAnalyticEvent(AnalyticsEventType.Open, AnalyticsSubEventType.Default, AnalyticsUIViewType.Page);
         }
 
         private void PremiumFeaturesContainerLoaded(object sender, RoutedEventArgs e)
@@ -50,7 +50,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticEvent(AnalyticsEventType eventType, AnalyticsSubEventType subEventType, AnalyticsUIViewType viewType)
         {
-            AnalyticsDataModel metricsObj = new AnalyticsDataModel(eventType, subEventType, AnalyticsSubcategoryType.BadgingPopoverPremiumFeaturesView, AnalyticsWorkflowType.PremiumFeatures);
+            AnalyticsDataModel metricsObj = new AnalyticsDataModel(eventType, subEventType, AnalyticsSubcategoryType.BadgingPopoverPremiumFeaturesView, AnalyticsWorkflowType.Upgrade);
             metricsObj.UIViewType = viewType;
             metricsObj.EventValue = _premiumPageSource;
             AnalyticsBridge.reportEvent(metricsObj);

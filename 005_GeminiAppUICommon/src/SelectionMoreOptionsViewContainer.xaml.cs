@@ -175,7 +175,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
     /// </summary>
     private AnalyticsViewDataModel CreateSelectionOptionsAnalyticsViewData()
     {
-        return new AnalyticsViewDataModel(AnalyticsEventType.MODAL_VIEW, AnalyticsSubcategoryType.SELECTION, AnalyticsWorkflowType.SELECTIONS)
+        return new AnalyticsViewDataModel(AnalyticsEventType.Open, AnalyticsSubcategoryType.SELECTION, AnalyticsWorkflowType.SELECTIONS)
         {
             // We are only tracking the View as a modal in here.
             UIViewType = AnalyticsUIViewType.MODAL

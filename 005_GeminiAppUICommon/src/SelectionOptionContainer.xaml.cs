@@ -147,8 +147,8 @@ namespace GeminiAppUICommon
         {
             AnalyticsViewDataModel actionDataModel = new AnalyticsViewDataModel(gemini_uwp_bridge.AnalyticsEventType.AETUIEvent,
                                                                                 gemini_uwp_bridge.AnalyticsSubcategoryType.None,
-                                                                                gemini_uwp_bridge.AnalyticsWorkflowType.AWTDocumentOpen);
-            actionDataModel.UIViewType = AnalyticsUIViewType.AUITOolbar;
+                                                                                gemini_uwp_bridge.AnalyticsWorkflowType.Documents);
+            actionDataModel.UIViewType = AnalyticsUIViewType.SideBar;
 
             switch (type)
             {

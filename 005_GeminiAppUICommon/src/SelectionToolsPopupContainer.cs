@@ -181,7 +181,7 @@ namespace GeminiAppUICommon
                     // Each click builds a fresh analytics model, tagged as a tool selection in
                     // image editing from the desktop app. It travels with the tool change through
                     // the bridge.
-                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.EDIT_IMAGE)
+                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
                         UIViewType = AnalyticsUIViewType.DESKTOP_APP
                     };
@@ -216,7 +216,7 @@ namespace GeminiAppUICommon
             {
                 if (weakContainer != null && weakContainer.TryGetTarget(out SelectionToolsPopupContainer controller))
                 {
-                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.EDIT_IMAGE)
+                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
                         UIViewType = AnalyticsUIViewType.DESKTOP_APP
                     };
@@ -247,7 +247,7 @@ namespace GeminiAppUICommon
             {
                 if (weakContainer != null && weakContainer.TryGetTarget(out SelectionToolsPopupContainer controller))
                 {
-                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.EDIT_IMAGE)
+                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
                         UIViewType = AnalyticsUIViewType.DESKTOP_APP
                     };
@@ -278,7 +278,7 @@ namespace GeminiAppUICommon
             {
                 if (weakContainer != null && weakContainer.TryGetTarget(out SelectionToolsPopupContainer controller))
                 {
-                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.EDIT_IMAGE)
+                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
                         UIViewType = AnalyticsUIViewType.DESKTOP_APP
                     };
@@ -309,7 +309,7 @@ namespace GeminiAppUICommon
             {
                 if (weakContainer != null && weakContainer.TryGetTarget(out SelectionToolsPopupContainer controller))
                 {
-                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.EDIT_IMAGE)
+                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
                         UIViewType = AnalyticsUIViewType.DESKTOP_APP
                     };
@@ -353,7 +353,7 @@ namespace GeminiAppUICommon
             {
                 if (weakContainer != null && weakContainer.TryGetTarget(out SelectionToolsPopupContainer controller))
                 {
-                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.EDIT_IMAGE)
+                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
                         UIViewType = AnalyticsUIViewType.DESKTOP_APP
                     };
@@ -431,7 +431,7 @@ namespace GeminiAppUICommon
             {
                 if (weakContainer != null && weakContainer.TryGetTarget(out SelectionToolsPopupContainer controller))
                 {
-                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.EDIT_IMAGE)
+                    AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
                         UIViewType = AnalyticsUIViewType.DESKTOP_APP
                     };

@@ -513,7 +513,7 @@ namespace GeminiAppUICommon {
 
         #region Analytics Methods
         private AnalyticsViewDataModel createShapeLibraryOpenedAnalyticsData() {
-            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.ViewStatus, AnalyticsSubcategoryType.ViewStatusOpen, AnalyticsWorkflowType.LibraryOpen) {
+            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Open, AnalyticsSubcategoryType.ViewStatusOpen, AnalyticsWorkflowType.LibraryOpen) {
                 UIViewType = AnalyticsUIViewType.ShapeLibrary
             };
             return analyticsData;

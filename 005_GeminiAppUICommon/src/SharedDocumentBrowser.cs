@@ -269,7 +269,7 @@ namespace GeminiAppUICommon
                 gemini_uwp_bridge.AnalyticsEventType.Click,
                 subEventType,
                 gemini_uwp_bridge.AnalyticsSubcategoryType.Ui,
-                gemini_uwp_bridge.AnalyticsWorkflowType.SharedView)
+                gemini_uwp_bridge.AnalyticsWorkflowType.SharedWithYou)
             { UIViewType = (_documentBrowser.ActiveView == gemini_uwp_bridge.DocumentViewPresenter.GridView) ? gemini_uwp_bridge.AnalyticsUIViewType.Grid : gemini_uwp_bridge.AnalyticsUIViewType.List });
         }
 
@@ -400,7 +400,7 @@ namespace GeminiAppUICommon
             if (fullUpdate)
             {
                 _documentBrowser.ReloadAll(_dataSource.Documents());
-                _documentBrowser.SendAnalyticsForDocumentRender(gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
+                _documentBrowser.SendAnalyticsForDocumentRender(gemini_uwp_bridge.AnalyticsWorkflowType.SharedWithYou);
                 // The first full reload also starts the initial syncing phase and schedules the
                 // first empty-view check.
                 if (_isFirstLaunch)
@@ -482,7 +482,7 @@ namespace GeminiAppUICommon
                     sortDirectionString = "descending";
                     break;
             }
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, sortDirectionString, gemini_uwp_bridge.AnalyticsSubEventType.SortFilter, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, sortDirectionString, gemini_uwp_bridge.AnalyticsSubEventType.SortFilter, gemini_uwp_bridge.AnalyticsWorkflowType.SharedWithYou);
         }
 
         private void ViewPresenterChangedClickHandler(bool isListView)
@@ -499,19 +499,19 @@ namespace GeminiAppUICommon
             _documentBrowser.UpdateRenditionsSize();
 
             gemini_uwp_bridge.AnalyticsUIViewType presenterType = isListView ? gemini_uwp_bridge.AnalyticsUIViewType.List : gemini_uwp_bridge.AnalyticsUIViewType.Grid;
-            _headerView.SendAnalyticsForPresenterViewChange(presenterType, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
+            _headerView.SendAnalyticsForPresenterViewChange(presenterType, gemini_uwp_bridge.AnalyticsWorkflowType.SharedWithYou);
         }
 
         private void SortOrderChangedEventHandler(object sender, gemini_uwp_bridge.athena_model.SortOrder selectedSortField)
         {
             _dataSource.SortField = selectedSortField;
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, gemini_uwp_bridge.AnalyticsSubEventType.SelectSortOrderFilter, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, gemini_uwp_bridge.AnalyticsSubEventType.SelectSortOrderFilter, gemini_uwp_bridge.AnalyticsWorkflowType.SharedWithYou);
         }
 
         private void OnOpenSelectedDocumentEvent(FrameworkElement sender, int index, bool isFolder)
         {
             ViewNotifications.Notify("DOCUMENT_BROWSER_OPEN_SELECTED_SHARED_DOCUMENT_NOTIFICATION", index);
-            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, gemini_uwp_bridge.AnalyticsWorkflowType.SharedView);
+            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, gemini_uwp_bridge.AnalyticsWorkflowType.SharedWithYou);
         }
     }
 }

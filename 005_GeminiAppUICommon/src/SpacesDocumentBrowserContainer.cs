@@ -362,7 +362,7 @@ namespace GeminiAppUICommon
                 // both flags are cleared afterwards.
                 if (_isFirstLaunch || _isFolderChange)
                 {
-                    _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces);
+                    _documentBrowser.SendAnalyticsForDocumentRender(AnalyticsWorkflowType.Home);
                     _isFolderChange = false;
                     _isFirstLaunch = false;
                 }
@@ -485,7 +485,7 @@ namespace GeminiAppUICommon
                 ViewNotifications.Notify("DOCUMENT_BROWSER_OPEN_SELECTED_SHARED_DOCUMENT_NOTIFICATION", index);
             }
 
-            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces);
+            _documentBrowser.SendAnalyticsForAssetClickOperation(isFolder, AnalyticsWorkflowType.Home);
         }
         private void OnOpenContextualMenuForSelectedDocumentEvent(FrameworkElement sender, int index)
         {
@@ -659,7 +659,7 @@ namespace GeminiAppUICommon
         void SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType subEventType)
         {
             var subCategoryType = this._isFolder ? AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocFolder : AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocDocument;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeAction, subEventType, subCategoryType, AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subCategoryType, AnalyticsWorkflowType.Home)
             {
                 UIViewType = this.DataSource.LayoutStyle == OrganizerLayoutStyle.List ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid
             });
@@ -1197,12 +1197,12 @@ namespace GeminiAppUICommon
         private void SendAnalyticsForRenderingRenameModal()
         {
             var subCategoryType = _isFolder ? AnalyticsSubcategoryType.FolderRename : AnalyticsSubcategoryType.DocumentRename;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeScreen, AnalyticsSubEventType.ModalRender, subCategoryType, AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeScreen, AnalyticsSubEventType.ModalRender, subCategoryType, AnalyticsWorkflowType.Home));
         }
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
         {
             var subCategoryType = _isFolder ? AnalyticsSubcategoryType.FolderRename : AnalyticsSubcategoryType.DocumentRename;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeAction, subEventType, subCategoryType, AnalyticsWorkflowType.AnalyticsWorkflowTypeGallerySpaces));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subCategoryType, AnalyticsWorkflowType.Home));
         }
 
         private void HideRenameDialog()

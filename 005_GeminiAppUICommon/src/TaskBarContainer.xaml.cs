@@ -637,19 +637,19 @@ namespace GeminiAppUICommon
         }
         private AnalyticsViewDataModel CreateSelectionAnalyticsViewData()
         {
-            AnalyticsViewDataModel data = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+            AnalyticsViewDataModel data = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                                                      AnalyticsSubcategoryType.Layer,
                                                                      AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW);
-            data.UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TASKBAR;
+            data.UIViewType = AnalyticsUIViewType.SideBar;
             return data;
         }
 
         private AnalyticsViewDataModel CreateMotionAnalyticsViewData()
         {
-            AnalyticsViewDataModel data = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+            AnalyticsViewDataModel data = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                                                      AnalyticsSubcategoryType.Motion,
                                                                      AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW);
-            data.UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TASKBAR;
+            data.UIViewType = AnalyticsUIViewType.SideBar;
             return data;
         }
 
@@ -674,10 +674,10 @@ namespace GeminiAppUICommon
                 case TaskBarItemType.AddLayerButton:
                     GeminiEventSource.LogPanelOpenEvent();
                     ResetToggleButtons(TaskBarItemType.AddLayerButton);
-                    var addLayerData = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+                    var addLayerData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                                                   AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN,
                                                                   AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
-                    { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
+                    { UIViewType = AnalyticsUIViewType.SideBar };
                     var error = _bridgeContainer.LayersBridge(bridge => bridge.AddUntypedLayer(addLayerData));
                     if(error != null)
                     {
@@ -709,10 +709,10 @@ namespace GeminiAppUICommon
 
                 case TaskBarItemType.StraightEdgeStencilButton:
                     SendDrawingAidButtonAnalyticsEvent("tap");
-                    var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+                    var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                                                        AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_STENCIL_EVENT,
                                                                        AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
-                    { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
+                    { UIViewType = AnalyticsUIViewType.SideBar };
                     // The very first tap on drawing aids opens the options flyout instead of
                     // toggling a stencil. After that, a tap toggles, and options come only from a
                     // long press.
@@ -989,10 +989,10 @@ namespace GeminiAppUICommon
 
         private void OnPolygonSidesChanged(int vertexCount,string iconPath)
         {
-            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                                                      AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_STENCIL_EVENT,
                                                                      AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
-            { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
+            { UIViewType = AnalyticsUIViewType.SideBar };
             _bridgeContainer.ToolsBridge(bridge => bridge.EndLassoMode(new AnalyticsViewDataModel()));
             _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath, "GEMStencils");
             _bridgeContainer.DocBridge(bridge => {
@@ -1004,7 +1004,7 @@ namespace GeminiAppUICommon
         }
         private void SendDrawingAidButtonAnalyticsEvent(string eventValue)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT, AnalyticsSubEventType.ANALYTICS_SUB_EVENT_TYPE_STENCIL_OPEN, AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN, AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.ANALYTICS_SUB_EVENT_TYPE_STENCIL_OPEN, AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN, AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
             { EventValue = eventValue });
         }
 
@@ -1026,10 +1026,10 @@ namespace GeminiAppUICommon
                 // one stencil is active.
                 StencilCommandsBridge.DeactivateStencil(bridge);
             });
-            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                                                        AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_STENCIL_EVENT,
                                                                        AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
-            { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
+            { UIViewType = AnalyticsUIViewType.SideBar };
             switch (stencilType)
             {
                 case StencilType.straightEdge:
@@ -1232,10 +1232,10 @@ namespace GeminiAppUICommon
         }
         private void HandleToggleClip()
         {
-            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                        AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN,
                                        AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
-            { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
+            { UIViewType = AnalyticsUIViewType.SideBar };
             _bridgeContainer.LayersBridge(bridge =>
             {
                 if (bridge.LayerSelection.Size == 1)
@@ -1591,19 +1591,19 @@ namespace GeminiAppUICommon
         }
         private AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation()
         {
-            var analyticsViewModel = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+            var analyticsViewModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                        AnalyticsSubcategoryType.Layer,
                                        AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_VIA_CONTEXT_MENU)
-            { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
+            { UIViewType = AnalyticsUIViewType.SideBar };
             return analyticsViewModel;
         }
 
         private AnalyticsViewDataModel AnalyticsViewDataModelForRightPanelOperation()
         {
-            var analyticsViewModel = new AnalyticsViewDataModel(AnalyticsEventType.ANALYTICS_EVENT_TYPE_INTERACT,
+            var analyticsViewModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                        AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN,
                                        AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
-            { UIViewType = AnalyticsUIViewType.ANALYTICS_UI_VIEW_TYPE_TAB_TASKBAR };
+            { UIViewType = AnalyticsUIViewType.SideBar };
             return analyticsViewModel;
         }
     }

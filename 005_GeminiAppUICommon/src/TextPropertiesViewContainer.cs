@@ -788,7 +788,7 @@ namespace GeminiAppUICommon
                     AnalyticsEventType.ApplicationEvent,
                     subeventType,
                     AnalyticsSubcategoryType.TimelineApp,
-                    AnalyticsWorkflowType.EditText){UIViewType = uiViewType, EventValue = eventValue
+                    AnalyticsWorkflowType.Canvas){UIViewType = uiViewType, EventValue = eventValue
                 }
             );
         }
@@ -799,7 +799,7 @@ namespace GeminiAppUICommon
                     AnalyticsEventType.ApplicationStateEvent,
                     subEventType,
                     AnalyticsSubcategoryType.TimelineApp,
-                    AnalyticsWorkflowType.EditText){EventCount = eventCount, UIViewType = AnalyticsUIViewType.ContextualUI
+                    AnalyticsWorkflowType.Canvas){EventCount = eventCount, UIViewType = AnalyticsUIViewType.ContextualUI
                 }
             );
         }
@@ -810,7 +810,7 @@ namespace GeminiAppUICommon
                     AnalyticsEventType.ApplicationEvent,
                     subEventType,
                     AnalyticsSubcategoryType.TimelineApp,
-                    AnalyticsWorkflowType.EditText){EventValue = eventValue, UIViewType = AnalyticsUIViewType.ContextualUI
+                    AnalyticsWorkflowType.Canvas){EventValue = eventValue, UIViewType = AnalyticsUIViewType.ContextualUI
                 }
             );
         }

@@ -484,7 +484,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         }
 
         var viewAnalyticsDataModel = new AnalyticsViewDataModel(analyticsEvent, analyticsSubCategory, AnalyticsWorkflowType.kWorkflowShortcut);
-        viewAnalyticsDataModel.UIViewType = AnalyticsUIViewType.kViewTypeTransientToolBarPanel;
+        viewAnalyticsDataModel.UIViewType = AnalyticsUIViewType.Panel;
 
         return viewAnalyticsDataModel;
     }

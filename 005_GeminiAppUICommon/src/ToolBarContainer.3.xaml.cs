@@ -633,7 +633,7 @@ public sealed partial class ToolBarContainer : Canvas
             AnalyticsViewDataModel dataModel = new AnalyticsViewDataModel(
                 AnalyticsEventType.Add,
                 subcaegorytype,
-                AnalyticsWorkflowType.Brushes);
+                AnalyticsWorkflowType.BrushOperations);
             dataModel.UIViewType = AnalyticsUIViewType.ToolOptions;
 
             bridge.BrushSelected(brushIndex, collectionIndex, sectionIndex, filter, dataModel);

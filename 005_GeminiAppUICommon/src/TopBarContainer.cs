@@ -421,7 +421,7 @@ namespace GeminiAppUICommon
                     }
                     break;
                 case TopBarElementType.Home:
-                    ViewNotifications.Notify(kHomeButtonPressNotification, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Home, AnalyticsWorkflowType.AW_PSDESIGN));
+                    ViewNotifications.Notify(kHomeButtonPressNotification, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Home, AnalyticsWorkflowType.ImportPSD));
                     break;
                 // The cancel counterpart: it aborts a transform or liquify, or cancels grid
                 // editing and discards its changes.

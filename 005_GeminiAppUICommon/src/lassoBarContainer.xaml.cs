@@ -79,7 +79,7 @@ namespace GeminiAppUICommon
         private void OnLassoBarButtonClicked(FrameworkElement sender, LassoBarButtonType type)
         {
             var analyticsViewModel = new AnalyticsViewDataModel(
-                AnalyticsEventType.AE_SO_GLOBAL_QUICK_ACTION_TOOL_ACTIVATED,
+                AnalyticsEventType.Click,
                 AnalyticsSubcategoryType.AS_GLOBAL_QUICK_ACTION_TOOLS_SELECT_LASSO,
                 AnalyticsWorkflowType.AW_UNDEFINED
             );
