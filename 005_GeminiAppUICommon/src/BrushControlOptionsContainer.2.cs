@@ -44,7 +44,7 @@ namespace GeminiAppUICommon {
             brushShapeDynamicsSettings.BrushOutlineToggledEvent += BrushShapeDynamicsOutlineToggledEvent;
             brushShapeDynamicsSettings.SetUpSliderValueForType(BrushControlSliderType.SizeJitter, GetValueForParameterSlider(BrushControlSliderType.SizeJitter), sizeJitterText);
             brushShapeDynamicsSettings.SetUpSliderValueForType(BrushControlSliderType.JitterDistance, GetValueForParameterSlider(BrushControlSliderType.JitterDistance), jitterDistanceText);
-            brushShapeDynamicsSettings.SetUpSliderValueForType(BrushControlSliderType.MinimumDiameter, GetValueForParameterSlider(BrushControlSliderType.MinimumDiameter), minimumDiameterText);
+            brushShapeDynamicsSettings.SetUpSliderValueForType(BrushControlSliderType.SizeMinimumDiameter, GetValueForParameterSlider(BrushControlSliderType.SizeMinimumDiameter), minimumDiameterText);
             brushShapeDynamicsSettings.BrushShapeDynamicsSliderValueChangedEvent += BrushControlSliderValueChanged;
             brushShapeDynamicsSettings.BrushShapeDynamicsSliderCaptureLostEvent += BrushControlSliderCaptureLostHandler;
             RemoveBrushShapeDynamicsSettingRegisteredEvent();
@@ -182,7 +182,7 @@ namespace GeminiAppUICommon {
                 return;
             }
 
-            var analyticsViewDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.BrushParameterMenu, AnalyticsEventType.Click);
+            var analyticsViewDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.DropDown, AnalyticsEventType.Click);
 
             _bridgeContainer.ToolsBridge(bridge => {
                 bridge.SetBrushBlendModeSelectedIndex(index, analyticsViewDataModel);

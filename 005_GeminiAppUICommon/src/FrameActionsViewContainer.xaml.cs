@@ -92,7 +92,7 @@ namespace GeminiAppUICommon
             _firstActionsView.LayerActionsViewListClickEvent += new LayerActionsViewListClickHandler(DidSelectItemInSectionAtIndex);
 
             _secondActionsView.LayerActionsViewListClickEvent += new LayerActionsViewListClickHandler(DidSelectItemInSectionAtIndex);
-            _frameOpacitySlider.Variant = Adobe.SpectrumComponents.Controls.SpectrumSliderVariant.Flower;
+            _frameOpacitySlider.Variant = Adobe.SpectrumComponents.Controls.SpectrumSliderVariant.Standard;
             // Handlers are registered with handledEventsToo set to true because the slider may
             // mark pointer events as handled while dragging, which would otherwise hide press and
             // release from this container.
@@ -251,7 +251,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.DELETE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DELETE_LAYER),
                 AutomationId = "GEMFrameActionMenuDeleteFrameButton",
                 IsEnabled = true
             };
@@ -307,7 +307,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.PASTE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PASTE_LAYER),
                 AutomationId = "GEMFrameActionMenuPasteMotionPathsFrameButton",
                 IsEnabled = true
             };
@@ -330,7 +330,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.DUPLICATE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DUPLICATE_LAYER),
                 AutomationId = "GEMFrameActionMenuDuplicateFrameButton",
                 IsEnabled = true
             };
@@ -370,7 +370,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.PASTE),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_PASTE_LAYER),
                 AutomationId = "GEMUIAnimationPasteFrameButton",
                 IsEnabled = true,
             };
@@ -424,7 +424,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.COPY),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_COPY_LAYER),
                 AutomationId = "GEMUIAnimationCopyButton",
                 IsEnabled = true,
             };
