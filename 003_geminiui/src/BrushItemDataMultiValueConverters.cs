@@ -20,7 +20,7 @@ namespace gemini_ui
             string brushSizeText = Math.Truncate(brushSize).ToString();
 
             // Round pixel brushes up to 1 decimal place.
-            if (toolType == ToolType.Pixel)
+            if (toolType == ToolType.PixelBrush)
             {
                 // Pixel tools show one decimal. For example, 2.46 gives "2.5". The formatting uses
                 // the current culture.

@@ -82,10 +82,10 @@ namespace gemini_ui
                 case ToolType.ActiveEraser:
                     _brushManagementTitle.Text = LocalizationUtils.GetLocalizedString("GEMUI_BRUSH_MANAGER_SMUDGE_BRUSH_TITLE");
                     break;
-                case ToolType.Live:
+                case ToolType.LiveBrush:
                     _brushManagementTitle.Text = LocalizationUtils.GetLocalizedString("GEMUI_BRUSH_MANAGER_LIVE_BRUSH_TITLE");
                     break;
-                case ToolType.Vector:
+                case ToolType.VectorBrush:
                     _brushManagementTitle.Text = LocalizationUtils.GetLocalizedString("GEMUI_BRUSH_MANAGER_VECTOR_BRUSH_TITLE");
                     break;
                 default:

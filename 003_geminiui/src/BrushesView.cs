@@ -189,7 +189,7 @@ namespace gemini_ui
             this._collectionsEmptyNoVisibleBrushesSubtitle.Text = toolType switch
             {
                 ToolType.VectorBrush => LocalizationUtils.GetLocalizedString("GEMUI_BRUSHES_NO_VISIBLE_VECTOR_BRUSHES_SUBTITLE"),
-                ToolType.Live => LocalizationUtils.GetLocalizedString("GEMUI_BRUSHES_NO_VISIBLE_LIVE_BRUSHES_SUBTITLE"),
+                ToolType.LiveBrush => LocalizationUtils.GetLocalizedString("GEMUI_BRUSHES_NO_VISIBLE_LIVE_BRUSHES_SUBTITLE"),
                 ToolType.Liquify => LocalizationUtils.GetLocalizedString("GEMUI_BRUSHES_NO_VISIBLE_SMUDGE_BRUSHES_SUBTITLE"),
                 _ => LocalizationUtils.GetLocalizedString("GEMUI_BRUSHES_NO_VISIBLE_PIXEL_BRUSHES_SUBTITLE"),
             };

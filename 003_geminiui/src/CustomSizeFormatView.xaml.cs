@@ -166,7 +166,7 @@ namespace gemini_ui
             FormatUnit defaultDisplayFormatUnit = ConvertFromEditorSizeUnit(_formatEditorSizeUnit);
             _unitDropDown.SelectedIndex = (int)_formatEditorSizeUnit;
 
-            _formatEditorResolutionUnit = (defaultFormat.ResolutionUnit == FormatResolutionUnit.FormatResolutionUnitCentimeters) ? FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters : FormatEditorResolutionUnit.FormatEditorResolutionUnitInches;
+            _formatEditorResolutionUnit = (defaultFormat.ResolutionUnit == FormatResolutionUnit.PPCM) ? FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters : FormatEditorResolutionUnit.FormatEditorResolutionUnitInches;
             _ppiDropDown.SelectedIndex = (int)_formatEditorResolutionUnit;
 
             _backgroundColor = defaultFormat.Color;
@@ -201,20 +201,20 @@ namespace gemini_ui
 
             switch (defaultFormat.Unit)
             {
-                case FormatUnit.FormatUnitMillimeters:
+                case FormatUnit.Millimeters:
                     unitText = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_MILLIIMETERS");
                     break;
-                case FormatUnit.FormatUnitInches:
+                case FormatUnit.Inches:
                     unitText = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_INCHES");
                     break;
-                case FormatUnit.FormatUnitCentimeters:
+                case FormatUnit.Centimeters:
                     unitText = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_CENTIMETERS");
                     break;
-                case FormatUnit.FormatUnitPixels:
+                case FormatUnit.Pixels:
                 case FormatUnit.FormatUnitDefault:
                     unitText = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_PIXELS");
                     break;
-                case FormatUnit.FormatUnitMeters:
+                case FormatUnit.Meters:
                     unitText = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_METERS");
                     break;
             }
@@ -477,7 +477,7 @@ namespace gemini_ui
             if (_formatEditorSizeUnit == FormatEditorSizeUnit.FormatEditorSizeUnitPixels)
             {
                 // If size unit is pixels assume resolution will be in inches
-                double conversionFactor = ConversionFactor(gemini_uwp_bridge.FormatUnit.FormatUnitInches, ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
+                double conversionFactor = ConversionFactor(gemini_uwp_bridge.FormatUnit.Inches, ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
                 _minPixelsPerUnit = _minPixelsPerInch / conversionFactor;
                 _maxPixelsPerUnit = _maxPixelsPerInch / conversionFactor;
                 return;
@@ -486,7 +486,7 @@ namespace gemini_ui
             // Converts the size into the resolution unit, so that pixels per unit multiplied by
             // size gives a pixel count.
             float unitConversionFactor = ConversionFactor(ConvertFromEditorSizeUnit(_formatEditorSizeUnit), ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
-            float resolutionConversionFactor = ConversionFactor(FormatUnit.FormatUnitInches, ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
+            float resolutionConversionFactor = ConversionFactor(FormatUnit.Inches, ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
 
             Size sizeInCurrentUnit = new Size(_sizeInUnits.Width * unitConversionFactor, _sizeInUnits.Height * unitConversionFactor);
             float maxPixelsPerUnitInResolutionUnit = _maxPixelsPerInch / resolutionConversionFactor;
@@ -516,14 +516,14 @@ namespace gemini_ui
             if (_formatEditorSizeUnit == FormatEditorSizeUnit.FormatEditorSizeUnitPixels)
             {
                 // Pixels to pixels gives a factor of 1, so the limits stay at 100 and 8192.
-                double conversionFactor = ConversionFactor(gemini_uwp_bridge.FormatUnit.FormatUnitPixels, ConvertFromEditorSizeUnit(_formatEditorSizeUnit), _pixelsPerInch);
+                double conversionFactor = ConversionFactor(gemini_uwp_bridge.FormatUnit.Pixels, ConvertFromEditorSizeUnit(_formatEditorSizeUnit), _pixelsPerInch);
                 _maxDocSizeInUnits = new Size(_maxDocSizeInPixels.Width * conversionFactor, _maxDocSizeInPixels.Height * conversionFactor);
                 _minDocSizeInUnits = new Size(_minDocSizeInPixels.Width * conversionFactor, _minDocSizeInPixels.Height * conversionFactor);
             }
             else
             {
                 // Assume inches for conversion
-                double conversionFactor = ConversionFactor(FormatUnit.FormatUnitInches, ConvertFromEditorSizeUnit(_formatEditorSizeUnit), _pixelsPerInch);
+                double conversionFactor = ConversionFactor(FormatUnit.Inches, ConvertFromEditorSizeUnit(_formatEditorSizeUnit), _pixelsPerInch);
                 // Pixels are divided by ppi to get inches, then converted to the size unit and
                 // rounded to 3 places. For example, at 300 ppi the maximum is 8192 / 300 = 27.307
                 // inches, or 27.307 x 2.54 = 69.36 cm.
@@ -653,7 +653,7 @@ namespace gemini_ui
             _createFormatTapped = true;
 
             FormatUnit unit = ConvertFromEditorSizeUnit(_formatEditorSizeUnit);
-            FormatResolutionUnit resolutionUnit = _formatEditorResolutionUnit == FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters ? FormatResolutionUnit.FormatResolutionUnitCentimeters : FormatResolutionUnit.FormatResolutionUnitInches;
+            FormatResolutionUnit resolutionUnit = _formatEditorResolutionUnit == FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters ? FormatResolutionUnit.PPCM : FormatResolutionUnit.PPI;
 
             DocumentFormat format = new DocumentFormat(_savedFormatNameTextField.Text.Trim(), String.Empty, _sizeInUnits, _pixelsPerInch, PixelsPerUnit(), unit, resolutionUnit, _formatGraphicType, FormatOrientation.FormatOrientationDefault, this._backgroundColor, false);
 
@@ -857,7 +857,7 @@ namespace gemini_ui
 
         private void UpdateTextFields()
         {
-            float resolutionConversionFactor = ConversionFactor(FormatUnit.FormatUnitInches, ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
+            float resolutionConversionFactor = ConversionFactor(FormatUnit.Inches, ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
             // This is the reverse of the ppi conversion. For example, 300 ppi / 2.54 = 118.11
             // ppcm.
             double resolutionValue = _pixelsPerInch / resolutionConversionFactor;
@@ -913,7 +913,7 @@ namespace gemini_ui
             // skips the notification.
             if (_sizeInUnits == _initialDocumentFormat.Size && _pixelsPerInch == _initialDocumentFormat.PixelsPerInch)
             {
-                UpdateDocumentFormatOrientationEvent?.Invoke(_selectedFormatIndex, _formatPickerModeForFormat, tappedButtonIsPortrait ? FormatOrientation.FormatOrientationPortrait : FormatOrientation.FormatOrientationLandscape);
+                UpdateDocumentFormatOrientationEvent?.Invoke(_selectedFormatIndex, _formatPickerModeForFormat, tappedButtonIsPortrait ? FormatOrientation.Portrait : FormatOrientation.Landscape);
             }
             // Swap values
             _sizeInUnits = new Size(_sizeInUnits.Height, _sizeInUnits.Width);
@@ -992,7 +992,7 @@ namespace gemini_ui
 
             if (_formatEditorSizeUnit != FormatEditorSizeUnit.FormatEditorSizeUnitPixels)
             {
-                conversionFactor = ConversionFactor(ConvertFromEditorSizeUnit(_formatEditorSizeUnit), gemini_uwp_bridge.FormatUnit.FormatUnitPixels, _pixelsPerInch);
+                conversionFactor = ConversionFactor(ConvertFromEditorSizeUnit(_formatEditorSizeUnit), gemini_uwp_bridge.FormatUnit.Pixels, _pixelsPerInch);
                 printText = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_EDITOR_PRINT_OUTPUT_PIXELS");
 
                 // The clamp keeps the display within the document limits even if the physical size
@@ -1171,7 +1171,7 @@ namespace gemini_ui
             {
                 // Inches to centimeters gives 2.54, so 118.11 ppcm x 2.54 = 300 ppi. For inches
                 // the factor is 1.
-                float resolutionConversionFactor = ConversionFactor(gemini_uwp_bridge.FormatUnit.FormatUnitInches, ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
+                float resolutionConversionFactor = ConversionFactor(gemini_uwp_bridge.FormatUnit.Inches, ConvertFromResolutionSizeUnit(_formatEditorResolutionUnit), _pixelsPerInch);
                 double pixelsPerInch = newInBoundsValue * resolutionConversionFactor;
 
                 _pixelsPerInch = pixelsPerInch;
@@ -1201,15 +1201,15 @@ namespace gemini_ui
             {
                 case gemini_uwp_bridge.FormatUnit.FormatUnitDefault:
                     return _pixelsPerInch / 72.0;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitInches:
+                case gemini_uwp_bridge.FormatUnit.Inches:
                     return _pixelsPerInch;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitCentimeters:
+                case gemini_uwp_bridge.FormatUnit.Centimeters:
                     return _pixelsPerInch / 2.54;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMillimeters:
+                case gemini_uwp_bridge.FormatUnit.Millimeters:
                     return _pixelsPerInch / 25.4;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMeters:
+                case gemini_uwp_bridge.FormatUnit.Meters:
                     return _pixelsPerInch / 0.0254;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitPixels:
+                case gemini_uwp_bridge.FormatUnit.Pixels:
                     return 1;
                 default:
                     return _pixelsPerInch;
@@ -1235,7 +1235,7 @@ namespace gemini_ui
 
             switch (fromUnit)
             {
-                case gemini_uwp_bridge.FormatUnit.FormatUnitPixels:
+                case gemini_uwp_bridge.FormatUnit.Pixels:
                     conversion = (float)(1 / pixelsPerInch);
                     break;
                 case gemini_uwp_bridge.FormatUnit.FormatUnitDefault:
@@ -1243,16 +1243,16 @@ namespace gemini_ui
                     // PixelsPerUnit.
                     conversion = 0.013888889f;
                     break;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitInches:
+                case gemini_uwp_bridge.FormatUnit.Inches:
                     conversion = 1;
                     break;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitCentimeters:
+                case gemini_uwp_bridge.FormatUnit.Centimeters:
                     conversion = 0.39370078f;
                     break;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMillimeters:
+                case gemini_uwp_bridge.FormatUnit.Millimeters:
                     conversion = 0.03937008f;
                     break;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMeters:
+                case gemini_uwp_bridge.FormatUnit.Meters:
                     conversion = 39.37008f;
                     break;
             }
@@ -1261,22 +1261,22 @@ namespace gemini_ui
 
             switch (toUnit)
             {
-                case gemini_uwp_bridge.FormatUnit.FormatUnitPixels:
+                case gemini_uwp_bridge.FormatUnit.Pixels:
                     divide = (float)(1 / pixelsPerInch);
                     break;
                 case gemini_uwp_bridge.FormatUnit.FormatUnitDefault:
                     divide = 0.013888889f;
                     break;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitInches:
+                case gemini_uwp_bridge.FormatUnit.Inches:
                     divide = 1;
                     break;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitCentimeters:
+                case gemini_uwp_bridge.FormatUnit.Centimeters:
                     divide = 0.39370078f;
                     break;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMillimeters:
+                case gemini_uwp_bridge.FormatUnit.Millimeters:
                     divide = 0.03937008f;
                     break;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMeters:
+                case gemini_uwp_bridge.FormatUnit.Meters:
                     divide = 39.37008f;
                     break;
             }
@@ -1294,16 +1294,16 @@ namespace gemini_ui
             switch (editorSizeUnit)
             {
                 case FormatEditorSizeUnit.FormatEditorSizeUnitPixels:
-                    return gemini_uwp_bridge.FormatUnit.FormatUnitPixels;
+                    return gemini_uwp_bridge.FormatUnit.Pixels;
                 case FormatEditorSizeUnit.FormatEditorSizeUnitInches:
-                    return gemini_uwp_bridge.FormatUnit.FormatUnitInches;
+                    return gemini_uwp_bridge.FormatUnit.Inches;
                 case FormatEditorSizeUnit.FormatEditorSizeUnitCentimeters:
-                    return gemini_uwp_bridge.FormatUnit.FormatUnitCentimeters;
+                    return gemini_uwp_bridge.FormatUnit.Centimeters;
                 case FormatEditorSizeUnit.FormatEditorSizeUnitMillimeters:
-                    return gemini_uwp_bridge.FormatUnit.FormatUnitMillimeters;
+                    return gemini_uwp_bridge.FormatUnit.Millimeters;
             }
 
-            return gemini_uwp_bridge.FormatUnit.FormatUnitPixels;
+            return gemini_uwp_bridge.FormatUnit.Pixels;
         }
 
         /// <summary>
@@ -1315,14 +1315,14 @@ namespace gemini_ui
             switch (sizeUnit)
             {
                 case gemini_uwp_bridge.FormatUnit.FormatUnitDefault:
-                case gemini_uwp_bridge.FormatUnit.FormatUnitPixels:
+                case gemini_uwp_bridge.FormatUnit.Pixels:
                     return FormatEditorSizeUnit.FormatEditorSizeUnitPixels;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitInches:
+                case gemini_uwp_bridge.FormatUnit.Inches:
                     return FormatEditorSizeUnit.FormatEditorSizeUnitInches;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMillimeters:
+                case gemini_uwp_bridge.FormatUnit.Millimeters:
                     return FormatEditorSizeUnit.FormatEditorSizeUnitMillimeters;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitCentimeters:
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMeters:
+                case gemini_uwp_bridge.FormatUnit.Centimeters:
+                case gemini_uwp_bridge.FormatUnit.Meters:
                     return FormatEditorSizeUnit.FormatEditorSizeUnitCentimeters;
             }
             return FormatEditorSizeUnit.FormatEditorSizeUnitInches;
@@ -1333,12 +1333,12 @@ namespace gemini_ui
             switch (editorResolutionUnit)
             {
                 case FormatEditorResolutionUnit.FormatEditorResolutionUnitInches:
-                    return gemini_uwp_bridge.FormatUnit.FormatUnitInches;
+                    return gemini_uwp_bridge.FormatUnit.Inches;
                 case FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters:
-                    return gemini_uwp_bridge.FormatUnit.FormatUnitCentimeters;
+                    return gemini_uwp_bridge.FormatUnit.Centimeters;
             }
 
-            return gemini_uwp_bridge.FormatUnit.FormatUnitInches;
+            return gemini_uwp_bridge.FormatUnit.Inches;
         }
 
         /// <summary>
@@ -1349,12 +1349,12 @@ namespace gemini_ui
             switch (editorSizeUnit)
             {
                 case gemini_uwp_bridge.FormatUnit.FormatUnitDefault:
-                case gemini_uwp_bridge.FormatUnit.FormatUnitPixels:
-                case gemini_uwp_bridge.FormatUnit.FormatUnitInches:
+                case gemini_uwp_bridge.FormatUnit.Pixels:
+                case gemini_uwp_bridge.FormatUnit.Inches:
                     return FormatEditorResolutionUnit.FormatEditorResolutionUnitInches;
-                case gemini_uwp_bridge.FormatUnit.FormatUnitCentimeters:
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMillimeters:
-                case gemini_uwp_bridge.FormatUnit.FormatUnitMeters:
+                case gemini_uwp_bridge.FormatUnit.Centimeters:
+                case gemini_uwp_bridge.FormatUnit.Millimeters:
+                case gemini_uwp_bridge.FormatUnit.Meters:
                     return FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters;
             }
 
@@ -1653,7 +1653,7 @@ namespace gemini_ui
             }
 
             FormatUnit unit = ConvertFromEditorSizeUnit(_formatEditorSizeUnit);
-            FormatResolutionUnit resolutionUnit = _formatEditorResolutionUnit == FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters ? FormatResolutionUnit.FormatResolutionUnitCentimeters : FormatResolutionUnit.FormatResolutionUnitInches;
+            FormatResolutionUnit resolutionUnit = _formatEditorResolutionUnit == FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters ? FormatResolutionUnit.PPCM : FormatResolutionUnit.PPI;
 
             DocumentFormat format = new DocumentFormat(_savedFormatNameTextField.Text, String.Empty, _sizeInUnits, _pixelsPerInch, PixelsPerUnit(), unit, resolutionUnit, FormatGraphicType.FormatGraphicTypeNormal, FormatOrientation.FormatOrientationDefault, this._backgroundColor, false);
             Action completion = new Action(() =>

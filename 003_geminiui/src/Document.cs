@@ -92,7 +92,7 @@ namespace gemini_ui
         /// Shared by all documents; it picks which container size UpdateRenditionSize scales to, so
         /// sizes already computed stay as they are until recomputed.
         /// </summary>
-        private static DocumentViewPresenter viewPresenter = DocumentViewPresenter.GridPresenter;
+        private static DocumentViewPresenter viewPresenter = DocumentViewPresenter.GridView;
         public event RequestRenditionForDocument RequestRenditionEvent;
 
 
@@ -209,7 +209,7 @@ namespace gemini_ui
             {
                 // A CloudOnly document, or a folder while offline, never shows the checkbox,
                 // whatever value is requested.
-                if ((!NetworkUtils.IsInternetConnectivityAvailable() && Type == AssetType.Folder) || SyncStatus == DocumentSyncStatus.CloudOnly)
+                if ((!NetworkUtils.IsInternetConnectivityAvailable() && Type == AssetType.Directory) || SyncStatus == DocumentSyncStatus.CloudOnly)
                 {
                     _batchOperationsDocumentSelectCheckboxVisible = false;
                 }
@@ -409,7 +409,7 @@ namespace gemini_ui
             // A square picture takes this branch; either side gives the same ratio.
             if (picWidth >= picHeight)
             {
-                if (viewPresenter == DocumentViewPresenter.GridPresenter)
+                if (viewPresenter == DocumentViewPresenter.GridView)
                 {
                     _ratio = picWidth < kGridViewImageContainerSize ? 1 : picWidth / kGridViewImageContainerSize;
                 }
@@ -420,7 +420,7 @@ namespace gemini_ui
             }
             else
             {
-                if (viewPresenter == DocumentViewPresenter.GridPresenter)
+                if (viewPresenter == DocumentViewPresenter.GridView)
                 {
                     _ratio = picHeight < kGridViewImageContainerSize ? 1 : picHeight / kGridViewImageContainerSize;
                 }
@@ -436,7 +436,7 @@ namespace gemini_ui
 
             // Folders always use the fixed list size with no stretch, overriding the scaled size
             // even in grid view.
-            if (Type == AssetType.Folder)
+            if (Type == AssetType.Directory)
             {
                 RenditionImageWidth = kListViewImageContainerSize;
                 RenditionImageHeight = kListViewImageContainerSize;
@@ -794,7 +794,7 @@ namespace gemini_ui
                 _type = value;
                 // Folders show no size or sync badge; setting the type back from Folder does not
                 // restore either.
-                if (_type == AssetType.Folder)
+                if (_type == AssetType.Directory)
                 {
                     AssetSize = string.Empty;
                     IsSyncStatusVisible = Visibility.Collapsed;

@@ -48,7 +48,7 @@ namespace gemini_ui
                     _dragOverItemIndex = lastDragOverItemIndex;
                     // The index is checked against Documents because a Tag can be out of range for
                     // the current list. Only folders can be drill-down targets.
-                    if (_dragOverItemIndex >= 0 && _dragOverItemIndex < Documents.Count && Documents[_dragOverItemIndex].Type == AssetType.Folder)
+                    if (_dragOverItemIndex >= 0 && _dragOverItemIndex < Documents.Count && Documents[_dragOverItemIndex].Type == AssetType.Directory)
                     {
                         if (Documents[_dragOverItemIndex].CanDragItem)
                         {
@@ -119,7 +119,7 @@ namespace gemini_ui
                 // code checks _activeView before resetting a border.
                 _dragOverItem = sender as RelativePanel;
                 _dragOverItemIndex = lastDragOverItemIndex;
-                if (_dragOverItemIndex >= 0 && _dragOverItemIndex < Documents.Count && Documents[_dragOverItemIndex].Type == AssetType.Folder)
+                if (_dragOverItemIndex >= 0 && _dragOverItemIndex < Documents.Count && Documents[_dragOverItemIndex].Type == AssetType.Directory)
                 {
                     if (Documents[_dragOverItemIndex].CanDragItem)
                     {
@@ -298,7 +298,7 @@ namespace gemini_ui
                 return;
             }
 
-            if (index != -1 && Documents[index].Type == AssetType.Folder)
+            if (index != -1 && Documents[index].Type == AssetType.Directory)
             {
                 // The final true argument marks this as a drill-down opened while dragging, not a
                 // normal open.

@@ -191,9 +191,9 @@ namespace gemini_ui
         {
             foreach (Document doc in Documents)
             {
-                if (doc.Type == AssetType.folder)
+                if (doc.Type == AssetType.Directory)
                 {
-                    doc.ThumbnailRendition = (_activeView == DocumentViewPresenter.kGridView) ?
+                    doc.ThumbnailRendition = (_activeView == DocumentViewPresenter.GridView) ?
                         ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
                         new BitmapImage(new System.Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new BitmapImage(new System.Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png")) :
                         ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
@@ -477,7 +477,7 @@ namespace gemini_ui
         {
             FrameworkElement viewPresenter;
             FrameworkElement nonActiveViewPresenter;
-            if (presenter == DocumentViewPresenter.kGridView)
+            if (presenter == DocumentViewPresenter.GridView)
             {
                 viewPresenter = _gridViewPresenter;
                 nonActiveViewPresenter = _listViewPresenter;
@@ -526,7 +526,7 @@ namespace gemini_ui
                 return;
             }
 
-            bool isFile = Documents[index].Type == AssetType.file;
+            bool isFile = Documents[index].Type == AssetType.Document;
             // Files do nothing on a board; only folders open there.
             if (DisplaySource == OrganizerDisplaySource.kBoard && isFile)
             {
@@ -547,7 +547,7 @@ namespace gemini_ui
             {
                 OpenSelectedDocumentEvent?.Invoke(sender as FrameworkElement, index, false);
             }
-            else if (Documents[index].Type == AssetType.folder)
+            else if (Documents[index].Type == AssetType.Directory)
             {
                 OpenSelectedDocumentEvent?.Invoke(sender as FrameworkElement, index, true);
             }
@@ -658,7 +658,7 @@ namespace gemini_ui
 
         private void UpdateScrollViewer()
         {
-            FrameworkElement viewPresenter = _activeView == DocumentViewPresenter.kGridView ? _gridViewPresenter : _listViewPresenter;
+            FrameworkElement viewPresenter = _activeView == DocumentViewPresenter.GridView ? _gridViewPresenter : _listViewPresenter;
 
             _scrollViewer = viewPresenter.ChildrenBreadthFirst().OfType<ScrollViewer>().FirstOrDefault();
 

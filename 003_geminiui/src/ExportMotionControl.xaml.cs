@@ -67,7 +67,7 @@ namespace gemini_ui
             {
                 var folder = await StorageFolder.GetFolderFromPathAsync(GeminiTempDirectory());
 
-                if (_format == ExportFormat.EXPORT_FORMAT_MP4)
+                if (_format == ExportFormat.exportFormatMP4)
                 {
                     var fileToDelete = await folder.GetFileAsync("tempMotion.mp4");
                     if (fileToDelete != null)
@@ -75,7 +75,7 @@ namespace gemini_ui
                         await fileToDelete.DeleteAsync();
                     }
                 }
-                else if (_format == ExportFormat.EXPORT_FORMAT_GIF)
+                else if (_format == ExportFormat.exportFormatGIF)
                 {
                     var fileToDelete = await folder.GetFileAsync("tempMotion.gif");
                     if (fileToDelete != null)
@@ -83,7 +83,7 @@ namespace gemini_ui
                         await fileToDelete.DeleteAsync();
                     }
                 }
-                else if (_format == ExportFormat.EXPORT_FORMAT_PNG_SET)
+                else if (_format == ExportFormat.exportFormatPNGSET)
                 {
                     var fileToDelete = await folder.GetFileAsync("tempMotion.zip");
                     if (fileToDelete != null)
@@ -116,7 +116,7 @@ namespace gemini_ui
             _format = format;
             _filename = filename;
 
-            if (format == ExportFormat.EXPORT_FORMAT_MP4)
+            if (format == ExportFormat.exportFormatMP4)
             {
                 _mediaPlayerElement.Source = MediaSource.CreateFromStorageFile(file);
                 _mediaPlayerElement.Visibility = Visibility.Visible;
@@ -129,7 +129,7 @@ namespace gemini_ui
                 this._exportButton.IsEnabled = true;
             }
 
-            if (format == ExportFormat.EXPORT_FORMAT_GIF)
+            if (format == ExportFormat.exportFormatGIF)
             {
                 _mediaPlayerElement.Visibility = Visibility.Collapsed;
                 _contentImage.Visibility = Visibility.Visible;
@@ -149,7 +149,7 @@ namespace gemini_ui
         {
             _sourcePNGPath = PNGfolderPath;
             _sourceResultFile = file;
-            _format = ExportFormat.EXPORT_FORMAT_PNG_SET;
+            _format = ExportFormat.exportFormatPNGSET;
             _filename = filename;
             _fileList = fileList;
             _fps = fps;
@@ -246,17 +246,17 @@ namespace gemini_ui
                 _exportButton.IsEnabled = false;
                 FileSavePicker savePicker = FilePickerUtil.GetFileSavePicker();
 
-                if (_format == ExportFormat.EXPORT_FORMAT_MP4)
+                if (_format == ExportFormat.exportFormatMP4)
                 {
                     savePicker.FileTypeChoices.Add(".mp4", new List<string>() { ".mp4" });
                     savePicker.SuggestedFileName = _filename;
                 }
-                if (_format == ExportFormat.EXPORT_FORMAT_PNG_SET)
+                if (_format == ExportFormat.exportFormatPNGSET)
                 {
                     savePicker.FileTypeChoices.Add(".zip", new List<string>() { ".zip" });
                     savePicker.SuggestedFileName = _filename;
                 }
-                if (_format == ExportFormat.EXPORT_FORMAT_GIF)
+                if (_format == ExportFormat.exportFormatGIF)
                 {
                     // Stops the GIF animation before the picker opens.
                     _previewImage.Stop();
@@ -328,13 +328,13 @@ namespace gemini_ui
         {
             switch (_format)
             {
-                case ExportFormat.EXPORT_FORMAT_MP4:
+                case ExportFormat.exportFormatMP4:
                     _mediaPlayerElement.MediaPlayer.Play();
                     break;
-                case ExportFormat.EXPORT_FORMAT_GIF:
+                case ExportFormat.exportFormatGIF:
                     _previewImage.Play();
                     break;
-                case ExportFormat.EXPORT_FORMAT_PNG_SET:
+                case ExportFormat.exportFormatPNGSET:
                     var uri = this._fileList[0].Path;
                     _previewImage.UriSource = new Uri(uri);
                     _playlistTimer = new DispatcherTimer();
@@ -352,7 +352,7 @@ namespace gemini_ui
             _playButton.Visibility = Visibility.Collapsed;
             // Only video supports pausing; GIF and image-sequence playback just hide the Play
             // button.
-            if (_format == ExportFormat.EXPORT_FORMAT_MP4)
+            if (_format == ExportFormat.exportFormatMP4)
             {
                 _pauseButton.Visibility = Visibility.Visible;
             }
@@ -364,7 +364,7 @@ namespace gemini_ui
         {
             switch (_format)
             {
-                case ExportFormat.EXPORT_FORMAT_MP4:
+                case ExportFormat.exportFormatMP4:
                     _mediaPlayerElement.MediaPlayer.Pause();
                     break;
             }

@@ -60,7 +60,7 @@ namespace gemini_ui
         {
             this.InitializeComponent();
 			_dataSource = dataSource;
-            _selectedMode = FormatPickerMode.FormatPickerModeNotSet;
+            _selectedMode = FormatPickerMode.None;
             _underline.RenderTransform = new TranslateTransform();
 
             Loaded += FormatPickerLoadedHandler;
@@ -123,7 +123,7 @@ namespace gemini_ui
             ViewNotifications.UnSubscribe(kEditSelectedSavedFormat, EditSelectedSavedFormat);
 			ViewNotifications.UnSubscribe(kUpdateSelectedFormatOrientation, UpdateCustomFormatEditorOrientation);
 
-			SwitchToMode(FormatPickerMode.FormatPickerModeNotSet);
+			SwitchToMode(FormatPickerMode.None);
 
 			_createDocumentInitiated = false;
 			_formatsContainer.ViewChanging -= FormatsContainerViewChanging;
@@ -190,19 +190,19 @@ namespace gemini_ui
             // We care about options and not about whether or not a temp document exists
             int numFormats = 0;
             switch ( _selectedMode ) {
-                case FormatPickerMode.FormatPickerModeRecent:
+                case FormatPickerMode.Recent:
                     numFormats = _dataSource.RecentFormats.Count + 1;
                     break;
 
-                case FormatPickerMode.FormatPickerModeSaved:
+                case FormatPickerMode.Saved:
                     numFormats = _dataSource.SavedFormats.Count;
                     break;
 
-                case FormatPickerMode.FormatPickerModeDigitalPublishing:
+                case FormatPickerMode.Digital:
                     numFormats = _dataSource.DigitalFormats.Count;
                     break;
 
-                case FormatPickerMode.FormatPickerModePrint:
+                case FormatPickerMode.Print:
                     numFormats = _dataSource.PrintFormats.Count;
                     break;
             }
@@ -236,7 +236,7 @@ namespace gemini_ui
 
             if (numFormats == 0) { // No Format - occurs on opening the SavedTab for the first time
                 _formatsContainer.Style = (Style)Resources["WideStyleFull"];
-			}else if( _selectedMode == FormatPickerMode.FormatPickerModeRecent && numFormats == 1) { // Only a Blank Format - occurs on opening the RecentTab for the first time
+			}else if( _selectedMode == FormatPickerMode.Recent && numFormats == 1) { // Only a Blank Format - occurs on opening the RecentTab for the first time
                 _formatsContainer.Style = (Style)Resources["WideStyleFull"];
 			}
 		}
@@ -245,11 +245,11 @@ namespace gemini_ui
 		{
 			switch (_selectedMode)
 			{
-				case FormatPickerMode.FormatPickerModeSaved:
-				case FormatPickerMode.FormatPickerModePrint:
+				case FormatPickerMode.Saved:
+				case FormatPickerMode.Print:
 					// currentScreenSizeFormatOrientation should not impact these cases
 					break;
-                case FormatPickerMode.FormatPickerModeRecent:
+                case FormatPickerMode.Recent:
                     if (_recentFormat != null)
                     {
                         _recentFormat.UpdateCurrentScreenSizeFormatOrientation();
@@ -300,7 +300,7 @@ namespace gemini_ui
 			if (_sliderAnimationScheduled) { return; }
 
 			// Whenever we're not empty - remove document tapped event
-			if (_selectedMode != FormatPickerMode.FormatPickerModeNotSet)
+			if (_selectedMode != FormatPickerMode.None)
             {
 				(_formatsContainer.Content as IFormatsContainer).DocumentFormatTappedEvent -= FormatTapped;
 			}
@@ -308,21 +308,21 @@ namespace gemini_ui
 			// Deselect ( for all to allow closing the custom size editor on the same format tab ) 
 			switch ( _selectedMode )
             {
-                case FormatPickerMode.FormatPickerModeRecent:
+                case FormatPickerMode.Recent:
 					_recentHeader.Style = Resources["DefaultHeaderStyle"] as Style;
 					_recentHeader.SetBinding(TextBlock.ForegroundProperty, defaultbinding);
 					break;
-                case FormatPickerMode.FormatPickerModeSaved:
+                case FormatPickerMode.Saved:
 					_savedHeader.Style = Resources["DefaultHeaderStyle"] as Style;
 					_savedHeader.SetBinding(TextBlock.ForegroundProperty, defaultbinding);
 					break;
 
-                case FormatPickerMode.FormatPickerModePrint:
+                case FormatPickerMode.Print:
 					_printHeader.Style = Resources["DefaultHeaderStyle"] as Style;
 					_printHeader.SetBinding(TextBlock.ForegroundProperty, defaultbinding);
 					break;
 
-                case FormatPickerMode.FormatPickerModeDigitalPublishing:
+                case FormatPickerMode.Digital:
 					_digitalHeader.Style = Resources["DefaultHeaderStyle"] as Style;
 					_digitalHeader.SetBinding(TextBlock.ForegroundProperty, defaultbinding);
 					break;
@@ -337,7 +337,7 @@ namespace gemini_ui
             UserControl newUserControl;
 			switch (_selectedMode)
             {
-                case FormatPickerMode.FormatPickerModeRecent:
+                case FormatPickerMode.Recent:
 					_recentHeader.Style = Resources["SelectedHeaderStyle"] as Style;
 					_recentHeader.SetBinding(TextBlock.ForegroundProperty, selectedbinding);
 
@@ -348,10 +348,10 @@ namespace gemini_ui
                     }
                     newUserControl = _recentFormat;
 
-                    _dataSource.UpdateFormatPickerMode(FormatPickerMode.FormatPickerModeRecent);
+                    _dataSource.UpdateFormatPickerMode(FormatPickerMode.Recent);
                     break;
 
-                case FormatPickerMode.FormatPickerModeSaved:
+                case FormatPickerMode.Saved:
 					_savedHeader.Style = Resources["SelectedHeaderStyle"] as Style;
 					_savedHeader.SetBinding(TextBlock.ForegroundProperty, selectedbinding);
 
@@ -362,10 +362,10 @@ namespace gemini_ui
                     }
                     newUserControl = _savedFormat;
 
-                    _dataSource.UpdateFormatPickerMode(FormatPickerMode.FormatPickerModeSaved);
+                    _dataSource.UpdateFormatPickerMode(FormatPickerMode.Saved);
                     break;
 
-                case FormatPickerMode.FormatPickerModePrint:
+                case FormatPickerMode.Print:
 					_printHeader.Style = Resources["SelectedHeaderStyle"] as Style;
 					_printHeader.SetBinding(TextBlock.ForegroundProperty, selectedbinding);
 
@@ -376,7 +376,7 @@ namespace gemini_ui
                     }
                     newUserControl = _printFormat;
 
-                    _dataSource.UpdateFormatPickerMode(FormatPickerMode.FormatPickerModePrint);
+                    _dataSource.UpdateFormatPickerMode(FormatPickerMode.Print);
                     break;
                 default: // FormatPickerModeDigitalPublishing
 					_digitalHeader.Style = Resources["SelectedHeaderStyle"] as Style;
@@ -389,9 +389,9 @@ namespace gemini_ui
                     }
                     newUserControl = _digitalFormat;
 
-                    if (_selectedMode == FormatPickerMode.FormatPickerModeDigitalPublishing)
+                    if (_selectedMode == FormatPickerMode.Digital)
                     {
-                        _dataSource.UpdateFormatPickerMode(FormatPickerMode.FormatPickerModeDigitalPublishing);
+                        _dataSource.UpdateFormatPickerMode(FormatPickerMode.Digital);
                     }
                     break;
             }
@@ -420,19 +420,19 @@ namespace gemini_ui
 		{
 			switch (mode)
 			{
-				case FormatPickerMode.FormatPickerModeRecent:
+				case FormatPickerMode.Recent:
                     _translateX = 0;
                     _newSliderWidth = _recentTab.ActualWidth;
 					break;
-				case FormatPickerMode.FormatPickerModeSaved:
+				case FormatPickerMode.Saved:
                     _newSliderWidth = _savedTab.ActualWidth;
                     _translateX = _recentTab.ActualWidth + _savedTab.Margin.Left;
                     break;
-                case FormatPickerMode.FormatPickerModeDigitalPublishing:
+                case FormatPickerMode.Digital:
 					_newSliderWidth = _digitalTab.ActualWidth;
                     _translateX = _recentTab.ActualWidth + _savedTab.Margin.Left + _savedTab.ActualWidth + _digitalTab.Margin.Left;
                     break;
-                case FormatPickerMode.FormatPickerModePrint:
+                case FormatPickerMode.Print:
                     _newSliderWidth = _printTab.ActualWidth;
                     _translateX = _recentTab.ActualWidth + _savedTab.Margin.Left + _savedTab.ActualWidth + _digitalTab.Margin.Left + _digitalTab.ActualWidth + _printTab.Margin.Left;
                     break;
@@ -481,16 +481,16 @@ namespace gemini_ui
 
 			switch (_formatLinkedToCustomEditor.Item2)
 			{
-                case FormatPickerMode.FormatPickerModeRecent:
+                case FormatPickerMode.Recent:
                     _recentFormat.DocumentFormatOrientationChangedFromCustomEditor(_formatLinkedToCustomEditor.Item1, orientation);
 					break;
-				case FormatPickerMode.FormatPickerModeSaved:
+				case FormatPickerMode.Saved:
 					_savedFormat.DocumentFormatOrientationChangedFromCustomEditor(_formatLinkedToCustomEditor.Item1, orientation);
 					break;
-				case FormatPickerMode.FormatPickerModeDigitalPublishing:
+				case FormatPickerMode.Digital:
 					_digitalFormat.DocumentFormatOrientationChangedFromCustomEditor(_formatLinkedToCustomEditor.Item1, orientation);
 					break;
-                case FormatPickerMode.FormatPickerModePrint:
+                case FormatPickerMode.Print:
                     _printFormat.DocumentFormatOrientationChangedFromCustomEditor(_formatLinkedToCustomEditor.Item1, orientation);
 					break;
 			}
@@ -523,10 +523,10 @@ namespace gemini_ui
 
             // Track
             AnalyticsSubcategoryType subcategory = AnalyticsSubcategoryType.None;
-            if ((documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>).Item3 == FormatPickerMode.FormatPickerModeRecent)
+            if ((documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>).Item3 == FormatPickerMode.Recent)
             {
 				subcategory = AnalyticsSubcategoryType.CustomSizeTapEditorWorkflowTapOnRecent;
-			}else if ((documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>).Item3 == FormatPickerMode.FormatPickerModeSaved)
+			}else if ((documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>).Item3 == FormatPickerMode.Saved)
 			{
 				subcategory = AnalyticsSubcategoryType.CustomSizeTapEditorWorkflowTapOnSaved;
 			}
@@ -615,19 +615,19 @@ namespace gemini_ui
             switch( int.Parse( (sender as Button).Tag.ToString() ) )
             {
                 case 0:
-					SwitchToMode(FormatPickerMode.FormatPickerModeRecent);
+					SwitchToMode(FormatPickerMode.Recent);
                     break;
 
                 case 1:
-					SwitchToMode(FormatPickerMode.FormatPickerModeSaved);
+					SwitchToMode(FormatPickerMode.Saved);
 					break;
 
                 case 2:
-					SwitchToMode(FormatPickerMode.FormatPickerModeDigitalPublishing);
+					SwitchToMode(FormatPickerMode.Digital);
 					break;
 
                 case 3:
-					SwitchToMode(FormatPickerMode.FormatPickerModePrint);
+					SwitchToMode(FormatPickerMode.Print);
 					break;
             }
 		}

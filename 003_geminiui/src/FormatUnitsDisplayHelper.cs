@@ -43,31 +43,31 @@ namespace gemini_ui
         {
             switch (unit)
             {
-                case FormatUnit.eFormatUnitPoints:
+                case FormatUnit.Points:
                     _baseUnitRounder.RoundingAlgorithm = RoundingAlgorithm.RoundHalfDown;
                     // 1 / 1 is integer division and gives 1, so points are rounded to whole units.
                     _baseUnitRounder.Increment = 1 / 1;
                     _baseUnitFormatter.NumberRounder = _baseUnitRounder;
                     break;
-                case FormatUnit.eFormatUnitPixels:
+                case FormatUnit.Pixels:
                     _baseUnitRounder.RoundingAlgorithm = RoundingAlgorithm.RoundHalfDown;
                     _baseUnitRounder.Increment = 1 / 1;
                     _baseUnitFormatter.NumberRounder = _baseUnitRounder;
                     break;
-                case FormatUnit.eFormatUnitInches:
+                case FormatUnit.Inches:
                     _baseUnitRounder.RoundingAlgorithm = RoundingAlgorithm.RoundHalfToEven;
                     // Inches round to hundredths with half-to-even, so 2.125 becomes 2.12 and
                     // 2.135 becomes 2.14.
                     _baseUnitRounder.Increment = 1.0 / 100;
                     _baseUnitFormatter.NumberRounder = _baseUnitRounder;
                     break;
-                case FormatUnit.eFormatUnitCentimeters:
+                case FormatUnit.Centimeters:
                     _baseUnitRounder.RoundingAlgorithm = RoundingAlgorithm.RoundHalfToEven;
                     // Centimeters round to tenths, so 21.05 becomes 21.0 under half-to-even.
                     _baseUnitRounder.Increment = 1.0 / 10;
                     _baseUnitFormatter.NumberRounder = _baseUnitRounder;
                     break;
-                case FormatUnit.eFormatUnitMillimeters:
+                case FormatUnit.Millimeters:
                     // Millimeters round to hundredths with half-down, so 0.005 goes toward zero.
                     _baseUnitRounder.RoundingAlgorithm = RoundingAlgorithm.RoundHalfDown;
                     _baseUnitRounder.Increment = 1.0 / 100;
@@ -90,19 +90,19 @@ namespace gemini_ui
 
 			switch (unit)
 			{
-				case FormatUnit.eFormatUnitPoints:
+				case FormatUnit.Points:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_POINTS");
 					break;
-				case FormatUnit.eFormatUnitPixels:
+				case FormatUnit.Pixels:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_PIXELS");
 					break;
-				case FormatUnit.eFormatUnitInches:
+				case FormatUnit.Inches:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_INCHES");
 					break;
-				case FormatUnit.eFormatUnitCentimeters:
+				case FormatUnit.Centimeters:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_CENTIMETERS");
 					break;
-				case FormatUnit.eFormatUnitMillimeters:
+				case FormatUnit.Millimeters:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_SHORT_MILLIIMETERS");
 					break;
 				default:
@@ -121,19 +121,19 @@ namespace gemini_ui
 
 			switch (unit)
 			{
-				case FormatUnit.eFormatUnitPoints:
+				case FormatUnit.Points:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_FULL_POINTS");
 					break;
-				case FormatUnit.eFormatUnitPixels:
+				case FormatUnit.Pixels:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_FULL_PIXELS");
 					break;
-				case FormatUnit.eFormatUnitInches:
+				case FormatUnit.Inches:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_FULL_INCHES");
 					break;
-				case FormatUnit.eFormatUnitCentimeters:
+				case FormatUnit.Centimeters:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_FULL_CENTIMETERS");
 					break;
-				case FormatUnit.eFormatUnitMillimeters:
+				case FormatUnit.Millimeters:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_FULL_MILLIIMETERS");
 					break;
 				default:
@@ -152,10 +152,10 @@ namespace gemini_ui
 
 			switch (unit)
 			{
-				case FormatResolutionUnit.eFormatResolutionUnitInches:
+				case FormatResolutionUnit.PPI:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_RESOLUTION_INCHES");
 					break;
-				case FormatResolutionUnit.eFormatResolutionUnitCentimeters:
+				case FormatResolutionUnit.PPCM:
 				    res = LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_UNIT_RESOLUTION_CENTIMETERS");
 					break;
 				default:
@@ -173,7 +173,7 @@ namespace gemini_ui
 		{
 			var final = pixelsPerInch;
 
-			if (resolutioUnit == FormatResolutionUnit.eFormatResolutionUnitCentimeters)
+			if (resolutioUnit == FormatResolutionUnit.PPCM)
 			{
 				// Dividing by 2.54 gives pixels per centimeter, so 300 ppi becomes about 118.11,
 				// shown as 118.

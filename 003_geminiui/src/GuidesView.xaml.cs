@@ -220,7 +220,7 @@ namespace gemini_ui
                 // Graph grids show spacing as a number in the text field. Perspective grids use
                 // the density slider, whose range comes from the data source, and set the minimum
                 // and maximum before the value so the value is not clamped to the old range.
-                if (dataSource.GetGridType() == GridType.kGridSquare)
+                if (dataSource.GetGridType() == GridType.Square)
                 {
                     SetGridSpacing((int)dataSource.GetGridSpacing());
                 }

@@ -43,7 +43,7 @@ namespace gemini_ui
 
             _libBridge = new LibraryDiscoveryBridge(mode);
 
-            if ( mode == DiscoverMode.kBrush )
+            if ( mode == DiscoverMode.Brush )
             {
                 // Use the existing title and height.
                 _libraryDiscoveryTitle.Text = LocalizationUtils.GetLocalizedString("GEMUI_BRUSH_DISCOVERY_TITLE");
@@ -162,7 +162,7 @@ namespace gemini_ui
 
             // the check for internet connection needs to occur after all the data is added,
             // because adding the data resets the visibilities in the grid view
-            if (_libBridge.GetNetworkState() == NetworkState.kDisconnected)
+            if (_libBridge.GetNetworkState() == NetworkState.Offline)
             {
                 ImageGridView.Visibility = Visibility.Collapsed;
                 _noInternet.Visibility = Visibility.Visible;
@@ -171,7 +171,7 @@ namespace gemini_ui
 
         private void NetworkStatusChangedHandler(NetworkState st)
         {
-            if (st == NetworkState.kDisconnected)
+            if (st == NetworkState.Offline)
             {
                 ImageGridView.Visibility = Visibility.Collapsed;
                 _noInternet.Visibility = Visibility.Visible;

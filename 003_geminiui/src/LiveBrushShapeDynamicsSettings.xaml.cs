@@ -58,7 +58,7 @@ namespace gemini_ui
 
         public void SetUpControlDropdownForType(BrushControlParameterName parameterName, string controlLabel, IList<string> dropdownItemsName, int selectedItemIndex, string fadeStepsLabel, float fadeStepsValue)
         {
-            if (parameterName == BrushControlParameterName.AngleControl)
+            if (parameterName == BrushControlParameterName.Angle)
             {
                 // set up the fade label and values
                 _angleFadeTextBlock.Text = fadeStepsLabel;
@@ -79,7 +79,7 @@ namespace gemini_ui
 
         public void UpdateControlDropdownForType(BrushControlParameterName parameterName, int selectedItemIndex, float fadeStepsValue)
         {
-            if (parameterName == BrushControlParameterName.AngleControl)
+            if (parameterName == BrushControlParameterName.Angle)
             {
                 _angleFadeTextValue.Text = string.Format("{0}", fadeStepsValue);
 
@@ -183,7 +183,7 @@ namespace gemini_ui
 
             if (sender as GeminiDropdown == _angleControlDropdown)
             {
-                LiveBrushShapeDynamicsDropdownChangedEvent?.Invoke(BrushControlParameterName.AngleControl, _angleControlDropdown.DropdownSelectedIndex);
+                LiveBrushShapeDynamicsDropdownChangedEvent?.Invoke(BrushControlParameterName.Angle, _angleControlDropdown.DropdownSelectedIndex);
 
                 // Cache the new index after the brush options view has been told about it.
                 _angleControlDropdownSelectedIndex = _angleControlDropdown.DropdownSelectedIndex;
@@ -251,7 +251,7 @@ namespace gemini_ui
             {
                 _angleFadeTextValue.Text = string.Format("{0}", value);
 
-                LiveBrushShapeDynamicsAngleStepsValueChangedEvent?.Invoke(BrushControlParameterName.AngleControl, (float)value);
+                LiveBrushShapeDynamicsAngleStepsValueChangedEvent?.Invoke(BrushControlParameterName.Angle, (float)value);
             }
         }
         #endregion

@@ -62,7 +62,7 @@ namespace gemini_ui
             // The handler's own state argument is not used; the shared network state is refreshed
             // and read instead, so any state other than offline re-enables the items of the open
             // collection.
-            if (NetworkUtils.GetNetworkState() != NetworkState.NETWORKSTATE_OFFLINE)
+            if (NetworkUtils.GetNetworkState() != NetworkState.Offline)
             {
                 _moreFontsItem.EnableFontItems(_bridgeContainer, _selectedCollectionIndex);
             }

@@ -630,7 +630,7 @@ namespace gemini_ui
             gemini_ui.layers.Layer frame = new gemini_ui.layers.Layer();
             frame.ArtworkItem = new gemini_ui.layers.LayerItem();
             frame.ArtworkItem.AutomationId = "ATHFrameThumbnail" + frameNumber + "View";
-            frame.ArtworkItem.LayerType = LayerType.Untyped;
+            frame.ArtworkItem.LayerType = LayerType.untyped;
             frame.ArtworkItem.Identifier = identifier;
             frame.ArtworkItem.FrameNumber = frameNumber;
             return frame;
@@ -1162,31 +1162,31 @@ namespace gemini_ui
         {
             switch (frameType)
             {
-                case LayerType.Glob:
+                case LayerType.glob:
                     frameItem.AutomationName = "glob";
                     break;
-                case LayerType.Group:
+                case LayerType.group:
                     frameItem.AutomationName = "group";
                     break;
-                case LayerType.Image:
+                case LayerType.image:
                     frameItem.AutomationName = "image";
                     break;
-                case LayerType.Pixel:
+                case LayerType.pixel:
                     frameItem.AutomationName = "pixel";
                     break;
-                case LayerType.SmartObject:
+                case LayerType.smartObject:
                     frameItem.AutomationName = "smartObject";
                     break;
-                case LayerType.Untyped:
+                case LayerType.untyped:
                     frameItem.AutomationName = "untyped";
                     break;
-                case LayerType.Vector:
+                case LayerType.vector:
                     frameItem.AutomationName = "vector";
                     break;
-                case LayerType.Text:
+                case LayerType.text:
                     frameItem.AutomationName = "text";
                     break;
-                case LayerType.Adjustment:
+                case LayerType.adjustment:
                     frameItem.AutomationName = "adjustment";
                     break;
                 default:

@@ -34,7 +34,7 @@ namespace gemini_ui
             }
             else if (connectionProfile.IsWwanConnectionProfile)
             {
-                NetworkState = NetworkState.Wwan;
+                NetworkState = NetworkState.Mobile;
             }
             else
             {

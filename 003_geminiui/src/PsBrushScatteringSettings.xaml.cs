@@ -28,7 +28,7 @@ namespace gemini_ui
         {
             switch (parameterName)
             {
-                case BrushControlParameterName.SCATTER_CONTROL:
+                case BrushControlParameterName.Scatter:
                     _scatterFadeTextBlock.Text = fadeStepsLabel;
                     _scatterFadeTextValue.Text = String.Format("{0}", fadeStepsValue);
                     // The fade-steps row shows only when the chosen item's index equals the fade
@@ -41,7 +41,7 @@ namespace gemini_ui
                     SetUpControlDropdownItems(_scatterControlDropdown, dropdownItemsName, selectedItemIndex);
                     _scatterControlDropdownSelectedIndex = selectedItemIndex;
                     break;
-                case BrushControlParameterName.STAMP_COUNT_CONTROL:
+                case BrushControlParameterName.StampCount:
                     _stampCountFadeTextBlock.Text = fadeStepsLabel;
                     _stampCountFadeTextValue.Text = String.Format("{0}", fadeStepsValue);
                     _stampCountControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE)) ? Visibility.Visible : Visibility.Collapsed;
@@ -89,12 +89,12 @@ namespace gemini_ui
         {
             switch (parameterName)
             {
-                case BrushControlParameterName.SCATTER_CONTROL:
+                case BrushControlParameterName.Scatter:
                     _scatterFadeTextValue.Text = String.Format("{0}", fadeStepsValue);
                     _scatterControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE)) ? Visibility.Visible : Visibility.Collapsed;
                     _scatterControlDropdown.DropdownSelectedIndex = selectedItemIndex;
                     break;
-                case BrushControlParameterName.STAMP_COUNT_CONTROL:
+                case BrushControlParameterName.StampCount:
                     _stampCountFadeTextValue.Text = String.Format("{0}", fadeStepsValue);
                     _stampCountControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE)) ? Visibility.Visible : Visibility.Collapsed;
                     _stampCountControlDropdown.DropdownSelectedIndex = selectedItemIndex;
@@ -221,7 +221,7 @@ namespace gemini_ui
             {
                 // Listeners are told of the new index before the fade row animates, so the engine
                 // gets the change even if the animation never finishes.
-                PsBrushScatterSectionDropdownChangedEvent?.Invoke(BrushControlParameterName.SCATTER_CONTROL, _scatterControlDropdown.DropdownSelectedIndex);
+                PsBrushScatterSectionDropdownChangedEvent?.Invoke(BrushControlParameterName.Scatter, _scatterControlDropdown.DropdownSelectedIndex);
                 _scatterControlDropdownSelectedIndex = _scatterControlDropdown.DropdownSelectedIndex;
                 // The visibility checks keep a repeated selection from replaying the animation:
                 // choosing fade again while the row is open does nothing, and a non-fade choice
@@ -248,7 +248,7 @@ namespace gemini_ui
             }
             else if ((sender as GeminiDropdown) == _stampCountControlDropdown)
             {
-                PsBrushScatterSectionDropdownChangedEvent?.Invoke(BrushControlParameterName.STAMP_COUNT_CONTROL, _stampCountControlDropdown.DropdownSelectedIndex);
+                PsBrushScatterSectionDropdownChangedEvent?.Invoke(BrushControlParameterName.StampCount, _stampCountControlDropdown.DropdownSelectedIndex);
                 _stampCountControlDropdownSelectedIndex = _stampCountControlDropdown.DropdownSelectedIndex;
                 // Unlike the scatter branch, this animates on every change, so picking fade while
                 // the row is already open restarts it from zero height, and a non-fade choice
@@ -310,12 +310,12 @@ namespace gemini_ui
                 _scatterFadeTextValue.Text = String.Format("{0}", value);
                 // The keypad gives a double, but listeners take a float, so the value is narrowed
                 // here.
-                PsBrushScatterSectionFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.SCATTER_CONTROL, (float)value);
+                PsBrushScatterSectionFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.Scatter, (float)value);
             }
             else if (_currentNumericKeypadPopupPlacementTarget == _stampCountFadeTextValueContainer)
             {
                 _stampCountFadeTextValue.Text = String.Format("{0}", value);
-                PsBrushScatterSectionFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.STAMP_COUNT_CONTROL, (float)value);
+                PsBrushScatterSectionFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.StampCount, (float)value);
             }
         }
         public event BrushControlSliderValueChangedHandler PsBrushScatterSectionSliderValueChangedEvent;

@@ -145,7 +145,7 @@ namespace gemini_ui
             // and leaves the panel unchanged.
             switch (parameterName)
             {
-                case BrushControlParameterName.BrushControlParameterSizeControl:
+                case BrushControlParameterName.Size:
                     this._sizeFadeTextBlock.Text = fadeStepsLabel;
                     // The value is shown through the current culture's default float formatting.
                     // The tap handlers later read this text back with double.Parse, so it has to
@@ -169,7 +169,7 @@ namespace gemini_ui
                     // the dropdown now shows.
                     this._sizeControlDropdownSelectedIndex = selectedItemIndex;
                     break;
-                case BrushControlParameterName.BrushControlParameterAngle:
+                case BrushControlParameterName.Angle:
                     this._angleFadeTextBlock.Text = fadeStepsLabel;
                     this._angleFadeTextValue.Text = string.Format("{0}", fadeStepsValue);
                     // The angle dropdown has no real-tilt slot, so its fade entry is always at
@@ -280,7 +280,7 @@ namespace gemini_ui
         {
             switch (parameterName)
             {
-                case BrushControlParameterName.BrushControlParameterSizeControl:
+                case BrushControlParameterName.Size:
                     // Unlike setup, this changes only the value, the visibility and the selection.
                     // Labels and items are left as they are.
                     this._sizeFadeTextValue.Text = string.Format("{0}", fadeStepsValue);
@@ -294,7 +294,7 @@ namespace gemini_ui
                     this._sizeControlDropdown.DropdownSelectedIndex = selectedItemIndex;
                     break;
 
-                case BrushControlParameterName.BrushControlParameterAngle:
+                case BrushControlParameterName.Angle:
                     this._angleFadeTextValue.Text = string.Format("{0}", fadeStepsValue);
                     this._angleControlFadeStepsControl.Visibility = selectedItemIndex == 2 ? Visibility.Visible : Visibility.Collapsed;
                     this._angleControlDropdown.DropdownSelectedIndex = selectedItemIndex;
@@ -520,7 +520,7 @@ namespace gemini_ui
                 // Listeners are notified before any animation starts, so the new choice is applied
                 // even if the panel never finishes animating.
                 PsBrushShapeDynamicsDropdownChangedEvent?.Invoke(
-                    BrushControlParameterName.BrushControlParameterSizeControl,
+                    BrushControlParameterName.Size,
                     this._sizeControlDropdown.DropdownSelectedIndex);
                 this._sizeControlDropdownSelectedIndex = this._sizeControlDropdown.DropdownSelectedIndex;
 
@@ -579,7 +579,7 @@ namespace gemini_ui
             else if ((sender as GeminiDropdown) == this._angleControlDropdown)
             {
                 PsBrushShapeDynamicsDropdownChangedEvent?.Invoke(
-                    BrushControlParameterName.BrushControlParameterAngle,
+                    BrushControlParameterName.Angle,
                     this._angleControlDropdown.DropdownSelectedIndex);
                 this._angleControlDropdownSelectedIndex = this._angleControlDropdown.DropdownSelectedIndex;
 
@@ -687,12 +687,12 @@ namespace gemini_ui
                 this._sizeFadeTextValue.Text = string.Format("{0}", value);
                 // The keypad value is a double but is narrowed to float, because fade steps are
                 // passed as float everywhere else.
-                this.PsBrushShapeDynamicsFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.BrushControlParameterSizeControl, (float)value);
+                this.PsBrushShapeDynamicsFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.Size, (float)value);
             }
             else if (_currentNumericKeypadPopupPlacementTarget == _angleFadeTextValueContainer)
             {
                 this._angleFadeTextValue.Text = string.Format("{0}", value);
-                this.PsBrushShapeDynamicsFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.BrushControlParameterAngle, (float)value);
+                this.PsBrushShapeDynamicsFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.Angle, (float)value);
             }
         }
     }

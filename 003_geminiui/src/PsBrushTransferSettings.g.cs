@@ -228,7 +228,7 @@ namespace gemini_ui
 
             if (dropdown == _flowControlDropdown)
             {
-                if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.ERASER)
+                if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Eraser)
                 {
                     PsBrushTransferSectionDropdownChangedEvent?.Invoke(BrushControlParameterName.FlowWithVpFadeStepsParameter, _flowControlDropdown.DropdownSelectedIndex);
                 }
@@ -319,7 +319,7 @@ namespace gemini_ui
             {
                 _flowFadeTextValue.Text = string.Format("{0}", value);
 
-                if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.ERASER)
+                if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Eraser)
                 {
                     PsBrushTransferSectionFadeStepsValueChangedEvent?.Invoke(BrushControlParameterName.FlowWithVpFadeStepsParameter, (float)value);
                 }

@@ -112,7 +112,7 @@ namespace gemini_ui
             }
             else if (radioButton == _trademarkInfringementRadioButton)
             {
-                DialogDataSource.OptionType = ReportAbuseChoiceOptionType.TrademarkInfringement;
+                DialogDataSource.OptionType = ReportAbuseChoiceOptionType.TrademarkInfringment;
             }
             else if (radioButton == _sexuallyExplicitContentRadioButton)
             {

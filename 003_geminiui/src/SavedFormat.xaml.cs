@@ -104,7 +104,7 @@ namespace gemini_ui
         {
             this.InitializeComponent();
             _dataSource = dataSource;
-            _formatHelper = new FormatHelper(dataSource, FormatPickerMode.SaveFormat);
+            _formatHelper = new FormatHelper(dataSource, FormatPickerMode.Saved);
             // If the data source is already gone, _formatPickerType keeps its default value.
             if (_dataSource.TryGetTarget(out IFormatPickerDataSource dataSourceResult))
             {
@@ -215,7 +215,7 @@ namespace gemini_ui
                 // stable preview regardless of saved data.
                 UIElement formatIcon = FormatIconHelper.GetIconForFormat(new DocumentFormat(LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_CUSTOM_SIZE"),
                                                                                        String.Empty, FormatIconHelper.kFormatDefaultSize, 72d, 72d,
-                                                                                       FormatUnit.Px, FormatResolutionUnit.PixelsPerCentimeter, FormatGraphicType.Undefined,
+                                                                                       FormatUnit.Pixels, FormatResolutionUnit.PPCM, FormatGraphicType.Undefined,
                                                                                        FormatOrientation.Portrait, FormatPicker.kColorWhite, true), false);
                 RelativePanel.SetAlignHorizontalCenterWithPanel(formatIcon, true);
                 RelativePanel.SetAlignVerticalCenterWithPanel(formatIcon, true);
@@ -285,7 +285,7 @@ namespace gemini_ui
             e.Handled = true;
             // Index -1 tells the custom format editor that no existing saved format is being
             // edited.
-            ViewNotifications.Notify("SHOW_CUSTOM_FORMAT_EDITOR", new Tuple<DocumentFormat, int, FormatPickerMode> (FormatIconHelper.GetCustomFormat(), -1, FormatPickerMode.SaveFormat));
+            ViewNotifications.Notify("SHOW_CUSTOM_FORMAT_EDITOR", new Tuple<DocumentFormat, int, FormatPickerMode> (FormatIconHelper.GetCustomFormat(), -1, FormatPickerMode.Saved));
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace gemini_ui
         {
             // Same request as tapping the custom size panel, raised for button or keyboard
             // activation.
-            ViewNotifications.Notify("SHOW_CUSTOM_FORMAT_EDITOR", new Tuple<DocumentFormat, int, FormatPickerMode>(FormatIconHelper.GetCustomFormat(), -1, FormatPickerMode.SaveFormat));
+            ViewNotifications.Notify("SHOW_CUSTOM_FORMAT_EDITOR", new Tuple<DocumentFormat, int, FormatPickerMode>(FormatIconHelper.GetCustomFormat(), -1, FormatPickerMode.Saved));
         }
     }
 }

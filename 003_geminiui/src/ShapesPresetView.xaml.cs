@@ -206,15 +206,15 @@ namespace gemini_ui
             switch (int.Parse(((sender as RelativePanel).Tag).ToString()))
             {
                 case 0:
-                    BasicShapePresetTappedEvent?.Invoke(BasicShapePreset.CIRCLE);
+                    BasicShapePresetTappedEvent?.Invoke(BasicShapePreset.Circle);
                     break;
 
                 case 1:
-                    BasicShapePresetTappedEvent?.Invoke(BasicShapePreset.SQUARE);
+                    BasicShapePresetTappedEvent?.Invoke(BasicShapePreset.Square);
                     break;
 
                 case 2:
-                    BasicShapePresetTappedEvent?.Invoke(BasicShapePreset.POLYGON);
+                    BasicShapePresetTappedEvent?.Invoke(BasicShapePreset.Polygon);
                     break;
             }
         }

@@ -265,7 +265,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
             index = int.Parse((sender as RelativePanel)!.Tag!.ToString()!);
         }
 
-        var isDocument = this.DataSource.CurrentDocuments[index].Type == AssetType.DOCUMENTS;
+        var isDocument = this.DataSource.CurrentDocuments[index].Type == AssetType.Document;
 
         // In the history view, tapping a document does nothing. Only folders respond.
         if (this.DataSource.DisplaySource == OrganizerDisplaySource.HISTORY && isDocument)
@@ -285,7 +285,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
             this.OpenSelectedDocumentEvent?.Invoke(sender as FrameworkElement, index, false);
         }
         //user clicked on folder tile
-        else if (this.DataSource.CurrentDocuments[index].Type == AssetType.FOLDERS)
+        else if (this.DataSource.CurrentDocuments[index].Type == AssetType.Directory)
         {
             this.OpenSelectedDocumentEvent?.Invoke(sender as FrameworkElement, index, true);
         }
@@ -492,7 +492,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
                     return;
                 }
 
-                if (index != -1 && this.DataSource.CurrentDocuments[index].Type == AssetType.FOLDERS)
+                if (index != -1 && this.DataSource.CurrentDocuments[index].Type == AssetType.Directory)
                 {
                     this.OpenSelectedDocumentEvent?.Invoke(this._dragOverItem as FrameworkElement, index, true);
                     // Only a folder opens at the end of the pulse; the tile's 2px drag-over border
@@ -610,7 +610,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
                 // other tile stops the timer and pulse, so moving off a folder cancels the pending
                 // open.
                 if (this._dragOverItemIndex >= 0 && this._dragOverItemIndex < this.DataSource.CurrentDocuments.Count &&
-                    this.DataSource.CurrentDocuments[this._dragOverItemIndex].Type == AssetType.FOLDERS &&
+                    this.DataSource.CurrentDocuments[this._dragOverItemIndex].Type == AssetType.Directory &&
                     this.DataSource.CurrentDocuments[this._dragOverItemIndex].CanDragItem)
                 {
                     (((this._dragOverItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!
@@ -714,7 +714,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
             this._dragOverItem = sender as RelativePanel;
             this._dragOverItemIndex = index;
             if (this._dragOverItemIndex >= 0 && this._dragOverItemIndex < this.DataSource.CurrentDocuments.Count &&
-                this.DataSource.CurrentDocuments[this._dragOverItemIndex].Type == AssetType.FOLDERS &&
+                this.DataSource.CurrentDocuments[this._dragOverItemIndex].Type == AssetType.Directory &&
                 this.DataSource.CurrentDocuments[this._dragOverItemIndex].CanDragItem)
             {
                 this._drillDownTimer!.Start();

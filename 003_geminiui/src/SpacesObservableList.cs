@@ -512,10 +512,10 @@ namespace gemini_ui
                 case SpacesSortField.Custom:
                     return isAscending ? CompareByName : CompareByNameReversed;
 
-                case SpacesSortField.DateModified:
+                case SpacesSortField.Modified:
                     return isAscending ? CompareByModifiedDate : CompareByModifiedDateReversed;
 
-                case SpacesSortField.DateCreated:
+                case SpacesSortField.Created:
                     return isAscending ? CompareByCreationDate : CompareByCreationDateReversed;
 
                 default:

@@ -91,7 +91,7 @@ namespace gemini_ui
             {
                 case SpacesSortField.RECENCY:
                     return SortOrder.SORT_ORDER_LIBRARY;
-                case SpacesSortField.ALPHABETICAL:
+                case SpacesSortField.Name:
                     return SortOrder.SORT_ORDER_RECENCY;
                 case SpacesSortField.NEWEST:
                     return SortOrder.SORT_ORDER_NEWEST;
@@ -108,9 +108,9 @@ namespace gemini_ui
         {
             switch (direction)
             {
-                case SpacesSortDirection.ASCENDING:
+                case SpacesSortDirection.Ascending:
                     return SortDirection.Ascending;
-                case SpacesSortDirection.DESCENDING:
+                case SpacesSortDirection.Descending:
                     return SortDirection.Descending;
                 default:
                     return SortDirection.Descending;
@@ -124,13 +124,13 @@ namespace gemini_ui
                 case SortOrder.SORT_ORDER_LIBRARY:
                     return SpacesSortField.RECENCY;
                 case SortOrder.SORT_ORDER_RECENCY:
-                    return SpacesSortField.ALPHABETICAL;
+                    return SpacesSortField.Name;
                 case SortOrder.SORT_ORDER_NEWEST:
                     return SpacesSortField.NEWEST;
                 case SortOrder.SORT_ORDER_OWNER:
                     return SpacesSortField.OWNER;
                 default:
-                    return SpacesSortField.ALPHABETICAL;
+                    return SpacesSortField.Name;
             }
         }
 
@@ -143,10 +143,10 @@ namespace gemini_ui
             switch (direction)
             {
                 case SortDirection.Ascending:
-                    return SpacesSortDirection.ASCENDING;
+                    return SpacesSortDirection.Ascending;
                 case SortDirection.Descending:
                 default:
-                    return SpacesSortDirection.DESCENDING;
+                    return SpacesSortDirection.Descending;
             }
         }
 

@@ -492,10 +492,10 @@ namespace gemini_ui
         bool shouldSetLightTheme = IsCurrentOSColorThemeLight;
         switch (appColorTheme)
         {
-          case AppColorTheme.LIGHT:
+          case AppColorTheme.Light:
             shouldSetLightTheme = true;
             break;
-          case AppColorTheme.DARK:
+          case AppColorTheme.Dark:
             shouldSetLightTheme = false;
             break;
         }
@@ -563,7 +563,7 @@ namespace gemini_ui
     public void OnOSColorThemeChanged(SystemEvents sender, ThemeChangedEventArgs args)
     {
       // if the app is using system theme, reset the app theme
-      if (_currentAppColorThemeSetting == AppColorTheme.SYSTEM)
+      if (_currentAppColorThemeSetting == AppColorTheme.UseSystemSetting)
       {
         SwitchAppTheme(_currentAppColorThemeSetting, true);
       }

@@ -210,7 +210,7 @@ namespace gemini_ui
             // _bridgeContainer is assigned, so haptics are skipped then.
             if (_bridgeContainer != null)
             {
-                SetStatus status = SetStatus.SET_STATUS_OK;
+                SetStatus status = SetStatus.Success;
 
                 // Fire the threshold haptic only when the value first arrives at the limit, not
                 // again while the finger rests there. prev is the last rounded value, so 0.2 to

@@ -181,7 +181,7 @@ namespace gemini_ui.colorPanel
             // closed by default.
             _bridgeContainer.DocumentViewStateBridge(delegate (DocumentViewStateBridge bridge)
             {
-                SetSectionExpandedState(bridge.ValueForKey(ColorKeyType.ColorWheelsExpanded, true), bridge.ValueForKey(ColorKeyType.ColorModeExpanded, false), bridge.ValueForKey(ColorKeyType.ColorPaletteExpanded, true));
+                SetSectionExpandedState(bridge.ValueForKey(ColorKeyType.ColorWheelExpanded, true), bridge.ValueForKey(ColorKeyType.ColorModeExpanded, false), bridge.ValueForKey(ColorKeyType.ColorPaletteExpanded, true));
             });
         }
 
@@ -239,10 +239,10 @@ namespace gemini_ui.colorPanel
             SpectrumColorType currentColorSpace = SpectrumColorType.HSVA;
             switch (sliderColorSpace)
             {
-                case ColorSpaceType.Hsv:
+                case ColorSpaceType.hsv:
                     currentColorSpace = SpectrumColorType.HSVA;
                     break;
-                case ColorSpaceType.Rgb:
+                case ColorSpaceType.rgb:
                     currentColorSpace = SpectrumColorType.RGBA;
                     break;
             }
@@ -309,13 +309,13 @@ namespace gemini_ui.colorPanel
             {
                 if (_paletteAccordionItemHeader.SelectedTab == ColorPaletteAccordionHeader.Tab.Recents)
                 {
-                    return ColorPanelTab.Recents;
+                    return ColorPanelTab.recents;
                 }
-                return ColorPanelTab.All;
+                return ColorPanelTab.all;
             }
             set
             {
-                if (value == ColorPanelTab.Recents)
+                if (value == ColorPanelTab.recents)
                 {
                     _paletteAccordionItemHeader.SelectedTab = ColorPaletteAccordionHeader.Tab.Recents;
                 }
@@ -533,14 +533,14 @@ namespace gemini_ui.colorPanel
         {
             _colorSpace.CurrentColorSpace = colorSpace;
             _colorSpace.UpdateUIForColorChange();
-            ColorSpaceType bridgeEnumValue = ColorSpaceType.Hsv;
+            ColorSpaceType bridgeEnumValue = ColorSpaceType.hsv;
             switch (colorSpace)
             {
                 case SpectrumColorType.HSVA:
-                    bridgeEnumValue = ColorSpaceType.Hsv;
+                    bridgeEnumValue = ColorSpaceType.hsv;
                     break;
                 case SpectrumColorType.RGBA:
-                    bridgeEnumValue = ColorSpaceType.Rgb;
+                    bridgeEnumValue = ColorSpaceType.rgb;
                     break;
             }
             ColorPickerColorSpaceChangedEvent?.Invoke(bridgeEnumValue);
@@ -551,10 +551,10 @@ namespace gemini_ui.colorPanel
             switch (tab)
             {
                 case ColorPaletteAccordionHeader.Tab.All:
-                    SavedColorsTabChangedEvent?.Invoke(ColorPanelTab.All);
+                    SavedColorsTabChangedEvent?.Invoke(ColorPanelTab.all);
                     break;
                 case ColorPaletteAccordionHeader.Tab.Recents:
-                    SavedColorsTabChangedEvent?.Invoke(ColorPanelTab.Recents);
+                    SavedColorsTabChangedEvent?.Invoke(ColorPanelTab.recents);
                     break;
             }
             updateSavedColorsVisibility();

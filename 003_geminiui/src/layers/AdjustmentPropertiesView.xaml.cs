@@ -294,11 +294,11 @@ namespace gemini_ui.layers
 
                         if (adjustmentValue == sliderConfig.MinimumValue)
                         {
-                            setStatus = SetStatus.SET_STATUS_AT_MIN;
+                            setStatus = SetStatus.Minimum;
                         }
                         else if (adjustmentValue == sliderConfig.MaximumValue)
                         {
-                            setStatus = SetStatus.SET_STATUS_AT_MAX;
+                            setStatus = SetStatus.Maximum;
                         }
 
                         // Zero is the natural (neutral) value: crossing or landing on it from

@@ -39,8 +39,8 @@ public sealed partial class PropertiesHeader:UserControl, System.ComponentModel.
         if(DataSource.SelectedLayerCount>1)
         {
             _multiThumbnail.Visibility=Visibility.Visible;
-            _contentThumbnail.LayerTypeAttribute=LayerType.ImageLayer;
-            _contentThumbnail.LayerStatusAttribute=LayerStatus.Normal;
+            _contentThumbnail.LayerTypeAttribute=LayerType.image;
+            _contentThumbnail.LayerStatusAttribute=LayerStatus.layerStatusNormal;
             _maskedThumbnail.Visibility=Visibility.Collapsed;
             _clippedArrow.Visibility=Visibility.Collapsed;
         }
@@ -55,7 +55,7 @@ public sealed partial class PropertiesHeader:UserControl, System.ComponentModel.
             }
             else
             {
-                _contentThumbnail.LayerTypeAttribute=LayerType.ImageLayer;
+                _contentThumbnail.LayerTypeAttribute=LayerType.image;
             }
 
             _contentThumbnail.LayerStatusAttribute=DataSource.LayerStatus(selectedGuid);
@@ -77,7 +77,7 @@ public sealed partial class PropertiesHeader:UserControl, System.ComponentModel.
                _maskSeparator.Visibility=Visibility.Visible;
                // Exactly one thumbnail is highlighted, marking whether edits go to the mask or the
                // layer content.
-               if(DataSource.LayerTarget(selectedGuid)==LayerTarget.Mask)
+               if(DataSource.LayerTarget(selectedGuid)==LayerTarget.rasterMask)
                {
                    _contentThumbnail.IsHighlighted=false;
                    _maskedThumbnail.IsHighlighted=true;
@@ -88,7 +88,7 @@ public sealed partial class PropertiesHeader:UserControl, System.ComponentModel.
                    _maskedThumbnail.IsHighlighted=false;
                }
 
-               _maskedThumbnail.LayerTypeAttribute=LayerType.ImageLayer;
+               _maskedThumbnail.LayerTypeAttribute=LayerType.image;
                _maskedThumbnail.LayerStatusAttribute=DataSource.LayerStatus(maskGuid);
                _maskedThumbnail.BackgroundColorOpacity=layerData.Opacity;
                // Requested after the attributes are set so the arriving rendition uses the current
@@ -297,7 +297,7 @@ public sealed partial class PropertiesHeader:UserControl, System.ComponentModel.
         // An unknown identifier leaves the thumbnail's current rendition unchanged.
         if(layerData is null)
             return;
-        var adjustmentLayer=layerData.Type==LayerType.AdjustmentLayer? true:false;
+        var adjustmentLayer=layerData.Type==LayerType.adjustment? true:false;
         var shouldAdjustMaskThumbnail=(layerData.IsMask && layerData.MaskMode==MaskMode.Hide) ? true : false;
 
         // Runs when the data source delivers the bitmap, possibly after this header is gone. The

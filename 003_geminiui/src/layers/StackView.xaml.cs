@@ -921,7 +921,7 @@ namespace gemini_ui.layers
             {
                 return false;
             }
-            return layerData.Type == LayerType.Group;
+            return layerData.Type == LayerType.group;
         }
 
         /// <summary>
@@ -935,7 +935,7 @@ namespace gemini_ui.layers
             {
                 ScrollViewer itemScrollViewer = listViewItem.ContentTemplateRoot as ScrollViewer;
                 StackPanel thumbnailStackPanel = itemScrollViewer.Content as StackPanel;
-                bool isSwitchedToMask = DataSource.LayerTarget(layer.ArtworkItem.Identifier) == LayerTarget.Mask;
+                bool isSwitchedToMask = DataSource.LayerTarget(layer.ArtworkItem.Identifier) == LayerTarget.rasterMask;
 
                 foreach (var element in thumbnailStackPanel.Children)
                 {
@@ -1216,7 +1216,7 @@ namespace gemini_ui.layers
 
             switch (target)
             {
-                case LayerTarget.Layer:
+                case LayerTarget.contents:
                     // A row whose target is Layer switches to the mask once it is swiped past 20%
                     // of its width. With a 200-wide row that is an offset above 40.
                     if (currentOffset > itemScrollViewer.ActualWidth * _thresholdPercentageToModifyListItemWhileSwiping / 100)
@@ -1225,21 +1225,21 @@ namespace gemini_ui.layers
                         // which shows the mask thumbnail. The ScrollViewer limits the offset to
                         // its extent.
                         itemScrollViewer.ChangeView(ActualWidth, null, null, false);
-                        LayerTargetChangedEvent?.Invoke((item.Content as Layer).ArtworkItem.Identifier, LayerTarget.Mask);
+                        LayerTargetChangedEvent?.Invoke((item.Content as Layer).ArtworkItem.Identifier, LayerTarget.rasterMask);
                         return;
                     }
                     // A swipe below the threshold snaps back to the current target, and no event
                     // is raised.
                     itemScrollViewer.ChangeView(0, null, null, false);
                     break;
-                case LayerTarget.Mask:
+                case LayerTarget.rasterMask:
                     // A row whose target is Mask switches back only when the offset drops below
                     // 80% of the width, 160 for a 200-wide row. So the threshold is 20% measured
                     // from whichever side the row started on.
                     if (currentOffset < itemScrollViewer.ActualWidth * (100 - _thresholdPercentageToModifyListItemWhileSwiping) / 100)
                     {
                         itemScrollViewer.ChangeView(0, null, null, false);
-                        LayerTargetChangedEvent?.Invoke((item.Content as Layer).ArtworkItem.Identifier, LayerTarget.Layer);
+                        LayerTargetChangedEvent?.Invoke((item.Content as Layer).ArtworkItem.Identifier, LayerTarget.contents);
                         return;
                     }
                     itemScrollViewer.ChangeView(ActualWidth, null, null, false);
@@ -1571,7 +1571,7 @@ namespace gemini_ui.layers
                 Layer layer = new Layer();
                 layer.ArtworkItem = new LayerItem();
                 layer.ArtworkItem.AutomationId = LayerItemAutomationId(i, DataSource.LayerStatus(identifier), false, false);
-                layer.ArtworkItem.LayerType = LayerType.Untyped;
+                layer.ArtworkItem.LayerType = LayerType.untyped;
                 layer.ArtworkItem.LayerBadgeType = DataSource.BadgeType(identifier);
                 layer.ArtworkItem.Identifier = identifier;
                 string frameId = FrameForLayerEvent.Invoke(identifier);
@@ -1754,10 +1754,10 @@ namespace gemini_ui.layers
                 // ScrollViewer, the plain layer template, are skipped.
                 switch (DataSource.LayerTarget(LayerListSource[index].ArtworkItem.Identifier))
                 {
-                    case LayerTarget.Layer:
+                    case LayerTarget.contents:
                         scrollViewer.ChangeView(0, null, null, true);
                         break;
-                    case LayerTarget.Mask:
+                    case LayerTarget.rasterMask:
                         scrollViewer.ChangeView(ActualWidth, null, null, true);
                         break;
                 }
@@ -1809,7 +1809,7 @@ namespace gemini_ui.layers
 
             LayerType layerType = layerData.Type;
             // Text layers always refresh their badge, even when the type has not changed.
-            if (layerItem.LayerType != layerType || layerItem.LayerType == LayerType.Text)
+            if (layerItem.LayerType != layerType || layerItem.LayerType == LayerType.text)
             {
                 layerItem.LayerType = layerType;
                 layerItem.LayerBadgeType = DataSource.BadgeType(layerItem.Identifier);
@@ -1862,7 +1862,7 @@ namespace gemini_ui.layers
         /// </summary>
         private string LayerItemAutomationId(int index, LayerStatus layerStatus, bool isSelected, bool isMask)
         {
-            if (layerStatus == LayerStatus.Reference
+            if (layerStatus == LayerStatus.layerStatusReferenceLayer
                 && isSelected == true)
             {
                 return _referenceLayerId;
@@ -1918,31 +1918,31 @@ namespace gemini_ui.layers
         {
             switch (layerType)
             {
-                case LayerType.Glob:
+                case LayerType.glob:
                     layerItem.AutomationName = "glob";
                     break;
-                case LayerType.Group:
+                case LayerType.group:
                     layerItem.AutomationName = "group";
                     break;
-                case LayerType.Image:
+                case LayerType.image:
                     layerItem.AutomationName = "image";
                     break;
-                case LayerType.Pixel:
+                case LayerType.pixel:
                     layerItem.AutomationName = "pixel";
                     break;
-                case LayerType.SmartObject:
+                case LayerType.smartObject:
                     layerItem.AutomationName = "smartObject";
                     break;
-                case LayerType.Untyped:
+                case LayerType.untyped:
                     layerItem.AutomationName = "untyped";
                     break;
-                case LayerType.Vector:
+                case LayerType.vector:
                     layerItem.AutomationName = "vector";
                     break;
-                case LayerType.Text:
+                case LayerType.text:
                     layerItem.AutomationName = "text";
                     break;
-                case LayerType.Adjustment:
+                case LayerType.adjustment:
                     layerItem.AutomationName = "adjustment";
                     break;
             }
@@ -1997,7 +1997,7 @@ namespace gemini_ui.layers
             // captures should hold the view strongly.
             WeakReference<StackView> weakStackView = new WeakReference<StackView>(this);
             ILayerData layerData = DataSource.DataForLayer(layerItem.Identifier);
-            bool adjustmentLayer = layerData.Type == LayerType.Adjustment;
+            bool adjustmentLayer = layerData.Type == LayerType.adjustment;
             bool shouldAdjustMaskThumbnail = layerData.IsMask && layerData.MaskMode == MaskMode.Black;
             Action<WriteableBitmap> setThumbnail = delegate (WriteableBitmap bitmapSource)
             {
@@ -2133,7 +2133,7 @@ namespace gemini_ui.layers
 
         private void SwitchToLayerMask(Microsoft.UI.Xaml.Controls.ListViewItem item)
         {
-            LayerTargetChangedEvent?.Invoke((item.Content as Layer).ArtworkItem.Identifier, LayerTarget.Mask);
+            LayerTargetChangedEvent?.Invoke((item.Content as Layer).ArtworkItem.Identifier, LayerTarget.rasterMask);
         }
 
         private void SwitchFromLayerMaskToLayer(Microsoft.UI.Xaml.Controls.ListViewItem item)
@@ -2141,11 +2141,11 @@ namespace gemini_ui.layers
             LayerTarget target = DataSource.LayerTarget((item.Content as Layer).ArtworkItem.Identifier);
             switch (target)
             {
-                case LayerTarget.Layer:
+                case LayerTarget.contents:
                     LeftArrowPressedEvent?.Invoke();
                     break;
-                case LayerTarget.Mask:
-                    LayerTargetChangedEvent?.Invoke((item.Content as Layer).ArtworkItem.Identifier, LayerTarget.Layer);
+                case LayerTarget.rasterMask:
+                    LayerTargetChangedEvent?.Invoke((item.Content as Layer).ArtworkItem.Identifier, LayerTarget.contents);
                     break;
             }
         }

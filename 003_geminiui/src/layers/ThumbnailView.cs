@@ -231,7 +231,7 @@ namespace gemini_ui.layers
         {
             _layerStatusIcon.Visibility = Visibility.Collapsed;
 
-            if (layerStatus != LayerStatus.LayerStatusNone)
+            if (layerStatus != LayerStatus.layerStatusNormal)
             {
                 _layerStatusIcon.Visibility = Visibility.Visible;
 
@@ -251,7 +251,7 @@ namespace gemini_ui.layers
         {
             switch (layerStatus)
             {
-                case LayerStatus.LayerStatusHiddenExplicit:
+                case LayerStatus.layerStatusExplicitlyHidden:
                     if (_isMaskLayer)
                     {
                         // this is for LayerStatus Masking 
@@ -264,7 +264,7 @@ namespace gemini_ui.layers
                         return AppIconResources.layerStatusHideIcon;
                     }
 
-                case LayerStatus.LayerStatusHiddenImplicit:
+                case LayerStatus.layerStatusImplicitlyHidden:
                     if (_isMaskLayer)
                     {
                         // this is for LayerStatus Masking 
@@ -277,24 +277,24 @@ namespace gemini_ui.layers
                         return AppIconResources.layerStatusHideImplicitIcon;
                     }
 
-                case LayerStatus.LayerStatusLockedExplicit:
+                case LayerStatus.layerStatusExplicitlyLocked:
                     AutomationProperties.SetAutomationId(_layerStatusIcon, "GEMLayerStatusExplicitLock");
                     return AppIconResources.layerStatusLockIcon;
 
-                case LayerStatus.LayerStatusLockedImplicit:
+                case LayerStatus.layerStatusImplicitlyLocked:
                     AutomationProperties.SetAutomationId(_layerStatusIcon, "GEMLayerStatusImplicitLock");
                     return AppIconResources.layerStatusLockImplicitIcon;
 
-                case LayerStatus.LayerStatusOpacity:
+                case LayerStatus.layerStatusLockedTransparency:
                     AutomationProperties.SetAutomationId(_layerStatusIcon, "GEMLayerStatusTransparency");
                     return AppIconResources.layerStatusTransparencyIcon;
 
-                case LayerStatus.LayerStatusReferenceLayer:
+                case LayerStatus.layerStatusReferenceLayer:
                     AutomationProperties.SetAutomationId(_layerStatusIcon, "GEMLayerStatusReferenceLayer");
                     return AppIconResources.referenceLayerIcon;
 
 
-                case LayerStatus.LayerStatusNone:
+                case LayerStatus.layerStatusNormal:
                 default:
                     return null;
             }
@@ -307,15 +307,15 @@ namespace gemini_ui.layers
         {
             switch (layerStatus)
             {
-                case LayerStatus.LayerStatusLockedExplicit:
-                case LayerStatus.LayerStatusLockedImplicit:
-                case LayerStatus.LayerStatusHiddenImplicit:
-                case LayerStatus.LayerStatusHiddenExplicit:
-                case LayerStatus.LayerStatusReferenceLayer:
+                case LayerStatus.layerStatusExplicitlyLocked:
+                case LayerStatus.layerStatusImplicitlyLocked:
+                case LayerStatus.layerStatusImplicitlyHidden:
+                case LayerStatus.layerStatusExplicitlyHidden:
+                case LayerStatus.layerStatusReferenceLayer:
                     return 22.0;
-                case LayerStatus.LayerStatusOpacity:
+                case LayerStatus.layerStatusLockedTransparency:
                     return 16.0;
-                case LayerStatus.LayerStatusNone:
+                case LayerStatus.layerStatusNormal:
                 default:
                     return 0.0;
             }
@@ -688,7 +688,7 @@ namespace gemini_ui.layers
                     // Any status other than None dims the tile with the blur overlay at 0.3
                     // opacity. This replaces any opacity set by HighlightBlurRect, though the fill
                     // colour stays.
-                    _blurRect.Opacity = (value == LayerStatus.LayerStatusNone) ? 0 : kBlurRectOpacity;
+                    _blurRect.Opacity = (value == LayerStatus.layerStatusNormal) ? 0 : kBlurRectOpacity;
                 }
             }
         }
@@ -746,7 +746,7 @@ namespace gemini_ui.layers
                 else
                 {
                     _blurRect.Fill = _whiteColor;
-                    _blurRect.Opacity = (_layerStatus == LayerStatus.LayerStatusNone) ? 0 : kBlurRectOpacity;
+                    _blurRect.Opacity = (_layerStatus == LayerStatus.layerStatusNormal) ? 0 : kBlurRectOpacity;
                 }
             }
         }

@@ -100,11 +100,11 @@ namespace gemini_ui.tool_bar
         (6, 0)
       },
       {
-        ToolType.BrushErase,
+        ToolType.Eraser,
         (6, 1)
       },
       {
-        ToolType.BrushSmudge,
+        ToolType.SmudgeBrush,
         (6, 2)
       },
       {
@@ -116,7 +116,7 @@ namespace gemini_ui.tool_bar
         (6, 4)
       },
       {
-        ToolType.BrushFloodFill,
+        ToolType.Bucket,
         (6, 5)
       },
       {
@@ -124,7 +124,7 @@ namespace gemini_ui.tool_bar
         (7, 0)
       },
       {
-        ToolType.ImportImage,
+        ToolType.Image,
         (8, 0)
       },
       {
