@@ -357,7 +357,7 @@ namespace gemini_ui
                 }
                 else
                 {
-                    SendAnalyticsForChangingPrintSize(AnalyticsSubcategoryType.SubcategoryDocumentSettings, AnalyticsWorkflowType.WorkflowDocumentSettings, string.Empty);
+                    SendAnalyticsForChangingPrintSize(AnalyticsSubcategoryType.Document, AnalyticsWorkflowType.WorkflowDocumentSettings, string.Empty);
                 }
             }
         }
@@ -427,7 +427,7 @@ namespace gemini_ui
                                     new gemini_uwp_bridge.AnalyticsDataModel(
                                     gemini_uwp_bridge.AnalyticsEventType.EventCount,
                                     gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChagedUnits,
-                                    gemini_uwp_bridge.AnalyticsSubcategoryType.SubcategoryDocumentSettings,
+                                    gemini_uwp_bridge.AnalyticsSubcategoryType.Document,
                                     gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowDocumentSettings));
                 }
             }
@@ -949,7 +949,7 @@ namespace gemini_ui
             
             SendAnalyticsForFormatOrientation(AnalyticsEventType.EventCount,
                                                     AnalyticsSubEventType.FormatPickerChangedOrientation,
-                                                    AnalyticsSubcategoryType.SubcategoryDocumentSettings,
+                                                    AnalyticsSubcategoryType.Document,
                                                     AnalyticsWorkflowType.WorkflowDocumentSettings,
                                                     string.Empty);
         }
@@ -1555,7 +1555,7 @@ namespace gemini_ui
             gemini_uwp_bridge.AnalyticsBridge.reportEvent(new gemini_uwp_bridge.AnalyticsDataModel(
            gemini_uwp_bridge.AnalyticsEventType.EventCount,
            subEventType,
-           gemini_uwp_bridge.AnalyticsSubcategoryType.SubcategoryDocumentSettings,
+           gemini_uwp_bridge.AnalyticsSubcategoryType.Document,
            gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowDocumentSettings)
            {
                ContentSize = Convert.ToDouble(contentSize),
@@ -1670,7 +1670,7 @@ namespace gemini_ui
                 new gemini_uwp_bridge.AnalyticsDataModel(
                     gemini_uwp_bridge.AnalyticsEventType.EventCount,
                     gemini_uwp_bridge.AnalyticsSubEventType.DocumentResizeTapped,
-                    gemini_uwp_bridge.AnalyticsSubcategoryType.SubcategoryDocumentSettings,
+                    gemini_uwp_bridge.AnalyticsSubcategoryType.Document,
                     gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowDocumentSettings));
         }
 

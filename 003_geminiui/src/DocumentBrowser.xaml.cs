@@ -610,8 +610,8 @@ namespace gemini_ui
 
         public void SendAnalyticsForAssetClickOperation(Boolean isFolder, AnalyticsWorkflowType workflowType)
         {
-            AnalyticsSubcategoryType subCategoryType = isFolder ? AnalyticsSubcategoryType.folder : AnalyticsSubcategoryType.asset;
-            AnalyticsSubEventType subEventType = isFolder ? AnalyticsSubEventType.folderClick: AnalyticsSubEventType.assetClick;
+            AnalyticsSubcategoryType subCategoryType = isFolder ? AnalyticsSubcategoryType.Folder : AnalyticsSubcategoryType.asset;
+            AnalyticsSubEventType subEventType = isFolder ? AnalyticsSubEventType.Folder: AnalyticsSubEventType.assetClick;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.docUsage, subEventType, subCategoryType, workflowType));
         }
 

@@ -157,23 +157,23 @@ namespace gemini_ui
             switch(formatPickerPanel)
             {
                 case FormatPickerMode.Digital:
-                    subcategory = (_formatPickerType != FormatPickerType.DocSetting)? AnalyticsSubcategoryType.subcategory_set_up_digital_doc_format_change
-                        : AnalyticsSubcategoryType.subcategory_set_up_saved_format_select;
+                    subcategory = (_formatPickerType != FormatPickerType.DocSetting)? AnalyticsSubcategoryType.FormatDigital
+                        : AnalyticsSubcategoryType.FormatSaved;
                     // The Digital branch compares against the print-square key. Any key not
                     // matched here keeps event_generic_unknown, and no exception is thrown.
                     if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_SQUARE"))
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_digital_doc_format_square;
+                        subEvent = AnalyticsSubEventType.DigitalSquare;
 
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_CURRENT_SCREEN"))
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_digital_doc_format_current_screen;
+                        subEvent = AnalyticsSubEventType.DigitalCurrentScreenSize;
 
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_STANDARD_SCREEN"))
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_digital_doc_format_standard_screen;
+                        subEvent = AnalyticsSubEventType.DigitalStandardScreen;
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_WIDE_SCREEN"))
                     {
@@ -196,18 +196,18 @@ namespace gemini_ui
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_WEB_ILLUSTRATION"))
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_digital_doc_format_web_illustration;
+                        subEvent = AnalyticsSubEventType.DigitalWebIllustration;
 
                     }
 
                     break;
                 case FormatPickerMode.Print:
-                    subcategory = (_formatPickerType != FormatPickerType.DocSetting) ? AnalyticsSubcategoryType.subcategory_set_up_print_doc_format_change
-                        : AnalyticsSubcategoryType.subcategory_set_up_saved_format_select;
+                    subcategory = (_formatPickerType != FormatPickerType.DocSetting) ? AnalyticsSubcategoryType.FormatPrint
+                        : AnalyticsSubcategoryType.FormatSaved;
                     {
                         if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_LETTER"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_letter;
+                            subEvent = AnalyticsSubEventType.PrintLetter;
 
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_SMALL_POSTCARD"))
@@ -221,7 +221,7 @@ namespace gemini_ui
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_COMIC_BOOK"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_comic_book;
+                            subEvent = AnalyticsSubEventType.PrintComicBook;
 
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_A4"))
@@ -231,31 +231,31 @@ namespace gemini_ui
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_TABLOID"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_tabloid;
+                            subEvent = AnalyticsSubEventType.PrintTabloid;
 
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_POSTER"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_poster;
+                            subEvent = AnalyticsSubEventType.PrintPoster;
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_A3"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_a3;
+                            subEvent = AnalyticsSubEventType.PrintA3;
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_A2"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_a2;
+                            subEvent = AnalyticsSubEventType.PrintA2;
                         }
                     }
                     break;
                 case FormatPickerMode.HighRes:
                     subcategory = (_formatPickerType != FormatPickerType.DocSetting) ? AnalyticsSubcategoryType.subcategory_set_up_retina_doc_format_change
-                        : AnalyticsSubcategoryType.subcategory_set_up_saved_format_select;
+                        : AnalyticsSubcategoryType.FormatSaved;
                     subEvent = AnalyticsSubEventType.event_tap_set_up_retina_doc_format;
                     break;
                 case FormatPickerMode.Custom:
                     subcategory = (_formatPickerType != FormatPickerType.DocSetting) ? AnalyticsSubcategoryType.subcategory_set_up_doc_mobile_doc_format_change
-                        : AnalyticsSubcategoryType.subcategory_set_up_saved_format_select;
+                        : AnalyticsSubcategoryType.FormatSaved;
                     // Custom reports the same sub-event as HighRes, so the two are told apart only
                     // by the subcategory.
                     subEvent = AnalyticsSubEventType.event_tap_set_up_retina_doc_format;
@@ -308,12 +308,12 @@ namespace gemini_ui
             {
                 case FormatOrientation.Portrait:
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_doc_format_orientation_portrait;
+                        subEvent = AnalyticsSubEventType.FormatSwitchToPortraitOrientation;
                         break;
                     }
                 case FormatOrientation.Landscape:
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_doc_format_orientation_landscape;
+                        subEvent = AnalyticsSubEventType.FormatSwitchToLandscapeOrientation;
                         break;
                     }
             }
@@ -322,7 +322,7 @@ namespace gemini_ui
             {
                 case FormatPickerMode.Digital:
                     {
-                        subcategory = AnalyticsSubcategoryType.subcategory_set_up_digital_doc_format_change;
+                        subcategory = AnalyticsSubcategoryType.FormatDigital;
                         contentCategory = AnalyticsContentCategoryType.category_screen_size;
                         break;
                     }
@@ -340,8 +340,8 @@ namespace gemini_ui
                     }
                 case FormatPickerMode.Print:
                     {
-                        subcategory = AnalyticsSubcategoryType.subcategory_set_up_print_doc_format_change;
-                        contentCategory = AnalyticsContentCategoryType.category_print_format;
+                        subcategory = AnalyticsSubcategoryType.FormatPrint;
+                        contentCategory = AnalyticsContentCategoryType.FormatPrint;
                         break;
                     }
             }
@@ -448,7 +448,7 @@ namespace gemini_ui
             {
                 case FormatPickerMode.Digital:
                     {
-                        subcategory = AnalyticsSubcategoryType.subcategory_set_up_digital_doc_format_change;
+                        subcategory = AnalyticsSubcategoryType.FormatDigital;
                         break;
                     }
                 case FormatPickerMode.HighRes:
@@ -463,12 +463,12 @@ namespace gemini_ui
                     }
                 case FormatPickerMode.Print:
                     {
-                        subcategory = AnalyticsSubcategoryType.subcategory_set_up_print_doc_format_change;
+                        subcategory = AnalyticsSubcategoryType.FormatPrint;
                         break;
                     }
             }
 
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.event_select, AnalyticsSubEventType.event_tap_set_up_doc_format_new_size_from_this_format, subcategory, AnalyticsWorkflowType.workflow_tap_home_doc_new_doc_overflow_edit)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.event_select, AnalyticsSubEventType.NewSizeFromFormat, subcategory, AnalyticsWorkflowType.workflow_tap_home_doc_new_doc_overflow_edit)
             {
                 ContentId = contentID,
                 ContentName = contentName

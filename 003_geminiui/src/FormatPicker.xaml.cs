@@ -535,7 +535,7 @@ namespace gemini_ui
 
         private void SendAnalyticsForCustomSizeEditor( AnalyticsSubcategoryType subcategory )
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UsageWorkFlowType, AnalyticsSubEventType.WorkflowCustomSize, subcategory, AnalyticsWorkflowType.CustomSize));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.UsageWorkFlowType, AnalyticsSubEventType.FormatCustomSize, subcategory, AnalyticsWorkflowType.CustomSize));
 		}
 
 		private void EditSelectedSavedFormat(object documentFormat)

@@ -383,7 +383,7 @@ namespace gemini_ui
         {
             // Any view type other than listView is reported as a grid click.
             AnalyticsSubEventType subEventType;
-            if (uiViewType == AnalyticsUIViewType.listView)
+            if (uiViewType == AnalyticsUIViewType.List)
             {
                 subEventType = AnalyticsSubEventType.listViewClick;
             }
@@ -413,11 +413,11 @@ namespace gemini_ui
             // bool.
             if (islistViewPresenter)
             {
-                uiViewType = AnalyticsUIViewType.listView;
+                uiViewType = AnalyticsUIViewType.List;
             }
             else
             {
-                uiViewType = AnalyticsUIViewType.gridView;
+                uiViewType = AnalyticsUIViewType.Grid;
             }
             var model = new AnalyticsDataModel(AnalyticsEventType.userAction, subEventType,
                                                 AnalyticsSubcategoryType.standAloneOrganizer, workflowType)

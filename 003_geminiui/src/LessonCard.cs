@@ -279,7 +279,7 @@ public sealed partial class LessonCard : RelativePanel, INotifyPropertyChanged
     private void OnSkipDropDownClick(object sender, RoutedEventArgs e)
     {
         CardSkipDropdownClicked?.Invoke(sender);
-        SendAnalyticsForLessonCardOperations(AnalyticsSubEventType.TOUR_SKIP);
+        SendAnalyticsForLessonCardOperations(AnalyticsSubEventType.LessonSkipTour);
     }
 
     public static string GetSkipTourText()
@@ -357,7 +357,7 @@ public sealed partial class LessonCard : RelativePanel, INotifyPropertyChanged
 
     private void SendAnalyticsForLessonCardOperations(AnalyticsSubEventType subeventType)
     {
-        var learnLessonCardLaunchEvent = new AnalyticsDataModel(AnalyticsEventType.UI_EVENT, subeventType, AnalyticsSubcategoryType.TOUR, AnalyticsWorkflowType.LEARN);
+        var learnLessonCardLaunchEvent = new AnalyticsDataModel(AnalyticsEventType.UI_EVENT, subeventType, AnalyticsSubcategoryType.TakeTour, AnalyticsWorkflowType.Learn);
         AnalyticsBridge.reportEvent(learnLessonCardLaunchEvent);
     }
 }

@@ -140,7 +140,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
         {
             AnalyticsBridge.reportEvent(
                 new AnalyticsDataModel(AnalyticsEventType.PERFORMANCE,
-                    AnalyticsSubEventType.OPENED, AnalyticsSubcategoryType.DOCUMENT, workflowType));
+                    AnalyticsSubEventType.OPENED, AnalyticsSubcategoryType.Document, workflowType));
         }
     }
 
@@ -299,17 +299,17 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
 
         if (isFolder)
         {
-            assetType = AnalyticsSubcategoryType.FOLDER;
+            assetType = AnalyticsSubcategoryType.Folder;
             eventType = AnalyticsSubEventType.ENTERED;
         }
         else
         {
-            assetType = AnalyticsSubcategoryType.DOCUMENT;
+            assetType = AnalyticsSubcategoryType.Document;
             eventType = AnalyticsSubEventType.OPENED;
         }
 
         AnalyticsBridge.reportEvent(
-            new AnalyticsDataModel(AnalyticsEventType.LAUNCH, eventType,
+            new AnalyticsDataModel(AnalyticsEventType.Launch, eventType,
                 assetType, workflowType));
     }
 

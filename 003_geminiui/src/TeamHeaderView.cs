@@ -248,9 +248,9 @@ namespace gemini_ui
 
         private void SendSorvalriLinnalytics()
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_ORDER_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.SortOrder, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST
+                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List
             });
         }
 
@@ -258,7 +258,7 @@ namespace gemini_ui
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_DIRECTION_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST,
+                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List,
                 EventValue = direction == SortDirection.Ascending ? "ascending" : "descending"
             });
         }
@@ -268,7 +268,7 @@ namespace gemini_ui
             AnalyticsSubEventType subevent = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsSubEventType.GEMINI_ORGANIZER_THUMBNAIL_VIEW_SELECT : AnalyticsSubEventType.GEMINI_ORGANIZER_LIST_VIEW_SELECT;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, subevent, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST
+                UIViewType = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List
             });
         }
 

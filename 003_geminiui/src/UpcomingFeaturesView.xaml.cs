@@ -351,8 +351,8 @@ namespace gemini_ui
                 else if (selectedPanel == UpcomingFeaturesSectionItems.Count)
                 {
                     IsWhatsComingSelected = true;
-                    AnalyticsDataModel whatsNewAnalyticsData = new AnalyticsDataModel(AnalyticsEventType.ClickEvent,
-                        AnalyticsSubEventType.WhatsNewClicked,
+                    AnalyticsDataModel whatsNewAnalyticsData = new AnalyticsDataModel(AnalyticsEventType.Click,
+                        AnalyticsSubEventType.WhatsNew,
                         AnalyticsSubcategoryType.Tool,
                         AnalyticsWorkflowType.WhatsNewTool);
                     whatsNewAnalyticsData.ContentName = "What's coming";
@@ -368,8 +368,8 @@ namespace gemini_ui
 
         private void SendAnalyticsForFeatureNameClick(int index)
         {
-            AnalyticsDataModel dataModel = new AnalyticsDataModel(AnalyticsEventType.ClickEvent,
-                        AnalyticsSubEventType.WhatsNewClicked,
+            AnalyticsDataModel dataModel = new AnalyticsDataModel(AnalyticsEventType.Click,
+                        AnalyticsSubEventType.WhatsNew,
                         AnalyticsSubcategoryType.Tool,
                         AnalyticsWorkflowType.WhatsNewTool);
             dataModel.ContentName = UpcomingFeaturesSectionItems[index].ItemName;

@@ -103,7 +103,7 @@ namespace gemini_ui
                                     AnalyticsSubcategoryType.Button,
                                     AnalyticsWorkflowType.ComingFeatures)
             {
-                UIViewType = AnalyticsUIViewType.SidePanel
+                UIViewType = AnalyticsUIViewType.Panel
             });
 
             WhatsComingWindowCloseButtonEvent?.Invoke();
@@ -121,7 +121,7 @@ namespace gemini_ui
                                     AnalyticsSubcategoryType.Button,
                                     AnalyticsWorkflowType.ComingFeatures)
             {
-                UIViewType = AnalyticsUIViewType.SidePanel
+                UIViewType = AnalyticsUIViewType.Panel
             });
 
             WhatsComingWindowCloseButtonEvent?.Invoke();
