@@ -157,7 +157,7 @@ namespace gemini_ui
         /// </summary>
         /// <param name="frameworkElement">Element to animate.</param>
         /// <param name="animationAttributes">Animation attributes that will be used to animate.</param>
-        public static void EmphasizeElement(FrameworkElement frameworkElement, AnimationAttributes animationAttributes)
+        public static void EmphasizeElement(this FrameworkElement frameworkElement, AnimationAttributes animationAttributes)
         {
             // This replaces whatever RenderTransform the element had. Any earlier transform on it
             // is dropped for the rest of the element's life.
@@ -180,7 +180,7 @@ namespace gemini_ui
         /// <summary>
         /// Add scale element animation to storyboard.
         /// </summary>
-        public static void AddScaleElementAnimationToStoryboard(Storyboard storyboard, FrameworkElement frameworkElement, AnimationAttributes animationAttributes, double? scalingCenterX = null, double? scalingCenterY = null)
+        public static void AddScaleElementAnimationToStoryboard(this Storyboard storyboard, FrameworkElement frameworkElement, AnimationAttributes animationAttributes, double? scalingCenterX = null, double? scalingCenterY = null)
         {
             var widthFromScale = animationAttributes.WidthFromValue;
             var widthToScale = animationAttributes.WidthToValue;
@@ -217,7 +217,7 @@ namespace gemini_ui
         /// Scale a framework element.
         /// </summary>
         /// <param name="completionHandler">Handler to invoke after the storyboard animation is completed.</param>
-        public static void ScaleElement(FrameworkElement frameworkElement, AnimationAttributes animationAttributes, EventHandler<object> completionHandler, double? scalingCenterX = null, double? scalingCenterY = null)
+        public static void ScaleElement(this FrameworkElement frameworkElement, AnimationAttributes animationAttributes, EventHandler<object> completionHandler, double? scalingCenterX = null, double? scalingCenterY = null)
         {
             var storyboard = new Storyboard();
             AddScaleElementAnimationToStoryboard(storyboard, frameworkElement, animationAttributes, scalingCenterX, scalingCenterY);

@@ -171,7 +171,7 @@ namespace gemini_ui
                             // queued on the dispatcher.
                             var dispatcherQueue = new DispatcherQueueObject();
 
-                            await dispatcherQueue.EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal,
+                            await dispatcherQueue.EnqueueInDispatcherQueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal,
                                 () =>
                                 {
                                     image.SetSource(asyncFileStreamInfo.GetResults());

@@ -112,7 +112,7 @@ namespace gemini_ui {
             }
         }
 
-        public AthenaPopup(Control pivotFocusElement, SpectrumPopover.SpectrumPopoverAnimation showPopupAnimation = SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity) {
+        public AthenaPopup(Control pivotFocusElement = null, SpectrumPopover.SpectrumPopoverAnimation showPopupAnimation = SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity) {
             _showPopupAnimation = showPopupAnimation;
 
             this.InitializeComponent();

@@ -1,3 +1,4 @@
+using Microsoft.UI;
 using System;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;

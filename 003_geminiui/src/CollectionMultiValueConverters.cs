@@ -1,3 +1,4 @@
+using Microsoft.UI;
 using Windows.UI;
 
 using Microsoft.UI.Xaml.Media;

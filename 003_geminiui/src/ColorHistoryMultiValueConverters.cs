@@ -1,3 +1,4 @@
+using Microsoft.UI;
 using Windows.UI;
 using Adobe.SpectrumComponents.Utils;
 using Microsoft.UI.Xaml;

@@ -236,7 +236,7 @@ namespace gemini_ui
         /// Opens a clear scrim straight away so input is blocked, then asks the manager to show the
         /// dialog once the delay ends. Calling it again restarts the delay.
         /// </summary>
-        public void ShowDialogAfterDelay(double timeInSeconds)
+        public void ShowDialogAfterDelay(double timeInSeconds = 0)
         {
             if (_threadPoolTimerToShowDialog != null)
             {

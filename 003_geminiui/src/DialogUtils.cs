@@ -16,7 +16,7 @@ namespace gemini_ui
     {
         public static void HideDialogs()
         {
-            Popup[] currentPopups = VisualTreeHelper.GetOpenPopupsForXamlRoot(XamlUtils.RootElement);
+            var currentPopups = VisualTreeHelper.GetOpenPopupsForXamlRoot(XamlUtils.RootElement);
             foreach (Popup popup in currentPopups)
             {
                 // Only the popup's direct child is tested, so a dialog wrapped in another element

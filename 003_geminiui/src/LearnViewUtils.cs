@@ -9,7 +9,7 @@ namespace gemini_ui
         /** This method will determine if a target ui element can be seen on the page and if we can interact with the element while learn lesson in progress.
          * This is not guaranteed, but it is likely that the element can be interacted provided the conditions defined in the method hold true.
          */
-        public static bool IsInView(FrameworkElement reference)
+        public static bool IsInView(this FrameworkElement reference)
         {
             // The checks run in order, so a null reference returns before any tree or layout
             // access.

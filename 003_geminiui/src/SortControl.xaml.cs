@@ -275,8 +275,8 @@ namespace gemini_ui
                 listOptions,
                 null,
                 SelectListItemSelectedIndicatorType.CheckMark);
-            list.ItemClick += new ItemClickedHandler(OrderDropdownItemClicked);
-            var popup = new AthenaPopup(sender as Control, SpectrumPopoverAnimation.Down)
+            list.ItemClick += OrderDropdownItemClicked;
+            var popup = new AthenaPopup(sender as Control, SpectrumPopoverAnimation.SlidingAndOpacity)
             {
                 PopupContent = list,
                 Padding = new Thickness(0,0,0,0),

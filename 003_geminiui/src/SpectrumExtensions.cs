@@ -14,7 +14,7 @@ namespace gemini_ui
         /// scale 2 rotated 90° gives M11=0, M12=2, M21=-2, M22=0, so the determinant is 4 and the
         /// result is 2. Non-uniform scales give their geometric mean.
         /// </summary>
-        public static double AffineTransformGetScale(Matrix3x2 t)
+        public static double AffineTransformGetScale(this Matrix3x2 t)
         {
             return Math.Sqrt(Math.Abs(t.M11 * t.M22 - t.M12 * t.M21));
         }
@@ -22,7 +22,7 @@ namespace gemini_ui
         /// Angle in radians from the transformed x axis, using the Matrix3x2 row-vector layout. For
         /// the example above, Atan2(2, 0) is π/2.
         /// </summary>
-        public static double AffineTransformGetRotation(Matrix3x2 t)
+        public static double AffineTransformGetRotation(this Matrix3x2 t)
         {
             return Math.Atan2(t.M12, t.M11);
         }

@@ -14,7 +14,7 @@ namespace gemini_ui
         /// </summary>
         private static string _formatString = LocalizationUtils.GetLocalizedString("GEMUI_PERCENT_VALUE_FORMAT");
 
-        public static string LocalizedString(string strId)
+        public static string LocalizedString(this string strId)
         {
             return _resourceLoader.GetString(strId);
         }

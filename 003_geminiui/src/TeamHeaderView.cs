@@ -208,7 +208,7 @@ namespace gemini_ui
             SelectList selectList = new SelectList(FilterDropdownListOptions(), null, SelectListItemSelectedIndicatorType.CheckMark);
             selectList.ItemClick += FilterDropdownItemClicked;
 
-            AthenaPopup popup = new AthenaPopup(sender as Control, SpectrumPopover.SpectrumPopoverAnimation.Fade)
+            AthenaPopup popup = new AthenaPopup(sender as Control, SpectrumPopover.SpectrumPopoverAnimation.OpacityOnly)
             {
                 PopupContent = selectList,
                 Padding = new Thickness(0, 0, 0, 0),

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using Microsoft.UI.Xaml.Media;
 
 namespace gemini_ui
@@ -16,10 +17,24 @@ namespace gemini_ui
     }
 
     /// <summary>
-    /// The "more" entry at the end of a shortened font list.
+    /// The "more" entry at the end of a shortened font list; its text switches between "view more"
+    /// and "view less".
     /// </summary>
-    public class ViewMoreButtonData
+    public class ViewMoreButtonData : INotifyPropertyChanged
     {
+        private string _moreButtonText;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public string MoreButtonText
+        {
+            get => _moreButtonText;
+            set
+            {
+                _moreButtonText = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(MoreButtonText)));
+            }
+        }
     }
 
     /// <summary>

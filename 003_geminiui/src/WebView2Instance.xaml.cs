@@ -1,3 +1,4 @@
+using System;
 using Microsoft.UI.Xaml.Controls;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading.Tasks;

@@ -42,7 +42,7 @@ namespace gemini_ui
 
         public static (double, double) WindowBounds { get => (WindowWidth, WindowHeight); }
 
-        public static (double, double) PageBounds { get => (PageWidth, PageHeight); }
+        public static (double width, double height) PageBounds { get => (PageWidth, PageHeight); }
 
         public static Size WindowSize { get => new Size(width: WindowWidth, height: WindowHeight); }
 
@@ -72,12 +72,12 @@ namespace gemini_ui
         }
 
         /* Point operations */
-        public static GeneralTransform TransformToVisualWRTPage(UIElement uIElement)
+        public static GeneralTransform TransformToVisualWRTPage(this UIElement uIElement)
         {
             return uIElement.TransformToVisual(_rootFrame);
         }
 
-        public static Point GetCoordinatesWRTPage(UIElement uiElement, Point pt = new())
+        public static Point GetCoordinatesWRTPage(this UIElement uiElement, Point pt = new())
         {
             return TransformToVisualWRTPage(uiElement).TransformPoint(pt);
         }

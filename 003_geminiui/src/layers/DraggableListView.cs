@@ -314,7 +314,7 @@ namespace gemini_ui.layers
                             {
                                 if ((bool)_shouldEnableHorizontalSwipingEvent.Raise())
                                 {
-                                    foreach (UIElement element in XamlUtils.FindElementsInPageCoordinates(_activePointersList[_userActionCorrespondingPointers[UserAction.Unclear]]._startLocationOfPointer, _scrollViewer, useInteractive: true))
+                                    foreach (UIElement element in XamlUtils.FindElementsInPageCoordinates(_activePointersList[_userActionCorrespondingPointers[UserAction.Unclear]]._startLocationOfPointer, _scrollViewer, includeAllElements: true))
                                     {
                                         if (element is ListViewItem)
                                         {
@@ -714,7 +714,7 @@ namespace gemini_ui.layers
         private void CallClickEventForListViewItem()
         {
             _dragClickAndScrollDistinguishingTimer.Stop();
-            foreach (UIElement element in XamlUtils.FindElementsInPageCoordinates(_activePointersList[_userActionCorrespondingPointers[UserAction.Unclear]]._startLocationOfPointer, _scrollViewer, useInteractive: true))
+            foreach (UIElement element in XamlUtils.FindElementsInPageCoordinates(_activePointersList[_userActionCorrespondingPointers[UserAction.Unclear]]._startLocationOfPointer, _scrollViewer, includeAllElements: true))
             {
                 if (element is ListViewItem)
                 {
@@ -1094,7 +1094,7 @@ namespace gemini_ui.layers
             }
             uint pointerID = _userActionCorrespondingPointers[UserAction.Unclear];
 
-            IEnumerable<UIElement> uiElements = XamlUtils.FindElementsInPageCoordinates(_activePointersList[pointerID]._startLocationOfPointer, _scrollViewer, useInteractive: true);
+            IEnumerable<UIElement> uiElements = XamlUtils.FindElementsInPageCoordinates(_activePointersList[pointerID]._startLocationOfPointer, _scrollViewer, includeAllElements: true);
             ListViewItem listViewItemWithTappedDetected = null;
             foreach (UIElement element in uiElements)
             {
@@ -1715,7 +1715,7 @@ namespace gemini_ui.layers
         {
             bool coveredElementFound = false;
             bool rejectPotentialCover = false;
-            foreach (UIElement element in XamlUtils.FindElementsInPageCoordinates(screenCoordCursorPoint, _scrollViewer, useInteractive: true))
+            foreach (UIElement element in XamlUtils.FindElementsInPageCoordinates(screenCoordCursorPoint, _scrollViewer, includeAllElements: true))
             {
                 if (element is ListViewItem)
                 {
@@ -2007,7 +2007,7 @@ namespace gemini_ui.layers
             uint pointerID = _userActionCorrespondingPointers[UserAction.Drag];
             _dragInteraction = DragInteraction.Interacting;
 
-            IEnumerable<UIElement> uiElements = XamlUtils.FindElementsInPageCoordinates(_activePointersList[pointerID]._startLocationOfPointer, _scrollViewer, useInteractive: true);
+            IEnumerable<UIElement> uiElements = XamlUtils.FindElementsInPageCoordinates(_activePointersList[pointerID]._startLocationOfPointer, _scrollViewer, includeAllElements: true);
             foreach (UIElement element in uiElements)
             {
                 if (element is ListViewItem)

@@ -26,7 +26,7 @@ namespace gemini_ui.selectList
     /// <summary>
     /// isChecked is true on Checked and false on Unchecked; an indeterminate state raises neither.
     /// </summary>
-    public delegate void HeaderCheckboxToggledHandler(object sender, bool isChecked);
+    public delegate void HeaderCheckboxToggledHandler(SelectList sender, bool isChecked);
 
     public sealed partial class SelectList : UserControl, INotifyPropertyChanged
     {
@@ -138,7 +138,7 @@ namespace gemini_ui.selectList
                 var option = options[i];
 
                 var itemVm = new SelectListItem(
-                    selectedIndicatorType: indicatorType,
+                    indicatorType: indicatorType,
                     premiumVisiblity: option.IsPremium ? Visibility.Visible : Visibility.Collapsed,
                     caretVisiblity: option.ShowCaret ? Visibility.Visible : Visibility.Collapsed,
                     iconVisiblity: option.ImageUri == null ? Visibility.Collapsed : Visibility.Visible,

@@ -15,6 +15,7 @@ using System.Linq;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
 using Microsoft.UI.Xaml.Media.Imaging;
+using WinRT;
 
 namespace gemini_ui.tool_bar
 {
