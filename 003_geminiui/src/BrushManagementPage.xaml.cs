@@ -110,7 +110,7 @@ namespace gemini_ui
             CurrBrushCollection = _brushCollections[0] as BrushCollectionItemData;
             BrushManagementViewModel.Instance.SelectedCollection = CurrBrushCollection;
 
-            CurrBrushList = new BrushItemObservableList(_bridgeContainer, CurrBrushCollection, BrushCollectionFilter.VISIBILITY);
+            CurrBrushList = new BrushItemObservableList(_bridgeContainer, CurrBrushCollection, BrushCollectionFilter.Visible);
 
             Bindings.Update();
 
@@ -128,7 +128,7 @@ namespace gemini_ui
                 scrollPosition = scrollViewer.VerticalOffset;
             }
 
-            CurrBrushList = new BrushItemObservableList(_bridgeContainer, CurrBrushCollection, BrushCollectionFilter.VISIBILITY);
+            CurrBrushList = new BrushItemObservableList(_bridgeContainer, CurrBrushCollection, BrushCollectionFilter.Visible);
             Bindings.Update();
 
             // Schedule scroll position restoration after layout updates
@@ -292,7 +292,7 @@ namespace gemini_ui
 
                 BrushManagementViewModel.Instance.SelectedCollection = brushCollectionItem;
 
-                CurrBrushList = new BrushItemObservableList(_bridgeContainer, CurrBrushCollection, BrushCollectionFilter.VISIBILITY);
+                CurrBrushList = new BrushItemObservableList(_bridgeContainer, CurrBrushCollection, BrushCollectionFilter.Visible);
                 // Compiled x:Bind bindings do not follow CurrBrushList on their own, so they are
                 // refreshed after each replacement.
                 this.Bindings.Update();

@@ -18,8 +18,8 @@ namespace gemini_ui
         private global::System.WeakReference<IAppSettingsDelegate>? _appSettingsDelegate;
         private global::System.Collections.ObjectModel.ObservableCollection<SettingsSubSectionAccordionItem>? _helpSettingsSubSections;
         private static global::System.Collections.Generic.HashSet<gemini_uwp_bridge.HelpSettingsSubSection> _helpSettingsOpenedSubSections = new global::System.Collections.Generic.HashSet<gemini_uwp_bridge.HelpSettingsSubSection> {
-            gemini_uwp_bridge.HelpSettingsSubSection.LEARN,
-            gemini_uwp_bridge.HelpSettingsSubSection.SUPPORT
+            gemini_uwp_bridge.HelpSettingsSubSection.Learn,
+            gemini_uwp_bridge.HelpSettingsSubSection.Support
         };
         /// <summary>
         /// Constructor for the class
@@ -80,10 +80,10 @@ namespace gemini_ui
         {
             Adobe.SpectrumComponents.Controls.SpectrumAccordionItem item = e.Item;
             if (item.Tag.ToString() == "Learn") {
-                _helpSettingsOpenedSubSections.Add(gemini_uwp_bridge.HelpSettingsSubSection.LEARN);
+                _helpSettingsOpenedSubSections.Add(gemini_uwp_bridge.HelpSettingsSubSection.Learn);
             }
             else if(item.Tag.ToString() == "Support") {
-                _helpSettingsOpenedSubSections.Add(gemini_uwp_bridge.HelpSettingsSubSection.SUPPORT);
+                _helpSettingsOpenedSubSections.Add(gemini_uwp_bridge.HelpSettingsSubSection.Support);
             }
         }
 
@@ -97,10 +97,10 @@ namespace gemini_ui
         {
             Adobe.SpectrumComponents.Controls.SpectrumAccordionItem item = e.Item;
             if (item.Tag.ToString() == "Learn") {
-                _helpSettingsOpenedSubSections.Remove(gemini_uwp_bridge.HelpSettingsSubSection.LEARN);
+                _helpSettingsOpenedSubSections.Remove(gemini_uwp_bridge.HelpSettingsSubSection.Learn);
             }
             else if(item.Tag.ToString() == "Support") {
-                _helpSettingsOpenedSubSections.Remove(gemini_uwp_bridge.HelpSettingsSubSection.SUPPORT);
+                _helpSettingsOpenedSubSections.Remove(gemini_uwp_bridge.HelpSettingsSubSection.Support);
             }
         }
     }

@@ -86,7 +86,7 @@ namespace gemini_ui
 
             // Add stays usable when the selection state is cleared, or when the modifier-adjusted
             // mode is add. While a modifier forces subtract, add is disabled.
-            bool selectionAddEnabled = selectionStateCleared || modifierDrawMode == gemini_uwp_bridge.SelectionDrawMode.kSelectionDrawModeAdd;
+            bool selectionAddEnabled = selectionStateCleared || modifierDrawMode == gemini_uwp_bridge.SelectionDrawMode.Add;
             _selectionAdd.IsEnabled = selectionAddEnabled;
             // The as-cast gives null if the button content is not a BitmapIcon, and the SetBinding
             // calls below would then throw.
@@ -95,7 +95,7 @@ namespace gemini_ui
             {
                 // The highlight follows the plain draw mode, not the modifier mode. So an enabled
                 // button shows the selection colour only when its mode is the active one.
-                if (drawMode == gemini_uwp_bridge.SelectionDrawMode.kSelectionDrawModeAdd)
+                if (drawMode == gemini_uwp_bridge.SelectionDrawMode.Add)
                 {
                     selectionAddIcon.SetBinding(BitmapIcon.ForegroundProperty, selectionBrushBinding);
                 }
@@ -111,12 +111,12 @@ namespace gemini_ui
 
             // Same rule as add: the subtract button is enabled when the state is cleared or the
             // modifier mode is subtract.
-            bool subtractionEnabled = selectionStateCleared || modifierDrawMode == gemini_uwp_bridge.SelectionDrawMode.kSelectionDrawModeSubtract;
+            bool subtractionEnabled = selectionStateCleared || modifierDrawMode == gemini_uwp_bridge.SelectionDrawMode.Subtract;
             BitmapIcon selectionSubtractIcon = _selectionSubtract.Content as BitmapIcon;
             _selectionSubtract.IsEnabled = subtractionEnabled;
             if (subtractionEnabled)
             {
-                if (drawMode == gemini_uwp_bridge.SelectionDrawMode.kSelectionDrawModeSubtract)
+                if (drawMode == gemini_uwp_bridge.SelectionDrawMode.Subtract)
                 {
                     selectionSubtractIcon.SetBinding(BitmapIcon.ForegroundProperty, selectionBrushBinding);
                 }

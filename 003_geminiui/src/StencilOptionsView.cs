@@ -261,23 +261,23 @@ namespace gemini_ui
 
             switch (selectedStencil)
             {
-                case (int)gemini_uwp_bridge.StencilType.kStraightEdge:
-                    StencilOptionTappedEvent?.Invoke(gemini_uwp_bridge.StencilType.kStraightEdge, "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png");
+                case (int)gemini_uwp_bridge.StencilType.straightEdge:
+                    StencilOptionTappedEvent?.Invoke(gemini_uwp_bridge.StencilType.straightEdge, "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png");
                     break;
 
-                case (int)gemini_uwp_bridge.StencilType.kCircle:
-                    StencilOptionTappedEvent?.Invoke(gemini_uwp_bridge.StencilType.kCircle, "ms-appx:///gemini_ui/Assets/drawingAids/S_Circle_22_N.png");
+                case (int)gemini_uwp_bridge.StencilType.ellipse:
+                    StencilOptionTappedEvent?.Invoke(gemini_uwp_bridge.StencilType.ellipse, "ms-appx:///gemini_ui/Assets/drawingAids/S_Circle_22_N.png");
                     break;
 
-                case (int)gemini_uwp_bridge.StencilType.kSquare:
-                    StencilOptionTappedEvent?.Invoke(gemini_uwp_bridge.StencilType.kSquare, "ms-appx:///gemini_ui/Assets/drawingAids/S_Square_22_N.png");
+                case (int)gemini_uwp_bridge.StencilType.square:
+                    StencilOptionTappedEvent?.Invoke(gemini_uwp_bridge.StencilType.square, "ms-appx:///gemini_ui/Assets/drawingAids/S_Square_22_N.png");
                     break;
 
-                case (int)gemini_uwp_bridge.StencilType.kPolygon:
+                case (int)gemini_uwp_bridge.StencilType.polygon:
                     // The polygon icon reflects the counter's current value rather than a fixed
                     // image.
                     int vertexCount = _polygonCounter.GetPolygonVertexValues();
-                    StencilOptionTappedEvent?.Invoke(gemini_uwp_bridge.StencilType.kPolygon, GetPolygonIcon(vertexCount));
+                    StencilOptionTappedEvent?.Invoke(gemini_uwp_bridge.StencilType.polygon, GetPolygonIcon(vertexCount));
                     break;
             }
         }

@@ -158,7 +158,7 @@ namespace gemini_ui.colorPanel
         public void ReloadBackgroundColorData(BridgeContainer bridgeContainer) {
             var colorSpace = bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelBackgroundColorSlidersMode());
             var colorCoords = bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColorSliderCoords());
-            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.HSB ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
+            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.hsv ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
             CurrentColor = ColorPanelUtils.ConvertToSpectrumModel(colorCoords);
             UpdateUIForColorChange();
         }
@@ -167,7 +167,7 @@ namespace gemini_ui.colorPanel
         {
             var colorSpace = bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelSlidersMode());
             var colorCoords = bridgeContainer.ColorStateBridge(bridge => bridge.CurrentSliderCoords());
-            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.HSB ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
+            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.hsv ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
             CurrentColor = ColorPanelUtils.ConvertToSpectrumModel(colorCoords);
             UpdateUIForColorChange();
         }
