@@ -217,7 +217,7 @@ namespace gemini_ui
         /// Scale a framework element.
         /// </summary>
         /// <param name="completionHandler">Handler to invoke after the storyboard animation is completed.</param>
-        public static void ScaleElement(this FrameworkElement frameworkElement, AnimationAttributes animationAttributes, EventHandler<object> completionHandler, double? scalingCenterX = null, double? scalingCenterY = null)
+        public static void ScaleElement(this FrameworkElement frameworkElement, AnimationAttributes animationAttributes, EventHandler<object> completionHandler = null, double? scalingCenterX = null, double? scalingCenterY = null)
         {
             var storyboard = new Storyboard();
             AddScaleElementAnimationToStoryboard(storyboard, frameworkElement, animationAttributes, scalingCenterX, scalingCenterY);

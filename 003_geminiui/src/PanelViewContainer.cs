@@ -12,7 +12,6 @@ using Microsoft.UI;
 using Windows.Storage.Streams;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Microsoft.UI.Windowing;
-using PanelType = gemini_uwp_bridge.PanelType;
 using gemini_ui.colorPanel;
 using Microsoft.UI.Xaml.Media.Animation;
 using Windows.UI;

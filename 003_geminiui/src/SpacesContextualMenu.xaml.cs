@@ -569,7 +569,7 @@ namespace gemini_ui
 
             // Network status is read once per entry, when the menu opens. Entries stay disabled
             // while offline, and an open menu does not update if the status changes.
-            bool enabled = (gemini_uwp_bridge.OrganizerViewBridge.Instance.NetworkStatus != gemini_uwp_bridge.NetworkStatus.Offline);
+            bool enabled = (gemini_uwp_bridge.OrganizerViewBridge.Instance.NetworkStatus != gemini_uwp_bridge.NetworkState.Offline);
 
             return new SelectListOption
             {

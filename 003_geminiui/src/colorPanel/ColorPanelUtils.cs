@@ -70,7 +70,7 @@ namespace gemini_ui.colorPanel
         public static SpectrumColor ConvertToSpectrumModel(gemini_uwp_bridge.ColorCoords color)
         {
             SpectrumColor spectrumColor = new SpectrumColor();
-            if (color.ColorSpace == gemini_uwp_bridge.ColorSpaceType.RGB)
+            if (color.ColorSpace == gemini_uwp_bridge.ColorSpaceType.rgb)
             {
                 spectrumColor.ColorType = SpectrumColorType.RGBA;
                 // The bridge holds channels as 0-1 fractions; 0.5 * 255 = 127.5 rounds to 128.
@@ -79,7 +79,7 @@ namespace gemini_ui.colorPanel
                 spectrumColor.B = (byte)Math.Round((color.ColorComponent(2) * 255));
                 spectrumColor.A = (byte)Math.Round((color.Alpha * 255));
             }
-            else if (color.ColorSpace == gemini_uwp_bridge.ColorSpaceType.HSV)
+            else if (color.ColorSpace == gemini_uwp_bridge.ColorSpaceType.hsv)
             {
                 spectrumColor.ColorType = SpectrumColorType.HSVA;
                 // HSV stays fractional: a hue of 0.25 becomes 90 degrees, with no rounding.

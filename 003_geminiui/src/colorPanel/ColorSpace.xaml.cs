@@ -199,11 +199,11 @@ namespace gemini_ui.colorPanel
                         // value. The last two numbers are the channel range: 0 to 255 for RGB, 0
                         // to 360 for hue, and 0 to 100 for saturation and brightness.
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_firstColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.Red);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Red);
                         break;
                     case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_firstColorComponentTextField.Text), 0, 360, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.Hue);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Hue);
                         break;
                 }
             }
@@ -213,11 +213,11 @@ namespace gemini_ui.colorPanel
                 {
                     case SpectrumColorType.RGBA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_secondColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.Green);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Green);
                         break;
                     case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_secondColorComponentTextField.Text), 0, 100, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.Saturation);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Saturation);
                         break;
                 }
             }
@@ -227,11 +227,11 @@ namespace gemini_ui.colorPanel
                 {
                     case SpectrumColorType.RGBA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_thirdColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.Blue);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Blue);
                         break;
                     case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_thirdColorComponentTextField.Text), 0, 100, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.Brightness);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Brightness);
                         break;
                 }
             }
@@ -329,33 +329,33 @@ namespace gemini_ui.colorPanel
             {
                 if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.Hue, _firstColorComponentSlider.Value * 360);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Hue, _firstColorComponentSlider.Value * 360);
                 }
                 else
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.Red, _firstColorComponentSlider.Value * 255);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Red, _firstColorComponentSlider.Value * 255);
                 }
             }
             else if ((Slider)sender == _secondColorComponentSlider)
             {
                 if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.Saturation, _secondColorComponentSlider.Value * 100);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Saturation, _secondColorComponentSlider.Value * 100);
                 }
                 else
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.Green, _secondColorComponentSlider.Value * 255);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Green, _secondColorComponentSlider.Value * 255);
                 }
             }
             else if ((Slider)sender == _thirdColorComponentSlider)
             {
                 if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.Brightness, _thirdColorComponentSlider.Value * 100);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Brightness, _thirdColorComponentSlider.Value * 100);
                 }
                 else
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.Blue, _thirdColorComponentSlider.Value * 255);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Blue, _thirdColorComponentSlider.Value * 255);
                 }
             }
         }

@@ -43,6 +43,7 @@ namespace gemini_ui.layers
     public delegate bool MoveDraggedLayersAboveLayerIdentifierHandler(string identifierOfLayerBelow);
     public delegate void StackViewExpectedContentSizeChangedHandler(StackView stackView, double newExpectedSize);
     public delegate void StackViewInternalListViewUpdatedHandler(StackView stackView);
+    public delegate void StackViewListItemLoadedHandler(StackView stackView);
     public delegate bool CanAddToGroupOrCreateGroupHandler(string toGroupIdentifier);
     public delegate bool CanMoveLayerToGroupAboveLayerHandler(string toGroupIdentifier, string layerIdentifierBelow);
     public delegate void AddLayerGroupWithIdentifierHandler(string destLayerIdentifier);

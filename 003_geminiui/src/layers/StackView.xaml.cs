@@ -119,7 +119,7 @@ namespace gemini_ui.layers
 
         public event LayerUpdatesRemainingHandler LayerUpdatesRemainingEvent;
 
-        public event ListItemLoadedHandler ListItemLoadedEvent;
+        public event StackViewListItemLoadedHandler ListItemLoadedEvent;
 
         public event StackViewShouldProcessInputHandler StackViewShouldProcessInputEvent;
 
@@ -563,8 +563,8 @@ namespace gemini_ui.layers
             HideLayerToolTip();
             _layerTooltipPopup = new AthenaPopup(null, (SpectrumPopoverAnimation)2)
             {
-                PopupVerticalAlignment = CommonSpecLayoutOptions.PopupVerticalAlignment.Center,
-                PopupHorizontalAlignment = CommonSpecLayoutOptions.PopupHorizontalAlignment.Left,
+                PopupVerticalAlignment = PopupVerticalAlignment.Center,
+                PopupHorizontalAlignment = PopupHorizontalAlignment.Left,
                 LightDismissalOption = false,
                 SetTransparentStyle = true
             };
@@ -575,11 +575,11 @@ namespace gemini_ui.layers
             // The tooltip opens on the side away from the toolbar.
             if (AppSettingsBridge.IsLeftToolbar())
             {
-                _layerTooltipPopup.PopupHorizontalAlignment = CommonSpecLayoutOptions.PopupHorizontalAlignment.Left;
+                _layerTooltipPopup.PopupHorizontalAlignment = PopupHorizontalAlignment.Left;
             }
             else
             {
-                _layerTooltipPopup.PopupHorizontalAlignment = CommonSpecLayoutOptions.PopupHorizontalAlignment.Right;
+                _layerTooltipPopup.PopupHorizontalAlignment = PopupHorizontalAlignment.Right;
             }
             _layerTooltipPopup.HorizontalOffset = 0;
             _layerTooltipPopup.ShowAt(layerItem);

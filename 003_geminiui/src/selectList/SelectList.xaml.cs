@@ -139,11 +139,11 @@ namespace gemini_ui.selectList
 
                 var itemVm = new SelectListItem(
                     indicatorType: indicatorType,
-                    premiumVisiblity: option.IsPremium ? Visibility.Visible : Visibility.Collapsed,
-                    caretVisiblity: option.ShowCaret ? Visibility.Visible : Visibility.Collapsed,
-                    iconVisiblity: option.ImageUri == null ? Visibility.Collapsed : Visibility.Visible,
+                    premiumStarVisibility: option.IsPremium ? Visibility.Visible : Visibility.Collapsed,
+                    caretVisibility: option.ShowCaret ? Visibility.Visible : Visibility.Collapsed,
+                    iconVisibility: option.ImageUri == null ? Visibility.Collapsed : Visibility.Visible,
                     iconUri: option.ImageUri?.UriSource,
-                    moreOptionsDetails: option.ListItemActionControls
+                    itemOptions: option.ListItemActionControls
                 )
                 {
                     Content = option.Label,
