@@ -1207,7 +1207,7 @@ namespace gemini_ui
 
             // Only normal-mode masks are re-rendered onto a white background at the layer
             // thumbnail size. All other layers take the bitmap exactly as it arrives.
-            bool shouldAdjustMaskThumbnail = frameData.IsMask && frameData.MaskMode == MaskMode.Normal;
+            bool shouldAdjustMaskThumbnail = frameData.IsMask && frameData.MaskMode == MaskMode.Reveal;
 
             // The callback holds only a weak reference to the view, so a pending thumbnail request
             // does not keep a discarded strip alive. It also does nothing once
@@ -1223,7 +1223,7 @@ namespace gemini_ui
                         return;
                     }
 
-                    frameItem.LayerMaskInverted = frameData.MaskMode == MaskMode.Normal;
+                    frameItem.LayerMaskInverted = frameData.MaskMode == MaskMode.Reveal;
 
                     if (shouldAdjustMaskThumbnail)
                     {

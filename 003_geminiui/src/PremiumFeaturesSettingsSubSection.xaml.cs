@@ -135,7 +135,7 @@ namespace gemini_ui
             _upgradeButton = new SpectrumButton()
             {
                 Content = LocalizationUtils.GetLocalizedString("GEMUI_ACCOUNT_PREMIUM_FEATURES_UPGRADE"),
-                Variant = SpectrumButtonVariant.Accent,
+                Variant = SpectrumButtonVariant.Primary,
                 Margin = new Thickness(0, 12.0, 0, 0)
             };
             _upgradeButton.Tapped += UpgradeTapped;

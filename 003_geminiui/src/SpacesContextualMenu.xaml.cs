@@ -492,7 +492,7 @@ namespace gemini_ui
 
             AthenaPopup popup = new AthenaPopup(
                 (sender as Control),
-                Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Slide
+                Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.SlidingAndOpacity
                 )
             {
                 PopupContent = selectList,

@@ -43,7 +43,7 @@ namespace gemini_ui.colorPanel
                         return Clamp(validValue, 0, 360);
                     }
                 case SpectrumColorAreaConstantChannel.Saturation:
-                case SpectrumColorAreaConstantChannel.Value:
+                case SpectrumColorAreaConstantChannel.Brightness:
                     {
                         return Clamp(validValue, 0, 100);
                     }

@@ -1998,7 +1998,7 @@ namespace gemini_ui.layers
             WeakReference<StackView> weakStackView = new WeakReference<StackView>(this);
             ILayerData layerData = DataSource.DataForLayer(layerItem.Identifier);
             bool adjustmentLayer = layerData.Type == LayerType.adjustment;
-            bool shouldAdjustMaskThumbnail = layerData.IsMask && layerData.MaskMode == MaskMode.Black;
+            bool shouldAdjustMaskThumbnail = layerData.IsMask && layerData.MaskMode == MaskMode.Hide;
             Action<WriteableBitmap> setThumbnail = delegate (WriteableBitmap bitmapSource)
             {
                 if (weakStackView != null && weakStackView.TryGetTarget(out StackView stackView))
@@ -2008,7 +2008,7 @@ namespace gemini_ui.layers
                         return;
                     }
 
-                    layerItem.LayerMaskInverted = layerData.MaskMode == MaskMode.Black;
+                    layerItem.LayerMaskInverted = layerData.MaskMode == MaskMode.Hide;
 
                     // Adjustment layers, and masks in Black mode, are drawn again on a background
                     // frame. Adjustments get a frame 1.4 times the bitmap size, for example 64x64
