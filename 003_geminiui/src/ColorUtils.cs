@@ -410,7 +410,7 @@ namespace gemini_ui
         {
             gemini_uwp_bridge.IColorData colorData;
             // Any color space other than kRGB is treated as HSV.
-            if (colorCoords.ColorSpace == gemini_uwp_bridge.ColorSpaceType.kRGB)
+            if (colorCoords.ColorSpace == gemini_uwp_bridge.ColorSpaceType.rgb)
             {
                 colorData = gemini_uwp_bridge.ColorValueBridge.FromRGB(colorCoords.ColorComponent(0), colorCoords.ColorComponent(1), colorCoords.ColorComponent(2), colorCoords.Alpha);
             }

@@ -60,7 +60,7 @@ namespace gemini_ui
             {
                 _formatPickerType = temp.FormatPickerType();
             }
-            _formatHelper = new FormatHelper(dataSource, gemini_uwp_bridge.FormatPickerMode.FORMAT_PICKER_MODE_DIGITAL);
+            _formatHelper = new FormatHelper(dataSource, gemini_uwp_bridge.FormatPickerMode.Digital);
             // The lambdas reach this control through a weak reference, so the XAML handler fields
             // do not hold it alive. They do nothing once it has been collected.
             var weakContainer = new System.WeakReference<DigitalFormat>(this);

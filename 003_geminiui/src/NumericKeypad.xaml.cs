@@ -270,7 +270,7 @@ namespace gemini_ui
             switch (_keypadConfiguration)
             {
                 case NumericKeypadConfiguration.Integers:
-                case NumericKeypadConfiguration.PositiveIntegers:
+                case NumericKeypadConfiguration.WholeNumbers:
                     Grid.SetColumnSpan(_zeroKey, 2);
                     _decimalPointKey.Visibility = Visibility.Collapsed;
                     break;

@@ -83,7 +83,7 @@ namespace gemini_ui
 
       private void RenameAssetDialogLoaded(object sender, RoutedEventArgs e)
       {
-         _saveButton.Variant = Adobe.SpectrumComponents.Controls.SpectrumButtonVariant.Accent;
+         _saveButton.Variant = Adobe.SpectrumComponents.Controls.SpectrumButtonVariant.Primary;
 
          // Focus is set on load because the field cannot take focus before it is in the visual
          // tree.

@@ -82,7 +82,7 @@ namespace gemini_ui
             var modifierDrawMode = bridgeContainer.ToolsBridge(bridge => bridge.GetSelectionDrawModeWithModifier());
             bool selectionStateCleared = bridgeContainer.ToolsBridge<gemini_uwp_bridge.SelectionDrawingState>(
                 bridge => bridge.GetSelectionDrawingState()) ==
-                gemini_uwp_bridge.SelectionDrawingState.kSelectionStateCleared;
+                gemini_uwp_bridge.SelectionDrawingState.Empty;
 
             // Add stays usable when the selection state is cleared, or when the modifier-adjusted
             // mode is add. While a modifier forces subtract, add is disabled.

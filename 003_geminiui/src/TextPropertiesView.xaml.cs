@@ -945,7 +945,7 @@ namespace gemini_ui
             // Add Fonts is enabled only when the network state is not offline and the host also
             // allows text properties. The host's event is invoked without a null check, so it must
             // be subscribed before Loaded.
-            bool isAddFontsBtnEnabled = NetworkUtils.GetNetworkState() != gemini_uwp_bridge.NetworkState.NetworkStateOffline;
+            bool isAddFontsBtnEnabled = NetworkUtils.GetNetworkState() != gemini_uwp_bridge.NetworkState.Offline;
             
             isAddFontsBtnEnabled = isAddFontsBtnEnabled && CanEnableTextPropertiesEvent.Invoke();
             SetAddFontsButtonEnabled(isAddFontsBtnEnabled);
