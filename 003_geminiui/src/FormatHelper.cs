@@ -265,7 +265,7 @@ namespace gemini_ui
 
             }
 
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.event_select, subEvent, subcategory, workFlow)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEvent, subcategory, workFlow)
             {
                 ContentId = (_formatPickerType != FormatPickerType.DocSetting) ? nameLocalizationKey : string.Empty
             });
@@ -346,7 +346,7 @@ namespace gemini_ui
                     }
             }
 
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.event_select, subEvent, subcategory, AnalyticsWorkflowType.workflow_tap_home_doc_new_doc_overflow_edit)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEvent, subcategory, AnalyticsWorkflowType.workflow_tap_home_doc_new_doc_overflow_edit)
             {
                 ContentName = displayName,
                 ContentId = contentID,
@@ -468,7 +468,7 @@ namespace gemini_ui
                     }
             }
 
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.event_select, AnalyticsSubEventType.NewSizeFromFormat, subcategory, AnalyticsWorkflowType.workflow_tap_home_doc_new_doc_overflow_edit)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.NewSizeFromFormat, subcategory, AnalyticsWorkflowType.workflow_tap_home_doc_new_doc_overflow_edit)
             {
                 ContentId = contentID,
                 ContentName = contentName

@@ -391,7 +391,7 @@ namespace gemini_ui
             {
                 subEventType = AnalyticsSubEventType.gridViewClick;
             }
-            var model = new AnalyticsDataModel(AnalyticsEventType.userAction, subEventType,
+            var model = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType,
                                                 AnalyticsSubcategoryType.standAloneOrganizer, workflowType)
             {
                 UIViewType = uiViewType
@@ -419,7 +419,7 @@ namespace gemini_ui
             {
                 uiViewType = AnalyticsUIViewType.Grid;
             }
-            var model = new AnalyticsDataModel(AnalyticsEventType.userAction, subEventType,
+            var model = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType,
                                                 AnalyticsSubcategoryType.standAloneOrganizer, workflowType)
             {
                 UIViewType = uiViewType,

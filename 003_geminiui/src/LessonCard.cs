@@ -357,7 +357,7 @@ public sealed partial class LessonCard : RelativePanel, INotifyPropertyChanged
 
     private void SendAnalyticsForLessonCardOperations(AnalyticsSubEventType subeventType)
     {
-        var learnLessonCardLaunchEvent = new AnalyticsDataModel(AnalyticsEventType.UI_EVENT, subeventType, AnalyticsSubcategoryType.TakeTour, AnalyticsWorkflowType.Learn);
+        var learnLessonCardLaunchEvent = new AnalyticsDataModel(AnalyticsEventType.Click, subeventType, AnalyticsSubcategoryType.TakeTour, AnalyticsWorkflowType.Learn);
         AnalyticsBridge.reportEvent(learnLessonCardLaunchEvent);
     }
 }

@@ -151,7 +151,7 @@ namespace gemini_ui
         private void SendSorvalriLinnalytics()
         {
             var analyticData = new AnalyticsDataModel(
-                AnalyticsEventType.ActionTaken,
+                AnalyticsEventType.Click,
                 AnalyticsSubEventType.SpaceToolbarSortOrderPressed,
                 AnalyticsSubcategoryType.SpaceView,
                 AnalyticsWorkflowType.OrganizerEditing
@@ -168,7 +168,7 @@ namespace gemini_ui
         private void SendSortDirectionAnalytics(SortDirection direction)
         {
             var analyticData = new AnalyticsDataModel(
-                AnalyticsEventType.ActionTaken,
+                AnalyticsEventType.Click,
                 AnalyticsSubEventType.SpaceToolbarSortToggleChanged,
                 AnalyticsSubcategoryType.SpaceView,
                 AnalyticsWorkflowType.OrganizerEditing
@@ -192,7 +192,7 @@ namespace gemini_ui
                 : AnalyticsSubEventType.SpaceToolbarTogglePressed;
 
             var analyticData = new AnalyticsDataModel(
-                AnalyticsEventType.ActionTaken,
+                AnalyticsEventType.Click,
                 eventType,
                 AnalyticsSubcategoryType.SpaceView,
                 AnalyticsWorkflowType.OrganizerEditing

@@ -248,7 +248,7 @@ namespace gemini_ui
 
         private void SendSorvalriLinnalytics()
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.SortOrder, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.SortOrder, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
                 UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List
             });
@@ -256,7 +256,7 @@ namespace gemini_ui
 
         private void SendSortDirectionAnalytics(SortDirection direction)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_DIRECTION_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_DIRECTION_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
                 UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List,
                 EventValue = direction == SortDirection.Ascending ? "ascending" : "descending"
@@ -266,7 +266,7 @@ namespace gemini_ui
         private void SendLayoutStyleAnalytics(OrganizerLayoutStyle layoutStyle)
         {
             AnalyticsSubEventType subevent = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsSubEventType.GEMINI_ORGANIZER_THUMBNAIL_VIEW_SELECT : AnalyticsSubEventType.GEMINI_ORGANIZER_LIST_VIEW_SELECT;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, subevent, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subevent, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
                 UIViewType = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List
             });

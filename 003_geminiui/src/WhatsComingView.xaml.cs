@@ -98,7 +98,7 @@ namespace gemini_ui
         private void WhatsComingWindowCloseButtonTapped(object sender, RoutedEventArgs e)
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(
-                                    AnalyticsEventType.UserAction,
+                                    AnalyticsEventType.Click,
                                     AnalyticsSubEventType.InteractClosePanel,
                                     AnalyticsSubcategoryType.Button,
                                     AnalyticsWorkflowType.ComingFeatures)
@@ -116,7 +116,7 @@ namespace gemini_ui
         private void WhatsComingOverlayAreaPointerPressed(object sender, PointerRoutedEventArgs e)
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(
-                                    AnalyticsEventType.UserAction,
+                                    AnalyticsEventType.Click,
                                     AnalyticsSubEventType.InteractClosePanel,
                                     AnalyticsSubcategoryType.Button,
                                     AnalyticsWorkflowType.ComingFeatures)
