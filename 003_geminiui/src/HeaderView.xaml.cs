@@ -383,7 +383,7 @@ namespace gemini_ui
         {
             // Any view type other than listView is reported as a grid click.
             AnalyticsSubEventType subEventType;
-            if (uiViewType == AnalyticsUIViewType.listView)
+            if (uiViewType == AnalyticsUIViewType.List)
             {
                 subEventType = AnalyticsSubEventType.listViewClick;
             }
@@ -391,7 +391,7 @@ namespace gemini_ui
             {
                 subEventType = AnalyticsSubEventType.gridViewClick;
             }
-            var model = new AnalyticsDataModel(AnalyticsEventType.userAction, subEventType,
+            var model = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType,
                                                 AnalyticsSubcategoryType.standAloneOrganizer, workflowType)
             {
                 UIViewType = uiViewType
@@ -413,13 +413,13 @@ namespace gemini_ui
             // bool.
             if (islistViewPresenter)
             {
-                uiViewType = AnalyticsUIViewType.listView;
+                uiViewType = AnalyticsUIViewType.List;
             }
             else
             {
-                uiViewType = AnalyticsUIViewType.gridView;
+                uiViewType = AnalyticsUIViewType.Grid;
             }
-            var model = new AnalyticsDataModel(AnalyticsEventType.userAction, subEventType,
+            var model = new AnalyticsDataModel(AnalyticsEventType.Click, subEventType,
                                                 AnalyticsSubcategoryType.standAloneOrganizer, workflowType)
             {
                 UIViewType = uiViewType,

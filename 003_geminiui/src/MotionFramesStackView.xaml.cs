@@ -630,7 +630,7 @@ namespace gemini_ui
             gemini_ui.layers.Layer frame = new gemini_ui.layers.Layer();
             frame.ArtworkItem = new gemini_ui.layers.LayerItem();
             frame.ArtworkItem.AutomationId = "ATHFrameThumbnail" + frameNumber + "View";
-            frame.ArtworkItem.LayerType = LayerType.Untyped;
+            frame.ArtworkItem.LayerType = LayerType.untyped;
             frame.ArtworkItem.Identifier = identifier;
             frame.ArtworkItem.FrameNumber = frameNumber;
             return frame;
@@ -1162,31 +1162,31 @@ namespace gemini_ui
         {
             switch (frameType)
             {
-                case LayerType.Glob:
+                case LayerType.glob:
                     frameItem.AutomationName = "glob";
                     break;
-                case LayerType.Group:
+                case LayerType.group:
                     frameItem.AutomationName = "group";
                     break;
-                case LayerType.Image:
+                case LayerType.image:
                     frameItem.AutomationName = "image";
                     break;
-                case LayerType.Pixel:
+                case LayerType.pixel:
                     frameItem.AutomationName = "pixel";
                     break;
-                case LayerType.SmartObject:
+                case LayerType.smartObject:
                     frameItem.AutomationName = "smartObject";
                     break;
-                case LayerType.Untyped:
+                case LayerType.untyped:
                     frameItem.AutomationName = "untyped";
                     break;
-                case LayerType.Vector:
+                case LayerType.vector:
                     frameItem.AutomationName = "vector";
                     break;
-                case LayerType.Text:
+                case LayerType.text:
                     frameItem.AutomationName = "text";
                     break;
-                case LayerType.Adjustment:
+                case LayerType.adjustment:
                     frameItem.AutomationName = "adjustment";
                     break;
                 default:
@@ -1207,7 +1207,7 @@ namespace gemini_ui
 
             // Only normal-mode masks are re-rendered onto a white background at the layer
             // thumbnail size. All other layers take the bitmap exactly as it arrives.
-            bool shouldAdjustMaskThumbnail = frameData.IsMask && frameData.MaskMode == MaskMode.Normal;
+            bool shouldAdjustMaskThumbnail = frameData.IsMask && frameData.MaskMode == MaskMode.Reveal;
 
             // The callback holds only a weak reference to the view, so a pending thumbnail request
             // does not keep a discarded strip alive. It also does nothing once
@@ -1223,7 +1223,7 @@ namespace gemini_ui
                         return;
                     }
 
-                    frameItem.LayerMaskInverted = frameData.MaskMode == MaskMode.Normal;
+                    frameItem.LayerMaskInverted = frameData.MaskMode == MaskMode.Reveal;
 
                     if (shouldAdjustMaskThumbnail)
                     {

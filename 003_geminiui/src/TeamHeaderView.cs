@@ -91,7 +91,7 @@ namespace gemini_ui
             {
                 case SpacesSortField.RECENCY:
                     return SortOrder.SORT_ORDER_LIBRARY;
-                case SpacesSortField.ALPHABETICAL:
+                case SpacesSortField.Name:
                     return SortOrder.SORT_ORDER_RECENCY;
                 case SpacesSortField.NEWEST:
                     return SortOrder.SORT_ORDER_NEWEST;
@@ -108,9 +108,9 @@ namespace gemini_ui
         {
             switch (direction)
             {
-                case SpacesSortDirection.ASCENDING:
+                case SpacesSortDirection.Ascending:
                     return SortDirection.Ascending;
-                case SpacesSortDirection.DESCENDING:
+                case SpacesSortDirection.Descending:
                     return SortDirection.Descending;
                 default:
                     return SortDirection.Descending;
@@ -124,13 +124,13 @@ namespace gemini_ui
                 case SortOrder.SORT_ORDER_LIBRARY:
                     return SpacesSortField.RECENCY;
                 case SortOrder.SORT_ORDER_RECENCY:
-                    return SpacesSortField.ALPHABETICAL;
+                    return SpacesSortField.Name;
                 case SortOrder.SORT_ORDER_NEWEST:
                     return SpacesSortField.NEWEST;
                 case SortOrder.SORT_ORDER_OWNER:
                     return SpacesSortField.OWNER;
                 default:
-                    return SpacesSortField.ALPHABETICAL;
+                    return SpacesSortField.Name;
             }
         }
 
@@ -143,10 +143,10 @@ namespace gemini_ui
             switch (direction)
             {
                 case SortDirection.Ascending:
-                    return SpacesSortDirection.ASCENDING;
+                    return SpacesSortDirection.Ascending;
                 case SortDirection.Descending:
                 default:
-                    return SpacesSortDirection.DESCENDING;
+                    return SpacesSortDirection.Descending;
             }
         }
 
@@ -208,7 +208,7 @@ namespace gemini_ui
             SelectList selectList = new SelectList(FilterDropdownListOptions(), null, SelectListItemSelectedIndicatorType.CheckMark);
             selectList.ItemClick += FilterDropdownItemClicked;
 
-            AthenaPopup popup = new AthenaPopup(sender as Control, SpectrumPopover.SpectrumPopoverAnimation.Fade)
+            AthenaPopup popup = new AthenaPopup(sender as Control, SpectrumPopover.SpectrumPopoverAnimation.OpacityOnly)
             {
                 PopupContent = selectList,
                 Padding = new Thickness(0, 0, 0, 0),
@@ -248,17 +248,17 @@ namespace gemini_ui
 
         private void SendSorvalriLinnalytics()
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_ORDER_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.SortOrder, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST
+                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List
             });
         }
 
         private void SendSortDirectionAnalytics(SortDirection direction)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_DIRECTION_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.GEMINI_ORGANIZER_SORT_DIRECTION_SELECT, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST,
+                UIViewType = SpacesList.Layout == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List,
                 EventValue = direction == SortDirection.Ascending ? "ascending" : "descending"
             });
         }
@@ -266,9 +266,9 @@ namespace gemini_ui
         private void SendLayoutStyleAnalytics(OrganizerLayoutStyle layoutStyle)
         {
             AnalyticsSubEventType subevent = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsSubEventType.GEMINI_ORGANIZER_THUMBNAIL_VIEW_SELECT : AnalyticsSubEventType.GEMINI_ORGANIZER_LIST_VIEW_SELECT;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.MENU_ITEM_SELECTED, subevent, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subevent, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
-                UIViewType = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.THUMBNAIL : AnalyticsUIViewType.LIST
+                UIViewType = layoutStyle == OrganizerLayoutStyle.Grid ? AnalyticsUIViewType.Thumbnail : AnalyticsUIViewType.List
             });
         }
 

@@ -98,12 +98,12 @@ namespace gemini_ui
         private void WhatsComingWindowCloseButtonTapped(object sender, RoutedEventArgs e)
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(
-                                    AnalyticsEventType.UserAction,
+                                    AnalyticsEventType.Click,
                                     AnalyticsSubEventType.InteractClosePanel,
                                     AnalyticsSubcategoryType.Button,
                                     AnalyticsWorkflowType.ComingFeatures)
             {
-                UIViewType = AnalyticsUIViewType.SidePanel
+                UIViewType = AnalyticsUIViewType.Panel
             });
 
             WhatsComingWindowCloseButtonEvent?.Invoke();
@@ -116,12 +116,12 @@ namespace gemini_ui
         private void WhatsComingOverlayAreaPointerPressed(object sender, PointerRoutedEventArgs e)
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(
-                                    AnalyticsEventType.UserAction,
+                                    AnalyticsEventType.Click,
                                     AnalyticsSubEventType.InteractClosePanel,
                                     AnalyticsSubcategoryType.Button,
                                     AnalyticsWorkflowType.ComingFeatures)
             {
-                UIViewType = AnalyticsUIViewType.SidePanel
+                UIViewType = AnalyticsUIViewType.Panel
             });
 
             WhatsComingWindowCloseButtonEvent?.Invoke();

@@ -158,7 +158,7 @@ namespace gemini_ui.colorPanel
         public void ReloadBackgroundColorData(BridgeContainer bridgeContainer) {
             var colorSpace = bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelBackgroundColorSlidersMode());
             var colorCoords = bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColorSliderCoords());
-            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.HSB ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
+            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.hsv ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
             CurrentColor = ColorPanelUtils.ConvertToSpectrumModel(colorCoords);
             UpdateUIForColorChange();
         }
@@ -167,7 +167,7 @@ namespace gemini_ui.colorPanel
         {
             var colorSpace = bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelSlidersMode());
             var colorCoords = bridgeContainer.ColorStateBridge(bridge => bridge.CurrentSliderCoords());
-            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.HSB ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
+            CurrentColorSpace = (colorSpace == gemini_uwp_bridge.ColorSpaceType.hsv ? SpectrumColorType.HSVA : SpectrumColorType.RGBA);
             CurrentColor = ColorPanelUtils.ConvertToSpectrumModel(colorCoords);
             UpdateUIForColorChange();
         }
@@ -199,11 +199,11 @@ namespace gemini_ui.colorPanel
                         // value. The last two numbers are the channel range: 0 to 255 for RGB, 0
                         // to 360 for hue, and 0 to 100 for saturation and brightness.
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_firstColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_RED);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Red);
                         break;
                     case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_firstColorComponentTextField.Text), 0, 360, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_HUE);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Hue);
                         break;
                 }
             }
@@ -213,11 +213,11 @@ namespace gemini_ui.colorPanel
                 {
                     case SpectrumColorType.RGBA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_secondColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_GREEN);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Green);
                         break;
                     case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_secondColorComponentTextField.Text), 0, 100, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_SATURATION);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Saturation);
                         break;
                 }
             }
@@ -227,11 +227,11 @@ namespace gemini_ui.colorPanel
                 {
                     case SpectrumColorType.RGBA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_thirdColorComponentTextField.Text), 0, 255, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_BLUE);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Blue);
                         break;
                     case SpectrumColorType.HSVA:
                         this.ColorComponentTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, double.Parse(_thirdColorComponentTextField.Text), 0, 100, OnColorComponentNumericKeypadValueChanged);
-                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_BRIGHTNESS);
+                        ColorEventsBridge.reportColorInputClicked(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Brightness);
                         break;
                 }
             }
@@ -329,33 +329,33 @@ namespace gemini_ui.colorPanel
             {
                 if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_HUE, _firstColorComponentSlider.Value * 360);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Hue, _firstColorComponentSlider.Value * 360);
                 }
                 else
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_RED, _firstColorComponentSlider.Value * 255);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Red, _firstColorComponentSlider.Value * 255);
                 }
             }
             else if ((Slider)sender == _secondColorComponentSlider)
             {
                 if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_SATURATION, _secondColorComponentSlider.Value * 100);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Saturation, _secondColorComponentSlider.Value * 100);
                 }
                 else
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_GREEN, _secondColorComponentSlider.Value * 255);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Green, _secondColorComponentSlider.Value * 255);
                 }
             }
             else if ((Slider)sender == _thirdColorComponentSlider)
             {
                 if (CurrentColorSpace == SpectrumColorType.HSVA)
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_HUE_VALUE, AnalyticsSubEventType.COLOR_BRIGHTNESS, _thirdColorComponentSlider.Value * 100);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Brightness, _thirdColorComponentSlider.Value * 100);
                 }
                 else
                 {
-                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.CHANGE_COLOR_RED_VALUE, AnalyticsSubEventType.COLOR_BLUE, _thirdColorComponentSlider.Value * 255);
+                    ColorEventsBridge.reportColorSliderValuesChanged(AnalyticsSubcategoryType.ColorSliders, AnalyticsSubEventType.Blue, _thirdColorComponentSlider.Value * 255);
                 }
             }
         }

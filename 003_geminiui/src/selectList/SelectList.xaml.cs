@@ -26,7 +26,7 @@ namespace gemini_ui.selectList
     /// <summary>
     /// isChecked is true on Checked and false on Unchecked; an indeterminate state raises neither.
     /// </summary>
-    public delegate void HeaderCheckboxToggledHandler(object sender, bool isChecked);
+    public delegate void HeaderCheckboxToggledHandler(SelectList sender, bool isChecked);
 
     public sealed partial class SelectList : UserControl, INotifyPropertyChanged
     {
@@ -138,12 +138,12 @@ namespace gemini_ui.selectList
                 var option = options[i];
 
                 var itemVm = new SelectListItem(
-                    selectedIndicatorType: indicatorType,
-                    premiumVisiblity: option.IsPremium ? Visibility.Visible : Visibility.Collapsed,
-                    caretVisiblity: option.ShowCaret ? Visibility.Visible : Visibility.Collapsed,
-                    iconVisiblity: option.ImageUri == null ? Visibility.Collapsed : Visibility.Visible,
+                    indicatorType: indicatorType,
+                    premiumStarVisibility: option.IsPremium ? Visibility.Visible : Visibility.Collapsed,
+                    caretVisibility: option.ShowCaret ? Visibility.Visible : Visibility.Collapsed,
+                    iconVisibility: option.ImageUri == null ? Visibility.Collapsed : Visibility.Visible,
                     iconUri: option.ImageUri?.UriSource,
-                    moreOptionsDetails: option.ListItemActionControls
+                    itemOptions: option.ListItemActionControls
                 )
                 {
                     Content = option.Label,
