@@ -823,7 +823,7 @@ namespace GeminiAppUICommon
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(
                                 AnalyticsEventType.LOGGING_FILE_EVENT,
                                 AnalyticsSubEventType.CANVAS_LOAD_FAILED,
-                                AnalyticsSubcategoryType.FILE,
+                                AnalyticsSubcategoryType.PreparingFile,
                                 AnalyticsWorkflowType.ANALYTICS_WORKFLOW_CLOSE_APP_WITH_STORAGE_UNAVAILABLE_DIALOG));
             
         }

@@ -602,7 +602,7 @@ namespace GeminiAppUICommon
                         break;
                     case MoreActionItemTypeForDeletedAsset.PermanentlyDelete:
                         ShowPermanentlyDeleteDialog();
-                        SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ArchivedViewMorePermanentlyDeleteOptionClick);
+                        SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Delete);
                         break;
                 }
                 // Returns focus to the anchor for keyboard and screen-reader users after a choice
@@ -629,11 +629,11 @@ namespace GeminiAppUICommon
             AnalyticsSubcategoryType subcategoryType;
             if (_isFolder)
             {
-                subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesFolder;
+                subcategoryType = AnalyticsSubcategoryType.Folder;
             }
             else
             {
-                subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesDocument;
+                subcategoryType = AnalyticsSubcategoryType.Document;
             }
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategoryType, AnalyticsWorkflowType.Home)
             {
@@ -681,7 +681,7 @@ namespace GeminiAppUICommon
                                 if (_isFolder)
                                 {
                                     ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudSuccessToast(ToastUtils.CloudActionToastType.ToastTypeRestoreFolder));
-                                    SendAnalyticsForRenderingRestoreMessage(AnalyticsSubcategoryType.ArchivedMoreOnSpacesFolder);
+                                    SendAnalyticsForRenderingRestoreMessage(AnalyticsSubcategoryType.Folder);
                                     // Reset only after a successful folder operation. Failures and
                                     // document operations leave the value as it is.
                                     _isFolder = false;
@@ -689,7 +689,7 @@ namespace GeminiAppUICommon
                                 else
                                 {
                                     ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudSuccessToast(ToastUtils.CloudActionToastType.ToastTypeRestoreDocument));
-                                    SendAnalyticsForRenderingRestoreMessage(AnalyticsSubcategoryType.ArchivedMoreOnSpacesDocument);
+                                    SendAnalyticsForRenderingRestoreMessage(AnalyticsSubcategoryType.Document);
                                 }
                                 break;
                             case MoreActionItemTypeForDeletedAsset.PermanentlyDelete:
@@ -751,7 +751,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForRenderingRestoreMessage(AnalyticsSubcategoryType subcategoryType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.FeatureUsage, AnalyticsSubEventType.ArchivedViewMoreRestoreOptionRenderMessage, subcategoryType, AnalyticsWorkflowType.Home));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.FeatureUsage, AnalyticsSubEventType.ModalRender, subcategoryType, AnalyticsWorkflowType.Home));
         }
 
         /// <summary>
@@ -774,7 +774,7 @@ namespace GeminiAppUICommon
                 if (confirm)
                 {
                     PerformOperation(MoreActionItemTypeForDeletedAsset.PermanentlyDelete);
-                    SendAnalyticsForCancelOrDeleteOperation(AnalyticsSubEventType.ArchivedPermanentlyDeleteYesClick);
+                    SendAnalyticsForCancelOrDeleteOperation(AnalyticsSubEventType.Delete);
                 }
                 else
                 {
@@ -788,11 +788,11 @@ namespace GeminiAppUICommon
             AnalyticsSubcategoryType subcategoryType;
             if (_isFolder)
             {
-                subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesFolder;
+                subcategoryType = AnalyticsSubcategoryType.Folder;
             }
             else
             {
-                subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesDocument;
+                subcategoryType = AnalyticsSubcategoryType.Document;
             }
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.FeatureUsage, AnalyticsSubEventType.ArchivedPermanentlyDeleteRenderMessage, subcategoryType, AnalyticsWorkflowType.Home)
             {
@@ -805,11 +805,11 @@ namespace GeminiAppUICommon
             AnalyticsSubcategoryType subcategoryType;
             if (_isFolder)
             {
-                subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesFolder;
+                subcategoryType = AnalyticsSubcategoryType.Folder;
             }
             else
             {
-                subcategoryType = AnalyticsSubcategoryType.ArchivedMoreOnSpacesDocument;
+                subcategoryType = AnalyticsSubcategoryType.Document;
             }
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subcategoryType, AnalyticsWorkflowType.Home)
             {

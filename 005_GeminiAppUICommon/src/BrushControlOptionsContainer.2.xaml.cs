@@ -112,37 +112,37 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         switch (sliderType)
         {
             case BrushControlSliderType.MinimumDiameterPercentage:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumSizeSliderValue;
+                _subEventType = AnalyticsSubEventType.Size;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeSizeDynamics;
                 break;
 
             case BrushControlSliderType.MinimumRoundnessPercentage:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumRoundnessSliderValue;
+                _subEventType = AnalyticsSubEventType.Roundness;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeSizeDynamics;
                 break;
 
             // The flip jitter sliders reuse the minimum size and roundness sub-events and are told
             // apart only by the ShapeDynamics nested category.
             case BrushControlSliderType.FlipXJitterPercentage:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumSizeSliderValue;
+                _subEventType = AnalyticsSubEventType.Size;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.FlipYJitterPercentage:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumRoundnessSliderValue;
+                _subEventType = AnalyticsSubEventType.Roundness;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.PenSpacing:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetSpacingSliderValue;
+                _subEventType = AnalyticsSubEventType.Spacing;
                 break;
 
             case BrushControlSliderType.ScatterAmount:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetScatterAmountSliderValue;
+                _subEventType = AnalyticsSubEventType.Scatter;
                 break;
 
             case BrushControlSliderType.ScatterCount:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetScatterCountSliderValue;
+                _subEventType = AnalyticsSubEventType.Scatter;
                 break;
 
             case BrushControlSliderType.BuildupRate:
@@ -154,7 +154,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlSliderType.FlowCap:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetPenFlowCapSliderValue;
+                _subEventType = AnalyticsSubEventType.Flow;
                 break;
 
             case BrushControlSliderType.PenTilt:
@@ -168,7 +168,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlSliderType.CustomRoundness:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetCustomRoundnessSliderValue;
+                _subEventType = AnalyticsSubEventType.Roundness;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
@@ -181,17 +181,17 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlSliderType.WetEdgeThreshold:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetWetEdgeThresholdSliderValue;
+                _subEventType = AnalyticsSubEventType.Wet;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeScatterDynamicsSpray;
                 break;
 
             case BrushControlSliderType.WetEdgeDryRate:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetWetEdgeDryRateSliderValue;
+                _subEventType = AnalyticsSubEventType.Wet;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeScatterDynamicsSpray;
                 break;
 
             case BrushControlSliderType.BufferMinimum:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMinimumLoadRateSliderValue;
+                _subEventType = AnalyticsSubEventType.Load;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
                 break;
 
@@ -205,11 +205,11 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 // when the eraser is the selected tool.
                 if (toolType == ToolType.Eraser)
                 {
-                    _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetEraserLoadRateSliderValue;
+                    _subEventType = AnalyticsSubEventType.Load;
                 }
                 else
                 {
-                    _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetLoadRateSliderValue;
+                    _subEventType = AnalyticsSubEventType.Load;
                 }
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
                 break;
@@ -217,22 +217,22 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             case BrushControlSliderType.BufferStrength:
                 if (toolType == ToolType.Eraser)
                 {
-                    _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetEraserStrengthSliderValue;
+                    _subEventType = AnalyticsSubEventType.Strength;
                 }
                 else
                 {
-                    _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetInkStrengthSliderValue;
+                    _subEventType = AnalyticsSubEventType.Strength;
                 }
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
                 break;
 
             case BrushControlSliderType.Mix:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetMixSliderValue;
+                _subEventType = AnalyticsSubEventType.Mix;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
                 break;
 
             case BrushControlSliderType.Load:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetLoadSliderValue;
+                _subEventType = AnalyticsSubEventType.Load;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
                 break;
 
@@ -263,7 +263,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 return AnalyticsSubcategoryType.SubcategoryTypeRasterPenToolOptionControls;
 
             case ToolType.Eraser:
-                return AnalyticsSubcategoryType.SubcategoryTypeEraserToolOptionControls;
+                return AnalyticsSubcategoryType.Eraser;
 
             case ToolType.ToolType_Mixer:
                 return AnalyticsSubcategoryType.SubcategoryTypeMixerToolOptionControls;
@@ -293,7 +293,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
     private void SendBrushResetAnalytics()
     {
         AnalyticsBridge.reportEvent(
-            new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.AnalyticsSubEventTypeResetBrushToDefault,
+            new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.BrushType,
             AnalyticsSubcategoryType.SubcategoryTypePressureControlsOptionControls, AnalyticsWorkflowType.WorkflowTypeAll)
             {
                 UIViewType = AnalyticsUIViewType.Switch,

@@ -523,7 +523,7 @@ namespace GeminiAppUICommon
                 return;
             }
 
-            gemini_uwp_bridge.AnalyticsDataModel myEvent = new gemini_uwp_bridge.AnalyticsDataModel(gemini_uwp_bridge.AnalyticsEventType.CANVAS, gemini_uwp_bridge.AnalyticsSubEventType.TOOLS_SELECTION_SIZE_SLIDER, analyticsContentSubcategoryType, gemini_uwp_bridge.AnalyticsWorkflowType.Canvas)
+            gemini_uwp_bridge.AnalyticsDataModel myEvent = new gemini_uwp_bridge.AnalyticsDataModel(gemini_uwp_bridge.AnalyticsEventType.CANVAS, gemini_uwp_bridge.AnalyticsSubEventType.Size, analyticsContentSubcategoryType, gemini_uwp_bridge.AnalyticsWorkflowType.Canvas)
             {
                 EventValue = ((int)(Math.Round(_lastAnalyticsValue))).ToString(),
                 ContentId = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushID()),

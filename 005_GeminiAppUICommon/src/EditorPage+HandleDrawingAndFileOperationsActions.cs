@@ -107,7 +107,7 @@ namespace GeminiAppUICommon
                             bridge.SetIsClosing(false);
                         });
 
-                        target.SendSaveHasFailedClickAnalyticsEvent(AnalyticsSubEventType.FileSaveCancelled, "generic-save-has-failed", (float)storageRequiredForSave, storageAvailable);
+                        target.SendSaveHasFailedClickAnalyticsEvent(AnalyticsSubEventType.Save, "generic-save-has-failed", (float)storageRequiredForSave, storageAvailable);
                         target._saveErrorDialog.Hide();
                         target._saveErrorDialog = null;
                         target.EnableUIAfterSavingCompleted(target);

@@ -355,7 +355,7 @@ namespace GeminiAppUICommon
                     _formatPickerPopup.IsOpen = false;
                     _formatPickerPopup = null;
                 }
-                SendAnalyticsForDocumentOperations(AnalyticsSubEventType.DONE_BUTTON_CLICKED);
+                SendAnalyticsForDocumentOperations(AnalyticsSubEventType.LessonDone);
             }
         }
 

@@ -500,11 +500,11 @@ namespace GeminiAppUICommon
             {
                 case DocumentSettingType.DocumentSettingsFlipHorizonatal:
                     FlipDocumentHorizontal(true, false);
-                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.DocumentFlipHorizontal);
+                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
                 case DocumentSettingType.DocumentSettingsFlipVertical:
                     FlipDocumentHorizontal(false, false);
-                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.DocumentFlipHorizontal);
+                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
                 case DocumentSettingType.DocumentSettingsRotateCounterClockwise:
                     if (_canvasView.IsDocumentUndergoingRotation)
@@ -539,7 +539,7 @@ namespace GeminiAppUICommon
                     break;
                 case DocumentSettingType.DocumentSettingsTouchModifier:
                     OnTouchModifierStateToggled();
-                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.DocumentTouchModifier);
+                    SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
                 case DocumentSettingType.DocumentSettingsUnits:
                     // The popup is closed before the app settings panel opens, so the two are not

@@ -324,7 +324,7 @@ namespace GeminiAppUICommon
                 // check if custom save error code is there
                 if (error.ErrorCode == ErrorBridge.PSDDiskSpaceExhausted() || error.ErrorCode == ErrorBridge.PSDScratchSpaceExhausted())
                 {
-                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.LowStorageSave, (float)storageRequiredForSave, (float)storageAvailable, error);
+                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.LowOnStorageSaveHasFailed, (float)storageRequiredForSave, (float)storageAvailable, error);
                     ShowStorageRelatedSaveError(error, "", closeDoc, analyticsViewDataModel);
                     return;
                 }
@@ -343,12 +343,12 @@ namespace GeminiAppUICommon
             {
                 if (storageAvailable < 2)
                 {
-                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.NearLowStorageSave, (float)storageRequiredForSave, (float)storageAvailable, error);
+                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, (float)storageAvailable, error);
 
                     ShowStorageRelatedSaveError(error, "low-on-storage-save-has-failed", closeDoc, analyticsViewDataModel);
                     return;
                 }
-                SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.UnrecoverableSaveFailiure, (float)storageRequiredForSave, (float)storageAvailable, error);
+                SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, (float)storageAvailable, error);
 
                 ShowMiscSaveErrorDialog(error, closeDoc, analyticsViewDataModel);
                 return;
@@ -560,7 +560,7 @@ namespace GeminiAppUICommon
                 {
                     if (weakContainer.TryGetTarget(out var editorPage))
                     {
-                        editorPage.SendSaveHasFailedClickAnalyticsEvent(AnalyticsSubEventType.SaveAlertDiscardClose, contentType, (float)storageRequiredForSave, (float)storageAvailable);
+                        editorPage.SendSaveHasFailedClickAnalyticsEvent(AnalyticsSubEventType.Save, contentType, (float)storageRequiredForSave, (float)storageAvailable);
                         editorPage._saveErrorDialog.Hide();
                         editorPage._saveErrorDialog = null;
                         var asyncCloseBridge = new AsyncProgressBridge(false);

@@ -306,7 +306,7 @@ namespace GeminiAppUICommon
             if (_isLearn)
             {
                 SendAnalyticsForRenderingSelectedCanvas(AnalyticsEventType.Open,
-                    AnalyticsSubEventType.LearnLessonOpenStarted,
+                    AnalyticsSubEventType.Learn,
                     AnalyticsSubcategoryType.EditorSessionState,
                     AnalyticsWorkflowType.Learn,
                     AnalyticsContentCategoryType.Unknown,

@@ -388,7 +388,7 @@ namespace GeminiAppUICommon
         {
             AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(
                 AnalyticsEventType.kSubmit,
-                AnalyticsSubcategoryType.kActionExportPSD,
+                AnalyticsSubcategoryType.ExportAs,
                 AnalyticsWorkflowType.Share
             );
             viewDataModel.UIViewType = AnalyticsUIViewType.kSubmit; ;

@@ -695,20 +695,20 @@ namespace GeminiAppUICommon
                                 }
                             case MoreActionItemTypeForAsset.ExportAsPsd:
                                 {
-                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Export_Button);
+                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Export);
                                     var pair = new Tuple<int, string>(_documentBrowser.GetAssetIndex(), _dataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name);
                                     ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserExportDocumentNotification, pair);
                                     break;
                                 }
                             case MoreActionItemTypeForAsset.ShareLink:
                                 {
-                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Share_Link_Button);
+                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ShareLink);
                                     ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserShareLinkNotification, _documentBrowser.GetAssetIndex());
                                     break;
                                 }
                             case MoreActionItemTypeForAsset.Version:
                                 {
-                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Version_History_Button);
+                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ViewVersionHistory);
                                 // Version history uses the batch index captured when the menu
                                 // opened. The other actions read the browser's current selection.
                                 ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserVersionNotification, selectedDocumentIndex);
@@ -1405,21 +1405,21 @@ namespace GeminiAppUICommon
                                 }
                             case MoreActionItemTypeForAsset.ExportAsPsd:
                                 {
-                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Export_Button);
+                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Export);
                                     var pair = new Tuple<int, string>(_documentBrowser.GetAssetIndex(), _dataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name);
                                     ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserExportDocumentNotification, pair);
                                     break;
                                 }
                             case MoreActionItemTypeForAsset.ShareLink:
                                 {
-                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Share_Link_Button);
+                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ShareLink);
                                     ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserShareLinkNotification, _documentBrowser.GetAssetIndex());
                                     break;
                                 }
                                 
                             case MoreActionItemTypeForAsset.Version:
                                 {
-                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Version_History_Button);
+                                    SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ViewVersionHistory);
                                     ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserVersionNotification, index);
                                     break;                                    
                                 }
@@ -1444,7 +1444,7 @@ namespace GeminiAppUICommon
         {
             AnalyticsSubcategoryType assetType;
             if (_isFolder)
-                assetType = AnalyticsSubcategoryType.CloudDocumentFolders;
+                assetType = AnalyticsSubcategoryType.Document;
             else
                 assetType = AnalyticsSubcategoryType.Clouddocument;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, assetType, AnalyticsWorkflowType.Documents)
@@ -1902,7 +1902,7 @@ namespace GeminiAppUICommon
                 {
                     case MoreActionItemTypeForAsset.Rename:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Rename_Button);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Rename);
                             ToastItem toastItem = _isFolder ? ToastUtils.CreateToastWithText("GEM_CLOUD_RENAME_FOLDER_IN_PROGRESS", false) : ToastUtils.CreateToastWithText("GEM_DOCUMENT_RENAMING", false);
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
                             _dataSource.RenameAssetAtIndex(progressBridge, selectedIndex, newAssetName);
@@ -1910,7 +1910,7 @@ namespace GeminiAppUICommon
                         }
                     case MoreActionItemTypeForAsset.Delete:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Delete_Button);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Delete);
                             ToastItem toastItem = _isFolder ? ToastUtils.CreateToastWithText("GEM_CLOUD_DELETE_FOLDER_IN_PROGRESS", false) : ToastUtils.CreateToastWithText("GEM_DOCUMENT_DELETING", false);
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
                             _dataSource.DeleteAssetAtIndex(progressBridge, selectedIndex);
@@ -1941,7 +1941,7 @@ namespace GeminiAppUICommon
                         }
                     case MoreActionItemTypeForAsset.Duplicate:
                         {
-                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.More_Options_Duplicate_Button);
+                            SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Duplicate);
                             ToastItem toastItem = ToastUtils.CreateToastWithText("GEM_DOCUMENT_DUPLICATING", false);
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
                             _dataSource.DuplicateAssetAtIndex(progressBridge, selectedIndex);
@@ -2239,7 +2239,7 @@ namespace GeminiAppUICommon
                 assetType = AnalyticsSubcategoryType.CloudDocumentFolder;
             else
                 assetType = AnalyticsSubcategoryType.Document;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Render, AnalyticsSubEventType.Rename_Modal, assetType, AnalyticsWorkflowType.Documents));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Render, AnalyticsSubEventType.Rename, assetType, AnalyticsWorkflowType.Documents));
 
         }
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
@@ -2256,7 +2256,7 @@ namespace GeminiAppUICommon
         private void CreateNewFolderClickEventHandler()
         {
             HideContextualMenuPopup();
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.NewFolder, AnalyticsSubcategoryType.CloudDocumentHomes, AnalyticsWorkflowType.Documents));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.NewFolder, AnalyticsSubcategoryType.Document, AnalyticsWorkflowType.Documents));
             PresentRenameOrCreateFolderDialog(true);
         }
 

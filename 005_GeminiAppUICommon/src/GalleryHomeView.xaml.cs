@@ -784,7 +784,7 @@ namespace GeminiAppUICommon
         private void SendAnalyticsForRenderingRenameModal()
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AppUI,
-                                                                AnalyticsSubEventType.RenameModal,
+                                                                AnalyticsSubEventType.Rename,
                                                                 AnalyticsSubcategoryType.Home,
                                                                 AnalyticsWorkflowType.Home));
         }

@@ -9,7 +9,7 @@ public sealed partial class GalleryPage
 {
 void SendCanvasRenderAnalyticsEvent() 
 {
-AnalyticsDataModel eventModel = new AnalyticsDataModel(AnalyticsEventType.Presentation, AnalyticsSubEventType.ExportDownloadCanvasRenderStarted, AnalyticsSubcategoryType.DownloadCanvasRender, _openAssetWorkflowType);
+AnalyticsDataModel eventModel = new AnalyticsDataModel(AnalyticsEventType.Presentation, AnalyticsSubEventType.ExportDownloadCanvasRenderStarted, AnalyticsSubcategoryType.Canvas, _openAssetWorkflowType);
 AnalyticsBridge.reportEvent(eventModel);
 }
 

@@ -443,7 +443,7 @@ namespace GeminiAppUICommon
                 var gp = new GeminiPopup(_cloudSyncPopup, sender as FrameworkElement, GeminiPopupType.Popup);
                 // The popup is shown through the notification rather than opened here directly.
                 ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", gp);
-                SendAnalyticsEventForNavigation(AnalyticsSubEventType.CLICKED_CLOUD_SYNC_ICON);
+                SendAnalyticsEventForNavigation(AnalyticsSubEventType.Icon);
             }
         }
 

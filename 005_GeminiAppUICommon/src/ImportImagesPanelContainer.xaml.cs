@@ -148,7 +148,7 @@ namespace GeminiAppUICommon
             switch (index)
             {
                 case 0:
-                    SendImportImageAnalytics(AnalyticsSubEventType.ImportCameraClick);
+                    SendImportImageAnalytics(AnalyticsSubEventType.Camera);
                     ImportOptionSelectedEvent?.Invoke(this, index);
                     break;
                 case 1:

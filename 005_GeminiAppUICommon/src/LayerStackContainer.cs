@@ -3206,7 +3206,7 @@ namespace GeminiAppUICommon
 
         private AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation()
         {
-            var subcategory = AnalyticsSubcategoryType.LayerPanel_LayerTap;
+            var subcategory = AnalyticsSubcategoryType.Layer;
             var interactive = AnalyticsEventType.Click;
             var arrange = AnalyticsWorkflowType.LayerOperations;
 

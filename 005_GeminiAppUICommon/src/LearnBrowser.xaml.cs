@@ -64,16 +64,16 @@ public sealed partial class LearnBrowser : UserControl
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel
                 (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
-                AnalyticsSubEventType.DM_ANALYTICS_EVENT_TYPE_LEARN_ALL_TUTORIALS_RENDERED,
-                AnalyticsSubcategoryType.DC_WINUI_SUBCATEGORY_LEARN_PAGE,
+                AnalyticsSubEventType.Learn,
+                AnalyticsSubcategoryType.Learn,
                 AnalyticsWorkflowType.Home));
         }
         for (var i = 0; i < _browser.VideoTutorialItems.Count; i++)
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel
                 (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
-                AnalyticsSubEventType.DM_ANALYTICS_EVENT_TYPE_LEARN_ALL_TUTORIALS_RENDERED,
-                AnalyticsSubcategoryType.DC_WINUI_SUBCATEGORY_LEARN_WEB,
+                AnalyticsSubEventType.Learn,
+                AnalyticsSubcategoryType.Learn,
                 AnalyticsWorkflowType.Home));
         }
     }
@@ -183,7 +183,7 @@ public sealed partial class LearnBrowser : UserControl
         AnalyticsBridge.reportEvent(new AnalyticsDataModel
             (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
             AnalyticsSubEventType.DM_ANALYTICS_EVENT_TYPE_LEARN_WEB_PAGE_OPENED,
-            AnalyticsSubcategoryType.DC_WINUI_SUBCATEGORY_LEARN_WEB,
+            AnalyticsSubcategoryType.Learn,
             AnalyticsWorkflowType.Home));
     }
 

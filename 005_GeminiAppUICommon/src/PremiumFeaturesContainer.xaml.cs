@@ -50,7 +50,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticEvent(AnalyticsEventType eventType, AnalyticsSubEventType subEventType, AnalyticsUIViewType viewType)
         {
-            AnalyticsDataModel metricsObj = new AnalyticsDataModel(eventType, subEventType, AnalyticsSubcategoryType.BadgingPopoverPremiumFeaturesView, AnalyticsWorkflowType.Upgrade);
+            AnalyticsDataModel metricsObj = new AnalyticsDataModel(eventType, subEventType, AnalyticsSubcategoryType.Premium, AnalyticsWorkflowType.Upgrade);
             metricsObj.UIViewType = viewType;
             metricsObj.EventValue = _premiumPageSource;
             AnalyticsBridge.reportEvent(metricsObj);

@@ -145,7 +145,7 @@ namespace GeminiAppUICommon {
 
         private AnalyticsViewDataModel createExportPSDAnalyticsViewData()
         {
-            AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.operation, AnalyticsSubcategoryType.esExportPSD, AnalyticsWorkflowType.Canvas);
+            AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.operation, AnalyticsSubcategoryType.ExportAs, AnalyticsWorkflowType.Canvas);
             viewDataModel.UIViewType = AnalyticsUIViewType.Canvas;
             return viewDataModel;
         }
@@ -154,7 +154,7 @@ namespace GeminiAppUICommon {
         private async void CancelExportOperation()
         {
             // Send analytics event of operation cancelation
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Close, AnalyticsSubEventType.operationCanceledUndefined, AnalyticsSubcategoryType.esSendToDesktopAppExportPSD, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Close, AnalyticsSubEventType.operationCanceledUndefined, AnalyticsSubcategoryType.ExportAs, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
 
             if (_asyncExportProgressBridge != null)
             {
@@ -337,12 +337,12 @@ void LaunchDesktopApplicationResponseHandlerAsync(ShareToDesktopApplicationBridg
                 toastItem.ToastText = "GEM_SHARE_ILLUSTRATOR_APP_NOT_FOUND_TOAST";
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
 
-                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.shareAppNotFound, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.App, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
             }
             else
             {
                 // Desktop Application is installed, Launch Illustrator
-                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.shareAppFound, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.App, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
 
                 ExportFileAndLaunchApplicationAsync(_bridgeContainer, _sapIdentifier);
             }

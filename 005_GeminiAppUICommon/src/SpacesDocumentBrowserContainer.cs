@@ -619,7 +619,7 @@ namespace GeminiAppUICommon
                                 this.ShowSpacesAssetPicker(frameworkElement, false, copySrcAssetSetPtr, copySrCIndices);
                             break;
                             case MoreActionItemTypeForAsset.ExportAsPsd:
-                                this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.AnalyticsSubEventTypeExportImageCloudDocGallery);
+                                this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Export);
                                 // Export and share read the selection from the browser at click
                                 // time, not from the index captured when the menu opened.
                                 var exportAssetTuple = Tuple.Create(this._documentBrowser.GetAssetIndex(), this.DataSource.GetAssetAtIndex(this._documentBrowser.GetAssetIndex()).Name);
@@ -658,7 +658,7 @@ namespace GeminiAppUICommon
         }
         void SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType subEventType)
         {
-            var subCategoryType = this._isFolder ? AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocFolder : AnalyticsSubcategoryType.AnalyticsSubcategoryTypeCloudDocDocument;
+            var subCategoryType = this._isFolder ? AnalyticsSubcategoryType.Folder : AnalyticsSubcategoryType.Document;
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, subCategoryType, AnalyticsWorkflowType.Home)
             {
                 UIViewType = this.DataSource.LayoutStyle == OrganizerLayoutStyle.List ? AnalyticsUIViewType.List : AnalyticsUIViewType.Grid
@@ -894,7 +894,7 @@ namespace GeminiAppUICommon
                 {
                     case MoreActionItemTypeForAsset.Rename:
                     {
-                        this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.AnalyticsSubEventTypeRenameClickCloudDocGallery);
+                        this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Rename);
 
                         // Fire Toast
                         var toast = _isFolder ? ToastUtils.CreateToastWithText("GEM_CLOUD_RENAME_FOLDER_IN_PROGRESS", false) : ToastUtils.CreateToastWithText("GEM_DOCUMENT_RENAMING", false);
@@ -951,7 +951,7 @@ namespace GeminiAppUICommon
                     break;
                     case MoreActionItemTypeForAsset.Duplicate:
                     {
-                        this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.AnalyticsSubEventTypeDuplicateClickCloudDocGallery);
+                        this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Duplicate);
 
                         // Fire Toast
                         var toast = ToastUtils.CreateToastWithText("GEM_DOCUMENT_DUPLICATING", false);
@@ -970,7 +970,7 @@ namespace GeminiAppUICommon
         }
         private void PerformDeleteOperation(AsyncProgressBridge asyncFinished, int itemIndex, ToastItem toast)
         {
-            this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.AnalyticsSubEventTypeDeleteClickCloudDocGallery);
+            this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Delete);
 
             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toast);
 

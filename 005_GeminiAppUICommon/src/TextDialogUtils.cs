@@ -146,7 +146,7 @@ namespace GeminiAppUICommon
                     missingFontsDialog.Hide();
                     missingFontsDialog = null;
                     ShowReplacingMissingFontSpinnerDialogOnBlockedMainThreadWithDelay();
-                    SendDialogClickAnalyticsEvent(false, AnalyticsSubEventType.ADOBE_ANALYTICS_SUB_EVENT_TEXT_REFRESH_MISSINGFONT_REPLACE_BUTTON_CLICK);
+                    SendDialogClickAnalyticsEvent(false, AnalyticsSubEventType.Replace);
                     _missingFontDialogPresented = false;
                 },
                 null);
@@ -242,7 +242,7 @@ namespace GeminiAppUICommon
                 {
                     unavailableFontsDialog.Hide();
                     unavailableFontsDialog = null;
-                    SendDialogClickAnalyticsEvent(true, AnalyticsSubEventType.ADOBE_ANALYTICS_SUB_EVENT_TYPE_TEXT_MISSINGFONTS_CANCEL_BUTTON_CLICK);
+                    SendDialogClickAnalyticsEvent(true, AnalyticsSubEventType.Cancel);
                     _unavailableFontDialogPresented = false;
                 },
                 (senderDialog, e) =>
@@ -250,7 +250,7 @@ namespace GeminiAppUICommon
                     unavailableFontsDialog.Hide();
                     unavailableFontsDialog = null;
                     ShowReplacingMissingFontSpinnerDialogOnBlockedMainThreadWithDelay();
-                    SendDialogClickAnalyticsEvent(true, AnalyticsSubEventType.ADOBE_ANALYTICS_SUB_EVENT_TEXT_REFRESH_MISSINGFONT_REPLACE_BUTTON_CLICK);
+                    SendDialogClickAnalyticsEvent(true, AnalyticsSubEventType.Replace);
                     _unavailableFontDialogPresented = false;
                 },
                 null);
@@ -412,7 +412,7 @@ namespace GeminiAppUICommon
             {
                 analyticsData = new AnalyticsDataModel(AnalyticsEventType.ADOBE_ANALYTICS_EVENT_TYPE_QOS,
                                                  subEventType,
-                                                 AnalyticsSubcategoryType.ADOBE_ANALYTICS_SUBCATEGORY_TEXT_UNAVAILABLE_FONTS,
+                                                 AnalyticsSubcategoryType.Text,
                                                  AnalyticsWorkflowType.ADOBE_ANALYTICS_WORKFLOW_TEXT);
             }
             analyticsData.UIViewType = AnalyticsUIViewType.ADOBE_ANALYTICS_UI_VIEW_TYPE_DIALOG;
@@ -437,7 +437,7 @@ namespace GeminiAppUICommon
             {
                 analyticsData = new AnalyticsDataModel(AnalyticsEventType.ADOBE_ANALYTICS_EVENT_TYPE_INTERNAL_STATUSEVENT,
                                                AnalyticsSubEventType.ADOBE_ANALYTICS_SUB_EVENT_TEXT_REFRESH_MISSINGFONT_POPUP,
-                                               AnalyticsSubcategoryType.ADOBE_ANALYTICS_SUBCATEGORY_TEXT_UNAVAILABLE_FONTS,
+                                               AnalyticsSubcategoryType.Text,
                                                AnalyticsWorkflowType.ADOBE_ANALYTICS_WORKFLOW_TEXT);
             }
 

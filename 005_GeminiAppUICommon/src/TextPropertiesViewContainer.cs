@@ -262,7 +262,7 @@ namespace GeminiAppUICommon
 
             // Justified has no case in GetAnalyticsEventValueForAlignment, so it is reported with
             // an empty value.
-            SendAnalyticsForTextPropertiesChangedEvent(AnalyticsSubEventType.ParagraphAlignmentChange,
+            SendAnalyticsForTextPropertiesChangedEvent(AnalyticsSubEventType.Alignment,
                             AnalyticsUIViewType.ContextualUI,
                             GetAnalyticsEventValueForAlignment(alignment));
         }
@@ -773,7 +773,7 @@ namespace GeminiAppUICommon
             );
 
             SendAnalyticsForTextPropertiesChangedEvent(
-                AnalyticsSubEventType.LetterSpacingChange,
+                AnalyticsSubEventType.Spacing,
                 AnalyticsUIViewType.ContextualUI,
                 currentLetterSpacing.ToString()
             );

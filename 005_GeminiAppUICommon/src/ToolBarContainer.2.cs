@@ -476,7 +476,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
     /// </summary>
     static AnalyticsViewDataModel CreateAnalyticsViewDataModel(bool isLongPress)
     {
-        var analyticsSubCategory = AnalyticsSubcategoryType.kSubcategoryTouch;
+        var analyticsSubCategory = AnalyticsSubcategoryType.InputTouch;
         var analyticsEvent = AnalyticsEventType.kEventActivity;
 
         if (isLongPress) {

@@ -80,7 +80,7 @@ namespace GeminiAppUICommon
         {
             var analyticsViewModel = new AnalyticsViewDataModel(
                 AnalyticsEventType.Click,
-                AnalyticsSubcategoryType.AS_GLOBAL_QUICK_ACTION_TOOLS_SELECT_LASSO,
+                AnalyticsSubcategoryType.Lasso,
                 AnalyticsWorkflowType.AW_UNDEFINED
             );
             analyticsViewModel.UIViewType = AnalyticsUIViewType.QUICK_ACTION_OPTION_PREVIEW;
