@@ -610,8 +610,8 @@ namespace GeminiAppUICommon
             bool isLayersMobilityUIReleased = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Transform;
             TransformSubToolType transformSubToolType = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedTransformSubTool());
             // Outside the transform tool the minimum size always applies; inside it, only for an
-            // affine transform on the Transform sub-tool.
-            if (!isLayersMobilityUIReleased || (transform.isAffine() && transformSubToolType == TransformSubToolType.Transform))
+            // affine transform on the scale-and-rotate sub-tool.
+            if (!isLayersMobilityUIReleased || (transform.isAffine() && transformSubToolType == TransformSubToolType.scaleAndRotate))
                 SetBoundingBoxSize(transform);
 
             // The lollipop tip follows the outline after any padding, perspective bounds or
@@ -621,7 +621,7 @@ namespace GeminiAppUICommon
 
             // The rotation readout is positioned before the angle is read so it sits on the
             // current centroid.
-            if (transform.isAffine() && transformSubToolType == TransformSubToolType.Transform)
+            if (transform.isAffine() && transformSubToolType == TransformSubToolType.scaleAndRotate)
             {
                 CreateRotationHUDPopup();
                 double angle = _boundingBoxOverlayBridge.GetRotationAngleInDegrees();
@@ -730,7 +730,7 @@ namespace GeminiAppUICommon
             }
             BridgeTransformConstraint tc = _boundingBoxOverlayBridge.GetTransformConstraint();
             float strokeWidth = _bridgeContainer.GridViewBridge(bridge => bridge.IsGridEnabled()) ? 2.0f : 1.0f;
-            if (tc == BridgeTransformConstraint.horizontal)
+            if (tc == BridgeTransformConstraint.xAxis)
             {
                 // The constraint line runs from 0 to 3000 in view pixels through the centroid.
                 _boundingBoxOverlayBridge.DrawLine(0f,
@@ -740,7 +740,7 @@ namespace GeminiAppUICommon
                        ref _constraintLineColor,
                        strokeWidth);
             }
-            else if (tc == BridgeTransformConstraint.vertical)
+            else if (tc == BridgeTransformConstraint.yAxis)
             {
                 _boundingBoxOverlayBridge.DrawLine((float)_centroid.X,
                                                0f,
@@ -991,7 +991,7 @@ namespace GeminiAppUICommon
 
             // The primary touch modifier replaces the snapping step even when rotation snapping is
             // turned off in settings.
-            if (_bridgeContainer.ToolsBridge(bridge => bridge.GetTouchModifierState()) == TouchModifierStateType.PRIMARY)
+            if (_bridgeContainer.ToolsBridge(bridge => bridge.GetTouchModifierState()) == TouchModifierStateType.PrimaryActive)
             {
                 angleSnappingPoints = _boundingBoxOverlayBridge.GetPrimaryModifierRotationSnappingAngle();
             }

@@ -196,7 +196,7 @@ namespace GeminiAppUICommon
                 this.BrushName = newName;
             };
 
-            customDialog.ShowDialogAfterDelay();
+            customDialog.ShowDialogAfterDelay(0);
 
             return customDialog;
         }

@@ -1818,7 +1818,7 @@ namespace GeminiAppUICommon
                 bridge.ToolChangedEvent += OnToolSelected;
                 _bridgeContainer.StencilViewContainerBridge(stencilBridge => stencilBridge.StencilDrawingModeChangedEvent += StencilDrawingModeChanged);
                 _bridgeContainer.GridViewBridge(gridBridge => gridBridge.GridEditModeChangedEvent += OnGridEditModeChanged);
-                bridge.SetTouchModifierState(TouchModifierStateType.TouchModifierStateOff, false);
+                bridge.SetTouchModifierState(TouchModifierStateType.NoneActive, false);
                 // All three tool fields start at the current tool, so the first change has a valid
                 // previous tool.
                 _currSelectedTool = bridge.SelectedToolType;

@@ -338,14 +338,14 @@ namespace GeminiAppUICommon
         }
 
         /// <summary>
-        /// Index 0 is labelled "High" but maps to ACPLLoggingLevel.Heavy. Any out-of-range index
+        /// Index 0 (labelled "High") maps to ACPLLoggingLevel.High. Any out-of-range index
         /// turns logging off.
         /// </summary>
         private ACPLLoggingLevel GetACPLLogLevel(int level)
         {
             switch (level)
             {
-                case 0: return ACPLLoggingLevel.Heavy;
+                case 0: return ACPLLoggingLevel.High;
                 case 1: return ACPLLoggingLevel.Medium;
                 case 2: return ACPLLoggingLevel.Off;
             }

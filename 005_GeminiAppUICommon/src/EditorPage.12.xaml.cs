@@ -485,7 +485,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             {
                 return bridge.GetTouchModifierState();
             });
-        if (state == TouchModifierStateType.Off)
+        if (state == TouchModifierStateType.NoneActive)
         {
             _touchModifier.SetLockedOn(true);
             _bridgeContainer.KeyboardShortcutBridge(bridge =>

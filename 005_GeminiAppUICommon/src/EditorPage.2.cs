@@ -598,9 +598,9 @@ namespace GeminiAppUICommon
             _touchModifier.ModifierPositionEvent -= ModifierPositionEventHandler;
             _touchModifier.ModifierMovedEvent -= ModifierMovedEventHandler;
             _touchModifier = null;
-            // After unloading, the tool modifier state returns to Default so no held modifier
+            // After unloading, the tool modifier state returns to NoneActive so no held modifier
             // remains in effect without its control.
-            _bridgeContainer.ToolsBridge(delegate (ToolsBridge bridge) { bridge.SetTouchModifierState(TouchModifierStateType.Default, false); });
+            _bridgeContainer.ToolsBridge(delegate (ToolsBridge bridge) { bridge.SetTouchModifierState(TouchModifierStateType.NoneActive, false); });
         }
 
         #endregion

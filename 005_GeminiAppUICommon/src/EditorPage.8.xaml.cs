@@ -665,11 +665,11 @@ public sealed partial class EditorPage :
 
     private void UpdateEditInProgress()
     {
-        // Only a Stroke edit counts. Other edit types leave panels interactive.
+        // Only a stroking edit counts. Other edit types leave panels interactive.
         bool isStrokeInprogress = _bridgeContainer.EditStateBridge(bridge =>
         {
             return bridge.EditTypeInProgress();
-        }) == EditType.Stroke;
+        }) == EditType.Stroking;
 
         if (_isStrokeInProgress != isStrokeInprogress)
         {

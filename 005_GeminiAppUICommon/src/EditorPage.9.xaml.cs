@@ -327,9 +327,9 @@ namespace GeminiAppUICommon
                 case ModifierState.None:
                     return TouchModifierStateType.NoneActive;
                 case ModifierState.TouchModifierStateAlt:
-                    return TouchModifierStateType.TouchModifierStateAltType;
+                    return TouchModifierStateType.SecondaryActive;
                 case ModifierState.TouchModifierStateShift:
-                    return TouchModifierStateType.TouchModifierStateShiftType;
+                    return TouchModifierStateType.PrimaryActive;
                 default:
                     return TouchModifierStateType.NoneActive;
             }
@@ -341,9 +341,9 @@ namespace GeminiAppUICommon
             {
                 case TouchModifierStateType.NoneActive:
                     return ModifierState.None;
-                case TouchModifierStateType.TouchModifierStateAltType:
+                case TouchModifierStateType.SecondaryActive:
                     return ModifierState.TouchModifierStateAlt;
-                case TouchModifierStateType.TouchModifierStateShiftType:
+                case TouchModifierStateType.PrimaryActive:
                     return ModifierState.TouchModifierStateShift;
                 default:
                     return ModifierState.None;

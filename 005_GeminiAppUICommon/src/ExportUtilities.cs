@@ -387,11 +387,11 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel createExportPSDAnalyticsViewData()
         {
             AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(
-                AnalyticsEventType.kSubmit,
+                AnalyticsEventType.Click,
                 AnalyticsSubcategoryType.ExportAs,
                 AnalyticsWorkflowType.Share
             );
-            viewDataModel.UIViewType = AnalyticsUIViewType.kSubmit; ;
+            viewDataModel.UIViewType = AnalyticsUIViewType.Button;
             return viewDataModel;
         }
        

@@ -230,15 +230,14 @@ namespace GeminiAppUICommon
         public event ExportBackButtonClickHandler BackButtonClicked;
 
         /// <summary>
-        /// fileFormatIndex must be 0 to 3; any other value throws when indexing _exportFormatTypes.
+        /// fileFormatIndex is the position in _exportFormatTypes (0 to 3), passed on as the format.
         /// </summary>
         public void ExportButtonClick(
             string fileName,
             int fileFormatIndex,
             ExportAsFileQuality fileQuality)
         {
-            var fileType = _exportFormatTypes[fileFormatIndex];
-            this.ExportButtonClicked?.Invoke(fileName, fileType, fileQuality);
+            this.ExportButtonClicked?.Invoke(fileName, fileFormatIndex, fileQuality);
         }
 
         public void BackButtonClick()

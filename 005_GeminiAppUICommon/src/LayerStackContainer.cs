@@ -2431,7 +2431,7 @@ namespace GeminiAppUICommon
 
             bool isShiftTouchModifierOn = _bridgeContainer.ToolsBridge((bridge) =>
             {
-                return bridge.GetTouchModifierState() == TouchModifierStateType.ShiftStateTouchModifier;
+                return bridge.GetTouchModifierState() == TouchModifierStateType.PrimaryActive;
             });
 
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
@@ -2544,7 +2544,7 @@ namespace GeminiAppUICommon
 
             bool isShiftTouchModifierOn = _bridgeContainer.ToolsBridge((bridge) =>
             {
-                return bridge.GetTouchModifierState() == TouchModifierStateType.ShiftStateTouchModifier;
+                return bridge.GetTouchModifierState() == TouchModifierStateType.PrimaryActive;
             });
 
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
@@ -2641,11 +2641,11 @@ namespace GeminiAppUICommon
                 return bridge.GetTouchModifierState();
             });
 
-            bool isShiftTouchModifierOn = touchModifier == TouchModifierStateType.ShiftStateTouchModifier;
+            bool isShiftTouchModifierOn = touchModifier == TouchModifierStateType.PrimaryActive;
 
             bool isAltTouchModifierOn = _bridgeContainer.ToolsBridge((bridge) =>
             {
-                return bridge.GetTouchModifierState() == TouchModifierStateType.AltStateTouchModifier;
+                return bridge.GetTouchModifierState() == TouchModifierStateType.SecondaryActive;
             });
 
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
@@ -2747,7 +2747,7 @@ namespace GeminiAppUICommon
                 return bridge.GetTouchModifierState();
             });
 
-            bool isShiftTouchModifierOn = touchModifier == TouchModifierStateType.ShiftStateTouchModifier;
+            bool isShiftTouchModifierOn = touchModifier == TouchModifierStateType.PrimaryActive;
 
             LayerBridge layer = _bridgeContainer.LayersBridge((bridge) =>
             {

@@ -25,7 +25,7 @@ namespace GeminiAppUICommon
             Unloaded += PremiumFeaturesContainerUnloaded;
             // Reported at construction, not on Loaded, so the count covers containers built even
             // if never shown.
-            SendAnalyticEvent(AnalyticsEventType.Open, AnalyticsSubEventType.Default, AnalyticsUIViewType.Page);
+            SendAnalyticEvent(AnalyticsEventType.Open, AnalyticsSubEventType.None, AnalyticsUIViewType.Page);
         }
 
         private void PremiumFeaturesContainerLoaded(object sender, RoutedEventArgs e)

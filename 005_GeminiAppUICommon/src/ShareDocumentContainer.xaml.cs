@@ -89,7 +89,7 @@ namespace GeminiAppUICommon
             // Moves the popup so its top lines up with the bottom of the top bar rather than the
             // anchor's bottom edge. For example, with a top bar of 48, an anchor at Y 4 and height
             // 40, the offset is 48 - 44 = 4.
-            double verticalOffset = _topBarHeight - (anchorElement.GetCoordinatesWRTPage().Y + anchorElement.ActualHeight);
+            double verticalOffset = _topBarHeight - (XamlUtils.GetCoordinatesWRTPage(anchorElement).Y + anchorElement.ActualHeight);
             AthenaPopup popup = new AthenaPopup(
                 anchorElement as Control,
                 SpectrumPopoverAnimation.OpacityOnly)

@@ -200,7 +200,7 @@ namespace GeminiAppUICommon
         {
             // The toast ignores clicks and does not close when the user clicks elsewhere, so it
             // never takes input from the page.
-            return new AthenaPopup(placementTargetIn : null, SpectrumPopoverAnimation.None) 
+            return new AthenaPopup(pivotFocusElement : null, SpectrumPopoverAnimation.None) 
                 { LightDismissalOption = false, SetTransparentStyle = true, HitTestVisible = false };
         }
 
