@@ -382,7 +382,7 @@ namespace GeminiAppUICommon
             try
             {
                 _webViewLoadProgressSpinner = ProgressIndicatorDialog.GetIndeterministicProgressIndicatorWithDialog(LocalizationUtils.GetLocalizedString("GEM_LOADING_TERMS_OF_USE_UWP"), null, false);
-                _webViewLoadProgressSpinner.ShowDialogAfterDelay();
+                _webViewLoadProgressSpinner.ShowDialogAfterDelay(0);
             }
             catch (Exception exception)
             {

@@ -698,7 +698,7 @@ namespace GeminiAppUICommon
             double verticalOffset = rootCoordinates.Y - anchorCoordinates.Y;
 
             // instantiate appropriate gemini_ui to present as content in popup
-            AthenaPopup morePopup = new AthenaPopup()
+            AthenaPopup morePopup = new AthenaPopup(pivotFocusElement: null)
             {
                 PopupContent = moreSelectionOptionsViewContainer,
                 Padding = new Thickness(0, 0, 0, 0),

@@ -599,7 +599,7 @@ namespace GeminiAppUICommon
             // The popup takes its height from the side panel and is placed at the panel's offset,
             // so it covers the same area.
             container.Height = _taskbarPanelView.ActualHeight;
-            GeminiPopup geminiPopup = new GeminiPopup(new AthenaPopup()
+            GeminiPopup geminiPopup = new GeminiPopup(new AthenaPopup(pivotFocusElement: null)
             {
                 PopupVerticalAlignment = PopupVerticalAlignment.Top,
                 PopupHorizontalAlignment = PopupHorizontalAlignment.Right,

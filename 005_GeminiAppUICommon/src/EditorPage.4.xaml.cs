@@ -471,7 +471,7 @@ namespace GeminiAppUICommon
                 _customDialog.Content = _renameDialog;
                 _renameDialog.CancelActionEvent += new CancelAcionEventHandler(HideRenameDialog);
                 _renameDialog.RenameAssetEvent += new RenameAssetEventHandler(RenameDocumentWithName);
-                _customDialog.ShowDialogAfterDelay();
+                _customDialog.ShowDialogAfterDelay(0);
             }
         }
 

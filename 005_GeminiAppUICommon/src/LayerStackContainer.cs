@@ -2357,7 +2357,7 @@ namespace GeminiAppUICommon
                 , this._topBarHeight);
 
             // This causes popup to float above the Athena panel.
-            var popupMoreLayerActions = new AthenaPopup()
+            var popupMoreLayerActions = new AthenaPopup(pivotFocusElement: null)
             {
                 PopupContent = layerActionsViewContainer,
                 PopupAnimation = _popupAnimation,

@@ -89,17 +89,17 @@ namespace GeminiAppUICommon {
         }
 
         private void AddConstraintsToChildElements() {
-            _shapesView.SetAlignLeftWithPanel(true);
-            _shapesView.SetAlignRightWithPanel(true);
-            _shapesView.SetAlignTopWithPanel(true);
+            RelativePanel.SetAlignLeftWithPanel(_shapesView, true);
+            RelativePanel.SetAlignRightWithPanel(_shapesView, true);
+            RelativePanel.SetAlignTopWithPanel(_shapesView, true);
 
-            _blankViewToCoverHeight.SetAlignLeftWithPanel(true);
-            _blankViewToCoverHeight.SetAlignRightWithPanel(true);
-            _blankViewToCoverHeight.SetBelow(_shapesView);
+            RelativePanel.SetAlignLeftWithPanel(_blankViewToCoverHeight, true);
+            RelativePanel.SetAlignRightWithPanel(_blankViewToCoverHeight, true);
+            RelativePanel.SetBelow(_blankViewToCoverHeight, _shapesView);
 
-            _shapesFooterView.SetAlignLeftWithPanel(true);
-            _shapesFooterView.SetAlignRightWithPanel(true);
-            _shapesFooterView.SetAlignBottomWithPanel(true);
+            RelativePanel.SetAlignLeftWithPanel(_shapesFooterView, true);
+            RelativePanel.SetAlignRightWithPanel(_shapesFooterView, true);
+            RelativePanel.SetAlignBottomWithPanel(_shapesFooterView, true);
         }
 
         private void ShapesViewContainerLoaded(object sender, RoutedEventArgs e) {
