@@ -307,10 +307,10 @@ namespace GeminiAppUICommon
 
                     // Animating the toolbars back to their original positions.
                     storyboard.AddNewDoubleAnimationToStoryboard(fromValue: ((TranslateTransform)_toolBarContainer.RenderTransform).X, toValue: 0,
-                                                                        duration: 200, target: _toolBarContainer.RenderTransform, propertyPath: "X");
+                                                                        durationInMilliSeconds: 200, target: _toolBarContainer.RenderTransform, targetProperty: "X");
 
                     storyboard.AddNewDoubleAnimationToStoryboard(fromValue: ((TranslateTransform)_toolBarOption.RenderTransform).X, toValue: 0,
-                                                                        duration: 200, target: _toolBarOption.RenderTransform, propertyPath: "X");
+                                                                        durationInMilliSeconds: 200, target: _toolBarOption.RenderTransform, targetProperty: "X");
 
                     AddAnimationForShowingTaskbarPanel(storyboard);
 
@@ -451,11 +451,11 @@ namespace GeminiAppUICommon
                         double to = _isLeftToolbar ? -_taskbarPanelView.Width : _taskbarPanelView.Width;
 
                         storyboard.AddNewDoubleAnimationToStoryboard(
-                            from: translation.X,
-                            to: to,
-                            duration: 200,
+                            fromValue: translation.X,
+                            toValue: to,
+                            durationInMilliSeconds: 200,
                             target: translation,
-                            propertyPath: "X"
+                            targetProperty: "X"
                         );
                     }
 

@@ -695,7 +695,7 @@ namespace GeminiAppUICommon
                 _panelHorizontalAlignment,
                 _popupAnimation
             ) = ToolsOptionPopupConfiguration.SetPopupConfiguration(
-                anchor: _precisionView.GetGuidesView().GetGridSpacingParent(), true);
+                sender: _precisionView.GetGuidesView().GetGridSpacingParent(), true);
 
             _spacingNumericKeypadContainer.
                 ShowNumericKeypadAndKeepAnchorHitTestDisabled(
@@ -764,7 +764,7 @@ namespace GeminiAppUICommon
                 _panelHorizontalAlignment,
                 _popupAnimation
             ) = ToolsOptionPopupConfiguration.SetPopupConfiguration(
-                anchor: _precisionView.GetGuidesView().GetGridOpacityParent(), true);
+                sender: _precisionView.GetGuidesView().GetGridOpacityParent(), true);
 
             _opacityNumericKeypadContainer.
                 ShowNumericKeypadAndKeepAnchorHitTestDisabled(

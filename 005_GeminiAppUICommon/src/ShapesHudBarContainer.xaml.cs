@@ -31,7 +31,7 @@ namespace GeminiAppUICommon
             _actionUtils = new ShapeActionUtils();
             // Collapses bursts of layer and selection events into one refresh. Only a call at
             // least 0.1 s after the last one runs UpdateSelectionBarViewStateAsync.
-            _shapeHudBarDebouncer = new DebounceDispatcher(debounceTimeSec: 0.1, UpdateSelectionBarViewStateAsync);
+            _shapeHudBarDebouncer = new DebounceDispatcher(interval: 0.1, UpdateSelectionBarViewStateAsync);
             // Subscriptions are made on Loaded and removed on Unloaded so each load/unload cycle
             // pairs up. Subscribing in the constructor would stack handlers if the control is
             // loaded again.

@@ -301,7 +301,7 @@ namespace GeminiAppUICommon
 
         private void ShowColorPaletteGenerationProgressSpinnerDialog()
         {
-            _colorPaletteGenerationProgressSpinner = ProgressIndicatorDialog.GetIndeterministicProgressIndicatorWithDialog(GetLocalizedString("GEM_COLOR_PALETTE_GENERATION_VIEW_LABEL"), cancelHandler: null);
+            _colorPaletteGenerationProgressSpinner = ProgressIndicatorDialog.GetIndeterministicProgressIndicatorWithDialog(GetLocalizedString("GEM_COLOR_PALETTE_GENERATION_VIEW_LABEL"), ProgressSpinnerCancelEvent: null);
 
             DialogManager.GetInstance().ShowAsync(_colorPaletteGenerationProgressSpinner);
         }
@@ -599,8 +599,8 @@ namespace GeminiAppUICommon
                     // opens on the side away from the screen edge: to the right for a left
                     // toolbar, to the left for a right toolbar.
                     DockTypePanelProperties panelProperties = new DockTypePanelProperties(new PanelInitialAlignmentProperties((spectrumTool.Parent as Grid).Children[0], false,
-                        horizontalAlignment: _isLeftToolbar ? PanelHorizontalAlignment.Right : PanelHorizontalAlignment.Left, 
-                        verticalAlignment: PanelVerticalAlignment.Center, 
+                        panelHorizontalAlignment: _isLeftToolbar ? PanelHorizontalAlignment.Right : PanelHorizontalAlignment.Left, 
+                        panelVerticalAlignment: PanelVerticalAlignment.Center, 
                         horizontalOffset: _popupHorizontalOffset, verticalOffset: 0, popupAnimation: _popupAnimation), 
                         PanelType.DockableThumbnail,
                         brushesViewContainer, spectrumTool.Parent as FrameworkElement); // Show UI
