@@ -157,30 +157,30 @@ namespace GeminiAppUICommon
         private void SendAnalyticsForManageBrush(gemini_uwp_bridge.ToolType selectedTool)
         {
             AnalyticsSubcategoryType analyticSubCategory = AnalyticsSubcategoryType.None;
-            AnalyticsSubEventType AnalyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_NONE;
-            AnalyticsContentCategoryType AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_NONE;
+            AnalyticsSubEventType AnalyticsSubEventType = AnalyticsSubEventType.None;
+            AnalyticsContentCategoryType AnalyticsContentCategoryType = AnalyticsContentCategoryType.None;
             switch (selectedTool)
             {
                 case gemini_uwp_bridge.ToolType.PixelBrush:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_PIXELBRUSHPICKER;
-                    AnalyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSH_MANAGE_BRUSHES;
-                    AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_PIXELBRUSHES;
+                    analyticSubCategory = AnalyticsSubcategoryType.PixelBrush;
+                    AnalyticsSubEventType = AnalyticsSubEventType.ManagePixelBrushes;
+                    AnalyticsContentCategoryType = AnalyticsContentCategoryType.PixelBrush;
                     break;
 
                 case gemini_uwp_bridge.ToolType.SmudgeBrush:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_SMUDGEBRUSHPICKER;
-                    AnalyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_SMUDGE_MANAGE_BRUSHES;
-                    AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_SMUDGEBRUSHES;
+                    analyticSubCategory = AnalyticsSubcategoryType.SmudgeBrush;
+                    AnalyticsSubEventType = AnalyticsSubEventType.ManageSmudgeBrushes;
+                    AnalyticsContentCategoryType = AnalyticsContentCategoryType.SmudgeBrush;
                     break;
 
                 case gemini_uwp_bridge.ToolType.LiveBrush:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_LIVEBRUSHPICKER;
-                    AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_VECTORBRUSHES;
+                    analyticSubCategory = AnalyticsSubcategoryType.LiveBrush;
+                    AnalyticsContentCategoryType = AnalyticsContentCategoryType.VectorBrush;
                     return;
 
                 case gemini_uwp_bridge.ToolType.VectorBrush:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_VECTORBRUSHPICKER;
-                    AnalyticsContentCategoryType = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_VECTORBRUSHES;
+                    analyticSubCategory = AnalyticsSubcategoryType.VectorBrush;
+                    AnalyticsContentCategoryType = AnalyticsContentCategoryType.VectorBrush;
                     return;
             }
 
@@ -418,28 +418,28 @@ namespace GeminiAppUICommon
             switch (selectedToolType)
             {
                 case gemini_uwp_bridge.ToolType.PixelBrush:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_PIXELBRUSHPICKER;
+                    analyticSubCategory = AnalyticsSubcategoryType.PixelBrush;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSHPICKER;
                     break;
                 case gemini_uwp_bridge.ToolType.VectorBrush:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_VECTORBRUSHPICKER;
+                    analyticSubCategory = AnalyticsSubcategoryType.VectorBrush;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_VECTORBRUSHPICKER;
                     break;
                 case gemini_uwp_bridge.ToolType.LiveBrush:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_LIVEBRUSHPICKER;
+                    analyticSubCategory = AnalyticsSubcategoryType.LiveBrush;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_LIVEBRUSHPICKERTOOL;
                     break;
                 case gemini_uwp_bridge.ToolType.SmudgeBrush:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_SMUDGEBRUSHPICKER;
+                    analyticSubCategory = AnalyticsSubcategoryType.SmudgeBrush;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_SMUDGEBRUSHPICKER;
                     break;
                 case gemini_uwp_bridge.ToolType.Eraser:
-                    analyticSubCategory = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ERASERPICKER;
+                    analyticSubCategory = AnalyticsSubcategoryType.Eraser;
                     analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_ERASERPICKER;
                     break;
             }
 
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open, analyticsSubEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_LIBRARYMANAGEMENT)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open, analyticsSubEventType, analyticSubCategory, AnalyticsWorkflowType.BrushManagement)
             {
                 ContentId = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushID()),
                 ContentName = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushName()),
@@ -1026,27 +1026,27 @@ namespace GeminiAppUICommon
                 switch (toolType)
                 {
                     case ToolType.PixelBrush:
-                        subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_PIXELBRUSHPICKER;
+                        subCategoryType = AnalyticsSubcategoryType.PixelBrush;
                         break;
 
                     case ToolType.SmudgeBrush:
-                        subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_SMUDGEBRUSHPICKER;
+                        subCategoryType = AnalyticsSubcategoryType.SmudgeBrush;
                         break;
 
                     case ToolType.LiveBrush:
-                        subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_LIVEBRUSHPICKER;
+                        subCategoryType = AnalyticsSubcategoryType.LiveBrush;
                         break;
 
                     case ToolType.VectorBrush:
-                        subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_VECTORBRUSHPICKER;
+                        subCategoryType = AnalyticsSubcategoryType.VectorBrush;
                         break;
 
                     default:
-                        subCategoryType = AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ERASERPICKER;
+                        subCategoryType = AnalyticsSubcategoryType.Eraser;
                         break;
                 }
 
-                AnalyticsViewDataModel analyticModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, subCategoryType, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_LIBRARYMANAGEMENT);
+                AnalyticsViewDataModel analyticModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, subCategoryType, AnalyticsWorkflowType.BrushManagement);
                 analyticModel.UIViewType = AnalyticsUIViewType.ANALYTICS_UIVIEWTYPE_MAINTRAY;
                 brushItem.priorityLoadBrush(true /*async_*/, analyticModel);
             }
