@@ -104,6 +104,12 @@ namespace GeminiAppUICommon
             Content = _hostPanel;
         }
 
+        // EditorPage lists IComponentConnector; InitializeComponent above builds the tree in code
+        // and hooks its events itself, so there are no connection ids to connect.
+        public void Connect(int connectionId, object target) { }
+
+        public IComponentConnector GetBindingConnector(int connectionId, object target) => null;
+
         private static Binding CreateThemeBinding(string brushName)
         {
             // The path is resolved by name on the shared ThemeManager instance, so brushName must

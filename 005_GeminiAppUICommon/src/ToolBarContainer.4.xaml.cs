@@ -15,7 +15,6 @@ using Windows.Graphics.Imaging;
 using Windows.Storage;
 using Windows.Storage.FileProperties;
 using Microsoft.UI.Xaml.Media;
-using Adobe.SpectrumComponents.Controls.SpectrumTabs;
 using Windows.UI;
 using Microsoft.UI.Xaml.Media.Animation;
 using Microsoft.UI.Xaml.Shapes;
@@ -37,11 +36,6 @@ using UIPoint = gemini_ui.UIPoint;
 using UIRect = gemini_ui.UIRect;
 using Window = Microsoft.UI.Xaml.Window;
 using TOOL_FLOAT_Y_BUFFER = gemini_ui.ToolBarContainerHelper.TOOL_FLOAT_Y_BUFFER;
-using gemini_ui.compsupportview;
-using gemini_ui.launch;
-using gemini_ui.panel_manager;
-using gemini_ui.userassets;
-using gemini_ui.widgets.library;
 using ImportImagesPanelContainer = gemini_ui.ImportImagesPanelContainer;
 using OperatingSystemChecker = gemini_ui.OperatingSystemChecker;
 using Point = Windows.Foundation.Point;
@@ -100,6 +94,12 @@ namespace GeminiAppUICommon
             SetThemeBinding(_canvasBorder, Border.BorderBrushProperty, "SeparatorBrush");
             SetThemeBinding(_innerRect, Shape.FillProperty, "SpectrumBlue500Brush");
         }
+
+        // ToolBarContainer lists IComponentConnector; InitializeComponent above builds the tree in
+        // code, so there are no connection ids to connect.
+        public void Connect(int connectionId, object target) { }
+
+        public Microsoft.UI.Xaml.Markup.IComponentConnector GetBindingConnector(int connectionId, object target) => null;
 
         static void SetThemeBinding(FrameworkElement target, DependencyProperty property, string path)
         {
