@@ -245,36 +245,5 @@ namespace GeminiAppUICommon
         }
 
         #endregion
-
-        #region Progress indicator support
-
-        /// <summary>
-        /// Shows export progress as a fraction. For example, current 3 of total 12 gives 0.25.
-        /// </summary>
-        protected async void ShowExportProgressIndicatorForFrame(ulong current, ulong total)
-        {
-            FuncToExecute progressValueChanged = () =>
-            {
-                // The exact-type check skips subclasses of ProgressBarDialogContent and any other
-                // dialog content.
-                if (_progressIndicator is not null && _progressIndicator.Content.GetType() == typeof(ProgressBarDialogContent))
-                {
-                    ProgressBarDialogContent content = _progressIndicator.Content as ProgressBarDialogContent;
-                    if (content is not null)
-                    {
-                        // The division is in double, so a total of 0 gives NaN or Infinity rather
-                        // than throwing.
-                        content.ProgressValue = current / (double)total;
-                    }
-                }
-
-                return true;
-            };
-            DispatcherQueueObject disp = new DispatcherQueueObject();
-            Task task = disp.EnqueueInDispatcherQueue(DispatcherQueuePriority.High, progressValueChanged);
-            await task;
-        }
-
-        #endregion
     }
 }

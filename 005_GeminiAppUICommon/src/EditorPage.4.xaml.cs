@@ -88,10 +88,41 @@ namespace GeminiAppUICommon
             // and the method, so this removes the handler that was added in
             // SimplifyVectorLayersTapped.
             sender.FinishedEvent -= new FinishedEventHandler(this.SimplifyFinishedEventHandler);
-            sender.UpdateProgressCountEvent -= new UpdateProgressCountEventHandler(this.UpdateProgressEventHandler);
+            sender.UpdateProgressCountEvent -= new UpdateProgressCountEventHandler(this.ShowExportProgressIndicatorForFrame);
             HideProgressDialog();
             this.IsHitTestVisible = true;
         }
+
+        #region Progress indicator support
+
+        /// <summary>
+        /// Shows export progress as a fraction. For example, current 3 of total 12 gives 0.25.
+        /// </summary>
+        protected async void ShowExportProgressIndicatorForFrame(ulong current, ulong total)
+        {
+            FuncToExecute progressValueChanged = () =>
+            {
+                // The exact-type check skips subclasses of ProgressBarDialogContent and any other
+                // dialog content.
+                if (_progressIndicator is not null && _progressIndicator.Content.GetType() == typeof(ProgressBarDialogContent))
+                {
+                    ProgressBarDialogContent content = _progressIndicator.Content as ProgressBarDialogContent;
+                    if (content is not null)
+                    {
+                        // The division is in double, so a total of 0 gives NaN or Infinity rather
+                        // than throwing.
+                        content.ProgressValue = current / (double)total;
+                    }
+                }
+
+                return true;
+            };
+            DispatcherQueueObject disp = new DispatcherQueueObject();
+            var task = disp.EnqueueInDispatcherQueue(DispatcherQueuePriority.High, progressValueChanged);
+            await task;
+        }
+
+        #endregion
 
         /// <summary>
         /// The menu item is enabled only while the layers bridge reports a valid session. The
@@ -113,11 +144,11 @@ namespace GeminiAppUICommon
         public async void SimplifyVectorLayersTapped()
         {
             AsyncProgressBridge asyncProgress = new AsyncProgressBridge(canReportProgress: true);
-            asyncProgress.UpdateProgressCountEvent += new UpdateProgressCountEventHandler(this.UpdateProgressEventHandler);
+            asyncProgress.UpdateProgressCountEvent += new UpdateProgressCountEventHandler(this.ShowExportProgressIndicatorForFrame);
             asyncProgress.FinishedEvent += new FinishedEventHandler(this.SimplifyFinishedEventHandler);
             ProgressIndicatorCancelHandler cancelHandler = () =>
             {
-                asyncProgress.CancelProgress(forceKillPlugin: true);
+                asyncProgress.CancelProgress(value: true);
             };
             ShowProgressBarDialogAsync(
                 LocalizationUtils.GetLocalizedString("GEM_SIMPLIFY_ACTIVITY_VIEW_LABEL"),
@@ -128,7 +159,7 @@ namespace GeminiAppUICommon
             await Task.Delay(50);
             _bridgeContainer.LayersBridge((bridge) =>
             {
-                bridge.SimplifyVectorLayers(asyncProgress: asyncProgress);
+                bridge.SimplifyVectorLayers(asyncProgressBridge: asyncProgress);
             });
         }
 
