@@ -245,7 +245,7 @@ namespace GeminiAppUICommon
             {
                 if (weakLessonContainer.TryGetTarget(out LessonContainer lessonContainer))
                 {
-                    lessonContainer.LoadLesson(update);
+                    lessonContainer.Show(update);
                 }
                 return true;
             };

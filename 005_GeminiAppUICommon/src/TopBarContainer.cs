@@ -696,7 +696,7 @@ namespace GeminiAppUICommon
 
             List<LinearDoubleKeyFrame> keyList = new List<LinearDoubleKeyFrame> { fromKeyframe, toKeyframe };
 
-            Storyboard storyboard = keyList.PerformKeyFrameAnimation(element, "FrameworkElement.Opacity", timeinSec * 1000);
+            Storyboard storyboard = AnimationExtensions.PerformKeyFrameAnimation(keyList, element, "FrameworkElement.Opacity", timeinSec * 1000);
             storyboard.Begin();
         }
 
