@@ -382,7 +382,7 @@ namespace GeminiAppUICommon
             try
             {
                 _webViewLoadProgressSpinner = ProgressIndicatorDialog.GetIndeterministicProgressIndicatorWithDialog(LocalizationUtils.GetLocalizedString("GEM_LOADING_TERMS_OF_USE_UWP"), null, false);
-                _webViewLoadProgressSpinner.ShowDialogAfterDelay();
+                _webViewLoadProgressSpinner.ShowDialogAfterDelay(0);
             }
             catch (Exception exception)
             {
@@ -823,7 +823,7 @@ namespace GeminiAppUICommon
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(
                                 AnalyticsEventType.LOGGING_FILE_EVENT,
                                 AnalyticsSubEventType.CANVAS_LOAD_FAILED,
-                                AnalyticsSubcategoryType.FILE,
+                                AnalyticsSubcategoryType.PreparingFile,
                                 AnalyticsWorkflowType.ANALYTICS_WORKFLOW_CLOSE_APP_WITH_STORAGE_UNAVAILABLE_DIALOG));
             
         }

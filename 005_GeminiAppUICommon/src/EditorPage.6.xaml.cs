@@ -8,68 +8,25 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media.Animation;
 using gemini_uwp_bridge;
 using gemini_ui;
-using gemini_uwp_bridge.bridge;
 using CommunityToolkit.WinUI.Controls;
 using CommunityToolkit.WinUI.UI.Controls;
 using Adobe.SpectrumComponents.Controls;
-using Adobe.SpectrumComponents.Data;
-using LearnPanelViewer;
 using CommunityToolkit.WinUI;
-using gemini_ui.ArtboardTool.ShareText.Views;
-using gemini_ui.Common.Animations;
-using gemini_ui.Core.AdditionalOption.Launcher;
-using gemini_ui.Core.AdditionalOption.Temproals;
-using gemini_ui.DocumentOperation;
-using gemini_ui.EditControls.UndoRedoControl.Logic;
-using gemini_ui.EditControls.UndoRedoControl.ViewModels;
-using gemini_ui.EditorPage.Util;
-using gemini_ui.EditorPage.Views;
-using gemini_ui.EditorPage.Views.Dialog;
-using gemini_ui.EditorPage.Views.EditableText;
-using gemini_ui.ImageSelectionTool;
-using gemini_ui.Invite;
-using gemini_ui.Menu.Helpers;
-using gemini_ui.TipManager;
-using gemini_ui.Views;
-using gemini_ui.ZoomState.ViewModels;
-using gemini_uwp_bridge.AccountImpl;
-using gemini_uwp_bridge.NotificationSystem;
-using gemini_uwp_bridge.TextEngine;
-using gemini_uwp_bridge.util;
-using gemini_ui.Core.ActionProvider.ArtFile;
-using gemini_uwp_bridge.UWPCore.Provider.Effects;
-using gemini_uwp_bridge.UWPCore.FreqSeparation;
-using gemini_ui.Viewport.Services;
-using gemini_ui.EffectsView.Logic;
-using gemini_ui.Components.Snackbar;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Markup;
 using Microsoft.UI.Xaml.Shapes;
 using Microsoft.UI.Xaml.Controls.Primitives;
-using Microsoft.InteractiveExperiences.Projection;
-using gemini_ui.EditControls.ContextProviders;
-using gemini_ui.Core.Util;
 using Windows.Storage.Streams;
 using Windows.Storage;
 using Windows.Foundation;
 using Windows.Graphics.Display;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Data;
-using Adobe.SpectrumComponents.Common;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Input;
 using Microsoft.UI.Xaml.Automation.Peers;
 using Windows.Storage.FileProperties;
-using gemini_ui.Gallery;
-using gemini_ui.TaskbarPanelView;
-using gemini_ui.EditorPanels.TaskbarPanel.LayerStack.Logic;
-using AIKitController.Controller.Common;
-using gemini_ui.EditControls.Generative.Views.ContextControl;
-using gemini_ui.PanelController;
-using ACTProjectControlSDK.Project.Management;
-using UwpUiCommon;
-using gemini_ui.EditorPage.Util.Model;
-using gemini_uwp_bridge.bridge.Camera_RnR;
+using static gemini_ui.TaskbarPanelView;
 
 namespace GeminiAppUICommon
 {
@@ -324,7 +281,7 @@ namespace GeminiAppUICommon
                 // check if custom save error code is there
                 if (error.ErrorCode == ErrorBridge.PSDDiskSpaceExhausted() || error.ErrorCode == ErrorBridge.PSDScratchSpaceExhausted())
                 {
-                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.LowStorageSave, (float)storageRequiredForSave, (float)storageAvailable, error);
+                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.LowOnStorageSaveHasFailed, (float)storageRequiredForSave, (float)storageAvailable, error);
                     ShowStorageRelatedSaveError(error, "", closeDoc, analyticsViewDataModel);
                     return;
                 }
@@ -343,12 +300,12 @@ namespace GeminiAppUICommon
             {
                 if (storageAvailable < 2)
                 {
-                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.NearLowStorageSave, (float)storageRequiredForSave, (float)storageAvailable, error);
+                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, (float)storageAvailable, error);
 
                     ShowStorageRelatedSaveError(error, "low-on-storage-save-has-failed", closeDoc, analyticsViewDataModel);
                     return;
                 }
-                SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.UnrecoverableSaveFailiure, (float)storageRequiredForSave, (float)storageAvailable, error);
+                SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, (float)storageAvailable, error);
 
                 ShowMiscSaveErrorDialog(error, closeDoc, analyticsViewDataModel);
                 return;
@@ -560,7 +517,7 @@ namespace GeminiAppUICommon
                 {
                     if (weakContainer.TryGetTarget(out var editorPage))
                     {
-                        editorPage.SendSaveHasFailedClickAnalyticsEvent(AnalyticsSubEventType.SaveAlertDiscardClose, contentType, (float)storageRequiredForSave, (float)storageAvailable);
+                        editorPage.SendSaveHasFailedClickAnalyticsEvent(AnalyticsSubEventType.Save, contentType, (float)storageRequiredForSave, (float)storageAvailable);
                         editorPage._saveErrorDialog.Hide();
                         editorPage._saveErrorDialog = null;
                         var asyncCloseBridge = new AsyncProgressBridge(false);

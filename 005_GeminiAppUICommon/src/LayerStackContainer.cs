@@ -2357,7 +2357,7 @@ namespace GeminiAppUICommon
                 , this._topBarHeight);
 
             // This causes popup to float above the Athena panel.
-            var popupMoreLayerActions = new AthenaPopup()
+            var popupMoreLayerActions = new AthenaPopup(pivotFocusElement: null)
             {
                 PopupContent = layerActionsViewContainer,
                 PopupAnimation = _popupAnimation,
@@ -2431,7 +2431,7 @@ namespace GeminiAppUICommon
 
             bool isShiftTouchModifierOn = _bridgeContainer.ToolsBridge((bridge) =>
             {
-                return bridge.GetTouchModifierState() == TouchModifierStateType.ShiftStateTouchModifier;
+                return bridge.GetTouchModifierState() == TouchModifierStateType.PrimaryActive;
             });
 
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
@@ -2544,7 +2544,7 @@ namespace GeminiAppUICommon
 
             bool isShiftTouchModifierOn = _bridgeContainer.ToolsBridge((bridge) =>
             {
-                return bridge.GetTouchModifierState() == TouchModifierStateType.ShiftStateTouchModifier;
+                return bridge.GetTouchModifierState() == TouchModifierStateType.PrimaryActive;
             });
 
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
@@ -2641,11 +2641,11 @@ namespace GeminiAppUICommon
                 return bridge.GetTouchModifierState();
             });
 
-            bool isShiftTouchModifierOn = touchModifier == TouchModifierStateType.ShiftStateTouchModifier;
+            bool isShiftTouchModifierOn = touchModifier == TouchModifierStateType.PrimaryActive;
 
             bool isAltTouchModifierOn = _bridgeContainer.ToolsBridge((bridge) =>
             {
-                return bridge.GetTouchModifierState() == TouchModifierStateType.AltStateTouchModifier;
+                return bridge.GetTouchModifierState() == TouchModifierStateType.SecondaryActive;
             });
 
             bool multiSelectLayerView = _bridgeContainer.LayersBridge((bridge) =>
@@ -2747,7 +2747,7 @@ namespace GeminiAppUICommon
                 return bridge.GetTouchModifierState();
             });
 
-            bool isShiftTouchModifierOn = touchModifier == TouchModifierStateType.ShiftStateTouchModifier;
+            bool isShiftTouchModifierOn = touchModifier == TouchModifierStateType.PrimaryActive;
 
             LayerBridge layer = _bridgeContainer.LayersBridge((bridge) =>
             {
@@ -3206,7 +3206,7 @@ namespace GeminiAppUICommon
 
         private AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation()
         {
-            var subcategory = AnalyticsSubcategoryType.LayerPanel_LayerTap;
+            var subcategory = AnalyticsSubcategoryType.Layer;
             var interactive = AnalyticsEventType.Click;
             var arrange = AnalyticsWorkflowType.LayerOperations;
 

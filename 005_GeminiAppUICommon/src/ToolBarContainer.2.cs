@@ -1,6 +1,5 @@
 using Adobe.SpectrumComponents.Controls;
 using gemini_ui;
-using gemini_ui.program_bar;
 using gemini_ui.tool_bar;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
@@ -33,21 +32,14 @@ using Windows.ApplicationModel;
 using Windows.Graphics.Imaging;
 using Windows.Storage.Streams;
 using Windows.Storage;
-using gemini_ui.NavigationItemPanel;
-using gemini_ui.TextView;
-using gemini_ui.precision_tool_bar;
-using gemini_ui.eyedropper;
 using System.Security.Policy;
 using Microsoft.UI.Xaml.Input;
 using WinRT;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using System.Security.Cryptography;
-using gemini_ui.document_list;
 using System.Windows;
-using Adobe.SpectrumComponents.Controls.Geometry;
 using Windows.UI.WindowManagement;
 using Size = Windows.Foundation.Size;
-using gemini_ui.color_panel;
 using CommunityToolkit.WinUI.UI.Controls;
 using RectangleType = Adobe.SpectrumComponents.Geometry.RectangleType;
 using double_rect = Adobe.SpectrumComponents.Geometry.double_rect;
@@ -476,7 +468,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
     /// </summary>
     static AnalyticsViewDataModel CreateAnalyticsViewDataModel(bool isLongPress)
     {
-        var analyticsSubCategory = AnalyticsSubcategoryType.kSubcategoryTouch;
+        var analyticsSubCategory = AnalyticsSubcategoryType.InputTouch;
         var analyticsEvent = AnalyticsEventType.kEventActivity;
 
         if (isLongPress) {
