@@ -710,10 +710,10 @@ namespace GeminiAppUICommon
                         switch (action)
                         {
                             case MoreActionItemTypeForDeletedAsset.Restore:
-                                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(_isFolder ? ToastUtils.CloudActionToastType.ToastTypeRestoreFolderError : ToastUtils.CloudActionToastType.ToastTypeRestoreDocumentError));
+                                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(_isFolder ? ToastUtils.CloudActionToastType.ToastTypeRestoreFolder : ToastUtils.CloudActionToastType.ToastTypeRestoreDocument));
                                 break;
                             case MoreActionItemTypeForDeletedAsset.PermanentlyDelete:
-                                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(_isFolder ? ToastUtils.CloudActionToastType.ToastTypePermanentlyDeleteFolderError : ToastUtils.CloudActionToastType.ToastTypePermanentlyDeleteDocumentError));
+                                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(_isFolder ? ToastUtils.CloudActionToastType.ToastTypePermanentlyDeleteFolder : ToastUtils.CloudActionToastType.ToastTypePermanentlyDeleteDocument));
                                 break;
                         }
                     }
