@@ -1783,6 +1783,21 @@ namespace GeminiAppUICommon
         }
 
         /// <summary>
+        /// Undoes the session subscriptions made in AttachToSession when the editor releases its views.
+        /// </summary>
+        public void DetachFromSession()
+        {
+            if (_bridgeContainer != null && _bridgeContainer.IsDocumentBridgePresent())
+            {
+                _bridgeContainer.ToolsBridge(bridge => bridge.ToolChangedEvent -= OnToolSelected);
+                _bridgeContainer.DocBridge(bridge => bridge.DocumentFormatChangedEvent -= OnDocumentFormatChanged);
+                _bridgeContainer.StencilViewContainerBridge(bridge => bridge.StencilDrawingModeChangedEvent -= StencilDrawingModeChanged);
+                _bridgeContainer.GridViewBridge(bridge => bridge.GridEditModeChangedEvent -= OnGridEditModeChanged);
+                _bridgeContainer.LayersBridge(bridge => bridge.LayerSelectionChangedEvent -= OnLayerSelectionChanged);
+            }
+        }
+
+        /// <summary>
         /// Detaches the previous document's session events before attaching a new document.
         /// </summary>
         public void AttachToSession(BridgeContainer bridgeContainer)

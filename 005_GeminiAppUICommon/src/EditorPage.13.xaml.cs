@@ -277,7 +277,7 @@ namespace GeminiAppUICommon
             if (_createGridSpinnerPopup == null)
             {
                 _createGridSpinnerPopup = PopupSpinner.ShowSpinnerForOperation(
-                    LocalizationUtils.GetLocalizedString("GEM_CREATING_GRID_VIEW_LABEL"));
+                    LocalizationUtils.GetLocalizedString("GEM_CREATING_GRID_VIEW_LABEL"), kTransformLoadingDialogDelay, null, null);
 
                 AsyncProgressBridge progressBridge = new AsyncProgressBridge(false);
                 progressBridge.FinishedEvent += CreateGridAsyncFinishedHandler;
@@ -373,6 +373,9 @@ namespace GeminiAppUICommon
 
         #region Initialize methods
 
+        // The press filter handed to the document bridge; ReleaseViews drops it.
+        private CanvasGestureShouldReceivePressFilter m_ignorePressOnLayerEdgeFilter;
+
         private bool InitializeViews()
         {
             // The canvas view must be attached to the session before it is sized and before the
@@ -394,12 +397,12 @@ namespace GeminiAppUICommon
             _bridgeContainer.DocBridge(bridge =>
                     {
                         // ReleaseViews clears this filter again.
-                        bridge.SetShouldReceivePressFilter(CanvasGestureShouldReceivePress);
+                        bridge.SetShouldReceivePressFilter(m_ignorePressOnLayerEdgeFilter = CanvasGestureShouldReceivePress);
                     });
 
             //show a spinner while we load the drawing
             _loadingDrawingSpinnerPopup = PopupSpinner.ShowSpinnerForOperation(
-                LocalizationUtils.GetLocalizedString("GEM_DOCUMENT_LOADING_DRAWING_TITLE"));
+                LocalizationUtils.GetLocalizedString("GEM_DOCUMENT_LOADING_DRAWING_TITLE"), kTransformLoadingDialogDelay, null, null);
 
             // hook up all of the event handlers for everything we need to handle on the middle host panel
             _canvasView.Opacity = 0.0;

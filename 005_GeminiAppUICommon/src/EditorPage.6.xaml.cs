@@ -494,7 +494,7 @@ namespace GeminiAppUICommon
                     editorPage.SendSaveHasFailedClickAnalyticsEvent(AnalyticsSubEventType.SaveAlertRetry, contentType, (float)storageRequiredForSave, (float)storageAvailable);
                     editorPage._saveErrorDialog.Hide();
                     editorPage._saveErrorDialog = null;
-                    editorPage.ShowDocumentOperationProgressIndicatorDialog(DocumentOperation.DocumentOperation.SaveAndClose);
+                    editorPage.ShowDocumentOperationProgressIndicatorDialog(DocumentOperation.SaveAndClose);
 
                     // A new progress bridge is made for each attempt. Its result comes back
                     // through SaveProgressFinished, so the same error routing and the same minimum
@@ -585,7 +585,7 @@ namespace GeminiAppUICommon
                                                                                         };
                                                                                         editorPage._saveErrorDialog.Hide();
                                                                                         editorPage._saveErrorDialog = null;
-                                                                                        ShowDocumentOperationProgressIndicatorDialog(DocumentOperation.DocumentOperation.SaveAndClose);
+                                                                                        ShowDocumentOperationProgressIndicatorDialog(DocumentOperation.SaveAndClose);
                                                                                         var asyncCloseBridge = new AsyncProgressBridge(false);
                                                                                         asyncCloseBridge.FinishedEvent += saveFinishedEventHandler;
                                                                                         asyncCloseBridge.UpdateProgressEvent += SaveProgressUpdateEventHandler;

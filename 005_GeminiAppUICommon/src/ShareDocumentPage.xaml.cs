@@ -568,7 +568,7 @@ namespace GeminiAppUICommon
             }
             catch(Exception exception)
             {
-                LogUtil.LogException((ErrorCodes)ErrorCodesNative.SHARE_DOCUMENT_PAGE_CS_ERROR, exception.Message);
+                LogUtil.LogException(ErrorCodes.ExportDocumentError, exception.Message);
             }
         }
 
