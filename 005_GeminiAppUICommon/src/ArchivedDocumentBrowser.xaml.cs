@@ -649,13 +649,13 @@ namespace GeminiAppUICommon
                     {
                         Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_RESTORE"), 
                         AutomationId =  "GEMOrganizerMoreMenuRestoreButton",
-                        ImageUri = AppIconResources.GetIcon((AppIconResources.APPICONS) GeminiAppIcons.ScreenReader.BackupRestoreCfolder4.Value)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_REVERT)
                     },
                     new SelectListOption()
                     {
                         Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_PERMANENTLY_DELETE"),
                         AutomationId =  "GEMOrganizerMoreMenuPermanentlyDeleteButton",
-                        ImageUri = AppIconResources.GetIcon((AppIconResources.APPICONS)GeminiAppIcons.ScreenReader.Deletecfolder07.Value)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_DELETE)
                     }
                 };
         }

@@ -1,4 +1,5 @@
 using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
+using Adobe.SpectrumComponents.Controls;
 using gemini_ui;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;

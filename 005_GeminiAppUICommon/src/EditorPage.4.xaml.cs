@@ -217,7 +217,7 @@ namespace GeminiAppUICommon
             {
                 if (_inviteInViewContainer == null)
                 {
-                    _inviteInViewContainer = new InviteInViewContainer(_bridgeContainer);
+                    _inviteInViewContainer = new InviteInViewContainer(_bridgeContainer, _bridgeContainer.DocBridge((bridge) => bridge.GetIndexOfCurrentAsset()));
                     _inviteInViewContainer.InviteInViewCloseButtonTappedHandler += InviteInViewClosed;
                 }
             }

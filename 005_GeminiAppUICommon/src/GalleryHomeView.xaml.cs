@@ -109,7 +109,7 @@ namespace GeminiAppUICommon
         public event ShowUpcomingFeaturesHandler ShowUpcomingFeaturesEvent;
         public event LiveStreamClickedHandler LiveStreamClickedEvent;
 
-        public GalleryHomeView(gemini_ui.IFormatPickerDataSource formatsDataSource, gemini_ui.IDocumentsDataSource documentsDataSource, string homeWhatsComingTitle, string homeWhatsComingSubtitle, string homeTourDescriptionForSketchDrawUser)
+        public GalleryHomeView(gemini_ui.IFormatPickerDataSource formatsDataSource, gemini_ui.IDocumentsDataSource documentsDataSource, string homeWhatsComingTitle, string homeWhatsComingSubtitle, string homeTourDescriptionForSketchDrawUser = null)
         {
             InitializeComponent();
             _homeWhatsComingTitle.Text = homeWhatsComingTitle;

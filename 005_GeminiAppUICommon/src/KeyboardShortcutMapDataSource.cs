@@ -14,6 +14,20 @@ namespace GeminiAppUICommon
         private KeyAction[][] _keyActionSections;
         private KeyboardShortcutWorkflow _workflow;
 
+        public KeyboardShortcutMapDataSource(KeyboardShortcutWorkflow workflow)
+        {
+            _workflow = workflow;
+            // One table a section: canvas view, tools and brush, edit, layers, document.
+            _keyActionSections = new KeyAction[][]
+            {
+                new[] { KeyAction.ZoomIn, KeyAction.ZoomOut, KeyAction.RotateCW, KeyAction.RotateCCW, KeyAction.FlipCanvasHorizontal, KeyAction.FlipCanvasVertical, KeyAction.ToggleFullScreen },
+                new[] { KeyAction.PixelBrush, KeyAction.LiveBrush, KeyAction.SmudgeBrush, KeyAction.VectorBrush, KeyAction.EraserTool, KeyAction.TransformMode, KeyAction.LassoTool, KeyAction.WandTool, KeyAction.FillTool, KeyAction.EyedropperTool, KeyAction.ToggleColorPicker, KeyAction.ToggleTM, KeyAction.SelectPreviouslyUsedBrush, KeyAction.IncreaseBrushSize, KeyAction.DecreaseBrushSize },
+                new[] { KeyAction.Undo, KeyAction.Redo, KeyAction.Cut, KeyAction.Copy, KeyAction.Paste, KeyAction.DeselectSelection, KeyAction.InvertSelection },
+                new[] { KeyAction.NewLayer, KeyAction.SelectPreviousLayer, KeyAction.SelectNextLayer, KeyAction.ToggleHideLayer, KeyAction.ToggleLockLayer, KeyAction.ClearLayer },
+                new[] { KeyAction.SaveDocument, KeyAction.QuickExport, KeyAction.PublishAndExport, KeyAction.NavigateHome },
+            };
+        }
+
         public List<List<KeyboardShortcutData>> GetKeyboardShortcutMap()
         {
             IList<KeyboardShortcutDefinition> keyboardShortcutDefinitions = KeyProcessor.Instance.KeyProcessorBridge.KeyboardShortcutDefinitions(_workflow);

@@ -225,7 +225,7 @@ namespace GeminiAppUICommon
             ColorPanelContainer.ColorPanelSource source = (ColorPanelContainer.ColorPanelSource)
                 (index + 1);
             _colorPanelContainer = new ColorPanelContainer(_bridgeContainer, _colorLibrariesBridge,
-                source, hasInheritColorCell: false);
+                source);
             _colorPanelContainer.ColorPanelClosedEvent +=
                 GridColorPanelContainerClosedEvent;
             var panelInitialAlignmentProperties = new PanelInitialAlignmentProperties(

@@ -161,7 +161,7 @@ namespace GeminiAppUICommon
             _toolBar = new ToolBar(Tools());
             _toolBar.VerticalAlignment = VerticalAlignment.Stretch;
             _hostGrid.Children.Add(_toolBar);
-            _colorWellContainer = new ColorWellContainer(_bridgeContainer, colorLibrariesBridge, _panelManager, isCanvasColorWell: true);
+            _colorWellContainer = new ColorWellContainer(_bridgeContainer, colorLibrariesBridge, _panelManager, animate: true);
             _colorWellContainer.Margin = new Thickness(0.0, 4.0, 0.0, 10.0);
             // Index 1 puts the colour well directly after the toolbar's first child.
             _toolBar.Children.Insert(1, _colorWellContainer);
