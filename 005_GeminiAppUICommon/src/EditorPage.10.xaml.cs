@@ -201,7 +201,7 @@ namespace GeminiAppUICommon
                         AddAnimationForHidingTaskBar(storyboard);
                         AddAnimationForHidingTaskbarPanel(storyboard);
                     }
-                    if (_toolBarOption.ToolsOptionState() != ToolBarOptionContainerState.EMPTY)
+                    if (_toolBarOption.ToolsOptionState() != ToolBarOptionContainer.State.None)
                     {
                         AddAnimationForHidingToolBarOptionContainer(storyboard);
                     }

@@ -511,7 +511,7 @@ namespace GeminiAppUICommon
                 RepositionLayerStackPanel(true, shiftX, true);
             }
 
-            if (_toolBarOption.ToolsOptionState() != ToolBarOptionStateHandler.ToolOptionState.Invisible)
+            if (_toolBarOption.ToolsOptionState() != ToolBarOptionContainer.State.None)
             {
                 AddAnimationForHidingToolBarOptionContainer(storyboard);
             }

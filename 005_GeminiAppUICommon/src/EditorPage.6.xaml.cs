@@ -69,8 +69,8 @@ namespace GeminiAppUICommon
                     editorPage.AddAnimationForShowingTaskBar(bottomReservedStoryboard);
                     editorPage.AddAnimationForShowingToolBar(bottomReservedStoryboard);
                     // The tool-options container is animated back only when a tool has options to
-                    // show. With ToolOptionState.None it stays hidden.
-                    if (editorPage._toolBarOption.ToolsOptionState() != gemini_ui.EditorPage.Views.Dialog.ToolOptionState.None)
+                    // show. With State.None it stays hidden.
+                    if (editorPage._toolBarOption.ToolsOptionState() != ToolBarOptionContainer.State.None)
                     {
                         editorPage.AddAnimationForShowingToolBarOptionContainer(bottomReservedStoryboard);
                     }

@@ -83,7 +83,8 @@ namespace GeminiAppUICommon
         public enum State
         {
             Docked,
-            Detached
+            Detached,
+            None
         }
 
         private static readonly DependencyProperty CanvasTopProperty =
@@ -267,9 +268,12 @@ namespace GeminiAppUICommon
             SetUpPlacementCoordinates();
         }
 
+        /// <summary>
+        /// None while the selected tool's options are hidden, else where the panel sits.
+        /// </summary>
         public State ToolsOptionState()
         {
-            return _currentState;
+            return _isHidden ? State.None : _currentState;
         }
 
         private void GridEditModeChanged(bool isGridEditMode)
