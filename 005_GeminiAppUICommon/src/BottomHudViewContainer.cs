@@ -500,7 +500,7 @@ namespace GeminiAppUICommon
                     var canEditSelectionContentsError = _bridgeContainer.LayersBridge(bridge => bridge.CanEditSelectionContents(editIsErase));
                     if (canEditSelectionContentsError.NoError())
                     {
-                        _bridgeContainer.ToolsBridge(bridge => { bridge.SelectionOptionToolSelected(SelectionOptionType.EDIT_SELECTION, this.CreateSelectionAnalyticsViewData()); });
+                        _bridgeContainer.ToolsBridge(bridge => { bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Erase, this.CreateSelectionAnalyticsViewData()); });
                     }
                     else
                     {

@@ -249,14 +249,14 @@ namespace GeminiAppUICommon
             var bpUiPopUp = new BrushMoveAndDuplicatePanel(bridgeContainer, brushItem, operationType);
 
             // Hook up the save callback.
-            bpUiPopUp.BrushMoveAndDuplicatePanelSaveBrushEvent += (BrushMoveAndDuplicatePanel panel, string brushName, string targetCollectionGuid, string targetCollectionName, bool embedColorInBrush) =>
+            bpUiPopUp.BrushMoveAndDuplicatePanelSaveBrushEvent += (object panel, string brushName, string targetCollectionGuid, string targetCollectionName, bool embedColorInBrush) =>
             {
                 sourceControl.Focus(FocusState.Programmatic);
                 ViewNotifications.Notify("HIDE_POPUP_NOTIFICATION", brushActionsPopup);
                 MoveOrDuplicateBrush(bridgeContainer, operationType, brushItem, brushName, targetCollectionGuid, targetCollectionName, embedColorInBrush, isUIFromBrushSettings);
             };
 
-            bpUiPopUp.BrushMoveAndDuplicatePanelCreateLibraryEvent += (BrushMoveAndDuplicatePanel panel, string brushName, bool embedColorInBrush) =>
+            bpUiPopUp.BrushMoveAndDuplicatePanelCreateLibraryEvent += (object panel, string brushName, bool embedColorInBrush) =>
             {
                 sourceControl.Focus(FocusState.Programmatic);
 

@@ -725,7 +725,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		_layerOpacityValueChanged = false;
 
         if (_bridgeContainer.LayersBridge(bridge => !bridge.BeginLayerOpacityValueChange(
-                    bridge.LayerSelection)))
+                    bridge.LayerSelection, false)))
         {
             _isLayerOpacityChangeInProgresss = false;
         }
@@ -1397,7 +1397,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			// Only update the layers panel view if we need to.
 			var opacityUpdated = _bridgeContainer.LayersBridge(bridge => 
 					opacity != MotionBridge.LayerForFrame(bridge.SelectedLayer).Opacity &&
-					!bridge.ContinueLayerOpacityValueChange(bridge.LayerSelection, opacity));
+					!bridge.ContinueLayerOpacityValueChange(bridge.LayerSelection, opacity, false));
 
 			if (opacityUpdated)
 			{
@@ -1448,14 +1448,14 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 				_bridgeContainer.LayersBridge(bridge =>
 					bridge.CompleteLayerOpacityValueChange(bridge.LayerSelection,
-						analyticsViewData));
+						analyticsViewData, false));
 
 				_layerOpacityValueChanged = false;
 			}
 			else
 			{
 				_bridgeContainer.LayersBridge(bridge => bridge.CancelLayerOpacityValueChange(
-					bridge.LayerSelection));
+					bridge.LayerSelection, false));
 			}
 
 			_isLayerOpacityChangeInProgresss = false;
@@ -1548,7 +1548,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 				var maskLayerSelection = new LayerSelection(maskLayer);
 				// Unlike layer opacity, the mask gesture is always committed, and it is committed
 				// with empty analytics data.
-				bridge.CompleteLayerOpacityValueChange(maskLayerSelection.bridge(), new AnalyticsViewDataModel());
+				bridge.CompleteLayerOpacityValueChange(maskLayerSelection.bridge(), new AnalyticsViewDataModel(), false);
 			}
 		});
     }
@@ -1565,7 +1565,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 				// Haptics fire only when the bridge accepts the value, and only at exactly 0 or
 				// 1.0.
-				if (bridge.ContinueLayerOpacityValueChange(maskLayerSelection.bridge(), maskDensity))
+				if (bridge.ContinueLayerOpacityValueChange(maskLayerSelection.bridge(), maskDensity, false))
 				{
 					var feedback = HapticFeedback.None;
 
@@ -1603,7 +1603,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			if (maskLayer != null)
 			{
 				var maskLayerSelection = new LayerSelection(maskLayer);
-				bridge.BeginLayerOpacityValueChange(maskLayerSelection.bridge());
+				bridge.BeginLayerOpacityValueChange(maskLayerSelection.bridge(), false);
 			}
 		});
 	}

@@ -221,7 +221,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
                 {
                     // One ToggleSelection request covers both directions; the engine decides
                     // whether to show or hide.
-                    bridge.SelectionOptionToolSelected(SelectionOptionType.ToggleSelection, CreateSelectionOptionsAnalyticsViewData());
+                    bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Hide, CreateSelectionOptionsAnalyticsViewData());
                 });
             }
         });

@@ -663,7 +663,7 @@ public sealed partial class ToolBarContainer : Canvas
         // Declared as null first so the handler can unsubscribe itself.
         FinishedEventHandler finishedEventHandler = null;
         finishedEventHandler = new FinishedEventHandler(
-            (panel, data) =>
+            (sender, finished, error) =>
             {
                 ToolType? toolType = null;
                 _bridgeContainer.ToolsBridge(bridge =>
@@ -726,8 +726,8 @@ public sealed partial class ToolBarContainer : Canvas
         _bridgeContainer.LayersBridge(bridge =>
       bridge.AddImageLayer(
           imagePath,
-          imageWidth,
-          imageHeight,
+          (uint)imageWidth,
+          (uint)imageHeight,
           asyncProgressBridge));
     }
 }
