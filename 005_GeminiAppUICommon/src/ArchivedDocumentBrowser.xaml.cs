@@ -649,13 +649,13 @@ namespace GeminiAppUICommon
                     {
                         Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_RESTORE"), 
                         AutomationId =  "GEMOrganizerMoreMenuRestoreButton",
-                        ImageUri = AppIconResources.GetIcon((AppIconResources.APPICONS) GeminiAppIcons.ScreenReader.BackupRestoreCfolder4.Value)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_REVERT)
                     },
                     new SelectListOption()
                     {
                         Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_PERMANENTLY_DELETE"),
                         AutomationId =  "GEMOrganizerMoreMenuPermanentlyDeleteButton",
-                        ImageUri = AppIconResources.GetIcon((AppIconResources.APPICONS)GeminiAppIcons.ScreenReader.Deletecfolder07.Value)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_DELETE)
                     }
                 };
         }
@@ -710,10 +710,10 @@ namespace GeminiAppUICommon
                         switch (action)
                         {
                             case MoreActionItemTypeForDeletedAsset.Restore:
-                                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(_isFolder ? ToastUtils.CloudActionToastType.ToastTypeRestoreFolderError : ToastUtils.CloudActionToastType.ToastTypeRestoreDocumentError));
+                                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(_isFolder ? ToastUtils.CloudActionToastType.ToastTypeRestoreFolder : ToastUtils.CloudActionToastType.ToastTypeRestoreDocument));
                                 break;
                             case MoreActionItemTypeForDeletedAsset.PermanentlyDelete:
-                                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(_isFolder ? ToastUtils.CloudActionToastType.ToastTypePermanentlyDeleteFolderError : ToastUtils.CloudActionToastType.ToastTypePermanentlyDeleteDocumentError));
+                                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(_isFolder ? ToastUtils.CloudActionToastType.ToastTypePermanentlyDeleteFolder : ToastUtils.CloudActionToastType.ToastTypePermanentlyDeleteDocument));
                                 break;
                         }
                     }
