@@ -29,7 +29,7 @@ namespace gemini_uwp_bridge
         /// keeps the first wrapper that gets stored and drops any made by a losing thread. It wraps
         /// _inner, falling back to NativeObject when _inner is null.
         /// </summary>
-        private global::System.IDisposable Make__lazy_global__System_IDisposable() => global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null) ?? _lazy_global__System_IDisposable;
+        private global::System.IDisposable Make__lazy_global__System_IDisposable() => global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null) ?? _lazy_global__System_IDisposable;
 
 
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgePublicNonVirtuals => _inner;

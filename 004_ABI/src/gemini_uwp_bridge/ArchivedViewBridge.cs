@@ -48,7 +48,7 @@ namespace gemini_uwp_bridge
             // that same instance.
             global::System.Threading.Interlocked.CompareExchange(
                 ref _lazy_global__System_ComponentModel_INotifyPropertyChanged,
-                (global::System.ComponentModel.INotifyPropertyChanged)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject),
+                (global::System.ComponentModel.INotifyPropertyChanged)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject),
                 null);
             return _lazy_global__System_ComponentModel_INotifyPropertyChanged;
         }

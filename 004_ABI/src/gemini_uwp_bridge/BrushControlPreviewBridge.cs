@@ -24,7 +24,7 @@ namespace gemini_uwp_bridge
             // Several threads may race to build the wrapper; CompareExchange keeps only the first
             // one stored, and the losing instance is dropped, so every caller gets back the same
             // stored object.
-            System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgePublicNonVirtuals => _inner;

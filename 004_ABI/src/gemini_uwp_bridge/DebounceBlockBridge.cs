@@ -27,7 +27,7 @@ namespace gemini_uwp_bridge
         {
             // The IDisposable view is built once over the native object. CompareExchange keeps the
             // first instance created if threads race, and the others are dropped.
-            System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IDebounceBlockBridgePublicNonVirtuals => _inner;

@@ -28,7 +28,7 @@ namespace gemini_uwp_bridge
             // Lazy creation can race between threads. CompareExchange stores only the first
             // object, so every caller gets the same one, and a losing thread's extra object is
             // dropped.
-            global::System.Threading.Interlocked.CompareExchange(ref this._lazy_global__System_IDisposable, (System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref this._lazy_global__System_IDisposable, (System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             // Read the field back rather than the local result, so a thread that lost the race
             // still returns the stored winner.
             return _lazy_global__System_IDisposable;

@@ -32,7 +32,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         private global::System.ComponentModel.INotifyPropertyChanged Make__lazy_global__System_ComponentModel_INotifyPropertyChanged()
         {
-            Interlocked.CompareExchange(ref _lazy_global__System_ComponentModel_INotifyPropertyChanged, (global::System.ComponentModel.INotifyPropertyChanged)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((IWinRTObject)this).NativeObject), null);
+            Interlocked.CompareExchange(ref _lazy_global__System_ComponentModel_INotifyPropertyChanged, (global::System.ComponentModel.INotifyPropertyChanged)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_ComponentModel_INotifyPropertyChanged;
         }
         private WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IImageItemDataPublicNonVirtuals => _inner;

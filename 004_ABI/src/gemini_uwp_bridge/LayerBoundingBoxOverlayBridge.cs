@@ -28,7 +28,7 @@ namespace gemini_uwp_bridge
         {
             // CompareExchange keeps only the first wrapper if two threads race here. A losing
             // thread's new wrapper is dropped, and both threads return the stored one.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
 

@@ -26,7 +26,7 @@ namespace gemini_uwp_bridge
         {
             // Only the first wrapper stored wins. A thread that loses the race drops its own
             // object, and every caller gets the one in the field.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             // This reads the field, not the local object, so concurrent callers all get the same
             // IDisposable wrapper.
             return _lazy_global__System_IDisposable;

@@ -171,7 +171,7 @@ namespace gemini_uwp_bridge
             // CompareExchange publishes the wrapper only when the field is still null. If two
             // threads race, both build a wrapper, one is kept, and both return the stored
             // instance, so every caller sees the same IDisposable.
-            Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner is not null ? _inner : ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner is not null ? _inner : ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
 

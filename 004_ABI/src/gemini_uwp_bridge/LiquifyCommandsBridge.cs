@@ -17,7 +17,7 @@ namespace gemini_uwp_bridge
 		    // Lazily wraps the native object for IDisposable. CompareExchange publishes only the
 		    // first wrapper built, so racing threads all get the same instance and the losers'
 		    // wrappers are dropped. Falls back to NativeObject when _inner is still null.
-		    global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+		    global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
 		    return _lazy_global__System_IDisposable;
 	    }
 	    private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ILiquifyCommandsBridgePublicNonVirtuals => _inner;

@@ -36,7 +36,7 @@ namespace gemini_uwp_bridge
         {
             // The null comparand means the field is written only while it is still unset. A value
             // already stored is never replaced.
-            System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             // Returns the field rather than the local object, because this thread's object may
             // have lost the race.
             return _lazy_global__System_IDisposable;

@@ -32,7 +32,7 @@ namespace gemini_uwp_bridge
 
         private INotifyPropertyChanged Make__lazy_global__System_ComponentModel_INotifyPropertyChanged()
         {
-            var wrapper = (INotifyPropertyChanged)(object)new SingleInterfaceOptimizedObject(typeof(INotifyPropertyChanged), _inner ?? ((IWinRTObject)this).NativeObject);
+            var wrapper = (INotifyPropertyChanged)(object)(object)new SingleInterfaceOptimizedObject(typeof(INotifyPropertyChanged), _inner ?? ((IWinRTObject)this).NativeObject);
             // Only the first wrapper is published. A thread that loses the race drops its own
             // wrapper and returns the stored one, so every caller shares one instance and one
             // subscription list.

@@ -662,4 +662,104 @@ namespace gemini_uwp_bridge
     internal interface __IToolsBridgeFactory
     {
     }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IBrushCollectionPosition))]
+    internal interface IBrushCollectionPosition
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IBrushControlPreviewBridge))]
+    internal interface IBrushControlPreviewBridge
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IBrushItemData))]
+    internal interface IBrushItemData
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IBrushLoadedArgs))]
+    internal interface IBrushLoadedArgs
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IBrushOutlineOverlayBridge))]
+    internal interface IBrushOutlineOverlayBridge
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IBrushPosition))]
+    internal interface IBrushPosition
+    {
+    }
+
+
+
+
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IHomeViewBridge))]
+    internal interface IHomeViewBridge
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IHomeViewBridgeProtected))]
+    internal interface IHomeViewBridgeProtected
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.IImageCollectionItemData))]
+    internal interface IImageCollectionItemData
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBatchDocumentCommandProgressBridgeProtectedNonVirtuals))]
+    internal interface __IBatchDocumentCommandProgressBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgeProtectedNonVirtuals))]
+    internal interface __ICloudUtilitiesBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImageLibrariesBridgeProtectedNonVirtuals))]
+    internal interface __IImageLibrariesBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImportAssetAsyncProgressBridgeProtectedNonVirtuals))]
+    internal interface __IImportAssetAsyncProgressBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILibraryDiscoveryBridgeProtectedNonVirtuals))]
+    internal interface __ILibraryDiscoveryBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IMotionBridgeProtectedNonVirtuals))]
+    internal interface __IMotionBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IMotionBridgeStatics))]
+    internal interface __IMotionBridgeStatics
+    {
+    }
 }

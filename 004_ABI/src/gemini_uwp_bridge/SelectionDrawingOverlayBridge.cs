@@ -20,7 +20,7 @@ namespace gemini_uwp_bridge
             // The IDisposable view is created lazily and only once via CompareExchange. It is
             // built over _inner, or over NativeObject if _inner is null, so Dispose acts on the
             // native object.
-            global::System.Threading.Interlocked.CompareExchange<global::System.IDisposable>(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange<global::System.IDisposable>(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
 

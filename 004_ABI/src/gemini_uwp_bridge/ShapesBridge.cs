@@ -30,7 +30,7 @@ namespace gemini_uwp_bridge
             // CompareExchange publishes the wrapper only if the field is still null, so racing
             // threads all end up returning the same instance; a losing thread's new object is
             // dropped.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), (_inner is not null) ? _inner : ((IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), (_inner is not null) ? _inner : ((IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
 

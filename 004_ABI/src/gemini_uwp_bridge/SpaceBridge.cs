@@ -36,7 +36,7 @@ namespace gemini_uwp_bridge
             // CompareExchange publishes only the first wrapper built. If two threads race, both
             // may build one, but the loser's is dropped and both return the stored instance, so
             // event handlers always attach to a single object.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_ComponentModel_INotifyPropertyChanged, (global::System.ComponentModel.INotifyPropertyChanged)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_ComponentModel_INotifyPropertyChanged, (global::System.ComponentModel.INotifyPropertyChanged)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_ComponentModel_INotifyPropertyChanged;
         }
         private global::WinRT.IObjectReference Make___objRef_global__Windows_Foundation_IStringable()

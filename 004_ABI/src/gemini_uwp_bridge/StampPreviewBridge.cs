@@ -46,7 +46,7 @@ namespace gemini_uwp_bridge
         {
             // CompareExchange keeps the first wrapper stored when two threads race, and the losing
             // instance is dropped, so callers always share one IDisposable view.
-            global::System.Threading.Interlocked.CompareExchange<global::System.IDisposable?>(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange<global::System.IDisposable?>(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable!;
         }
 

@@ -48,7 +48,7 @@ namespace gemini_uwp_bridge
         {
             // First writer wins; a wrapper built by a losing thread is discarded and callers share
             // the stored one.
-            global::System.Threading.Interlocked.CompareExchange<global::System.IDisposable?>(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange<global::System.IDisposable?>(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable!;
         }
 

@@ -34,7 +34,7 @@ namespace gemini_uwp_bridge
         {
             // CompareExchange stores a value only if the field is still null, so when threads
             // race, each may build a wrapper but all of them return the one that was stored first.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_ComponentModel_INotifyPropertyChanged, (global::System.ComponentModel.INotifyPropertyChanged)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_ComponentModel_INotifyPropertyChanged, (global::System.ComponentModel.INotifyPropertyChanged)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             // Reads the field back instead of returning the local instance, so every caller gets
             // the same stored wrapper even if this call lost the race.
             return _lazy_global__System_ComponentModel_INotifyPropertyChanged;
@@ -43,7 +43,7 @@ namespace gemini_uwp_bridge
         {
             // Same race-tolerant lazy initialisation as the property-changed wrapper: the first
             // stored wrapper wins and later ones are discarded.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_Collections_Specialized_INotifyCollectionChanged, (global::System.Collections.Specialized.INotifyCollectionChanged)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.Collections.Specialized.INotifyCollectionChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_Collections_Specialized_INotifyCollectionChanged, (global::System.Collections.Specialized.INotifyCollectionChanged)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.Collections.Specialized.INotifyCollectionChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_Collections_Specialized_INotifyCollectionChanged;
         }
 

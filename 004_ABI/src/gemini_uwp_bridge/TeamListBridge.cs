@@ -25,13 +25,13 @@ namespace gemini_uwp_bridge
         {
             // CompareExchange publishes only the first wrapper built; when threads race, the
             // losing instance is dropped and every caller reads back the one stored in the field.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_ComponentModel_INotifyPropertyChanged, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_ComponentModel_INotifyPropertyChanged, (global::System.ComponentModel.INotifyPropertyChanged)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.ComponentModel.INotifyPropertyChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_ComponentModel_INotifyPropertyChanged;
         }
         private global::System.Collections.Specialized.INotifyCollectionChanged _lazy_global__System_Collections_Specialized_INotifyCollectionChanged = null;
         private global::System.Collections.Specialized.INotifyCollectionChanged Make__lazy_global__System_Collections_Specialized_INotifyCollectionChanged()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_Collections_Specialized_INotifyCollectionChanged, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.Collections.Specialized.INotifyCollectionChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_Collections_Specialized_INotifyCollectionChanged, (global::System.Collections.Specialized.INotifyCollectionChanged)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.Collections.Specialized.INotifyCollectionChanged), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_Collections_Specialized_INotifyCollectionChanged;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ITeamListBridgePublicNonVirtuals => _inner;

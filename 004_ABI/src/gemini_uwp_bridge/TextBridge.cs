@@ -32,7 +32,7 @@ namespace gemini_uwp_bridge
             // Several threads may race to build the wrapper. CompareExchange stores the first one
             // and drops the rest. The method then returns the stored field rather than the local
             // it built, so every caller gets the same instance.
-            Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, ((global::System.IDisposable)new SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), (_inner ?? ((IWinRTObject)this).NativeObject))), null);
+            Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, ((global::System.IDisposable)(object)new SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), (_inner ?? ((IWinRTObject)this).NativeObject))), null);
             return _lazy_global__System_IDisposable;
         }
         /// <summary>

@@ -52,7 +52,7 @@ namespace gemini_uwp_bridge
             // CompareExchange stores only the first. Losing candidates are dropped, and all
             // callers read back the stored field, so everyone shares one wrapper.
             global::System.Threading.Interlocked.CompareExchange(ref this._lazy_global__System_IDisposable, 
-                (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+                (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             
             // Returns the field, not the local candidate, so a thread that lost the race still
             // gets the instance that won.

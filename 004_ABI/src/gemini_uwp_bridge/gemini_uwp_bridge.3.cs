@@ -36,7 +36,7 @@ namespace gemini_uwp_bridge
             // Several threads can race to build the wrapper; CompareExchange keeps only the first
             // one stored, and every caller returns that stored instance rather than its own, so
             // Dispose always goes through one object.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
 #nullable restore
@@ -289,7 +289,7 @@ namespace gemini_uwp_bridge
         private global::System.IDisposable Make__lazy_global__System_IDisposable()
         {
             // Only the first wrapper created is stored; concurrent callers all get that one back.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
 #nullable restore

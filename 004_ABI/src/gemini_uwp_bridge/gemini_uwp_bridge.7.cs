@@ -28,7 +28,7 @@ namespace gemini_uwp_bridge
             // Several threads may each build a wrapper, but CompareExchange stores only the first
             // one. Every caller then returns that stored instance, so all Dispose calls reach the
             // same interface reference. Extra wrappers built in a race are simply dropped.
-            Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), default);
+            Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), default);
             return _lazy_global__System_IDisposable;
         }
 

@@ -30,7 +30,7 @@ namespace gemini_uwp_bridge
         {
             // The IDisposable view is built at most once; if two threads race, CompareExchange
             // keeps the first one stored and both return it.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IDiscoverViewBridgePublicNonVirtuals => _inner;

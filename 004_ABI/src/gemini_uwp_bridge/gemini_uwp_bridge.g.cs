@@ -25,7 +25,7 @@ namespace gemini_uwp_bridge
         private global::System.IDisposable _lazy_global__System_IDisposable;
         private global::System.IDisposable Make__lazy_global__System_IDisposable()
         {
-            _ = global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), default);
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), default);
             return _lazy_global__System_IDisposable;
         }
 

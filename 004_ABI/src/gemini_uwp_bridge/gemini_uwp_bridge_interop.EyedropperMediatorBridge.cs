@@ -28,7 +28,7 @@ namespace gemini_uwp_bridge
         {
             // CompareExchange keeps only the first wrapper built when threads race; a losing
             // thread's wrapper is dropped and the stored one is returned.
-            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (IDisposable)(object)new SingleInterfaceOptimizedObject(typeof(IDisposable), _inner ?? ((IWinRTObject)this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (IDisposable)(object)(object)new SingleInterfaceOptimizedObject(typeof(IDisposable), _inner ?? ((IWinRTObject)this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
 

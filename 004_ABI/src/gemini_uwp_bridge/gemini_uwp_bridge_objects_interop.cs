@@ -236,7 +236,7 @@ namespace gemini_uwp_bridge
         /// Interlocked.CompareExchange makes lazy creation race-safe: if two threads build the
         /// wrapper at once, only the first stored one is kept and both callers get it.
         /// </summary>
-        private global::System.IDisposable Make__lazy_global__System_IDisposable() => global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null) ?? _lazy_global__System_IDisposable;
+        private global::System.IDisposable Make__lazy_global__System_IDisposable() => global::System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null) ?? _lazy_global__System_IDisposable;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IStencilViewContainerBridgePublicNonVirtuals => _inner;
         # nullable enable
         private __IStencilViewContainerBridgePublicNonVirtuals? _default => default;

@@ -6,6 +6,7 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static class __IAccountModelBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAccountModelBridgePublicNonVirtuals));
         public static void AddWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void RemoveWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static global::gemini_uwp_bridge.AuthState CheckIfSignedIn(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AuthState)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.AuthState));
@@ -27,6 +28,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAccountModelBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAccountModelBridgeStatics));
         public static global::gemini_uwp_bridge.AccountModelBridge Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AccountModelBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.AccountModelBridge));
         public static string getUserEmail(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static string getUserAdobeId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -49,6 +51,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAdobeAssetPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAdobeAssetPublicNonVirtuals));
         public static string get_AssetCloudId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static long get_AssetCreationDate(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(long));
         public static string get_AssetLocalId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -67,17 +70,20 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAdobeAssetWrapperPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAdobeAssetWrapperPublicNonVirtuals));
         public static bool get_IsFolder(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
         public static string get_RepoPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
     }
 
     internal static class __IAnalyticsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IAnalyticsBridgeStaticsMethods));
         public static void reportEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsDataModel analyticsDataModel) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsDataModel), analyticsDataModel));
     }
 
     internal static class __IAnalyticsDataModelPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAnalyticsDataModelPublicNonVirtuals));
         public static global::gemini_uwp_bridge.AnalyticsContentCategoryType get_ContentCategory(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AnalyticsContentCategoryType)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.AnalyticsContentCategoryType));
         public static void set_ContentCategory(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsContentCategoryType value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsContentCategoryType), value));
         public static string get_ContentId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -116,6 +122,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAnalyticsViewDataModelPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAnalyticsViewDataModelPublicNonVirtuals));
         public static global::gemini_uwp_bridge.AnalyticsEventType get_EventType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AnalyticsEventType)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.AnalyticsEventType));
         public static global::gemini_uwp_bridge.AnalyticsNestedSubcategoryType get_NestedSubCategoryType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AnalyticsNestedSubcategoryType)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.AnalyticsNestedSubcategoryType));
         public static void set_NestedSubCategoryType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsNestedSubcategoryType value) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsNestedSubcategoryType), value));
@@ -128,6 +135,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAnnotationPinPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAnnotationPinPublicNonVirtuals));
         public static global::Windows.UI.Color get_ColorCode(global::WinRT.IObjectReference _obj) => (global::Windows.UI.Color)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Windows.UI.Color));
         public static void set_ColorCode(global::WinRT.IObjectReference _obj, global::Windows.UI.Color value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Windows.UI.Color), value));
         public static string get_CommentId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -138,6 +146,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAnnotationViewContainerBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAnnotationViewContainerBridgePublicNonVirtuals));
         public static void SetAnnotationsData(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AnnotationPin> annotationsData) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AnnotationPin>), annotationsData));
         public static void SetAnnotationsVisible(global::WinRT.IObjectReference _obj, bool areVisible) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(bool), areVisible));
         public static void SetContainsAnnotation(global::WinRT.IObjectReference _obj, bool containsAnnotation) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(bool), containsAnnotation));
@@ -153,6 +162,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAppDataConstantsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAppDataConstantsBridgeStatics));
         public static float canvasMinimumZoom(global::WinRT.IObjectReference _obj, float displayScale) => (float)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(float), (typeof(float), displayScale));
         public static float canvasMaximumZoom(global::WinRT.IObjectReference _obj, float displayScale) => (float)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(float), (typeof(float), displayScale));
         public static uint maximumImageSize(global::WinRT.IObjectReference _obj) => (uint)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(uint));
@@ -162,6 +172,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IApplicationBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IApplicationBridgePublicNonVirtuals));
         public static global::gemini_uwp_bridge.AppInitializationState InitializationState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AppInitializationState)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.AppInitializationState));
         public static void FinishInitializingAsync(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void AppWillEnterForeground(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -187,6 +198,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IApplicationBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IApplicationBridgeStatics));
         public static void initializeApplicationAsync(global::WinRT.IObjectReference _obj, bool isTesting) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(bool), isTesting));
         public static void OnApplicationActivate(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void OnApplicationDeactivate(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -222,6 +234,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAppSettingsBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAppSettingsBridgePublicNonVirtuals));
         public static void SetPreferenceForSendingCrashLogs(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.PreferenceForSendingCrashLogs preferenceForSendingCrashLogs) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.PreferenceForSendingCrashLogs), preferenceForSendingCrashLogs));
         public static void setMainWindowSizeWidth(global::WinRT.IObjectReference _obj, double width) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(double), width));
         public static void setMainWindowSizeHeight(global::WinRT.IObjectReference _obj, double height) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(double), height));
@@ -244,6 +257,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAppSettingsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAppSettingsBridgeStatics));
         public static global::gemini_uwp_bridge.AppSettingsBridge Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AppSettingsBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.AppSettingsBridge));
         public static void SaveUserPreferenceSettings(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static bool IsLeftToolbar(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -371,11 +385,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAppSettingsEventsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAppSettingsEventsBridgeStatics));
         public static void reportViewAllTouchShortcutFunctions(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
     }
 
     internal static class __IArchivedViewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IArchivedViewBridgePublicNonVirtuals));
         public static bool AssetsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
         public static void RefreshAssets(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset> GetAssetInfo(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>));
@@ -412,6 +428,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAssetsBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAssetsBridgePublicNonVirtuals));
         public static string getAssetCloudId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string getAssetResourceId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static string getAssetResourceViewUrl(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -422,6 +439,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAssetSetPtrWrapperPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAssetSetPtrWrapperPublicNonVirtuals));
         public static global::gemini_uwp_bridge.AdobeAssetWrapper get_FirstAssetInTheSet(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AdobeAssetWrapper)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.AdobeAssetWrapper));
         public static bool get_HasFolder(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static int get_Size(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -429,6 +447,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IAsyncProgressBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtuals));
         public static void CancelProgress(global::WinRT.IObjectReference _obj, bool value) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(bool), value));
         public static bool IsCancellable(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static bool IsCancelled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -444,6 +463,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IAvatarPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IAvatarPublicNonVirtuals));
         public static global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap get_avatarImage(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap));
         public static void set_avatarImage(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap), value));
         public static string get_userID(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -452,6 +472,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IBatchDocumentCommandProgressBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBatchDocumentCommandProgressBridgePublicNonVirtuals));
         public static void CancelBatchCommand(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static bool IsCancelled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static global::System.Collections.Generic.IList<int> get_AssetIndices(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<int>)global::WinRT.AbiCall.Invoke(_obj, 20, typeof(global::System.Collections.Generic.IList<int>));
@@ -459,11 +480,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IBeginCollectionImportArgsPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBeginCollectionImportArgsPublicNonVirtuals));
         public static string get_CollectionGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
     }
 
     internal static class __IBrushChangedArgsPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushChangedArgsPublicNonVirtuals));
         public static string get_BrushGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static global::gemini_uwp_bridge.BrushPosition get_BrushPosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.BrushPosition));
         public static string get_CollectionGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -471,6 +494,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IBrushCollectionItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushCollectionItemDataPublicNonVirtuals));
         public static global::gemini_uwp_bridge.BrushItemData BrushAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.BrushItemData)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.BrushItemData), (typeof(int), index));
         public static int IndexOfBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushItemData brush) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int), (typeof(global::gemini_uwp_bridge.BrushItemData), brush));
         public static string get_CollectionGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -486,6 +510,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IBrushCollectionPositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushCollectionPositionPublicNonVirtuals));
         public static bool IsEqual(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushCollectionPosition other) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushCollectionPosition), other));
         public static int get_CollectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
         public static global::gemini_uwp_bridge.BrushCollectionFilter get_Filter(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushCollectionFilter)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.BrushCollectionFilter));
@@ -494,11 +519,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IBrushCollectionPositionStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IBrushCollectionPositionStaticsMethods));
         public static global::gemini_uwp_bridge.BrushCollectionPosition NullPosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushCollectionPosition)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.BrushCollectionPosition));
     }
 
     internal static partial class __IBrushControlPreviewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushControlPreviewBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void CreateDrawingWithSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size size) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Windows.Foundation.Size), size));
         public static void IntializeDrawingView(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Controls.SwapChainPanel swapChainPanel) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::Microsoft.UI.Xaml.Controls.SwapChainPanel), swapChainPanel));
@@ -516,6 +543,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IBrushItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushItemDataPublicNonVirtuals));
         public static void NotifyPropertyChanged(global::WinRT.IObjectReference _obj, string prop) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), prop));
         public static void priorityLoadBrush(global::WinRT.IObjectReference _obj, bool selectAfterLoad, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(bool), selectAfterLoad), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewDataModel));
         public static void cancelLoadingBrush(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -549,6 +577,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IBrushOutlineOverlayBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushOutlineOverlayBridgePublicNonVirtuals));
         public static void Init(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void ReleaseOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void SetLiquifyOverlay(global::WinRT.IObjectReference _obj, bool isLiquifyPreview) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(bool), isLiquifyPreview));
@@ -556,6 +585,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IBrushPositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IBrushPositionPublicNonVirtuals));
         public static bool IsEqual(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushPosition other) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushPosition), other));
         public static bool EqualsCollection(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BrushCollectionPosition other) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool), (typeof(global::gemini_uwp_bridge.BrushCollectionPosition), other));
         public static int get_BrushIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -566,11 +596,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IBrushPositionStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IBrushPositionStaticsMethods));
         public static global::gemini_uwp_bridge.BrushPosition NullPosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushPosition)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.BrushPosition));
     }
 
     internal static class __ICloudUtilitiesBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ICloudUtilitiesBridgePublicNonVirtuals));
         public static global::gemini_uwp_bridge.CloudSyncStatus GetCloudSyncStatus(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.CloudSyncStatus)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.CloudSyncStatus));
         public static global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.NetworkState)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.NetworkState));
         public static bool IsContextOffline(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -582,11 +614,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ICloudUtilitiesBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ICloudUtilitiesBridgeStaticsMethods));
         public static global::gemini_uwp_bridge.CloudUtilitiesBridge get_Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.CloudUtilitiesBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.CloudUtilitiesBridge));
     }
 
     internal static class __ICoachingContextBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ICoachingContextBridgePublicNonVirtuals));
         public static void AddWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void RemoveWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void RecordUserEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CoachingUserEventType userEventType) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.CoachingUserEventType), userEventType));
@@ -596,23 +630,27 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ICoachingContextBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ICoachingContextBridgeStaticsMethods));
         public static global::gemini_uwp_bridge.CoachingContextBridge Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.CoachingContextBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.CoachingContextBridge));
     }
 
     internal static class __ICollectionChangedArgsPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ICollectionChangedArgsPublicNonVirtuals));
         public static string get_CollectionGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static global::gemini_uwp_bridge.BrushCollectionPosition get_CollectionPosition(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushCollectionPosition)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.BrushCollectionPosition));
     }
 
     internal static class __IColorCollectionPositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorCollectionPositionPublicNonVirtuals));
         public static int get_CollectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(int), value));
     }
 
     internal static class __IColorCollectionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorCollectionPublicNonVirtuals));
         public static string Name(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static bool IsShared(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -630,6 +668,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorCoordsPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorCoordsPublicNonVirtuals));
         public static double ColorComponent(global::WinRT.IObjectReference _obj, int i) => (double)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(double), (typeof(int), i));
         public static bool IsEqual(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorCoords other) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool), (typeof(global::gemini_uwp_bridge.ColorCoords), other));
         public static double get_Alpha(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(double));
@@ -639,12 +678,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorCoordsStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IColorCoordsStaticsMethods));
         public static global::gemini_uwp_bridge.ColorCoords FromHSV(global::WinRT.IObjectReference _obj, double hue, double saturation, double val, double alpha) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.ColorCoords), (typeof(double), hue), (typeof(double), saturation), (typeof(double), val), (typeof(double), alpha));
         public static global::gemini_uwp_bridge.ColorCoords FromRGB(global::WinRT.IObjectReference _obj, double red, double green, double blue, double alpha) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ColorCoords), (typeof(double), red), (typeof(double), green), (typeof(double), blue), (typeof(double), alpha));
     }
 
     internal static class __IColorEventsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorEventsBridgeStatics));
         public static void reportColorSampled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData color) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.IColorData), color));
         public static void reportColorSelected(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData color, global::gemini_uwp_bridge.AnalyticsSubcategoryType subCat) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.IColorData), color), (typeof(global::gemini_uwp_bridge.AnalyticsSubcategoryType), subCat));
         public static void reportSavedColorTabClick(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsSubEventType tab) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsSubEventType), tab));
@@ -668,6 +709,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorLibrariesBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorLibrariesBridgePublicNonVirtuals));
         public static void AttachColorContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void DetachColorContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>>) Get_RemovedColorThemeEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>>(_obj, _thisObj, 8);
@@ -682,6 +724,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorLibrariesBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorLibrariesBridgeStatics));
         public static int NumColorCollections(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static int IndexOfCollection(global::WinRT.IObjectReference _obj, string collectionGuid) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int), (typeof(string), collectionGuid));
         public static global::gemini_uwp_bridge.ColorCollection ColorCollectionAt(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.ColorCollection)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.ColorCollection), (typeof(int), index));
@@ -689,6 +732,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorStateBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorStateBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static global::gemini_uwp_bridge.IColorData CurrentColor(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.IColorData)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.IColorData));
         public static global::gemini_uwp_bridge.ColorCoords CurrentSolidColor(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.ColorCoords));
@@ -725,6 +769,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorSwatchPositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorSwatchPositionPublicNonVirtuals));
         public static int get_CollectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(int), value));
         public static int get_SwatchIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -733,6 +778,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorSwatchPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorSwatchPublicNonVirtuals));
         public static string Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string Name(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static global::gemini_uwp_bridge.IColorData Color(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.IColorData)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.IColorData));
@@ -740,6 +786,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorThemePositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorThemePositionPublicNonVirtuals));
         public static int get_CollectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(int), value));
         public static int get_ThemeIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -748,6 +795,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorThemePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IColorThemePublicNonVirtuals));
         public static string Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string Name(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static int NumberOfSwatches(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -756,12 +804,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IColorValueBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IColorValueBridgeStaticsMethods));
         public static global::gemini_uwp_bridge.ColorValueBridge FromHSV(global::WinRT.IObjectReference _obj, double hue, double saturation, double val, double alpha) => (global::gemini_uwp_bridge.ColorValueBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.ColorValueBridge), (typeof(double), hue), (typeof(double), saturation), (typeof(double), val), (typeof(double), alpha));
         public static global::gemini_uwp_bridge.ColorValueBridge FromRGB(global::WinRT.IObjectReference _obj, double red, double green, double blue, double alpha) => (global::gemini_uwp_bridge.ColorValueBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ColorValueBridge), (typeof(double), red), (typeof(double), green), (typeof(double), blue), (typeof(double), alpha));
     }
 
     internal static class __IDebounceBlockBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDebounceBlockBridgePublicNonVirtuals));
         public static void Debounce(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void Cancel(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.EventArgs>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.EventArgs>>) Get_ActionEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::System.EventHandler<global::gemini_uwp_bridge.EventArgs>>(_obj, _thisObj, 8);
@@ -769,6 +819,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDevSettingsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDevSettingsBridgeStatics));
         public static void setLogFrameRate(global::WinRT.IObjectReference _obj, bool value) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(bool), value));
         public static bool logFrameRate(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static void setMonitorFrameRate(global::WinRT.IObjectReference _obj, bool value) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(bool), value));
@@ -860,6 +911,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDiscoverAssetDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDiscoverAssetDataPublicNonVirtuals));
         public static uint get_AppreciationCount(global::WinRT.IObjectReference _obj) => (uint)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(uint));
         public static void set_AppreciationCount(global::WinRT.IObjectReference _obj, uint value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(uint), value));
         public static uint get_Index(global::WinRT.IObjectReference _obj) => (uint)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(uint));
@@ -876,6 +928,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDiscoverViewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDiscoverViewBridgePublicNonVirtuals));
         public static global::gemini_uwp_bridge.DiscoverAssetData AssetAtIndex(global::WinRT.IObjectReference _obj, uint index) => (global::gemini_uwp_bridge.DiscoverAssetData)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.DiscoverAssetData), (typeof(uint), index));
         public static uint AssetCount(global::WinRT.IObjectReference _obj) => (uint)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(uint));
         public static uint PageSize(global::WinRT.IObjectReference _obj) => (uint)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(uint));
@@ -885,6 +938,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDocumentBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDocumentBridgePublicNonVirtuals));
         public static void CreateCanvasGestureManager(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static bool HasOwnership(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static void ExportJPEGAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string jpegExportPath, string FileQuality) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress), (typeof(string), jpegExportPath), (typeof(string), FileQuality));
@@ -1023,6 +1077,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDocumentBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDocumentBridgeStatics));
         public static global::gemini_uwp_bridge.DocumentBridge CreateGEMAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentFormat format, string documentName, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => (global::gemini_uwp_bridge.DocumentBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.DocumentBridge), (typeof(global::gemini_uwp_bridge.DocumentFormat), format), (typeof(string), documentName), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress));
         public static global::gemini_uwp_bridge.DocumentBridge CreateGEMForTesting(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentFormat format, string documentName) => (global::gemini_uwp_bridge.DocumentBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.DocumentBridge), (typeof(global::gemini_uwp_bridge.DocumentFormat), format), (typeof(string), documentName));
         public static global::gemini_uwp_bridge.DocumentBridge CreateCPSDAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentFormat format, string documentName, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => (global::gemini_uwp_bridge.DocumentBridge)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.DocumentBridge), (typeof(global::gemini_uwp_bridge.DocumentFormat), format), (typeof(string), documentName), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgress));
@@ -1052,6 +1107,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDocumentFormatBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDocumentFormatBridgePublicNonVirtuals));
         public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat> PrintFormats(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat>)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat>));
         public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat> DigitalFormats(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat>)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat>));
         public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat> RecentStarterFormats(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat>)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.DocumentFormat>));
@@ -1070,6 +1126,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDocumentFormatPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDocumentFormatPublicNonVirtuals));
         public static global::Windows.UI.Color get_Color(global::WinRT.IObjectReference _obj) => (global::Windows.UI.Color)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Windows.UI.Color));
         public static string get_DisplayName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static global::gemini_uwp_bridge.FormatGraphicType get_GraphicType(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.FormatGraphicType)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.FormatGraphicType));
@@ -1088,6 +1145,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IDocumentSymmetryBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDocumentSymmetryBridgePublicNonVirtuals));
         public static bool Enabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
         public static bool TransformEnabled(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static global::gemini_uwp_bridge.DocumentSymmetryType Type(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.DocumentSymmetryType)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.DocumentSymmetryType));
@@ -1101,6 +1159,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDocumentViewStateBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDocumentViewStateBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static global::gemini_uwp_bridge.ColorSpaceType ColorPanelSlidersMode(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorSpaceType)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ColorSpaceType));
         public static void SetColorPanelSlidersMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType colorSpace) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.ColorSpaceType), colorSpace));
@@ -1134,6 +1193,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IDrawingViewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtuals));
         public static bool AttachCanvasToSession(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(global::gemini_uwp_bridge.DocumentBridge), docBridge));
         public static void SetBackgroundColour(global::WinRT.IObjectReference _obj, global::Windows.UI.Color clrToUse) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Windows.UI.Color), clrToUse));
         public static void SetDisplayTheme(global::WinRT.IObjectReference _obj, bool isLightTheme) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(bool), isLightTheme));
@@ -1197,6 +1257,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IEditStateBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEditStateBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void InvokeLayerTooLargeEvent(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void InvokeConcaveTransformReachedEvent(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -1227,6 +1288,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IErrorBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorBridgePublicNonVirtuals));
         public static bool NoError(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
         public static string get_ActualValue(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static string get_Description(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -1236,6 +1298,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IErrorBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IErrorBridgeStatics));
         public static string TransformErrorDomain(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static int NotTransformableError(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
         public static int SelectionContentsNotTransformableError(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -1346,12 +1409,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IErrorMessageHelpersBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IErrorMessageHelpersBridgeStaticsMethods));
         public static string getTitleTextForError(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ErrorBridge errorBridge, global::gemini_uwp_bridge.DocumentWorkflow docWorkflow) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string), (typeof(global::gemini_uwp_bridge.ErrorBridge), errorBridge), (typeof(global::gemini_uwp_bridge.DocumentWorkflow), docWorkflow));
         public static string getBodyTextForError(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ErrorBridge errorBridge, global::gemini_uwp_bridge.DocumentWorkflow docWorkflow) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string), (typeof(global::gemini_uwp_bridge.ErrorBridge), errorBridge), (typeof(global::gemini_uwp_bridge.DocumentWorkflow), docWorkflow));
     }
 
     internal static class __IExportMotionAsyncProgressBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgePublicNonVirtuals));
         public static string getVideoPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static int getVideoWidth(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
         public static int getVideoHeight(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -1362,6 +1427,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IExportTimelapseAsyncProgressBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals));
         public static string getVideoPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static int getVideoWidth(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
         public static int getVideoHeight(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -1371,6 +1437,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IEyedropperMediatorBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IEyedropperMediatorBridgePublicNonVirtuals));
         public static void Initialize(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void Destroy(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -1382,6 +1449,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFeatureAvailabilityBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFeatureAvailabilityBridgeStatics));
         public static bool Animation(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
         public static bool AnimationExperimental(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static bool AutomaticMigration(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -1418,6 +1486,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFeatureConfigPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFeatureConfigPublicNonVirtuals));
         public static string get_Description(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static void set_Description(global::WinRT.IObjectReference _obj, string value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(string), value));
         public static global::System.Collections.Generic.IDictionary<global::gemini_uwp_bridge.DeviceCharacteristic, global::gemini_uwp_bridge.FeatureLevel> get_FeatureLevels(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IDictionary<global::gemini_uwp_bridge.DeviceCharacteristic, global::gemini_uwp_bridge.FeatureLevel>)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::System.Collections.Generic.IDictionary<global::gemini_uwp_bridge.DeviceCharacteristic, global::gemini_uwp_bridge.FeatureLevel>));
@@ -1432,6 +1501,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFeatureSetBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFeatureSetBridgeStatics));
         public static global::gemini_uwp_bridge.FeatureConfig GetFeatureConfig(global::WinRT.IObjectReference _obj, string feature) => (global::gemini_uwp_bridge.FeatureConfig)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.FeatureConfig), (typeof(string), feature));
         public static global::gemini_uwp_bridge.FeatureLevel FeatureLevel(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.FeatureLevel)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.FeatureLevel));
         public static void SetFeatureLevel(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FeatureLevel featureLevel) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.FeatureLevel), featureLevel));
@@ -1442,12 +1512,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFeatureSetCommandsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFeatureSetCommandsBridgeStatics));
         public static void SetFeatureLevel(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FeatureLevel featureLevel) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.FeatureLevel), featureLevel));
         public static void OverrideAvailability(global::WinRT.IObjectReference _obj, string featureID, bool availability) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(string), featureID), (typeof(bool), availability));
     }
 
     internal static class __IFillCommandsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IFillCommandsBridgeStaticsMethods));
         public static void beginFill(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::System.Numerics.Vector2 point, bool isWand) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(global::System.Numerics.Vector2), point), (typeof(bool), isWand));
         public static void continueFill(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, float fillColorMargin) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge), (typeof(float), fillColorMargin));
         public static void endFill(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
@@ -1466,6 +1538,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFontAccordionItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontAccordionItemDataPublicNonVirtuals));
         public static void NotifyPropertyChanged(global::WinRT.IObjectReference _obj, string prop) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), prop));
         public static string get_DisplayString(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static string get_FamilyName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -1484,6 +1557,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFontBrowserBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontBrowserBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void AttachTypeQuestContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void DetachTypeQuestContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -1518,6 +1592,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFontCollectionItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontCollectionItemDataPublicNonVirtuals));
         public static void NotifyPropertyChanged(global::WinRT.IObjectReference _obj, string prop) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), prop));
         public static global::gemini_uwp_bridge.FontFamilyItemData GetSelectedFontItem(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.FontFamilyItemData)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.FontFamilyItemData));
         public static void SetSelectedFontItem(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FontFamilyItemData value) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.FontFamilyItemData), value));
@@ -1534,6 +1609,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFontFamilyItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontFamilyItemDataPublicNonVirtuals));
         public static void NotifyPropertyChanged(global::WinRT.IObjectReference _obj, string prop) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), prop));
         public static void CancelFontLoading(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void CancelImageLoading(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -1568,17 +1644,20 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IFontFamilyNameItemPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IFontFamilyNameItemPublicNonVirtuals));
         public static string getAsciiName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string getNonAsciiName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
     }
 
     internal static class __IGeometricConstructionBridgeStaticsMethods
     {
-        public static global::Windows.Foundation.Point PointAlongNormalAtDistance(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Point p0, global::Windows.Foundation.Point p1, global::Windows.Foundation.Point q, double d) => (global::Windows.Foundation.Point)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Windows.Foundation.Point), (typeof(global::Windows.Foundation.Point), p0), (typeof(global::Windows.Foundation.Point), p1), (typeof(global::Windows.Foundation.Point), q), (typeof(double), d));
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgeStatics));
+        public static global::Windows.Foundation.Point PointAlongNormalAtDistance(global::WinRT.IObjectReference _obj, in global::Windows.Foundation.Point p0, in global::Windows.Foundation.Point p1, in global::Windows.Foundation.Point q, double d) => (global::Windows.Foundation.Point)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Windows.Foundation.Point), (typeof(global::Windows.Foundation.Point), p0), (typeof(global::Windows.Foundation.Point), p1), (typeof(global::Windows.Foundation.Point), q), (typeof(double), d));
     }
 
     internal static class __IGridCommandsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IGridCommandsBridgeStaticsMethods));
         public static void EnableGrid(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, bool enable) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(bool), enable));
         public static void SetGridType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.GridType gridType) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.GridType), gridType));
         public static void SetGridSpacing(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, double gridSpacing) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(double), gridSpacing));
@@ -1593,6 +1672,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IGridViewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IGridViewBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void AddGridOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void RemoveGridOverlay(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -1621,6 +1701,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IHomeViewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IHomeViewBridgePublicNonVirtuals));
         public static global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.NetworkState)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.NetworkState));
         public static bool AssetsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static bool AssetsAndBrushesReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -1646,6 +1727,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IImageCollectionItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageCollectionItemDataPublicNonVirtuals));
         public static string get_Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static bool get_IsShared(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static string get_Name(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -1654,12 +1736,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IImageCollectionPositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageCollectionPositionPublicNonVirtuals));
         public static int get_CollectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(int), value));
     }
 
     internal static class __IImageItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageItemDataPublicNonVirtuals));
         public static string get_Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static long get_Height(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(long));
         public static long get_LastModified(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(long));
@@ -1674,6 +1758,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IImageLibrariesBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageLibrariesBridgePublicNonVirtuals));
         public static void AttachImageContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void DetachImageContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ImagePosition>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ImagePosition>>) Get_RemovedImageEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::System.EventHandler<global::gemini_uwp_bridge.ImagePosition>>(_obj, _thisObj, 8);
@@ -1684,6 +1769,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IImageLibrariesBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageLibrariesBridgeStatics));
         public static int NumImageCollections(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static global::gemini_uwp_bridge.ImageCollectionItemData[] GetAllImageCollections(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ImageCollectionItemData[])global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ImageCollectionItemData[]));
         public static global::gemini_uwp_bridge.ImageCollectionItemData ImageCollectionAt(global::WinRT.IObjectReference _obj, int collectionIndex) => (global::gemini_uwp_bridge.ImageCollectionItemData)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.ImageCollectionItemData), (typeof(int), collectionIndex));
@@ -1698,6 +1784,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IImagePositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImagePositionPublicNonVirtuals));
         public static int get_CollectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(int), value));
         public static int get_ImageIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -1706,11 +1793,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IImportAssetAsyncProgressBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImportAssetAsyncProgressBridgePublicNonVirtuals));
         public static (global::System.Action<global::gemini_uwp_bridge.ImportAssetFinishedEventHandler>, global::System.Action<global::gemini_uwp_bridge.ImportAssetFinishedEventHandler>) Get_FinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.ImportAssetFinishedEventHandler>(_obj, _thisObj, 6);
     }
 
     internal static class __IKeyboardShortcutBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IKeyboardShortcutBridgePublicNonVirtuals));
         public static bool CanPerformAction(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.KeyAction keyAction) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(global::gemini_uwp_bridge.KeyAction), keyAction));
         public static void PerformAction(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.KeyAction keyAction) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.KeyAction), keyAction));
         public static void SetTouchModifierState(global::WinRT.IObjectReference _obj, bool state, bool isTouchModifierLocked) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(bool), state), (typeof(bool), isTouchModifierLocked));
@@ -1750,12 +1839,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IKeyProcessorBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IKeyProcessorBridgePublicNonVirtuals));
         public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.KeyboardShortcutDefinition> KeyboardShortcutDefinitions(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.KeyboardShortcutWorkflow workflow) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.KeyboardShortcutDefinition>)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.KeyboardShortcutDefinition>), (typeof(global::gemini_uwp_bridge.KeyboardShortcutWorkflow), workflow));
         public static global::gemini_uwp_bridge.KeyAction ProcessKeyCombo(global::WinRT.IObjectReference _obj, global::Windows.System.VirtualKeyModifiers modifiers, global::Windows.System.VirtualKey key, bool isDown, global::gemini_uwp_bridge.KeyboardShortcutWorkflow workflow) => (global::gemini_uwp_bridge.KeyAction)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.KeyAction), (typeof(global::Windows.System.VirtualKeyModifiers), modifiers), (typeof(global::Windows.System.VirtualKey), key), (typeof(bool), isDown), (typeof(global::gemini_uwp_bridge.KeyboardShortcutWorkflow), workflow));
     }
 
     internal static class __ILassoCommandsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ILassoCommandsBridgeStaticsMethods));
         public static void BeginSamples(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.StrokeSampleBridge bridge, bool isTap) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.StrokeSampleBridge), bridge), (typeof(bool), isTap));
         public static void AddPoint(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge> samples) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>), samples));
         public static void EndSamples(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, double time) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(double), time));
@@ -1768,6 +1859,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILayerAppearancePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILayerAppearancePublicNonVirtuals));
         public static bool get_IsClipped(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
         public static void set_IsClipped(global::WinRT.IObjectReference _obj, bool value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(bool), value));
         public static bool get_IsMotionLayer(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -1784,11 +1876,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILayerBoundingBoxOverlayBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILayerBoundingBoxOverlayBridgePublicNonVirtuals));
         public static void SetError(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ErrorBridge error) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.ErrorBridge), error));
     }
 
     internal static class __ILayerBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILayerBridgePublicNonVirtuals));
         public static bool Equals(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge other) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerBridge), other));
         public static global::gemini_uwp_bridge.LayerBridge ChildAt(global::WinRT.IObjectReference _obj, int i) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.LayerBridge), (typeof(int), i));
         public static int IndexOf(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge child) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int), (typeof(global::gemini_uwp_bridge.LayerBridge), child));
@@ -1811,6 +1905,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILayersBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILayersBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static int ShouldShowBackButton(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
         public static global::gemini_uwp_bridge.LayerBridge FindLayer(global::WinRT.IObjectReference _obj, string layerIdentifier) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.LayerBridge), (typeof(string), layerIdentifier));
@@ -2024,6 +2119,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILayerSelectionBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILayerSelectionBridgePublicNonVirtuals));
         public static bool ContainsGuid(global::WinRT.IObjectReference _obj, string layerGuid) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(string), layerGuid));
         public static bool Contains(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layer) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool), (typeof(global::gemini_uwp_bridge.LayerBridge), layer));
         public static global::gemini_uwp_bridge.LayerBridge get_LastSelectedLayer(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.LayerBridge));
@@ -2032,16 +2128,19 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILayerSelectionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILayerSelectionPublicNonVirtuals));
         public static global::gemini_uwp_bridge.LayerSelectionBridge bridge(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.LayerSelectionBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.LayerSelectionBridge));
     }
 
     internal static class __ILearnEventsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILearnEventsBridgeStatics));
         public static void reportTutorialButtonClicked(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LearnEventTutorialButton button, string tutorialId, string tutorialName) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.LearnEventTutorialButton), button), (typeof(string), tutorialId), (typeof(string), tutorialName));
     }
 
     internal static class __ILibraryDiscoveryBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILibraryDiscoveryBridgePublicNonVirtuals));
         public static int GetNumberOfLibraryPacks(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static void AddWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.NetworkState)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.NetworkState));
@@ -2057,6 +2156,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILibraryDiscoveryItemPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILibraryDiscoveryItemPublicNonVirtuals));
         public static string get_Description(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static void set_Description(global::WinRT.IObjectReference _obj, string value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(string), value));
         public static string get_Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -2073,6 +2173,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILibraryItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILibraryItemDataPublicNonVirtuals));
         public static string get_Id(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static bool get_IsReadOnly(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static bool get_IsShared(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -2081,12 +2182,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILiquifyCommandsBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILiquifyCommandsBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>) Get_LiquifyBrushSizeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>(_obj, _thisObj, 7);
     }
 
     internal static class __ILiquifyCommandsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ILiquifyCommandsBridgeStaticsMethods));
         public static void SelectBrush(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.LiquifyToolType liquifyToolType) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.LiquifyToolType), liquifyToolType));
         public static global::gemini_uwp_bridge.SetStatus SetBrushSize(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, double size) => (global::gemini_uwp_bridge.SetStatus)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.SetStatus), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(double), size));
         public static double SelectedBrushSize(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => (double)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(double), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
@@ -2109,6 +2212,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ILiquifyPreviewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ILiquifyPreviewBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void CreateDrawingWithSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size size, global::Windows.UI.Color darkColor, global::Windows.UI.Color lightColor) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Windows.Foundation.Size), size), (typeof(global::Windows.UI.Color), darkColor), (typeof(global::Windows.UI.Color), lightColor));
         public static void IntializeDrawingView(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Controls.SwapChainPanel swapChainPanel) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::Microsoft.UI.Xaml.Controls.SwapChainPanel), swapChainPanel));
@@ -2129,6 +2233,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IMotionBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IMotionBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void AddWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void RemoveWatchers(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -2286,12 +2391,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IMotionBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IMotionBridgeStaticsMethods));
         public static global::gemini_uwp_bridge.LayerBridge LayerForFrame(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layerIdentifier) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.LayerBridge), (typeof(global::gemini_uwp_bridge.LayerBridge), layerIdentifier));
         public static global::gemini_uwp_bridge.LayerBridge FrameForLayer(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LayerBridge layerIdentifier) => (global::gemini_uwp_bridge.LayerBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.LayerBridge), (typeof(global::gemini_uwp_bridge.LayerBridge), layerIdentifier));
     }
 
     internal static class __IOrganizerViewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IOrganizerViewBridgePublicNonVirtuals));
         public static bool IsNormalHomeStorageAsset(global::WinRT.IObjectReference _obj, string repositoryID, string repoPath) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(string), repositoryID), (typeof(string), repoPath));
         public static bool AssetsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool));
         public static void RefreshAssets(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -2349,17 +2456,20 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IOrganizerViewBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IOrganizerViewBridgeStaticsMethods));
         public static global::gemini_uwp_bridge.OrganizerViewBridge get_Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.OrganizerViewBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.OrganizerViewBridge));
     }
 
     internal static class __IPlatformImageBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IPlatformImageBridgePublicNonVirtuals));
         public static global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap GetWriteableBitmap(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap));
         public static global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap GetWriteableBitmapWithWhiteBackground(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap));
     }
 
     internal static class __IProjectiveTransformPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IProjectiveTransformPublicNonVirtuals));
         public static double determinant(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(double));
         public static global::gemini_uwp_bridge.ProjectiveTransform transpose(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ProjectiveTransform)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ProjectiveTransform));
         public static global::gemini_uwp_bridge.ProjectiveTransform inverse(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ProjectiveTransform)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.ProjectiveTransform));
@@ -2382,17 +2492,20 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IProjectiveTransformStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IProjectiveTransformStaticsMethods));
         public static global::gemini_uwp_bridge.ProjectiveTransform multiply(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ProjectiveTransform a, global::gemini_uwp_bridge.ProjectiveTransform b) => (global::gemini_uwp_bridge.ProjectiveTransform)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.ProjectiveTransform), (typeof(global::gemini_uwp_bridge.ProjectiveTransform), a), (typeof(global::gemini_uwp_bridge.ProjectiveTransform), b));
     }
 
     internal static class __IRecentBrushSizeChangedArgsPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IRecentBrushSizeChangedArgsPublicNonVirtuals));
         public static int get_Index(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static double get_NewSize(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(double));
     }
 
     internal static class __IRecentFontItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IRecentFontItemDataPublicNonVirtuals));
         public static void NotifyPropertyChanged(global::WinRT.IObjectReference _obj, string prop) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), prop));
         public static global::gemini_uwp_bridge.FontAvailability get_Availability(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.FontAvailability)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.FontAvailability));
         public static string get_FamilyName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -2411,6 +2524,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IRecoveryFailedStatusPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IRecoveryFailedStatusPublicNonVirtuals));
         public static void Retry(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void Discard(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static int ErrorCode(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -2421,11 +2535,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IReportAbuseBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseBridgePublicNonVirtuals));
         public static void submitReportAbuse(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ReportAbuseSourceData sourceData, global::gemini_uwp_bridge.ReportAbuseResponseHandler handler) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.ReportAbuseSourceData), sourceData), (typeof(global::gemini_uwp_bridge.ReportAbuseResponseHandler), handler));
     }
 
     internal static class __IReportAbuseSourceDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IReportAbuseSourceDataPublicNonVirtuals));
         public static string Email(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string Name(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static global::gemini_uwp_bridge.AdobeAssetWrapper Asset(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.AdobeAssetWrapper)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.AdobeAssetWrapper));
@@ -2435,6 +2551,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IScriptManagerBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IScriptManagerBridgePublicNonVirtuals));
         public static bool isRecording(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
         public static void startRecording(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void stopRecording(global::WinRT.IObjectReference _obj, global::Windows.Storage.StorageFile destinationFile, global::Windows.Storage.StorageFile tempDestinationFile) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::Windows.Storage.StorageFile), destinationFile), (typeof(global::Windows.Storage.StorageFile), tempDestinationFile));
@@ -2446,12 +2563,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ISelectedBrushChangedArgsPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectedBrushChangedArgsPublicNonVirtuals));
         public static global::gemini_uwp_bridge.BrushChangedArgs get_NewSelectedBrush(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushChangedArgs)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.BrushChangedArgs));
         public static global::gemini_uwp_bridge.BrushChangedArgs get_PreviousSelectedBrush(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.BrushChangedArgs)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.BrushChangedArgs));
     }
 
     internal static class __ISelectionDrawingOverlayBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISelectionDrawingOverlayBridgePublicNonVirtuals));
         public static void Init(global::WinRT.IObjectReference _obj, bool differenceCompositing, bool showStartIndicator, bool dashedLine, bool isSelection) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(bool), differenceCompositing), (typeof(bool), showStartIndicator), (typeof(bool), dashedLine), (typeof(bool), isSelection));
         public static void AttachToCanvasSession(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), docBridge));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -2459,6 +2578,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShapeCollectionItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeCollectionItemDataPublicNonVirtuals));
         public static string get_Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static void set_Guid(global::WinRT.IObjectReference _obj, string value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(string), value));
         public static bool get_IsShared(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool));
@@ -2471,6 +2591,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShapeCollectionPositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeCollectionPositionPublicNonVirtuals));
         public static int get_CollectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(int), value));
         public static int get_SectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -2479,6 +2600,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShapeItemDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeItemDataPublicNonVirtuals));
         public static string get_Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static long get_Height(global::WinRT.IObjectReference _obj) => (long)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(long));
         public static void set_Height(global::WinRT.IObjectReference _obj, long value) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(long), value));
@@ -2495,6 +2617,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShapeItemSourceDataPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapeItemSourceDataPublicNonVirtuals));
         public static string get_Guid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string get_Name(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static string get_ParentGuid(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -2502,6 +2625,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShapePositionPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals));
         public static int get_CollectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(int), value));
         public static int get_SectionIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int));
@@ -2512,6 +2636,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShapesBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapesBridgePublicNonVirtuals));
         public static void AttachShapeContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void DetachShapeContextEventListeners(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void ShapeSelected(global::WinRT.IObjectReference _obj, string collectionGuid, string shapeGuid, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(string), collectionGuid), (typeof(string), shapeGuid), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsViewModel), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), asyncProgressBridge));
@@ -2565,6 +2690,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShapesBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShapesBridgeStatics));
         public static int GetNumberOfShapeCollections(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static global::gemini_uwp_bridge.ShapeCollectionItemData[] GetAllShapeCollections(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ShapeCollectionItemData[])global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ShapeCollectionItemData[]));
         public static global::gemini_uwp_bridge.ShapeCollectionItemData[] GetAllLibraryShapeCollections(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ShapeCollectionItemData[])global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.ShapeCollectionItemData[]));
@@ -2587,6 +2713,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ISharedAssetURLBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISharedAssetURLBridgePublicNonVirtuals));
         public static string @GetAssetName(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string @GetAssetResourceId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static string @GetAssetCloudId(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -2596,12 +2723,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ISharedAssetURLBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ISharedAssetURLBridgeStaticsMethods));
         public static global::gemini_uwp_bridge.SharedAssetURLBridge @CreateSharedAssetBridge(global::WinRT.IObjectReference _obj, int assetIndex) => (global::gemini_uwp_bridge.SharedAssetURLBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.SharedAssetURLBridge), (typeof(int), assetIndex));
         public static global::gemini_uwp_bridge.SharedAssetURLBridge @CreateShareAssetBridgeForCurrentAsset(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge) => (global::gemini_uwp_bridge.SharedAssetURLBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.SharedAssetURLBridge), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge));
     }
 
     internal static class __ISharedViewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISharedViewBridgePublicNonVirtuals));
         public static bool AssetsReady(global::WinRT.IObjectReference _obj) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool));
         public static void RefreshAssets(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset> GetAssetInfo(global::WinRT.IObjectReference _obj) => (global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>));
@@ -2636,6 +2765,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShareEventsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShareEventsBridgeStatics));
         public static void @reportQuickExportClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void @reportPublishAndExportClick(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void @reportSendToIllustratorClick(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsSubEventType illustratorExportSubtype) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsSubEventType), illustratorExportSubtype));
@@ -2666,14 +2796,21 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IShareToDesktopApplicationBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IShareToDesktopApplicationBridgePublicNonVirtuals));
         public static void @launchDesktopApplicationAsync(global::WinRT.IObjectReference _obj, string sapIdentifier, string sourcePath) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), sapIdentifier), (typeof(string), sourcePath));
         public static void @checkInstalledDesktopApplicationAsync(global::WinRT.IObjectReference _obj, string sapIdentifier) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(string), sapIdentifier));
         public static (global::System.Action<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>, global::System.Action<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>) Get_checkInstalledDesktopApplicationResponseHandler(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(_obj, _thisObj, 8);
         public static (global::System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>, global::System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>) Get_launchDesktopApplicationResponseHandler(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(_obj, _thisObj, 10);
     }
 
+    internal static class __ISpaceBridgeProtectedVirtualsMethods
+    {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ISpaceBridgeProtectedVirtualsMethods));
+    }
+
     internal static class __ISpaceBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISpaceBridgePublicNonVirtuals));
         public static void SetIsFavorite(global::WinRT.IObjectReference _obj, bool isFavorite) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(bool), isFavorite));
         public static bool EditSpaceAsync(global::WinRT.IObjectReference _obj, string name, string description, global::gemini_uwp_bridge.IColorData color, global::gemini_uwp_bridge.SpaceAccess access, global::gemini_uwp_bridge.AsyncProgressBridge progress) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool), (typeof(string), name), (typeof(string), description), (typeof(global::gemini_uwp_bridge.IColorData), color), (typeof(global::gemini_uwp_bridge.SpaceAccess), access), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), progress));
         public static bool DiscardSpaceAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge progress) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), progress));
@@ -2709,11 +2846,18 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ISpaceBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ISpaceBridgeStaticsMethods));
         public static int CompareSpaceNames(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.SpaceBridge space1, global::gemini_uwp_bridge.SpaceBridge space2) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int), (typeof(global::gemini_uwp_bridge.SpaceBridge), space1), (typeof(global::gemini_uwp_bridge.SpaceBridge), space2));
+    }
+
+    internal static class __ISpacesAssetCommandsPublicNonVirtualsMethods
+    {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISpacesAssetCommandsPublicNonVirtuals));
     }
 
     internal static class __ISpacesAssetCommandsStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ISpacesAssetCommandsStaticsMethods));
         public static bool CopyAssetToTargetFolder(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AdobeAssetWrapper srcAsset, global::gemini_uwp_bridge.AdobeAssetWrapper targetFolder, global::gemini_uwp_bridge.AsyncProgressBridge progress) => (bool)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(bool), (typeof(global::gemini_uwp_bridge.AdobeAssetWrapper), srcAsset), (typeof(global::gemini_uwp_bridge.AdobeAssetWrapper), targetFolder), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), progress));
         public static bool MoveAssetToTargetFolder(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AdobeAssetWrapper srcAsset, global::gemini_uwp_bridge.AdobeAssetWrapper targetFolder, global::gemini_uwp_bridge.AsyncProgressBridge progress) => (bool)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(bool), (typeof(global::gemini_uwp_bridge.AdobeAssetWrapper), srcAsset), (typeof(global::gemini_uwp_bridge.AdobeAssetWrapper), targetFolder), (typeof(global::gemini_uwp_bridge.AsyncProgressBridge), progress));
         public static global::gemini_uwp_bridge.AdobeAssetWrapper AssetAtIndexFromCurrentContext(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.AdobeAssetWrapper)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.AdobeAssetWrapper), (typeof(int), index));
@@ -2723,6 +2867,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IStampPreviewBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStampPreviewBridgePublicNonVirtuals));
         public static void Cleanup(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void CreateDrawingWithSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size size) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::Windows.Foundation.Size), size));
         public static void IntializeDrawingView(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Controls.SwapChainPanel swapChainPanel) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::Microsoft.UI.Xaml.Controls.SwapChainPanel), swapChainPanel));
@@ -2734,6 +2879,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IStencilCommandsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IStencilCommandsBridgeStaticsMethods));
         public static void SelectStraightEdge(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsData) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsData));
         public static void SelectSquare(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsData) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsData));
         public static void SelectEllipse(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsData) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.AnalyticsViewDataModel), analyticsData));
@@ -2750,6 +2896,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IStencilViewContainerBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStencilViewContainerBridgePublicNonVirtuals));
         public static (global::System.Action<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>) Get_StencilPerspectiveTransformChangedHandlerEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>(_obj, _thisObj, 6);
         public static (global::System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>) Get_StencilBoundsChangedHandlerEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.StencilBoundsChangedHandler>(_obj, _thisObj, 8);
         public static (global::System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>, global::System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>) Get_StencilEditOptionsVisibilityEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>(_obj, _thisObj, 10);
@@ -2786,6 +2933,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IStorageInfoBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStorageInfoBridgePublicNonVirtuals));
         public static ulong get_StorageAmountToFree(global::WinRT.IObjectReference _obj) => (ulong)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(ulong));
         public static void set_StorageAmountToFree(global::WinRT.IObjectReference _obj, ulong value) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(ulong), value));
         public static ulong get_StorageAvailable(global::WinRT.IObjectReference _obj) => (ulong)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(ulong));
@@ -2796,6 +2944,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IStrokeCommandsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IStrokeCommandsBridgeStaticsMethods));
         public static void BeginStroke(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::gemini_uwp_bridge.StrokeSampleBridge bridge, bool hasPressure, bool isTap, bool eraseWithCurrentBrush, bool eraseWithCurrentEraser, bool isTrimming) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::gemini_uwp_bridge.StrokeSampleBridge), bridge), (typeof(bool), hasPressure), (typeof(bool), isTap), (typeof(bool), eraseWithCurrentBrush), (typeof(bool), eraseWithCurrentEraser), (typeof(bool), isTrimming));
         public static void AddPoint(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge> samples, int numPredicted, bool eraseWithCurrentEraser) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(global::System.Collections.Generic.IList<global::gemini_uwp_bridge.StrokeSampleBridge>), samples), (typeof(int), numPredicted), (typeof(bool), eraseWithCurrentEraser));
         public static void EndStroke(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge documentBridge, double time, bool eraseWithCurrentEraser) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), documentBridge), (typeof(double), time), (typeof(bool), eraseWithCurrentEraser));
@@ -2804,11 +2953,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IStrokeSampleBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IStrokeSampleBridgePublicNonVirtuals));
         public static global::Windows.Foundation.Point GetPosition(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Point)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Windows.Foundation.Point));
     }
 
     internal static class __ISymmetryCommandsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ISymmetryCommandsBridgeStatics));
         public static void SetEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSymmetryBridge documentSymmetry, global::gemini_uwp_bridge.DocumentViewStateBridge viewState, global::gemini_uwp_bridge.HistoryStateBridge historyState, bool enabled) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentSymmetryBridge), documentSymmetry), (typeof(global::gemini_uwp_bridge.DocumentViewStateBridge), viewState), (typeof(global::gemini_uwp_bridge.HistoryStateBridge), historyState), (typeof(bool), enabled));
         public static void SetPreset(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSymmetryBridge documentSymmetry, global::gemini_uwp_bridge.DocumentViewStateBridge viewState, global::gemini_uwp_bridge.DocumentSymmetryType type, byte count, global::gemini_uwp_bridge.DocumentSymmetryOrientation orientation) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentSymmetryBridge), documentSymmetry), (typeof(global::gemini_uwp_bridge.DocumentViewStateBridge), viewState), (typeof(global::gemini_uwp_bridge.DocumentSymmetryType), type), (typeof(byte), count), (typeof(global::gemini_uwp_bridge.DocumentSymmetryOrientation), orientation));
         public static void SetTransformEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSymmetryBridge documentSymmetry, global::gemini_uwp_bridge.HistoryStateBridge historyState, bool enabled) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentSymmetryBridge), documentSymmetry), (typeof(global::gemini_uwp_bridge.HistoryStateBridge), historyState), (typeof(bool), enabled));
@@ -2817,6 +2968,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ITeamBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITeamBridgePublicNonVirtuals));
         public static global::gemini_uwp_bridge.SpaceBridge SpaceWithID(global::WinRT.IObjectReference _obj, string spaceID) => (global::gemini_uwp_bridge.SpaceBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.SpaceBridge), (typeof(string), spaceID));
         public static global::gemini_uwp_bridge.SpaceBridge SpaceAtIndex(global::WinRT.IObjectReference _obj, int spaceIndex) => (global::gemini_uwp_bridge.SpaceBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.SpaceBridge), (typeof(int), spaceIndex));
         public static int IndexOfSpaceWithID(global::WinRT.IObjectReference _obj, string spaceID) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int), (typeof(string), spaceID));
@@ -2840,6 +2992,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ITeamListBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITeamListBridgePublicNonVirtuals));
         public static void SetSelectedTeamIDAndSpaceID(global::WinRT.IObjectReference _obj, string selectedTeamID, string selectedSpaceID) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(string), selectedTeamID), (typeof(string), selectedSpaceID));
         public static global::gemini_uwp_bridge.TeamBridge TeamWithID(global::WinRT.IObjectReference _obj, string teamID) => (global::gemini_uwp_bridge.TeamBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.TeamBridge), (typeof(string), teamID));
         public static global::gemini_uwp_bridge.TeamBridge TeamAtIndex(global::WinRT.IObjectReference _obj, int teamIndex) => (global::gemini_uwp_bridge.TeamBridge)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.TeamBridge), (typeof(int), teamIndex));
@@ -2869,11 +3022,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ITeamListBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ITeamListBridgeStaticsMethods));
         public static global::gemini_uwp_bridge.TeamListBridge get_Instance(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.TeamListBridge)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.TeamListBridge));
     }
 
     internal static class __ITextBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void LayerCreationFailedErrorToast(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static global::Windows.Foundation.Rect TextBounds(global::WinRT.IObjectReference _obj) => (global::Windows.Foundation.Rect)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::Windows.Foundation.Rect));
@@ -2949,6 +3104,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ITextKeyboardInputBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextKeyboardInputBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void SelectAllText(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void TextUpdated(global::WinRT.IObjectReference _obj, string text) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(string), text));
@@ -2976,11 +3132,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __ITextToolGestureManagerPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ITextToolGestureManagerPublicNonVirtuals));
         public static void ReleaseSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
     }
 
     internal static class __IToolArgsPublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IToolArgsPublicNonVirtuals));
         public static int get_GroupIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static int get_ToolIndex(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(int));
         public static global::gemini_uwp_bridge.ToolType get_Type(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ToolType)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::gemini_uwp_bridge.ToolType));
@@ -2988,11 +3146,13 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IToolBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IToolBridgePublicNonVirtuals));
         public static global::gemini_uwp_bridge.ToolType Type(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ToolType)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.ToolType));
     }
 
     internal static class __IToolGroupBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IToolGroupBridgePublicNonVirtuals));
         public static int NumTools(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(int));
         public static global::gemini_uwp_bridge.ToolBridge ToolAtIndex(global::WinRT.IObjectReference _obj, int index) => (global::gemini_uwp_bridge.ToolBridge)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::gemini_uwp_bridge.ToolBridge), (typeof(int), index));
         public static int IndexForTool(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolBridge tool) => (int)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(int), (typeof(global::gemini_uwp_bridge.ToolBridge), tool));
@@ -3000,6 +3160,7 @@ namespace ABI.gemini_uwp_bridge
 
     internal static partial class __IToolsBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IToolsBridgePublicNonVirtuals));
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static void AddBrushOptionsWatcherForLayerType(global::WinRT.IObjectReference _obj, bool isVectorLayer) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void), (typeof(bool), isVectorLayer));
         public static void AddBrushOptionsWatcher(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void));
@@ -3194,22 +3355,26 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IToolsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IToolsBridgeStaticsMethods));
         public static global::gemini_uwp_bridge.HapticFeedback GetFeedback(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.SetStatus status) => (global::gemini_uwp_bridge.HapticFeedback)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.HapticFeedback), (typeof(global::gemini_uwp_bridge.SetStatus), status));
     }
 
     internal static class __ITouchModifierEventsBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ITouchModifierEventsBridgeStaticsMethods));
         public static void sendTouchModifierAnalyticsEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsEventValueType eventValue, global::gemini_uwp_bridge.TouchModifierStateType modifierState, bool isTouchModifierLocked) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.AnalyticsEventValueType), eventValue), (typeof(global::gemini_uwp_bridge.TouchModifierStateType), modifierState), (typeof(bool), isTouchModifierLocked));
     }
 
     internal static class __IUserAvatarBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IUserAvatarBridgePublicNonVirtuals));
         public static void GetUserAvatar(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void));
         public static (global::System.Action<global::gemini_uwp_bridge.UserAvatarResponseHandler>, global::System.Action<global::gemini_uwp_bridge.UserAvatarResponseHandler>) Get_userAvatarResponseEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.UserAvatarResponseHandler>(_obj, _thisObj, 7);
     }
 
     internal static class __IUWPFileUtilitiesBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IUWPFileUtilitiesBridgeStaticsMethods));
         public static string GeminiTempDirectory(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(string));
         public static string GeminiMotionDirectory(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(string));
         public static string GeminiWhatsNewJsonPath(global::WinRT.IObjectReference _obj) => (string)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(string));
@@ -3219,12 +3384,14 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class __IUWPJumpTokenURLBridgePublicNonVirtualsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IUWPJumpTokenURLBridgePublicNonVirtuals));
         public static void GetJumpURL(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.JumpTokenTargetTypeBridge type, string targetProdUrl, string targetStageUrl) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::gemini_uwp_bridge.JumpTokenTargetTypeBridge), type), (typeof(string), targetProdUrl), (typeof(string), targetStageUrl));
         public static (global::System.Action<global::gemini_uwp_bridge.JumptokenResponseHandler>, global::System.Action<global::gemini_uwp_bridge.JumptokenResponseHandler>) Get_jumptokenResponseHandler(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.JumptokenResponseHandler>(_obj, _thisObj, 7);
     }
 
     internal static class __IUWPStorageUtilitiesBridgeStaticsMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IUWPStorageUtilitiesBridgeStaticsMethods));
         public static global::Windows.Storage.ApplicationData Current(global::WinRT.IObjectReference _obj) => (global::Windows.Storage.ApplicationData)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::Windows.Storage.ApplicationData));
         public static global::Windows.Storage.StorageFolder LocalCacheFolder(global::WinRT.IObjectReference _obj) => (global::Windows.Storage.StorageFolder)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::Windows.Storage.StorageFolder));
         public static global::Windows.Storage.StorageFolder LocalFolder(global::WinRT.IObjectReference _obj) => (global::Windows.Storage.StorageFolder)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(global::Windows.Storage.StorageFolder));
@@ -3236,15 +3403,16 @@ namespace ABI.gemini_uwp_bridge
 
     internal static class IBoundingBoxOverlayBridgeMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IBoundingBoxOverlayBridge));
         public static void Init(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect rect) => global::WinRT.AbiCall.Invoke(_obj, 6, typeof(void), (typeof(global::Windows.Foundation.Rect), rect));
         public static void SetUpEvents(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 7, typeof(void));
         public static void AttachToCanvasSession(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge) => global::WinRT.AbiCall.Invoke(_obj, 8, typeof(void), (typeof(global::gemini_uwp_bridge.DocumentBridge), docBridge));
         public static void UpdateRect(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect rect) => global::WinRT.AbiCall.Invoke(_obj, 9, typeof(void), (typeof(global::Windows.Foundation.Rect), rect));
         public static void ContentChanging(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 10, typeof(void));
-        public static void DrawLine(global::WinRT.IObjectReference _obj, float x0, float y0, float x1, float y1, global::Windows.UI.Color color, float strokeWidth) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(float), x0), (typeof(float), y0), (typeof(float), x1), (typeof(float), y1), (typeof(global::Windows.UI.Color), color), (typeof(float), strokeWidth));
-        public static void DrawCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, global::Windows.UI.Color color, float strokeWidth) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(float), x), (typeof(float), y), (typeof(float), radius), (typeof(global::Windows.UI.Color), color), (typeof(float), strokeWidth));
-        public static void FillCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, global::Windows.UI.Color color) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void), (typeof(float), x), (typeof(float), y), (typeof(float), radius), (typeof(global::Windows.UI.Color), color));
-        public static void DrawImage(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect position, string path) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::Windows.Foundation.Rect), position), (typeof(string), path));
+        public static void DrawLine(global::WinRT.IObjectReference _obj, float x0, float y0, float x1, float y1, in global::Windows.UI.Color color, float strokeWidth) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(float), x0), (typeof(float), y0), (typeof(float), x1), (typeof(float), y1), (typeof(global::Windows.UI.Color), color), (typeof(float), strokeWidth));
+        public static void DrawCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, in global::Windows.UI.Color color, float strokeWidth) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(float), x), (typeof(float), y), (typeof(float), radius), (typeof(global::Windows.UI.Color), color), (typeof(float), strokeWidth));
+        public static void FillCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, in global::Windows.UI.Color color) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void), (typeof(float), x), (typeof(float), y), (typeof(float), radius), (typeof(global::Windows.UI.Color), color));
+        public static void DrawImage(global::WinRT.IObjectReference _obj, in global::Windows.Foundation.Rect position, string path) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::Windows.Foundation.Rect), position), (typeof(string), path));
         public static int GetSnappingAngle(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 15, typeof(int));
         public static int GetPrimaryModifierRotationSnappingAngle(global::WinRT.IObjectReference _obj) => (int)global::WinRT.AbiCall.Invoke(_obj, 16, typeof(int));
         public static double GetInProgressRotation(global::WinRT.IObjectReference _obj) => (double)global::WinRT.AbiCall.Invoke(_obj, 17, typeof(double));
@@ -3261,16 +3429,51 @@ namespace ABI.gemini_uwp_bridge
         public static void ReleaseDocumentSession(global::WinRT.IObjectReference _obj) => global::WinRT.AbiCall.Invoke(_obj, 28, typeof(void));
         public static (global::System.Action<global::gemini_uwp_bridge.UpdateEventHandler>, global::System.Action<global::gemini_uwp_bridge.UpdateEventHandler>) Get_UpdateEvent(global::WinRT.IObjectReference _obj, global::WinRT.IWinRTObject arg1) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.UpdateEventHandler>(_obj, arg1, 29);
         public static (global::System.Action<global::gemini_uwp_bridge.DrawEventHandler>, global::System.Action<global::gemini_uwp_bridge.DrawEventHandler>) Get_DrawEvent(global::WinRT.IObjectReference _obj, global::WinRT.IWinRTObject arg1) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.DrawEventHandler>(_obj, arg1, 31);
+        public static void DrawLine(global::WinRT.IObjectReference _obj, float x0, float y0, float x1, float y1, global::Windows.UI.Color color, float strokeWidth) => global::WinRT.AbiCall.Invoke(_obj, 11, typeof(void), (typeof(float), x0), (typeof(float), y0), (typeof(float), x1), (typeof(float), y1), (typeof(global::Windows.UI.Color), color), (typeof(float), strokeWidth));
+        public static void DrawCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, global::Windows.UI.Color color, float strokeWidth) => global::WinRT.AbiCall.Invoke(_obj, 12, typeof(void), (typeof(float), x), (typeof(float), y), (typeof(float), radius), (typeof(global::Windows.UI.Color), color), (typeof(float), strokeWidth));
+        public static void FillCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, global::Windows.UI.Color color) => global::WinRT.AbiCall.Invoke(_obj, 13, typeof(void), (typeof(float), x), (typeof(float), y), (typeof(float), radius), (typeof(global::Windows.UI.Color), color));
+        public static void DrawImage(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect position, string path) => global::WinRT.AbiCall.Invoke(_obj, 14, typeof(void), (typeof(global::Windows.Foundation.Rect), position), (typeof(string), path));
         public static (global::System.Action<global::gemini_uwp_bridge.UpdateEventHandler>, global::System.Action<global::gemini_uwp_bridge.UpdateEventHandler>) Get_UpdateEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.UpdateEventHandler>(_obj, _thisObj, 29);
         public static (global::System.Action<global::gemini_uwp_bridge.DrawEventHandler>, global::System.Action<global::gemini_uwp_bridge.DrawEventHandler>) Get_DrawEvent(global::WinRT.IObjectReference _obj, object _thisObj) => global::WinRT.AbiCall.Event<global::gemini_uwp_bridge.DrawEventHandler>(_obj, _thisObj, 31);
     }
 
+    internal static class IBrushPositionMethods
+    {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(IBrushPositionMethods));
+    }
+
+    internal static class ICanvasGestureManagerMethods
+    {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(ICanvasGestureManagerMethods));
+    }
+
+    internal static class ICloudUtilitiesBridgeMethods
+    {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(ICloudUtilitiesBridgeMethods));
+    }
+
     internal static class IColorDataMethods
     {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData));
         public static global::gemini_uwp_bridge.ColorCoords Color(global::WinRT.IObjectReference _obj) => (global::gemini_uwp_bridge.ColorCoords)global::WinRT.AbiCall.Invoke(_obj, 6, typeof(global::gemini_uwp_bridge.ColorCoords));
         public static global::Microsoft.UI.Xaml.Media.ImageBrush Image(global::WinRT.IObjectReference _obj) => (global::Microsoft.UI.Xaml.Media.ImageBrush)global::WinRT.AbiCall.Invoke(_obj, 7, typeof(global::Microsoft.UI.Xaml.Media.ImageBrush));
         public static bool IsEquivalentTo(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData other) => (bool)global::WinRT.AbiCall.Invoke(_obj, 8, typeof(bool), (typeof(global::gemini_uwp_bridge.IColorData), other));
         public static global::Windows.UI.Color ColorToUIColor(global::WinRT.IObjectReference _obj) => (global::Windows.UI.Color)global::WinRT.AbiCall.Invoke(_obj, 9, typeof(global::Windows.UI.Color));
+    }
+
+    internal static class IColorStateBridgeMethods
+    {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(IColorStateBridgeMethods));
+    }
+
+    internal static class IColorStateBridgeProtectedNonVirtualsMethods
+    {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(IColorStateBridgeProtectedNonVirtualsMethods));
+    }
+
+    internal static class IColorSwatchMethods
+    {
+        public static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(IColorSwatchMethods));
     }
 
 }

@@ -941,4 +941,96 @@ namespace ABI.gemini_uwp_bridge
     internal interface __IToolsBridgeFactory
     {
     }
+
+    internal interface IBrushCollectionPosition
+    {
+    }
+
+    internal interface IBrushControlPreviewBridge
+    {
+    }
+
+    internal interface IBrushItemData
+    {
+    }
+
+    internal interface IBrushLoadedArgs
+    {
+    }
+
+    internal interface IBrushOutlineOverlayBridge
+    {
+    }
+
+    internal interface IBrushPosition
+    {
+    }
+
+
+
+
+
+    internal interface IHomeViewBridge
+    {
+    }
+
+    internal interface IHomeViewBridgeProtected
+    {
+    }
+
+    internal interface IImageCollectionItemData
+    {
+    }
+
+    internal interface ILassoCommandsBridge
+    {
+    }
+
+    internal interface ILassoCommandsBridgeStatics
+    {
+    }
+
+    internal interface ILayerAppearance
+    {
+    }
+
+    internal interface __IBatchDocumentCommandProgressBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __ICloudUtilitiesBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IImageLibrariesBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IImportAssetAsyncProgressBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IKeyboardShortcutBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __ILayersBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __ILibraryDiscoveryBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IMotionBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IMotionBridgeStatics
+    {
+    }
+
+    internal interface __ITeamBridgeProtectedVirtuals
+    {
+    }
 }

@@ -1,5 +1,6 @@
 // The athena_model enums of the engine's projection, written from their callers in 003, 004 and
-// 005. Where callers spell one value two ways, the second name is an alias of the first.
+// 005 (the sort and layout controls of the gallery, shared and archived views). Callers that spell a
+// member otherwise point at these names.
 namespace gemini_uwp_bridge.athena_model
 {
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -10,14 +11,6 @@ namespace gemini_uwp_bridge.athena_model
         Added = 2,
         Shared = 3,
         RECENTS = 4,
-        CLIENT_MOD_DATE_ASCENDING = 5,
-        CLIENT_MOD_DATE_DESCENDING = 6,
-        SHARED_DATE_DESCENDING = 7,
-        FILE_NAME_ASCENDING = 8,
-        Modified = Changed,
-        Created = Added,
-        DATE_CREATED = Added,
-        DATE_SHARED = Shared,
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -25,10 +18,6 @@ namespace gemini_uwp_bridge.athena_model
     {
         Ascending = 0,
         Descending = 1,
-        Asc = Ascending,
-        Desc = Descending,
-        ASCENDING = Ascending,
-        DESCENDING = Descending,
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -36,12 +25,6 @@ namespace gemini_uwp_bridge.athena_model
     {
         Grid = 0,
         List = 1,
-        GridView = Grid,
-        ListView = List,
-        GRID = Grid,
-        LIST = List,
-        GRID_LAYOUT = Grid,
-        LIST_LAYOUT = List,
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
