@@ -494,6 +494,17 @@ namespace ABI
         internal static byte[] ToastHandlerIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ToastHandler)).ToByteArray();
         internal static byte[] ToolArgsIID() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IToolArgsPublicNonVirtuals)).ToByteArray();
     }
+    internal static class InteropServiceHelper
+    {
+        internal static string GetCapsVariantChangedHandlerGuidString() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CapsVariantChangedHandler)).ToString();
+        internal static string GetChangedRecentFontCollectionGuidString() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ChangedRecentFontCollection)).ToString();
+        internal static string GetChangeEyeDropperPositionGuidString() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.ChangeEyeDropperPosition)).ToString();
+        internal static string GetCheckInstalledDesktopApplicationResponseHandlerAsyncGuidString() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync)).ToString();
+        internal static string GetCloudFontCollectionsDownloadedGuidString() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CloudFontCollectionsDownloaded)).ToString();
+        internal static string GetCloudIdCreatedEventGuidString() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CloudIdCreatedEvent)).ToString();
+        internal static string GetCloudSyncUpdateHandlerGuidString() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.CloudSyncUpdateHandler)).ToString();
+        internal static string GetCloudUtilitiesBridgeGuidString() => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__ICloudUtilitiesBridgePublicNonVirtuals)).ToString();
+    }
 }
 namespace gemini_uwp_bridge
 {

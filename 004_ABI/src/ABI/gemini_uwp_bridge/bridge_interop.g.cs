@@ -15,7 +15,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -125,7 +125,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -204,7 +204,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -283,7 +283,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -362,7 +362,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -441,7 +441,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -520,7 +520,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -599,7 +599,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
+                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
