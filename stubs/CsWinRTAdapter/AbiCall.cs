@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
@@ -103,6 +104,35 @@ namespace WinRT
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, EventRegistrationToken*, int>)vftbl[addSlot],
                     (delegate* unmanaged[Stdcall]<IntPtr, EventRegistrationToken, int>)vftbl[addSlot + 1]);
             }).EventActions;
+        }
+
+        /// <summary>
+        /// The vtable that native code calls on a managed implementation of a projected interface: the
+        /// IInspectable slots, then each Do_Abi_Name_N entry point of the ABI interface in slot N.
+        /// </summary>
+        public static IntPtr ProjectionVftbl(Type abiInterface)
+        {
+            var entries = new List<(int slot, IntPtr fn)>();
+            foreach (var m in abiInterface.GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                int at = m.Name.LastIndexOf('_');
+                if (m.Name.StartsWith("Do_Abi_") && int.TryParse(m.Name.Substring(at + 1), out int slot))
+                {
+                    entries.Add((slot, m.MethodHandle.GetFunctionPointer()));
+                }
+            }
+            int count = Math.Max(6, entries.Count == 0 ? 6 : entries.ConvertAll(e => e.slot).Max() + 1);
+            var vftbl = (IntPtr*)ComWrappersSupport.AllocateVtableMemory(abiInterface, sizeof(IntPtr) * count);
+            var inspectable = (IntPtr*)IInspectable.Vftbl.AbiToProjectionVftablePtr;
+            for (int i = 0; i < 6; i++)
+            {
+                vftbl[i] = inspectable[i];
+            }
+            foreach (var (slot, fn) in entries)
+            {
+                vftbl[slot] = fn;
+            }
+            return (IntPtr)vftbl;
         }
 
         private static string Key(Type[] abiTypes, Type ret) => string.Join(",", (IEnumerable<Type>)abiTypes) + "->" + ret;

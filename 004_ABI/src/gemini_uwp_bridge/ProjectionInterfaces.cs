@@ -979,6 +979,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImageLibrariesBridgeProtectedNonVirtuals))]
     internal interface __IImageLibrariesBridgeProtectedNonVirtuals
     {
+        internal static global::System.Guid IID_PRIVATE___IImageLibrariesBridgeProtectedNonVirtuals => IID;
         internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImageLibrariesBridgeProtectedNonVirtuals));
         internal static global::System.Guid PIID => IID;
     }
@@ -987,6 +988,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImportAssetAsyncProgressBridgeProtectedNonVirtuals))]
     internal interface __IImportAssetAsyncProgressBridgeProtectedNonVirtuals
     {
+        internal static global::System.Guid IID_PRIVATE___IImportAssetAsyncProgressBridgeProtectedNonVirtuals => IID;
         internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IImportAssetAsyncProgressBridgeProtectedNonVirtuals));
         internal static global::System.Guid PIID => IID;
     }

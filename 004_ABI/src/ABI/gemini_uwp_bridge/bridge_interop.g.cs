@@ -18,7 +18,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -128,7 +128,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilConstrainedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -207,7 +207,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilDrawingModeChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -286,7 +286,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilEditOptionsVisibilityHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -365,7 +365,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilPerspectiveTransformChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -444,7 +444,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilProjectionChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -523,7 +523,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilScaleFromCenterHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -602,7 +602,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilTransformLimitReachedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
