@@ -8,7 +8,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.DocumentBridge))]
     [global::WinRT.ProjectedRuntimeClass(typeof(global::gemini_uwp_bridge.__IDocumentBridgePublicNonVirtuals))]
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
-    public sealed partial class DocumentBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+    public sealed class DocumentBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
 
         private global::WinRT.IObjectReference _inner;

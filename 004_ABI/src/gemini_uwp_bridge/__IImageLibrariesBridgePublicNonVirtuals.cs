@@ -25,7 +25,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImageLibrariesBridgePublicNonVirtuals))]
     internal interface __IImageLibrariesBridgePublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IImageLibrariesBridgePublicNonVirtuals));
         void AttachImageContextEventListeners();
         void DetachImageContextEventListeners();
     }

@@ -13,7 +13,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IImagePositionPublicNonVirtuals))]
     internal interface __IImagePositionPublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IImagePositionPublicNonVirtuals));
         /// <summary>
         /// Index of the collection that holds the image.
         /// </summary>

@@ -13,7 +13,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IKeyboardShortcutBridgePublicNonVirtuals))]
     internal interface __IKeyboardShortcutBridgePublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IKeyboardShortcutBridgePublicNonVirtuals));
         /// <summary>
         /// Check this before PerformAction, because an action may not be valid in the current
         /// state.

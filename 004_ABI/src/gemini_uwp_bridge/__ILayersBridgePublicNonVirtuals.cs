@@ -14,7 +14,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILayersBridgePublicNonVirtuals))]
     internal interface __ILayersBridgePublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__ILayersBridgePublicNonVirtuals));
         /// <summary>
         /// Releases the native document session; after this, IsSessionValid should be checked
         /// before any further call.

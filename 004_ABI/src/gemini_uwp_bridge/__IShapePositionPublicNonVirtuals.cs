@@ -26,7 +26,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IShapePositionPublicNonVirtuals))]
     internal interface __IShapePositionPublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IShapePositionPublicNonVirtuals));
         /// <summary>
         /// All three indices have to refer to the same section and collection. ShapeIndex is
         /// resolved inside the collection those indices pick.

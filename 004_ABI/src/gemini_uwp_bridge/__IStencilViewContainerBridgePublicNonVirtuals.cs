@@ -26,7 +26,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IStencilViewContainerBridgePublicNonVirtuals))]
     internal interface __IStencilViewContainerBridgePublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IStencilViewContainerBridgePublicNonVirtuals));
         global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints();
         global::gemini_uwp_bridge.StencilDrawingMode SelectedDrawingMode { get; }
         double ProjectionLengthTextOffset { get; }

@@ -26,7 +26,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IStorageInfoBridgePublicNonVirtuals))]
     internal interface __IStorageInfoBridgePublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IStorageInfoBridgePublicNonVirtuals));
         /// <summary>
         /// For example, if 10 units are needed for a save and 4 are available, the amount to free
         /// would be 6. These setters do not enforce that relationship.

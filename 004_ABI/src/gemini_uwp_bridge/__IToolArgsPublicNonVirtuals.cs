@@ -27,7 +27,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IToolArgsPublicNonVirtuals))]
     internal interface __IToolArgsPublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IToolArgsPublicNonVirtuals));
         global::gemini_uwp_bridge.ToolType Type { get; }
         int ToolIndex { get; }
         int GroupIndex { get; }

@@ -26,7 +26,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IToolBridgePublicNonVirtuals))]
     internal interface __IToolBridgePublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IToolBridgePublicNonVirtuals));
         global::gemini_uwp_bridge.ToolType Type();
     }
 }

@@ -26,7 +26,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IToolGroupBridgePublicNonVirtuals))]
     internal interface __IToolGroupBridgePublicNonVirtuals
     {
-        internal static global::System.Guid IID => global::WinRT.GuidGenerator.GetIID(typeof(__IToolGroupBridgePublicNonVirtuals));
         int NumTools();
     }
 }

@@ -10,7 +10,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class GeometricConstructionBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
-        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
@@ -109,7 +108,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class GridCommandsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
-        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;

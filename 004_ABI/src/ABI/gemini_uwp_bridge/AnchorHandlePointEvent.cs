@@ -2,6 +2,8 @@ using System;
 using global::System;
 namespace ABI.gemini_uwp_bridge
 {
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    [global::System.Runtime.InteropServices.Guid("72C5AE80-E203-3A01-8DE8-4EB9ED1F33F8")]
     public static partial class AnchorHandlePointEvent
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;

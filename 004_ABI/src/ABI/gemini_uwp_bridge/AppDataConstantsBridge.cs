@@ -13,7 +13,7 @@ namespace ABI.gemini_uwp_bridge
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("CAE10B22-82DB-56A9-B86A-24987345A5EE")]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    public partial struct AppDataConstantsBridge
+    public struct AppDataConstantsBridge
     {
         /// <summary>
         /// A null object yields a null reference and not a marshaler, so callers must handle null

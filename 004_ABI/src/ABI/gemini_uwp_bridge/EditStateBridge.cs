@@ -4,7 +4,7 @@ namespace ABI.gemini_uwp_bridge {
     /// interface IID.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    public partial struct EditStateBridge
+    public struct EditStateBridge
     {
         /// <summary>
         /// Null maps to a null reference; GetAbi then yields IntPtr.Zero for it.

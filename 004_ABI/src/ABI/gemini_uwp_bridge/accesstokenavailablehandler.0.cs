@@ -21,6 +21,8 @@ namespace ABI.gemini_uwp_bridge
     #pragma warning disable CS0649
     #pragma warning disable CS1734
 
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    [global::System.Runtime.InteropServices.Guid("726E1E29-8003-3E26-981F-62ECB7849B17")]
     unsafe public static partial class AccessTokenAvailableHandler
     {
         static readonly IDelegateVftbl AbiToProjectionVftable;

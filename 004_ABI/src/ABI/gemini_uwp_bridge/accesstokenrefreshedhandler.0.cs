@@ -21,6 +21,8 @@ namespace ABI.gemini_uwp_bridge
     #pragma warning disable CS0649
     #pragma warning disable CS1734
 
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    [global::System.Runtime.InteropServices.Guid("F1CD55CA-ACCF-3C95-878F-E5AC5C5F42AE")]
     unsafe public static partial class AccessTokenRefreshedHandler
     {
         static readonly IDelegateVftbl AbiToProjectionVftable;

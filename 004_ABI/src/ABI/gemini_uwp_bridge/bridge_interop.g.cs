@@ -15,10 +15,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
+                Invoke = (delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
+            *nativeVftbl = *(void**)&AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -125,10 +125,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
+                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
+            *nativeVftbl = *(void**)&AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilConstrainedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -204,10 +204,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
+            *nativeVftbl = *(void**)&AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilDrawingModeChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -283,10 +283,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
+            *nativeVftbl = *(void**)&AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilEditOptionsVisibilityHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -362,10 +362,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
+                Invoke = (delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
+            *nativeVftbl = *(void**)&AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilPerspectiveTransformChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -441,10 +441,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
+                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
+            *nativeVftbl = *(void**)&AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilProjectionChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -520,10 +520,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
+            *nativeVftbl = *(void**)&AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilScaleFromCenterHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -599,10 +599,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (global::System.IntPtr)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
+                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref AbiToProjectionVftable);
+            *nativeVftbl = *(void**)&AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilTransformLimitReachedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;

@@ -50,7 +50,7 @@ namespace ABI.gemini_uwp_bridge
     /// ColorSwatch, with their own interface ID.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    public partial struct ColorSwatchPosition
+    public struct ColorSwatchPosition
     {
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorSwatchPosition obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ColorSwatchPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid("ADF33A73-0C4B-374A-9EAA-8CB437F6CAE7"), true) : null;
@@ -85,7 +85,7 @@ namespace ABI.gemini_uwp_bridge
     /// their own interface ID.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    public partial struct ColorTheme
+    public struct ColorTheme
     {
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorTheme obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ColorTheme>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid("25A878D0-A630-372D-99BD-AA4BBF09C385"), true) : null;
@@ -120,7 +120,7 @@ namespace ABI.gemini_uwp_bridge
     /// with their own interface ID.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    public partial struct ColorThemePosition
+    public struct ColorThemePosition
     {
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorThemePosition obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ColorThemePosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid("DC255450-B446-337D-93D6-D039DBEEE2F8"), true) : null;
