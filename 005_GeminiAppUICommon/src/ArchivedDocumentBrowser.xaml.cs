@@ -206,7 +206,7 @@ namespace GeminiAppUICommon
             for (int index = 0; index < _documentBrowser.Documents.Count; index++)
             {
                 Document document = _documentBrowser.Documents[index];
-                if (document.Type == AssetType.FileFolder)
+                if (document.Type == AssetType.Directory)
                 {
                     document.ThumbnailRendition = (_documentBrowser.ActiveView == DocumentViewPresenter.GridView) ?
                         ((ThemeManager)Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ?
@@ -720,7 +720,7 @@ namespace GeminiAppUICommon
                 };
                 // Cached before the call, because during a restore the folder can be removed from
                 // the list before FinishedEvent fires. Looking it up then would fail.
-                _isFolder = (_dataSource.GetAssetAtIndex(index).Type == AssetType.FileFolder);
+                _isFolder = (_dataSource.GetAssetAtIndex(index).Type == AssetType.Directory);
 
                 switch (action)
                 {

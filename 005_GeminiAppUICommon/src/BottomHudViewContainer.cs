@@ -220,15 +220,15 @@ namespace GeminiAppUICommon
 
             // Update selection editing buttons (Transform, Erase)
             this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MASK_TYPE_TRANSFORM_ACTION, showSelectionEditingButtons);
-            this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MASK_EDIT_ACTION_EDIT, showSelectionEditingButtons);
+            this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.Erase, showSelectionEditingButtons);
 
             var selectionTargetLayer = this._bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer);
             var selectionTargetLayerHasMask = selectionTargetLayer.RasterMask != null;
-            var selectionTargetLayerIsRasterMask = selectionTargetLayer.EditingTarget == LayerTarget.MASK;
+            var selectionTargetLayerIsRasterMask = selectionTargetLayer.EditingTarget == LayerTarget.rasterMask;
             // If selection exists, and 'edit' target is not mask, then the mask editing button should be enabled.
             var selectionTargetLayerCanHaveMaskCreated = showSelectionEditingButtons && !selectionTargetLayerIsRasterMask;
             // If editing target has a mask, this 'action' should be disabled
-            this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MASK_EDIT_ACTION_MASK, selectionTargetLayerCanHaveMaskCreated, !selectionTargetLayerHasMask);
+            this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.CreateMask, selectionTargetLayerCanHaveMaskCreated, !selectionTargetLayerHasMask);
             
             UpdateButtonSelectedState();
         }
@@ -399,7 +399,7 @@ namespace GeminiAppUICommon
 
                     break;
 
-                case BottomHudButtonType.MASK_EDIT_ACTION_MASK:
+                case BottomHudButtonType.CreateMask:
                     var canAddLayerMaskError = _bridgeContainer.LayersBridge(bridge => bridge.CanAddLayerMask());
                     // Errors outside the layer domain, and layer error codes not listed here,
                     // return silently with no toast.
@@ -439,12 +439,12 @@ namespace GeminiAppUICommon
                     // Determine operation based on layer type.
                     if (ShouldShowMaskLayerDialog())
                     {
-                        var maskLayerDialog = new MaskLayerDialog(_bridgeContainer, MaskType.SELECTION);
+                        var maskLayerDialog = new MaskLayerDialog(_bridgeContainer, MaskType.MaskFromSelection);
 
                         maskLayerDialog.ShowMaskLayerDialog();
 
                     } 
-                    else if (selectedLayerType == LayerType.BITMAP || selectedLayerType == LayerType.vector)
+                    else if (selectedLayerType == LayerType.pixel || selectedLayerType == LayerType.vector)
                     {
                         // Show rasterize alert
                         string dialogTitle = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_TITLE");
@@ -493,7 +493,7 @@ namespace GeminiAppUICommon
                     }
                     break;
 
-                case BottomHudButtonType.MASK_EDIT_ACTION_EDIT:
+                case BottomHudButtonType.Erase:
                     // The erase button always asks whether the selection can be erased, never asks
                     // about a general edit.
                     var editIsErase = true;
@@ -545,7 +545,7 @@ namespace GeminiAppUICommon
                     }
                     break;
 
-                case BottomHudButtonType.MASK_EDIT_ACTION_MORE_OPTIONS:
+                case BottomHudButtonType.More:
                     this.ShowMoreMenuOptions(sender);
                     break;
 
@@ -647,7 +647,7 @@ namespace GeminiAppUICommon
                 }
             };
 
-            _bridgeContainer.LayersBridge(bridge => bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, MaskType.SELECTION));
+            _bridgeContainer.LayersBridge(bridge => bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, MaskType.MaskFromSelection));
         }
 
         private void UpdateMotionPlayPauseButtons()

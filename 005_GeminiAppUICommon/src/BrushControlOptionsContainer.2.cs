@@ -134,12 +134,12 @@ namespace GeminiAppUICommon {
 
         private bool GetParameterSliderIsEnabled(BrushControlSliderType sliderType)
         {
-            if (sliderType == BrushControlSliderType.PsMinimumDiameter)
+            if (sliderType == BrushControlSliderType.SizeMinimumDiameter)
             {
                 // The Photoshop minimum diameter slider is disabled while the Photoshop size
                 // jitter is zero after rounding to percent, so a jitter below 0.005 also disables
                 // it.
-                return GetValueForParameterSlider(BrushControlSliderType.PsSizeJitter) != 0;
+                return GetValueForParameterSlider(BrushControlSliderType.SizeJitter) != 0;
             }
             return true;
         }

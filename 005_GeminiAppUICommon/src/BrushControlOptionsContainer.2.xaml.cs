@@ -137,7 +137,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 _subEventType = AnalyticsSubEventType.Spacing;
                 break;
 
-            case BrushControlSliderType.ScatterAmount:
+            case BrushControlSliderType.Scatter:
                 _subEventType = AnalyticsSubEventType.Scatter;
                 break;
 

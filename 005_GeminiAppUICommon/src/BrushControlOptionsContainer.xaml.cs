@@ -143,7 +143,7 @@ namespace GeminiAppUICommon
                 if(_bridgeContainer.ToolsBridge(bridge => bridge.DoesSelectedBrushSupportHardness()))
                 {
                     string hardnessSliderTitle = LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_HARDNESS");
-                    var hardnessOption = CreateBrushControlSliderItem(0, 100, hardnessSliderTitle, BrushControlSliderType.Hardness, SliderUnitType.Percentage);
+                    var hardnessOption = CreateBrushControlSliderItem(0, 100, hardnessSliderTitle, BrushControlSliderType.PenHardness, SliderUnitType.Percentage);
                     hardnessOption.Margin = new Thickness(0, 16, 0, 0);
                     headerViewControl.Children.Add(hardnessOption);
                     _penControlOptionsSlider.Add(hardnessOption);
@@ -252,17 +252,17 @@ namespace GeminiAppUICommon
                 StackPanel headerViewControl = new StackPanel { Margin = new Thickness(0, 16, 0, 10) };
                 // Roundness starts at 5 rather than 0, so the tip never collapses to a zero-width
                 // line.
-                var roundnessOption = CreateBrushControlSliderItem(5, 100, roundnessSliderTitle, BrushControlSliderType.Roundness, SliderUnitType.Percentage);
+                var roundnessOption = CreateBrushControlSliderItem(5, 100, roundnessSliderTitle, BrushControlSliderType.PenRoundness, SliderUnitType.Percentage);
                 headerViewControl.Children.Add(roundnessOption);
                 _penControlOptionsSlider.Add(roundnessOption);
                 var brushAngleOption = CreateBrushControlSliderItem(0, 180, brushAngleSliderTitle, BrushControlSliderType.PenAngle, SliderUnitType.Degree);
                 headerViewControl.Children.Add(brushAngleOption);
                 _penControlOptionsSlider.Add(brushAngleOption);
                 headerViewControl.Children.Add(TaperModeOption());
-                var beginTaperOption = CreateBrushControlSliderItem(0, 100, beginTaperSliderTitle, BrushControlSliderType.BeginTaper, SliderUnitType.Percentage);
+                var beginTaperOption = CreateBrushControlSliderItem(0, 100, beginTaperSliderTitle, BrushControlSliderType.PenBeginTaper, SliderUnitType.Percentage);
                 headerViewControl.Children.Add(beginTaperOption);
                 _penControlOptionsSlider.Add(beginTaperOption);
-                var endTaperOption = CreateBrushControlSliderItem(0, 100, endTaperSliderTitle, BrushControlSliderType.EndTaper, SliderUnitType.Percentage);
+                var endTaperOption = CreateBrushControlSliderItem(0, 100, endTaperSliderTitle, BrushControlSliderType.PenEndTaper, SliderUnitType.Percentage);
                 headerViewControl.Children.Add(endTaperOption);
                 _penControlOptionsSlider.Add(endTaperOption);
                 _cascadeSectionView.setHeaderView(headerViewControl);

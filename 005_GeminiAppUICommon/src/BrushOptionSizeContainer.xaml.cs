@@ -144,7 +144,7 @@ namespace GeminiAppUICommon
 
         private void UpdateDoubleSizeValuesEnabledState()
         {
-            var isRasterLayer = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type == gemini_uwp_bridge.LayerType.RASTER);
+            var isRasterLayer = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type == gemini_uwp_bridge.LayerType.pixel);
 
             bool vectorBrush = false;
             bool eraserBrush = false;
@@ -460,7 +460,7 @@ namespace GeminiAppUICommon
             }
             else
             {
-                _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_brushOptionSize, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Center, _popupHorizontalOffset, 0, gemini_ui.NumericKeypadConfiguration.INTEGER, true, _popupAnimation);
+                _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_brushOptionSize, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Center, _popupHorizontalOffset, 0, gemini_ui.NumericKeypadConfiguration.Integers, true, _popupAnimation);
             }
         }
 

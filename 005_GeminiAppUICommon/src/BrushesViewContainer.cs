@@ -318,7 +318,7 @@ namespace GeminiAppUICommon
                 case gemini_uwp_bridge.ToolType.Eraser:
                     // The eraser header depends on the selected layer, using the vector erasers
                     // title on vector layers.
-                    if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type == gemini_uwp_bridge.LayerType.LAYERTYPE_VECTOR))
+                    if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type == gemini_uwp_bridge.LayerType.vector))
                     {
                         return "GEM_BRUSHES_VIEW_TITLE_VECTOR_ERASERS";
                     }
@@ -632,7 +632,7 @@ namespace GeminiAppUICommon
         {
             this.CloseAllPopupsExceptBrushesPanel();
             // The chosen tab is stored per tool in the bridge so a reload reopens the same tab.
-            _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedTabForToolType(_selectedToolType, allBrushesTab ? BrushesViewTab.BrushesViewTabAll : BrushesViewTab.TABTYPE_FAVORITES));
+            _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedTabForToolType(_selectedToolType, allBrushesTab ? BrushesViewTab.BrushesViewTabAll : BrushesViewTab.BrushesViewTabFavorites));
             this._brushesView.UpdateSelectedTabView(allBrushesTab);
             this.UpdateSelectedTab(allBrushesTab);
         }
@@ -754,7 +754,7 @@ namespace GeminiAppUICommon
             double favoritesPosition = this._brushesView.GetFavoritesScrollPosition();
             // Scroll positions are kept per tool type and per vector or non-vector layer, so the
             // same tool can remember different positions on each layer kind.
-            bool isVectorLayer = _selectedLayerType == LayerType.LAYERTYPE_VECTOR;
+            bool isVectorLayer = _selectedLayerType == LayerType.vector;
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 bridge.SetScrollPositionsForToolType(_selectedToolType, isVectorLayer, allPosition, displayedPosition, favoritesPosition);
@@ -765,7 +765,7 @@ namespace GeminiAppUICommon
         {
             this.CloseAllPopupsExceptBrushesPanel();
 
-            if (type == BrushesFooterViewButtonType.BRUSHESFOOTERVIEWBUTTON_IMPORTFROMFILES)
+            if (type == BrushesFooterViewButtonType.Import)
             {
                 try
                 {
@@ -836,11 +836,11 @@ namespace GeminiAppUICommon
 
             // Show paywall and pass in paywall source
             var paywallSource = "";
-            if (brushImportOptionType == BrushImportOptionType.BRUSHIMPORTOPTIONTYPE_DISCOVER)
+            if (brushImportOptionType == BrushImportOptionType.DownloadMoreBrushes)
             {
                 paywallSource = kPaywallSourceGetMoreBrushes;
             }
-            else if (brushImportOptionType == BrushImportOptionType.BRUSHIMPORTOPTIONTYPE_IMPORTFROMFILES)
+            else if (brushImportOptionType == BrushImportOptionType.ImportBrushFromFile)
             {
                 paywallSource = kPaywallSourceImportFromFile;
             }
@@ -853,7 +853,7 @@ namespace GeminiAppUICommon
                 return;
             }
 
-            if (brushImportOptionType == BrushImportOptionType.BRUSHIMPORTOPTIONTYPE_IMPORTFROMFILES)
+            if (brushImportOptionType == BrushImportOptionType.ImportBrushFromFile)
             {
                 this.ImportBrushes();
 
@@ -862,7 +862,7 @@ namespace GeminiAppUICommon
                 this.SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSHIMPORTFROMFILE, 
                     _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? kPaywallSourceImportFromFile : "canvas:smudge-brushes:add-brush:import-from-files");
             }
-            else if (brushImportOptionType == BrushImportOptionType.BRUSHIMPORTOPTIONTYPE_DISCOVER)
+            else if (brushImportOptionType == BrushImportOptionType.DownloadMoreBrushes)
             {
                 LibraryDiscoveryPopup popup = new LibraryDiscoveryPopup(DiscoverMode.DISCOVERMODE_DISCOVER, paywallSource);
                 popup.Show();

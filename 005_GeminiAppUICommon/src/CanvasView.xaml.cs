@@ -381,7 +381,7 @@ namespace GeminiAppUICommon
                                                     canvasView._bridgeContainer.StencilViewContainerBridge(bridge => bridge.UpdateStencilMaskArea(p.X, p.Y));
 
                                                     canvasView._bridgeContainer.DocBridge(bridge =>
-                                                        FillCommandsBridge.ConvertLayerAndFill(bridge, canvasView._asyncProgressBridge, FillType.FillPixelLayer, point));
+                                                        FillCommandsBridge.ConvertLayerAndFill(bridge, canvasView._asyncProgressBridge, FillType.raster, point));
 
                                                     canvasView._dialogAlert.Hide();
                                                     canvasView._dialogAlert = null;
@@ -1264,13 +1264,13 @@ namespace GeminiAppUICommon
                 case BridgeCanvasNotifications.BridgeCanvasNotificationsInteractingWithCanvas:
                     ViewNotifications.Notify("INTERACTING_WITH_CANVAS", enable);
                     break;
-                case BridgeCanvasNotifications.EnableDisableUI:
+                case BridgeCanvasNotifications.BridgeCanvasNotificationsEnableDisableUIElements:
                     ViewNotifications.Notify("ENABLE_DISABLE_UI_ELEMENTS", enable);
                     break;
-                case BridgeCanvasNotifications.CanvasTransform:
+                case BridgeCanvasNotifications.BridgeCanvasNotificationsNotifyCanvasTransform:
                     ViewNotifications.Notify(kNotifyCanvasTransform, enable);
                     break;
-                case BridgeCanvasNotifications.DrawingStarted:
+                case BridgeCanvasNotifications.BridgeCanvasNotificationDrawingStarted:
                     ViewNotifications.Notify(kNotifyDrawingStarted, enable);
                     break;
                 // This is for eye dropper, not commiting a sample as long as we're in drag gesture eyedropper gesture
@@ -1310,11 +1310,11 @@ namespace GeminiAppUICommon
                 case BridgeToast.BridgeToastNothingToRedo:
                     toastItem = ToastUtils.CreateNothingToRedoToast();
                     break;
-                case BridgeToast.CantUndoRedo:
+                case BridgeToast.BridgeToastCantUndoRedoWhileAnimating:
                     toastItem = ToastUtils.CreateCantUndoRedoWhileAnimatingToast();
                     break;
-                case BridgeToast.TouchEraserPersistent:
-                    if (touchShortcutModifierSetting == TouchModifierSetting.UseBrushToErase)
+                case BridgeToast.BridgeToastErasePersistent:
+                    if (touchShortcutModifierSetting == TouchModifierSetting.EraseWithBrush)
                     {
                         toastItem.ToastText = "GEM_INPUT_TOUCH_SHORTCUT_SETTING_ERASE_WITH_BRUSH";
                         toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_Erase_22_N.png";
@@ -1333,18 +1333,18 @@ namespace GeminiAppUICommon
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_Smudge_22_N.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.TouchPureWaterPersistent:
+                case BridgeToast.BridgeToastPureWaterPersistent:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SHORTCUT_PURE_WATER";
                     toastItem.ToastImageUri = "ms-appx:///Assets/ToastIcons/S_PureWater_22_N.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.SwitchToDryBrushPersistent:
+                case BridgeToast.BridgeToastDryBrushPersistent:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SHORTCUT_DRY_BRUSH";
                     toastItem.ToastImageUri = "ms-appx:///Assets/ToastIcons/S_DryBrush_22_N.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.TouchEraser:
-                    if (touchShortcutModifierSetting == TouchModifierSetting.UseBrushToErase)
+                case BridgeToast.BridgeToastEraseNonPersistent:
+                    if (touchShortcutModifierSetting == TouchModifierSetting.EraseWithBrush)
                     {
                         toastItem.ToastText = "GEM_INPUT_TOUCH_SHORTCUT_SETTING_ERASE_WITH_BRUSH";
                         toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_Erase_22_N.png";
@@ -1358,26 +1358,26 @@ namespace GeminiAppUICommon
                     }
 
                     break;
-                case BridgeToast.TouchPureWater:
+                case BridgeToast.BridgeToastPureWaterNonPersistent:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SHORTCUT_PURE_WATER";
                     toastItem.ToastImageUri = "ms-appx:///Assets/ToastIcons/S_PureWater_22_N.png";
                     toastItem.ToastDuration = kTouchModiiferNonPersistentToastDuration;
                     break;
-                case BridgeToast.SwitchToDryBrush:
+                case BridgeToast.BridgeToastDryBrushNonPersistent:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SHORTCUT_DRY_BRUSH";
                     toastItem.ToastImageUri = "ms-appx:///Assets/ToastIcons/S_DryBrush_22_N.png";
                     break;
-                case BridgeToast.ShowMarqueeToastSquare:
+                case BridgeToast.BridgeToastConstrainProportionsRectangle:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SHORTCUT_MARQUEE_SELECTION";
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_RectSelect_22_N.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.ShowMarqueeToastEllipse:
+                case BridgeToast.BridgeToastConstrainProportionsEllipse:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SHORTCUT_MARQUEE_SELECTION";
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_SelectCircular_22_N.png";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.ConstrainXToast:
+                case BridgeToast.BridgeToastConstrainXDirection:
                     toastItem.ToastText = kConstrainXToastText;
                     toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Layers/LockedLayer.png";
                     toastItem.ToastDuration = -1;
@@ -1386,7 +1386,7 @@ namespace GeminiAppUICommon
                     toastItem.ToastsToReplace = new System.Collections.Generic.List<string>();
                     toastItem.ToastsToReplace.Add(kConstrainYToastText);
                     break;
-                case BridgeToast.ConstrainYToast:
+                case BridgeToast.BridgeToastConstrainYDirection:
                     toastItem.ToastText = kConstrainYToastText;
                     toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Layers/LockedLayer.png";
                     toastItem.ToastDuration = -1;
@@ -1407,55 +1407,55 @@ namespace GeminiAppUICommon
                     toastItem.ToastText = "GEM_SKEW_TEXT";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.VectorTrimSelect:
+                case BridgeToast.BridgeToastTrimmingPersistent:
                     toastItem.ToastText = "GEM_TRIM_VECTOR_SEGMENT";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.VectorTrimSelectNonPersistent:
+                case BridgeToast.BridgeToastTrimmingNonPersistent:
                     toastItem.ToastText = "GEM_TRIM_VECTOR_SEGMENT";
                     toastItem.ToastDuration = kTouchModiiferNonPersistentToastDuration;
                     break;
-                case BridgeToast.SmudgeNonPixelBrushDisallowed:
+                case BridgeToast.BridgeToastCantSmudgeWithNonPSBrush:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SETTING_SMUDGE_NON_PSBRUSH_DISALLOWED";
                     toastItem.ToastDuration = -1;
                     break;
-                case BridgeToast.SmudgingVectorsDisallowed:
+                case BridgeToast.BridgeToastCantSmudgeVectors:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SETTING_SMUDGE_VECTOR_DISALLOWED";
                     toastItem.ToastImageUri = "ms-appx:///Assets/ToastIcons/S_AlertCircle_22_N.png";
                     break;
-                case BridgeToast.SmudgingTextDisallowed:
+                case BridgeToast.BridgeToastCantSmudgeText:
                     toastItem.ToastText = "GEM_INPUT_TOUCH_SETTING_SMUDGE_TEXT_DISALLOWED";
                     break;
-                case BridgeToast.PixelOnlySelectionCleared:
+                case BridgeToast.BridgeToastPixelOnlySelectionDismissed:
                     toastItem.ToastText = "GEM_PIXEL_ONLY_SELECTION_CLEARED";
                     toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Layers/pixel_layer_badge.png";
                     break;
-                case BridgeToast.TouchWarpPrimaryInput:
+                case BridgeToast.BridgeToastWarpPrimaryTouchShortcut:
                     toastItem.ToastText = "GEM_WARP_PRIMARY_TOUCH_SHORTCUT";
                     toastItem.ToastDuration = -1;
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_Reconstruct_22_N.png";
                     break;
-                case BridgeToast.TouchCounterClockwiseTwirlPrimaryInput:
+                case BridgeToast.BridgeToastTwirlCCWPrimaryTouchShortcut:
                     toastItem.ToastText = "GEM_TWIRLCCW_PRIMARY_TOUCH_SHORTCUT";
                     toastItem.ToastDuration = -1;
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_TwirlCCW_22_N.png";
                     break;
-                case BridgeToast.TouchBloatPrimaryInput:
+                case BridgeToast.BridgeToastBloatPrimaryTouchShortcut:
                     toastItem.ToastText = "GEM_BLOAT_PRIMARY_TOUCH_SHORTCUT";
                     toastItem.ToastDuration = -1;
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_Pucker_22_N.png";
                     break;
-                case BridgeToast.TouchPuckerPrimaryInput:
+                case BridgeToast.BridgeToastPuckerPrimaryTouchShortcut:
                     toastItem.ToastText = "GEM_PUCKER_PRIMARY_TOUCH_SHORTCUT";
                     toastItem.ToastDuration = -1;
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_Bloat_22_N.png";
                     break;
-                case BridgeToast.TouchPushLeftPrimaryInput:
+                case BridgeToast.BridgeToastPushLeftPrimaryTouchShortcut:
                     toastItem.ToastText = "GEM_PUSHLEFT_PRIMARY_TOUCH_SHORTCUT";
                     toastItem.ToastDuration = -1;
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_ShiftPixelsRight_22_N.png";
                     break;
-                case BridgeToast.TouchLiquifySecondaryInput:
+                case BridgeToast.BridgeToastSecondaryTouchShortcut:
                     toastItem.ToastText = "GEM_LIQUIFY_SECONDARY_TOUCH_SHORTCUT";
                     toastItem.ToastDuration = -1;
                     toastItem.ToastImageUri = "ms-appx:///Assets/Tools/S_Reconstruct_22_N.png";
@@ -1475,7 +1475,7 @@ namespace GeminiAppUICommon
 
         private void ShowToasts(BridgeToast toast)
         {
-            if (toast == BridgeToast.NoToast)
+            if (toast == BridgeToast.None)
             {
                 return;
             }
@@ -1488,7 +1488,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private void HideToasts(BridgeToast toast)
         {
-            if (toast == BridgeToast.NoToast)
+            if (toast == BridgeToast.None)
             {
                 return;
             }
@@ -2452,7 +2452,7 @@ namespace GeminiAppUICommon
             _docSize = newSize;
 
             // if either size changed or rotation happens, be sure to do all the work
-            if (newSize != prevSize || canvasResized || rotationDirection != RotationDirection.DontRotate)
+            if (newSize != prevSize || canvasResized || rotationDirection != RotationDirection.NoRotation)
             {
                 Matrix3x2 prevCanvasTransform = _bridgeContainer.DrawingViewBridge(bridge => bridge.DrawingViewTransform);
 
@@ -2472,7 +2472,7 @@ namespace GeminiAppUICommon
 
                 // For a rotation, the view first jumps to a pose that looks like the old one and
                 // then animates the 90-degree turn. This avoids a visible snap.
-                if (rotationDirection != RotationDirection.DontRotate)
+                if (rotationDirection != RotationDirection.NoRotation)
                 {
                     // Both centres are absolute screen points: the old translation plus each
                     // centre offset.

@@ -496,7 +496,7 @@ namespace GeminiAppUICommon
             else
                 _bridgeContainer.ColorStateBridge(bridge => bridge.SetCurrentColor(color));
 
-            ColorEventsBridge.reportLibraryColorClick(_colorPickerPanel.PalettesView.SelectedPaletteGuid, color, ColorLibraryElementType.Themes);
+            ColorEventsBridge.reportLibraryColorClick(_colorPickerPanel.PalettesView.SelectedPaletteGuid, color, ColorLibraryElementType.theme);
 
             EndInteractiveSelection();
         }
@@ -510,7 +510,7 @@ namespace GeminiAppUICommon
             else
                 _bridgeContainer.ColorStateBridge(bridge => bridge.SetCurrentColor(color));
 
-            ColorEventsBridge.reportLibraryColorClick(_colorPickerPanel.PalettesView.SelectedPaletteGuid, color, ColorLibraryElementType.Swatches);
+            ColorEventsBridge.reportLibraryColorClick(_colorPickerPanel.PalettesView.SelectedPaletteGuid, color, ColorLibraryElementType.swatch);
 
             EndInteractiveSelection();
         }
@@ -558,7 +558,7 @@ namespace GeminiAppUICommon
 
             // The reported button is the one for the mode being left: switching to HSVA reports
             // the RGB button, switching to SRGBA reports the HSV button.
-            if (colorSpaceType == ColorSpaceType.HSVA)
+            if (colorSpaceType == ColorSpaceType.hsv)
             {
                 ColorEventsBridge.reportColorSliderModeChanged(AnalyticsSubEventType.SubEventTypeColorSliderRGBButton);
             }
@@ -779,22 +779,22 @@ namespace GeminiAppUICommon
 
         void ColorWheelExpanded(bool expand)
         {
-            _bridgeContainer.DocumentViewStateBridge(bridge => bridge.SetValueForKey(ColorKeyType.IsColorWheelExpanded, expand));
+            _bridgeContainer.DocumentViewStateBridge(bridge => bridge.SetValueForKey(ColorKeyType.ColorWheelExpanded, expand));
             ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.ColorWheel, expand);
         }
 
         void ColorHistoryExpanded(bool expand)
         {
-            _bridgeContainer.DocumentViewStateBridge(bridge => bridge.SetValueForKey(ColorKeyType.IsColorHistoryExpanded, expand));
+            _bridgeContainer.DocumentViewStateBridge(bridge => bridge.SetValueForKey(ColorKeyType.ColorHistoryExpanded, expand));
             ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.SubEventTypeColorRecentExpandCollapseButton, expand);
         }
 
         void ColorModeExpanded(bool expand)
         {
-            _bridgeContainer.DocumentViewStateBridge(bridge => bridge.SetValueForKey(ColorKeyType.IsColorModeExpanded, expand));
+            _bridgeContainer.DocumentViewStateBridge(bridge => bridge.SetValueForKey(ColorKeyType.ColorModeExpanded, expand));
 
             // Same inverted mapping as the mode switch: HSVA mode reports the RGB section button.
-            if (_bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelSlidersMode()) == ColorSpaceType.HSVA)
+            if (_bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelSlidersMode()) == ColorSpaceType.hsv)
             {
                 ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.SubEventTypeColorSliderRGBExpandCollapseButton, expand);
             }

@@ -241,7 +241,7 @@ namespace GeminiAppUICommon
             {
                 NavigateToCommentsPanelAsync();
             }
-            else if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.getAssetCloudId(); }) != "" || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.errorOther || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_COMPLETE)
+            else if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.getAssetCloudId(); }) != "" || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.errorOther || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.synchronized)
             {
                 NavigateToCommentsPanelAsync();
                 // The load result reported here comes from the sync status. NavigationCompleted
@@ -281,7 +281,7 @@ namespace GeminiAppUICommon
         {
             if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.isAssetInSyncError(); })) 
             {
-                SendCommentsPanelAnalytics(gemini_uwp_bridge.AssetErrorType.ASSET_IN_SYNC_ERROR);
+                SendCommentsPanelAnalytics(gemini_uwp_bridge.AssetErrorType.kAssetSyncError);
             }
 
             // Navigation happens only if the web view was already initialized by
@@ -575,7 +575,7 @@ namespace GeminiAppUICommon
                 case gemini_uwp_bridge.AssetErrorType.kOtherError:
                     analyticsData.ErrorDesc = "Other error";
                     break;
-                case gemini_uwp_bridge.AssetErrorType.ASSET_IN_SYNC_ERROR:
+                case gemini_uwp_bridge.AssetErrorType.kAssetSyncError:
                     analyticsData.ErrorDesc = "Asset sync error";
                     break;
                 case gemini_uwp_bridge.AssetErrorType.kNone:

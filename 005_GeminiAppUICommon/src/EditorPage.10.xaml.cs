@@ -530,7 +530,7 @@ namespace GeminiAppUICommon
                         // the save is started, so the panel can be opened after the save finishes.
                         _showCommentsPanelPending = true;
 
-                        SaveNow(SaveSource.COMMENTS_BUTTON_TAP);
+                        SaveNow(SaveSource.kSaveCommenting);
         
                         // Clearing the other panel container objects.
                         _layerPropertiesViewContainer = null;
@@ -539,7 +539,7 @@ namespace GeminiAppUICommon
                         return;
                     }
 
-                    if (buttonType == TaskBarItemType.TASKBAR_ITEM_PRECISION)
+                    if (buttonType == TaskBarItemType.PrecisionPanelButton)
                     {
                         _precisionPanelContainer = new PrecisionPanelViewContainer(_bridgeContainer, _colorLibrariesBridge, _precisionPanelDataSource);
                         ShowTaskbarPanelView(_precisionPanelContainer, SidePanelMode.precision);
@@ -553,7 +553,7 @@ namespace GeminiAppUICommon
                         return;
                     }
 
-                    if (buttonType == TaskBarItemType.TASKBAR_ITEM_FONTS)
+                    if (buttonType == TaskBarItemType.FontBrowser)
                     {
                         // Check if fontBrowser is instantiated prior.
                         if (_fontBrowser == null)

@@ -278,7 +278,7 @@ namespace GeminiAppUICommon
             // The selection is kept when focus moves to text properties or comments, or when the
             // style button started the hide.
             if (focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.StyleTextButton &&
-                focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_COMMENT_BUTTON &&
+                focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.CommentsPanelButton &&
                 !_styleTextButtonTapped)
             {
                 _textKeyboardViewContainer.ClearTextSelection();
@@ -288,10 +288,10 @@ namespace GeminiAppUICommon
                 _wasLayerPropertiesPanelOpened = false;
                 // The panel is reopened only when focus is not heading to a button that opens its
                 // own panel. Otherwise the two would compete.
-                if (focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.PROPERTIES_PANEL_BUTTON &&
+                if (focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.LayerPropertiesButton &&
                     focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.PARAGRAPH_BUTTON &&
                     focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.StyleTextButton &&
-                    focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_STYLES_PANEL_BUTTON &&
+                    focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.StyleTextButton &&
                     focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_LAYOUT_PANEL_BUTTON &&
                     focusOnButtonType != gemini_ui.FocusOnButtonTypeWhenTextKeyboardHides.TEXT_ENHANCEMENT_BUTTON)
                 {
@@ -314,7 +314,7 @@ namespace GeminiAppUICommon
                         double stackPanelPosition = _isLeftToolbar ? -_taskbarPanelView.Width : _taskbarPanelView.Width;
                         storyboard.AddNewDoubleAnimationToStoryboard(stackPanelValues.X, stackPanelPosition, 200, stackPanelValues, "X");
                     }
-                    _taskBarContainer.ResetToggleButtons(gemini_ui.TaskBarItemType.Layers);
+                    _taskBarContainer.ResetToggleButtons(gemini_ui.TaskBarItemType.LayerStackButton);
                     storyboard.Begin();
                 }
             }

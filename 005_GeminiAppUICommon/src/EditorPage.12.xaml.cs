@@ -443,19 +443,19 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             case KeyAlertBridge.Undo:
                 toastItem = ToastUtils.CreateUndoToast();
                 break;
-            case KeyAlertBridge.UndoNoOpMessage:
+            case KeyAlertBridge.NothingToUndo:
                 toastItem = ToastUtils.CreateNothingToUndoToast();
                 break;
             case KeyAlertBridge.Redo:
                 toastItem = ToastUtils.CreateRedoToast();
                 break;
-            case KeyAlertBridge.RedoNoOpMessage:
+            case KeyAlertBridge.NothingToRedo:
                 toastItem = ToastUtils.CreateNothingToRedoToast();
                 break;
-            case KeyAlertBridge.InvertSelection:
+            case KeyAlertBridge.SelectionInverted:
                 toastItem = ToastUtils.CreateSelectionInvertedToast();
                 break;
-            case KeyAlertBridge.UndoRedoNoOpAnimating:
+            case KeyAlertBridge.CantUndoRedoWhileAnimating:
                 toastItem = ToastUtils.CreateCantUndoRedoWhileAnimatingToast();
                 break;
             default:
@@ -722,9 +722,9 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         if (action != KeyAction.None &&
             action != KeyAction.ZoomIn &&
             action != KeyAction.ZoomOut &&
-            action != KeyAction.FlipDocumentHorizontal &&
-            action != KeyAction.FlipDocumentVertical &&
-            action != KeyAction.ToggleDocumentFullscreen)
+            action != KeyAction.FlipCanvasHorizontal &&
+            action != KeyAction.FlipCanvasVertical &&
+            action != KeyAction.ToggleFullScreen)
         {
             var currentEditType = _bridgeContainer.EditStateBridge(bridge =>
             {

@@ -678,7 +678,7 @@ namespace GeminiAppUICommon
         #region Save
         void InviteLeaveEditor(object analyticsViewDataModel)
         {
-            FinishPendingOperationsAndTriggerSave(analyticsViewDataModel, SaveSource.INVITE_PAGE, true);
+            FinishPendingOperationsAndTriggerSave(analyticsViewDataModel, SaveSource.kSaveInvite, true);
         }
 
         void HomeButtonPressed(object analyticsViewDataModel)

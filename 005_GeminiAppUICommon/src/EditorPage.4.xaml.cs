@@ -310,7 +310,7 @@ namespace GeminiAppUICommon
                     data.ErrorDesc = "Full Storage error";
                     data.EventValue = eventValue;
                     AnalyticsBridge.reportEvent(data);
-                    _taskBarContainer.ResetToggleButtons(TaskBarItemType.COMMENTS);
+                    _taskBarContainer.ResetToggleButtons(TaskBarItemType.CommentsPanelButton);
                     return;
                 }
                 if (_commentsPanelViewContainer == null)
@@ -529,15 +529,15 @@ namespace GeminiAppUICommon
         {
             switch (documentSettingType)
             {
-                case DocumentSettingType.DocumentSettingsFlipHorizonatal:
+                case DocumentSettingType.FlipCanvasHorizontally:
                     FlipDocumentHorizontal(true, false);
                     SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
-                case DocumentSettingType.DocumentSettingsFlipVertical:
+                case DocumentSettingType.FlipCanvasVertically:
                     FlipDocumentHorizontal(false, false);
                     SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
-                case DocumentSettingType.DocumentSettingsRotateCounterClockwise:
+                case DocumentSettingType.RotateCanvasCounterClockwise:
                     if (_canvasView.IsDocumentUndergoingRotation)
                     {
                         /* If the user interacts with another control such as a style preset
@@ -554,7 +554,7 @@ namespace GeminiAppUICommon
                     StartDocumentTransformOperation(rotateCounterClockwiseAction);
                     SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
-                case DocumentSettingType.DocumentSettingsRotateClockwise:
+                case DocumentSettingType.RotateCanvasClockwise:
                     if (_canvasView.IsDocumentUndergoingRotation)
                     {
                         ViewNotifications.Notify(kStopCanvasRotationAnimationNotification);
@@ -568,7 +568,7 @@ namespace GeminiAppUICommon
                     StartDocumentTransformOperation(rotateClockwiseAction);
                     SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
-                case DocumentSettingType.DocumentSettingsTouchModifier:
+                case DocumentSettingType.TouchModifierState:
                     OnTouchModifierStateToggled();
                     SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
@@ -579,7 +579,7 @@ namespace GeminiAppUICommon
                     ShowAppSettingsPanel();
                     SendAnalyticsForDocumentOperations(AnalyticsSubEventType.WorkflowUnitsSelected);
                     break;
-                case DocumentSettingType.DocumentSettingsRename:
+                case DocumentSettingType.RenameDocument:
                     ShowRenameDialog();
                     SendAnalyticsForDocumentOperations(AnalyticsSubEventType.WorkflowDocumentRename);
                     break;
@@ -693,7 +693,7 @@ namespace GeminiAppUICommon
             if (finished && error == null)
             {
                 String newName = _documentSettingsDataSource.GetDocumentName();
-                _topBarContainer?.UpdateHeaderView(TopBarLabeltype.DocumentName, newName);
+                _topBarContainer?.UpdateHeaderView(TopBarLabeltype.Title, newName);
                 _documentSettings?.UpdateDocumentName(newName);
                 _saveMenu?.UpdateDocumentName(newName);
             }

@@ -283,12 +283,12 @@ namespace GeminiAppUICommon
             {
                 case NudgeToolButtonType.Left:
                     return NudgeDirection.Left;
-                case NudgeToolButtonType.NudgeTopButtonType:
-                    return NudgeDirection.NUDGE_DIRECTION_TOP;
+                case NudgeToolButtonType.Up:
+                    return NudgeDirection.Up;
                 case NudgeToolButtonType.Right:
                     return NudgeDirection.Right;
-                case NudgeToolButtonType.NudgeBottomButtonType:
-                    return NudgeDirection.NUDGE_DIRECTION_BOTTOM;
+                case NudgeToolButtonType.Down:
+                    return NudgeDirection.Down;
                 default:
                     return NudgeDirection.Left;
             }

@@ -244,30 +244,30 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     {
         switch (helpMenuItemTapped)
         {
-            case HelpMenuItem.Tutorials:
+            case HelpMenuItem.BrowseAllTutorials:
                 GalleryPage.NavigateGalleryOnLoad = GalleryPage.NavigateGalleryOnLoadType.Tutorials;
                 FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.LearnPath);
                 break;
-            case HelpMenuItem.Tour:
+            case HelpMenuItem.TakeTour:
                 GalleryPage.NavigateGalleryOnLoad = GalleryPage.NavigateGalleryOnLoadType.Tour;
                 // For the tour, WebView2 processes are kept alive across the navigation away from
                 // the editor.
                 _closeWebView2Processes = false;
-                FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.AppTour);
+                FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.kSaveTakeTour);
                 break;
-            case HelpMenuItem.Gestures:
+            case HelpMenuItem.ViewGestures:
                 {
                     DismissHelpMenu();
                     OpenGesturesHelpMap(null);
                     break;
                 }
-            case HelpMenuItem.TouchShortcuts:
+            case HelpMenuItem.ViewTouchShortcutMap:
                 {
                     DismissHelpMenu();
                     ViewTouchShortcutMap(null);
                     break;
                 }
-            case HelpMenuItem.KeyboardShortcuts:
+            case HelpMenuItem.ViewKeyboardShortcutMap:
                 {
                     DismissHelpMenu();
                     ViewKeyboardShortcutMap(null);

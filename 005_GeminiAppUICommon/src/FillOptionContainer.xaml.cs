@@ -314,7 +314,7 @@ namespace GeminiAppUICommon
                     }
 
                     break;
-                case GestureEvent.LongPress:
+                case GestureEvent.Holding:
                     {
                         // Open numeric keypad on long press
                         if (this.numericKeypadPopupPlacementTarget != this.FillOption.GetFillColorMarginButtonContainer())
@@ -324,7 +324,7 @@ namespace GeminiAppUICommon
                     }
 
                     break;
-                case GestureEvent.TapGesture:
+                case GestureEvent.Tapped:
                     {
                         // prevPopupPlacementTarget is captured on pointer press, before dismissing
                         // the slider nulls popupPlacementTarget. A tap that only closed the slider

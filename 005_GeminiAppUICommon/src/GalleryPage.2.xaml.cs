@@ -423,7 +423,7 @@ if (error != null && error.Domain == ErrorBridge.ErrorDomain() &&
 {
 ToastItem toastItem = new ToastItem();
 toastItem.ToastText = "GEM_UNSUPPORTED_FILE_FORMAT_ACCEPTED";
-toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Success;
+toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundGreen;
 toastItem.ToastImageUri = Constants.ASSET_PATH_CLOUD_PREFIX + "success-icon";
 toastItem.Move = true;
 ShowToast(toastItem);
@@ -510,7 +510,7 @@ if (error != null && error.Domain == ErrorBridge.ErrorDomain() &&
 {
 ToastItem toastItem = new ToastItem();
 toastItem.ToastText = "GEM_UNSUPPORTED_FILE_FORMAT_ACCEPTED";
-toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.Success;
+toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundGreen;
 toastItem.ToastImageUri = Constants.ASSET_PATH_CLOUD_PREFIX + "success-icon";
 toastItem.Move = true;
 ShowToast(toastItem);

@@ -175,7 +175,7 @@ namespace GeminiAppUICommon
             var cloudId = _bridgeContainer.AssetsBridge(bridge => { return bridge.getAssetCloudId(); });
             // Any one of these conditions lets the sheet load: a cloud id exists, the device is
             // online, or a sync has started. Errors are only shown when all three fail.
-            if (cloudId != "" || _currentNetworkState == NetworkState.eONLINE || cloudSyncStatus == CloudSyncStatus.Started)
+            if (cloudId != "" || _currentNetworkState == NetworkState.eONLINE || cloudSyncStatus == CloudSyncStatus.inProgress)
             {
                 ShowWebView();
             }
@@ -184,14 +184,14 @@ namespace GeminiAppUICommon
                 // Only full storage and the three sync error states show a dialog. Any other
                 // status falls through and still opens the dialog with the spinner, so a later
                 // CloudIdCreated or network change can load the page.
-                if (cloudSyncStatus == CloudSyncStatus.FullStorage)
+                if (cloudSyncStatus == CloudSyncStatus.errorQuotaExceeded)
                 {
                     ShowErrorDialog(LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_FULL_STORAGE_ERROR_TITLE"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_FULL_STORAGE_ERROR_BODY"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_ERROR_DILOAG_OK_TEXT"));
                     SendAnalytics(CloudSyncStatusToErrorType(cloudSyncStatus));
                     ViewNotifications.Notify("INVITE_IN_POPUP_NOTIFICATION", false);
                     return;
                 }
-                else if(cloudSyncStatus == CloudSyncStatus.ErrorInDownload || cloudSyncStatus == CloudSyncStatus.ErrorInOperations|| cloudSyncStatus == CloudSyncStatus.ErrorInUpload)
+                else if(cloudSyncStatus == CloudSyncStatus.errorSyncDown || cloudSyncStatus == CloudSyncStatus.ErrorInOperations|| cloudSyncStatus == CloudSyncStatus.ErrorInUpload)
                 {
                     ShowErrorDialog(LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_CONNECTION_ERROR_TITLE"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_CONNECTION_ERROR_LOAD_URL_BODY_TEXT"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_ERROR_DILOAG_OK_TEXT"));
                     SendAnalytics(CloudSyncStatusToErrorType(cloudSyncStatus));
@@ -223,7 +223,7 @@ namespace GeminiAppUICommon
                 if (assetInSyncError)
                 {
                     ShowErrorDialog(LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_CONNECTION_ERROR_TITLE"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_CONNECTION_ERROR_LOAD_URL_BODY_TEXT"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_ERROR_DILOAG_OK_TEXT"));
-                    SendAnalytics(AssetErrorType.AssetInSyncErrorType);
+                    SendAnalytics(AssetErrorType.kAssetSyncError);
                 }
                 else
                 {
@@ -597,10 +597,10 @@ namespace GeminiAppUICommon
 
             switch (syncStatus)
             {
-                case CloudSyncStatus.FullStorage:
-                    retVal = AssetErrorType.SyncFullStorageErrorType;
+                case CloudSyncStatus.errorQuotaExceeded:
+                    retVal = AssetErrorType.kFullStorageError;
                     break;
-                case CloudSyncStatus.ErrorInDownload:
+                case CloudSyncStatus.errorSyncDown:
                     retVal = AssetErrorType.kSyncDownError;
                     break;
                 case CloudSyncStatus.ErrorInOperations:
@@ -623,7 +623,7 @@ namespace GeminiAppUICommon
             AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Error, AnalyticsSubEventType.EvtInviteInPopup, AnalyticsSubcategoryType.CreativeCloud, AnalyticsWorkflowType.InviteWorkflow);
             switch (errorType)
             {
-                case AssetErrorType.SyncFullStorageErrorType:
+                case AssetErrorType.kFullStorageError:
                     analyticsDataModel.ErrorDesc = "Full Storage error";
                     break;
                 case AssetErrorType.kSyncDownError:
@@ -632,7 +632,7 @@ namespace GeminiAppUICommon
                 case AssetErrorType.SyncIncompleteErrorType:
                     analyticsDataModel.ErrorDesc = "Other error";
                     break;
-                case AssetErrorType.AssetInSyncErrorType:
+                case AssetErrorType.kAssetSyncError:
                     analyticsDataModel.ErrorDesc = "Asset sync error";
                     break;
                 case AssetErrorType.kNone:

@@ -1354,7 +1354,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		{
 			Title = LocalizationUtils.GetLocalizedString(
 									"GEM_LAYER_ADJUSTMENT_PRESERVE_LUMINOSITY_PARAMETER"),
-			AdjustmentParameter = LayerAdjustmentParameter.PRESERVE_LUMINOSITY
+			AdjustmentParameter = LayerAdjustmentParameter.colorBalance_preserve_luminosity_bool
 		};
 
 		adjustmentConfig.OptionSwitches.Add(luminositySwitchConfiguration);
@@ -1719,7 +1719,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// The property change is ended before the animation restarts, so the restart plays with
 		// the committed value.
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.SPRITE_NUMBER, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.numberOfSprites, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1991,7 +1991,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var number = _layerPropertiesView.MotionEffectsViewSource.SpriteNumberValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.SPRITE_NUMBER, number));
+				MotionBrushProperty.numberOfSprites, number));
 		SendHapticFeedback(status);
 	}
 

@@ -1121,7 +1121,7 @@ namespace GeminiAppUICommon
 
             //if the layer already never has a pixelmask cant add pixelmaskLayer to other layers.
             if (layer.Type != LayerType.group &&
-                layer.RasterMask != null && layer.EditingTarget == LayerTarget.Mask)
+                layer.RasterMask != null && layer.EditingTarget == LayerTarget.rasterMask)
             {
                 return false;
             }

@@ -230,13 +230,13 @@ namespace GeminiAppUICommon
             {
                 _currentStepIndex += 1;
                 Show(true);
-                LearnEventsBridge.reportTutorialButtonClicked(LearnEventTutorialButton.NAVIGATE_TO_NEXT_STEP, _lessonData.identifier, _lessonData.title);
+                LearnEventsBridge.reportTutorialButtonClicked(LearnEventTutorialButton.Next, _lessonData.identifier, _lessonData.title);
             }
             else if (_currentStepIndex == _numberOfSteps - 1)
             {
                 // The user clicked the lastbutton for this tutorial - trigger it's completion
                 ExitFromTutorial(true);
-                LearnEventsBridge.reportTutorialButtonClicked(LearnEventTutorialButton.TUTORIAL_COMPLETE, _lessonData.identifier, _lessonData.title);
+                LearnEventsBridge.reportTutorialButtonClicked(LearnEventTutorialButton.Done, _lessonData.identifier, _lessonData.title);
             }
             ClosePopupsHelper();
         }
@@ -251,13 +251,13 @@ namespace GeminiAppUICommon
             {
                 // The user clicked the back button from the first state in this tutorial -- skip the tutorial
                 ExitFromTutorial(false);
-                LearnEventsBridge.reportTutorialButtonClicked(LearnEventTutorialButton.SKIP_TUTORIAL, _lessonData.identifier, _lessonData.title);
+                LearnEventsBridge.reportTutorialButtonClicked(LearnEventTutorialButton.SkipTour, _lessonData.identifier, _lessonData.title);
             }
             else if (_currentStepIndex > 0)
             {
                 _currentStepIndex -= 1;
                 Show(true);
-                LearnEventsBridge.reportTutorialButtonClicked(LearnEventTutorialButton.NAVIGATE_TO_PREVIOUS_STEP, _lessonData.identifier, _lessonData.title);
+                LearnEventsBridge.reportTutorialButtonClicked(LearnEventTutorialButton.Back, _lessonData.identifier, _lessonData.title);
             }
             ClosePopupsHelper();
         }
@@ -650,7 +650,7 @@ namespace GeminiAppUICommon
                         verticalAlignment = PanelVerticalAlignment.Center;
                         break;
                     case kLeading:
-                        verticalAlignment = PanelVerticalAlignment.TopAligned;
+                        verticalAlignment = PanelVerticalAlignment.Top;
                         break;
                     case kTrailing:
                         verticalAlignment = PanelVerticalAlignment.Bottom;

@@ -258,7 +258,7 @@ namespace GeminiAppUICommon
                     break;
                 }
 
-                case GestureEvent.TAP:
+                case GestureEvent.Tapped:
                 {
                     /*
                     * Show the Numeric Keypad, upon Tap event,
@@ -378,7 +378,7 @@ namespace GeminiAppUICommon
                 // only produced when there is one, for example at a limit.
                 HapticFeedback feedback = ToolsBridge.GetFeedback(LiquifyCommandsBridge.SetBrushSize(bridge, value));
 
-                if(feedback != HapticFeedback.NO_HAPTIC_FEEDBACK)
+                if(feedback != HapticFeedback.None)
                 {
                     bridge.ProvideHapticFeedback(feedback, 1.0f);
                 }
@@ -420,7 +420,7 @@ namespace GeminiAppUICommon
 
             _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(this._numericKeypadPopupPlacementTarget,
                                                       _popupHorizontalAlignment,
-                                                      PopupVerticalAlignment.ALIGNMENT_CENTRE,
+                                                      PopupVerticalAlignment.Center,
                                                       _popupHorizontalOffset,
                                                       0.0,
                                                       NumericKeypadConfiguration.BASIC_KEYPAD,
@@ -434,7 +434,7 @@ namespace GeminiAppUICommon
                 // Keypad values are sent to SetBrushSize as they are, without the rounding that
                 // the slider path applies.
                 HapticFeedback feedback = ToolsBridge.GetFeedback(LiquifyCommandsBridge.SetBrushSize(bridge, value));
-                if(feedback != HapticFeedback.NO_HAPTIC_FEEDBACK)
+                if(feedback != HapticFeedback.None)
                 {
                     bridge.ProvideHapticFeedback(feedback, 1.0f);
                 }
@@ -449,7 +449,7 @@ namespace GeminiAppUICommon
             // The overload with the bool is handed to the panel system as a callback. It builds
             // the panel only when it is called with true.
             this.ShouldCreateInternalViewInstanceEvent = this.ShowBrushControlContainer;
-            PanelToOpen brushControlPanel = new PanelToOpen(PanelType.BrushControlsPanel,
+            PanelToOpen brushControlPanel = new PanelToOpen(PanelType.BrushControlPanel,
                                                             this.ShouldCreateInternalViewInstanceEvent,
                                                             sender);
             ViewNotifications.Notify("SHOULD_SHOW_POPUP_NOTIFICATION", brushControlPanel);
@@ -471,7 +471,7 @@ namespace GeminiAppUICommon
                 // preview in the panel.
                 createsSectionsInternally = _liquifyControlOptionsContainer.LiquifyPreviewPresentInPanel() ? false : true;
 
-                panelProperties = new DockTypePanelProperties(panelProps, PanelType.BrushControlsPanel, _liquifyControlOptionsContainer, sender, false, true, true, true, false, true, createsSectionsInternally);
+                panelProperties = new DockTypePanelProperties(panelProps, PanelType.BrushControlPanel, _liquifyControlOptionsContainer, sender, false, true, true, true, false, true, createsSectionsInternally);
                 ViewNotifications.Notify("SHOW_POPUP_NOW_NOTIFICATION", panelProperties);
             }
         }

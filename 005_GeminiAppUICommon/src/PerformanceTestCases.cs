@@ -157,7 +157,7 @@ namespace GeminiAppUICommon
             {
                 // Waits three seconds after brush selection before stroking the benchmark spiral.
                 await Task.Delay(3000);
-                _activeDocumentBridge.DrawingViewBridge().RunPerformanceBenchMark(BenchmarkShapeType.SPIRAL, BenchmarkAction.STROKE, false);
+                _activeDocumentBridge.DrawingViewBridge().RunPerformanceBenchMark(BenchmarkShapeType.SPIRAL, BenchmarkAction.draw, false);
             }
         }
 
@@ -226,7 +226,7 @@ namespace GeminiAppUICommon
                72, // resolution
                1, // bleed size
                FormatUnit.Pixels, // unit of above widths
-               FormatResolutionUnit.INCHES, // unit of above resolution
+               FormatResolutionUnit.PPI, // unit of above resolution
                FormatGraphicType.TABLET_LARGE, // apptype
                FormatOrientation.Portrait, // orientation
                FormatPicker.kColorWhite, // background stock color

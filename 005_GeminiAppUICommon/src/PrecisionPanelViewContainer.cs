@@ -534,15 +534,15 @@ namespace GeminiAppUICommon
             var status = SetStatus.SetToValue;
             if (value == prev)
             {
-                status = SetStatus.AlreadyAtValue;
+                status = SetStatus.Unchanged;
             }
             else if (value == minimum)
             {
-                status = SetStatus.SetToMin;
+                status = SetStatus.Minimum;
             }
             else if (value == maximum)
             {
-                status = SetStatus.SetToMax;
+                status = SetStatus.Maximum;
             }
             return ToolsBridge.GetFeedback(status);
         }

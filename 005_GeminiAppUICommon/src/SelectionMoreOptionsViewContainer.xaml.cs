@@ -305,14 +305,14 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
             Label = LocalizationUtils.GetLocalizedString("GEM_SELECTBAR_MOVING_LINES"),
             ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_MOVE_SELECTION),
             AutomationId = "GEMUISelectBarMovingLinesButton",
-            Selected = selection == SelectionAppearance.kMovingLines
+            Selected = selection == SelectionAppearance.marchingLines
         };
 
         return new SelectListOptionAction(movingLinesOption, () =>
         {
             _bridgeContainer.DocBridge((bridge) =>
             {
-                ApplicationBridge.Instance().SetSelectionAppearance(SelectionAppearanceType.kMovingLines, bridge, CreateSelectionOptionsAnalyticsViewData());
+                ApplicationBridge.Instance().SetSelectionAppearance(SelectionAppearanceType.marchingLines, bridge, CreateSelectionOptionsAnalyticsViewData());
             });
         });
     }

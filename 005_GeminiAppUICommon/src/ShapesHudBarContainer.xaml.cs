@@ -378,7 +378,7 @@ namespace GeminiAppUICommon
                         };
                         // The spinner runs the stored handler to start the operation. The
                         // selection is created only through this handler.
-                        _actionUtils.ShowBlockingSpinner("GEM_CREATE_SELECTION_ACTIVITY_CANCEL_VIEW_LABEL", _dispatchedHandler, asyncProgressBridge, true, _bridgeContainer, ShapeActionType.SelectionFromShapeOpType);
+                        _actionUtils.ShowBlockingSpinner("GEM_CREATE_SELECTION_ACTIVITY_CANCEL_VIEW_LABEL", _dispatchedHandler, asyncProgressBridge, true, _bridgeContainer, ShapeActionType.CreateSelection);
                     }
                     break;
             }
@@ -434,7 +434,7 @@ namespace GeminiAppUICommon
                 toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/selectionBar/S_LayerMask_22_N.png";
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);                
             };
-            _actionUtils.ShowBlockingSpinner("GEM_CREATE_MASK_ACTIVITY_CANCEL_VIEW_LABEL", _dispatchedHandler, asyncProgressBridge, true, _bridgeContainer, ShapeActionType.MaskFromShapeOpType);
+            _actionUtils.ShowBlockingSpinner("GEM_CREATE_MASK_ACTIVITY_CANCEL_VIEW_LABEL", _dispatchedHandler, asyncProgressBridge, true, _bridgeContainer, ShapeActionType.CreateMask);
         }
 
         private AsyncProgressBridge InitializeAsyncProgress(bool isCancellable = true)

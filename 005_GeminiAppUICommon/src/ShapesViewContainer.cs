@@ -272,7 +272,7 @@ namespace GeminiAppUICommon {
             if (shapesImportOptionType == ShapesImportOptionType.LibraryDiscoveryOptionType) {
                 paywallSource = kPaywallSourceGetMoreShapes;
             }
-            var libraryDiscoveryPopup = new LibraryDiscoveryPopup(DiscoverMode.Shape, paywallSource);
+            var libraryDiscoveryPopup = new LibraryDiscoveryPopup(DiscoverMode.Shapes, paywallSource);
             libraryDiscoveryPopup.Show();
 
             ViewNotifications.Notify("CLOSE_ALL_DISMISSIBLE_POPUPS_NOTIFICATION");

@@ -224,7 +224,7 @@ namespace GeminiAppUICommon {
                 }
                 else if (error != null)
                 {
-                    string errorBodyText = ErrorMessageHelpersBridge.getBodyTextForError(error, DocumentWorkflow.exportPSD);
+                    string errorBodyText = ErrorMessageHelpersBridge.getBodyTextForError(error, DocumentWorkflow.exporting);
                     // An empty body or title from the error helper falls back to a generic
                     // localized export message.
                     if (errorBodyText.Length == 0)
@@ -232,7 +232,7 @@ namespace GeminiAppUICommon {
                         errorBodyText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_EXPORT_GENERIC_DESCRIPTION");
                     }
 
-                    string errorTitleText = ErrorMessageHelpersBridge.getTitleTextForError(error, DocumentWorkflow.exportPSD);
+                    string errorTitleText = ErrorMessageHelpersBridge.getTitleTextForError(error, DocumentWorkflow.exporting);
                     if (errorTitleText.Length == 0)
                     {
                         errorTitleText = LocalizationUtils.GetLocalizedString("GEM_PSD_EXPORT_ERROR_ALERT_TITLE");

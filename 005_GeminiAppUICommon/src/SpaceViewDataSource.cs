@@ -29,7 +29,7 @@ namespace GeminiAppUICommon
 
         private string _currentDirectoryPath = "";
         private DocumentsDownloadStatus _downloadStatus = DocumentsDownloadStatus.ReadyEmpty;
-        private EmptyViewDisplayState _emptyDisplayState = EmptyViewDisplayState.Empty;
+        private EmptyViewDisplayState _emptyDisplayState = EmptyViewDisplayState.ReadyEmpty;
         private readonly Dictionary<Document, IAsyncOperation<WriteableBitmap>> _renditionList;
         private ObservableDocumentCollection _currentDocuments;
 
@@ -442,7 +442,7 @@ namespace GeminiAppUICommon
                 // An enabled asset is dimmed only offline, and only if it is a file that is
                 // forbidden or being deleted.
                 return OrganizerViewBridge.Instance.NetworkStatus == NetworkState.Offline &&
-                       asset.Type == AssetType.FILE_ASSET &&
+                       asset.Type == AssetType.Document &&
                        (asset.SyncStatus == DocumentSyncStatus.Forbidden || asset.SyncStatus == DocumentSyncStatus.DeleteInProgress);
             }
 
@@ -534,7 +534,7 @@ namespace GeminiAppUICommon
             // finish. The other states map one to one.
             if (!IsNetworkOnline && DownloadStatus == DocumentsDownloadStatus.Loading)
             {
-                EmptyDisplayState = EmptyViewDisplayState.NoNetwork;
+                EmptyDisplayState = EmptyViewDisplayState.NetworkOffline;
             }
             else
             {
@@ -545,15 +545,15 @@ namespace GeminiAppUICommon
                         break;
 
                     case DocumentsDownloadStatus.ReadyEmpty:
-                        EmptyDisplayState = EmptyViewDisplayState.Empty;
+                        EmptyDisplayState = EmptyViewDisplayState.ReadyEmpty;
                         break;
 
                     case DocumentsDownloadStatus.Completed:
-                        EmptyDisplayState = EmptyViewDisplayState.Loaded;
+                        EmptyDisplayState = EmptyViewDisplayState.ReadyNotEmpty;
                         break;
 
                     case DocumentsDownloadStatus.None:
-                        EmptyDisplayState = EmptyViewDisplayState.Offline;
+                        EmptyDisplayState = EmptyViewDisplayState.NetworkOffline;
                         break;
                 }
             }

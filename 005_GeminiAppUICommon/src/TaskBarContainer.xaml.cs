@@ -117,7 +117,7 @@ namespace GeminiAppUICommon
             if (DevSettingsBridge.frescriptEnabled())
             {
                 _isFrescriptEnabled = true;
-                rightSectionItems.Add(CreateTaskBarItem(TaskBarItemType.TASKBAR_ITEM_FRESCRIPT_SETTINGS));
+                rightSectionItems.Add(CreateTaskBarItem(TaskBarItemType.FrescriptSettingsButton));
             }
 
             if (FeatureAvailabilityBridge.SlackFeedback())
@@ -597,7 +597,7 @@ namespace GeminiAppUICommon
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_GROUP_LAYER_BUTTON_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_GROUP_LAYER_BUTTON_AUTOMATION_NAME_LABEL");
                     break;
-                case TaskBarItemType.TASKBAR_ITEM_FRESCRIPT_SETTINGS:
+                case TaskBarItemType.FrescriptSettingsButton:
                     name = "frescriptSettingsButton";
                     automationId = "FrescriptSettingsButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/Layers/Smoothing.png";
@@ -823,7 +823,7 @@ namespace GeminiAppUICommon
                     _bridgeContainer.LayersBridge(bridge => bridge.GroupSelectedLayers());
                     break;
 
-                case TaskBarItemType.TASKBAR_ITEM_FRESCRIPT_SETTINGS:
+                case TaskBarItemType.FrescriptSettingsButton:
                     FrescriptSettings(itemClicked);
                     break;
 
@@ -1464,7 +1464,7 @@ namespace GeminiAppUICommon
                 layerActionsContainer.Loaded -= loadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_FRESCRIPT_SETTINGS, true);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.FrescriptSettingsButton, true);
                 }
             });
 
@@ -1477,7 +1477,7 @@ namespace GeminiAppUICommon
                 layerActionsContainer.Unloaded -= unloadedEvent;
                 if (weakContainer != null && weakContainer.TryGetTarget(out TaskBarContainer _c))
                 {
-                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.TASKBAR_ITEM_FRESCRIPT_SETTINGS, false);
+                    _c._taskBar?.SetItemChecked((int)TaskBarItemType.FrescriptSettingsButton, false);
                 }
             });
             layerActionsContainer.Unloaded += unloadedEvent;

@@ -300,7 +300,7 @@ namespace GeminiAppUICommon
             // Each tap adds one subscription, and the response handler removes one. Two taps
             // before a response subscribe twice, and the URL may then open twice.
             _uwpJumpTokenURLBridge.jumptokenResponseHandler += JumptokenResponseHandler;
-            _uwpJumpTokenURLBridge.GetJumpURL(JumpTokenTargetTypeBridge.FONTS,
+            _uwpJumpTokenURLBridge.GetJumpURL(JumpTokenTargetTypeBridge.FontUrl,
                 "https://www.vendor.example/go/app-fonts-win",
                 "https://www.stage.vendor.example/go/app-fonts-win");
         }
@@ -704,7 +704,7 @@ namespace GeminiAppUICommon
             }
             else if (_bridgeContainer.TextBridge(bridge => bridge.LayerSelectionHaveMissingFonts()))
             {
-                _textPropertiesView.SetsFontsAvailability(TextPropertiesViewFontsAvailability.MissingFonts);
+                _textPropertiesView.SetsFontsAvailability(TextPropertiesViewFontsAvailability.TextPropertiesViewFontsAvailibilityMissing);
             }
             else
             {

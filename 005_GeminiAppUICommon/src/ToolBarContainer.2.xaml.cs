@@ -170,7 +170,7 @@ namespace GeminiAppUICommon
                     var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
                     // Tool options are refreshed for every tool except the rect select
                     // transformer.
-                    if (toolType != ToolType.ToolTypeRectSelectTransformer)
+                    if (toolType != ToolType.RectangleMarquee)
                         UpdateToolOptions(toolType);
 
                     SetTop(_toolBarOption, _toolBarHeight);
@@ -621,9 +621,9 @@ namespace GeminiAppUICommon
                 }
                 break;
 
-                case ToolType.ToolTypeRectSelectTransformer:
-                case ToolType.ToolTypeLassoSelectTransformer:
-                case ToolType.ToolTypePolygonSelectTransformer:
+                case ToolType.RectangleMarquee:
+                case ToolType.Lasso:
+                case ToolType.PolygonMarquee:
                 case ToolType.Wand:
                 case ToolType.ToolTypeColorReplacementEraser:
                 case ToolType.ToolTypeSelectByClick:

@@ -247,7 +247,7 @@ namespace GeminiAppUICommon
         private void ShowImageImportPrecisionPanel(object val)
         {
             _popupHorizontalOffset = 0;
-            _popupAnimation = PopupAnimation.None;
+            _popupAnimation = PopupAnimation.NoAnimation;
             ShowImagePopup(val as Control, ImportImagesPanelContainer.ImportImagesPanelSource.PrecisionPanel);
         }
 
@@ -590,7 +590,7 @@ namespace GeminiAppUICommon
                 // this container's right edge plus 1 px. Transient mode adds 4 px.
                 _popupHorizontalOffset = ActualWidth - (relativesenderPosition.X + sender.ActualWidth) + 1;
                 _popupHorizontalOffset += _isTransient ? 4 : 0;
-                _popupAnimation = PopupAnimation.RightLeft;
+                _popupAnimation = PopupAnimation.RightToLeft;
             }
             else
             {
@@ -599,7 +599,7 @@ namespace GeminiAppUICommon
                 _popupHorizontalOffset = XamlUtils.PageWidth - ActualWidth -
                                          relativesenderPosition.X - 1;
                 _popupHorizontalOffset += _isTransient ? -3 : 0;
-                _popupAnimation = PopupAnimation.LeftRight;
+                _popupAnimation = PopupAnimation.LeftToRight;
             }
         }
         

@@ -97,7 +97,7 @@ namespace GeminiAppUICommon
 
                 // This reads the bridge container, so AttachToSesion must have run before the
                 // control is loaded.
-                _topBar.SetLabelText(TopBarLabeltype.TOPBAR_ZOOM_LABEL_TYPE, StringLocalize.PercentString(_bridgeContainer.DrawingViewBridge(bridge => bridge.getScale())));
+                _topBar.SetLabelText(TopBarLabeltype.Scale, StringLocalize.PercentString(_bridgeContainer.DrawingViewBridge(bridge => bridge.getScale())));
             };
 
             Unloaded += (object sender, RoutedEventArgs e) =>
@@ -335,7 +335,7 @@ namespace GeminiAppUICommon
 
         private void SetUpTopBar()
         {
-            _topBar.SetLabelText(TopBarLabeltype.DOCUMENT_NAME_LABEL_TYPE, Path.GetFileNameWithoutExtension(_bridgeContainer.DocBridge(bridge => bridge.DocumentName())));
+            _topBar.SetLabelText(TopBarLabeltype.Title, Path.GetFileNameWithoutExtension(_bridgeContainer.DocBridge(bridge => bridge.DocumentName())));
             _topBar.SetElementVisibility(TopBarElementType.Undo, true);
             _topBar.SetElementVisibility(TopBarElementType.Redo, true);
             _topBar.SetElementVisibility(TopBarElementType.ShowHelpMenu, true);
@@ -350,7 +350,7 @@ namespace GeminiAppUICommon
         {
             // The zoom shown is the drawing scale times the larger axis of the platform view
             // scale. For example, scale 0.5 with a platform scale of (1.5, 1.25) gives 0.75.
-            _topBar.SetLabelText(TopBarLabeltype.TOPBAR_ZOOM_LABEL_TYPE, StringLocalize.PercentString(scale * Math.Max(platformViewScale.X, platformViewScale.Y)));
+            _topBar.SetLabelText(TopBarLabeltype.Scale, StringLocalize.PercentString(scale * Math.Max(platformViewScale.X, platformViewScale.Y)));
         }
 
         private void DrawingChangedHandler(object sender, bool modified)
@@ -784,7 +784,7 @@ namespace GeminiAppUICommon
 
             _topBar.SetButtonForegroundEnabled(TopBarElementType.Undo, true);
             _topBar.SetButtonForegroundEnabled(TopBarElementType.Redo, true);
-            _topBar.SetLabelText(TopBarLabeltype.DOCUMENT_NAME_LABEL_TYPE, txt);
+            _topBar.SetLabelText(TopBarLabeltype.Title, txt);
 
             // The create-grid button appears only while a transform is being merged. The
             // incorrect-grid button appears only while capturing and with feedback enabled.
