@@ -635,7 +635,7 @@ namespace GeminiAppUICommon
             if (_wasTransformOperationDoneInDocumentSettings)
             {
                 ShowDocumentOperationProgressIndicatorDialog(DocumentOperation.ApplyTransform);
-                AsyncProgressBridge asyncProgressBridge = new AsyncProgressBridge();
+                AsyncProgressBridge asyncProgressBridge = new AsyncProgressBridge(false);
                 asyncProgressBridge.FinishedEvent += new FinishedEventHandler(FinishedAsyncDocumentTransformHandler);
                 DispatcherQueueObjectUtil.DispatchWithDelay(DispatcherQueuePriority.Normal, () =>
                 {
@@ -676,7 +676,7 @@ namespace GeminiAppUICommon
         private void RenameDocumentWithName(String newName)
         {
             HideRenameDialog();
-            AsyncProgressBridge asyncProgressBridge = new AsyncProgressBridge();
+            AsyncProgressBridge asyncProgressBridge = new AsyncProgressBridge(false);
             asyncProgressBridge.FinishedEvent += new FinishedEventHandler(RenameAsyncFinishedHandler);
             _bridgeContainer.DocBridge((bridge) => bridge.RenameAsync(asyncProgressBridge, newName));
         }

@@ -884,7 +884,7 @@ namespace GeminiAppUICommon
 
         private void PerformDocumentOperationForDstFolder(MoreActionItemTypeForAsset action, AdobeAssetWrapper srcAssetForCopyOrMove, AdobeAssetWrapper targetAssetFolder)
         {
-            var progress = new AsyncProgressBridge();
+            var progress = new AsyncProgressBridge(false);
             // This handler hides the spinner first in every outcome. A success toast is shown only
             // for move and copy. The failure toast is skipped when the user cancelled.
             progress.FinishedEvent += (sender, finished, error) =>
@@ -933,7 +933,7 @@ namespace GeminiAppUICommon
             int currentAssetIndex = _documentBrowser.GetAssetIndex();
             if (currentAssetIndex != -1)
             {
-                AsyncProgressBridge progress = new AsyncProgressBridge();
+                AsyncProgressBridge progress = new AsyncProgressBridge(false);
                 progress.FinishedEvent += (sender, finished, error) =>
                 {
                     HideDocumentOperationProgressSpinnerDialog();

@@ -319,7 +319,7 @@ namespace GeminiAppUICommon
         {
             ShowColorPaletteGenerationProgressSpinnerDialog();
 
-            var asyncProgressBridge = new AsyncProgressBridge();
+            var asyncProgressBridge = new AsyncProgressBridge(false);
 
             // A weak reference stops the pending palette request from keeping this control alive.
             // If the control has been collected when the request finishes, the result is dropped
