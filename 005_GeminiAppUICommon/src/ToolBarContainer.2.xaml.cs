@@ -170,7 +170,7 @@ namespace GeminiAppUICommon
                     var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
                     // Tool options are refreshed for every tool except the rect select
                     // transformer.
-                    if (toolType != ToolType.ToolTypeRectSelectTransformer)
+                    if (toolType != ToolType.RectangleMarquee)
                         UpdateToolOptions(toolType);
 
                     SetTop(_toolBarOption, _toolBarHeight);
@@ -319,7 +319,7 @@ namespace GeminiAppUICommon
         {
             ShowColorPaletteGenerationProgressSpinnerDialog();
 
-            var asyncProgressBridge = new AsyncProgressBridge();
+            var asyncProgressBridge = new AsyncProgressBridge(false);
 
             // A weak reference stops the pending palette request from keeping this control alive.
             // If the control has been collected when the request finishes, the result is dropped
@@ -621,9 +621,9 @@ namespace GeminiAppUICommon
                 }
                 break;
 
-                case ToolType.ToolTypeRectSelectTransformer:
-                case ToolType.ToolTypeLassoSelectTransformer:
-                case ToolType.ToolTypePolygonSelectTransformer:
+                case ToolType.RectangleMarquee:
+                case ToolType.Lasso:
+                case ToolType.PolygonMarquee:
                 case ToolType.Wand:
                 case ToolType.ToolTypeColorReplacementEraser:
                 case ToolType.ToolTypeSelectByClick:
