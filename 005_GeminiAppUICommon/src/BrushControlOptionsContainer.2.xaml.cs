@@ -1,4 +1,5 @@
 using Adobe.SpectrumComponents.Controls;
+using System;
 
 using gemini_ui;
 using gemini_uwp_bridge;
@@ -396,7 +397,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         {
             // Percent sliders show values from 0 to 100, but the engine takes fractions. For
             // example, 40 becomes 0.4.
-            if (brushControlSlider.SliderUnitType is SliderUnitType.Percent)
+            if (brushControlSlider.SliderUnitType is SliderUnitType.Percentage)
                 value /= 100f;
             BrushControlSliderType sliderType = brushControlSlider.SliderType;
             _bridgeContainer.ToolsBridge(bridge =>
@@ -477,7 +478,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         CloseNumericKeypadPopup();
         // The keypad is rebuilt on every show; the previous one is closed first so only one popup
         // and one set of event subscriptions exist at a time.
-        _numericKeypadPopup = new NumericKeypadPopup(currentKeypadValue, minimumKeypadValue, maximumKeypadValue, localizeThousandSeparators: false);
+        _numericKeypadPopup = new NumericKeypadPopup(currentKeypadValue, minimumKeypadValue, maximumKeypadValue, false);
         _numericKeypadPopup.NumericKeypadValueChangedEvent += numericKeypadValueChangeHandler;
         _numericKeypadPopup.NumericKeypadPopupDismissedEvent += OnNumericKeypadPopupDismissed;
         _numericKeypadPlacementTarget = pivot;
@@ -538,10 +539,11 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
             // This lets the close done just above finish before the new keypad is created.
             ThreadPoolTimer.CreateTimer(delegate
             {
-                queueObject.Execute(delegate
+                _ = queueObject.EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, delegate
                 {
                     if (weakContainer.TryGetTarget(out var target))
                         target.ShowNumericKeypadForTextField(pivot, currentKeypadValue, minimumKeypadValue, maximumKeypadValue, numericKeypadValueChangeHandler);
+                    return true;
                 });
             }, TimeSpan.FromMilliseconds(10));
         }

@@ -157,7 +157,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         // view scale. The keypad range can differ from the final clamp.
         var minimumZoom = AppDataConstantsBridge.canvasMinimumZoom((float)RasterizationScale) * 100;
         var maximumZoom = AppDataConstantsBridge.canvasMaximumZoom((float)RasterizationScale) * 100;
-        var numericKeypadPopup = new NumericKeypadPopup(currentDrawingViewZoomPercentage, minimumZoom, maximumZoom);
+        var numericKeypadPopup = new NumericKeypadPopup(currentDrawingViewZoomPercentage, minimumZoom, maximumZoom, false);
         NumericKeypadPopupDismissHandler numericKeypadPopupDismissHandler = null;
         numericKeypadPopupDismissHandler = (NumericKeypadPopup sender, double newDrawingViewZoomPercentage) =>
         {

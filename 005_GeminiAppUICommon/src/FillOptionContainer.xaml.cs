@@ -583,9 +583,9 @@ namespace GeminiAppUICommon
         private void ShowFillColorMarginNumericKeypad()
         {
             this.numericKeypadContainer = new NumericKeypadPopup(
-                     value: this.bridgeContainer.ToolsBridge(bridge => bridge.GetToolOptionFillColorMargin()),
-                     minimum: 0,
-                     maximum: 255);
+                     this.bridgeContainer.ToolsBridge(bridge => bridge.GetToolOptionFillColorMargin()),
+                     0,
+                     255, false);
 
             this.numericKeypadContainer.NumericKeypadPopupDismissedEvent += this.OnNumericKeypadPopupDismissed;
             this.numericKeypadContainer.NumericKeypadValueChangedEvent += (NumericKeypadPopup sender, double value) =>

@@ -1,3 +1,4 @@
+using System;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

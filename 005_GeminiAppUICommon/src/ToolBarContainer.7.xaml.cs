@@ -1,3 +1,4 @@
+using System;
 namespace GeminiAppUICommon {
     public sealed partial class ToolBarContainer : global::Microsoft.UI.Xaml.Controls.Canvas, global::Microsoft.UI.Xaml.Markup.IComponentConnector {
         public enum State {

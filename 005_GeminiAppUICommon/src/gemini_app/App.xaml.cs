@@ -46,7 +46,7 @@ namespace gemini_ui
 
             // The crash dialog shows on the main window when the gallery asks the engine for it.
             CRDialog.hostWindow = _mainWindow;
-            CRClient.CrashReporterInitialize(LocalizationUtils.GetDeviceLocale(), string.Empty, false, false);
+            CRClient.CrashReporterInitialize(GeminiAppUICommon.LocalizationUtils.GetDeviceLocale(), string.Empty, false, false);
             ApplicationBridge.Instance().CrashReporterErrorDialogEvent += CRClient.ShowErrorMessageLastRun;
             AppSettingsBridge.Instance().CrashReporterSettingChangedEvent += OnCrashReporterSettingChanged;
 
