@@ -179,7 +179,7 @@ namespace GeminiAppUICommon
                 {
                     // The transform is aborted only when one is actually in progress, and the
                     // edit-state bridge may be null at shutdown.
-                    if (_bridgeContainer.EditStateBridge((bridge) => bridge is not null && bridge.TransformStateType() != EditTransformStateBridgeType.None))
+                    if (_bridgeContainer.EditStateBridge((bridge) => bridge is not null && bridge.TransformStateType() != TransformStateType.none))
                     {
                         _bridgeContainer.LayersBridge(bridge => bridge?.AbortLayerTransformMode());
                     }

@@ -114,6 +114,7 @@ namespace GeminiAppUICommon
         private NetworkState _currentNetworkState;
         private object _pendingFilePathLengthAndStorage;
         private string _pendingOpenAssetCloudId;
+        private string _cancelledDocumentBridgeId;
         private UWPJumpTokenURLBridge _uwpJumpTokenURLBridge;
 
         private UserAvatarBridge _userAvatarBridge;

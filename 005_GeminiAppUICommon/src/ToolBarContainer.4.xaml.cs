@@ -25,19 +25,9 @@ using WinRT;
 using DispatcherQueue = gemini_ui.DispatcherQueueObject;
 using FuncToExecute = gemini_ui.FuncToExecute;
 using IAppUILibraryService = gemini_ui.IAppUILibraryService;
-using KeyContainer = gemini_ui.KeyContainer;
-using LocalizationUtils = gemini_ui.LocalizationUtils;
 using ProgressIndicatorCancelHandler = gemini_ui.ProgressIndicatorCancelHandler;
-using SettingsUtils = gemini_ui.SettingsUtils;
 using TimeSpan = System.TimeSpan;
-using ToolClassic = gemini_ui.ToolClassic;
-using UIColor = gemini_ui.UIColor;
-using UIPoint = gemini_ui.UIPoint;
-using UIRect = gemini_ui.UIRect;
 using Window = Microsoft.UI.Xaml.Window;
-using TOOL_FLOAT_Y_BUFFER = gemini_ui.ToolBarContainerHelper.TOOL_FLOAT_Y_BUFFER;
-using ImportImagesPanelContainer = gemini_ui.ImportImagesPanelContainer;
-using OperatingSystemChecker = gemini_ui.OperatingSystemChecker;
 using Point = Windows.Foundation.Point;
 using Rectangle = Microsoft.UI.Xaml.Shapes.Rectangle;
 using Task = System.Threading.Tasks.Task;
@@ -252,7 +242,7 @@ namespace GeminiAppUICommon
         }
 
         private void ShowImageImportAt(FrameworkElement anchorElement,
-            SpectrumTool parent)
+            Adobe.SpectrumComponents.Controls.SpectrumTool parent)
         {
             _toolBar.ToggleImageToolState(true);
             SetPopupConfigurations(anchorElement);
