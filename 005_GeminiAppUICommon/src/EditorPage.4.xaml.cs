@@ -50,7 +50,7 @@ namespace GeminiAppUICommon
         {
             try
             {
-                _progressIndicator = ProgressIndicatorDialog.GetDeterministicProgressIndicatorWithDialog(titleText, subtitleText, null, null, cancelHandler);
+                _progressIndicator = ProgressIndicatorDialog.GetDeterministicProgressIndicatorWithDialog(titleText, subtitleText, null, null, cancelHandler, false);
                 _progressIndicator.ShowDialogAfterDelay(timeInSec);
             }
             catch (Exception e)

@@ -401,11 +401,11 @@ namespace GeminiAppUICommon
                         // below it, the dialog also shows a description and an illustration.
                         if (gemini_uwp_bridge.AppSettingsBridge.SaveTriggerCount() >= AppDataConstantsBridge.fullSaveDialogShowCount())
                         {
-                            _documentOperationProgressIndicator = ProgressIndicatorDialog.GetDeterministicProgressIndicatorWithDialog(LocalizationUtils.GetLocalizedString("GEM_SAVING_DIALOG_LABEL"));
+                            _documentOperationProgressIndicator = ProgressIndicatorDialog.GetDeterministicProgressIndicatorWithDialog(LocalizationUtils.GetLocalizedString("GEM_SAVING_DIALOG_LABEL"), null, null, null, null, false);
                         }
                         else
                         {
-                            _documentOperationProgressIndicator = ProgressIndicatorDialog.GetDeterministicProgressIndicatorWithDialog(LocalizationUtils.GetLocalizedString("GEM_SAVING_DIALOG_LABEL"), description: LocalizationUtils.GetLocalizedString("GEM_SAVING_DIALOG_DESCRIPTION"), bitmapImage: new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Dialogs/S_IlluCloudDocs2Tones.png")));
+                            _documentOperationProgressIndicator = ProgressIndicatorDialog.GetDeterministicProgressIndicatorWithDialog(LocalizationUtils.GetLocalizedString("GEM_SAVING_DIALOG_LABEL"), null, LocalizationUtils.GetLocalizedString("GEM_SAVING_DIALOG_DESCRIPTION"), new Microsoft.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Dialogs/S_IlluCloudDocs2Tones.png")), null, false);
                         }
                         break;
 

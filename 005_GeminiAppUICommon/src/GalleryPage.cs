@@ -516,7 +516,7 @@ namespace GeminiAppUICommon
         {
             try
             {
-                _documentOperationsProgressIndicator = ProgressIndicatorDialog.GetDeterministicProgressIndicatorWithDialog(titleText, subtitleText, null, null, cancelHandler);
+                _documentOperationsProgressIndicator = ProgressIndicatorDialog.GetDeterministicProgressIndicatorWithDialog(titleText, subtitleText, null, null, cancelHandler, false);
                 _documentOperationsProgressIndicator.ShowDialogAfterDelay(timeInSec);
             }
             catch(Exception e)
