@@ -285,7 +285,7 @@ namespace GeminiAppUICommon
             // canvas alive. If the view is gone, the buttons do nothing.
             WeakReference<CanvasView> weakContainer = new WeakReference<CanvasView>(this);
             _dialogAlert = new Dialog(
-                                SpectrumDialogType.ConfirmDestructive,
+                                SpectrumDialogType.Destructive,
                                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_ERASER_CONVERT_IMAGE_LAYER_TITLE"),
                                 msgText,
                                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_ERASER_CONVERT_IMAGE_LAYER_BUTTON_TEXT"),

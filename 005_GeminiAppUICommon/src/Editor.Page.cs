@@ -63,7 +63,7 @@ namespace GeminiAppUICommon
             string msg = string.Format(LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_LOW_STORAGE_MSG"),
                                        Math.Round(additionalRequested, 1).ToString());
 
-            _lowStorageAlertDialog = new Dialog(SpectrumDialogType.Informational,
+            _lowStorageAlertDialog = new Dialog(SpectrumDialogType.Information,
                                                 LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_LOW_STORAGE_TITLE"), msg,
                                                 LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_LOW_STORAGE_ACTION"),
                                                 null, null,

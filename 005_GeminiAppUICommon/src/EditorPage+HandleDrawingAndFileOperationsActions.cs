@@ -127,9 +127,9 @@ namespace GeminiAppUICommon
             // So switch to the UI thread only if not already on the UI thread.
             if (_savingProgressBar.DispatcherQueue.HasThreadAccess)
             {
-                _bridgeContainer.ViewBridge(bridge =>
+                _bridgeContainer.DrawingViewBridge(bridge =>
                 {
-                    _savingProgressBar.Value = value;
+                    _savingProgressBar.ProgressValue = value;
                 });
             }
             else
@@ -139,9 +139,9 @@ namespace GeminiAppUICommon
                 // raised them.
                 await _savingProgressBar.DispatcherQueue.EnqueueAsync(() =>
                 {
-                    _bridgeContainer.ViewBridge(bridge =>
+                    _bridgeContainer.DrawingViewBridge(bridge =>
                     {
-                        _savingProgressBar.Value = value;
+                        _savingProgressBar.ProgressValue = value;
                     });
                 });
             }

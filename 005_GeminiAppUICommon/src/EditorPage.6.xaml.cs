@@ -213,7 +213,7 @@ namespace GeminiAppUICommon
                 // The keyboard container is set to null after its watchers are removed. Any later
                 // use of it inside this page would therefore throw.
                 _textKeyboardViewContainer = null;
-                CleanupDocBridgeAsync();
+                Cleanup();
                 if (_inviteInViewContainer != null)
                 {
                     _inviteInViewContainer.cleanup();
@@ -244,7 +244,7 @@ namespace GeminiAppUICommon
             if (!nglWorkflowInProgress)
             {
                 UnloadDrawing();
-                CleanupDocBridgeAsync();
+                Cleanup();
                 if (Frame.CanGoBack)
                 {
                     Frame.GoBack(new SuppressNavigationTransitionInfo());

@@ -111,19 +111,8 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
                         bridge.PopulateDrawingTransform(currentDrawingViewTransformForAnimation);
                     });
                     var animatedScale = AffineTransformUtils.AffineTransformGetScale(currentDrawingViewTransformForAnimation) * currentScaleFactor * 100;
-                    // A nonzero colour picker state means the header label comes from the colour
-                    // picker's transform state map, not the normal one.
-                    if ((ulong)(_bridgeContainer.EditStateBridge((bridge) =>
-                    {
-                        return bridge.ColorPickerState();
-                    })) > 0)
-                    {
-                        _topBarContainer.UpdateHeaderView(ColorPickerTopBarContainerStateMap.TopBarLabelType(_topBarContainer.ColorPickerTransformState), StringLocalize.PercentString(animatedScale / 100));
-                    }
-                    else
-                    {
-                        _topBarContainer.UpdateHeaderView(TopBarContainerStateMap.TopBarLabelType(_topBarContainer.TransformState), StringLocalize.PercentString(animatedScale / 100));
-                    }
+                    // The animated zoom shows in the top bar's scale indicator.
+                    _topBarContainer.UpdateHeaderView(TopBarLabeltype.Scale, StringLocalize.PercentString(animatedScale / 100));
                 }
                 else
                 {
@@ -190,7 +179,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     {
         // The keypad delivers a percentage, and PercentString takes a fraction, so 150 is passed
         // as 1.5.
-        _topBarContainer.UpdateHeaderView(TopBarLabeltype.TopBarTransformPercentage, StringLocalize.PercentString(keypadValue / 100));
+        _topBarContainer.UpdateHeaderView(TopBarLabeltype.Scale, StringLocalize.PercentString(keypadValue / 100));
     }
 
     private void OpenHelpMenu(FrameworkElement popupPlacementTarget)

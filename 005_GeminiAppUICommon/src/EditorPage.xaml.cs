@@ -74,6 +74,8 @@ namespace GeminiAppUICommon
         private MotionTimelineContainer _motionTimelineContainer;
         private DocumentTimelineContainer _documentTimelineContainer;
         private Dialog _documentOperationProgressIndicator;
+        // The bar of the saving dialog that ShowDocumentOperationProgressIndicatorDialog(SaveAndClose) shows.
+        private ProgressBarDialogContent _savingProgressBar => _documentOperationProgressIndicator?.Content as ProgressBarDialogContent;
         private Dialog _lowStorageAlertDialog;
         private Dialog _closeEditorDialog;
         private GesturesHelpMap _gesturesHelpMap;

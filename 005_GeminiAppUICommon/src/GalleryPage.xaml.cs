@@ -699,7 +699,7 @@ namespace GeminiAppUICommon
             // DOCUMENTS_LIMIT_REACHED is handled apart from other failures. It skips the new-asset
             // reset, shows storage text with a redirect line, offers a manage-storage action, and
             // returns home after the dialog closes.
-            bool noStorage = error != null && error.errorCode() == (int)ErrorCodes.DOCUMENTS_LIMIT_REACHED;
+            bool noStorage = error != null && error.ErrorCode == (int)ErrorCodes.DOCUMENTS_LIMIT_REACHED;
 
             if (!noStorage)
             {

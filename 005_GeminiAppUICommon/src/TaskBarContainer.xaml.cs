@@ -467,7 +467,7 @@ namespace GeminiAppUICommon
                     name = "_layerStackButton";
                     automationId = "GEMLayersShowAllButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Layers_22_N.png";
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_LAYER_PANEL_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_LAYER_PANEL_AUTOMATION_NAME_LABEL");
                     break;
@@ -475,7 +475,7 @@ namespace GeminiAppUICommon
                     name = "_layerPropertiesButton";
                     automationId = "GEMLayerPropertiesButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Properties_22_N.png";
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_LAYER_PROPERTIES_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_LAYER_PROPERTIES_AUTOMATION_NAME_LABEL");
                     break;
@@ -483,7 +483,7 @@ namespace GeminiAppUICommon
                     name = "_precisionPanelButton";
                     automationId = "GEMPrecisionPanelButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/precisionPanel/S_Grids_22_N.png";
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_PRECISION_PANEL_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_PRECISION_PANEL_AUTOMATION_NAME_LABEL");
                     break;
@@ -491,7 +491,7 @@ namespace GeminiAppUICommon
                     name = "_commentsPanelButton";
                     automationId = "GEMCommentsPanelButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Comment_22_N.png";
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_COMMENTING_PANEL_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_COMMENTING_PANEL_AUTOMATION_NAME_LABEL");
                     break;
@@ -500,7 +500,7 @@ namespace GeminiAppUICommon
                     automationId = "GEMLayerAddButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_AddLayer_22_N.png";
                     showDropDown = true;
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_ADD_LAYER_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_ADD_LAYER_AUTOMATION_NAME_LABEL");
                     break;
@@ -548,7 +548,7 @@ namespace GeminiAppUICommon
                     name = "_moreLayerOptionsButton";
                     automationId = "GEMLayerMoreButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_More_22_N.png";
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_MORE_LAYER_OPTIONS_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_MORE_LAYER_OPTIONS_AUTOMATION_NAME_LABEL");
                     break;
@@ -563,7 +563,7 @@ namespace GeminiAppUICommon
                     automationId = "GEMStencils";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/stencil.png";
                     showDropDown = true;
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_DRAWING_AIDS_OPTIONS_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_DRAWING_AIDS_OPTIONS_AUTOMATION_NAME_LABEL");
                     break;
@@ -616,7 +616,7 @@ namespace GeminiAppUICommon
                     automationId = "GEMAnimationButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_PlayAnimation_22_N.png";
                     visibility = FeatureAvailabilityBridge.Animation() ? Visibility.Visible : Visibility.Collapsed;
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_MOTION_BUTTON_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_MOTION_BUTTON_AUTOMATION_NAME_LABEL");
                     break;
@@ -625,7 +625,7 @@ namespace GeminiAppUICommon
                     automationId = "GEMAppearanceAddButton";
                     iconUri = "ms-appx:///gemini_ui/Assets/TaskBar/S_Looks_22_N.png";
                     visibility = FeatureAvailabilityBridge.AdjustmentLayers() ? Visibility.Visible : Visibility.Collapsed;
-                    variant = SpectrumActionButtonVariant.Secondary;
+                    variant = SpectrumActionButtonVariant.Default;
                     taskItemTooltipLabel = LocalizationUtils.GetLocalizedString("GEM_ADD_APPEARANCES_TOOLTIP");
                     taskbarAutomationName = LocalizationUtils.GetLocalizedString("GEM_ADD_APPEARANCES_AUTOMATION_NAME_LABEL");
                     break;

@@ -163,7 +163,7 @@ namespace GeminiAppUICommon
         {
             Dialog updateVersionDialog = null;
 
-            updateVersionDialog = new Dialog(SpectrumDialogType.kInfo,
+            updateVersionDialog = new Dialog(SpectrumDialogType.Information,
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_MISSING_WINDOWS_COMPONENTS_TITLE"),
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_MISSING_WINDOWS_COMPONENTS_CONTENT"),
             LocalizationUtils.GetLocalizedString("GEM_DIALOG_MISSING_WINDOWS_COMPONENTS_PRIMARY_BUTTON"),
