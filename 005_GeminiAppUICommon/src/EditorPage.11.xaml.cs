@@ -537,7 +537,7 @@ namespace GeminiAppUICommon
                             // it to null. Only the last dropped file is imported, and only if its
                             // own copy succeeded. Earlier failures are not seen here.
                             if (path != null)
-                                _bridgeContainer.DocumentBridge((bridge) => { 
+                                _bridgeContainer.DocBridge((bridge) => { 
                                     bridge.ImportDocument(path);
                                     });
                             else

@@ -538,7 +538,7 @@ namespace GeminiAppUICommon
             if (_documentOperationsProgressIndicator != null &&
                 _documentOperationsProgressIndicator.Content.GetType() == typeof(ProgressBarDialogContent))
             {
-                (_documentOperationsProgressIndicator.Content as ProgressBarDialogContent).UpdateProgressBarDeterministic(progress);
+                (_documentOperationsProgressIndicator.Content as ProgressBarDialogContent).ProgressValue = progress;
             }
         }
 

@@ -676,7 +676,7 @@ public sealed partial class ToolBarContainer : Canvas
                 if (toolType == ToolType.ImageImport)
                 {
                     // Switch to the transform tool.
-                    PixelPoint canvasSize = _bridgeContainer.DocumentBridge(
+                    PixelPoint canvasSize = _bridgeContainer.DocBridge(
                         documentBridge => documentBridge.CanvasSize());
 
                     // The transform tool is selected at the canvas centre using integer halves.
