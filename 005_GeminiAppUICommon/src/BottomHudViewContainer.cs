@@ -219,7 +219,7 @@ namespace GeminiAppUICommon
             this._bottomHudView.UpdateBottomHudGroupDividerState(showMaskEditingButtons, showSelectionEditingButtons);
 
             // Update selection editing buttons (Transform, Erase)
-            this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MASK_TYPE_TRANSFORM_ACTION, showSelectionEditingButtons);
+            this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.Transform, showSelectionEditingButtons);
             this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.Erase, showSelectionEditingButtons);
 
             var selectionTargetLayer = this._bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer);
@@ -312,11 +312,11 @@ namespace GeminiAppUICommon
             // Masking buttons
             if (this._bridgeContainer.LayersBridge(bridge => bridge.IsMaskErasing()))
             {
-                selectedButtons.Add(BottomHudButtonType.MASK_EDIT_ACTION_SUBTRACT);
+                selectedButtons.Add(BottomHudButtonType.MaskHide);
             }
             else
             {
-                selectedButtons.Add(BottomHudButtonType.MASK_EDIT_ACTION_ADD);
+                selectedButtons.Add(BottomHudButtonType.MaskReveal);
             }
 
             // Motion Buttons
@@ -386,7 +386,7 @@ namespace GeminiAppUICommon
                     this.UpdateButtonState();
                     break;
 
-                 case BottomHudButtonType.MASK_TYPE_TRANSFORM_ACTION:
+                 case BottomHudButtonType.Transform:
                     var canBeginTransformError = _bridgeContainer.LayersBridge(bridge => bridge.CanBeginTransformMode());
                     if (canBeginTransformError.NoError())
                     {
@@ -549,11 +549,11 @@ namespace GeminiAppUICommon
                     this.ShowMoreMenuOptions(sender);
                     break;
 
-                case BottomHudButtonType.MASK_EDIT_ACTION_ADD:
+                case BottomHudButtonType.MaskReveal:
                     _bridgeContainer.ToolsBridge(bridge => bridge.SetMarkingToolsErase(false));
                     break;
 
-                case BottomHudButtonType.MASK_EDIT_ACTION_SUBTRACT:
+                case BottomHudButtonType.MaskHide:
                     _bridgeContainer.ToolsBridge(bridge => bridge.SetMarkingToolsErase(true));
                     break;
                 

@@ -92,7 +92,7 @@ namespace GeminiAppUICommon
                 Padding = new Thickness(0, 0, 0, 0),
                 HorizontalOffset = kPopupHorizontalOffset,
                 VerticalOffset = 0,
-                PopupVerticalAlignment = PopupVerticalAlignment.eBelow,
+                PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
                 PopupHorizontalAlignment = PopupHorizontalAlignment.Right
             };
 
@@ -262,7 +262,7 @@ namespace GeminiAppUICommon
 
                 // The rename dialog starts with empty text in new-library mode. The name the user
                 // enters becomes the library name, not the brush name.
-                var renameAssetView = new RenameAssetDialog("", RenameAssetDialog.RenameType.eNewBrushLibrary);
+                var renameAssetView = new RenameAssetDialog("", RenameAssetDialog.RenameType.Library);
                 var customDialog = new Dialog
                 {
                     Content = renameAssetView

@@ -218,7 +218,7 @@ namespace GeminiAppUICommon
                             equivalentToolType != ToolType.SmudgeBrush &&
                             bridge.SelectedToolType != ToolType.Eraser)
                         {
-                            var colorDynamicsSectionSwitch = CreateCascadeSectionMenuSwitchItem(colorDynamicsSectionTitle, CascadeSectionMenuViewType.Switch, ColorDynamicsSwitchChanged, bridge.IsUseColorDynamicsEnabled());
+                            var colorDynamicsSectionSwitch = CreateCascadeSectionMenuSwitchItem(colorDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewWithCheckBox, ColorDynamicsSwitchChanged, bridge.IsUseColorDynamicsEnabled());
                             cascadeMenuOptions.Add(colorDynamicsSectionSwitch);
                             _useColorDynamicsSwitchItem = colorDynamicsSectionSwitch;
                         }
@@ -267,12 +267,12 @@ namespace GeminiAppUICommon
                 _penControlOptionsSlider.Add(endTaperOption);
                 _cascadeSectionView.setHeaderView(headerViewControl);
 
-                var pressureDynamics = CreateCascadeSectionMenuSwitchItem(pressureDynamicsSectionTitle, CascadeSectionMenuViewType.Switch, PressureDynamicsSwitchChanged, _bridgeContainer.ToolsBridge(bridge => bridge.IsUsePressureDynamicsEnabled()));
-                var velocityDynamics = CreateCascadeSectionMenuSwitchItem(velocityDynamicsSectionTitle, CascadeSectionMenuViewType.Switch, VelocityDynamicsSwitchChanged, _bridgeContainer.ToolsBridge(bridge => bridge.IsUseVelocityDynamicsEnabled()));
+                var pressureDynamics = CreateCascadeSectionMenuSwitchItem(pressureDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewWithCheckBox, PressureDynamicsSwitchChanged, _bridgeContainer.ToolsBridge(bridge => bridge.IsUsePressureDynamicsEnabled()));
+                var velocityDynamics = CreateCascadeSectionMenuSwitchItem(velocityDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewWithCheckBox, VelocityDynamicsSwitchChanged, _bridgeContainer.ToolsBridge(bridge => bridge.IsUseVelocityDynamicsEnabled()));
                 List<CascadeSectionMenuItem> cascadeMenuOptions = new List<CascadeSectionMenuItem>();
                 cascadeMenuOptions.Add(pressureDynamics);
                 cascadeMenuOptions.Add(velocityDynamics);
-                var shapeDynamics = CreateCascadeSectionMenuSwitchItem(shapeDynamicsSectionTitle, CascadeSectionMenuViewType.Switch, ShapeDynamicsSwitchChanged, _bridgeContainer.ToolsBridge(bridge => bridge.UseShapeDynamicsAndOutline()));
+                var shapeDynamics = CreateCascadeSectionMenuSwitchItem(shapeDynamicsSectionTitle, CascadeSectionMenuViewType.CascadeSectionMenuViewWithCheckBox, ShapeDynamicsSwitchChanged, _bridgeContainer.ToolsBridge(bridge => bridge.UseShapeDynamicsAndOutline()));
                 cascadeMenuOptions.Add(shapeDynamics);
                 // Tilt and rotation is added only when the feature check allows it, and it always
                 // comes last in the menu.

@@ -481,7 +481,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case gemini_ui.GestureEvent.Down:
+                case gemini_ui.GestureEvent.PanStarted:
                
                     _bridgeContainer.DocBridge(  doc =>{
                                                     doc.SetHapticPenId(pointerId);
@@ -522,7 +522,7 @@ namespace GeminiAppUICommon
                         _brushPropertyWidgetPopup?.UpdateWidgetValueOffset(delta);
                     }
                     break;
-                case gemini_ui.GestureEvent.Up:
+                case gemini_ui.GestureEvent.PanCompeted:
                     _brushPropertyWidgetPopup?.StopSliderAnimation();
 
                     // on swipe down hide the container
@@ -562,7 +562,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case gemini_ui.GestureEvent.Down:
+                case gemini_ui.GestureEvent.PanStarted:
 
                     _bridgeContainer.DocBridge(  doc =>{
                                                     doc.SetHapticPenId(pointerId);
@@ -599,7 +599,7 @@ namespace GeminiAppUICommon
                         _brushPropertyWidgetPopup?.UpdateWidgetValueOffset(delta);
                     }
                     break;
-                case gemini_ui.GestureEvent.Up:
+                case gemini_ui.GestureEvent.PanCompeted:
                     _brushPropertyWidgetPopup?.StopSliderAnimation();
 
                     // on swipe down hide the container
@@ -634,7 +634,7 @@ namespace GeminiAppUICommon
             switch (gestureEvent)
             {
                 // Unlike the other three handlers, Down here does not start the slider animation.
-                case gemini_ui.GestureEvent.Down:
+                case gemini_ui.GestureEvent.PanStarted:
                     _bridgeContainer.DocBridge(  doc =>{
                                                     doc.SetHapticPenId(pointerId);
                                                 }
@@ -669,7 +669,7 @@ namespace GeminiAppUICommon
                         _brushPropertyWidgetPopup?.UpdateWidgetValueOffset(delta);
                     }
                     break;
-                case gemini_ui.GestureEvent.Up:
+                case gemini_ui.GestureEvent.PanCompeted:
                    
                     // on swipe down hide the container
                     if (_isBrushOilpaintThicknessWidgetVisible)
@@ -743,7 +743,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case gemini_ui.GestureEvent.Down:
+                case gemini_ui.GestureEvent.PanStarted:
 
                     _bridgeContainer.DocBridge(  doc =>{
                                                     doc.SetHapticPenId(pointerId);
@@ -781,7 +781,7 @@ namespace GeminiAppUICommon
                         _brushPropertyWidgetPopup?.UpdateWidgetValueOffset(delta);
                     }
                     break;
-                case gemini_ui.GestureEvent.Up:
+                case gemini_ui.GestureEvent.PanCompeted:
                     _brushPropertyWidgetPopup?.StopSliderAnimation();
 
                     // on swipe down hide the container
@@ -954,7 +954,7 @@ namespace GeminiAppUICommon
             // The anchor stays hit-testable, so the button keeps receiving gestures while the
             // keypad is open; a drag on it closes the keypad.
             _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
-                _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
+                _popupHorizontalOffset, 0, NumericKeypadConfiguration.WholeNumbers, true, _popupAnimation);
         }
 
         void NumericKeypadBrushFlowValueChanged(NumericKeypadPopup sender, double value)
@@ -997,7 +997,7 @@ namespace GeminiAppUICommon
                             bridge.GetToolOptionWaterLevel() * 100,
                             0, 100,
                             LocalizationUtils.GetLocalizedString(@"GEM_TOOLBAR_WATER_LABEL"),
-                            _BrushOption.GetWaterLevelTabButton(), ToolOptionSliderType.kNumberAndSlider);
+                            _BrushOption.GetWaterLevelTabButton(), ToolOptionSliderType.Linear);
             }
             );
         }
@@ -1037,7 +1037,7 @@ namespace GeminiAppUICommon
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
             _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
-                _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
+                _popupHorizontalOffset, 0, NumericKeypadConfiguration.WholeNumbers, true, _popupAnimation);
         }
 
         void NumericKeypadBrushWaterFlowValueChanged(NumericKeypadPopup sender, double value)
@@ -1078,7 +1078,7 @@ namespace GeminiAppUICommon
                             bridge.GetToolOptionThickness() * 100,
                             0, 100,
                             LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_PAINT_MIX_LABEL"),
-                            _BrushOption.GetThicknessTabButton(), ToolOptionSliderType.kNumberAndSlider);
+                            _BrushOption.GetThicknessTabButton(), ToolOptionSliderType.Linear);
             }
             );
         }
@@ -1117,7 +1117,7 @@ namespace GeminiAppUICommon
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
             _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
-                _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
+                _popupHorizontalOffset, 0, NumericKeypadConfiguration.WholeNumbers, true, _popupAnimation);
         }
 
         void NumericKeypadBrushThicknessValueChanged(NumericKeypadPopup sender, double value)
@@ -1161,7 +1161,7 @@ namespace GeminiAppUICommon
                             0, 100,
                             LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_SMOOTHING_LABEL"),
                             _BrushOption.GetSmoothingTabButton(), 
-                            ToolOptionSliderType.kNumberAndSlider);
+                            ToolOptionSliderType.Linear);
             }
             );
         }
@@ -1203,7 +1203,7 @@ namespace GeminiAppUICommon
             (_popupHorizontalOffset, _popupHorizontalAlignment, _panelHorizontalAlignment, _popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(_numericKeypadPopupPlacementTarget, true);
 
             _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_numericKeypadPopupPlacementTarget, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Top,
-                _popupHorizontalOffset, 0, NumericKeypadConfiguration.kNumberKey, true, _popupAnimation);
+                _popupHorizontalOffset, 0, NumericKeypadConfiguration.WholeNumbers, true, _popupAnimation);
         }
 
         void NumericKeypadBrushSmoothingValueChanged(NumericKeypadPopup sender, double value)
@@ -1225,7 +1225,7 @@ namespace GeminiAppUICommon
             // panel should actually be created.
             ShouldCreateInternalViewInstanceEvent = ShowBrushControlContainer;
 
-            var panelToOpen = new gemini_ui.PanelToOpen(PanelType.kExpandableBrushControlPopup,
+            var panelToOpen = new gemini_ui.PanelToOpen(PanelType.BrushControlPanel,
                 ShouldCreateInternalViewInstanceEvent, sender);
 
             ViewNotifications.Notify("SHOULD_SHOW_POPUP_NOTIFICATION", panelToOpen);
@@ -1252,7 +1252,7 @@ namespace GeminiAppUICommon
                 // The canvas is dimmed only when the panel has no brush preview of its own.
                 bool shouldCanvasDim = !(brushControlOptionsContainer.BrushPreviewPresentInPanel());
                 var panelProperties = new DockTypePanelProperties(panelInitialAlignmentProperties
-                                                                    , PanelType.kExpandableBrushControlPopup
+                                                                    , PanelType.BrushControlPanel
                                                                     , brushControlOptionsContainer, sender
                                                                     , false, true, true, true, true
                                                                     , true, shouldCanvasDim);

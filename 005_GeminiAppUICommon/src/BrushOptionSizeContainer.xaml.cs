@@ -234,7 +234,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case gemini_ui.GestureEvent.STARTED:
+                case gemini_ui.GestureEvent.PanStarted:
                     _bridgeContainer.DocBridge(doc =>
                     {
                         doc.SetHapticPenId(pointerId);
@@ -243,7 +243,7 @@ namespace GeminiAppUICommon
                     _brushStampPreviewWidgetContainer?.StartSliderAnimation();
                     _lastPosition = position;
                     break;
-                case gemini_ui.GestureEvent.ONGOING:
+                case gemini_ui.GestureEvent.PanUpdated:
                     if (_widgetVisible)
                     {
                         _brushStampPreviewWidgetContainer?.StartSliderAnimation();
@@ -272,7 +272,7 @@ namespace GeminiAppUICommon
                         _widgetVisible = true;
                     }
                     break;
-                case gemini_ui.GestureEvent.ENDED:
+                case gemini_ui.GestureEvent.PanCompeted:
                     _brushStampPreviewWidgetContainer?.StopSliderAnimation();
                     if (_widgetVisible)
                     {
@@ -456,7 +456,7 @@ namespace GeminiAppUICommon
 
             if (_brushOptionSize.DoubleSizeValuesEnabled)
             {
-                _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_brushOptionSize, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Center, _popupHorizontalOffset, 0, gemini_ui.NumericKeypadConfiguration.TWO_DECIMAL_DIGITS, true, _popupAnimation);
+                _numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(_brushOptionSize, _popupHorizontalAlignment, gemini_ui.PopupVerticalAlignment.Center, _popupHorizontalOffset, 0, gemini_ui.NumericKeypadConfiguration.Fractionals, true, _popupAnimation);
             }
             else
             {

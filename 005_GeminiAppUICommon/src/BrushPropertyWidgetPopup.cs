@@ -81,11 +81,11 @@ namespace GeminiAppUICommon
             // Otherwise the same value is shown in a plain slider.
             if (_bridgeContainer.ToolsBridge(bridge => bridge.HasValidStampPreview()))
             {
-                ShowBrushPropertyStampPreviewPopup(_swapChainPanelForSize, pivot, currentSize, minSize, maxSize, LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_SIZE_LABEL"), doubleSizeValuesEnabled, parent, ToolOptionSliderType.SIZE_SLIDER);
+                ShowBrushPropertyStampPreviewPopup(_swapChainPanelForSize, pivot, currentSize, minSize, maxSize, LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_SIZE_LABEL"), doubleSizeValuesEnabled, parent, ToolOptionSliderType.Nonlinear);
             }
             else
             {
-                ShowBrushPropertySliderPopup(pivot, currentSize, minSize, maxSize, LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_SIZE_LABEL"), parent, ToolOptionSliderType.SIZE_SLIDER);
+                ShowBrushPropertySliderPopup(pivot, currentSize, minSize, maxSize, LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_SIZE_LABEL"), parent, ToolOptionSliderType.Nonlinear);
             }
         }
 
@@ -106,15 +106,15 @@ namespace GeminiAppUICommon
             }
             if (_bridgeContainer.ToolsBridge(bridge => bridge.HasValidStampPreview()))
             {
-                ShowBrushPropertyStampPreviewPopup(_swapChainPanelForFlow, pivot, currentvalue, 1, 100, localised, doubleSizeValuesEnabled, parent, ToolOptionSliderType.OPACITY_FLOW_SLIDER);
+                ShowBrushPropertyStampPreviewPopup(_swapChainPanelForFlow, pivot, currentvalue, 1, 100, localised, doubleSizeValuesEnabled, parent, ToolOptionSliderType.Linear);
             }
             else
             {
-                ShowBrushPropertySliderPopup(pivot, currentvalue, 1, 100, localised, parent, ToolOptionSliderType.OPACITY_FLOW_SLIDER);
+                ShowBrushPropertySliderPopup(pivot, currentvalue, 1, 100, localised, parent, ToolOptionSliderType.Linear);
             }
         }
 
-        private void ShowBrushPropertyStampPreviewPopup(SwapChainPanel swapChainPanel, FrameworkElement pivot, double currentvalue, double minValue, double maxvalue, string labelText, bool doubleSizeValuesEnabled, FrameworkElement parent, ToolOptionSliderType toolOptionSliderType = ToolOptionSliderType.OPACITY_FLOW_SLIDER)
+        private void ShowBrushPropertyStampPreviewPopup(SwapChainPanel swapChainPanel, FrameworkElement pivot, double currentvalue, double minValue, double maxvalue, string labelText, bool doubleSizeValuesEnabled, FrameworkElement parent, ToolOptionSliderType toolOptionSliderType = ToolOptionSliderType.Linear)
         {
             // A new 0.05 delay dispatcher is made for each show. Value changes and canvas
             // transforms are coalesced into one redraw per delay window instead of one redraw per
@@ -225,7 +225,7 @@ namespace GeminiAppUICommon
             BrushWidgetSliderCaptureLostEvent?.Invoke();
         }
 
-        public void ShowBrushPropertySliderPopup(FrameworkElement pivot, double currentvalue, double minValue, double maxvalue, string labelText, FrameworkElement parent, ToolOptionSliderType toolOptionSliderType = ToolOptionSliderType.OPACITY_FLOW_SLIDER)
+        public void ShowBrushPropertySliderPopup(FrameworkElement pivot, double currentvalue, double minValue, double maxvalue, string labelText, FrameworkElement parent, ToolOptionSliderType toolOptionSliderType = ToolOptionSliderType.Linear)
         {
             BrushPropertySliderWidget sliderWidget = new BrushPropertySliderWidget(currentvalue, minValue, maxvalue, labelText, toolOptionSliderType);
             _brushPropertyWidget = sliderWidget;

@@ -807,7 +807,7 @@ namespace GeminiAppUICommon
                 PopupContent = brushImportOptionsView,
                 LightDismissalOption = true,
                 PopupVerticalAlignment = PopupVerticalAlignment.Top,
-                PopupHorizontalAlignment = PopupHorizontalAlignment.PopupHorizontalAlignment_LeftHugging
+                PopupHorizontalAlignment = PopupHorizontalAlignment.Left
             };
 
             popup.Closed += (object popup, RoutedEventArgs e) =>

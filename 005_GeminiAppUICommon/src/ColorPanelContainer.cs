@@ -206,7 +206,7 @@ namespace GeminiAppUICommon
 
                 _colorPanel.Children.Add(_colorPickerPanel);
 
-                _colorPickerPanel.PanelType = (_source == ColorPanelSource.Toolbar) ? PanelType.ColorToolbar : PanelType.ColorGridVanishingPoint;
+                _colorPickerPanel.PanelType = (_source == ColorPanelSource.Toolbar) ? PanelType.ColorPanel : PanelType.ColorPanelFromGrid;
                 _colorPickerPanel.OpacityControlsEnabled = (_source == ColorPanelSource.Toolbar);
                 _colorPickerPanel.EyedropperChipVisible = (_source == ColorPanelSource.Toolbar);
                 // Initial state ignores whether animation is enabled; SetEyedropperToolState

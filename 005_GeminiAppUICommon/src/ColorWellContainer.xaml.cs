@@ -235,7 +235,7 @@ namespace GeminiAppUICommon
                     case GestureEvent.PanStarted:
                         _lastPosition = position;
                         break;
-                    case GestureEvent.Updated:
+                    case GestureEvent.PanUpdated:
                         var yVal = position.Y - _lastPosition.Y;
                         // The swap starts once per gesture: the flag blocks further updates until
                         // Completed, and movement must exceed kPanThreshold (5) pixels up or down
@@ -249,7 +249,7 @@ namespace GeminiAppUICommon
                                                 kButtonsResetPosition, -kDistanceBWColorWellButtons);
                         }
                         break;
-                    case GestureEvent.Completed:
+                    case GestureEvent.PanCompeted:
                         _hasTranslateAnimationRunning = false;
                         break;
                 }
@@ -272,7 +272,7 @@ namespace GeminiAppUICommon
                     case GestureEvent.PanStarted:
                         _lastPosition = position;
                         break;
-                    case GestureEvent.Updated:
+                    case GestureEvent.PanUpdated:
                         var yVal = position.Y - _lastPosition.Y;
                         if ((_hasTranslateAnimationRunning == false) && (Math.Abs(yVal) > kPanThreshold))
                         {
@@ -281,7 +281,7 @@ namespace GeminiAppUICommon
                                                 kButtonsResetPosition, -kDistanceBWColorWellButtons);
                         }
                         break;
-                    case GestureEvent.Completed:
+                    case GestureEvent.PanCompeted:
                         _hasTranslateAnimationRunning = false;
                         break;
                 }
@@ -622,7 +622,7 @@ namespace GeminiAppUICommon
                 = ToolsOptionPopupConfiguration.SetPopupConfiguration(sender as FrameworkElement, _shouldAnimate);
 
             // If not color panel container loaded, instanciate it
-            var colorPanelState = _panelManager.GetPanelState(PanelType.Background);
+            var colorPanelState = _panelManager.GetPanelState(PanelType.ColorPanel);
             // A new panel container is built when the background panel is closed, has no state, or
             // none was made yet; otherwise the open one is reused.
             if (colorPanelState == PanelManager.PanelState.Closed || !colorPanelState.HasValue || _colorPanelContainer == null)
@@ -678,7 +678,7 @@ namespace GeminiAppUICommon
                 BringTopButtonToFront(_colorWellButtonPrimary, _colorWellButtonSecondary);
             }
 
-            var panelProperties = new DockTypePanelProperties(new PanelInitialAlignmentProperties(sender as UIElement, false, _panelHorizontalAlignment, PanelVerticalAlignment.Top, _popupHorizontalOffset, 0, _popupAnimation), PanelType.Background, _colorPanelContainer, sender as FrameworkElement,
+            var panelProperties = new DockTypePanelProperties(new PanelInitialAlignmentProperties(sender as UIElement, false, _panelHorizontalAlignment, PanelVerticalAlignment.Top, _popupHorizontalOffset, 0, _popupAnimation), PanelType.ColorPanel, _colorPanelContainer, sender as FrameworkElement,
                                                            false, true, true, true, true, showFromUnloaded, true);
 
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", panelProperties);

@@ -307,10 +307,10 @@ namespace GeminiAppUICommon
             {
                 _formatPickerPopup = new AppPopup();
                 _formatPickerPopup.XamlRoot = this.XamlRoot;
-                FormatPicker formatPicker = new FormatPicker(new GalleryFormatPickerDataSource(FormatPickerType.ViewAllFormat));
+                FormatPicker formatPicker = new FormatPicker(new GalleryFormatPickerDataSource(FormatPickerType.DocSetting));
                 // The picker is seeded with the current document format as a custom entry at index
                 // 0.
-                formatPicker.AddCustomFormatView(new Tuple<DocumentFormat, int, FormatPickerMode>(_documentSettingsDataSource.GetDocumentFormat(), 0, FormatPickerMode.Custom), false, FormatEditorMode.CustomImageSize);
+                formatPicker.AddCustomFormatView(new Tuple<DocumentFormat, int, FormatPickerMode>(_documentSettingsDataSource.GetDocumentFormat(), 0, FormatPickerMode.Custom), false, FormatEditorMode.FormatEditorModeDocumentResize);
                 formatPicker.DismissFormatpickerEvent += DismissFormatPickerHandler;
                 _formatPickerPopup.Child = formatPicker;
                 _formatPickerPopup.IsOpen = true;

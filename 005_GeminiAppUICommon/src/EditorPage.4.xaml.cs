@@ -441,7 +441,7 @@ namespace GeminiAppUICommon
                     PopupAnimation = PopupAnimation.SlideIn | PopupAnimation.Stretch,
                     VerticalOffset = _popupVerticalOffset,
                     LightDismissalOption = false,
-                    PopupVerticalAlignment = PopupVerticalAlignment.BelowAnchor,
+                    PopupVerticalAlignment = PopupVerticalAlignment.Bottom,
                     PopupHorizontalAlignment = PopupHorizontalAlignment.Right
                 };
                 _topBarContainer.SetItemChecked(TopBarElementType.ShowDocumentSettings, true);

@@ -326,9 +326,9 @@ namespace GeminiAppUICommon
             {
                 case ModifierState.None:
                     return TouchModifierStateType.NoneActive;
-                case ModifierState.TouchModifierStateAlt:
+                case ModifierState.Secondary:
                     return TouchModifierStateType.SecondaryActive;
-                case ModifierState.TouchModifierStateShift:
+                case ModifierState.Primary:
                     return TouchModifierStateType.PrimaryActive;
                 default:
                     return TouchModifierStateType.NoneActive;
@@ -342,9 +342,9 @@ namespace GeminiAppUICommon
                 case TouchModifierStateType.NoneActive:
                     return ModifierState.None;
                 case TouchModifierStateType.SecondaryActive:
-                    return ModifierState.TouchModifierStateAlt;
+                    return ModifierState.Secondary;
                 case TouchModifierStateType.PrimaryActive:
-                    return ModifierState.TouchModifierStateShift;
+                    return ModifierState.Primary;
                 default:
                     return ModifierState.None;
             }

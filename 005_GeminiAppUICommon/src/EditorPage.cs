@@ -172,7 +172,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         // The offset is the top bar height minus the target's bottom edge on the page, so the
         // popup sits at the bottom of the top bar.
         _popupVerticalOffset = _topBarContainer.ActualHeight - (popupPlacementTarget.GetCoordinatesWRTPage().Y + popupPlacementTarget.ActualHeight);
-        numericKeypadPopup.ShowNumericKeypadAsAthenaPopup(popupPlacementTarget, PopupHorizontalAlignment.Right, PopupVerticalAlignment.Bottom, 0, _popupVerticalOffset, NumericKeypadConfiguration.Percentage, true, true, PopupAnimation.EaseCubicInOut, false);
+        numericKeypadPopup.ShowNumericKeypadAsAthenaPopup(popupPlacementTarget, PopupHorizontalAlignment.Right, PopupVerticalAlignment.Bottom, 0, _popupVerticalOffset, NumericKeypadConfiguration.WholeNumbers, true, true, PopupAnimation.EaseCubicInOut, false);
     }
 
     private void NumericKeypadValueChangedForZooming(NumericKeypadPopup numericKeypadPopupSender, double keypadValue)
@@ -202,7 +202,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
 
         // The closed handler resets the top bar button's checked state, which was set just above.
         _helpMenuAthenaPopup.Closed += HelpMenuAthenaPopupClosed;
-        _helpMenuGeminiPopup = new GeminiPopup(_helpMenuAthenaPopup, popupPlacementTarget, GeminiPopupType.PopOver);
+        _helpMenuGeminiPopup = new GeminiPopup(_helpMenuAthenaPopup, popupPlacementTarget, GeminiPopupType.None);
         ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _helpMenuGeminiPopup);
     }
 

@@ -85,7 +85,7 @@ namespace GeminiAppUICommon
 
             _canvasFrameworkElementSize = XamlUtils.PageSize;
 
-            EyedropperViewUpdateEvent?.Invoke(EyedropperUpdateType.CanvasTransformation);
+            EyedropperViewUpdateEvent?.Invoke(EyedropperUpdateType.ShowBusy);
 
             // Trigger a rendition update to get things started
             DebounceEydropperViewUpdate(true);
@@ -233,7 +233,7 @@ namespace GeminiAppUICommon
         /// <param name="started"></param>
         private void CanvasTransformHandlerAsync(object started /* bool */)
         {
-            EyedropperViewUpdateEvent?.Invoke(EyedropperUpdateType.CanvasTransformation);
+            EyedropperViewUpdateEvent?.Invoke(EyedropperUpdateType.ShowBusy);
 
             // Check if canvas is  starting or ending work
             EnableDisableEyedropperDuringCanvasTransform((bool)started); 
@@ -280,7 +280,7 @@ namespace GeminiAppUICommon
             _canvasFrameworkElementSize = XamlUtils.PageSize;
 
             // No position update, so should still work even if canvas transform in progress
-            EyedropperViewUpdateEvent?.Invoke(EyedropperUpdateType.CanvasTransformation);
+            EyedropperViewUpdateEvent?.Invoke(EyedropperUpdateType.ShowBusy);
 
             DebounceEydropperViewUpdate();
         }
@@ -469,7 +469,7 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify(EyedropperImageDataSource.kEyedropperViewColorDataNotification, colorData);
 
                     // call custom event handler
-                    EyedropperViewUpdateEvent?.Invoke(EyedropperUpdateType.SupplementalViewUpdate);
+                    EyedropperViewUpdateEvent?.Invoke(EyedropperUpdateType.UpdateAvailable);
 
                     // Set timer for updating color panel view(updated from UI mainthread)
                     async void dispatch(ThreadPoolTimer source)

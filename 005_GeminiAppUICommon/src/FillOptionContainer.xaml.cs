@@ -254,7 +254,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case GestureEvent.Begin:
+                case GestureEvent.PanStarted:
                     {
                         this.bridgeContainer.DocBridge(doc =>
                         {
@@ -269,7 +269,7 @@ namespace GeminiAppUICommon
 
                     break;
 
-                case GestureEvent.Change:
+                case GestureEvent.PanUpdated:
                     {
                         // The first Change after Begin only opens the slider and does not apply a
                         // delta. lastPosition keeps the Begin point, so the next Change measures
@@ -301,7 +301,7 @@ namespace GeminiAppUICommon
 
                     break;
 
-                case GestureEvent.Complete:
+                case GestureEvent.PanCompeted:
                     {
                         // The slider is hidden when the drag ends, which raises its dismissal and
                         // ends the fill.
@@ -574,7 +574,7 @@ namespace GeminiAppUICommon
                 255,
                 LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_COLOR_MARGIN_LABEL"),
                 this.FillOption.GetFillColorMarginTabButton(),
-                ToolOptionSliderType.ColorMargin);
+                ToolOptionSliderType.Linear);
 
             this.popupSliderVisible = true;
             CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.FillColorMarginButtonTapped);
@@ -606,7 +606,7 @@ namespace GeminiAppUICommon
                 PopupVerticalAlignment.Bottom,
                 this.popupHorizontalOffset,
                 0,
-                NumericKeypadConfiguration.Default,
+                NumericKeypadConfiguration.WholeNumbers,
                 true,
                 this.popupAnimation);
         }
@@ -626,7 +626,7 @@ namespace GeminiAppUICommon
                     optionContainerHorizontalOffset: this.popupHorizontalOffset,
                     optionContainerVerticalOffset: 0,
                     popupAnimation: this.popupAnimation),
-                PanelType.ModalPopup,
+                PanelType.FillControlPanel,
                 contextPopupPanel,
                 parentView: sender);
 

@@ -283,7 +283,7 @@ namespace GeminiAppUICommon
             SelectListOption listOption = new SelectListOption()
             {
                 Label = label,
-                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.CLEARFILLED),
+                ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_CLEAR_LAYER),
                 AutomationId = "GEMFrameActionMenuClearFrameButton",
                 IsEnabled = true
             };

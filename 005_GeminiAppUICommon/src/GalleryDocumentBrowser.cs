@@ -2197,7 +2197,7 @@ namespace GeminiAppUICommon
         {
             if (_renameDialog == null)
             {
-                _renameDialog = new RenameAssetDialog(((createFolder) || (_documentBrowser.GetAssetIndex() == -1)) ? String.Empty : (_dataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name), createFolder ? RenameAssetDialog.RenameType.Folder : RenameAssetDialog.RenameType.TypeRename);
+                _renameDialog = new RenameAssetDialog(((createFolder) || (_documentBrowser.GetAssetIndex() == -1)) ? String.Empty : (_dataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name), createFolder ? RenameAssetDialog.RenameType.Folder : RenameAssetDialog.RenameType.Document);
 
                 _customDialog = new gemini_ui.Dialog()
                 {

@@ -430,7 +430,7 @@ namespace GeminiAppUICommon
                 _cloudSyncPopup.VerticalOffset = 4;
                 // Light dismissal is off, so outside taps do not close the popup on their own.
                 _cloudSyncPopup.LightDismissalOption = false;
-                _cloudSyncPopup.PopupVerticalAlignment = PopupVerticalAlignment.BELOW_PARENT;
+                _cloudSyncPopup.PopupVerticalAlignment = PopupVerticalAlignment.Bottom;
                 _cloudSyncPopup.PopupHorizontalAlignment = PopupHorizontalAlignment.Center;
 
                 _cloudSyncPopup.Closed += (sender1, e1) =>
@@ -440,7 +440,7 @@ namespace GeminiAppUICommon
                     _cloudSyncPopup = null;
                 };
 
-                var gp = new GeminiPopup(_cloudSyncPopup, sender as FrameworkElement, GeminiPopupType.Popup);
+                var gp = new GeminiPopup(_cloudSyncPopup, sender as FrameworkElement, GeminiPopupType.None);
                 // The popup is shown through the notification rather than opened here directly.
                 ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", gp);
                 SendAnalyticsEventForNavigation(AnalyticsSubEventType.Icon);

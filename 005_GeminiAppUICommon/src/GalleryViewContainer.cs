@@ -420,7 +420,7 @@ namespace GeminiAppUICommon
       {
         _formatPickerPopup = new AppPopup();
 
-        _formatPicker = new FormatPicker(new GalleryFormatPickerDataSource(FormatPickerType.CustomFormatEditor));
+        _formatPicker = new FormatPicker(new GalleryFormatPickerDataSource(FormatPickerType.HomeView));
         _formatPicker.AddCustomFormatView(documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>, false, FormatEditorMode.FormatEditorModeCreate);
 
         _formatPicker.PreviewKeyDown += FormatPickerPreviewKeyDownInHomeView;
@@ -493,7 +493,7 @@ namespace GeminiAppUICommon
     {
       if (_formatPickerPopup == null)
       {
-        _formatPicker = new FormatPicker(new GalleryFormatPickerDataSource(FormatPickerType.CustomFormatEditor));
+        _formatPicker = new FormatPicker(new GalleryFormatPickerDataSource(FormatPickerType.HomeView));
         _formatPickerPopup = new AppPopup()
         {
           Child = _formatPicker,

@@ -2414,7 +2414,7 @@ namespace GeminiAppUICommon
             };
             popupMoreLayerActions.Closed += popupClosed;
 
-            _moreLayerActionsPopup = new GeminiPopup(popupMoreLayerActions, sender as FrameworkElement, GeminiPopupType.Generic);
+            _moreLayerActionsPopup = new GeminiPopup(popupMoreLayerActions, sender as FrameworkElement, GeminiPopupType.None);
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _moreLayerActionsPopup);
         }
 

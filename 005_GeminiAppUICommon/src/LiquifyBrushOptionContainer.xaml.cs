@@ -188,7 +188,7 @@ namespace GeminiAppUICommon
         {
             switch (gestureEvent)
             {
-                case GestureEvent.START:
+                case GestureEvent.PanStarted:
                 {
                     // The pen that starts the drag is registered for haptics, so that limit
                     // feedback during the slide reaches that pointer.
@@ -201,7 +201,7 @@ namespace GeminiAppUICommon
                     break;
                 }
 
-                case GestureEvent.DRAG:
+                case GestureEvent.PanUpdated:
                 {
                     // The first DRAG only opens the size popup and does not change the size.
                     // Movement only starts adjusting the value from the next DRAG.
@@ -238,7 +238,7 @@ namespace GeminiAppUICommon
                     break;
                 }
 
-                case GestureEvent.END:
+                case GestureEvent.PanCompeted:
                 {
                     this._brushPropertyWidgetPopup?.StopSliderAnimation();
 
@@ -363,7 +363,7 @@ namespace GeminiAppUICommon
                     LiquifyCommandsBridge.SelectedBrushMaxSize(bridge),
                     LocalizationUtils.GetLocalizedString("GEM_TOOLBAR_SIZE_LABEL"),
                     this._liquifyOption.GetSizeTabButton(),
-                    ToolOptionSliderType.LIQUIFY_TOOL_SIZE_PREVIEW);
+                    ToolOptionSliderType.Nonlinear);
             });
         }
 
@@ -423,7 +423,7 @@ namespace GeminiAppUICommon
                                                       PopupVerticalAlignment.Center,
                                                       _popupHorizontalOffset,
                                                       0.0,
-                                                      NumericKeypadConfiguration.BASIC_KEYPAD,
+                                                      NumericKeypadConfiguration.WholeNumbers,
                                                       true,
                                                       _popupAnimation);
         }

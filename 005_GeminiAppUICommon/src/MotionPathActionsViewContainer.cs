@@ -149,7 +149,7 @@ namespace GeminiAppUICommon
 
             SelectListOption option = new SelectListOption();
             option.Label = title;
-            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.DeleteIcon22N);
+            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DELETE_LAYER);
             option.AutomationId = "GEMPathActionMenuDeletePathsButton";
             option.IsEnabled = true;
 
@@ -179,7 +179,7 @@ namespace GeminiAppUICommon
 
             SelectListOption option = new SelectListOption();
             option.Label = title;
-            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.AnimationDuplicateSelection22N);
+            option.ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_DUPLICATE_LAYER);
             option.AutomationId = "GEMPathActionMenuCopyPathsButton";
             option.IsEnabled = true;
 

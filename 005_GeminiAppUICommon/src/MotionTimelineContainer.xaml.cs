@@ -1774,7 +1774,7 @@ namespace GeminiAppUICommon
             var popupProperties = new AthenaPopup(anchorElement as Control, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Delayed)
             {
                 PopupContent = view,
-                PopupAnimation = PopupAnimation.FlyoutDown,
+                PopupAnimation = PopupAnimation.TopToBottom,
                 VerticalOffset = verticalOffset,
                 LightDismissalOption = false,
                 PopupHorizontalAlignment = PopupHorizontalAlignment.Left,
@@ -2234,7 +2234,7 @@ namespace GeminiAppUICommon
             var popupProperties = new AthenaPopup(null, Adobe.SpectrumComponents.Controls.SpectrumPopover.SpectrumPopoverAnimation.Delayed)
             {
                 PopupContent = view,
-                PopupAnimation = PopupAnimation.FlyoutDown,
+                PopupAnimation = PopupAnimation.TopToBottom,
             };
             popupProperties.Padding = new Thickness(0, 0, 0, 0);
             popupProperties.VerticalOffset = verticalOffset;

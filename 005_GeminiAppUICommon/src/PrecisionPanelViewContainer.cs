@@ -90,7 +90,7 @@ namespace GeminiAppUICommon
             if (_colorPanelContainer != null)
             {
                 ViewNotifications.Notify("CLOSE_PANEL_TYPE_NOTIFICATION",
-                    PanelType.PopoverColorPanel);
+                    PanelType.ColorPanelFromGrid);
             }
         }
 
@@ -237,7 +237,7 @@ namespace GeminiAppUICommon
                 verticalOffset: 0);
             var dockTypePanelProperties = new DockTypePanelProperties(
                 panelInitialAlignmentProperties,
-                PanelType.PopoverColorPanel,
+                PanelType.ColorPanelFromGrid,
                 _colorPanelContainer,
                 colorCell,
                 false,
@@ -555,7 +555,7 @@ namespace GeminiAppUICommon
                     _lastPosition = position; _isPanGestureInProgress = true;
                     break;
 
-                case GestureEvent.Status:
+                case GestureEvent.PanUpdated:
                     // The delta is measured from the previous Status event, not from Started, and
                     // each whole pixel of horizontal movement changes spacing by 1. For example, a
                     // move from x=40 to x=47.8 adds 7, and the fraction is dropped.
@@ -591,7 +591,7 @@ namespace GeminiAppUICommon
                     _precisionView.GetGuidesView().SetGridSpacing((int)_gridSpacing);
                     break;
 
-                case GestureEvent.LongPressStarted:
+                case GestureEvent.Holding:
                     // The long-press keypad opens only when none is already showing, which
                     // prevents stacked popups. The field is cleared when the keypad is dismissed.
                     if (_spacingNumericKeypadContainer == null)
@@ -600,7 +600,7 @@ namespace GeminiAppUICommon
                     }
                     break;
 
-                case GestureEvent.Ended:
+                case GestureEvent.PanCompeted:
                     _isPanGestureInProgress = false;
                     break;
 
@@ -618,7 +618,7 @@ namespace GeminiAppUICommon
                     _lastOpacityPosition = position;
                     break;
 
-                case GestureEvent.Status:
+                case GestureEvent.PanUpdated:
                     var difference = position.X - _lastOpacityPosition.X;
                     var prevValue = _gridOpacity;
                     _lastOpacityPosition = position;
@@ -644,14 +644,14 @@ namespace GeminiAppUICommon
                     _precisionView.GetGuidesView().SetGridOpacity((int)_gridOpacity);
                     break;
 
-                case GestureEvent.LongPressStarted:
+                case GestureEvent.Holding:
                     if (_opacityNumericKeypadContainer == null)
                     {
                         ShowOpacityNumericKeyPad();
                     }
                     break;
 
-                case GestureEvent.Ended:
+                case GestureEvent.PanCompeted:
                     _isPanGestureInProgress = false;
                     break;
 

@@ -191,15 +191,15 @@ namespace GeminiAppUICommon
             var isEditingMask = hasMask && selectedLayer.EditingTarget == LayerTarget.rasterMask;
             if (isEditingMask)
             {
-                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonInvert, false, animate: true);
-                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateSelection, false, animate: true);
+                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateShapeMask, false);
+                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateSelection, false);
             }
             else
             {
                 // Animates only when the layer has no mask, so the switch between mask and layer
                 // editing does not animate this button.
-                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonInvert, isSelectionToolSelected && !isGridInEditMode, animate: !hasMask);
-                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateSelection, isSelectionToolSelected && !isGridInEditMode, animate: true);
+                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateShapeMask, isSelectionToolSelected && !isGridInEditMode);
+                _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.CreateSelection, isSelectionToolSelected && !isGridInEditMode);
             }
             // Exactly one of the Add/Subtract and AddWriting/SubtractWriting pairs is enabled at a
             // time. Both are disabled when the selection tool is not active or the grid is in edit
@@ -207,10 +207,10 @@ namespace GeminiAppUICommon
             // mask_active false and mask_writing true.
             var mask_active = isSelectionToolSelected && !isEditingMask && !isGridInEditMode;
             var mask_writing = (isSelectionToolSelected && isEditingMask) && !isGridInEditMode;
-            _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonAdd, mask_active, animate: true);
-            _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonSubtract, mask_active, animate: true); 
-            _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonAddWriting, mask_writing, animate: true);
-            _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.ToolbarButtonSubtractWriting, mask_writing, animate: true);
+            _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.FillShape, mask_active);
+            _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.EraseShape, mask_active); 
+            _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.RevealShape, mask_writing);
+            _shapeHudBar.SetSelectionEditingEnabled(ShapeHudBarButtonType.HideShape, mask_writing);
         }
         
         /// <summary>
@@ -226,11 +226,11 @@ namespace GeminiAppUICommon
         {
             switch (type)
             {
-                case ShapeHudBarButtonType.ToolbarButtonAdd:
-                case ShapeHudBarButtonType.ToolbarButtonAddWriting:
+                case ShapeHudBarButtonType.FillShape:
+                case ShapeHudBarButtonType.RevealShape:
                     _actionUtils.ShowFillShapeDialogIfNeeded(_bridgeContainer);
                     break;
-                case ShapeHudBarButtonType.ToolbarButtonInvert:
+                case ShapeHudBarButtonType.CreateShapeMask:
                     // Despite its name, this returns an error object. NoError() means a mask may
                     // be added.
                     var multiLayerMaskError = _bridgeContainer.LayersBridge(bridge => bridge.CanAddLayerMask());
@@ -364,8 +364,8 @@ namespace GeminiAppUICommon
                         CreateMaskFromShapeAsync();
                     }
                     break;
-                case ShapeHudBarButtonType.ToolbarButtonSubtract:
-                case ShapeHudBarButtonType.ToolbarButtonSubtractWriting:
+                case ShapeHudBarButtonType.EraseShape:
+                case ShapeHudBarButtonType.HideShape:
                     _actionUtils.ShowEraseShapeDialogIfNeeded(_bridgeContainer);
                     break;
                 case ShapeHudBarButtonType.CreateSelection:

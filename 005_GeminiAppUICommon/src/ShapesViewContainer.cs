@@ -257,7 +257,7 @@ namespace GeminiAppUICommon {
             // The footer button is made hit-test invisible while the popup is open, so repeated
             // clicks cannot open a second popup.
             _importShapesPopupAnchor.IsHitTestVisible = false;
-            _importShapesGeminiPopup = new SecondaryGeminiPopup(displayPopup, (FrameworkElement)sender, PanelType.Right, GeminiPopupType.Popup);
+            _importShapesGeminiPopup = new SecondaryGeminiPopup(displayPopup, (FrameworkElement)sender, PanelType.ShapePanel, GeminiPopupType.None);
             ViewNotifications.Notify("SHOW_SECONDARY_POPUP_NOTIFICATION", _importShapesGeminiPopup);
         }
 

@@ -113,7 +113,7 @@ namespace GeminiAppUICommon
 
             // The wrapper is kept in a field because both click handlers and the close handler
             // need it to hide the popup and detach events.
-            _shareDocumentMenuGeminiPopup = new GeminiPopup(popup, anchorElement, GeminiPopupType.Popup);
+            _shareDocumentMenuGeminiPopup = new GeminiPopup(popup, anchorElement, GeminiPopupType.None);
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _shareDocumentMenuGeminiPopup);
         }
 

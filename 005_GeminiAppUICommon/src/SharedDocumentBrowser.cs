@@ -210,8 +210,8 @@ namespace GeminiAppUICommon
                     HorizontalOffset = kPopupHorizontalOffset,
                     VerticalOffset = 0,
                     LightDismissalOption = true,
-                    PopupVerticalAlignment = gemini_ui.PopupVerticalAlignment.BottomLeftAlign,
-                    PopupHorizontalAlignment = gemini_ui.PopupHorizontalAlignment.RightEdgeAlign
+                    PopupVerticalAlignment = gemini_ui.PopupVerticalAlignment.Bottom,
+                    PopupHorizontalAlignment = gemini_ui.PopupHorizontalAlignment.Right
                 };
 
                 // Light dismissal closes the popup without going through the toggle path, so the

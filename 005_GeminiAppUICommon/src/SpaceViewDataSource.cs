@@ -506,7 +506,7 @@ namespace GeminiAppUICommon
 
             if (CurrentDocuments.Count > 0)
             {
-                DownloadStatus = DocumentsDownloadStatus.Completed;
+                DownloadStatus = DocumentsDownloadStatus.ReadyNotEmpty;
             }
             else if (SpaceBridge != null)
             {
@@ -514,7 +514,7 @@ namespace GeminiAppUICommon
                 {
                     if (IsNetworkOnline)
                     {
-                        DownloadStatus = DocumentsDownloadStatus.None;
+                        DownloadStatus = DocumentsDownloadStatus.ReadySubfolderEmpty;
                     }
                     else
                     {
@@ -548,11 +548,11 @@ namespace GeminiAppUICommon
                         EmptyDisplayState = EmptyViewDisplayState.ReadyEmpty;
                         break;
 
-                    case DocumentsDownloadStatus.Completed:
+                    case DocumentsDownloadStatus.ReadyNotEmpty:
                         EmptyDisplayState = EmptyViewDisplayState.ReadyNotEmpty;
                         break;
 
-                    case DocumentsDownloadStatus.None:
+                    case DocumentsDownloadStatus.ReadySubfolderEmpty:
                         EmptyDisplayState = EmptyViewDisplayState.NetworkOffline;
                         break;
                 }

@@ -1152,7 +1152,7 @@ namespace GeminiAppUICommon
                 // Creating a folder or having no selection starts the dialog with an empty name.
                 _renameDialog = new RenameAssetDialog(
                     createFolder || _documentBrowser.GetAssetIndex() == -1 ? string.Empty : DataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name,
-                    createFolder ? RenameAssetDialog.RenameType.CreateFolder : RenameAssetDialog.RenameType.Rename);
+                    createFolder ? RenameAssetDialog.RenameType.Folder : RenameAssetDialog.RenameType.Document);
                 _customDialog = new Dialog
                 {
                     Content = _renameDialog

@@ -1559,7 +1559,7 @@ namespace GeminiAppUICommon
                 // 1142.
                 _popupHorizontalOffset = (XamlUtils.PageWidth - this.ActualWidth) - pointWRTPage.X;
                 _popupAlignment = PopupHorizontalAlignment.Left;
-                _popupAnimation = PopupAnimation.SlideRight;
+                _popupAnimation = PopupAnimation.LeftToRight;
             }
             else
             {
@@ -1568,7 +1568,7 @@ namespace GeminiAppUICommon
                 // give 48 − 44 = 4.
                 _popupHorizontalOffset = (this.ActualWidth - (pointWRTPage.X + sender.ActualWidth));
                 _popupAlignment = PopupHorizontalAlignment.Right;
-                _popupAnimation = PopupAnimation.SlideLeft;
+                _popupAnimation = PopupAnimation.RightToLeft;
             }
         }
 

@@ -230,7 +230,7 @@ namespace GeminiAppUICommon
             };
 
             _imageImportPopup =
-                new GeminiPopup(importImageOptionsPopup, anchorElement, GeminiPopupType.Normal);
+                new GeminiPopup(importImageOptionsPopup, anchorElement, GeminiPopupType.None);
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _imageImportPopup);
         }
 
@@ -716,7 +716,7 @@ namespace GeminiAppUICommon
         private void ToggleColorPicker()
         {
             ShouldCreateInternalViewInstanceEvent = ShowColorPanelContainer;
-            var panelToOpen = new PanelToOpen(PanelType.ColorPicker, ShouldCreateInternalViewInstanceEvent,
+            var panelToOpen = new PanelToOpen(PanelType.ColorPanel, ShouldCreateInternalViewInstanceEvent,
                 _colorWellContainer);
             ViewNotifications.Notify("SHOULD_SHOW_POPUP_NOTIFICATION", panelToOpen);
         }
@@ -739,7 +739,7 @@ namespace GeminiAppUICommon
             }
             else
             {
-                ViewNotifications.Notify("CLOSE_PANEL_TYPE_NOTIFICATION", PanelType.ColorPicker);
+                ViewNotifications.Notify("CLOSE_PANEL_TYPE_NOTIFICATION", PanelType.ColorPanel);
             }
         }
     }

@@ -68,7 +68,7 @@ namespace GeminiAppUICommon
             _topBar.SetElementVisibility(TopBarElementType.Home, true);
 
             _topBar.SetElementVisibility(TopBarElementType.Done, false);
-            _topBar.SetElementVisibility(TopBarElementType.ApplyTransformButton, false);
+            _topBar.SetElementVisibility(TopBarElementType.Cancel, false);
             _topBar.SetElementVisibility(TopBarElementType.CreateGrid, false);
             _topBar.SetElementVisibility(TopBarElementType.Undo, false);
             _topBar.SetElementVisibility(TopBarElementType.Redo, false);
@@ -81,7 +81,7 @@ namespace GeminiAppUICommon
             _topBar.SetElementVisibility(TopBarElementType.Cancel, false);
             _topBar.SetElementVisibility(TopBarElementType.InviteIn, false);
             _topBar.SetElementVisibility(TopBarElementType.ShowDocumentSettings, false);
-            _topBar.SetElementVisibility(TopBarElementType.SaveIndicator, false);
+            _topBar.SetElementVisibility(TopBarElementType.Saving, false);
 
             // Subscriptions are made in Loaded and removed in Unloaded as a pair, so a control
             // that is loaded again does not get duplicate handlers.
@@ -365,7 +365,7 @@ namespace GeminiAppUICommon
 
         private void SavingInBackgroundHandler(Boolean isSavingInBackground)
         {
-            _topBar.SetElementVisibility(TopBarElementType.SaveIndicator, isSavingInBackground);
+            _topBar.SetElementVisibility(TopBarElementType.Saving, isSavingInBackground);
         }
 
         public void UpdateHeaderView(TopBarLabeltype type, string value)
@@ -425,7 +425,7 @@ namespace GeminiAppUICommon
                     break;
                 // The cancel counterpart: it aborts a transform or liquify, or cancels grid
                 // editing and discards its changes.
-                case TopBarElementType.ApplyTransformButton:
+                case TopBarElementType.Cancel:
                     if (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Transform
                         || _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Liquify)
                     {
@@ -520,7 +520,7 @@ namespace GeminiAppUICommon
                 case TopBarElementType.IncorrectGrid:
                     this.ShowIncorrectGridDialog();
                     break;
-                case TopBarElementType.Cancel:
+                case TopBarElementType.ResetMeshLiquify:
                     _bridgeContainer.DocBridge(bridge => LiquifyCommandsBridge.ResetMesh(bridge));
                     break;
                 case TopBarElementType.TogglePinEdgesLiquify:
@@ -769,7 +769,7 @@ namespace GeminiAppUICommon
 
             // Apply and cancel appear in any edit mode, and the normal document buttons are hidden
             // while they do. The flip and nudge buttons appear only in transform.
-            _topBar.SetElementVisibility(TopBarElementType.ApplyTransformButton, showRedoUndo);
+            _topBar.SetElementVisibility(TopBarElementType.Cancel, showRedoUndo);
             _topBar.SetElementVisibility(TopBarElementType.Done, showRedoUndo);
             _topBar.SetElementVisibility(TopBarElementType.FlipLayerHorizontally, isTransformMode);
             _topBar.SetElementVisibility(TopBarElementType.FlipLayerVertically, isTransformMode);
