@@ -403,10 +403,10 @@ public sealed partial class ToolBarContainer : Canvas
                 // tool index. Every other group starts at index 0.
                 case ToolType.Lasso:
                 case ToolType.RectangleMarquee:
-                case ToolType.Ellipse:
+                case ToolType.EllipseMarquee:
                 case ToolType.PolygonMarquee:
                 case ToolType.Wand:
-                case ToolType.Draw:
+                case ToolType.SelectionDraw:
                     defaultIndex = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectionToolIndex());
                     keepToolOptionItemDropdownVisible = true;
                     break;
@@ -538,7 +538,7 @@ public sealed partial class ToolBarContainer : Canvas
                 toolbarAutomationNameLabel = LocalizationUtils.GetLocalizedString("GEM_RECTANGULAR_SELECTION_AUTOMATION_NAME_LABEL");
                 break;
 
-            case ToolType.Ellipse:
+            case ToolType.EllipseMarquee:
                 name = "Ellipse Marquee";
                 guid = "GEMToolbarEllipseMarquee";
                 media = selectCircularShadow;
@@ -566,7 +566,7 @@ public sealed partial class ToolBarContainer : Canvas
                 toolbartooltipLabel = LocalizationUtils.GetLocalizedString("GEM_WAND_SELECTION_TOOLTIP");
                 break;
 
-            case ToolType.Draw:
+            case ToolType.SelectionDraw:
                 name = "Draw Selection";
                 guid = "GEMToolbarDrawSelection";
                 media = drawSelectionShadow;
@@ -673,7 +673,7 @@ public sealed partial class ToolBarContainer : Canvas
 
                 // The switch to the transform tool happens only if image import is still the
                 // selected tool when loading finishes.
-                if (toolType == ToolType.ImageImport)
+                if (toolType == ToolType.Image)
                 {
                     // Switch to the transform tool.
                     PixelPoint canvasSize = _bridgeContainer.DocBridge(

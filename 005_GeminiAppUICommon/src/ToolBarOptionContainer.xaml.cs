@@ -1108,7 +1108,7 @@ namespace GeminiAppUICommon
 
             if (newContent != null && _optionContent != null)
             {
-                if (toolType == ToolType.PhotoFill || toolType == ToolType.Magic)
+                if (toolType == ToolType.PhotoFill || toolType == ToolType.Wand)
                 {
                     ShowHideToolOptions(toolType, false, false);
                     // Fill and magic share a content type; a switch between wand and fill modes
