@@ -936,7 +936,7 @@ namespace GeminiAppUICommon
                             _brushImportView = new BrushImportView();
                             _brushImportView.BrushImportFinishedEvent += OnImportBrushesCompleted;
 
-                            AsyncProgressBridge asyncProgressBridge = new AsyncProgressBridge(useProgressDialog: true);
+                            AsyncProgressBridge asyncProgressBridge = new AsyncProgressBridge(isCancellable: true);
                             _brushImportView.StartImportWithProgressBridge(asyncProgressBridge, temporaryFile, false);
                         }
 

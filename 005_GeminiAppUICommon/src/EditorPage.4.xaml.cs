@@ -143,7 +143,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public async void SimplifyVectorLayersTapped()
         {
-            AsyncProgressBridge asyncProgress = new AsyncProgressBridge(canReportProgress: true);
+            AsyncProgressBridge asyncProgress = new AsyncProgressBridge(isCancellable: true);
             asyncProgress.UpdateProgressCountEvent += new UpdateProgressCountEventHandler(this.ShowExportProgressIndicatorForFrame);
             asyncProgress.FinishedEvent += new FinishedEventHandler(this.SimplifyFinishedEventHandler);
             ProgressIndicatorCancelHandler cancelHandler = () =>

@@ -374,8 +374,7 @@ namespace GeminiAppUICommon
             {
                 this.cancellableSpinnerDialog = ProgressIndicatorDialog.GetIndeterministicProgressIndicatorWithDialog(
                 LocalizationUtils.GetLocalizedString(dialog),
-                progressSpinnerCancelEvent,
-                allowCancellation: false);
+                progressSpinnerCancelEvent);
 
                 // The dialog appears only if the fill is still running after 2 s, and the spinner
                 // after 1 s. Quick fills finish and dismiss both before either is seen.
@@ -567,7 +566,7 @@ namespace GeminiAppUICommon
             this.popup.HidePopup();
             this.popupPlacementTarget = this.FillOption.GetFillColorMarginButtonContainer();
 
-            var popupPanel = this.popup.ShowBrushPropertySliderPopup(
+            this.popup.ShowBrushPropertySliderPopup(
                 this,
                 this.bridgeContainer.ToolsBridge(bridge => bridge.GetToolOptionFillColorMargin()),
                 0,
@@ -599,7 +598,7 @@ namespace GeminiAppUICommon
 
             // Show numeric keypad using the same configuration applied for showing popup on fill option button.
             (this.popupHorizontalOffset, this.popupHorizontalAlignment, this.panelHorizontalAlignment, this.popupAnimation) =
-                ToolsOptionPopupConfiguration.SetPopupConfiguration(this.numericKeypadPopupPlacementTarget, enableHitTest: true);
+                ToolsOptionPopupConfiguration.SetPopupConfiguration(this.numericKeypadPopupPlacementTarget, true);
             this.numericKeypadContainer.ShowNumericKeypadAndKeepAnchorHitTestEnabled(
                 this.numericKeypadPopupPlacementTarget,
                 this.popupHorizontalAlignment,
@@ -614,21 +613,21 @@ namespace GeminiAppUICommon
         private void ShowFillOptionControl(FrameworkElement sender)
         {
             // Show notification popup
-            (this.popupHorizontalOffset, this.popupHorizontalAlignment, this.panelHorizontalAlignment, this.popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(sender, enableHitTest: true);
+            (this.popupHorizontalOffset, this.popupHorizontalAlignment, this.panelHorizontalAlignment, this.popupAnimation) = ToolsOptionPopupConfiguration.SetPopupConfiguration(sender, true);
 
             var contextPopupPanel = new FillControlOptionsContainer(this.bridgeContainer);
             var panelProperties = new DockTypePanelProperties(
                 new PanelInitialAlignmentProperties(
-                    uiElementToAnchor: sender,
-                    attachPopupHorizontalOffsetHandler: true,
-                    panelHorizontalAlignment: this.panelHorizontalAlignment,
-                    panelVerticalAlignment: PanelVerticalAlignment.Bottom,
-                    optionContainerHorizontalOffset: this.popupHorizontalOffset,
-                    optionContainerVerticalOffset: 0,
-                    popupAnimation: this.popupAnimation),
+                    sender,
+                    false,
+                    this.panelHorizontalAlignment,
+                    PanelVerticalAlignment.Bottom,
+                    this.popupHorizontalOffset,
+                    0,
+                    this.popupAnimation),
                 PanelType.FillControlPanel,
                 contextPopupPanel,
-                parentView: sender);
+                sender);
 
             ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", panelProperties);
         }

@@ -40,13 +40,13 @@ namespace GeminiAppUICommon
             if (recoveryFailedStatus.IsFatalFailure)
             {
                 retryRecoveryDialog = new Dialog(
-                  type: SpectrumDialogType.Modal,
-                  header: LocalizationUtils.GetLocalizedString("GEM_RECOVERY_FAILED_FATALLY_DIALOG_TITLE"),
-                  description: LocalizationUtils.GetLocalizedString("GEM_RECOVERY_FAILED_FATALLY_DIALOG_DESCRIPTION"),
+                  dialogType: SpectrumDialogType.Modal,
+                  title: LocalizationUtils.GetLocalizedString("GEM_RECOVERY_FAILED_FATALLY_DIALOG_TITLE"),
+                  content: LocalizationUtils.GetLocalizedString("GEM_RECOVERY_FAILED_FATALLY_DIALOG_DESCRIPTION"),
                   primaryButtonText: LocalizationUtils.GetLocalizedString("GEM_DOCUMENT_RECOVERY_FAILED_ALERT_ACTION"),
                   secondaryButtonText: null,
-                  closeButtonText: null,
-                  primaryButtonHandler: (senderDialog, e) =>
+                  tertiaryButtonText: null,
+                  primaryButtonAction: (senderDialog, e) =>
                   {
                       if (recoveryFailedStatus != null)
                       {
@@ -55,8 +55,8 @@ namespace GeminiAppUICommon
                           recoveryFailedStatus.Retry();
                       }
                   },
-                  secondaryButtonHandler: null,
-                  closeButtonHandler: null
+                  secondaryButtonAction: null,
+                  tertiaryButtonAction: null
                   );
             }
             else
@@ -100,15 +100,15 @@ namespace GeminiAppUICommon
                 // The header uses the generic title only for generic errors, whether or not
                 // discard is allowed.
                 retryRecoveryDialog = new Dialog(
-                    type: SpectrumDialogType.Modal,
-                    header: recoveryFailedStatus.IsGenericError
+                    dialogType: SpectrumDialogType.Modal,
+                    title: recoveryFailedStatus.IsGenericError
                         ? LocalizationUtils.GetLocalizedString("GEM_RECOVERY_FAILED_GENERIC_DIALOG_TITLE")
                         : LocalizationUtils.GetLocalizedString("GEM_RECOVERY_FAILED_DIALOG_TITLE"),
-                    description: descriptionText,
+                    content: descriptionText,
                     primaryButtonText: LocalizationUtils.GetLocalizedString("GEM_RECOVERY_FAILED_DIALOG_RETRY_ACTION"),
                     secondaryButtonText: secondaryButtonText,
-                    closeButtonText: null,
-                    primaryButtonHandler: (senderDialog, e) =>
+                    tertiaryButtonText: null,
+                    primaryButtonAction: (senderDialog, e) =>
                     {
                         {
                             if (recoveryFailedStatus != null)
@@ -122,8 +122,8 @@ namespace GeminiAppUICommon
                             }
                         }
                     },
-                    secondaryButtonHandler: secondaryButtonHandler,
-                    closeButtonHandler: null
+                    secondaryButtonAction: secondaryButtonHandler,
+                    tertiaryButtonAction: null
                     );
             }
 

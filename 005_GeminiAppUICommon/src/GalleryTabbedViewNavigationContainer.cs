@@ -179,7 +179,7 @@ namespace GeminiAppUICommon
                 // A default GalleryNavigationViewButtonInfo navigates away from a team or space
                 // that was deleted or deselected. This happens only when one of those views was
                 // showing.
-                ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo());
+                ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Home));
                 spacesViewShown = teamViewShown = false;
             }
             

@@ -1536,7 +1536,7 @@ namespace GeminiAppUICommon
                 _currentlyActiveStackView.InsertLayer(
                     parentIdentifier,
                     layerIdentifier,
-                    isVectorHighlighted: isVectorHighlighted,
+                    isStroking: isVectorHighlighted,
                     DevSettingsBridge.showMaskOverlay());
             }
 

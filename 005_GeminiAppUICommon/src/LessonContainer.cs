@@ -418,12 +418,8 @@ namespace GeminiAppUICommon
                             PanelType.LearnPanel,
                             this,
                             StepAnchorReference,
-                            useOverlay: true,
-                            canCollapse: false,
-                            allowedInFullScreenMode: showDismissButton,
-                            draggable: false,
-                            showExternally: true,
-                            darkViewShadowMode: true);
+                            isAllowedInFullScreenMode: showDismissButton,
+                            canBeDetached: false);
 
             // The first display shows the popup. Later step changes and size changes only
             // reposition the popup that is already open.

@@ -229,8 +229,8 @@ namespace GeminiAppUICommon
             _colorPanelContainer.ColorPanelClosedEvent +=
                 GridColorPanelContainerClosedEvent;
             var panelInitialAlignmentProperties = new PanelInitialAlignmentProperties(
-                uiElement: colorCell,
-                showHandle: false,
+                pivotFocusElement: colorCell,
+                lightDismissalOption: false,
                 panelHorizontalAlignment: PanelHorizontalAlignment.Right,
                 panelVerticalAlignment: PanelVerticalAlignment.TopBottom,
                 horizontalOffset: 0,
@@ -669,9 +669,9 @@ namespace GeminiAppUICommon
                 // and the subscriptions below will throw.
                 _spacingNumericKeypadContainer = new NumericKeypadPopup((double)_gridSpacing,
                 (double)bridge.GetMinSpacing(), (double)bridge.GetMaxSpacing(),
-                isPreciseValueDisplayed: false, resetValue: null,
-                shouldCallValueChangeEvent: true,
-                valueDecreaseButtonCount: 2, valueIncreaseButtonCount: 3);
+                showScrubber: false, checkBounds: null,
+                shouldRoundOff: true,
+                fractionalDigitsRoundOffTo: 2, precision: 3);
             });
 
             _spacingNumericKeypadContainer.NumericKeypadPopupDismissedEvent +=
@@ -735,9 +735,9 @@ namespace GeminiAppUICommon
         private void ShowOpacityNumericKeyPad()
         {
             _opacityNumericKeypadContainer = new NumericKeypadPopup((double)_gridOpacity,
-            1, 100, isPreciseValueDisplayed: false, resetValue: null,
-            shouldCallValueChangeEvent: true,
-            valueDecreaseButtonCount: 2, valueIncreaseButtonCount: 3);
+            1, 100, showScrubber: false, checkBounds: null,
+            shouldRoundOff: true,
+            fractionalDigitsRoundOffTo: 2, precision: 3);
 
             _opacityNumericKeypadContainer.NumericKeypadPopupDismissedEvent +=
                 OnOpacityNumericKeypadPopupDismissed;

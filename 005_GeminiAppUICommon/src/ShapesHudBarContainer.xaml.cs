@@ -280,13 +280,13 @@ namespace GeminiAppUICommon
                     if (ShouldShowMaskLayerDialog())
                     {
                         _dialogAlert = new Dialog(
-                            type: Adobe.SpectrumComponents.Controls.SpectrumDialogType.OKIsPrimaryButtonWithCancel,
+                            dialogType: Adobe.SpectrumComponents.Controls.SpectrumDialogType.OKIsPrimaryButtonWithCancel,
                             title: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_TITLE"),
-                            message: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_BODY"),
-                            closeButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_BUTTON_TEXT"),
+                            content: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_BODY"),
+                            tertiaryButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_LAYER_FOR_MASKING_BUTTON_TEXT"),
                             primaryButtonText: LocalizationUtils.GetLocalizedString("GEM_DIALOG_CANCEL_TEXT"),
                             secondaryButtonText: null,
-                            DialogOK: (senderDialog, e) =>
+                            primaryButtonAction: (senderDialog, e) =>
                             {
                                 // DialogOK reports acceptance, then starts rasterizing and
                                 // masking.
@@ -301,8 +301,8 @@ namespace GeminiAppUICommon
                                     _bridgeContainer.LayersBridge(bridge => bridge.RasterizeLayerAndCreateMaskAsync(InitializeAsyncProgress(isCancellable: false), MaskType.MaskTypeRasterizationHintRasterize));
                                 }
                             },
-                            DialogSecondaryButton: null,
-                            DialogCancel: (senderDialog, e) =>
+                            secondaryButtonAction: null,
+                            tertiaryButtonAction: (senderDialog, e) =>
                             {
                                 // DialogCancel only reports the refusal and closes the dialog. No
                                 // layer change is made.
@@ -327,13 +327,13 @@ namespace GeminiAppUICommon
                         var secondaryButton = LocalizationUtils.GetLocalizedString("GEM_DIALOG_GO_BACK_TEXT");
 
                         _dialogAlert = new Dialog(
-                            type: Adobe.SpectrumComponents.Controls.SpectrumDialogType.OKIsPrimaryButtonWithCancel,
+                            dialogType: Adobe.SpectrumComponents.Controls.SpectrumDialogType.OKIsPrimaryButtonWithCancel,
                             title: title,
-                            message: body,
-                            closeButtonText: primaryButton,
+                            content: body,
+                            tertiaryButtonText: primaryButton,
                             primaryButtonText: secondaryButton,
                             secondaryButtonText: null,
-                            DialogOK: (senderDialog, e) =>
+                            primaryButtonAction: (senderDialog, e) =>
                             {
                                 if (weakContainer != null && weakContainer.TryGetTarget(out ShapesHudBarContainer container) == true)
                                 {
@@ -346,8 +346,8 @@ namespace GeminiAppUICommon
                                     container.CreateMaskFromShapeRasterisedAsync();
                                 }
                             },
-                            DialogSecondaryButton: null,
-                            DialogCancel: (senderDialog, e) =>
+                            secondaryButtonAction: null,
+                            tertiaryButtonAction: (senderDialog, e) =>
                             {
                                 if (weakContainer != null && weakContainer.TryGetTarget(out ShapesHudBarContainer container) == true)
                                 {

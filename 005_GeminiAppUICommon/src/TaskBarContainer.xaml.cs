@@ -632,7 +632,7 @@ namespace GeminiAppUICommon
             }
             // Every item starts disabled. UpdateButtonState enables it once the control is loaded
             // and whenever the selection changes.
-            return new TaskBarItem((int)taskItemType, automationId, iconUri, visibility, variant, enable: false,
+            return new TaskBarItem((int)taskItemType, automationId, iconUri, visibility, variant, false,
                                    showDropDown, longClickNeeded, taskItemTooltipLabel, taskbarAutomationName, name);
         }
         private AnalyticsViewDataModel CreateSelectionAnalyticsViewData()

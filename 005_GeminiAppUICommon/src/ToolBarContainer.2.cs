@@ -480,15 +480,15 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         // side away from the bar's edge.
         var panelInitialAlignmentProperties = new PanelInitialAlignmentProperties(
         ((spectrumTool.Parent as Grid).Children)[0],
-        alignToInitialPosition: false,
-        horizontalAlignment: _isLeftToolbar ? PanelHorizontalAlignment.Right : PanelHorizontalAlignment.Left,
-        verticalAlignment: PanelVerticalAlignment.Center,
-        horizontalBuffer: _popupHorizontalOffset,
-        verticalBuffer: 0,
+        lightDismissalOption: false,
+        panelHorizontalAlignment: _isLeftToolbar ? PanelHorizontalAlignment.Right : PanelHorizontalAlignment.Left,
+        panelVerticalAlignment: PanelVerticalAlignment.Center,
+        horizontalOffset: _popupHorizontalOffset,
+        verticalOffset: 0,
         popupAnimation: _popupAnimation
         );
 
-        var panelProps = new DockTypePanelProperties(panelInitialAlignmentProperties, type: PanelType.kDockPanelShowInWindow, shapesViewContainer, initialTarget: spectrumTool.Parent as FrameworkElement);
+        var panelProps = new DockTypePanelProperties(panelInitialAlignmentProperties, panelType: PanelType.ShapePanel, shapesViewContainer, anchorElement: spectrumTool.Parent as FrameworkElement);
         ViewNotifications.Notify("CLOSE_LEARN_ADORNMENTS_NOTIFICATION");
         ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", panelProps);
     }
