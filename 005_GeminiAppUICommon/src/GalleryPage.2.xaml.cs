@@ -750,5 +750,60 @@ ShowDocumentOperationProgressBarDialogAsync(LocalizationUtils.GetLocalizedString
 _docName = DocumentBridge.GetAssetName(Convert.ToInt32(docIndex));
 DocumentBridge.CopyAndPurgeAsync(asyncCopyAndPurgeBridge, Convert.ToInt32(docIndex));
 }
+
+/// <summary>
+/// Deletes a temporary copy; a failed delete (or a missing file) is only logged.
+/// </summary>
+async System.Threading.Tasks.Task DeleteTempStorageFile(StorageFile file)
+{
+try
+{
+await file.DeleteAsync();
+}
+catch (Exception ex)
+{
+LogUtil.Debug(ex.Message);
+}
+}
+
+/// <summary>
+/// A failed open releases the document session that was made for it.
+/// </summary>
+void closeTempCanvasView()
+{
+_bridgeContainer?.ReleaseDocumentSession();
+_bridgeContainer = null;
+}
+
+/// <summary>
+/// The document is gone: the page comes back and the not-found alert is shown, as after a failed
+/// download. An export also leaves share mode.
+/// </summary>
+void HandleDocumentNotFoundCase(bool isExport = false)
+{
+HideDocumentOperationSpinnerDialog();
+IsHitTestVisible = true;
+if (isExport)
+{
+_inShareMode = false;
+}
+string dialogText = LocalizationUtils.GetLocalizedString("GEM_DOWNLOAD_ERROR_DOC_NOT_FOUND_BODY");
+string dialogHeader = LocalizationUtils.GetLocalizedString("GEM_DOWNLOAD_ERROR_DOC_NOT_FOUND_TITLE");
+string dialogEventButtonText = LocalizationUtils.GetLocalizedString("GEM_DIALOG_DOWNLOAD_DOC_NOT_FOUND_OK_ACTION_TEXT");
+ShowErrorAlertDialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Error, dialogHeader, dialogText, dialogEventButtonText);
+}
+
+/// <summary>
+/// The document needs an upgrade that cannot be fetched offline; the offline download error is
+/// shown. The caller restores the page.
+/// </summary>
+void HandleOfflineNeedsUpgradeCase()
+{
+ShowToast(new ToastItem
+{
+ToastText = "GEM_ACPL_OFFLINE_DOCUMENT_DOWNLOAD_ERROR",
+BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed
+});
+}
 }
 }
