@@ -126,7 +126,7 @@ namespace GeminiAppUICommon {
         private double GetValueForParameterSlider(BrushControlSliderType sliderType) {
             return sliderType switch
             {
-                BrushControlSliderType.Count or BrushControlSliderType.Smoothing => Math.Round(_bridgeContainer.ToolsBridge(bridge => bridge.GetBrushParameterResponseForSliderType(sliderType))),
+                BrushControlSliderType.StampCount or BrushControlSliderType.Smoothing => Math.Round(_bridgeContainer.ToolsBridge(bridge => bridge.GetBrushParameterResponseForSliderType(sliderType))),
                 BrushControlSliderType.JitterDistance => Math.Round(_bridgeContainer.ToolsBridge(bridge => bridge.GetJitterDistance(BrushControlParameterName.SelectedTool))),
                 _ => Math.Round(_bridgeContainer.ToolsBridge(bridge => bridge.GetBrushParameterResponseForSliderType(sliderType) * 100)),
             };

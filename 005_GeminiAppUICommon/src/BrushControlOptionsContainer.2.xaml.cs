@@ -32,7 +32,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         if (_strokeQualityLevelOption.DropdownSelectedIndex == -1)
             return;
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.DropDown);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.DropDown);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetStrokeQualityLevelSelectedIndex(_strokeQualityLevelOption.DropdownSelectedIndex, analyticsDataModel));
     }
 
@@ -43,13 +43,13 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         if (_taperModeOption.DropdownSelectedIndex == -1)
             return;
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.DropDown);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.DropDown);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetBrushTaperModeSelectedIndex(_taperModeOption.DropdownSelectedIndex, analyticsDataModel));
     }
 
     private void OilpaintReloadColorSwitchToggled(object sender, RoutedEventArgs e)
     {
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.Switch);
         // The sender is assumed to be a SpectrumSwitch. Any other sender makes the cast yield null
         // and the IsOn access throw.
         _bridgeContainer.ToolsBridge(bridge => bridge.SetReloadBrushColor((sender as SpectrumSwitch).IsOn, analyticsDataModel));
@@ -57,31 +57,31 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
 
     private void BrushControlReloadColorValueChanged(object sender, bool value)
     {
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetReloadBrushColor(value, analyticsDataModel));
     }
 
     private void PressureDynamicsSwitchChanged(bool enabled)
     {
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetUsePressureDynamics(enabled, analyticsDataModel));
     }
 
     private void VelocityDynamicsSwitchChanged(bool enabled)
     {
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetUseVelocityDynamics(enabled, analyticsDataModel));
     }
 
     private void ShapeDynamicsSwitchChanged(bool enabled)
     {
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetUseShapeDynamicsAndOutline(enabled, analyticsDataModel));
     }
 
     private void VectorAzimuthAndAltitudeSwitchChanged(bool enabled)
     {
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetUseAzimuthAndAltitude(enabled, analyticsDataModel));
     }
 
@@ -108,11 +108,11 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         _brushControlAnalyticsValue = value;
         // The nested category is reset first, so slider types that do not set one report
         // NotApplicable instead of the previous slider's category.
-        _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable;
+        _nestedSubcategoryType = AnalyticsNestedSubcategoryType.None;
         ToolType toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
         switch (sliderType)
         {
-            case BrushControlSliderType.MinimumDiameterPercentage:
+            case BrushControlSliderType.SizeMinimumDiameter:
                 _subEventType = AnalyticsSubEventType.Size;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeSizeDynamics;
                 break;
@@ -320,7 +320,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
     /// </summary>
     private AnalyticsViewDataModel CreateAnalyticsViewDataForControl(BrushControlParameterName name)
     {
-        AnalyticsNestedSubcategoryType nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable;
+        AnalyticsNestedSubcategoryType nestedSubCategoryType = AnalyticsNestedSubcategoryType.None;
         switch (name)
         {
             case BrushControlParameterName.TailOpacity:
@@ -370,7 +370,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
 
     private void BrushShapeDynamicsOutlineToggledEvent(bool enabled)
     {
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetHollowBrushParametersEnabled(enabled, analyticsDataModel));
 
         // The outline checkbox is re-read from the engine after the change, so the UI shows the
@@ -381,7 +381,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
 
     private void BrushShapeDynamicsJitterToggledEvent(bool enabled)
     {
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeNotApplicable, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.None, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetUseShapeDynamics(enabled, analyticsDataModel));
 
         // The jitter checkbox is likewise refreshed from the engine state, not from the requested

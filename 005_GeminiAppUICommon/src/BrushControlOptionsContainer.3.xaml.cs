@@ -296,14 +296,14 @@ public sealed partial class BrushControlOptionsContainer
         _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AngleJitter, GetValueForParameterSlider(BrushControlSliderType.AngleJitter));
         _bridgeContainer.ToolsBridge(bridge =>
         {
-            _psBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.AngleJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.AngleJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.AngleJitter));
+            _psBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.Angle, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Angle), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Angle));
         });
         
         _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SizeJitter, GetValueForParameterSlider(BrushControlSliderType.SizeJitter));
         _psBrushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PenRoundness, GetValueForParameterSlider(BrushControlSliderType.PenRoundness));
         _bridgeContainer.ToolsBridge(bridge =>
         {
-            _psBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.SizeJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.SizeJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.SizeJitter));
+            _psBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.Size, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Size), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Size));
             _psBrushShapeDynamicsSettings.UpdateFlipAxisJitter(bridge.IsFlipXJitterEnabled(), bridge.IsFlipYJitterEnabled());
         });
     }
@@ -330,7 +330,7 @@ public sealed partial class BrushControlOptionsContainer
         _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.OpacityJitter, GetValueForParameterSlider(BrushControlSliderType.OpacityJitter));
         _bridgeContainer.ToolsBridge(bridge =>
         {
-            _psBrushTransferSettings.UpdateControlDropdownForType(BrushControlParameterName.OpacityJitter, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.OpacityJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.OpacityJitter));
+            _psBrushTransferSettings.UpdateControlDropdownForType(BrushControlParameterName.Opacity, bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Opacity), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Opacity));
         });
         
         _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.FlowJitter, GetValueForParameterSlider(BrushControlSliderType.FlowJitter));
@@ -338,7 +338,7 @@ public sealed partial class BrushControlOptionsContainer
 
         // The eraser keeps its own flow jitter parameter, so the response dropdown has to read
         // EraserFlowJitter for it and FlowJitter for every other tool.
-        var parameterName = BrushControlParameterName.FlowJitter;
+        var parameterName = BrushControlParameterName.Flow;
         _bridgeContainer.ToolsBridge(bridge =>
         {
             if (bridge.SelectedToolType == ToolType.Eraser)
@@ -368,8 +368,8 @@ public sealed partial class BrushControlOptionsContainer
         _bridgeContainer.ToolsBridge(bridge =>
         {
             // Angle and roundness are refreshed here, but the dropdown is bound to SizeJitter.
-            _liveBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.SizeJitter,
-                bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.SizeJitter), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.SizeJitter));
+            _liveBrushShapeDynamicsSettings.UpdateControlDropdownForType(BrushControlParameterName.Size,
+                bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Size), bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Size));
         });
     }
     

@@ -56,18 +56,18 @@ namespace GeminiAppUICommon
                 new Action<ToolsBridge>(
                     (bridge) =>
                     {
-                        sectionControl.SetUpControlDropdownForType(BrushControlParameterName.SizeJitter,
+                        sectionControl.SetUpControlDropdownForType(BrushControlParameterName.Size,
                             controlLabel,
-                            ControlDropdownItemsList(BrushControlParameterName.SizeJitter),
-                            bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.SizeJitter),
+                            ControlDropdownItemsList(BrushControlParameterName.Size),
+                            bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Size),
                             fadeStepsLabel,
-                            bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.SizeJitter));
+                            bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Size));
                     })
                 );
 
             _bridgeContainer.ToolsBridge(
                new Action<ToolsBridge>((bridge) => {        
-                   sectionControl.SetUpRealTiltControls(bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.SizeJitter),
+                   sectionControl.SetUpRealTiltControls(bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Size),
                        bridge.GetRealTiltSizeMultiplier(),
                        bridge.GetRealTiltOpacityOption(),
                        bridge.GetRealTiltShadow());                 
@@ -86,12 +86,12 @@ namespace GeminiAppUICommon
                 new Action<ToolsBridge>(
                     (bridge) =>
                     {
-                        sectionControl.SetUpControlDropdownForType(BrushControlParameterName.AngleJitter,
+                        sectionControl.SetUpControlDropdownForType(BrushControlParameterName.Angle,
                             controlLabel,
-                            ControlDropdownItemsList(BrushControlParameterName.AngleJitter),
-                            bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.AngleJitter),
+                            ControlDropdownItemsList(BrushControlParameterName.Angle),
+                            bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Angle),
                             fadeStepsLabel,
-                            bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.AngleJitter));
+                            bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Angle));
 
                         sectionControl.SetUpFlipAxisJitter(flipXJitterLabel,
                             bridge.IsFlipXJitterEnabled(),
@@ -182,12 +182,12 @@ namespace GeminiAppUICommon
                new Action<ToolsBridge>(
                    (bridge) =>
                    {
-                       sectionControl.SetUpControlDropdownForType(BrushControlParameterName.CountJitter,
+                       sectionControl.SetUpControlDropdownForType(BrushControlParameterName.StampCount,
                            controlLabel,
-                           ControlDropdownItemsList(BrushControlParameterName.CountJitter),
-                           bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.CountJitter),
+                           ControlDropdownItemsList(BrushControlParameterName.StampCount),
+                           bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.StampCount),
                            fadeStepsLabel,
-                           bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.CountJitter));
+                           bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.StampCount));
                    })
                );
 
@@ -239,12 +239,12 @@ namespace GeminiAppUICommon
                 new Action<ToolsBridge>(
                     (bridge) =>
                     {
-                        sectionControl.SetUpControlDropdownForType(BrushControlParameterName.OpacityJitter,
+                        sectionControl.SetUpControlDropdownForType(BrushControlParameterName.Opacity,
                             controlLabel,
-                            ControlDropdownItemsList(BrushControlParameterName.OpacityJitter),
-                            bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.OpacityJitter),
+                            ControlDropdownItemsList(BrushControlParameterName.Opacity),
+                            bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Opacity),
                             fadeStepsLabel,
-                            bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.OpacityJitter));
+                            bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Opacity));
                     })
                 );
 
@@ -256,7 +256,7 @@ namespace GeminiAppUICommon
               GetValueForParameterSlider(BrushControlSliderType.FlowJitter),
               strengthFlowJitterLabel);       
 
-            var strengthOrOpacityControlName = BrushControlParameterName.FlowJitter;
+            var strengthOrOpacityControlName = BrushControlParameterName.Flow;
             _bridgeContainer.ToolsBridge(
               new Action<ToolsBridge>(
                   (bridge) =>
@@ -427,12 +427,12 @@ namespace GeminiAppUICommon
                 new Action<ToolsBridge>(
                     (bridge) =>
                     {
-                        sectionControl.SetUpControlDropdownForType(BrushControlParameterName.AngleJitter,
+                        sectionControl.SetUpControlDropdownForType(BrushControlParameterName.Angle,
                             controlLabel,
-                            ControlDropdownItemsList(BrushControlParameterName.AngleJitter),
-                            bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.AngleJitter),
+                            ControlDropdownItemsList(BrushControlParameterName.Angle),
+                            bridge.GetResponseTypeDropdownSelectedIndex(BrushControlParameterName.Angle),
                             fadeStepsLabel,
-                            bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.AngleJitter));
+                            bridge.GetResponseTypeFadeStepsCurrentValue(BrushControlParameterName.Angle));
                     })
                 );
 

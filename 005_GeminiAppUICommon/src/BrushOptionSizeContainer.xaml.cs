@@ -495,7 +495,7 @@ namespace GeminiAppUICommon
         private void SendBrushSizeAnalytics()
         {
             var selectedTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-            var analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.UNDEFINED;
+            var analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.None;
             switch (selectedTool)
             {
                 case gemini_uwp_bridge.ToolType.PixelBrush:
@@ -518,7 +518,7 @@ namespace GeminiAppUICommon
             }
 
             // Only the listed brush-like tools are reported; any other tool sends nothing.
-            if (analyticsContentSubcategoryType == gemini_uwp_bridge.AnalyticsSubcategoryType.UNDEFINED)
+            if (analyticsContentSubcategoryType == gemini_uwp_bridge.AnalyticsSubcategoryType.None)
             {
                 return;
             }

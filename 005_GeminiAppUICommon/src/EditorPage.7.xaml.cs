@@ -301,7 +301,7 @@ namespace GeminiAppUICommon
                     AnalyticsSubcategoryType.EditorSessionState,
                     AnalyticsWorkflowType.Documents,
                     AnalyticsContentCategoryType.Others,
-                    AnalyticsUIViewType.Unknown);
+                    AnalyticsUIViewType.None);
 
             if (_isLearn)
             {
@@ -309,7 +309,7 @@ namespace GeminiAppUICommon
                     AnalyticsSubEventType.Learn,
                     AnalyticsSubcategoryType.EditorSessionState,
                     AnalyticsWorkflowType.Learn,
-                    AnalyticsContentCategoryType.Unknown,
+                    AnalyticsContentCategoryType.None,
                     AnalyticsUIViewType.Learn);
             }
         }

@@ -810,7 +810,7 @@ namespace GeminiAppUICommon
                 );
                 Frame.Navigate(typeof(EditorPage), parameter, new SlideNavigationTransitionInfo() { Effect = SlideNavigationTransitionEffect.FromRight });
                 // The canvas render event is sent only when an open workflow type has been set.
-                if (_openAssetWorkflowType != AnalyticsWorkflowType.AE_WORKFLOW_INVALID)
+                if (_openAssetWorkflowType != AnalyticsWorkflowType.None)
                 {
                     SendCanvasRenderAnalyticsEvent();
                 }

@@ -3158,7 +3158,7 @@ namespace GeminiAppUICommon
 
         private void SendTouchModifierAnalyticsEvent(string layerIdentifier)
         {
-            AnalyticsEventValueType eventValue = AnalyticsEventValueType.Unknown;
+            AnalyticsEventValueType eventValue = AnalyticsEventValueType.None;
             _bridgeContainer.LayersBridge((bridge) =>
             {
                 LayerBridge layer = bridge.FindLayer(layerIdentifier);
@@ -3173,22 +3173,22 @@ namespace GeminiAppUICommon
                 {
                     if (layer.Type == LayerType.group)
                     {
-                        eventValue = AnalyticsEventValueType.LayerGroupHiddenByOption;
+                        eventValue = AnalyticsEventValueType.HideLayerGroup;
                     }
                     else
                     {
-                        eventValue = AnalyticsEventValueType.LayerHiddenByOption;
+                        eventValue = AnalyticsEventValueType.HideLayer;
                     }
                 }
                 else
                 {
                     if (layer.Type == LayerType.group)
                     {
-                        eventValue = AnalyticsEventValueType.LayerGroupShownByOption;
+                        eventValue = AnalyticsEventValueType.ShowLayerGroup;
                     }
                     else
                     {
-                        eventValue = AnalyticsEventValueType.LayerShownByOption;
+                        eventValue = AnalyticsEventValueType.ShowLayer;
                     }
                 }
             });
@@ -3218,15 +3218,15 @@ namespace GeminiAppUICommon
 
         private void SendHideShowAllOtherTouchModifierAnalyticsEvent(LayerVisibleStateType type)
         {
-            AnalyticsEventValueType eventValue = AnalyticsEventValueType.Unknown;
+            AnalyticsEventValueType eventValue = AnalyticsEventValueType.None;
             if (type == LayerVisibleStateType.show)
             {
                 // The analytics value is chosen from the state that was read before the toggle.
-                eventValue = AnalyticsEventValueType.AllOtherLayerHiddenByOption;
+                eventValue = AnalyticsEventValueType.HideAllOtherLayers;
             }
             else if(type == LayerVisibleStateType.hide)
             {
-                eventValue = AnalyticsEventValueType.AllOtherLayerShownByOption;
+                eventValue = AnalyticsEventValueType.ShowAllOtherLayers;
             }
 
             TouchModifierEventsBridge.sendTouchModifierAnalyticsEvent(eventValue,

@@ -38,7 +38,7 @@ namespace GeminiAppUICommon
 
             // The impression is reported from the constructor, so it counts each container built
             // even if it is never shown.
-            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Open, gemini_uwp_bridge.AnalyticsSubEventType.Default, gemini_uwp_bridge.AnalyticsUIViewType.Page, "", "");
+            SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType.Open, gemini_uwp_bridge.AnalyticsSubEventType.None, gemini_uwp_bridge.AnalyticsUIViewType.Page, "", "");
         }
 
         private void CloseButtonClicked()
@@ -111,7 +111,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType eventType, gemini_uwp_bridge.AnalyticsSubEventType subEventType, gemini_uwp_bridge.AnalyticsUIViewType viewType, string errorType, string errorDescription)
         {
-            var metricsObj = new gemini_uwp_bridge.AnalyticsDataModel(eventType, subEventType, gemini_uwp_bridge.AnalyticsSubcategoryType.BadgingPopoverMPSView, gemini_uwp_bridge.AnalyticsWorkflowType.Default);
+            var metricsObj = new gemini_uwp_bridge.AnalyticsDataModel(eventType, subEventType, gemini_uwp_bridge.AnalyticsSubcategoryType.BadgingPopoverMPSView, gemini_uwp_bridge.AnalyticsWorkflowType.None);
             metricsObj.UIViewType = viewType;
             metricsObj.EventValue = UpgradePageSource;
             metricsObj.ErrorType = errorType;

@@ -97,7 +97,7 @@ namespace GeminiAppUICommon
         {
             bool magicWandToolActive = _bridgeContainer.ToolsBridge((bridge) => bridge.SelectedToolType) == ToolType.Wand;
             bool selectionMadeEmpty = !_bridgeContainer.DocBridge((bridge) => bridge.DrawingHasSelectionArea());
-            bool selectionModifierStateActive = _bridgeContainer.ToolsBridge((bridge) => bridge.GetTouchModifierState()) == TouchModifierStateType.NoSelection;
+            bool selectionModifierStateActive = _bridgeContainer.ToolsBridge((bridge) => bridge.GetTouchModifierState()) == TouchModifierStateType.NoneActive;
             bool selectionWantsToFinish = state == BridgeSelectionDrawingState.BRIDGE_IDLE;
             
             // Compares the previous state with idle, so the toast can only appear on the change

@@ -81,7 +81,7 @@ namespace GeminiAppUICommon
             var analyticsViewModel = new AnalyticsViewDataModel(
                 AnalyticsEventType.Click,
                 AnalyticsSubcategoryType.Lasso,
-                AnalyticsWorkflowType.AW_UNDEFINED
+                AnalyticsWorkflowType.None
             );
             analyticsViewModel.UIViewType = AnalyticsUIViewType.QUICK_ACTION_OPTION_PREVIEW;
 
