@@ -2481,7 +2481,7 @@ namespace GeminiAppUICommon
 
                     // inital instant rotation is "off" by -90/+90 degrees...need to rotate back into place, then perform transform
                     Matrix3x2 unrotatedTransform = Matrix3x2.CreateTranslation((float)oldDocCenter.X, (float)oldDocCenter.Y);
-                    bool ccw = rotationDirection == RotationDirection.CounterClockwise;
+                    bool ccw = rotationDirection == RotationDirection.CounterClockwise90;
                     // Counter-clockwise document rotation is undone with -pi/2 and clockwise with
                     // +pi/2. The animation below then turns by pi/2 in the same direction.
                     unrotatedTransform = Matrix3x2.Multiply(Matrix3x2.CreateRotation(ccw ? -(float)Math.PI / 2.0f : (float)Math.PI / 2.0f), unrotatedTransform);

@@ -401,9 +401,9 @@ namespace GeminiAppUICommon
                         if (color.Alpha != _prevColor.Alpha)
                         {
                             if (color.Alpha == 0.0f)
-                                feedback = ToolsBridge.GetFeedback(SetStatus.E_STATUS_LOWER_SLIDER_BOUND);
+                                feedback = ToolsBridge.GetFeedback(SetStatus.Minimum);
                             if (color.Alpha == 1.0f)
-                                feedback = ToolsBridge.GetFeedback(SetStatus.E_STATUS_UPPER_SLIDER_BOUND);
+                                feedback = ToolsBridge.GetFeedback(SetStatus.Maximum);
                         }
                     }
                     _modelUpdateDelayedDispatcher?.SetOpacity(color);
@@ -427,9 +427,9 @@ namespace GeminiAppUICommon
                                 if (color.ColorComponent(i) != _prevColor.ColorComponent(i))
                                 {
                                     if (color.ColorComponent(i) == 0.0f)
-                                        feedback = ToolsBridge.GetFeedback(SetStatus.E_STATUS_LOWER_SLIDER_BOUND);
+                                        feedback = ToolsBridge.GetFeedback(SetStatus.Minimum);
                                     if (color.ColorComponent(i) == 1.0f)
-                                        feedback = ToolsBridge.GetFeedback(SetStatus.E_STATUS_UPPER_SLIDER_BOUND);
+                                        feedback = ToolsBridge.GetFeedback(SetStatus.Maximum);
                                 }
                             }
                         }
@@ -562,7 +562,7 @@ namespace GeminiAppUICommon
             {
                 ColorEventsBridge.reportColorSliderModeChanged(AnalyticsSubEventType.SubEventTypeColorSliderRGBButton);
             }
-            else if (colorSpaceType == ColorSpaceType.SRGBA)
+            else if (colorSpaceType == ColorSpaceType.rgb)
             {
                 ColorEventsBridge.reportColorSliderModeChanged(AnalyticsSubEventType.SubEventTypeColorSliderHSVButton);
             }
@@ -573,7 +573,7 @@ namespace GeminiAppUICommon
             _bridgeContainer.ColorStateBridge(bridge =>
             {
                 bridge.SetColorPanelEyedropperEnabled(true);
-                bridge.SetEyedropperSource(_isBackgroundColor ? ColorSource.ColorSourceBgColor : ColorSource.ColorSourceRegular);
+                bridge.SetEyedropperSource(_isBackgroundColor ? ColorSource.secondary : ColorSource.primary);
             });
         }
 

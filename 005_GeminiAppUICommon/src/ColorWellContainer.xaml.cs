@@ -637,7 +637,7 @@ namespace GeminiAppUICommon
             {
                 // Fill is selected first and replaced by Outline for the secondary button, so
                 // exactly one source ends selected.
-                bridge.SetColorSelected(ColorSource.Fill);
+                bridge.SetColorSelected(ColorSource.primary);
             });
 
             var showFromUnloaded = true;
@@ -645,7 +645,7 @@ namespace GeminiAppUICommon
             {
                 _bridgeContainer.ColorStateBridge(delegate (ColorStateBridge bridge)
                 {
-                    bridge.SetColorSelected(ColorSource.Outline);
+                    bridge.SetColorSelected(ColorSource.secondary);
                 });
                 BringTopButtonToFront(_colorWellButtonSecondary, _colorWellButtonPrimary);
                 RoutedEventHandler bringPrimaryOnTop = null;

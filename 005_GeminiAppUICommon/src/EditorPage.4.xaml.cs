@@ -294,7 +294,7 @@ namespace GeminiAppUICommon
                 // Comments need cloud sync. When the asset has no cloud id and cloud storage is
                 // full, an error is shown instead. The comments toggle in the task bar is then
                 // reset, so it does not stay checked without a panel.
-                if (!isCloudSyncPresent && (status == CloudSyncStatus.NSFileCoordinatorCoordinatedWriteCloudFullError))
+                if (!isCloudSyncPresent && (status == CloudSyncStatus.errorQuotaExceeded))
                 {
                     ShowFullStorageErrorDialog(
                       LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_FULL_STORAGE_ERROR_TITLE"),

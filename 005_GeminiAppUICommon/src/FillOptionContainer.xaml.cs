@@ -487,12 +487,12 @@ namespace GeminiAppUICommon
             HapticFeedback feedback = HapticFeedback.None;
             if (value == 0)
             {
-                feedback = ToolsBridge.GetFeedback(SetStatus.AtLowerBound);
+                feedback = ToolsBridge.GetFeedback(SetStatus.Minimum);
             }
 
             if (value == 255)
             {
-                feedback = ToolsBridge.GetFeedback(SetStatus.AtUpperBound);
+                feedback = ToolsBridge.GetFeedback(SetStatus.Maximum);
             }
 
             if (feedback != HapticFeedback.None)

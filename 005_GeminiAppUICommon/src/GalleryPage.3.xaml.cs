@@ -404,7 +404,7 @@ namespace GeminiAppUICommon
                 case CloudSyncStatus.errorQuotaExceeded:
                     cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_ERROR_QUOTA_EXCEEDED"), null);
                     break;
-                case CloudSyncStatus.ERROR:
+                case CloudSyncStatus.errorOther:
                 case CloudSyncStatus.ERROR_EXPORTING:
                     cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_ERROR"), null);
                     break;

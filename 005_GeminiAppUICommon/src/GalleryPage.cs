@@ -699,7 +699,7 @@ namespace GeminiAppUICommon
 
         private async void OnAppStateChange(AppProgressState appProgressState)
         {
-            if (appProgressState == AppProgressState.fetchingDocumentsDone)
+            if (appProgressState == AppProgressState.Finishing)
             {
                 if (!_homeViewBridge.AssetsAndBrushesReady())
                 {
@@ -707,7 +707,7 @@ namespace GeminiAppUICommon
                     UpdateAppInitializationSpinnerDialog(LocalizationUtils.GetLocalizedString("GEM_LOADING_ALL_DOCUMENTS"));
                 }
             }
-            else if (appProgressState == AppProgressState.appInitializationFinished)
+            else if (appProgressState == AppProgressState.Finished)
             {
                 _galleryViewContainer.UpdateHomeRecentFormats();
                 _galleryViewContainer.UpdateHomeBannerState();
@@ -747,7 +747,7 @@ namespace GeminiAppUICommon
                     AppStateFinish();
                 }
             }
-            else if (appProgressState == AppProgressState.documentRecoveryStart)
+            else if (appProgressState == AppProgressState.Recovering)
             {
                 // Recovery reuses the startup spinner with its own label.
                 ShowAppInitializationSpinnerDialog();

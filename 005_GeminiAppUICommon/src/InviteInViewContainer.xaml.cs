@@ -191,7 +191,7 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify("INVITE_IN_POPUP_NOTIFICATION", false);
                     return;
                 }
-                else if(cloudSyncStatus == CloudSyncStatus.errorSyncDown || cloudSyncStatus == CloudSyncStatus.ErrorInOperations|| cloudSyncStatus == CloudSyncStatus.ErrorInUpload)
+                else if(cloudSyncStatus == CloudSyncStatus.errorSyncDown || cloudSyncStatus == CloudSyncStatus.errorOther|| cloudSyncStatus == CloudSyncStatus.ErrorInUpload)
                 {
                     ShowErrorDialog(LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_CONNECTION_ERROR_TITLE"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_CONNECTION_ERROR_LOAD_URL_BODY_TEXT"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_ERROR_DILOAG_OK_TEXT"));
                     SendAnalytics(CloudSyncStatusToErrorType(cloudSyncStatus));
@@ -603,7 +603,7 @@ namespace GeminiAppUICommon
                 case CloudSyncStatus.errorSyncDown:
                     retVal = AssetErrorType.kSyncDownError;
                     break;
-                case CloudSyncStatus.ErrorInOperations:
+                case CloudSyncStatus.errorOther:
                     retVal = AssetErrorType.SyncIncompleteErrorType;
                     break;
                 // Started, ErrorInUpload and any other status map to NoError.

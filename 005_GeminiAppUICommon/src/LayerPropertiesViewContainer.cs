@@ -1414,12 +1414,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 				// 1.0, the ends of the range.
 				if (opacity == 0)
 				{
-					feedback = ToolsBridge.GetFeedback(SetStatus.FEATURE_OTHER_END);
+					feedback = ToolsBridge.GetFeedback(SetStatus.Minimum);
 				}
 
 				if (opacity == 1.0)
 				{
-					feedback = ToolsBridge.GetFeedback(SetStatus.FEATURE_OTHER_BEGIN);
+					feedback = ToolsBridge.GetFeedback(SetStatus.Maximum);
 				}
 
 				if (feedback != HapticFeedback.None)
@@ -1571,12 +1571,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 					if (maskDensity == 0)
 					{
-						feedback = ToolsBridge.GetFeedback(SetStatus.FEATURE_OTHER_END);
+						feedback = ToolsBridge.GetFeedback(SetStatus.Minimum);
 					}
 
 					if (maskDensity == 1.0)
 					{
-						feedback = ToolsBridge.GetFeedback(SetStatus.FEATURE_OTHER_BEGIN);
+						feedback = ToolsBridge.GetFeedback(SetStatus.Maximum);
 					}
 
 					if (feedback != HapticFeedback.None)
@@ -1873,7 +1873,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		var analyticsViewData = AnalyticsViewDataModelForMotionOperation();
 		var identifier = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Guid);
 
-		var speedOption = MotionSpeedOption.CONSTANT;
+		var speedOption = MotionSpeedOption.uniform;
 		// Dropdown index 0 maps to VNS; any other index maps to CONSTANT.
 		if (value == 0)
 		{
@@ -1902,11 +1902,11 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		var analyticsViewData = AnalyticsViewDataModelForMotionOperation();
 		var identifier = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Guid);
 
-		var rotateOption = MotionRotateOption.FORWARD;
+		var rotateOption = MotionRotateOption.spin;
 		// Dropdown index 1 maps to ALTERNATING; any other index maps to FORWARD.
 		if (value == 1)
 		{
-			rotateOption = MotionRotateOption.ALTERNATING;
+			rotateOption = MotionRotateOption.sway;
 		}
 		_bridgeContainer.MotionBridge(bridge =>
 		{

@@ -1581,11 +1581,11 @@ namespace GeminiAppUICommon
                     HapticFeedback hapticFeedback = HapticFeedback.None;
                     if (opacity == 0)
                     {
-                        hapticFeedback = ToolsBridge.GetFeedback(SetStatus.kAlreadyAtMinimumValue);
+                        hapticFeedback = ToolsBridge.GetFeedback(SetStatus.Minimum);
                     }
                     if (opacity == 1)
                     {
-                        hapticFeedback = ToolsBridge.GetFeedback(SetStatus.kAlreadyAtMaximumValue);
+                        hapticFeedback = ToolsBridge.GetFeedback(SetStatus.Maximum);
                     }
                     if (hapticFeedback != HapticFeedback.None)
                     {

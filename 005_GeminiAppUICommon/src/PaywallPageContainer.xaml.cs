@@ -98,7 +98,7 @@ namespace GeminiAppUICommon
             // purchase workflow.
             if (AccountModelBridge.Instance().IsFreeTestUser())
             {
-                DevSettingsBridge.setFreemiumExperience(gemini_uwp_bridge.FreemiumExperience.Premium);
+                DevSettingsBridge.setFreemiumExperience(gemini_uwp_bridge.FreemiumExperience.paid);
                 HidePaywallEvent?.Invoke();
             }
             else

@@ -531,7 +531,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private HapticFeedback GetValueFeedback(double value, double prev, double minimum, double maximum)
         {
-            var status = SetStatus.SetToValue;
+            var status = SetStatus.Success;
             if (value == prev)
             {
                 status = SetStatus.Unchanged;

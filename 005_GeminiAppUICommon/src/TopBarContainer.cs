@@ -505,13 +505,13 @@ namespace GeminiAppUICommon
                 case TopBarElementType.FlipLayerHorizontally:
                     _bridgeContainer.LayersBridge(bridge =>
                     {
-                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.CWHorizontally, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
+                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.Horizontal, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
                     });
                     break;
                 case TopBarElementType.FlipLayerVertically:
                     _bridgeContainer.LayersBridge(bridge =>
                     {
-                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.CWVertically, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
+                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.Vertical, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
                     });
                     break;
                 case TopBarElementType.Nudge:
@@ -749,7 +749,7 @@ namespace GeminiAppUICommon
             }
             else if (isGridEditMode)
             {
-                if (_bridgeContainer.GridViewBridge(bridge => bridge.GetGridEditMode() == GridEditMode.CAPTURING))
+                if (_bridgeContainer.GridViewBridge(bridge => bridge.GetGridEditMode() == GridEditMode.editPerspectiveCaptureGrid))
                 {
                     txt = LocalizationUtils.GetLocalizedString("GEM_EDITOR_TOPBAR_GRID_CAPURE_EDIT_MODE_HEADING");
                 }
@@ -790,7 +790,7 @@ namespace GeminiAppUICommon
             // incorrect-grid button appears only while capturing and with feedback enabled.
             if (FeatureAvailabilityBridge.PerspectiveCapture() && isLiquifyOrTransformMode)
             {
-                bool isGridMode = _bridgeContainer.GridViewBridge(bridge => bridge.GetGridEditMode() == GridEditMode.CAPTURING);
+                bool isGridMode = _bridgeContainer.GridViewBridge(bridge => bridge.GetGridEditMode() == GridEditMode.editPerspectiveCaptureGrid);
                 bool isTransform = _bridgeContainer.EditStateBridge(bridge => bridge.TransformStateType() == TransformStateType.TRANSFORM_BEING_MERGED);
 
                 _topBar.SetElementVisibility(TopBarElementType.CreateGrid, isTransform);
