@@ -163,7 +163,7 @@ namespace GeminiAppUICommon
         {
             IStorageItem file = await StorageFile.GetFileFromPathAsync(psdPath);
 
-            FilePicker picker = new FilePicker(XamlRoot.ContentIslandEnvironment.AppWindowId);
+            var picker = new Microsoft.Windows.Storage.Pickers.FileOpenPicker(XamlRoot.ContentIslandEnvironment.AppWindowId);
 
             picker.PickSingleFileAsync();
         }

@@ -567,7 +567,7 @@ namespace GeminiAppUICommon
                     SharedDate = DateTimeUtil.ConvertDateTimeToGeminiFormat(asset.AssetSharedDate),
                     SortOrder = SortField,
                     Type = asset.Type,
-                    SyncStatus = (asset.Type == AssetType.Document) ? DocumentSyncStatus.UNKNOWNSYNCSTATUS : asset.SyncStatus,
+                    SyncStatus = (asset.Type == AssetType.Document) ? DocumentSyncStatus.DocumentSyncStatusNone : asset.SyncStatus,
                     IsPinned = asset.IsPinned,
                     IsEnabled = asset.IsEnabled,
                     IsPartialDim = IsItemDimmed(index),
