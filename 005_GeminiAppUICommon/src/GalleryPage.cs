@@ -245,7 +245,7 @@ namespace GeminiAppUICommon
             ShowDocumentOperationProgressSpinnerDialogAsync(LocalizationUtils.GetLocalizedString("GEM_DOCVIEW_DOWNLOADING"), 1, cancelHandler);
 
             // The export finishes in the handler attached above, not here.
-            DocumentBridge.DownloadAsync(_openDocIndex, asyncDownloadBridge, assetHandlesOnlyMode: false);
+            DocumentBridge.DownloadAsync(_openDocIndex, asyncDownloadBridge, false, true);
         }
 
         private async void ExportDocumentFinishedHandlerAsync(AsyncProgressBridge sender, bool finished, ErrorBridge error)
