@@ -24,7 +24,6 @@ using CommunityToolkit.WinUI.UI.Controls;
 using WinRT;
 using DispatcherQueue = gemini_ui.DispatcherQueueObject;
 using FuncToExecute = gemini_ui.FuncToExecute;
-using IAppUILibraryService = gemini_ui.IAppUILibraryService;
 using ProgressIndicatorCancelHandler = gemini_ui.ProgressIndicatorCancelHandler;
 using TimeSpan = System.TimeSpan;
 using Window = Microsoft.UI.Xaml.Window;
