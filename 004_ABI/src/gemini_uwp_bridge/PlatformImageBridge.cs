@@ -8,6 +8,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
     public sealed partial class PlatformImageBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
         /// <summary>
         /// Uses the IWinRTObject native object until _inner is set, then _inner's pointer.
         /// </summary>

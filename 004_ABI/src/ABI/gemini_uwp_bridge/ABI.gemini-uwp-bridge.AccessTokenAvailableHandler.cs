@@ -3,8 +3,6 @@ namespace ABI.gemini_uwp_bridge
     using global::System;
     using global::System.Runtime.InteropServices;
 
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("726E1E29-8003-3E26-981F-62ECB7849B17")]
     public static partial class AccessTokenAvailableHandler
     {
         [global::WinRT.ObjectReferenceWrapper("_nativeDelegate")]

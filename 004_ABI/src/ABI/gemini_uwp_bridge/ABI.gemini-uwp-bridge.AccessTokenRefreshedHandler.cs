@@ -3,8 +3,6 @@ namespace ABI.gemini_uwp_bridge
     using global::System;
     using global::System.Runtime.InteropServices;
 
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("F1CD55CA-ACCF-3C95-878F-E5AC5C5F42AE")]
     public static partial class AccessTokenRefreshedHandler
     {
         [global::WinRT.ObjectReferenceWrapper("_nativeDelegate")]

@@ -3,8 +3,6 @@ namespace ABI.gemini_uwp_bridge
     using global::System;
     using global::System.Runtime.InteropServices;
 
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("72C5AE80-E203-3A01-8DE8-4EB9ED1F33F8")]
     public static partial class AnchorHandlePointEvent
     {
         [global::WinRT.ObjectReferenceWrapper("_nativeDelegate")]

@@ -13,6 +13,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -44,6 +45,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -75,6 +77,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -106,6 +109,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -137,6 +141,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -168,6 +173,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -199,6 +205,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -230,6 +237,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -254,13 +262,12 @@ namespace ABI.gemini_uwp_bridge
 
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("FA20DE64-D8A6-3591-A606-C11F419FCD5E")]
     public static partial class StencilVisibilityChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -285,13 +292,12 @@ namespace ABI.gemini_uwp_bridge
 
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("BD5978EB-99A1-30EB-BC24-C3BDB86BAD65")]
     public static partial class StraightEdgeStrokeLengthTextWidthhandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;
@@ -316,13 +322,12 @@ namespace ABI.gemini_uwp_bridge
 
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("3BB9328B-B2C2-3878-B3BB-ECD3661497A8")]
     public static partial class TapGestureAutoSelectLayerStateEndedEvent
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             public NativeDelegateWrapper(global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl> nativeDelegate)
             {
                 _nativeDelegate = nativeDelegate;

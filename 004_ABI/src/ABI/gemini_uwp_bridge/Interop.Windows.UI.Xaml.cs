@@ -8,13 +8,12 @@ using WinRT;
 #pragma warning disable CS8019    // Unnecessary using directive
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("3D3D817A-29E4-3993-9D97-5F3E2807C694")]
     public static partial class CyclePerspectivePlaneButtonVisibilityChanged
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This lets a native CyclePerspectivePlaneButtonVisibilityChanged delegate be handled
             /// as a managed object. IWinRTObject exposes the native reference and its caches.
@@ -68,13 +67,12 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("163A9855-E183-3853-A324-2EDA67DC5895")]
     public static partial class DidChangeRollbackCountHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This is the same wrapper shape as for CyclePerspectivePlaneButtonVisibilityChanged,
             /// holding a native DidChangeRollbackCountHandler delegate. Its two caches follow the
@@ -103,6 +101,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DismissOpenPopupsEvent delegate. The held reference is what
             /// NativeObject returns and what marshaling hands back.
@@ -130,6 +129,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DisplayRotationHUDPopupEvent delegate with the same lazily
             /// created, shared caches as the wrappers above.
@@ -150,13 +150,12 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("A21FE31C-BC78-3B77-B0BF-FBB3592CD098")]
     public static partial class DocumentFormatChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DocumentFormatChangedHandler delegate. Nothing is allocated for
             /// the caches until one of them is first read.
@@ -177,13 +176,12 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("B6B6D4FB-7F8C-34A6-8D90-0C9FE446033E")]
     public static partial class DocumentTimelineEnabledChangedEventHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DocumentTimelineEnabledChangedEventHandler delegate, holding the
             /// reference for the wrapper's lifetime.
@@ -204,13 +202,12 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("EB550362-95DD-3EB5-9A27-E2C8ED8D59CD")]
     public static partial class DrawEventHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DrawEventHandler delegate. Casts on it are resolved at run time
             /// through IDynamicInterfaceCastable, using the caches below.
@@ -230,13 +227,12 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("5312EBF8-1C2A-3C29-9D0E-A311FA69D608")]
     public static partial class DrawOnImageLayerEventHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DrawOnImageLayerEventHandler delegate with the same shape and
             /// cache rules as the others in this file.
@@ -257,13 +253,12 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("BC7DFC06-BAE8-3B3F-854C-012428D9D997")]
     public static partial class DrawingChangeHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DrawingChangeHandler delegate. Marshaling may unwrap it back to
             /// the held reference.
@@ -284,13 +279,12 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("3925F708-88F0-3D46-A193-AFAF9FBF1258")]
     public static partial class DrawingLoadedEvent
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DrawingLoadedEvent delegate, exposing the held reference and two
             /// lazily created caches.
@@ -310,13 +304,12 @@ namespace ABI.gemini_uwp_bridge
 }
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("5FEED972-A1EB-3F6E-9956-93CFE9F01471")]
     public static partial class DrawingScaleChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// This wraps a native DrawingScaleChangedHandler delegate with the same wrapper shape
             /// as every other class in this file.

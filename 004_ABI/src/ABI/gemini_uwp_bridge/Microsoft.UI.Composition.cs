@@ -7,13 +7,12 @@
 
 namespace ABI.gemini_uwp_bridge
 {
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("A70C07F5-449F-3935-B576-2AF4BA6ED36D")]
         public static partial class UndoCountChangeHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Wraps a native UndoCountChangeHandler delegate so the managed runtime can treat
                 /// it as a WinRT object: identify it, cast it dynamically and cache the results.
@@ -78,13 +77,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("7AC2D2D9-1460-3FB2-AAB4-2BBFD6168C12")]
         public static partial class UndoRedoEventHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape as for UndoCountChangeHandler, here for UndoRedoEventHandler
                 /// delegates. Each instance has its own caches, and both start empty.
@@ -121,13 +119,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("E76C8442-EA05-3E92-9EC1-FA6D65858981")]
         public static partial class UndoRedoStateChangeHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for UndoRedoStateChangeHandler delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -164,13 +161,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("93614514-F4AD-39D6-9635-9CB66B5A00CC")]
         public static partial class UpdateEventHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for UpdateEventHandler delegates. Each instance has its own
                 /// caches, and both start empty.
@@ -207,13 +203,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("FC49222A-4486-3E8C-A4BC-351BF487EF93")]
         public static partial class UpdateProgressCountEventHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for UpdateProgressCountEventHandler delegates. Each instance
                 /// has its own caches, and both start empty.
@@ -250,13 +245,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("48751964-1383-388E-AB75-9D8F2A99E218")]
         public static partial class UpdateProgressEventHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for UpdateProgressEventHandler delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -293,13 +287,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.Runtime.InteropServices.Guid("3D634636-4209-37B7-A1AD-686197529CCB")]
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static partial class UpdateRotationStartedEvent
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for UpdateRotationStartedEvent delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -336,13 +329,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("C16330AE-2CA2-32D7-AB90-50175D93AD22")]
         public static partial class UpdateShowMaskOverlayHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for UpdateShowMaskOverlayHandler delegates. Each instance
                 /// has its own caches, and both start empty.
@@ -379,13 +371,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("8612250B-E569-3823-8B6E-9C1BEFF7AF6D")]
         public static partial class UserActionRequiredHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for UserActionRequiredHandler delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -422,13 +413,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("55152BBC-D8C2-3D7E-8627-A39F1E7C0F63")]
         public static partial class UserAvatarResponseHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for UserAvatarResponseHandler delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -465,13 +455,12 @@ namespace ABI.gemini_uwp_bridge
             }
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Runtime.InteropServices.Guid("697ED0EF-4E47-39AC-9DED-5424A83D6495")]
         public static partial class WillChangeRollbackCountHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
+                private global::WinRT.IObjectReference _nativeDelegate;
                 /// <summary>
                 /// Same wrapper shape, for WillChangeRollbackCountHandler delegates. Each instance
                 /// has its own caches, and both start empty.

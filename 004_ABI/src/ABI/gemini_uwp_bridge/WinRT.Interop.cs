@@ -80,8 +80,6 @@ namespace ABI.gemini_uwp_bridge
         public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInspectable<object>.DisposeAbi(abi);
         public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [Guid("F01FE5BD-8706-32B7-8862-DBC0E354F026")]
     public static partial class DismissOpenPopupsEvent
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -140,8 +138,6 @@ namespace ABI.gemini_uwp_bridge
         }
 
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [Guid("0480E129-377D-376C-B584-D03169E2FF61")]
     public static partial class DisplayRotationHUDPopupEvent
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;

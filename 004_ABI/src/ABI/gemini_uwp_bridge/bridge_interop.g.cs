@@ -4,8 +4,6 @@
 
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("8E93F8F2-5527-3B36-A15D-CA23B6C53B08")]
     public static partial class StencilChangedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -114,8 +112,6 @@ namespace ABI.gemini_uwp_bridge
 
         public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("CB9FC860-6A08-3BDF-995D-B3772BD7212C")]
     public static partial class StencilConstrainedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -193,8 +189,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("3A190451-F2D1-3618-9A0E-A7E859A47B54")]
     public static partial class StencilDrawingModeChangedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -272,8 +266,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("8EDA9744-63D2-3BA8-80FC-0464C165F5CF")]
     public static partial class StencilEditOptionsVisibilityHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -351,8 +343,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("856E1FD2-DD9D-3645-8D1A-564B3ED47CAB")]
     public static partial class StencilPerspectiveTransformChangedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -430,8 +420,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("3B4D54DC-3FBD-3C2A-9C5B-F3443738E9DC")]
     public static partial class StencilProjectionChangedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -509,8 +497,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("DC22C8E5-F6C3-3F91-B44F-38E96B5BFD19")]
     public static partial class StencilScaleFromCenterHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -588,8 +574,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("339E0980-8169-3F31-8486-81E6B1905F2F")]
     public static partial class StencilTransformLimitReachedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;

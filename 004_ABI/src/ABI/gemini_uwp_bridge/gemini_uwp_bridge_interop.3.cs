@@ -12,13 +12,12 @@ using global::WinRT;
 
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.Runtime.InteropServices.Guid("6EE86483-E877-3264-8C5B-F4CD4B31E933")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class CursorChangeHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Gives a native delegate a managed wrapper that can be cast dynamically and
             /// recognized as a WinRT object. The stored reference is the wrapper's native identity
@@ -78,13 +77,12 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.Runtime.InteropServices.Guid("A4476FBB-6BD4-3D48-A681-71EC0F4AC226")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class CurrentColorChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract as CursorChangeHandler: the stored reference is the native
             /// identity and is not checked for null.
@@ -124,6 +122,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.
@@ -156,13 +155,12 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.Runtime.InteropServices.Guid("0438DE35-645C-3BB4-9C69-5D0CCCFC6208")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class CreateRotationHUDPopupEvent
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.
@@ -195,13 +193,12 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.Runtime.InteropServices.Guid("165B9A44-BB43-3C05-A88B-E47C4DC41A7F")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class ColorHistoryChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.
@@ -234,13 +231,12 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.Runtime.InteropServices.Guid("2AD4B0FB-CB2B-3F27-91BC-8CC1A8B7A0C7")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class ColorPanelEyedropperEnabledHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.
@@ -273,13 +269,12 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.Runtime.InteropServices.Guid("70A4E433-D395-3E08-98F0-ED61AB0E47CA")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class ColorPanelsSliderModeChangeHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.
@@ -312,13 +307,12 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.Runtime.InteropServices.Guid("D427D9B8-89C5-3029-BA6E-1DC6CD882F9F")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class ColorFillTaskFailedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.
@@ -351,13 +345,12 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.Runtime.InteropServices.Guid("CD95578E-DED8-33B2-8FD7-4A771A1CCCED")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class ColorFillTaskSuccessHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.
@@ -397,6 +390,7 @@ namespace ABI.gemini_uwp_bridge
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.
@@ -429,13 +423,12 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.Runtime.InteropServices.Guid("95EE62BC-F305-3CFC-8B46-75F299BE20BA")]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public static partial class CrashReporterSettingChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
         private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _nativeDelegate;
             /// <summary>
             /// Same wrapper contract: the stored reference is the native identity and is not
             /// checked for null.

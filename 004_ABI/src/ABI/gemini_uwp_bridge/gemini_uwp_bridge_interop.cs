@@ -185,8 +185,6 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
     }
 
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("9605AD7C-0604-3F3F-A523-D7748BFCB0D2")]
     public static partial class ContextStatusHandler
     {
         /// <summary>
@@ -249,8 +247,6 @@ namespace ABI.gemini_uwp_bridge
         }
     }
 
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("35F82391-05BC-3439-B203-30544929ED87")]
     public static partial class CrashReporterErrorDialogHandler
     {
         /// <summary>
