@@ -13,6 +13,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Wraps a native UndoCountChangeHandler delegate so the managed runtime can treat
                 /// it as a WinRT object: identify it, cast it dynamically and cache the results.
@@ -83,6 +85,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape as for UndoCountChangeHandler, here for UndoRedoEventHandler
                 /// delegates. Each instance has its own caches, and both start empty.
@@ -125,6 +129,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for UndoRedoStateChangeHandler delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -167,6 +173,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for UpdateEventHandler delegates. Each instance has its own
                 /// caches, and both start empty.
@@ -209,6 +217,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for UpdateProgressCountEventHandler delegates. Each instance
                 /// has its own caches, and both start empty.
@@ -251,6 +261,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for UpdateProgressEventHandler delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -293,6 +305,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for UpdateRotationStartedEvent delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -335,6 +349,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for UpdateShowMaskOverlayHandler delegates. Each instance
                 /// has its own caches, and both start empty.
@@ -377,6 +393,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for UserActionRequiredHandler delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -419,6 +437,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for UserAvatarResponseHandler delegates. Each instance has
                 /// its own caches, and both start empty.
@@ -461,6 +481,8 @@ namespace ABI.gemini_uwp_bridge
             private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+                private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
                 /// <summary>
                 /// Same wrapper shape, for WillChangeRollbackCountHandler delegates. Each instance
                 /// has its own caches, and both start empty.
