@@ -11,7 +11,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -45,7 +45,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilConstrainedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -79,7 +79,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilDrawingModeChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -113,7 +113,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilEditOptionsVisibilityHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -147,7 +147,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilPerspectiveTransformChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -181,7 +181,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilProjectionChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -215,7 +215,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilScaleFromCenterHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -249,7 +249,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilTransformLimitReachedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -281,7 +281,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StencilVisibilityChangedHandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -313,7 +313,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class StraightEdgeStrokeLengthTextWidthhandler
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -345,7 +345,7 @@ namespace ABI.gemini_uwp_bridge
     public static partial class TapGestureAutoSelectLayerStateEndedEvent
     {
         [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

@@ -43,7 +43,7 @@ namespace ABI.gemini_uwp_bridge
         public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IncludePathsAsFramesChanged()));
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler(new IncludePathsAsFramesChangedEventHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IncludePathsAsFramesChanged()))).Invoke);
+        public static global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IncludePathsAsFramesChanged()))).Invoke);
         /// <summary>
         /// Detach hands ownership of the reference to the caller, who must release it, for example
         /// through DisposeAbi.

@@ -41,7 +41,7 @@ namespace ABI.gemini_uwp_bridge
         public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPaidUserChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsPaidUserChanged()));
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPaidUserChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsPaidUserChangedHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsPaidUserChangedHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsPaidUserChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPaidUserChangedHandler(new IsPaidUserChangedHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPaidUserChanged()))).Invoke);
+        public static global::gemini_uwp_bridge.IsPaidUserChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPaidUserChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPaidUserChanged()))).Invoke);
         /// <summary>
         /// The returned pointer owns a reference that is no longer tracked here; the caller must
         /// release it.

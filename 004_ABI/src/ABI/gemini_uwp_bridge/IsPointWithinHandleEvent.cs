@@ -45,7 +45,7 @@ namespace ABI.gemini_uwp_bridge
         public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointWithinHandleEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsPointWithinHandle()));
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPointWithinHandleEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsPointWithinHandleEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsPointWithinHandleEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsPointWithinHandleEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinHandleEvent(new IsPointWithinHandleEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPointWithinHandle()))).Invoke);
+        public static global::gemini_uwp_bridge.IsPointWithinHandleEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinHandleEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPointWithinHandle()))).Invoke);
         /// <summary>
         /// The caller takes ownership of the detached reference and must release it.
         /// </summary>

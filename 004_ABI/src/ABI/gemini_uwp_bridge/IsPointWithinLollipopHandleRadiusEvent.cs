@@ -46,7 +46,7 @@ namespace ABI.gemini_uwp_bridge
         public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsPointWithinLollipopHandleRadius()));
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent(new IsPointWithinLollipopHandleRadiusEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPointWithinLollipopHandleRadius()))).Invoke);
+        public static global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPointWithinLollipopHandleRadius()))).Invoke);
         /// <summary>
         /// The detached pointer is owned by the caller and must be released exactly once.
         /// </summary>

@@ -43,7 +43,7 @@ namespace ABI.gemini_uwp_bridge
         public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsRotationStartedEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsRotationStarted()));
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsRotationStartedEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsRotationStartedEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsRotationStartedEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsRotationStartedEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsRotationStartedEvent(new global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsRotationStarted()))).Invoke);
+        public static global::gemini_uwp_bridge.IsRotationStartedEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsRotationStartedEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsRotationStarted()))).Invoke);
         /// <summary>
         /// The caller owns the detached reference and must release it.
         /// </summary>

@@ -41,7 +41,7 @@ namespace ABI.gemini_uwp_bridge
         public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ItemChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.ItemChanged()));
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ItemChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.ItemChangedHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ItemChangedHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.ItemChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ItemChangedHandler(new global::ABI.gemini_uwp_bridge.ItemChangedHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.ItemChanged()))).Invoke);
+        public static global::gemini_uwp_bridge.ItemChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ItemChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.ItemChanged()))).Invoke);
         /// <summary>
         /// The detached reference belongs to the caller, who must release it.
         /// </summary>

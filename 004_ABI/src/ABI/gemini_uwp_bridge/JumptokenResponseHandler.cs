@@ -41,7 +41,7 @@ namespace ABI.gemini_uwp_bridge
         public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.JumptokenResponseHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.JumptokenResponse()));
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.JumptokenResponseHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.JumptokenResponseHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.JumptokenResponseHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.JumptokenResponseHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.JumptokenResponseHandler(new global::ABI.gemini_uwp_bridge.JumptokenResponseHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.JumptokenResponse()))).Invoke);
+        public static global::gemini_uwp_bridge.JumptokenResponseHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.JumptokenResponseHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.JumptokenResponse()))).Invoke);
         /// <summary>
         /// Detach passes ownership of the reference to the caller, who must release it.
         /// </summary>

@@ -10,7 +10,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UndoCountChangeHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -82,7 +82,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UndoRedoEventHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -126,7 +126,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UndoRedoStateChangeHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -170,7 +170,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UpdateEventHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -214,7 +214,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UpdateProgressCountEventHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -258,7 +258,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UpdateProgressEventHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -302,7 +302,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UpdateRotationStartedEvent
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -346,7 +346,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UpdateShowMaskOverlayHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -390,7 +390,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UserActionRequiredHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -434,7 +434,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class UserAvatarResponseHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
@@ -478,7 +478,7 @@ namespace ABI.gemini_uwp_bridge
         public static partial class WillChangeRollbackCountHandler
         {
             [global::WinRT.ObjectReferenceWrapper(nameof(_nativeDelegate))]
-            private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+            private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
             {
                 private global::WinRT.IObjectReference _nativeDelegate;
                 private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

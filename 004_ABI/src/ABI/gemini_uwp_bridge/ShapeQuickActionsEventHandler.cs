@@ -78,7 +78,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native delegate pointer so that calling the managed delegate forwards to the
         /// native Invoke.
         /// </summary>
-        public static global::gemini_uwp_bridge.ShapeQuickActionsEventHandler CreateRcw(IntPtr ptr) => new(new global::ABI.gemini_uwp_bridge.ShapeQuickActionsEventHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, typeof(global::ABI.gemini_uwp_bridge.ShapeQuickActionsEventHandler).GUID)).Invoke);
+        public static global::gemini_uwp_bridge.ShapeQuickActionsEventHandler CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, typeof(global::ABI.gemini_uwp_bridge.ShapeQuickActionsEventHandler).GUID)).Invoke);
         /// <summary>
         /// No null check here; the detached pointer is owned by the caller and must be released.
         /// </summary>

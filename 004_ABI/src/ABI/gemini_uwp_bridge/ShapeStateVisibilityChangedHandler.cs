@@ -75,7 +75,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Produces a managed delegate whose Invoke calls through to the native delegate pointer.
         /// </summary>
-        public static global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler CreateRcw(IntPtr ptr) => new(new global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, typeof(global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler).GUID)).Invoke);
+        public static global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, typeof(global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler).GUID)).Invoke);
         /// <summary>
         /// Detach transfers the reference count to the caller, who must dispose of the pointer.
         /// </summary>
