@@ -30,6 +30,15 @@ namespace WinRT
         {
         }
 
+        /// <summary>The source of the event whose add method is vtable slot <paramref name="vtableIndexForAddHandler"/>; remove is the next slot.</summary>
+        public EventSource(IObjectReference obj, int vtableIndexForAddHandler)
+            : this(obj,
+                  (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, EventRegistrationToken*, int>)(*(IntPtr**)obj.ThisPtr)[vtableIndexForAddHandler],
+                  (delegate* unmanaged[Stdcall]<IntPtr, EventRegistrationToken, int>)(*(IntPtr**)obj.ThisPtr)[vtableIndexForAddHandler + 1],
+                  vtableIndexForAddHandler)
+        {
+        }
+
         /// <summary>For the 2.0 sources of 004 that declare no constructor; nothing creates them unbound.</summary>
         protected EventSource() : base(null, null, null, 0)
         {

@@ -43,21 +43,7 @@ namespace ABI.gemini_uwp_bridge
             // GetValue creates the source at most once per wrapper object and holds it only as
             // long as that object lives, so the table never keeps a wrapper alive and a collected
             // wrapper takes its handler list with it.
-            return _ImsOutageEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AuthActionRequiredHandler>(() =>
-            {
-                // This native subscribe runs from inside the event source, not per handler added;
-                // a failing HRESULT becomes an exception, so the first add throws and nothing is
-                // registered.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_ImsOutageEvent(_obj, null, out EventRegistrationToken __token));
-                // The object reference travels with the token so the later remove goes to the same
-                // native object that issued it.
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                // The token handed back here is the one returned by the add above; removing with
-                // any other token would leave the native subscription in place.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_ImsOutageEvent(_obj, __token.value));
-            })).EventActions;
+            return _ImsOutageEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AuthActionRequiredHandler>(_obj, 6)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AuthActionRequiredHandler>> _AuthActionRequiredEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AuthActionRequiredHandler>> MakeAuthActionRequiredEventTable()
@@ -73,16 +59,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> addHandler, Action<global::gemini_uwp_bridge.AuthActionRequiredHandler> removeHandler) Get_AuthActionRequiredEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AuthActionRequiredEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AuthActionRequiredHandler>(() =>
-            {
-                // Native subscribe for the auth-action event; a failing HRESULT throws before any
-                // token is stored.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_AuthActionRequiredEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_AuthActionRequiredEvent(_obj, __token.value));
-            })).EventActions;
+            return _AuthActionRequiredEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AuthActionRequiredHandler>(_obj, 8)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AccessTokenRefreshedHandler>> _AccessTokenRefreshedEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AccessTokenRefreshedHandler>> MakeAccessTokenRefreshedEventTable()
@@ -97,16 +74,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.AccessTokenRefreshedHandler> addHandler, Action<global::gemini_uwp_bridge.AccessTokenRefreshedHandler> removeHandler) Get_AccessTokenRefreshedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AccessTokenRefreshedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AccessTokenRefreshedHandler>(() =>
-            {
-                // Native subscribe for access-token refresh; a failing HRESULT throws out of the
-                // add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_AccessTokenRefreshedEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_AccessTokenRefreshedEvent(_obj, __token.value));
-            })).EventActions;
+            return _AccessTokenRefreshedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AccessTokenRefreshedHandler>(_obj, 10)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.NglWorkflowHandler>> _NglWorkflowInProgressEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.NglWorkflowHandler>> MakeNglWorkflowInProgressEventTable()
@@ -121,16 +89,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.NglWorkflowHandler> addHandler, Action<global::gemini_uwp_bridge.NglWorkflowHandler> removeHandler) Get_NglWorkflowInProgressEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NglWorkflowInProgressEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.NglWorkflowHandler>(() =>
-            {
-                // Native subscribe for the workflow event; a failing HRESULT throws out of the
-                // add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_NglWorkflowInProgressEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_NglWorkflowInProgressEvent(_obj, __token.value));
-            })).EventActions;
+            return _NglWorkflowInProgressEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NglWorkflowHandler>(_obj, 12)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.UserActionRequiredHandler>> _UserActionRequiredEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.UserActionRequiredHandler>> MakeUserActionRequiredEventTable()
@@ -145,16 +104,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.UserActionRequiredHandler> addHandler, Action<global::gemini_uwp_bridge.UserActionRequiredHandler> removeHandler) Get_UserActionRequiredEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _UserActionRequiredEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.UserActionRequiredHandler>(() =>
-            {
-                // Native subscribe for the user-action event; a failing HRESULT throws out of the
-                // add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_UserActionRequiredEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_UserActionRequiredEvent(_obj, __token.value));
-            })).EventActions;
+            return _UserActionRequiredEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UserActionRequiredHandler>(_obj, 14)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AuthStateChangedHandler>> _AuthStatusChangedEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AuthStateChangedHandler>> MakeAuthStatusChangedEventTable()
@@ -169,16 +119,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.AuthStateChangedHandler> addHandler, Action<global::gemini_uwp_bridge.AuthStateChangedHandler> removeHandler) Get_AuthStatusChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AuthStatusChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AuthStateChangedHandler>(() =>
-            {
-                // Native subscribe for the auth status event; a failing HRESULT throws out of the
-                // add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_AuthStatusChangedEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_AuthStatusChangedEvent(_obj, __token.value));
-            })).EventActions;
+            return _AuthStatusChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AuthStateChangedHandler>(_obj, 16)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AccessTokenAvailableHandler>> _AccessTokenAvailableEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AccessTokenAvailableHandler>> MakeAccessTokenAvailableEventTable()
@@ -193,16 +134,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.AccessTokenAvailableHandler> addHandler, Action<global::gemini_uwp_bridge.AccessTokenAvailableHandler> removeHandler) Get_AccessTokenAvailableEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AccessTokenAvailableEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AccessTokenAvailableHandler>(() =>
-            {
-                // Native subscribe for token availability; a failing HRESULT throws out of the
-                // add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_AccessTokenAvailableEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_AccessTokenAvailableEvent(_obj, __token.value));
-            })).EventActions;
+            return _AccessTokenAvailableEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AccessTokenAvailableHandler>(_obj, 18)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.ProfileStatusChangedHandler>> _ProfileStatusChangedEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.ProfileStatusChangedHandler>> MakeProfileStatusChangedEventTable()
@@ -217,15 +149,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.ProfileStatusChangedHandler> addHandler, Action<global::gemini_uwp_bridge.ProfileStatusChangedHandler> removeHandler) Get_ProfileStatusChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ProfileStatusChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.ProfileStatusChangedHandler>(() =>
-            {
-                // Native subscribe for profile status; a failing HRESULT throws out of the add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_ProfileStatusChangedEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_ProfileStatusChangedEvent(_obj, __token.value));
-            })).EventActions;
+            return _ProfileStatusChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ProfileStatusChangedHandler>(_obj, 20)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.IsPaidUserChangedHandler>> _IsPaidUserChangedEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.IsPaidUserChangedHandler>> MakeIsPaidUserChangedEventTable()
@@ -240,16 +164,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.IsPaidUserChangedHandler> addHandler, Action<global::gemini_uwp_bridge.IsPaidUserChangedHandler> removeHandler) Get_IsPaidUserChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPaidUserChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.IsPaidUserChangedHandler>(() =>
-            {
-                // Native subscribe for the paid-status event; a failing HRESULT throws out of the
-                // add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.add_IsPaidUserChangedEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAccountModelBridgeMethods.remove_IsPaidUserChangedEvent(_obj, __token.value));
-            })).EventActions;
+            return _IsPaidUserChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPaidUserChangedHandler>(_obj, 22)).EventActions;
         }
     }
 }

@@ -34,17 +34,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The weakly keyed table creates one event source per wrapper object and lets it be
             // collected with that object.
-            return _ShowHideAnnotationsEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.ShowHideAnnotationsHandler>(() =>
-            {
-                // Native subscribe for show/hide requests, run only from inside the event source;
-                // a failing HRESULT throws and nothing is registered.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAnnotationViewContainerBridgeMethods.add_ShowHideAnnotationsEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                // Unsubscribes with the token from the matching add on the same object reference.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAnnotationViewContainerBridgeMethods.remove_ShowHideAnnotationsEvent(_obj, __token.value));
-            })).EventActions;
+            return _ShowHideAnnotationsEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideAnnotationsHandler>(_obj, 6)).EventActions;
         }
         private static volatile ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler>> _AnnotationsVisibilityChangedEvent_;
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler>> MakeAnnotationsVisibilityChangedEventTable()
@@ -57,16 +47,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Visibility handlers for one wrapper object share one native registration held by
             // this source.
-            return _AnnotationsVisibilityChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler>(() =>
-            {
-                // Native subscribe for visibility changes; a failing HRESULT throws out of the
-                // add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAnnotationViewContainerBridgeMethods.add_AnnotationsVisibilityChangedEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAnnotationViewContainerBridgeMethods.remove_AnnotationsVisibilityChangedEvent(_obj, __token.value));
-            })).EventActions;
+            return _AnnotationsVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler>(_obj, 8)).EventActions;
         }
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.CanvasTransformChangedHandler>> MakeCanvasTransformChangedEventTable()
         {

@@ -17,33 +17,7 @@ namespace ABI.gemini_uwp_bridge
             return _UpdateEvent_;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateEventHandler>> _UpdateEvent => _UpdateEvent_ ?? MakeUpdateEventTable();
-        public static unsafe (global::System.Action<global::gemini_uwp_bridge.UpdateEventHandler>, global::System.Action<global::gemini_uwp_bridge.UpdateEventHandler>) Get_UpdateEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _UpdateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateEventHandler>(_obj, (target, addHandler) =>
-        {
-            IntPtr thisPtr = _obj.ThisPtr;
-            IntPtr __params = global::ABI.gemini_uwp_bridge.UpdateEventHandler.FromManaged(addHandler);
-            global::System.Runtime.InteropServices.EventRegistrationToken __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, IntPtr, global::System.Runtime.InteropServices.EventRegistrationToken*, int>**)thisPtr)[30](thisPtr, __params, &__retval));
-                global::System.GC.KeepAlive(addHandler);
-                return __retval;
-            }
-            finally
-            {
-                global::ABI.gemini_uwp_bridge.UpdateEventHandler.DisposeAbi(__params);
-            }
-        }, (token, removeHandler) =>
-        {
-            IntPtr thisPtr = _obj.ThisPtr;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, global::System.Runtime.InteropServices.EventRegistrationToken, int>**)thisPtr)[31](thisPtr, token));
-                global::System.GC.KeepAlive(removeHandler);
-            }
-            finally
-            {
-            }
-        })).EventActions;
+        public static unsafe (global::System.Action<global::gemini_uwp_bridge.UpdateEventHandler>, global::System.Action<global::gemini_uwp_bridge.UpdateEventHandler>) Get_UpdateEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _UpdateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateEventHandler>(_obj, 6)).EventActions;
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawEventHandler>>? _DrawEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawEventHandler>> MakeDrawEventTable()
         {
@@ -51,33 +25,7 @@ namespace ABI.gemini_uwp_bridge
             return _DrawEvent_;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawEventHandler>> _DrawEvent => _DrawEvent_ ?? MakeDrawEventTable();
-        public static unsafe (global::System.Action<global::gemini_uwp_bridge.DrawEventHandler>, global::System.Action<global::gemini_uwp_bridge.DrawEventHandler>) Get_DrawEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _DrawEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawEventHandler>(_obj, (target, addHandler) =>
-        {
-            IntPtr thisPtr = _obj.ThisPtr;
-            IntPtr __params = global::ABI.gemini_uwp_bridge.DrawEventHandler.FromManaged(addHandler);
-            global::System.Runtime.InteropServices.EventRegistrationToken __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, IntPtr, global::System.Runtime.InteropServices.EventRegistrationToken*, int>**)thisPtr)[32](thisPtr, __params, &__retval));
-                global::System.GC.KeepAlive(addHandler);
-                return __retval;
-            }
-            finally
-            {
-                global::ABI.gemini_uwp_bridge.DrawEventHandler.DisposeAbi(__params);
-            }
-        }, (token, removeHandler) =>
-        {
-            IntPtr thisPtr = _obj.ThisPtr;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, global::System.Runtime.InteropServices.EventRegistrationToken, int>**)thisPtr)[33](thisPtr, token));
-                global::System.GC.KeepAlive(removeHandler);
-            }
-            finally
-            {
-            }
-        })).EventActions;
+        public static unsafe (global::System.Action<global::gemini_uwp_bridge.DrawEventHandler>, global::System.Action<global::gemini_uwp_bridge.DrawEventHandler>) Get_DrawEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _DrawEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawEventHandler>(_obj, 8)).EventActions;
     }
 }
 #pragma warning restore 0108

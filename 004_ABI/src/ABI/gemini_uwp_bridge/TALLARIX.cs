@@ -48,7 +48,7 @@ namespace ABI.gemini_uwp_bridge
             // may run more than once, but only one result is kept. The lambda ignores its key and
             // captures _obj, so the source is bound to the reference passed on the first call for
             // that object. Later calls with a different _obj reuse that first source.
-            return _ModeChangedEvent.GetValue(_thisObj, (key) => CreateModeChangedEventSource(_obj)).EventActions;
+            return _ModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler>(_obj, 12)).EventActions;
         }
     }
 
@@ -120,7 +120,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // One source per grid object for plane changes. The entry is released when that object
             // is collected.
-            return _PerspectivePlaneChangedEvent.GetValue(_thisObj, (key) => CreatePerspectivePlaneChangedEventSource(_obj)).EventActions;
+            return _PerspectivePlaneChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerspectivePlaneChanged>(_obj, 25)).EventActions;
         }
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged>> _CyclePerspectivePlaneButtonVisibilityChangedEvent => _CyclePerspectivePlaneButtonVisibilityChangedEvent_ ?? MakeCyclePerspectivePlaneButtonVisibilityChangedEventTable();
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged>> MakeCyclePerspectivePlaneButtonVisibilityChangedEventTable()
@@ -132,7 +132,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The button-visibility event is tracked apart from plane changes, even though both
             // concern perspective planes.
-            return _CyclePerspectivePlaneButtonVisibilityChangedEvent.GetValue(_thisObj, (key) => CreateCyclePerspectivePlaneButtonVisibilityChangedEventSource(_obj)).EventActions;
+            return _CyclePerspectivePlaneButtonVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged>(_obj, 27)).EventActions;
         }
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GridPropertyChangedHandler>> _GridPropertyChangedEvent => _GridPropertyChangedEvent_ ?? MakeGridPropertyChangedEventTable();
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GridPropertyChangedHandler>> MakeGridPropertyChangedEventTable()
@@ -144,7 +144,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Property changes get one source per object, bound to the reference passed on its
             // first call.
-            return _GridPropertyChangedEvent.GetValue(_thisObj, (key) => CreateGridPropertyChangedEventSource(_obj)).EventActions;
+            return _GridPropertyChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.GridPropertyChangedHandler>(_obj, 29)).EventActions;
         }
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GridEditModeChangedHandler>> _GridEditModeChangedEvent => _GridEditModeChangedEvent_ ?? MakeGridEditModeChangedEventTable();
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GridEditModeChangedHandler>> MakeGridEditModeChangedEventTable()
@@ -155,7 +155,7 @@ namespace ABI.gemini_uwp_bridge
         public static (Action<global::gemini_uwp_bridge.GridEditModeChangedHandler> Subscribe, Action<global::gemini_uwp_bridge.GridEditModeChangedHandler> Unsubscribe) Get_GridEditModeChangedEvent(IObjectReference _obj, object _thisObj)
         {
             // Edit-mode handlers are kept in their own source, keyed weakly by the object.
-            return _GridEditModeChangedEvent.GetValue(_thisObj, (key) => CreateGridEditModeChangedEventSource(_obj)).EventActions;
+            return _GridEditModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.GridEditModeChangedHandler>(_obj, 31)).EventActions;
         }
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GridColorChangedHandler>> _GridColorChangedEvent => _GridColorChangedEvent_ ?? MakeGridColorChangedEventTable();
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GridColorChangedHandler>> MakeGridColorChangedEventTable()
@@ -167,7 +167,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Colour changes follow the same rule: one shared source per object, created on the
             // first request.
-            return _GridColorChangedEvent.GetValue(_thisObj, (key) => CreateGridColorChangedEventSource(_obj)).EventActions;
+            return _GridColorChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.GridColorChangedHandler>(_obj, 33)).EventActions;
         }
     }
     #pragma warning restore 0169

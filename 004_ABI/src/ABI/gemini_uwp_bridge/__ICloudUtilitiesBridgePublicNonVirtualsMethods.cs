@@ -46,14 +46,14 @@ namespace ABI.gemini_uwp_bridge
         {
             // If two threads race here, the factory may run twice, but GetValue stores and returns
             // only one source per key. A created source that is not stored is dropped.
-            return _BrushContextStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>(_obj, new global::ABI.gemini_uwp_bridge.ContextStatusHandler.Vftbl())).EventActions;
+            return _BrushContextStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>(_obj, 6)).EventActions;
         }
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>> _AssetContextStatusEvent_ = null;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>> MakeAssetContextStatusEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _AssetContextStatusEvent_, new(), null) ?? _AssetContextStatusEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>> _AssetContextStatusEvent => _AssetContextStatusEvent_ ?? MakeAssetContextStatusEventTable();
         public static (global::System.Action<global::gemini_uwp_bridge.ContextStatusHandler> add, global::System.Action<global::gemini_uwp_bridge.ContextStatusHandler> remove) Get_AssetContextStatusEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AssetContextStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>(_obj, new global::ABI.gemini_uwp_bridge.ContextStatusHandler.Vftbl())).EventActions;
+            return _AssetContextStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>(_obj, 8)).EventActions;
         }
         /// <summary>
         /// Same lazy pattern as the brush table: a race resolves to the single table that was

@@ -40,7 +40,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.CoachingContextEventHandler> add, global::System.Action<global::gemini_uwp_bridge.CoachingContextEventHandler> remove) Get_CoachingContextEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CoachingContextEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CoachingContextEventHandler>(_obj, new global::ABI.gemini_uwp_bridge.CoachingContextEventHandler.Vftbl())).EventActions;
+            return _CoachingContextEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CoachingContextEventHandler>(_obj, 6)).EventActions;
         }
     }
 }

@@ -39,19 +39,7 @@ namespace ABI.gemini_uwp_bridge
             // Keyed weakly on the managed wrapper, so the cached source goes away with that object
             // instead of keeping it alive. GetValue runs the factory at most once per key that
             // gets stored.
-            return _BackgroundColorOptionEvent.GetValue(_thisObj, (key) =>
-            {
-                // The source subscribes through _obj, the native object reference; _thisObj serves
-                // only as the cache key.
-                var _eventSource = new global::WinRT.EventSource<global::System.EventHandler<bool>>(_obj,
-                    (abi, handler) =>
-                    {
-                        // Wraps the managed EventHandler<bool> in a native delegate so the
-                        // component can call back into managed code.
-                        return global::WinRT.MarshalEventHandler<global::System.EventHandler<bool>, bool>.CreateMarshaler2(abi, handler);
-                    });
-                return _eventSource;
-            }).EventActions;
+            return _BackgroundColorOptionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<bool>(_obj, 6)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ColorHistoryChangedHandler>> MakeColorHistoryChangedEventTable()
         {
@@ -67,17 +55,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ColorHistoryChangedHandler>, global::System.Action<global::gemini_uwp_bridge.ColorHistoryChangedHandler>> Get_ColorHistoryChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ColorHistoryChangedEvent.GetValue(_thisObj, (key) =>
-            {
-                var _eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.ColorHistoryChangedHandler>(_obj,
-                    (abi, handler) =>
-                    {
-                        // Uses the handler type's own ABI marshaler, since it is a custom delegate
-                        // rather than a generic EventHandler.
-                        return global::ABI.gemini_uwp_bridge.ColorHistoryChangedHandler.CreateMarshaler2(abi, handler);
-                    });
-                return _eventSource;
-            }).EventActions;
+            return _ColorHistoryChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ColorHistoryChangedHandler>(_obj, 8)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CurrentColorChangedHandler>> MakeCurrentColorChangedEventTable()
         {
@@ -93,15 +71,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CurrentColorChangedHandler>, global::System.Action<global::gemini_uwp_bridge.CurrentColorChangedHandler>> Get_CurrentColorChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CurrentColorChangedEvent.GetValue(_thisObj, (key) =>
-            {
-                var _eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.CurrentColorChangedHandler>(_obj,
-                    (abi, handler) =>
-                    {
-                        return global::ABI.gemini_uwp_bridge.CurrentColorChangedHandler.CreateMarshaler2(abi, handler);
-                    });
-                return _eventSource;
-            }).EventActions;
+            return _CurrentColorChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CurrentColorChangedHandler>(_obj, 10)).EventActions;
         }
     }
 }

@@ -81,25 +81,7 @@ namespace ABI.gemini_uwp_bridge {
             // factory can run more than once, but only one result is kept and every caller
             // receives that one. The factory must therefore have no side effects that matter if
             // its result is discarded. As written it only builds objects and subscribes nothing.
-            return _PanGestureKBSCStartedEvent.GetValue(_thisObj, (key) => {
-                var __PanGestureKBSCStartedEvent = global::ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.CreateMarshaler2((global::gemini_uwp_bridge.PanGestureKBSCStartedHandler) key);
-                // The event source receives the object reference, the native remove call paired
-                // with the token taken from the marshaler, and a callback. The remove call and the
-                // token are carried together so that unsubscribing can hand the native side the
-                // token that identifies this registration.
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_PanGestureKBSCStartedEvent).Invoke, __PanGestureKBSCStartedEvent.EventToken),
-                    (_objRef_handler) => {
-                        // The callback wraps the handler object reference it receives into an ABI
-                        // value before calling Abi_Invoke. That call passes the native object
-                        // pointer together with the handler value, so the native side gets a raw
-                        // pointer rather than a managed delegate.
-                        var __handler = global::ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.CreateMarshaler2(_objRef_handler);
-                        // _obj.ThisPtr is read at call time, not captured earlier, so the pointer
-                        // always comes from the reference held by this event source.
-                        ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _PanGestureKBSCStartedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>(_obj, 6)).EventActions;
         }
 
         /// <summary>
@@ -120,15 +102,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CursorChangeHandler>, global::System.Action<global::gemini_uwp_bridge.CursorChangeHandler>> Get_CursorChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CursorChangeEvent.GetValue(_thisObj, (key) => {
-                var __CursorChangeEvent = global::ABI.gemini_uwp_bridge.CursorChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.CursorChangeHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CursorChangeEvent).Invoke, __CursorChangeEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CursorChangeHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CursorChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CursorChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>(_obj, 8)).EventActions;
         }
 
         /// <summary>
@@ -146,15 +120,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CloudIdCreatedEvent>, global::System.Action<global::gemini_uwp_bridge.CloudIdCreatedEvent>> Get_CloudIdCreated(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CloudIdCreated.GetValue(_thisObj, (key) => {
-                var __CloudIdCreated = global::ABI.gemini_uwp_bridge.CloudIdCreatedEvent.CreateMarshaler2((global::gemini_uwp_bridge.CloudIdCreatedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CloudIdCreated).Invoke, __CloudIdCreated.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CloudIdCreatedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CloudIdCreatedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CloudIdCreated.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>(_obj, 10)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>> MakeDrawingLoadedEventHandlerTable()
@@ -169,15 +135,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawingLoadedEvent>, global::System.Action<global::gemini_uwp_bridge.DrawingLoadedEvent>> Get_DrawingLoadedEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DrawingLoadedEventHandler.GetValue(_thisObj, (key) => {
-                var __DrawingLoadedEventHandler = global::ABI.gemini_uwp_bridge.DrawingLoadedEvent.CreateMarshaler2((global::gemini_uwp_bridge.DrawingLoadedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawingLoadedEventHandler).Invoke, __DrawingLoadedEventHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DrawingLoadedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DrawingLoadedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DrawingLoadedEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>(_obj, 12)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>> MakeCanvasNotificationsHandlerTable()
@@ -192,15 +150,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CanvasNotificationsEvent>, global::System.Action<global::gemini_uwp_bridge.CanvasNotificationsEvent>> Get_CanvasNotificationsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CanvasNotificationsHandler.GetValue(_thisObj, (key) => {
-                var __CanvasNotificationsHandler = global::ABI.gemini_uwp_bridge.CanvasNotificationsEvent.CreateMarshaler2((global::gemini_uwp_bridge.CanvasNotificationsEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CanvasNotificationsHandler).Invoke, __CanvasNotificationsHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CanvasNotificationsEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CanvasNotificationsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CanvasNotificationsHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>(_obj, 14)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>> MakeHideToastsHandlerTable()
@@ -215,15 +165,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HideToastsEvent>, global::System.Action<global::gemini_uwp_bridge.HideToastsEvent>> Get_HideToastsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HideToastsHandler.GetValue(_thisObj, (key) => {
-                var __HideToastsHandler = global::ABI.gemini_uwp_bridge.HideToastsEvent.CreateMarshaler2((global::gemini_uwp_bridge.HideToastsEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HideToastsHandler).Invoke, __HideToastsHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.HideToastsEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.HideToastsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _HideToastsHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>(_obj, 16)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>> MakeShowToastsHandlerTable()
@@ -234,15 +176,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>> _ShowToastsHandler => _ShowToastsHandler_ ?? MakeShowToastsHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShowToastsEvent>, global::System.Action<global::gemini_uwp_bridge.ShowToastsEvent>> Get_ShowToastsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShowToastsHandler.GetValue(_thisObj, (key) => {
-                var __ShowToastsHandler = global::ABI.gemini_uwp_bridge.ShowToastsEvent.CreateMarshaler2((global::gemini_uwp_bridge.ShowToastsEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShowToastsHandler).Invoke, __ShowToastsHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.ShowToastsEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.ShowToastsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _ShowToastsHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>(_obj, 18)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>> MakeCanvasDrawerEncounteredErrorTable()
@@ -279,15 +213,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DismissOpenPopupsEvent>, global::System.Action<global::gemini_uwp_bridge.DismissOpenPopupsEvent>> Get_DismissOpenPopupsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DismissOpenPopupsHandler.GetValue(_thisObj, (key) => {
-                var __DismissOpenPopupsHandler = global::ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.CreateMarshaler2((global::gemini_uwp_bridge.DismissOpenPopupsEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DismissOpenPopupsHandler).Invoke, __DismissOpenPopupsHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DismissOpenPopupsHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>(_obj, 20)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>> MakeDrawOnImageLayerEventTable()
@@ -301,15 +227,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>, global::System.Action<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>> Get_DrawOnImageLayerEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DrawOnImageLayerEvent.GetValue(_thisObj, (key) => {
-                var __DrawOnImageLayerEvent = global::ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.CreateMarshaler2((global::gemini_uwp_bridge.DrawOnImageLayerEventHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawOnImageLayerEvent).Invoke, __DrawOnImageLayerEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DrawOnImageLayerEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>(_obj, 22)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>> MakeTapGestureAutoSelectLayerStateEndedHandlerTable()
@@ -324,15 +242,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>, global::System.Action<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>> Get_TapGestureAutoSelectLayerStateEndedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _TapGestureAutoSelectLayerStateEndedHandler.GetValue(_thisObj, (key) => {
-                var __TapGestureAutoSelectLayerStateEndedHandler = global::ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.CreateMarshaler2((global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_TapGestureAutoSelectLayerStateEndedHandler).Invoke, __TapGestureAutoSelectLayerStateEndedHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _TapGestureAutoSelectLayerStateEndedHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>(_obj, 24)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> MakeTapGestureFillStateEndedHandlerTable()
@@ -343,15 +253,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> _TapGestureFillStateEndedHandler => _TapGestureFillStateEndedHandler_ ?? MakeTapGestureFillStateEndedHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>, global::System.Action<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> Get_TapGestureFillStateEndedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _TapGestureFillStateEndedHandler.GetValue(_thisObj, (key) => {
-                var __TapGestureFillStateEndedHandler = global::ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.CreateMarshaler2((global::gemini_uwp_bridge.TapGestureFillStateEndedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_TapGestureFillStateEndedHandler).Invoke, __TapGestureFillStateEndedHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _TapGestureFillStateEndedHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>(_obj, 26)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>> MakeIsRotationStartedHandlerTable()
@@ -366,15 +268,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsRotationStartedEvent>, global::System.Action<global::gemini_uwp_bridge.IsRotationStartedEvent>> Get_IsRotationStartedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsRotationStartedHandler.GetValue(_thisObj, (key) => {
-                var __IsRotationStartedHandler = global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsRotationStartedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsRotationStartedHandler).Invoke, __IsRotationStartedHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsRotationStartedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsRotationStartedHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>(_obj, 28)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> MakeDisplayRotationHUDPopupHandlerTable()
@@ -385,15 +279,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> _DisplayRotationHUDPopupHandler => _DisplayRotationHUDPopupHandler_ ?? MakeDisplayRotationHUDPopupHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> Get_DisplayRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DisplayRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
-                var __DisplayRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DisplayRotationHUDPopupHandler).Invoke, __DisplayRotationHUDPopupHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DisplayRotationHUDPopupHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>(_obj, 30)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> MakeHideRotationHUDPopupHandlerTable()
@@ -404,15 +290,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> _HideRotationHUDPopupHandler => _HideRotationHUDPopupHandler_ ?? MakeHideRotationHUDPopupHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> Get_HideRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HideRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
-                var __HideRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.HideRotationHUDPopupEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HideRotationHUDPopupHandler).Invoke, __HideRotationHUDPopupHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _HideRotationHUDPopupHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>(_obj, 32)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> MakeUpdateRotationStartedHandlerTable()
@@ -423,15 +301,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> _UpdateRotationStartedHandler => _UpdateRotationStartedHandler_ ?? MakeUpdateRotationStartedHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.UpdateRotationStartedEvent>, global::System.Action<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> Get_UpdateRotationStartedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _UpdateRotationStartedHandler.GetValue(_thisObj, (key) => {
-                var __UpdateRotationStartedHandler = global::ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.CreateMarshaler2((global::gemini_uwp_bridge.UpdateRotationStartedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_UpdateRotationStartedHandler).Invoke, __UpdateRotationStartedHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _UpdateRotationStartedHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>(_obj, 34)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> MakeCreateRotationHUDPopupHandlerTable()
@@ -442,15 +312,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> _CreateRotationHUDPopupHandler => _CreateRotationHUDPopupHandler_ ?? MakeCreateRotationHUDPopupHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> Get_CreateRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CreateRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
-                var __CreateRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.CreateRotationHUDPopupEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CreateRotationHUDPopupHandler).Invoke, __CreateRotationHUDPopupHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CreateRotationHUDPopupHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>(_obj, 36)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>> MakeIsPointWithinLollipopHandleRadiusHandlerTable()
@@ -465,15 +327,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>> Get_IsPointWithinLollipopHandleRadiusHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPointWithinLollipopHandleRadiusHandler.GetValue(_thisObj, (key) => {
-                var __IsPointWithinLollipopHandleRadiusHandler = global::ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinLollipopHandleRadiusHandler).Invoke, __IsPointWithinLollipopHandleRadiusHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsPointWithinLollipopHandleRadiusHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>(_obj, 38)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>> MakeNumberOfHandlesHandlerTable()
@@ -484,15 +338,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>> _NumberOfHandlesHandler => _NumberOfHandlesHandler_ ?? MakeNumberOfHandlesHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NumberOfHandlesEvent>, global::System.Action<global::gemini_uwp_bridge.NumberOfHandlesEvent>> Get_NumberOfHandlesHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NumberOfHandlesHandler.GetValue(_thisObj, (key) => {
-                var __NumberOfHandlesHandler = global::ABI.gemini_uwp_bridge.NumberOfHandlesEvent.CreateMarshaler2((global::gemini_uwp_bridge.NumberOfHandlesEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NumberOfHandlesHandler).Invoke, __NumberOfHandlesHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.NumberOfHandlesEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.NumberOfHandlesEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _NumberOfHandlesHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>(_obj, 40)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>> MakeHitHandleIndexHandlerTable()
@@ -503,15 +349,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>> _HitHandleIndexHandler => _HitHandleIndexHandler_ ?? MakeHitHandleIndexHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HitHandleIndexEvent>, global::System.Action<global::gemini_uwp_bridge.HitHandleIndexEvent>> Get_HitHandleIndexHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HitHandleIndexHandler.GetValue(_thisObj, (key) => {
-                var __HitHandleIndexHandler = global::ABI.gemini_uwp_bridge.HitHandleIndexEvent.CreateMarshaler2((global::gemini_uwp_bridge.HitHandleIndexEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HitHandleIndexHandler).Invoke, __HitHandleIndexHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.HitHandleIndexEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.HitHandleIndexEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _HitHandleIndexHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>(_obj, 42)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>> MakeNextAnchorPointHandlerTable()
@@ -522,15 +360,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>> _NextAnchorPointHandler => _NextAnchorPointHandler_ ?? MakeNextAnchorPointHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NextAnchorPointEvent>, global::System.Action<global::gemini_uwp_bridge.NextAnchorPointEvent>> Get_NextAnchorPointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NextAnchorPointHandler.GetValue(_thisObj, (key) => {
-                var __NextAnchorPointHandler = global::ABI.gemini_uwp_bridge.NextAnchorPointEvent.CreateMarshaler2((global::gemini_uwp_bridge.NextAnchorPointEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NextAnchorPointHandler).Invoke, __NextAnchorPointHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.NextAnchorPointEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.NextAnchorPointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _NextAnchorPointHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>(_obj, 44)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>> MakeHitHandlePointHandlerTable()
@@ -541,15 +371,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>> _HitHandlePointHandler => _HitHandlePointHandler_ ?? MakeHitHandlePointHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HitHandlePointEvent>, global::System.Action<global::gemini_uwp_bridge.HitHandlePointEvent>> Get_HitHandlePointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HitHandlePointHandler.GetValue(_thisObj, (key) => {
-                var __HitHandlePointHandler = global::ABI.gemini_uwp_bridge.HitHandlePointEvent.CreateMarshaler2((global::gemini_uwp_bridge.HitHandlePointEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HitHandlePointHandler).Invoke, __HitHandlePointHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.HitHandlePointEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.HitHandlePointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _HitHandlePointHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>(_obj, 46)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>> MakeAnchorHandlePointHandlerTable()
@@ -560,15 +382,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>> _AnchorHandlePointHandler => _AnchorHandlePointHandler_ ?? MakeAnchorHandlePointHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.AnchorHandlePointEvent>, global::System.Action<global::gemini_uwp_bridge.AnchorHandlePointEvent>> Get_AnchorHandlePointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AnchorHandlePointHandler.GetValue(_thisObj, (key) => {
-                var __AnchorHandlePointHandler = global::ABI.gemini_uwp_bridge.AnchorHandlePointEvent.CreateMarshaler2((global::gemini_uwp_bridge.AnchorHandlePointEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_AnchorHandlePointHandler).Invoke, __AnchorHandlePointHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.AnchorHandlePointEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.AnchorHandlePointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _AnchorHandlePointHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>(_obj, 48)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> MakeNudgeUnitVectorForPointHandlerTable()
@@ -579,15 +393,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> _NudgeUnitVectorForPointHandler => _NudgeUnitVectorForPointHandler_ ?? MakeNudgeUnitVectorForPointHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>, global::System.Action<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> Get_NudgeUnitVectorForPointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NudgeUnitVectorForPointHandler.GetValue(_thisObj, (key) => {
-                var __NudgeUnitVectorForPointHandler = global::ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.CreateMarshaler2((global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NudgeUnitVectorForPointHandler).Invoke, __NudgeUnitVectorForPointHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _NudgeUnitVectorForPointHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>(_obj, 50)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> MakeIsPointInsideBoundingBoxHandlerTable()
@@ -598,15 +404,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> _IsPointInsideBoundingBoxHandler => _IsPointInsideBoundingBoxHandler_ ?? MakeIsPointInsideBoundingBoxHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> Get_IsPointInsideBoundingBoxHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPointInsideBoundingBoxHandler.GetValue(_thisObj, (key) => {
-                var __IsPointInsideBoundingBoxHandler = global::ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointInsideBoundingBoxHandler).Invoke, __IsPointInsideBoundingBoxHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsPointInsideBoundingBoxHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>(_obj, 52)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> MakeIsPointWithinHandleHandlerTable()
@@ -617,15 +415,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> _IsPointWithinHandleHandler => _IsPointWithinHandleHandler_ ?? MakeIsPointWithinHandleHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> Get_IsPointWithinHandleHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPointWithinHandleHandler.GetValue(_thisObj, (key) => {
-                var __IsPointWithinHandleHandler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinHandleEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinHandleHandler).Invoke, __IsPointWithinHandleHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsPointWithinHandleHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>(_obj, 54)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> MakeIsPointWithinHandleRadiusHandlerTable()
@@ -636,15 +426,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> _IsPointWithinHandleRadiusHandler => _IsPointWithinHandleRadiusHandler_ ?? MakeIsPointWithinHandleRadiusHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> Get_IsPointWithinHandleRadiusHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPointWithinHandleRadiusHandler.GetValue(_thisObj, (key) => {
-                var __IsPointWithinHandleRadiusHandler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinHandleRadiusHandler).Invoke, __IsPointWithinHandleRadiusHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsPointWithinHandleRadiusHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>(_obj, 56)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>> MakeEyedropperPostionChangedTable()
@@ -660,15 +442,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ChangeEyeDropperPosition>, global::System.Action<global::gemini_uwp_bridge.ChangeEyeDropperPosition>> Get_EyedropperPostionChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _EyedropperPostionChanged.GetValue(_thisObj, (key) => {
-                var __EyedropperPostionChanged = global::ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.CreateMarshaler2((global::gemini_uwp_bridge.ChangeEyeDropperPosition) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_EyedropperPostionChanged).Invoke, __EyedropperPostionChanged.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _EyedropperPostionChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>(_obj, 58)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>> MakeShowHideEyedropperEventTable()
@@ -682,15 +456,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShowHideEyeDropper>, global::System.Action<global::gemini_uwp_bridge.ShowHideEyeDropper>> Get_ShowHideEyedropperEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShowHideEyedropperEvent.GetValue(_thisObj, (key) => {
-                var __ShowHideEyedropperEvent = global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.CreateMarshaler2((global::gemini_uwp_bridge.ShowHideEyeDropper) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShowHideEyedropperEvent).Invoke, __ShowHideEyedropperEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.ShowHideEyeDropper.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _ShowHideEyedropperEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>(_obj, 60)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>> MakeDocumentFormatChangedEventTable()
@@ -704,15 +470,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DocumentFormatChangedHandler>, global::System.Action<global::gemini_uwp_bridge.DocumentFormatChangedHandler>> Get_DocumentFormatChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DocumentFormatChangedEvent.GetValue(_thisObj, (key) => {
-                var __DocumentFormatChangedEvent = global::ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.DocumentFormatChangedHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DocumentFormatChangedEvent).Invoke, __DocumentFormatChangedEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DocumentFormatChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>(_obj, 62)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>> MakeBackgroundSaveConflictEventTable()
@@ -727,15 +485,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>, global::System.Action<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>> Get_BackgroundSaveConflictEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _BackgroundSaveConflictEvent.GetValue(_thisObj, (key) => {
-                var __BackgroundSaveConflictEvent = global::ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.CreateMarshaler2((global::gemini_uwp_bridge.BackgroundSaveConflictHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_BackgroundSaveConflictEvent).Invoke, __BackgroundSaveConflictEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _BackgroundSaveConflictEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>(_obj, 64)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>> MakeSavingInBackgroundEventTable()
@@ -746,15 +496,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>> _SavingInBackgroundEvent => _SavingInBackgroundEvent_ ?? MakeSavingInBackgroundEventTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SavingInBackgroundHandler>, global::System.Action<global::gemini_uwp_bridge.SavingInBackgroundHandler>> Get_SavingInBackgroundEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _SavingInBackgroundEvent.GetValue(_thisObj, (key) => {
-                var __SavingInBackgroundEvent = global::ABI.gemini_uwp_bridge.SavingInBackgroundHandler.CreateMarshaler2((global::gemini_uwp_bridge.SavingInBackgroundHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_SavingInBackgroundEvent).Invoke, __SavingInBackgroundEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.SavingInBackgroundHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.SavingInBackgroundHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _SavingInBackgroundEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>(_obj, 66)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>> MakeLowStorageForSavingEventTable()
@@ -765,15 +507,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>> _LowStorageForSavingEvent => _LowStorageForSavingEvent_ ?? MakeLowStorageForSavingEventTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.LowStorageForSavingHandler>, global::System.Action<global::gemini_uwp_bridge.LowStorageForSavingHandler>> Get_LowStorageForSavingEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LowStorageForSavingEvent.GetValue(_thisObj, (key) => {
-                var __LowStorageForSavingEvent = global::ABI.gemini_uwp_bridge.LowStorageForSavingHandler.CreateMarshaler2((global::gemini_uwp_bridge.LowStorageForSavingHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_LowStorageForSavingEvent).Invoke, __LowStorageForSavingEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.LowStorageForSavingHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.LowStorageForSavingHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _LowStorageForSavingEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>(_obj, 68)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>> MakeSelectionDrawingStateChangedEventTable()
@@ -787,15 +521,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>, global::System.Action<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>> Get_SelectionDrawingStateChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _SelectionDrawingStateChangedEvent.GetValue(_thisObj, (key) => {
-                var __SelectionDrawingStateChangedEvent = global::ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_SelectionDrawingStateChangedEvent).Invoke, __SelectionDrawingStateChangedEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _SelectionDrawingStateChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>(_obj, 70)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>> MakeShapeStateVisibilityChangedEventTable()
@@ -809,15 +535,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>, global::System.Action<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>> Get_ShapeStateVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShapeStateVisibilityChangedEvent.GetValue(_thisObj, (key) => {
-                var __ShapeStateVisibilityChangedEvent = global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShapeStateVisibilityChangedEvent).Invoke, __ShapeStateVisibilityChangedEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _ShapeStateVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>(_obj, 72)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>> MakeFigureDrawingAreaChangedEventTable()
@@ -832,15 +550,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>, global::System.Action<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>> Get_FigureDrawingAreaChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _FigureDrawingAreaChangedEvent.GetValue(_thisObj, (key) => {
-                var __FigureDrawingAreaChangedEvent = global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_FigureDrawingAreaChangedEvent).Invoke, __FigureDrawingAreaChangedEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _FigureDrawingAreaChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>(_obj, 74)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>> MakeDrawingChangeEventTable()

@@ -58,7 +58,7 @@ namespace ABI.gemini_uwp_bridge
             // Here the delegate type and the helper that registers it have different names
             // (PerformShapeActionEvent and PerformShapeActionEventHandler), unlike most events in
             // this class. Renaming either one means updating both the table type and this call.
-            return _PerformShapeActionEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.PerformShapeActionEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.PerformShapeActionEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _PerformShapeActionEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>(_obj, 29)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>> _AnimateShapePreviewEvent_;

@@ -150,9 +150,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Binding uses the _obj from the first call for this _thisObj. The cached source is
             // returned afterwards.
-            return _ShouldStartTextLayerTransformOrEdit.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.RemoveEventHandler(_obj))).EventActions;
+            return _ShouldStartTextLayerTransformOrEdit.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>(_obj, 7)).EventActions;
         }
         /// <summary>
         /// Same once-only table creation, for the text-layer-creation-completed event.

@@ -49,22 +49,7 @@ namespace ABI.gemini_uwp_bridge
             // at the same time, the factory may run twice, but only one result is kept and both
             // callers get that one. The factory captures _obj from the first call that wins, and
             // later calls with a different _obj for the same key reuse the stored source.
-            return _ColorPanelsSliderModeChanged.GetValue(_thisObj, (key) =>
-            {
-                // The event source takes the table offsets of the native add and remove methods
-                // and the vtable size from the delegate's ABI Vftbl type. Those offsets and that
-                // size have to come from the same delegate type as the generic argument, or the
-                // source would call the wrong native slots.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.ColorPanelsSliderModeChangeHandler>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.ColorPanelsSliderModeChangeHandler.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.ColorPanelsSliderModeChangeHandler.Vftbl>());
-                // The factory returns the source itself, and the method hands out only its
-                // EventActions pair, so callers never hold the source directly and its lifetime
-                // stays tied to the table entry.
-                return __eventSource;
-            }).EventActions;
+            return _ColorPanelsSliderModeChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ColorPanelsSliderModeChangeHandler>(_obj, 34)).EventActions;
         }
     }
     /// <summary>
@@ -95,15 +80,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.HideLoadingDialogEvent>, global::System.Action<global::gemini_uwp_bridge.HideLoadingDialogEvent>) Get_HideLoadingDialogEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HideLoadingDialogEventHandler.GetValue(_thisObj, (key) =>
-            {
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.HideLoadingDialogEvent>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.HideLoadingDialogEvent.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.HideLoadingDialogEvent.Vftbl>());
-                return __eventSource;
-            }).EventActions;
+            return _HideLoadingDialogEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HideLoadingDialogEvent>(_obj, 48)).EventActions;
         }
         /// <summary>
         /// Table for the show loading dialog event.
@@ -122,15 +99,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.ShowLoadingDialogEvent>, global::System.Action<global::gemini_uwp_bridge.ShowLoadingDialogEvent>) Get_ShowLoadingDialogEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShowLoadingDialogEventHandler.GetValue(_thisObj, (key) =>
-            {
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowLoadingDialogEvent>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.ShowLoadingDialogEvent.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.ShowLoadingDialogEvent.Vftbl>());
-                return __eventSource;
-            }).EventActions;
+            return _ShowLoadingDialogEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowLoadingDialogEvent>(_obj, 52)).EventActions;
         }
         /// <summary>
         /// Table for the script results completed event. It is kept apart from the run completed
@@ -150,15 +119,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>, global::System.Action<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>) Get_FrescriptResultsCompletedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _FrescriptResultsCompletedEvent.GetValue(_thisObj, (key) =>
-            {
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.FrescriptResultsCompletedHandler.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.FrescriptResultsCompletedHandler.Vftbl>());
-                return __eventSource;
-            }).EventActions;
+            return _FrescriptResultsCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>(_obj, 54)).EventActions;
         }
         /// <summary>
         /// Table for the script run completed event.
@@ -177,15 +138,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>, global::System.Action<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>) Get_FrescriptRunCompletedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _FrescriptRunCompletedEvent.GetValue(_thisObj, (key) =>
-            {
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.FrescriptRunCompletedHandler.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.FrescriptRunCompletedHandler.Vftbl>());
-                return __eventSource;
-            }).EventActions;
+            return _FrescriptRunCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>(_obj, 56)).EventActions;
         }
         /// <summary>
         /// Table for the script run in progress event.
@@ -204,15 +157,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>, global::System.Action<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>) Get_FrescriptRunInProgressEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _FrescriptRunInProgressEvent.GetValue(_thisObj, (key) =>
-            {
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.FrescriptRunInProgressHandler.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.FrescriptRunInProgressHandler.Vftbl>());
-                return __eventSource;
-            }).EventActions;
+            return _FrescriptRunInProgressEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>(_obj, 58)).EventActions;
         }
         /// <summary>
         /// Table for the performance benchmark event.
@@ -231,15 +176,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler>, global::System.Action<global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler>) Get_MonitorPerformanceBenchmarkEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MonitorPerformanceBenchmarkEvent.GetValue(_thisObj, (key) =>
-            {
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler.Vftbl>());
-                return __eventSource;
-            }).EventActions;
+            return _MonitorPerformanceBenchmarkEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler>(_obj, 60)).EventActions;
         }
         /// <summary>
         /// Table for the drawing scale changed event.
@@ -258,15 +195,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.DrawingScaleChangedHandler>, global::System.Action<global::gemini_uwp_bridge.DrawingScaleChangedHandler>) Get_DrawingScaleChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DrawingScaleChangedEvent.GetValue(_thisObj, (key) =>
-            {
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingScaleChangedHandler>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.DrawingScaleChangedHandler.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.DrawingScaleChangedHandler.Vftbl>());
-                return __eventSource;
-            }).EventActions;
+            return _DrawingScaleChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingScaleChangedHandler>(_obj, 62)).EventActions;
         }
         /// <summary>
         /// Table for the frame rate event.
@@ -286,15 +215,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.MonitorFrameRateHandler>, global::System.Action<global::gemini_uwp_bridge.MonitorFrameRateHandler>) Get_MonitorFrameRateEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MonitorFrameRateEvent.GetValue(_thisObj, (key) =>
-            {
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.MonitorFrameRateHandler>(
-                    _obj,
-                    default(global::WinRT.Interop.IID_PINSPECTABLE2),
-                    global::ABI.gemini_uwp_bridge.MonitorFrameRateHandler.Vftbl.AddRemoveTableOffsets,
-                    Marshal.SizeOf<global::ABI.gemini_uwp_bridge.MonitorFrameRateHandler.Vftbl>());
-                return __eventSource;
-            }).EventActions;
+            return _MonitorFrameRateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MonitorFrameRateHandler>(_obj, 64)).EventActions;
         }
     }
 }

@@ -51,10 +51,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>> _UpdateShowMaskOverlayEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>, global::System.Action<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>) Get_UpdateShowMaskOverlayEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _UpdateShowMaskOverlayEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>.NativeDelegateWrapper((abi_invoke) => UpdateShowMaskOverlayHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 10
-            )).EventActions;
+            return _UpdateShowMaskOverlayEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>(_obj, 112)).EventActions;
         }
         /// <summary>
         /// The handler type is LayerSelectionChangeHandler while the event and table are named
@@ -114,10 +111,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>> _LayerVisibilityChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>, global::System.Action<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>) Get_LayerVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>.NativeDelegateWrapper((abi_invoke) => LayerVisibilityChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 14
-            )).EventActions;
+            return _LayerVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>(_obj, 114)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> _LayerContentOrMetadataChangedEvent => _LayerContentOrMetadataChangedEvent_ ?? MakeLayerContentOrMetadataChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> MakeLayerContentOrMetadataChangedEventTable()
@@ -128,10 +122,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> _LayerContentOrMetadataChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>, global::System.Action<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>) Get_LayerContentOrMetadataChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerContentOrMetadataChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>.NativeDelegateWrapper((abi_invoke) => LayerContentOrMetadataChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 15
-            )).EventActions;
+            return _LayerContentOrMetadataChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>(_obj, 116)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>> _GroupFocussedEvent => _GroupFocussedEvent_ ?? MakeGroupFocussedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>> MakeGroupFocussedEventTable()
@@ -169,10 +160,7 @@ namespace ABI.gemini_uwp_bridge
             // The table is keyed by the caller's object alone, so one object exposing both this
             // interface and the layers interface still gets separate sources, since each event has
             // its own table.
-            return _ItemChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>.NativeDelegateWrapper((abi_invoke) => ItemChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 12
-            )).EventActions;
+            return _ItemChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>(_obj, 14)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> _NetworkStatusChangedEvent => _NetworkStatusChangedEvent_ ?? MakeNetworkStatusChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> MakeNetworkStatusChangedEventTable()
@@ -183,10 +171,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> _NetworkStatusChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.NetworkStatusChangedHandler>, global::System.Action<global::gemini_uwp_bridge.NetworkStatusChangedHandler>) Get_NetworkStatusChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NetworkStatusChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>.NativeDelegateWrapper((abi_invoke) => NetworkStatusChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 13
-            )).EventActions;
+            return _NetworkStatusChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>(_obj, 16)).EventActions;
         }
     }
 }
@@ -232,10 +217,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>> _LiquifyPreviewLoadedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>, global::System.Action<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>) Get_LiquifyPreviewLoadedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LiquifyPreviewLoadedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>.NativeDelegateWrapper((abi_invoke) => LiquifyPreviewLoadedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 11
-            )).EventActions;
+            return _LiquifyPreviewLoadedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>(_obj, 16)).EventActions;
         }
     }
 }
