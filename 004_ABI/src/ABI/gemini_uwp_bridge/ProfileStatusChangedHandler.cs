@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.Interop.IUnknownVftbl.AbiToProjectionVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<IntPtr, byte, int>)&Do_Abi_Invoke
+                Invoke = (IntPtr)(delegate* unmanaged[Stdcall]<IntPtr, byte, int>)&Do_Abi_Invoke
             };
             // The vtable is copied into memory from AllocateVtableMemory so native code holds a
             // stable pointer that the garbage collector will not move.

@@ -50,7 +50,7 @@ namespace ABI.gemini_uwp_bridge
             // a live _thisObj gets the same source. The table holds _thisObj weakly, so the entry
             // goes away once the object is collected. The lambda captures _obj, which ties the
             // source to this native reference.
-            var value = __table.GetValue(_thisObj, (key) => CreateDidChangeRollbackCountEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DidChangeRollbackCountHandler>(_obj, 10));
             return value.EventActions;
         }
 
@@ -67,7 +67,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>, Action<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>> Get_WillChangeRollbackCountEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _WillChangeRollbackCountEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateWillChangeRollbackCountEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>(_obj, 12));
             return value.EventActions;
         }
 
@@ -83,7 +83,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.UndoCountChangeHandler>, Action<global::gemini_uwp_bridge.UndoCountChangeHandler>> Get_UndoCountChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _UndoCountChangeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateUndoCountChangeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoCountChangeHandler>(_obj, 14));
             return value.EventActions;
         }
 
@@ -99,7 +99,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>, Action<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>> Get_MotionTransformTypeChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _MotionTransformTypeChangeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateMotionTransformTypeChangeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>(_obj, 16));
             return value.EventActions;
         }
 
@@ -115,7 +115,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.EditInProgressChangeHandler>, Action<global::gemini_uwp_bridge.EditInProgressChangeHandler>> Get_EditInProgressChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _EditInProgressChangeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateEditInProgressChangeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.EditInProgressChangeHandler>(_obj, 19));
             return value.EventActions;
         }
 

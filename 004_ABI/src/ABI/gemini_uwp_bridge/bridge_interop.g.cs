@@ -13,7 +13,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -121,7 +121,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -198,7 +198,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -275,7 +275,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -352,7 +352,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -429,7 +429,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -506,7 +506,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
@@ -583,7 +583,7 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
             *nativeVftbl = *(void**)&AbiToProjectionVftable;
