@@ -56,7 +56,7 @@ namespace ABI.gemini_uwp_bridge
                 // Slot 7 is remove, taking that token. Both return an HRESULT.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.CancelAsyncProgressEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[6],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[7]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[7], 6);
                 return eventSource;
             }).EventActions;
         }
@@ -81,7 +81,7 @@ namespace ABI.gemini_uwp_bridge
                 // the calls land on the wrong method.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateProgressCountEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9], 8);
                 return eventSource;
             }).EventActions;
         }
@@ -98,7 +98,7 @@ namespace ABI.gemini_uwp_bridge
                 // Slots 10 and 11 hold this event's add and remove methods.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateProgressEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[10],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[11]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[11], 10);
                 return eventSource;
             }).EventActions;
         }
@@ -116,7 +116,7 @@ namespace ABI.gemini_uwp_bridge
                 // Slots 12 and 13 are the last add and remove pair used in this file.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.FinishedEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[12],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[13]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[13], 12);
                 return eventSource;
             }).EventActions;
         }

@@ -53,7 +53,7 @@ namespace ABI.gemini_uwp_bridge
                 var vftbl = *(void***)_obj.ThisPtr;
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.CancelBatchCommandEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[6],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[7]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[7], 6);
                 return eventSource;
             }).EventActions;
         }
@@ -73,7 +73,7 @@ namespace ABI.gemini_uwp_bridge
                 // add first and then remove.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9], 8);
                 return eventSource;
             }).EventActions;
         }
@@ -89,7 +89,7 @@ namespace ABI.gemini_uwp_bridge
                 // slots would register the handler on a different native event.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[10],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[11]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[11], 10);
                 return eventSource;
             }).EventActions;
         }
@@ -106,7 +106,7 @@ namespace ABI.gemini_uwp_bridge
                 // Slots 12 and 13 hold this event's add and remove methods.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[12],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[13]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[13], 12);
                 return eventSource;
             }).EventActions;
         }
@@ -121,7 +121,7 @@ namespace ABI.gemini_uwp_bridge
                 // Slots 14 and 15 hold this event's add and remove methods.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[14],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[15]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[15], 14);
                 return eventSource;
             }).EventActions;
         }
@@ -137,7 +137,7 @@ namespace ABI.gemini_uwp_bridge
                 // slots 6 through 17 in the order shown.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[16],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[17]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[17], 16);
                 return eventSource;
             }).EventActions;
         }

@@ -47,7 +47,7 @@ namespace ABI.gemini_uwp_bridge
                 // them. Add returns a token, and remove later takes that token back.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BrushPreviewLoadedHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[6],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[7]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[7], 6);
                 return eventSource;
             }).EventActions;
         }
@@ -63,7 +63,7 @@ namespace ABI.gemini_uwp_bridge
                 // pair.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BrushParametersUpdatedHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9], 8);
                 return eventSource;
             }).EventActions;
         }
