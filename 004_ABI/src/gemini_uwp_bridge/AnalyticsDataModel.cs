@@ -172,6 +172,19 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAnalyticsDataModelFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.AnalyticsEventType eventType, global::gemini_uwp_bridge.AnalyticsSubEventType subEventType, global::gemini_uwp_bridge.AnalyticsSubcategoryType subCategoryType, global::gemini_uwp_bridge.AnalyticsWorkflowType workflowType)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.AnalyticsEventType, global::gemini_uwp_bridge.AnalyticsSubEventType, global::gemini_uwp_bridge.AnalyticsSubcategoryType, global::gemini_uwp_bridge.AnalyticsWorkflowType, nint*, int>**)__this)[6](__this, eventType, subEventType, subCategoryType, workflowType, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IAnalyticsDataModelFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

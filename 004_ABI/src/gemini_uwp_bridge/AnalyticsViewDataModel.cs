@@ -165,6 +165,32 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAnalyticsViewDataModelFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.AnalyticsEventType eventType, global::gemini_uwp_bridge.AnalyticsSubcategoryType subCategoryType, global::gemini_uwp_bridge.AnalyticsWorkflowType workflowType)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.AnalyticsEventType, global::gemini_uwp_bridge.AnalyticsSubcategoryType, global::gemini_uwp_bridge.AnalyticsWorkflowType, nint*, int>**)__this)[6](__this, eventType, subCategoryType, workflowType, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.AnalyticsEventType eventType, global::gemini_uwp_bridge.AnalyticsSubcategoryType subCategoryType, global::gemini_uwp_bridge.AnalyticsWorkflowType workflowType, global::gemini_uwp_bridge.AnalyticsSubEventType subEventType)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.AnalyticsEventType, global::gemini_uwp_bridge.AnalyticsSubcategoryType, global::gemini_uwp_bridge.AnalyticsWorkflowType, global::gemini_uwp_bridge.AnalyticsSubEventType, nint*, int>**)__this)[7](__this, eventType, subCategoryType, workflowType, subEventType, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IAnalyticsViewDataModelFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

@@ -121,6 +121,22 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAnnotationPinFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::Windows.Foundation.Point coordinates, string commentId, global::Windows.UI.Color colorCode)
+            {
+                nint __commentId = default;
+                nint __retval = default;
+                try
+                {
+                    __commentId = global::WinRT.MarshalString.FromManaged(commentId);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, global::Windows.Foundation.Point, nint, global::Windows.UI.Color, nint*, int>**)__this)[6](__this, coordinates, __commentId, colorCode, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__commentId);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IAnnotationPinFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

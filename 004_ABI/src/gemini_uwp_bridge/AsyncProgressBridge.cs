@@ -200,6 +200,19 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAsyncProgressBridgeFactory : global::WinRT.IWinRTObject
         {
+            public unsafe nint CreateInstance(bool isCancellable)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, byte, nint*, int>**)__this)[6](__this, (byte)(isCancellable ? 1 : 0), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IAsyncProgressBridgeFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

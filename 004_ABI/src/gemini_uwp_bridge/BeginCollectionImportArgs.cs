@@ -141,6 +141,22 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IBeginCollectionImportArgsFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string collectionGuid)
+            {
+                nint __collectionGuid = default;
+                nint __retval = default;
+                try
+                {
+                    __collectionGuid = global::WinRT.MarshalString.FromManaged(collectionGuid);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __collectionGuid, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__collectionGuid);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

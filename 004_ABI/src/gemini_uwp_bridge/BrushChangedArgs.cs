@@ -122,6 +122,28 @@ namespace gemini_uwp_bridge
 #endif
         internal sealed unsafe partial class ___IBrushChangedArgsFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(gemini_uwp_bridge.BrushPosition brushPosition, string brushGuid, string collectionGuid)
+            {
+                global::WinRT.ObjectReferenceValue __brushPosition = default;
+                nint __brushGuid = default;
+                nint __collectionGuid = default;
+                nint __retval = default;
+                try
+                {
+                    __brushPosition = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushPosition>.CreateMarshaler2(brushPosition);
+                    __brushGuid = global::WinRT.MarshalString.FromManaged(brushGuid);
+                    __collectionGuid = global::WinRT.MarshalString.FromManaged(collectionGuid);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint, nint*, int>**)__this)[6](__this, __brushPosition.GetAbi(), __brushGuid, __collectionGuid, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __brushPosition.Dispose();
+                    global::WinRT.MarshalString.DisposeAbi(__brushGuid);
+                    global::WinRT.MarshalString.DisposeAbi(__collectionGuid);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

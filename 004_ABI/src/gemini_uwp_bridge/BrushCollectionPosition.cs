@@ -140,6 +140,19 @@ namespace gemini_uwp_bridge
 #endif
         internal sealed unsafe partial class ___IBrushCollectionPositionFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int collectionIndex, int sectionIndex, gemini_uwp_bridge.BrushCollectionFilter filter)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, int, global::gemini_uwp_bridge.BrushCollectionFilter, nint*, int>**)__this)[6](__this, collectionIndex, sectionIndex, filter, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -163,6 +163,19 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IBrushPositionFactory : global::WinRT.IWinRTObject
         {
+            public unsafe nint CreateInstance(global::System.Int32 brushIndex, global::System.Int32 collectionIndex, global::System.Int32 sectionIndex, global::gemini_uwp_bridge.BrushCollectionFilter filter)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, int, int, global::gemini_uwp_bridge.BrushCollectionFilter, nint*, int>**)__this)[6](__this, brushIndex, collectionIndex, sectionIndex, filter, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             /// <summary>
             /// Activation factory reference used by the public constructor.
             /// </summary>

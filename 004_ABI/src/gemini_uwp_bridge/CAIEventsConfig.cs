@@ -105,6 +105,22 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal sealed class ___ICAIEventsConfigFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.DocumentBridge bridge)
+            {
+                global::WinRT.ObjectReferenceValue __bridge = default;
+                nint __retval = default;
+                try
+                {
+                    __bridge = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler2(bridge);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __bridge.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __bridge.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
 
             private nint ThisPtr => _obj.ThisPtr;

@@ -104,6 +104,25 @@ namespace gemini_uwp_bridge
         internal sealed partial class ___ICollectionChangedArgsFactory : global::WinRT.IWinRTObject,
             global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.BrushCollectionPosition collectionPosition, string collectionGuid)
+            {
+                global::WinRT.ObjectReferenceValue __collectionPosition = default;
+                nint __collectionGuid = default;
+                nint __retval = default;
+                try
+                {
+                    __collectionPosition = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushCollectionPosition>.CreateMarshaler2(collectionPosition);
+                    __collectionGuid = global::WinRT.MarshalString.FromManaged(collectionGuid);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint*, int>**)__this)[6](__this, __collectionPosition.GetAbi(), __collectionGuid, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __collectionPosition.Dispose();
+                    global::WinRT.MarshalString.DisposeAbi(__collectionGuid);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___ICollectionChangedArgsFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

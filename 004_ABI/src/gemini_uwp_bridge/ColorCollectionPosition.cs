@@ -29,6 +29,19 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IColorCollectionPositionFactory : global::WinRT.IWinRTObject
         {
+            public unsafe nint CreateInstance(int collectionIndex)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, nint*, int>**)__this)[6](__this, collectionIndex, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private readonly global::WinRT.IObjectReference _obj;
             private static readonly ___IColorCollectionPositionFactory _instance;
             private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

@@ -30,6 +30,23 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IColorCoordsFactory : global::WinRT.IWinRTObject
         {
+            public unsafe nint CreateInstance(double[] colorComponents, double alpha, global::gemini_uwp_bridge.ColorSpaceType colorSpace)
+            {
+                global::WinRT.MarshalBlittable<double>.MarshalerArray __colorComponents = default;
+                nint __retval = default;
+                try
+                {
+                    __colorComponents = global::WinRT.MarshalBlittable<double>.CreateMarshalerArray(colorComponents);
+                    (int __colorComponents_length, nint __colorComponents_data) = global::WinRT.MarshalBlittable<double>.GetAbiArray(__colorComponents);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, nint, double, global::gemini_uwp_bridge.ColorSpaceType, nint*, int>**)__this)[6](__this, __colorComponents_length, __colorComponents_data, alpha, colorSpace, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalBlittable<double>.DisposeMarshalerArray(__colorComponents);
+                }
+            }
             private readonly global::WinRT.IObjectReference _obj;
             private static readonly ___IColorCoordsFactory _instance;
             private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

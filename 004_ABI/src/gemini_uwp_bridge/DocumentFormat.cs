@@ -180,6 +180,25 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IDocumentFormatFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string name, string nameLocalizationKey, global::Windows.Foundation.Size size, double pixelsPerInch, double pixelsPerUnit, global::gemini_uwp_bridge.FormatUnit unit, global::gemini_uwp_bridge.FormatResolutionUnit resolutionUnit, global::gemini_uwp_bridge.FormatGraphicType graphicType, global::gemini_uwp_bridge.FormatOrientation orientation, global::Windows.UI.Color backgroundColor, bool isCustomSize)
+            {
+                nint __name = default;
+                nint __nameLocalizationKey = default;
+                nint __retval = default;
+                try
+                {
+                    __name = global::WinRT.MarshalString.FromManaged(name);
+                    __nameLocalizationKey = global::WinRT.MarshalString.FromManaged(nameLocalizationKey);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, global::Windows.Foundation.Size, double, double, global::gemini_uwp_bridge.FormatUnit, global::gemini_uwp_bridge.FormatResolutionUnit, global::gemini_uwp_bridge.FormatGraphicType, global::gemini_uwp_bridge.FormatOrientation, global::Windows.UI.Color, byte, nint*, int>**)__this)[6](__this, __name, __nameLocalizationKey, size, pixelsPerInch, pixelsPerUnit, unit, resolutionUnit, graphicType, orientation, backgroundColor, (byte)(isCustomSize ? 1 : 0), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__name);
+                    global::WinRT.MarshalString.DisposeAbi(__nameLocalizationKey);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IDocumentFormatFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

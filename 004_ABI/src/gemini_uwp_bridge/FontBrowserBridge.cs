@@ -291,6 +291,22 @@ namespace gemini_uwp_bridge
         // This class is used to invoke factory methods on a class.
         internal sealed partial class ___IFontBrowserBridgeFactory : global::WinRT.IWinRTObject, IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.DocumentBridge docBridge)
+            {
+                global::WinRT.ObjectReferenceValue __docBridge = default;
+                nint __retval = default;
+                try
+                {
+                    __docBridge = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler2(docBridge);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __docBridge.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __docBridge.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
@@ -485,6 +501,25 @@ namespace gemini_uwp_bridge
         // This class is used to invoke factory methods on a class.
         internal sealed partial class ___IFontFamilyNameItemFactory : global::WinRT.IWinRTObject, IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string asciiName, string nonAsciiName)
+            {
+                nint __asciiName = default;
+                nint __nonAsciiName = default;
+                nint __retval = default;
+                try
+                {
+                    __asciiName = global::WinRT.MarshalString.FromManaged(asciiName);
+                    __nonAsciiName = global::WinRT.MarshalString.FromManaged(nonAsciiName);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint*, int>**)__this)[6](__this, __asciiName, __nonAsciiName, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__asciiName);
+                    global::WinRT.MarshalString.DisposeAbi(__nonAsciiName);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -204,6 +204,31 @@ namespace gemini_uwp_bridge
         internal sealed partial class ___IImageItemDataFactory : IWinRTObject
             , global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string guid, string name, string path, string thumbnailPath, long lastModified, long width, long height)
+            {
+                nint __guid = default;
+                nint __name = default;
+                nint __path = default;
+                nint __thumbnailPath = default;
+                nint __retval = default;
+                try
+                {
+                    __guid = global::WinRT.MarshalString.FromManaged(guid);
+                    __name = global::WinRT.MarshalString.FromManaged(name);
+                    __path = global::WinRT.MarshalString.FromManaged(path);
+                    __thumbnailPath = global::WinRT.MarshalString.FromManaged(thumbnailPath);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint, nint, long, long, long, nint*, int>**)__this)[6](__this, __guid, __name, __path, __thumbnailPath, lastModified, width, height, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__guid);
+                    global::WinRT.MarshalString.DisposeAbi(__name);
+                    global::WinRT.MarshalString.DisposeAbi(__path);
+                    global::WinRT.MarshalString.DisposeAbi(__thumbnailPath);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -322,6 +322,31 @@ namespace gemini_uwp_bridge
         // Helper type for implementing factory methods.
         internal sealed partial class ___IReportAbuseSourceDataFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string Email, string Name, global::gemini_uwp_bridge.AdobeAssetWrapper Asset, global::gemini_uwp_bridge.ReportAbuseChoiceOptionType OptionType, string Reason)
+            {
+                nint __Email = default;
+                nint __Name = default;
+                global::WinRT.ObjectReferenceValue __Asset = default;
+                nint __Reason = default;
+                nint __retval = default;
+                try
+                {
+                    __Email = global::WinRT.MarshalString.FromManaged(Email);
+                    __Name = global::WinRT.MarshalString.FromManaged(Name);
+                    __Asset = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.AdobeAssetWrapper>.CreateMarshaler2(Asset);
+                    __Reason = global::WinRT.MarshalString.FromManaged(Reason);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint, global::gemini_uwp_bridge.ReportAbuseChoiceOptionType, nint, nint*, int>**)__this)[6](__this, __Email, __Name, __Asset.GetAbi(), OptionType, __Reason, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__Email);
+                    global::WinRT.MarshalString.DisposeAbi(__Name);
+                    __Asset.Dispose();
+                    global::WinRT.MarshalString.DisposeAbi(__Reason);
+                }
+            }
             private readonly global::WinRT.IObjectReference _obj;
             private static readonly ReportAbuseSourceData.___IReportAbuseSourceDataFactory _instance;
             private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

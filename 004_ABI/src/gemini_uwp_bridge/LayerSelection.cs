@@ -107,6 +107,22 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___ILayerSelectionFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.LayerBridge layer)
+            {
+                global::WinRT.ObjectReferenceValue __layer = default;
+                nint __retval = default;
+                try
+                {
+                    __layer = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerBridge>.CreateMarshaler2(layer);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __layer.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __layer.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

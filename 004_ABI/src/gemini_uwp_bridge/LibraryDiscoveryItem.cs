@@ -183,6 +183,34 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___ILibraryDiscoveryItemFactory : global::WinRT.IWinRTObject, IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string imageName, string name, string description, string guid, string url, bool isNew)
+            {
+                nint __imageName = default;
+                nint __name = default;
+                nint __description = default;
+                nint __guid = default;
+                nint __url = default;
+                nint __retval = default;
+                try
+                {
+                    __imageName = global::WinRT.MarshalString.FromManaged(imageName);
+                    __name = global::WinRT.MarshalString.FromManaged(name);
+                    __description = global::WinRT.MarshalString.FromManaged(description);
+                    __guid = global::WinRT.MarshalString.FromManaged(guid);
+                    __url = global::WinRT.MarshalString.FromManaged(url);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint, nint, nint, byte, nint*, int>**)__this)[6](__this, __imageName, __name, __description, __guid, __url, (byte)(isNew ? 1 : 0), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__imageName);
+                    global::WinRT.MarshalString.DisposeAbi(__name);
+                    global::WinRT.MarshalString.DisposeAbi(__description);
+                    global::WinRT.MarshalString.DisposeAbi(__guid);
+                    global::WinRT.MarshalString.DisposeAbi(__url);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___ILibraryDiscoveryItemFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

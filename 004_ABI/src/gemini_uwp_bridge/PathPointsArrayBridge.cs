@@ -136,6 +136,23 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IPathPointsArrayBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::System.Numerics.Vector2[] pathArray)
+            {
+                global::WinRT.MarshalBlittable<global::System.Numerics.Vector2>.MarshalerArray __pathArray = default;
+                nint __retval = default;
+                try
+                {
+                    __pathArray = global::WinRT.MarshalBlittable<global::System.Numerics.Vector2>.CreateMarshalerArray(pathArray);
+                    (int __pathArray_length, nint __pathArray_data) = global::WinRT.MarshalBlittable<global::System.Numerics.Vector2>.GetAbiArray(__pathArray);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, nint, nint*, int>**)__this)[6](__this, __pathArray_length, __pathArray_data, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalBlittable<global::System.Numerics.Vector2>.DisposeMarshalerArray(__pathArray);
+                }
+            }
             /// <summary>
             /// Pointer to the activation factory interface, not to a PathPointsArrayBridge
             /// instance.

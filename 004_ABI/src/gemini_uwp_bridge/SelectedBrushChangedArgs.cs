@@ -126,6 +126,25 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___ISelectedBrushChangedArgsFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.BrushChangedArgs previousSelectedBrush, global::gemini_uwp_bridge.BrushChangedArgs newSelectedBrush)
+            {
+                global::WinRT.ObjectReferenceValue __previousSelectedBrush = default;
+                global::WinRT.ObjectReferenceValue __newSelectedBrush = default;
+                nint __retval = default;
+                try
+                {
+                    __previousSelectedBrush = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushChangedArgs>.CreateMarshaler2(previousSelectedBrush);
+                    __newSelectedBrush = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushChangedArgs>.CreateMarshaler2(newSelectedBrush);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint*, int>**)__this)[6](__this, __previousSelectedBrush.GetAbi(), __newSelectedBrush.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __previousSelectedBrush.Dispose();
+                    __newSelectedBrush.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___ISelectedBrushChangedArgsFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

@@ -171,6 +171,19 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IShapeCollectionPositionFactory : IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int collectionIndex, int sectionIndex)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, int, nint*, int>**)__this)[6](__this, collectionIndex, sectionIndex, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private readonly IObjectReference _obj;
             private nint ThisPtr => _obj.ThisPtr;
             public ___IShapeCollectionPositionFactory()

@@ -157,6 +157,28 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IShapeItemSourceDataFactory : IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string guid, string name, string parentGuid)
+            {
+                nint __guid = default;
+                nint __name = default;
+                nint __parentGuid = default;
+                nint __retval = default;
+                try
+                {
+                    __guid = global::WinRT.MarshalString.FromManaged(guid);
+                    __name = global::WinRT.MarshalString.FromManaged(name);
+                    __parentGuid = global::WinRT.MarshalString.FromManaged(parentGuid);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint, nint*, int>**)__this)[6](__this, __guid, __name, __parentGuid, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__guid);
+                    global::WinRT.MarshalString.DisposeAbi(__name);
+                    global::WinRT.MarshalString.DisposeAbi(__parentGuid);
+                }
+            }
             private readonly IObjectReference _obj;
             private nint ThisPtr => _obj.ThisPtr;
             public ___IShapeItemSourceDataFactory()

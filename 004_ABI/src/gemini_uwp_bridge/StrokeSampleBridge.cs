@@ -131,6 +131,32 @@ namespace gemini_uwp_bridge
 
         internal sealed unsafe partial class ___IStrokeSampleBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(double t, float xPos, float yPos, float v, float rV)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, float, float, float, float, nint*, int>**)__this)[6](__this, t, xPos, yPos, v, rV, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
+            public unsafe nint CreateInstance(double t, float xPos, float yPos, float v, float rV, float p, float alt, float azi)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, float, float, float, float, float, float, float, nint*, int>**)__this)[7](__this, t, xPos, yPos, v, rV, p, alt, azi, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IStrokeSampleBridgeFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

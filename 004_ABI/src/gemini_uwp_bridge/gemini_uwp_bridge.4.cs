@@ -264,6 +264,45 @@ namespace gemini_uwp_bridge
     
         internal sealed partial class ___IProjectiveTransformFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(double m11, double m12, double m21, double m22, double m31, double m32)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, double, double, double, double, double, nint*, int>**)__this)[6](__this, m11, m12, m21, m22, m31, m32, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
+            public unsafe nint CreateInstance(global::System.Numerics.Matrix3x2 m)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, global::System.Numerics.Matrix3x2, nint*, int>**)__this)[7](__this, m, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
+            public unsafe nint CreateInstance(double m11, double m12, double m13, double m21, double m22, double m23, double m31, double m32, double m33)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, double, double, double, double, double, double, double, double, nint*, int>**)__this)[8](__this, m11, m12, m13, m21, m22, m23, m31, m32, m33, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
@@ -484,6 +523,19 @@ namespace gemini_uwp_bridge
     
         internal sealed partial class ___IRecentBrushSizeChangedArgsFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int index, double newSize)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, double, nint*, int>**)__this)[6](__this, index, newSize, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -550,6 +550,25 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IShapeCollectionItemDataFactory : global::WinRT.IWinRTObject
         {
+            public unsafe nint CreateInstance(int numberOfShapes, string guid, string name, bool isShared)
+            {
+                nint __guid = default;
+                nint __name = default;
+                nint __retval = default;
+                try
+                {
+                    __guid = global::WinRT.MarshalString.FromManaged(guid);
+                    __name = global::WinRT.MarshalString.FromManaged(name);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, nint, nint, byte, nint*, int>**)__this)[6](__this, numberOfShapes, __guid, __name, (byte)(isShared ? 1 : 0), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__guid);
+                    global::WinRT.MarshalString.DisposeAbi(__name);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -254,6 +254,34 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IAdobeAssetFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string assetlocalId, string assetcloudId, string assetName, string assetPath, string repositoryId, long creationDate, long modificationDate, long sharedDate, ulong assetSize, bool isFolder, bool isPinned, bool isSharedWithYou, bool isEnabled, global::gemini_uwp_bridge.DocumentSyncStatus syncStatus)
+            {
+                nint __assetlocalId = default;
+                nint __assetcloudId = default;
+                nint __assetName = default;
+                nint __assetPath = default;
+                nint __repositoryId = default;
+                nint __retval = default;
+                try
+                {
+                    __assetlocalId = global::WinRT.MarshalString.FromManaged(assetlocalId);
+                    __assetcloudId = global::WinRT.MarshalString.FromManaged(assetcloudId);
+                    __assetName = global::WinRT.MarshalString.FromManaged(assetName);
+                    __assetPath = global::WinRT.MarshalString.FromManaged(assetPath);
+                    __repositoryId = global::WinRT.MarshalString.FromManaged(repositoryId);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint, nint, nint, long, long, long, ulong, byte, byte, byte, byte, global::gemini_uwp_bridge.DocumentSyncStatus, nint*, int>**)__this)[6](__this, __assetlocalId, __assetcloudId, __assetName, __assetPath, __repositoryId, creationDate, modificationDate, sharedDate, assetSize, (byte)(isFolder ? 1 : 0), (byte)(isPinned ? 1 : 0), (byte)(isSharedWithYou ? 1 : 0), (byte)(isEnabled ? 1 : 0), syncStatus, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__assetlocalId);
+                    global::WinRT.MarshalString.DisposeAbi(__assetcloudId);
+                    global::WinRT.MarshalString.DisposeAbi(__assetName);
+                    global::WinRT.MarshalString.DisposeAbi(__assetPath);
+                    global::WinRT.MarshalString.DisposeAbi(__repositoryId);
+                }
+            }
             private static ___IAdobeAssetFactory _instance;
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

@@ -164,6 +164,22 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IEyedropperMediatorBridgeFactory : IWinRTObject, IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(DocumentBridge docBridge)
+            {
+                global::WinRT.ObjectReferenceValue __docBridge = default;
+                nint __retval = default;
+                try
+                {
+                    __docBridge = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler2(docBridge);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __docBridge.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __docBridge.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IEyedropperMediatorBridgeFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

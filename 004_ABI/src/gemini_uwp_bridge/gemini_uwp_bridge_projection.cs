@@ -401,6 +401,25 @@ namespace gemini_uwp_bridge
         internal sealed partial class ___IImageCollectionItemDataFactory : global::WinRT.IWinRTObject,
         global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int numberOfImages, string guid, string name, bool isShared)
+            {
+                nint __guid = default;
+                nint __name = default;
+                nint __retval = default;
+                try
+                {
+                    __guid = global::WinRT.MarshalString.FromManaged(guid);
+                    __name = global::WinRT.MarshalString.FromManaged(name);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, nint, nint, byte, nint*, int>**)__this)[6](__this, numberOfImages, __guid, __name, (byte)(isShared ? 1 : 0), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__guid);
+                    global::WinRT.MarshalString.DisposeAbi(__name);
+                }
+            }
             private readonly global::WinRT.IObjectReference _obj;
             private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, WinRT.IObjectReference> _queryInterfaceCache;
             private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
