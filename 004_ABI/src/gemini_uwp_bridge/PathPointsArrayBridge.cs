@@ -136,6 +136,9 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IPathPointsArrayBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private global::WinRT.IObjectReference _obj;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+            private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
             public unsafe nint CreateInstance(global::System.Numerics.Vector2[] pathArray)
             {
                 global::WinRT.MarshalBlittable<global::System.Numerics.Vector2>.MarshalerArray __pathArray = default;

@@ -28,7 +28,7 @@ namespace gemini_uwp_bridge
         public StrokeCommandsBridge() : this((global::WinRT.IObjectReference)global::WinRT.ActivationFactory<StrokeCommandsBridge>.ActivateInstance<global::WinRT.Interop.IUnknownVftbl>())
         {
             global::WinRT.ComWrappersSupport.RegisterObjectForInterface((object)this, ThisPtr);
-            global::WinRT.ComWrappersHelper.Init(_inner, noQI: false);
+            global::WinRT.ComWrappersHelper.Init(_inner, false);
         }
         public static I As<I>() => global::WinRT.ActivationFactory<StrokeCommandsBridge>.AsInterface<I>();
 

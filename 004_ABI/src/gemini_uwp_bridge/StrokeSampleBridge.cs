@@ -40,7 +40,7 @@ namespace gemini_uwp_bridge
             }
             // Registration happens only after _inner is set, because ThisPtr reads it.
             global::WinRT.ComWrappersSupport.RegisterObjectForInterface((object)this, ThisPtr);
-            global::WinRT.ComWrappersHelper.Init(_inner, noQI: false);
+            global::WinRT.ComWrappersHelper.Init(_inner, false);
         }
         /// <summary>
         /// This overload also sends pressure p and tilt alt and azi. Otherwise it follows the same
@@ -58,7 +58,7 @@ namespace gemini_uwp_bridge
                 global::WinRT.MarshalInspectable<object>.DisposeAbi(instancePtr);
             }
             global::WinRT.ComWrappersSupport.RegisterObjectForInterface((object)this, ThisPtr);
-            global::WinRT.ComWrappersHelper.Init(_inner, noQI: false);
+            global::WinRT.ComWrappersHelper.Init(_inner, false);
         }
         public static StrokeSampleBridge FromAbi(nint ptr)
         {

@@ -11,6 +11,7 @@ namespace gemini_uwp_bridge
     public sealed partial class GeometricConstructionBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
         private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgePublicNonVirtuals => this._inner;
@@ -109,6 +110,7 @@ namespace gemini_uwp_bridge
     public sealed partial class GridCommandsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
         private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGridCommandsBridgePublicNonVirtuals => this._inner;

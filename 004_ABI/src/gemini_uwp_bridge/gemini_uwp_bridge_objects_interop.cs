@@ -369,6 +369,7 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IStencilViewContainerBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            private static ___IStencilViewContainerBridgeFactory _instance;
             public unsafe nint CreateInstance(global::gemini_uwp_bridge.DocumentBridge docBridge)
             {
                 global::WinRT.ObjectReferenceValue __docBridge = default;

@@ -13,13 +13,13 @@ namespace ABI.gemini_uwp_bridge
         /// The IID passed here must match the native default interface of ColorEventsBridge. A null
         /// object yields a null reference rather than a marshaler.
         /// </summary>
-        public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorEventsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ColorEventsBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid("52f98581-3241-4816-9ebf-fc52b23fdeed"), trustedRcwType: true) : null;
+        public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorEventsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ColorEventsBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid("52f98581-3241-4816-9ebf-fc52b23fdeed")) : null;
 
         /// <summary>
         /// Unlike CreateMarshaler, there is no null check here. Callers that may pass null go
         /// through FromManaged, which handles it.
         /// </summary>
-        public static unsafe ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ColorEventsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid("52f98581-3241-4816-9ebf-fc52b23fdeed"), trustedRcwType: true);
+        public static unsafe ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ColorEventsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid("52f98581-3241-4816-9ebf-fc52b23fdeed"));
 
         /// <summary>
         /// A null reference maps to a zero pointer, so native code receives a null interface.

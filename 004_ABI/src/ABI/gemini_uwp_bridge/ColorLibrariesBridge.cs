@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// The IID must match the native default interface of ColorLibrariesBridge. A null object
         /// gives a null reference.
         /// </summary>
-        public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorLibrariesBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ColorLibrariesBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid("0cfbf69c-c923-4ae2-8c92-cae4574382f4"), trustedRcwType: true) : null;
+        public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorLibrariesBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ColorLibrariesBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid("0cfbf69c-c923-4ae2-8c92-cae4574382f4")) : null;
 
         /// <summary>
         /// This method has no null check. FromManaged is the null-tolerant path.
         /// </summary>
-        public static unsafe ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ColorLibrariesBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid("0cfbf69c-c923-4ae2-8c92-cae4574382f4"), trustedRcwType: true);
+        public static unsafe ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ColorLibrariesBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid("0cfbf69c-c923-4ae2-8c92-cae4574382f4"));
 
         /// <summary>
         /// A null reference becomes a zero pointer for native code.

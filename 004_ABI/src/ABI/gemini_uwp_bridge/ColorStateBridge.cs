@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// The IID must match the native default interface of ColorStateBridge. A null object gives
         /// a null reference.
         /// </summary>
-        public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorStateBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ColorStateBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid("788b3bca-a2a2-44c7-832e-951b96d498d2"), trustedRcwType: true) : null;
+        public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorStateBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ColorStateBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid("788b3bca-a2a2-44c7-832e-951b96d498d2")) : null;
 
         /// <summary>
         /// This method has no null check. Use FromManaged where the object may be null.
         /// </summary>
-        public static unsafe ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ColorStateBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid("788b3bca-a2a2-44c7-832e-951b96d498d2"), trustedRcwType: true);
+        public static unsafe ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ColorStateBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid("788b3bca-a2a2-44c7-832e-951b96d498d2"));
 
         /// <summary>
         /// A null reference maps to a zero pointer.
