@@ -18,7 +18,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         private nint ThisPtr => _inner?.ThisPtr ?? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IShapePositionPublicNonVirtuals => _inner;
-        private global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals _default => (global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals)this;
+        private global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals _default => (global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals)(object)this;
         public ShapePosition(int shapeIndex /* int */, int collectionIndex /* int */, int sectionIndex /* int */)
         {
             // The factory returns an owned native reference; the wrapper takes its own reference

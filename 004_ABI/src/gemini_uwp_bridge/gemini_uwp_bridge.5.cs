@@ -24,7 +24,7 @@ namespace gemini_uwp_bridge
             // CompareExchange stores the new wrapper only while the field is still null. If two
             // threads race, the loser's wrapper is dropped and both return the one that was
             // stored, so every caller shares a single IDisposable view.
-            global::System.Threading.Interlocked.CompareExchange(ref this._lazy_global__System_IDisposable, new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject) this).NativeObject), null);
+            global::System.Threading.Interlocked.CompareExchange(ref this._lazy_global__System_IDisposable, (global::System.IDisposable)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject) this).NativeObject), null);
             return _lazy_global__System_IDisposable;
         }
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge_IBoundingBoxOverlayBridge()

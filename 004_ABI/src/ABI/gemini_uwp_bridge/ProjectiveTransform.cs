@@ -17,7 +17,7 @@ namespace ABI.gemini_uwp_bridge
         /// A null object maps to a null reference rather than a marshaler, so callers must handle
         /// null.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ProjectiveTransform obj) => obj is not null ? MarshalInspectable<gemini_uwp_bridge.ProjectiveTransform>.CreateMarshaler<IUnknownVftbl>(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.ProjectiveTransform).GetHelperType())) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ProjectiveTransform obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ProjectiveTransform>.CreateMarshaler<IUnknownVftbl>(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.ProjectiveTransform).GetHelperType())) : null;
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ProjectiveTransform obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.ProjectiveTransform).GetHelperType()));
         /// <summary>
         /// A null reference gives IntPtr.Zero, the ABI form of null.
@@ -33,12 +33,12 @@ namespace ABI.gemini_uwp_bridge
         /// Each element is marshaled through CreateMarshaler2, so every element holds its own
         /// reference until DisposeMarshalerArray runs.
         /// </summary>
-        public static unsafe MarshalInterfaceHelper<gemini_uwp_bridge.ProjectiveTransform>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.ProjectiveTransform[] array) => MarshalInterfaceHelper<gemini_uwp_bridge.ProjectiveTransform>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
+        public static unsafe MarshalInterfaceHelper<global::gemini_uwp_bridge.ProjectiveTransform>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.ProjectiveTransform[] array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.ProjectiveTransform>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::gemini_uwp_bridge.ProjectiveTransform>.GetAbiArray(box);
         public static global::gemini_uwp_bridge.ProjectiveTransform[] FromAbiArray(object box) => MarshalInterfaceHelper<global::gemini_uwp_bridge.ProjectiveTransform>.FromAbiArray(box, FromAbi);
-        public static unsafe (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.ProjectiveTransform[] array) => MarshalInterfaceHelper<gemini_uwp_bridge.ProjectiveTransform>.FromManagedArray(array, (o) => FromManaged(o));
+        public static unsafe (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.ProjectiveTransform[] array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.ProjectiveTransform>.FromManagedArray(array, (o) => FromManaged(o));
         public static void DisposeMarshaler(IObjectReference value) => MarshalInspectable<object>.DisposeMarshaler(value);
-        public static void DisposeMarshalerArray(MarshalInterfaceHelper<global::gemini_uwp_bridge.ProjectiveTransform>.MarshalerArray array) => MarshalInterfaceHelper<gemini_uwp_bridge.ProjectiveTransform>.DisposeMarshalerArray(array);
+        public static void DisposeMarshalerArray(MarshalInterfaceHelper<global::gemini_uwp_bridge.ProjectiveTransform>.MarshalerArray array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.ProjectiveTransform>.DisposeMarshalerArray(array);
         public static void DisposeAbi(IntPtr abi) => MarshalInspectable<object>.DisposeAbi(abi);
         /// <summary>
         /// Releases the elements of an array produced by FromManagedArray.

@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null object becomes a null reference, not a marshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecentBrushSizeChangedArgs obj) => obj is not null ? MarshalInspectable<gemini_uwp_bridge.RecentBrushSizeChangedArgs>.CreateMarshaler<IUnknownVftbl>(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.RecentBrushSizeChangedArgs).GetHelperType())) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecentBrushSizeChangedArgs obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.CreateMarshaler<IUnknownVftbl>(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.RecentBrushSizeChangedArgs).GetHelperType())) : null;
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RecentBrushSizeChangedArgs obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.RecentBrushSizeChangedArgs).GetHelperType()));
         /// <summary>
         /// A null reference yields IntPtr.Zero.
@@ -32,12 +32,12 @@ namespace ABI.gemini_uwp_bridge
         /// One marshaler is made per element; all of them must be released through
         /// DisposeMarshalerArray.
         /// </summary>
-        public static unsafe MarshalInterfaceHelper<gemini_uwp_bridge.RecentBrushSizeChangedArgs>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.RecentBrushSizeChangedArgs[] array) => MarshalInterfaceHelper<gemini_uwp_bridge.RecentBrushSizeChangedArgs>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
+        public static unsafe MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.RecentBrushSizeChangedArgs[] array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.GetAbiArray(box);
         public static global::gemini_uwp_bridge.RecentBrushSizeChangedArgs[] FromAbiArray(object box) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.FromAbiArray(box, FromAbi);
-        public static unsafe (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.RecentBrushSizeChangedArgs[] array) => MarshalInterfaceHelper<gemini_uwp_bridge.RecentBrushSizeChangedArgs>.FromManagedArray(array, (o) => FromManaged(o));
+        public static unsafe (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.RecentBrushSizeChangedArgs[] array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.FromManagedArray(array, (o) => FromManaged(o));
         public static void DisposeMarshaler(IObjectReference value) => MarshalInspectable<object>.DisposeMarshaler(value);
-        public static void DisposeMarshalerArray(MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.MarshalerArray array) => MarshalInterfaceHelper<gemini_uwp_bridge.RecentBrushSizeChangedArgs>.DisposeMarshalerArray(array);
+        public static void DisposeMarshalerArray(MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.MarshalerArray array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>.DisposeMarshalerArray(array);
         public static void DisposeAbi(IntPtr abi) => MarshalInspectable<object>.DisposeAbi(abi);
         /// <summary>
         /// Releases the element references in a boxed array from FromManagedArray.

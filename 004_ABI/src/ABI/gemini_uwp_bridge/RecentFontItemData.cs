@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null object yields a null reference instead of a marshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecentFontItemData obj) => obj is not null ? MarshalInspectable<gemini_uwp_bridge.RecentFontItemData>.CreateMarshaler<IUnknownVftbl>(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.RecentFontItemData).GetHelperType())) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecentFontItemData obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.RecentFontItemData>.CreateMarshaler<IUnknownVftbl>(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.RecentFontItemData).GetHelperType())) : null;
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RecentFontItemData obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::ABI.gemini_uwp_bridge.RecentFontItemData).GetHelperType()));
         /// <summary>
         /// A null reference maps to IntPtr.Zero.
@@ -31,12 +31,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Every element gets its own marshaler, which DisposeMarshalerArray must release.
         /// </summary>
-        public static unsafe MarshalInterfaceHelper<gemini_uwp_bridge.RecentFontItemData>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.RecentFontItemData[] array) => MarshalInterfaceHelper<gemini_uwp_bridge.RecentFontItemData>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
+        public static unsafe MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentFontItemData>.MarshalerArray CreateMarshalerArray(global::gemini_uwp_bridge.RecentFontItemData[] array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentFontItemData>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentFontItemData>.GetAbiArray(box);
         public static global::gemini_uwp_bridge.RecentFontItemData[] FromAbiArray(object box) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentFontItemData>.FromAbiArray(box, FromAbi);
-        public static unsafe (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.RecentFontItemData[] array) => MarshalInterfaceHelper<gemini_uwp_bridge.RecentFontItemData>.FromManagedArray(array, (o) => FromManaged(o));
+        public static unsafe (int length, IntPtr data) FromManagedArray(global::gemini_uwp_bridge.RecentFontItemData[] array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentFontItemData>.FromManagedArray(array, (o) => FromManaged(o));
         public static void DisposeMarshaler(IObjectReference value) => MarshalInspectable<object>.DisposeMarshaler(value);
-        public static void DisposeMarshalerArray(MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentFontItemData>.MarshalerArray array) => MarshalInterfaceHelper<gemini_uwp_bridge.RecentFontItemData>.DisposeMarshalerArray(array);
+        public static void DisposeMarshalerArray(MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentFontItemData>.MarshalerArray array) => MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentFontItemData>.DisposeMarshalerArray(array);
         public static void DisposeAbi(IntPtr abi) => MarshalInspectable<object>.DisposeAbi(abi);
         /// <summary>
         /// Releases the element references held by a boxed array from FromManagedArray.

@@ -345,6 +345,6 @@ namespace ABI.gemini_uwp_bridge
         /// Releases the elements of an array produced for the ABI; it must not be mixed with
         /// DisposeMarshalerArray for the same array.
         /// </summary>
-        public static unsafe void DisposeAbiArray(object box) => MarshalInspectable<global::gemini_uwp_bridge.CloudUtilitiesBridge>.DisposeAbiArray(box);
+        public static unsafe void DisposeAbiArray(object box) => MarshalInterfaceHelper<global::gemini_uwp_bridge.CloudUtilitiesBridge>.DisposeAbiArray(box);
     }
 }

@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -124,7 +124,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilConstrainedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -201,7 +201,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilDrawingModeChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -278,7 +278,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilEditOptionsVisibilityHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -355,7 +355,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilPerspectiveTransformChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -432,7 +432,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilProjectionChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -509,7 +509,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilScaleFromCenterHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -586,7 +586,7 @@ namespace ABI.gemini_uwp_bridge
                 Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilTransformLimitReachedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
