@@ -197,6 +197,22 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IBatchDocumentCommandProgressBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::System.Collections.Generic.IList<int> assetIndices)
+            {
+                global::WinRT.ObjectReferenceValue __assetIndices = default;
+                nint __retval = default;
+                try
+                {
+                    __assetIndices = global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<int>>.CreateMarshaler2(assetIndices);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __assetIndices.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __assetIndices.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

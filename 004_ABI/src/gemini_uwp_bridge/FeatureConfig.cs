@@ -136,6 +136,28 @@ namespace gemini_uwp_bridge
         // Statics and constructors
         internal sealed partial class ___IFeatureConfigFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::System.Collections.Generic.IDictionary<DeviceCharacteristic, FeatureLevel> FeatureLevels, string Name, string Description, FeatureLevel ShowInExperimentalLevel, bool isFeatureAvailable)
+            {
+                global::WinRT.ObjectReferenceValue __FeatureLevels = default;
+                nint __Name = default;
+                nint __Description = default;
+                nint __retval = default;
+                try
+                {
+                    __FeatureLevels = global::WinRT.MarshalInterface<global::System.Collections.Generic.IDictionary<DeviceCharacteristic, FeatureLevel>>.CreateMarshaler2(FeatureLevels);
+                    __Name = global::WinRT.MarshalString.FromManaged(Name);
+                    __Description = global::WinRT.MarshalString.FromManaged(Description);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint, global::gemini_uwp_bridge.FeatureLevel, byte, nint*, int>**)__this)[6](__this, __FeatureLevels.GetAbi(), __Name, __Description, ShowInExperimentalLevel, (byte)(isFeatureAvailable ? 1 : 0), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __FeatureLevels.Dispose();
+                    global::WinRT.MarshalString.DisposeAbi(__Name);
+                    global::WinRT.MarshalString.DisposeAbi(__Description);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
