@@ -40,7 +40,7 @@ namespace gemini_uwp_bridge
             }
             // Registration happens only after _inner is set, because ThisPtr reads it.
             global::WinRT.ComWrappersSupport.RegisterObjectForInterface((object)this, ThisPtr);
-            global::WinRT.ComWrappersHelper.Init(_inner, noQI: false);
+            global::WinRT.ComWrappersHelper.Init(_inner, false);
         }
         /// <summary>
         /// This overload also sends pressure p and tilt alt and azi. Otherwise it follows the same
@@ -58,7 +58,7 @@ namespace gemini_uwp_bridge
                 global::WinRT.MarshalInspectable<object>.DisposeAbi(instancePtr);
             }
             global::WinRT.ComWrappersSupport.RegisterObjectForInterface((object)this, ThisPtr);
-            global::WinRT.ComWrappersHelper.Init(_inner, noQI: false);
+            global::WinRT.ComWrappersHelper.Init(_inner, false);
         }
         public static StrokeSampleBridge FromAbi(nint ptr)
         {
@@ -131,6 +131,32 @@ namespace gemini_uwp_bridge
 
         internal sealed unsafe partial class ___IStrokeSampleBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(double t, float xPos, float yPos, float v, float rV)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, float, float, float, float, nint*, int>**)__this)[6](__this, t, xPos, yPos, v, rV, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
+            public unsafe nint CreateInstance(double t, float xPos, float yPos, float v, float rV, float p, float alt, float azi)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, float, float, float, float, float, float, float, nint*, int>**)__this)[7](__this, t, xPos, yPos, v, rV, p, alt, azi, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IStrokeSampleBridgeFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
