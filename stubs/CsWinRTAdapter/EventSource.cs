@@ -89,19 +89,41 @@ namespace WinRT
             {
             }
 
-            /// <summary>A TDelegate whose every call goes to the handlers subscribed at that moment.</summary>
+            /// <summary>
+            /// A TDelegate whose every call goes to the handlers subscribed at that moment; their
+            /// out values and return value go back to the caller.
+            /// </summary>
             protected override Delegate GetEventInvoke()
             {
                 var invoke = typeof(TDelegate).GetMethod("Invoke");
-                var args = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
-                var boxed = Expression.NewArrayInit(typeof(object), args.Select(a => Expression.Convert(a, typeof(object))));
-                var call = invoke.ReturnType == typeof(void)
-                    ? (Expression)Expression.Call(Expression.Constant(this), nameof(Forward), new[] { typeof(object) }, boxed)
-                    : Expression.Call(Expression.Constant(this), nameof(Forward), new[] { invoke.ReturnType }, boxed);
-                return Expression.Lambda<TDelegate>(call, args).Compile();
+                var parameters = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+                var args = Expression.Variable(typeof(object[]), "args");
+                var resultType = invoke.ReturnType == typeof(void) ? typeof(object) : invoke.ReturnType;
+                var result = Expression.Variable(resultType, "result");
+                var body = new System.Collections.Generic.List<Expression>
+                {
+                    Expression.Assign(args, Expression.NewArrayInit(typeof(object), parameters.Select(p => Expression.Convert(p, typeof(object))))),
+                    Expression.Assign(result, Expression.Call(Expression.Constant(this), nameof(Forward), new[] { resultType }, args)),
+                };
+                body.AddRange(parameters.Where(p => p.IsByRef).Select(p =>
+                    Expression.Assign(p, Expression.Convert(Expression.ArrayIndex(args, Expression.Constant(Array.IndexOf(parameters, p))), p.Type))));
+                if (invoke.ReturnType != typeof(void)) body.Add(result);
+                return Expression.Lambda<TDelegate>(Expression.Block(invoke.ReturnType, new[] { args, result }, body), parameters).Compile();
             }
 
-            private TResult Forward<TResult>(object[] args) => del?.DynamicInvoke(args) is TResult result ? result : default;
+            private TResult Forward<TResult>(object[] args)
+            {
+                try
+                {
+                    return del?.DynamicInvoke(args) is TResult result ? result : default;
+                }
+                catch (System.Reflection.TargetInvocationException e) when (e.InnerException is not null)
+                {
+                    // The handler's own exception, not the reflection wrapper, becomes the HRESULT.
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(e.InnerException);
+                    throw;
+                }
+            }
         }
     }
 }
