@@ -53,7 +53,7 @@ namespace gemini_uwp_bridge
         /// Wraps a reference that already exists by querying it for the pin interface. Unlike the
         /// public constructor, this path creates nothing new and does not register the wrapper.
         /// </summary>
-        internal AnnotationPin(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new Guid(wt.csy()));
+        internal AnnotationPin(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnnotationPinPublicNonVirtuals);
 
         /// <summary>
         /// Equality is identity of the native object pointer, not of managed references or pin

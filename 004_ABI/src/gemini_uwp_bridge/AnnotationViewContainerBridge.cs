@@ -38,7 +38,7 @@ namespace gemini_uwp_bridge
         /// cached. As in the other lazy members, a concurrent caller that loses the race uses the
         /// stored reference.
         /// </summary>
-        private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals() => global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(wt.dhm())), null) ?? ___objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals;
+        private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals() => global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnnotationViewContainerBridgeProtectedNonVirtuals), null) ?? ___objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IAnnotationViewContainerBridgeProtectedNonVirtuals();
         private __IAnnotationViewContainerBridgePublicNonVirtuals _default => null;
 
@@ -71,7 +71,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing reference by querying it for the container interface. Nothing is
         /// activated and the wrapper is not registered.
         /// </summary>
-        internal AnnotationViewContainerBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new Guid(wt.csz()));
+        internal AnnotationViewContainerBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnnotationViewContainerBridgePublicNonVirtuals);
 
         /// <summary>
         /// Two containers are equal only when they point at the same native object. Null counts as

@@ -83,7 +83,7 @@ namespace gemini_uwp_bridge
         /// Queries the given reference for this class's default interface. The wrapper always works
         /// through that interface.
         /// </summary>
-        internal AppDataConstantsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.AppDataConstantsBridge.IID);
+        internal AppDataConstantsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAppDataConstantsBridgePublicNonVirtuals);
         /// <summary>
         /// Two wrappers are equal when they hold the same native pointer. A null wrapper counts as
         /// a zero pointer, so two nulls are equal and null never equals a live instance.

@@ -42,7 +42,7 @@ namespace gemini_uwp_bridge
             // here all return the same object. A reference built by a losing thread is simply
             // dropped. It must never replace the stored one, or callers could end up holding
             // different references for the same interface.
-            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IAppSettingsBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(InterfaceIids.ProtectedNonVirtualsIid())), null);
+            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IAppSettingsBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAppSettingsBridgeProtectedNonVirtuals), null);
             // Returns the field rather than the local result of As, so the caller always gets the
             // reference that won the race.
             return ___objRef_global__gemini_uwp_bridge___IAppSettingsBridgeProtectedNonVirtuals;
@@ -68,7 +68,7 @@ namespace gemini_uwp_bridge
             // Same first-wins publication as the instance case, applied to the activation
             // factory's statics interface. Every static member below goes through this one shared
             // reference.
-            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IAppSettingsBridgeStatics, global::WinRT.ActivationFactory<AppSettingsBridge>.As(new global::System.Guid(InterfaceIids.StaticsIid())), null);
+            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IAppSettingsBridgeStatics, global::WinRT.ActivationFactory<AppSettingsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAppSettingsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IAppSettingsBridgeStatics;
         }
         /// <summary>
@@ -255,7 +255,7 @@ namespace gemini_uwp_bridge
         /// Queries the default interface at construction, so an object that lacks it fails here,
         /// not on a later call.
         /// </summary>
-        internal AppSettingsBridge(WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(InterfaceIids.DefaultInterfaceIid()));
+        internal AppSettingsBridge(WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAppSettingsBridgePublicNonVirtuals);
         /// <summary>
         /// Identity is native identity: two wrappers are equal when they point at the same COM
         /// interface pointer. Two nulls compare equal because both sides fall back to zero.

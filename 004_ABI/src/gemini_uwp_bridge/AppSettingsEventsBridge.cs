@@ -42,7 +42,7 @@ namespace gemini_uwp_bridge
         {
             // Several threads may race here; CompareExchange keeps the first stored reference and
             // the return reads the field, so every caller sees the same winner.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IAppSettingsEventsBridgeStatics, global::WinRT.ActivationFactory<AppSettingsEventsBridge>.As(new Guid(InterfaceIids.AppSettingsEventsBridgeStatics())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IAppSettingsEventsBridgeStatics, global::WinRT.ActivationFactory<AppSettingsEventsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAppSettingsEventsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IAppSettingsEventsBridgeStatics;
         }
 
@@ -67,7 +67,7 @@ namespace gemini_uwp_bridge
             return global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.AppSettingsEventsBridge>.FromAbi(thisPtr);
         }
 
-        internal AppSettingsEventsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new Guid(InterfaceIids.AppSettingsEventsBridgePublicNonVirtuals()));
+        internal AppSettingsEventsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAppSettingsEventsBridgePublicNonVirtuals);
         /// <summary>
         /// Equality is native identity: two wrappers are equal when they hold the same pointer, and
         /// null compares as a zero pointer, so null equals null.

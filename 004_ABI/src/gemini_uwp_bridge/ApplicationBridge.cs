@@ -24,7 +24,7 @@ namespace gemini_uwp_bridge
         {
             // CompareExchange keeps the first reference stored if two threads race, and the return
             // reads the field so all callers share it.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IApplicationBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIids.ApplicationBridgeProtectedNonVirtuals())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IApplicationBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IApplicationBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IApplicationBridgeProtectedNonVirtuals;
         }
 
@@ -38,7 +38,7 @@ namespace gemini_uwp_bridge
         {
             // The statics interface comes from the activation factory once per process; later
             // calls reuse the cached reference.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IApplicationBridgeStatics, global::WinRT.ActivationFactory<ApplicationBridge>.As(new Guid(InterfaceIids.ApplicationBridgeStatics())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IApplicationBridgeStatics, global::WinRT.ActivationFactory<ApplicationBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IApplicationBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IApplicationBridgeStatics;
         }
 
@@ -154,7 +154,7 @@ namespace gemini_uwp_bridge
         /// Used when wrapping an existing native object; it queries the public interface and throws
         /// if the object does not implement it.
         /// </summary>
-        internal ApplicationBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new Guid(InterfaceIids.ApplicationBridgePublicNonVirtuals()));
+        internal ApplicationBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IApplicationBridgePublicNonVirtuals);
         /// <summary>
         /// Equality compares native pointers, so two wrappers for the same engine object are equal
         /// and null equals null.

@@ -66,7 +66,7 @@ namespace gemini_uwp_bridge
             // result be kept.
             global::System.Threading.Interlocked.CompareExchange(
                 ref ___objRef_global__gemini_uwp_bridge___IArchivedViewBridgeProtectedNonVirtuals,
-                ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIids.ArchivedViewBridgeProtectedNonVirtuals())),
+                ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IArchivedViewBridgeProtectedNonVirtuals),
                 null);
             return ___objRef_global__gemini_uwp_bridge___IArchivedViewBridgeProtectedNonVirtuals;
         }
@@ -80,7 +80,7 @@ namespace gemini_uwp_bridge
             // but for the protected virtuals IID.
             global::System.Threading.Interlocked.CompareExchange(
                 ref ___objRef_global__gemini_uwp_bridge___IArchivedViewBridgeProtectedVirtuals,
-                ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIids.ArchivedViewBridgeProtectedVirtuals())),
+                ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IArchivedViewBridgeProtectedVirtuals),
                 null);
             return ___objRef_global__gemini_uwp_bridge___IArchivedViewBridgeProtectedVirtuals;
         }
@@ -120,7 +120,7 @@ namespace gemini_uwp_bridge
         {
             // Throws if the native object does not implement the default interface, so _inner is
             // never left holding some other interface.
-            _inner = objRef.As(new Guid(InterfaceIids.ArchivedViewBridgeDefault()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IArchivedViewBridgePublicNonVirtuals);
         }
 
         /// <summary>

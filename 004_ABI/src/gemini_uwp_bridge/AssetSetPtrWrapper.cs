@@ -60,7 +60,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal AssetSetPtrWrapper(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new Guid(InterfaceIids.AssetSetPtrWrapperDefault()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAssetSetPtrWrapperPublicNonVirtuals);
         }
 
         /// <summary>

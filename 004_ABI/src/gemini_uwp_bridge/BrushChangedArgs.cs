@@ -60,7 +60,7 @@ namespace gemini_uwp_bridge
         internal BrushChangedArgs(global::WinRT.IObjectReference objRef)
         {
             {
-                _inner = objRef.As(new global::System.Guid(BridgeInterfaceIIDs.BrushChangedArgsPublicNonVirtualsIID()));
+                _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushChangedArgsPublicNonVirtuals);
             }
         }
         public static bool operator ==(BrushChangedArgs x, BrushChangedArgs y) => (x?.ThisPtr ?? global::System.IntPtr.Zero) == (y?.ThisPtr ?? global::System.IntPtr.Zero);

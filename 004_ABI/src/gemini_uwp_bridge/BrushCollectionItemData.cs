@@ -44,7 +44,7 @@ namespace gemini_uwp_bridge
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushCollectionItemDataPublicNonVirtuals => _inner; // Non-generic fast API access due to having only non-generic overloads
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IBrushCollectionItemDataProtectedVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushCollectionItemDataProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(BridgeInterfaceIIDs.BrushCollectionItemDataProtectedVirtualsIID())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushCollectionItemDataProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionItemDataProtectedVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IBrushCollectionItemDataProtectedVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushCollectionItemDataProtectedVirtuals => ___objRef_global__gemini_uwp_bridge___IBrushCollectionItemDataProtectedVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IBrushCollectionItemDataProtectedVirtuals(); // Non-generic fast API access due to having only non-generic overloads
@@ -60,7 +60,7 @@ namespace gemini_uwp_bridge
         internal BrushCollectionItemData(global::WinRT.IObjectReference objRef)
         {
             {
-                _inner = objRef.As(new global::System.Guid(BridgeInterfaceIIDs.BrushCollectionItemDataPublicNonVirtualsIID()));
+                _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionItemDataPublicNonVirtuals);
             }
         }
         public static bool operator ==(BrushCollectionItemData x, BrushCollectionItemData y) => (x?.ThisPtr ?? global::System.IntPtr.Zero) == (y?.ThisPtr ?? global::System.IntPtr.Zero);

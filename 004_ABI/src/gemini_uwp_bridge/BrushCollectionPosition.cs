@@ -53,7 +53,7 @@ namespace gemini_uwp_bridge
         public static I As<I>() => global::WinRT.ActivationFactory<global::gemini_uwp_bridge.BrushCollectionPosition>.AsInterface<I>();
         private static global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.BrushCollectionPosition>.As(new global::System.Guid(BridgeInterfaceIIDs.BrushCollectionPositionStaticsIID())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.BrushCollectionPosition>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionPositionStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics => ___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics ?? Make___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics(); // Non-generic fast API access due to having only non-generic overloads
@@ -72,7 +72,7 @@ namespace gemini_uwp_bridge
         internal BrushCollectionPosition(global::WinRT.IObjectReference objRef)
         {
             {
-                _inner = objRef.As(new global::System.Guid(BridgeInterfaceIIDs.BrushCollectionPositionPublicNonVirtualsIID()));
+                _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionPositionPublicNonVirtuals);
             }
         }
         public static bool operator ==(BrushCollectionPosition x, BrushCollectionPosition y) => (x?.ThisPtr ?? global::System.IntPtr.Zero) == (y?.ThisPtr ?? global::System.IntPtr.Zero);

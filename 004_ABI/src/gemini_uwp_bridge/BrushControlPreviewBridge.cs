@@ -72,7 +72,7 @@ namespace gemini_uwp_bridge
             // Objects built from an existing reference keep only an IUnknown view of it. They skip
             // the registration done in the public constructor, so identity tracking is left to the
             // caller that marshals the reference.
-            _inner = objRef.As(global::WinRT.Interop.IUnknownVftbl.IID_PPV);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushControlPreviewBridgePublicNonVirtuals);
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace gemini_uwp_bridge
         {
             // Stores only if the field is still null. Racing threads may each create a reference,
             // but all of them return the one that won.
-            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushPositionStatics, global::WinRT.ActivationFactory<BrushPosition>.As(new Guid(global::ABI.gemini_uwp_bridge.__IBrushPositionStaticsMethods.IID)), null);
+            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushPositionStatics, global::WinRT.ActivationFactory<BrushPosition>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushPositionStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IBrushPositionStatics;
         }public static global::gemini_uwp_bridge.BrushPosition NullPosition() => global::ABI.gemini_uwp_bridge.__IBrushPositionStaticsMethods.NullPosition(_objRef_global__gemini_uwp_bridge___IBrushPositionStatics);
 
@@ -89,7 +89,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal BrushPosition(WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new Guid(ABI.gemini_uwp_bridge.IBrushPositionMethods.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushPositionPublicNonVirtuals);
         }
 
         /// <summary>

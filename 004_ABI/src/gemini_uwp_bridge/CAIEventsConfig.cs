@@ -51,7 +51,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object through the interface id, without the registration the
         /// public constructor performs.
         /// </summary>
-        internal CAIEventsConfig(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(wy.cuv()));
+        internal CAIEventsConfig(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICAIEventsConfigPublicNonVirtuals);
 
         /// <summary>
         /// Null compares as pointer 0, so two nulls are equal and null never matches a live object.

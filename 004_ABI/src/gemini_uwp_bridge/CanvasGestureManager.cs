@@ -48,7 +48,7 @@ namespace gemini_uwp_bridge
         internal CanvasGestureManager(WinRT.IObjectReference objRef)
         {
             // The interface query must succeed, otherwise no usable _inner exists.
-            _inner = objRef.As(new Guid(ABI.gemini_uwp_bridge.ICanvasGestureManagerMethods.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICanvasGestureManagerPublicNonVirtuals);
         }
 
         /// <summary>

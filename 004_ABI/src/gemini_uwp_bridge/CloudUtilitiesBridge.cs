@@ -62,7 +62,7 @@ namespace gemini_uwp_bridge
         {
             // Stores only if the field is still null, so racing threads all return the same
             // statics reference.
-            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgeStatics, global::WinRT.ActivationFactory<CloudUtilitiesBridge>.As(new Guid(global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgeStaticsMethods.IID)), null);
+            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgeStatics, global::WinRT.ActivationFactory<CloudUtilitiesBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICloudUtilitiesBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgeStatics;
         }public static global::gemini_uwp_bridge.CloudUtilitiesBridge Instance => global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgeStaticsMethods.get_Instance(_objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgeStatics);
         public static global::gemini_uwp_bridge.CloudUtilitiesBridge FromAbi(nint thisPtr)
@@ -77,7 +77,7 @@ namespace gemini_uwp_bridge
         internal CloudUtilitiesBridge(WinRT.IObjectReference objRef)
         {
             // The interface query must succeed, otherwise no usable _inner exists.
-            _inner = objRef.As(new Guid(ABI.gemini_uwp_bridge.ICloudUtilitiesBridgeMethods.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICloudUtilitiesBridgePublicNonVirtuals);
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace gemini_uwp_bridge
         /// is stored, and every caller returns the stored reference, so the interface is queried
         /// lazily and cached once.
         /// </summary>
-        private WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeProtectedNonVirtuals()         {             System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeProtectedNonVirtuals, ((WinRT.IWinRTObject)this).NativeObject.As<WinRT.Interop.IUnknownVftbl>(new global::System.Guid(BridgeInterfaceIds.ICoachingContextBridgeProtectedNonVirtuals())), null); return ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeProtectedNonVirtuals; }
+        private WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeProtectedNonVirtuals()         {             System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeProtectedNonVirtuals, ((WinRT.IWinRTObject)this).NativeObject.As<WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICoachingContextBridgeProtectedNonVirtuals), null); return ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeProtectedNonVirtuals; }
 
         private __ICoachingContextBridgePublicNonVirtuals _default => null;
         /// <summary>
@@ -49,7 +49,7 @@ namespace gemini_uwp_bridge
         /// The statics interface is taken from the activation factory, not from an instance, and
         /// cached once across threads the same way.
         /// </summary>
-        private static WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics()         {             System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics, global::WinRT.ActivationFactory<CoachingContextBridge>.As(new global::System.Guid(BridgeInterfaceIds.ICoachingContextBridgeStatics())), null); return ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics; }
+        private static WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics()         {             System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics, global::WinRT.ActivationFactory<CoachingContextBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICoachingContextBridgeStatics), null); return ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics; }
 
         private static WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics => ___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics ?? Make___objRef_global__gemini_uwp_bridge___ICoachingContextBridgeStatics();
 
@@ -65,7 +65,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.CoachingContextBridge FromAbi(IntPtr thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.CoachingContextBridge>.FromAbi(thisPtr);
 
-        internal CoachingContextBridge(WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(BridgeInterfaceIds.ICoachingContextBridgePublicNonVirtuals()));
+        internal CoachingContextBridge(WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICoachingContextBridgePublicNonVirtuals);
 
         /// <summary>
         /// Null on either side compares as the zero pointer, so two nulls are equal and null never

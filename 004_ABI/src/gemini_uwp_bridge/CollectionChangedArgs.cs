@@ -50,7 +50,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.CollectionChangedArgs FromAbi(IntPtr thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.CollectionChangedArgs>.FromAbi(thisPtr);
 
-        internal CollectionChangedArgs(WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(BridgeInterfaceIds.ICollectionChangedArgsPublicNonVirtuals()));
+        internal CollectionChangedArgs(WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICollectionChangedArgsPublicNonVirtuals);
 
         public static bool operator ==(CollectionChangedArgs x, CollectionChangedArgs y) => (x?.ThisPtr ?? IntPtr.Zero) == (y?.ThisPtr ?? IntPtr.Zero);
         public static bool operator !=(CollectionChangedArgs x, CollectionChangedArgs y) => !(x == y);

@@ -41,7 +41,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.ColorChangeArgs FromAbi(IntPtr thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ColorChangeArgs>.FromAbi(thisPtr);
 
-        internal ColorChangeArgs(WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(BridgeInterfaceIds.IColorChangeArgsPublicNonVirtuals()));
+        internal ColorChangeArgs(WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorChangeArgsPublicNonVirtuals);
 
         public static bool operator ==(ColorChangeArgs x, ColorChangeArgs y) => (x?.ThisPtr ?? IntPtr.Zero) == (y?.ThisPtr ?? IntPtr.Zero);
         public static bool operator !=(ColorChangeArgs x, ColorChangeArgs y) => !(x == y);

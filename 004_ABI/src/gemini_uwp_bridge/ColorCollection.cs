@@ -33,7 +33,7 @@ namespace gemini_uwp_bridge
         /// <summary>
         /// The reference is narrowed to the public interface that all members below call through.
         /// </summary>
-        internal ColorCollection(WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(BridgeInterfaceIds.IColorCollectionPublicNonVirtuals()));
+        internal ColorCollection(WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorCollectionPublicNonVirtuals);
 
         public static bool operator ==(ColorCollection x, ColorCollection y) => (x?.ThisPtr ?? IntPtr.Zero) == (y?.ThisPtr ?? IntPtr.Zero);
         public static bool operator !=(ColorCollection x, ColorCollection y) => !(x == y);

@@ -135,7 +135,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal ColorCollectionPosition(global::WinRT.IObjectReference objRef) : base()
         {
-            _inner = objRef.As(new(wt.cvq()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorCollectionPositionPublicNonVirtuals);
         }
 
         /// <summary>Returns a value indicating whether two instances represent the same native object.</summary>

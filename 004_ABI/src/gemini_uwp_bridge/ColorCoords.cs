@@ -111,7 +111,7 @@ namespace gemini_uwp_bridge
         {
             // A racing thread's extra factory reference is dropped, and only the first one stored
             // is ever returned.
-            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IColorCoordsStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.ColorCoords>.As(new global::System.Guid(wt.dih())), null);
+            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IColorCoordsStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.ColorCoords>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorCoordsStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IColorCoordsStatics;
         }
 
@@ -156,7 +156,7 @@ namespace gemini_uwp_bridge
         {
             // Wraps an existing native object by querying its default interface, with no new
             // activation.
-            _inner = objRef.As(new(wt.cvr()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorCoordsPublicNonVirtuals);
         }
 
         /// <summary>Returns a value indicating whether two instances represent the same native object.</summary>

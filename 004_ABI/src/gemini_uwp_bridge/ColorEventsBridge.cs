@@ -46,7 +46,7 @@ namespace gemini_uwp_bridge
         {
             // If two threads race, only the first factory reference is kept, so every report uses
             // the same one.
-            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IColorEventsBridgeStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.ColorEventsBridge>.As(new global::System.Guid(wt.dii())), null);
+            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IColorEventsBridgeStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.ColorEventsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorEventsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IColorEventsBridgeStatics;
         }
 
@@ -188,7 +188,7 @@ namespace gemini_uwp_bridge
         internal ColorEventsBridge(global::WinRT.IObjectReference objRef) : base()
         {
             // Wraps an existing native object by querying its default interface.
-            _inner = objRef.As(new(wt.cvs()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorEventsBridgePublicNonVirtuals);
         }
 
         /// <summary>Returns a value indicating whether two instances represent the same native object.</summary>

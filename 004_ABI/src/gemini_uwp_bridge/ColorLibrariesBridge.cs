@@ -32,7 +32,7 @@ namespace gemini_uwp_bridge
             // reference only while the static field is still null, so when threads race, every
             // caller reads back the same winner. A losing reference is never stored and is not
             // reused.
-            Interlocked.CompareExchange(ref global::gemini_uwp_bridge.ColorLibrariesBridge.___objRef_global__gemini_uwp_bridge___IColorLibrariesBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(IidStrings.ProtectedNonVirtuals())), null);
+            Interlocked.CompareExchange(ref global::gemini_uwp_bridge.ColorLibrariesBridge.___objRef_global__gemini_uwp_bridge___IColorLibrariesBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorLibrariesBridgeProtectedNonVirtuals), null);
             return global::gemini_uwp_bridge.ColorLibrariesBridge.___objRef_global__gemini_uwp_bridge___IColorLibrariesBridgeProtectedNonVirtuals;
         }
 
@@ -66,7 +66,7 @@ namespace gemini_uwp_bridge
             // Same publish-once pattern for the statics interface; the activation factory is
             // queried only until one reference lands in the static field, and all three static
             // methods share it afterwards.
-            Interlocked.CompareExchange(ref global::gemini_uwp_bridge.ColorLibrariesBridge.___objRef_global__gemini_uwp_bridge___IColorLibrariesBridgeStatics, ActivationFactory<global::gemini_uwp_bridge.ColorLibrariesBridge>.As(new Guid(IidStrings.Statics())), null);
+            Interlocked.CompareExchange(ref global::gemini_uwp_bridge.ColorLibrariesBridge.___objRef_global__gemini_uwp_bridge___IColorLibrariesBridgeStatics, ActivationFactory<global::gemini_uwp_bridge.ColorLibrariesBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorLibrariesBridgeStatics), null);
             return global::gemini_uwp_bridge.ColorLibrariesBridge.___objRef_global__gemini_uwp_bridge___IColorLibrariesBridgeStatics;
         }
 
@@ -98,7 +98,7 @@ namespace gemini_uwp_bridge
         /// A constructor that allows creating a ColorLibrariesBridge over an existing native object
         /// </summary>
         /// <param name='objRef'>The object reference for the native COM object.</param>
-        internal ColorLibrariesBridge(IObjectReference objRef) => _inner = objRef.As(new Guid(IidStrings.DefaultInterface()));
+        internal ColorLibrariesBridge(IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorLibrariesBridgePublicNonVirtuals);
 
         /// <summary>
         /// Equality compares native pointers rather than wrapper instances, so two wrappers over

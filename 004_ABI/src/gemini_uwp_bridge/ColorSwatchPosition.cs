@@ -55,7 +55,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native reference, narrowed to this class's own interface; the other
         /// constructor goes through the factory and registration instead.
         /// </summary>
-        internal ColorSwatchPosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.ColorSwatchPosition.IID));
+        internal ColorSwatchPosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorSwatchPositionPublicNonVirtuals);
         /// <summary>
         /// Equality compares native pointers, not index values: two wrappers with the same indices
         /// but separate native objects are unequal, and null equals only null.

@@ -31,7 +31,7 @@ namespace gemini_uwp_bridge
         /// This is the only constructor, so a ColorTheme always wraps a native reference that
         /// already exists, narrowed to the class's own interface.
         /// </summary>
-        internal ColorTheme(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.ColorTheme.IID));
+        internal ColorTheme(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorThemePublicNonVirtuals);
         /// <summary>
         /// Two themes are equal only when they wrap the same native pointer; the same name or
         /// identifier is not enough. Null equals only null.

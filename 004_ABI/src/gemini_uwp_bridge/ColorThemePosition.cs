@@ -53,7 +53,7 @@ namespace gemini_uwp_bridge
         /// Used for native references that already exist; it skips the factory and the registration
         /// step of the public constructor.
         /// </summary>
-        internal ColorThemePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.ColorThemePosition.IID));
+        internal ColorThemePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorThemePositionPublicNonVirtuals);
         /// <summary>
         /// Compares native pointers, so two positions holding equal indices are still unequal
         /// unless they share one native object.

@@ -27,7 +27,7 @@ namespace gemini_uwp_bridge
             // Several threads may race here; CompareExchange keeps the first reference stored, and
             // every caller reads back that stored one, so all callers share a single interface
             // reference.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge_IColorData, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new System.Guid(InterfaceIds.ColorData())), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge_IColorData, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.IColorData), null);
             return ___objRef_global__gemini_uwp_bridge_IColorData;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge_IColorData => ___objRef_global__gemini_uwp_bridge_IColorData ?? Make___objRef_global__gemini_uwp_bridge_IColorData();
@@ -50,7 +50,7 @@ namespace gemini_uwp_bridge
         {
             // The statics interface is fetched once per process from the activation factory;
             // losing racers discard their reference and return the stored winner.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IColorValueBridgeStatics, global::WinRT.ActivationFactory<ColorValueBridge>.As(new System.Guid(InterfaceIds.ColorValueBridgeStatics())), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IColorValueBridgeStatics, global::WinRT.ActivationFactory<ColorValueBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorValueBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IColorValueBridgeStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IColorValueBridgeStatics => ___objRef_global__gemini_uwp_bridge___IColorValueBridgeStatics ?? Make___objRef_global__gemini_uwp_bridge___IColorValueBridgeStatics();
@@ -65,7 +65,7 @@ namespace gemini_uwp_bridge
         /// the managed side.
         /// </summary>
         public static global::gemini_uwp_bridge.ColorValueBridge FromAbi(nint thisPtr) => thisPtr == System.IntPtr.Zero ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ColorValueBridge>.FromAbi(thisPtr);
-        internal ColorValueBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new System.Guid(InterfaceIds.ColorValueBridgeDefault()));
+        internal ColorValueBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorValueBridgePublicNonVirtuals);
         /// <summary>
         /// Equality is native identity, not color value: two wrappers are equal only when they
         /// share the same native pointer. Two null operands both compare as zero and are equal.

@@ -35,7 +35,7 @@ namespace gemini_uwp_bridge
         {
             // The protected interface is queried only on first use. Concurrent first calls may
             // each query, but only one reference is kept.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new System.Guid(InterfaceIds.DebounceBlockBridgeProtectedNonVirtuals())), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDebounceBlockBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals();
@@ -64,7 +64,7 @@ namespace gemini_uwp_bridge
             global::WinRT.ComWrappersHelper.Init(_inner, false);
         }
         public static global::gemini_uwp_bridge.DebounceBlockBridge FromAbi(nint thisPtr) => thisPtr == System.IntPtr.Zero ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DebounceBlockBridge>.FromAbi(thisPtr);
-        internal DebounceBlockBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new System.Guid(InterfaceIds.DebounceBlockBridgeDefault()));
+        internal DebounceBlockBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDebounceBlockBridgePublicNonVirtuals);
         /// <summary>
         /// Equality is native identity: two wrappers are equal only when they share the same native
         /// pointer, and null equals null.

@@ -24,7 +24,7 @@ namespace gemini_uwp_bridge
             // Lazily creates the protected-interface reference; CompareExchange publishes only the
             // first one created, so when two threads race here both return the same stored
             // reference and the loser's extra QueryInterface result is simply dropped.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IDocumentSymmetryBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new System.Guid(BridgeInterfaceIds.ProtectedNonVirtuals())), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IDocumentSymmetryBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDocumentSymmetryBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IDocumentSymmetryBridgeProtectedNonVirtuals;
         }
         /// <summary>
@@ -51,7 +51,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the incoming reference to the public non-virtuals interface; every method
             // and event below calls through this one reference.
-            _inner = objRef.As(new global::System.Guid(BridgeInterfaceIds.PublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDocumentSymmetryBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Equality is identity of the underlying native pointer, so two wrappers around the same

@@ -72,7 +72,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         private static global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IErrorBridgeStatics()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IErrorBridgeStatics, global::WinRT.ActivationFactory<ErrorBridge>.As(global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IErrorBridgeStatics, global::WinRT.ActivationFactory<ErrorBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IErrorBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IErrorBridgeStatics;
         }
         /// <summary>
@@ -233,7 +233,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal ErrorBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.gemini_uwp_bridge.__IErrorBridgePublicNonVirtualsMethods.IID);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IErrorBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Equality is identity of the native pointer, not of the managed wrapper. Two wrappers

@@ -57,7 +57,7 @@ namespace gemini_uwp_bridge
         /// race, both keep whichever reference won and the extra one is discarded.
         /// </summary>
         private static global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IFillCommandsBridgeStatics() => 
-            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IFillCommandsBridgeStatics,global::WinRT.ActivationFactory<FillCommandsBridge>.As(global::WinRT.Interop.IID.IID___IFillCommandsBridgeStatics),null) ?? ___objRef_global__gemini_uwp_bridge___IFillCommandsBridgeStatics;
+            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IFillCommandsBridgeStatics,global::WinRT.ActivationFactory<FillCommandsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFillCommandsBridgeStatics),null) ?? ___objRef_global__gemini_uwp_bridge___IFillCommandsBridgeStatics;
         /// <summary>
         /// Lazy accessor for the statics factory; every static fill method resolves through it.
         /// </summary>
@@ -113,7 +113,7 @@ namespace gemini_uwp_bridge
         public static FillCommandsBridge FromAbi(nint thisPtr) => thisPtr == IntPtr.Zero ? null : global::WinRT.MarshalInspectable<FillCommandsBridge>.FromAbi(thisPtr);
         /// <summary>Provides a <see cref="FillCommandsBridge" /> whithout applying any type safety checks.</summary>
         /// <param name="objRef">The generic object reference for the given value.</param>
-        internal FillCommandsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::WinRT.Interop.IID.IID____IFillCommandsBridgePublicNonVirtuals);
+        internal FillCommandsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFillCommandsBridgePublicNonVirtuals);
         /// <summary>Returns a value indicating whether two instances are equal.</summary>
         /// <param name="x">The first instance.</param>
         /// <param name="y">The second instance.</param>

@@ -50,7 +50,7 @@ namespace gemini_uwp_bridge
         public static FlowChangedArgs FromAbi(nint thisPtr) => thisPtr == IntPtr.Zero ? null : global::WinRT.MarshalInspectable<FlowChangedArgs>.FromAbi(thisPtr);
         /// <summary>Provides a <see cref="FlowChangedArgs" /> whithout applying any type safety checks.</summary>
         /// <param name="objRef">The generic object reference for the given value.</param>
-        internal FlowChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::WinRT.Interop.IID.IID____IFlowChangedArgsPublicNonVirtuals);
+        internal FlowChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFlowChangedArgsPublicNonVirtuals);
         /// <summary>Returns a value indicating whether two instances are equal.</summary>
         /// <param name="x">The first instance.</param>
         /// <param name="y">The second instance.</param>

@@ -47,7 +47,7 @@ namespace gemini_uwp_bridge
         {
             // The protected interface is queried from the native object only on first use. Racing
             // threads may each query, but only the first result is kept and returned.
-            global::System.Threading.Interlocked.CompareExchange(ref this.___objRef_global__gemini_uwp_bridge___IFontBrowserBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIidStrings.FontBrowserBridgeProtectedNonVirtuals())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref this.___objRef_global__gemini_uwp_bridge___IFontBrowserBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontBrowserBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IFontBrowserBridgeProtectedNonVirtuals;
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace gemini_uwp_bridge
         {
             // As throws if the object does not expose this interface, so a wrong objRef fails here
             // rather than on a later call.
-            _inner = objRef.As(new Guid(InterfaceIidStrings.FontBrowserBridgePublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontBrowserBridgePublicNonVirtuals);
         }
 
         #region Equality comparison
@@ -408,7 +408,7 @@ namespace gemini_uwp_bridge
         {
             // Throws if the referenced object lacks the public interface, so a mismatch fails
             // during construction.
-            _inner = objRef.As(new Guid(InterfaceIidStrings.FontFamilyNameItemPublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontFamilyNameItemPublicNonVirtuals);
         }
 
         #region Equality comparison

@@ -57,7 +57,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IGridViewBridgeProtectedNonVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGridViewBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(wt.djk())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGridViewBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridViewBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IGridViewBridgeProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGridViewBridgeProtectedNonVirtuals
@@ -121,7 +121,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal GridViewBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(wt.cyw()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridViewBridgePublicNonVirtuals);
         }
 
         /// <summary>

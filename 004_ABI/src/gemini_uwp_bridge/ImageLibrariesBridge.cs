@@ -26,7 +26,7 @@ namespace gemini_uwp_bridge
             // CompareExchange keeps only the first reference stored when several threads race
             // here, and every caller returns that stored one; a losing thread's query result is
             // discarded.
-            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IImageLibrariesBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(__IImageLibrariesBridgeProtectedNonVirtuals.IID_PRIVATE__IImageLibrariesBridgeProtectedNonVirtuals), null);
+            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IImageLibrariesBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageLibrariesBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IImageLibrariesBridgeProtectedNonVirtuals;
         }
         /// <summary>
@@ -56,7 +56,7 @@ namespace gemini_uwp_bridge
             // Same first-writer-wins rule as the instance reference: the statics interface is
             // queried from the activation factory once per race, and every caller shares the
             // stored result.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IImageLibrariesBridgeStatics, global::WinRT.ActivationFactory<ImageLibrariesBridge>.As(global::ABI.gemini_uwp_bridge.__IImageLibrariesBridgeStaticsMethods.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IImageLibrariesBridgeStatics, global::WinRT.ActivationFactory<ImageLibrariesBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageLibrariesBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IImageLibrariesBridgeStatics;
         }
         /// <summary>
@@ -101,7 +101,7 @@ namespace gemini_uwp_bridge
         /// Queries the public interface from objRef, so _inner always holds that interface and not
         /// the reference passed in.
         /// </summary>
-        internal ImageLibrariesBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.__IImageLibrariesBridgePublicNonVirtuals.IID);
+        internal ImageLibrariesBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageLibrariesBridgePublicNonVirtuals);
         /// <summary>
         /// Equality compares native pointers, so two wrappers over the same native object are equal
         /// and null equals only null.

@@ -49,7 +49,7 @@ namespace gemini_uwp_bridge
         /// <summary>
         /// Keeps only the public interface queried from objRef.
         /// </summary>
-        internal ImagePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.__IImagePositionPublicNonVirtuals.IID);
+        internal ImagePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImagePositionPublicNonVirtuals);
         /// <summary>
         /// Two ImagePosition wrappers are equal only when they share one native object; equal index
         /// values on separate objects do not make them equal.

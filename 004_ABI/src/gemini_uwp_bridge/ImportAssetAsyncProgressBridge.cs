@@ -23,7 +23,7 @@ namespace gemini_uwp_bridge
         {
             // The first reference stored wins; a thread that loses the race gets the stored one
             // back, not its own.
-            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IImportAssetAsyncProgressBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(__IImportAssetAsyncProgressBridgeProtectedNonVirtuals.IID_PRIVATE__IImportAssetAsyncProgressBridgeProtectedNonVirtuals), null);
+            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IImportAssetAsyncProgressBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImportAssetAsyncProgressBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IImportAssetAsyncProgressBridgeProtectedNonVirtuals;
         }
         private __IImportAssetAsyncProgressBridgePublicNonVirtuals _default => null;
@@ -42,7 +42,7 @@ namespace gemini_uwp_bridge
         /// A zero pointer yields null and not an empty wrapper.
         /// </summary>
         public static global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge FromAbi(global::System.IntPtr thisPtr) => thisPtr == global::System.IntPtr.Zero ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge>.FromAbi(thisPtr);
-        internal ImportAssetAsyncProgressBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.__IImportAssetAsyncProgressBridgePublicNonVirtuals.IID);
+        internal ImportAssetAsyncProgressBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImportAssetAsyncProgressBridgePublicNonVirtuals);
         /// <summary>
         /// Compares native pointers, so equality means the same underlying import object.
         /// </summary>

@@ -34,7 +34,7 @@ namespace gemini_uwp_bridge
         
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IKeyboardShortcutBridgeProtectedNonVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IKeyboardShortcutBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.__IKeyboardShortcutBridgeProtectedNonVirtuals.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IKeyboardShortcutBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IKeyboardShortcutBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IKeyboardShortcutBridgeProtectedNonVirtuals;
         }
         
@@ -64,7 +64,7 @@ namespace gemini_uwp_bridge
         }
         internal KeyboardShortcutBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.gemini_uwp_bridge.__IKeyboardShortcutBridgePublicNonVirtuals.IID);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IKeyboardShortcutBridgePublicNonVirtuals);
         }
 
 public static bool operator ==(KeyboardShortcutBridge x, KeyboardShortcutBridge y) => (x is object ? x.ThisPtr : IntPtr.Zero) == (y is object ? y.ThisPtr : IntPtr.Zero);

@@ -55,7 +55,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         private static global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___ILassoCommandsBridgeStatics()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ILassoCommandsBridgeStatics, global::WinRT.ActivationFactory<LassoCommandsBridge>.As(global::ABI.gemini_uwp_bridge.ILassoCommandsBridgeStatics.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ILassoCommandsBridgeStatics, global::WinRT.ActivationFactory<LassoCommandsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILassoCommandsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___ILassoCommandsBridgeStatics;
         }
         /// <summary>
@@ -111,7 +111,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object by querying it for this class's interface.
         /// </summary>
         internal LassoCommandsBridge(global::WinRT.IObjectReference objRef) 
-            => _inner = objRef.As(global::ABI.gemini_uwp_bridge.ILassoCommandsBridge.IID);
+            => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILassoCommandsBridgePublicNonVirtuals);
 
         /// <summary>
         /// Equality compares native pointers, not managed references. Two wrappers over the same

@@ -60,7 +60,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object through its ILayerAppearance interface.
         /// </summary>
         internal LayerAppearance(global::WinRT.IObjectReference objRef) 
-            => _inner = objRef.As(global::ABI.gemini_uwp_bridge.ILayerAppearance.IID);
+            => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerAppearancePublicNonVirtuals);
 
         /// <summary>
         /// Compares by native pointer. Distinct wrappers over one native object are equal, and two

@@ -49,7 +49,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the given reference to the class's default interface; all public calls go
             // through this reference.
-            _inner = objRef.As(new global::System.Guid(ProjectionIIDs.LayerSelectionPublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerSelectionPublicNonVirtuals);
         }
         /// <summary>
         /// Equality is identity of the native pointer, not of the managed wrapper: two wrappers

@@ -38,7 +38,7 @@ namespace gemini_uwp_bridge
         {
             // The default interface carries ContainsGuid, Contains, LastSelectedLayer and Size;
             // enumeration uses a separate interface reference.
-            _inner = objRef.As(new global::System.Guid(ProjectionIIDs.LayerSelectionBridgePublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerSelectionBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Compares native pointers, so wrappers over the same native object are equal and two

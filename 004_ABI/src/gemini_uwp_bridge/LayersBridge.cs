@@ -41,7 +41,7 @@ namespace gemini_uwp_bridge
             // Queried lazily on first use, and published with the same first-writer-wins rule as
             // the IDisposable wrapper. A failed query leaves the field null, so the next access
             // tries again.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ILayersBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.__ILayersBridgeProtectedNonVirtuals.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ILayersBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayersBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___ILayersBridgeProtectedNonVirtuals;
         }
         /// <summary>
@@ -87,7 +87,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native reference by taking the public interface from it. Unlike the
         /// public constructor, this does no registration and no helper initialisation.
         /// </summary>
-        internal LayersBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.__ILayersBridgePublicNonVirtuals.IID);
+        internal LayersBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayersBridgePublicNonVirtuals);
         /// <summary>
         /// Identity is the native pointer, not the managed wrapper. Two wrappers around the same
         /// native object are equal, and two nulls are equal because both map to IntPtr.Zero.

@@ -64,7 +64,7 @@ namespace gemini_uwp_bridge
         /// Narrows the given reference to the default interface; the QueryInterface fails if the
         /// native object does not implement it.
         /// </summary>
-        internal LibraryDiscoveryItem(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(InterfaceGuids.LibraryDiscoveryItemPublicNonVirtuals()));
+        internal LibraryDiscoveryItem(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILibraryDiscoveryItemPublicNonVirtuals);
 
         /// <summary>
         /// Equality is native identity: two wrappers over the same native object compare equal, and

@@ -41,7 +41,7 @@ namespace gemini_uwp_bridge
         /// This type has no public constructor; instances only come from native code and are
         /// narrowed here to the default interface.
         /// </summary>
-        internal LibraryItemData(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new Guid(InterfaceGuids.LibraryItemDataPublicNonVirtuals()));
+        internal LibraryItemData(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILibraryItemDataPublicNonVirtuals);
 
         /// <summary>
         /// Equality compares native pointers, so wrappers over one native object are equal and null

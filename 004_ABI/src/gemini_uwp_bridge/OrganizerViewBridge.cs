@@ -44,7 +44,7 @@ namespace gemini_uwp_bridge
 
         private IObjectReference Make___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeProtectedNonVirtuals()
         {
-            IObjectReference objRef = ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(wt.dkc()));
+            IObjectReference objRef = ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IOrganizerViewBridgeProtectedNonVirtuals);
             // Same publish-once pattern: a reference made by a losing thread is discarded and the
             // stored one is returned.
             Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeProtectedNonVirtuals, objRef, null);
@@ -56,7 +56,7 @@ namespace gemini_uwp_bridge
 
         private IObjectReference Make___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeProtectedVirtuals()
         {
-            IObjectReference objRef = ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(wt.dkd()));
+            IObjectReference objRef = ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IOrganizerViewBridgeProtectedVirtuals);
             Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeProtectedVirtuals, objRef, null);
             return ___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeProtectedVirtuals;
         }
@@ -76,7 +76,7 @@ namespace gemini_uwp_bridge
         {
             // The factory reference is cached in a static field, so every later Instance read
             // reuses the first one published.
-            IObjectReference objRef = ActivationFactory<OrganizerViewBridge>.As(new Guid(wt.dke()));
+            IObjectReference objRef = ActivationFactory<OrganizerViewBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IOrganizerViewBridgeStatics);
             Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeStatics, objRef, null);
             return ___objRef_global__gemini_uwp_bridge___IOrganizerViewBridgeStatics;
         }
@@ -105,7 +105,7 @@ namespace gemini_uwp_bridge
         {
             // Every instance member calls through this reference, so it must be set before any
             // method, property or event is used.
-            _inner = objRef.As(new Guid(wt.dcf()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IOrganizerViewBridgePublicNonVirtuals);
         }
 
         public static bool operator ==(OrganizerViewBridge x, OrganizerViewBridge y)

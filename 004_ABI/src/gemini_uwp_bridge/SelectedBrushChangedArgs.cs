@@ -56,7 +56,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal SelectedBrushChangedArgs(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::WinRT.Interop.IID.IID__gemini_uwp_bridge___ISelectedBrushChangedArgsPublicNonVirtuals);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectedBrushChangedArgsPublicNonVirtuals);
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace gemini_uwp_bridge
 
         internal SelectionChangeArgs(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::WinRT.Interop.IID.IID__gemini_uwp_bridge___ISelectionChangeArgsPublicNonVirtuals);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionChangeArgsPublicNonVirtuals);
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace gemini_uwp_bridge
 
         internal SelectionDrawingOverlayBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::WinRT.Interop.IID.IID__gemini_uwp_bridge___ISelectionDrawingOverlayBridgePublicNonVirtuals);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionDrawingOverlayBridgePublicNonVirtuals);
         }
 
         /// <summary>

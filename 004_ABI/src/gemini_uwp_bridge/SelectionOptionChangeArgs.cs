@@ -40,7 +40,7 @@ namespace gemini_uwp_bridge
 
         internal SelectionOptionChangeArgs(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::WinRT.Interop.IID.IID__gemini_uwp_bridge___ISelectionOptionChangeArgsPublicNonVirtuals);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionOptionChangeArgsPublicNonVirtuals);
         }
 
         /// <summary>

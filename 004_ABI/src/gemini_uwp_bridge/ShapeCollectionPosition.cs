@@ -80,7 +80,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal ShapeCollectionPosition(WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(InterfaceIIDs.IShapeCollectionPosition_Guid);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeCollectionPositionPublicNonVirtuals);
         }
 
         /// <summary>

@@ -76,7 +76,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal ShapeItemData(WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(InterfaceIIDs.IShapeItemData_Guid);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeItemDataPublicNonVirtuals);
         }
 
         /// <summary>

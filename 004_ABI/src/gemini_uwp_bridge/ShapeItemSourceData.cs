@@ -71,7 +71,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal ShapeItemSourceData(WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(InterfaceIIDs.IShapeItemSourceData_Guid);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeItemSourceDataPublicNonVirtuals);
         }
 
         /// <summary>

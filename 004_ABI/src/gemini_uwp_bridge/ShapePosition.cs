@@ -47,7 +47,7 @@ namespace gemini_uwp_bridge
         /// Creates a projection over the inner <see cref="global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals" /> interface.
         /// </summary>
         /// <param name="objRef">The interface to project over.</param>
-        internal ShapePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.__IShapePositionPublicNonVirtuals.IID);
+        internal ShapePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapePositionPublicNonVirtuals);
         /// <summary>
         /// Equality is identity of the native interface pointer, not of the three index values: two
         /// wrappers with equal indexes but separate native objects compare unequal, and two nulls

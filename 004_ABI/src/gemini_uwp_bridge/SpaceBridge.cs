@@ -54,7 +54,7 @@ namespace gemini_uwp_bridge
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ISpaceBridgePublicNonVirtuals => _inner;
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___ISpaceBridgeProtectedVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISpaceBridgeProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.__ISpaceBridgeProtectedVirtualsMethods.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISpaceBridgeProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISpaceBridgeProtectedVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___ISpaceBridgeProtectedVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ISpaceBridgeProtectedVirtuals => ___objRef_global__gemini_uwp_bridge___ISpaceBridgeProtectedVirtuals ?? Make___objRef_global__gemini_uwp_bridge___ISpaceBridgeProtectedVirtuals();
@@ -65,7 +65,7 @@ namespace gemini_uwp_bridge
         {
             // The statics reference is shared by every caller of CompareSpaceNames. It is created
             // lazily with the same first-writer-wins rule as the instance caches.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISpaceBridgeStatics, ActivationFactory<SpaceBridge>.As(global::ABI.gemini_uwp_bridge.__ISpaceBridgeStaticsMethods.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISpaceBridgeStatics, ActivationFactory<SpaceBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISpaceBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___ISpaceBridgeStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ISpaceBridgeStatics => ___objRef_global__gemini_uwp_bridge___ISpaceBridgeStatics ?? Make___objRef_global__gemini_uwp_bridge___ISpaceBridgeStatics();
@@ -90,7 +90,7 @@ namespace gemini_uwp_bridge
         /// Narrows the incoming reference to the public interface up front. An object that lacks
         /// that interface fails here, at construction, instead of on the first member call.
         /// </summary>
-        internal SpaceBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.__ISpaceBridgePublicNonVirtualsMethods.IID);
+        internal SpaceBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISpaceBridgePublicNonVirtuals);
         /// <summary>
         /// Identity is decided by native pointer, not by managed reference. Null on either side is
         /// treated as a zero pointer, so null == null holds and null never equals a live wrapper.

@@ -35,7 +35,7 @@ namespace gemini_uwp_bridge
         {
             // Every static command shares one factory reference. It is created on first use, and
             // only the first writer's value is kept.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISpacesAssetCommandsStatics, ActivationFactory<SpacesAssetCommands>.As(global::ABI.gemini_uwp_bridge.__ISpacesAssetCommandsStaticsMethods.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISpacesAssetCommandsStatics, ActivationFactory<SpacesAssetCommands>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISpacesAssetCommandsStatics), null);
             return ___objRef_global__gemini_uwp_bridge___ISpacesAssetCommandsStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ISpacesAssetCommandsStatics => ___objRef_global__gemini_uwp_bridge___ISpacesAssetCommandsStatics ?? Make___objRef_global__gemini_uwp_bridge___ISpacesAssetCommandsStatics();
@@ -70,7 +70,7 @@ namespace gemini_uwp_bridge
         /// <summary>
         /// Fails at construction if the object does not expose the public interface.
         /// </summary>
-        internal SpacesAssetCommands(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.__ISpacesAssetCommandsPublicNonVirtualsMethods.IID);
+        internal SpacesAssetCommands(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISpacesAssetCommandsPublicNonVirtuals);
         /// <summary>
         /// Equal when both wrap the same native pointer. Two nulls are equal, and a null never
         /// equals a live instance.

@@ -37,7 +37,7 @@ namespace gemini_uwp_bridge
             // Several threads may race here. CompareExchange keeps only the first stored
             // reference, any other is dropped, and every caller returns that same stored
             // reference.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IStrokeCommandsBridgeStatics, global::WinRT.ActivationFactory<StrokeCommandsBridge>.As(new global::System.Guid(wt.dku())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IStrokeCommandsBridgeStatics, global::WinRT.ActivationFactory<StrokeCommandsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStrokeCommandsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IStrokeCommandsBridgeStatics;
         }
         /// <summary>
@@ -90,7 +90,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the given reference to the class interface. The wrapper is built only if the
             // native object supports that interface.
-            _inner = objRef.As(new global::System.Guid(wt.dfv()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStrokeCommandsBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Two nulls compare equal because both map to a zero pointer. A null and a live wrapper

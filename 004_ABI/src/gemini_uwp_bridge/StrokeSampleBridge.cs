@@ -71,7 +71,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the given reference to the sample's class interface. The wrapper is built
             // only if the native object supports it.
-            _inner = objRef.As(new global::System.Guid(wt.dfw()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStrokeSampleBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Two nulls compare equal because both map to a zero pointer. A null and a live sample are

@@ -52,7 +52,7 @@ namespace gemini_uwp_bridge
         {
             // The native object is queried for IStringable once and the reference is cached; if
             // threads race, the losing reference is dropped and the stored one is used.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Windows_Foundation_IStringable, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Windows.Foundation.IStringable.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Windows_Foundation_IStringable, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Windows.Foundation.IStringableMethods.IID), null);
             return ___objRef_global__Windows_Foundation_IStringable;
         }
         private global::WinRT.IObjectReference _objRef_global__Windows_Foundation_IStringable => ___objRef_global__Windows_Foundation_IStringable ?? Make___objRef_global__Windows_Foundation_IStringable();
@@ -65,7 +65,7 @@ namespace gemini_uwp_bridge
         {
             // Queries the protected-virtuals interface on first use with the same
             // first-writer-wins caching.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITeamBridgeProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.__ITeamBridgeProtectedVirtuals.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITeamBridgeProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamBridgeProtectedVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___ITeamBridgeProtectedVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ITeamBridgeProtectedVirtuals => ___objRef_global__gemini_uwp_bridge___ITeamBridgeProtectedVirtuals ?? Make___objRef_global__gemini_uwp_bridge___ITeamBridgeProtectedVirtuals();
@@ -81,12 +81,12 @@ namespace gemini_uwp_bridge
 
 
         /// <summary>
-        /// The constructor queries the given reference for _IID; if the native object does not
+        /// The constructor queries the given reference for its default interface; if the native object does not
         /// implement that interface, construction fails instead of yielding a half-usable wrapper.
         /// </summary>
         internal TeamBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(_IID);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Equality compares native interface pointers, not managed references, so two wrappers

@@ -45,7 +45,7 @@ namespace gemini_uwp_bridge
             // The protected interface is requested by IID from the native object on first use and
             // cached the same way. A failing As call throws here, on first access, not during
             // construction.
-            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals, ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIidStrings.TextBridgeProtectedNonVirtuals())), null);
+            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals, ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals;
         }
         private IObjectReference _objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals();
@@ -100,7 +100,7 @@ namespace gemini_uwp_bridge
             // This constructor queries the given reference for the public interface. It does not
             // register the instance or call ComWrappersHelper.Init, unlike the public constructor.
             // The As call throws if the native object lacks that interface.
-            _inner = objRef.As(new Guid(InterfaceIidStrings.TextBridgePublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextBridgePublicNonVirtuals);
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace gemini_uwp_bridge
         {
             // Queries for the default interface. This fails if the native object does not
             // implement it.
-            _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.__IToolArgsPublicNonVirtuals.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolArgsPublicNonVirtuals);
         }
         /// <summary>
         /// Equality compares native pointers, not references. Two nulls are equal, and a null
@@ -179,7 +179,7 @@ namespace gemini_uwp_bridge
         public static global::gemini_uwp_bridge.ToolBridge FromAbi(nint thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolBridge>.FromAbi(thisPtr);
         internal ToolBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.__IToolBridgePublicNonVirtuals.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Compares native identity. Two nulls are equal, and null never equals a live tool.
@@ -243,7 +243,7 @@ namespace gemini_uwp_bridge
         public static global::gemini_uwp_bridge.ToolGroupBridge FromAbi(nint thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolGroupBridge>.FromAbi(thisPtr);
         internal ToolGroupBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.__IToolGroupBridgePublicNonVirtuals.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolGroupBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Compares native identity. Two nulls are equal.

@@ -30,13 +30,13 @@ namespace gemini_uwp_bridge
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushItemDataPublicNonVirtuals => _inner;
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedNonVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(ProjectionIids.IBrushItemDataProtectedNonVirtuals())), null);
+            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushItemDataProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedNonVirtuals();
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(ProjectionIids.IBrushItemDataProtectedVirtuals())), null);
+            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushItemDataProtectedVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedVirtuals => ___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IBrushItemDataProtectedVirtuals();
@@ -45,7 +45,7 @@ namespace gemini_uwp_bridge
 
         internal BrushItemData(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(ProjectionIids.IBrushItemDataPublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushItemDataPublicNonVirtuals);
         }
 
         public static bool operator ==(global::gemini_uwp_bridge.BrushItemData x, global::gemini_uwp_bridge.BrushItemData y) => (x is null ? global::System.IntPtr.Zero : x.ThisPtr) == (y is null ? global::System.IntPtr.Zero : y.ThisPtr);
@@ -164,7 +164,7 @@ namespace gemini_uwp_bridge
 
         internal BrushLoadedArgs(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(ProjectionIids.IBrushLoadedArgsPublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushLoadedArgsPublicNonVirtuals);
         }
 
         public static bool operator ==(global::gemini_uwp_bridge.BrushLoadedArgs x, global::gemini_uwp_bridge.BrushLoadedArgs y) => (x is null ? global::System.IntPtr.Zero : x.ThisPtr) == (y is null ? global::System.IntPtr.Zero : y.ThisPtr);
@@ -239,7 +239,7 @@ namespace gemini_uwp_bridge
 
         internal BrushOutlineOverlayBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(ProjectionIids.IBrushOutlineOverlayBridgePublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushOutlineOverlayBridgePublicNonVirtuals);
         }
 
         public static bool operator ==(global::gemini_uwp_bridge.BrushOutlineOverlayBridge x, global::gemini_uwp_bridge.BrushOutlineOverlayBridge y) => (x is null ? global::System.IntPtr.Zero : x.ThisPtr) == (y is null ? global::System.IntPtr.Zero : y.ThisPtr);

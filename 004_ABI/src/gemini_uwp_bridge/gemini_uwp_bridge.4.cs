@@ -126,7 +126,7 @@ namespace gemini_uwp_bridge
             // freshly created reference is dropped and the stored one is returned, so all callers
             // share one object.
             global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IProjectiveTransformStatics,
-                global::WinRT.ActivationFactory<ProjectiveTransform>.As(new global::System.Guid(global::ABI.Guid.IIDGenerator.ProjectiveTransformStaticsIID())), null);
+                global::WinRT.ActivationFactory<ProjectiveTransform>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IProjectiveTransformStatics), null);
 
             return ___objRef_global__gemini_uwp_bridge___IProjectiveTransformStatics;
         }
@@ -152,7 +152,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object by querying it for the ProjectiveTransform interface;
         /// the As call throws if the object does not implement it.
         /// </summary>
-        internal ProjectiveTransform(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.Guid.IIDGenerator.ProjectiveTransformIID()));
+        internal ProjectiveTransform(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IProjectiveTransformPublicNonVirtuals);
         /// <summary>
         /// Equality is identity of the native interface pointer, not of the matrix values. Two
         /// transforms built from the same nine numbers compare unequal unless they wrap the same
@@ -338,7 +338,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object as PropertyChangedArgs; As throws if the interface is
         /// missing.
         /// </summary>
-        internal PropertyChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.Guid.IIDGenerator.PropertyChangedArgsIID()));
+        internal PropertyChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IPropertyChangedArgsPublicNonVirtuals);
         /// <summary>
         /// Equality compares native pointers, so two argument objects with the same content are
         /// unequal unless they share a native object.
@@ -429,7 +429,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object as RecentBrushSizeChangedArgs; As throws if the
         /// interface is missing.
         /// </summary>
-        internal RecentBrushSizeChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.Guid.IIDGenerator.RecentBrushSizeChangedArgsIID()));
+        internal RecentBrushSizeChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IRecentBrushSizeChangedArgsPublicNonVirtuals);
         /// <summary>
         /// Pointer identity, not Index and NewSize values, decides equality.
         /// </summary>

@@ -46,14 +46,14 @@ namespace gemini_uwp_bridge
             // Built on first use by asking the native object for the protected non-virtuals
             // interface; a concurrent loser's reference is discarded and the stored one is
             // returned.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(InterfaceGuids.SharedViewBridgeProtectedNonVirtualsIid())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISharedViewBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedNonVirtuals();
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedVirtuals()
         {
             // Same lazy, race-tolerant build as above, for the protected virtuals interface.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(InterfaceGuids.SharedViewBridgeProtectedVirtualsIid())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISharedViewBridgeProtectedVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedVirtuals => ___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedVirtuals ?? Make___objRef_global__gemini_uwp_bridge___ISharedViewBridgeProtectedVirtuals();
@@ -81,7 +81,7 @@ namespace gemini_uwp_bridge
         {
             // Requests the default interface; the resulting reference backs ThisPtr, NativeObject
             // and every public member, so all calls go through it.
-            _inner = objRef.As(new global::System.Guid(InterfaceGuids.SharedViewBridgeDefaultIid()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISharedViewBridgePublicNonVirtuals);
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace gemini_uwp_bridge
         internal SizeChangedArgs(global::WinRT.IObjectReference objRef)
         {
             // Narrows the incoming reference to the default interface that backs all later calls.
-            _inner = objRef.As(new global::System.Guid(InterfaceGuids.SizeChangedArgsDefaultIid()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISizeChangedArgsPublicNonVirtuals);
         }
 
         /// <summary>

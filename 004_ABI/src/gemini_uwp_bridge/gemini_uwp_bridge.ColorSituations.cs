@@ -23,7 +23,7 @@ namespace gemini_uwp_bridge
         {
             // CompareExchange lets concurrent first callers race safely: only the first reference
             // is stored, and every caller returns that stored one.
-            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IColorStateBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.gemini_uwp_bridge.IColorStateBridgeProtectedNonVirtualsMethods.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference>(ref ___objRef_global__gemini_uwp_bridge___IColorStateBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorStateBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IColorStateBridgeProtectedNonVirtuals;
         }
         /// <summary>
@@ -67,7 +67,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the incoming reference to the class's default interface, so every call below
             // goes through that interface.
-            _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.IColorStateBridgeMethods.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorStateBridgePublicNonVirtuals);
         }
 
 

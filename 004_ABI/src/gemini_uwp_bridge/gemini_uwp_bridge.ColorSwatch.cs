@@ -33,7 +33,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal ColorSwatch(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.IColorSwatchMethods.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorSwatchPublicNonVirtuals);
         }
 
 

@@ -54,7 +54,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal DiscoverAssetData(global::WinRT.IObjectReference objRef)
         {
-            this._inner = objRef.As(new global::System.Guid(global::gemini_uwp_bridge.InterfaceIds.DiscoverAssetDataIid()));
+            this._inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDiscoverAssetDataPublicNonVirtuals);
         }
         /// <summary>
         /// Identity is native-pointer identity: two wrappers of the same native object compare

@@ -71,7 +71,7 @@ namespace gemini_uwp_bridge
         }
         internal DiscoverViewBridge(global::WinRT.IObjectReference objRef)
         {
-            this._inner = objRef.As(new global::System.Guid(global::gemini_uwp_bridge.InterfaceIds.DiscoverViewBridgeIid()));
+            this._inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDiscoverViewBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Same pointer identity rule as DiscoverAssetData: null equals null and never equals a

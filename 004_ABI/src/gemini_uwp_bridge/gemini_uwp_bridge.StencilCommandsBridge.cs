@@ -37,7 +37,7 @@ namespace gemini_uwp_bridge
             // Several threads may race to build the statics reference; CompareExchange keeps only
             // the first one stored, and every caller then reads the field back so all of them
             // share that single instance.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IStencilCommandsBridgeStatics, global::WinRT.ActivationFactory<StencilCommandsBridge>.As(new global::System.Guid(InterfaceIds.IStencilCommandsBridgeStatics())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IStencilCommandsBridgeStatics, global::WinRT.ActivationFactory<StencilCommandsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilCommandsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IStencilCommandsBridgeStatics;
         }
         /// <summary>
@@ -84,7 +84,7 @@ namespace gemini_uwp_bridge
         /// Narrows the given reference to the public non-virtuals interface; this constructor is
         /// the path for wrapping an existing native object.
         /// </summary>
-        internal StencilCommandsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(InterfaceIds.IStencilCommandsBridgePublicNonVirtuals()));
+        internal StencilCommandsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilCommandsBridgePublicNonVirtuals);
         /// <summary>
         /// Two wrappers are equal when they point at the same native pointer, not when they are the
         /// same managed object; a null side counts as pointer zero, so two nulls compare equal.

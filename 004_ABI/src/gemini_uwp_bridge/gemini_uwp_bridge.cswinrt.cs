@@ -35,7 +35,7 @@ namespace gemini_uwp_bridge
             // This reference is obtained lazily by querying the native object for the interface
             // IID, and only on first use. The same compare-exchange rule applies: concurrent first
             // calls may each query, but only one reference is kept and returned.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IEditStateBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.private_2EEDE9151DF85DFABC53235D01753C60AC3C2EA3624089D6629CCB5F84ED2B49.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IEditStateBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEditStateBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IEditStateBridgeProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IEditStateBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___IEditStateBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IEditStateBridgeProtectedNonVirtuals();
@@ -92,7 +92,7 @@ namespace gemini_uwp_bridge
         {
             // This constructor queries the given reference for the class IID and does not register
             // the wrapper, unlike the public constructor.
-            _inner = objRef.As(global::ABI.gemini_uwp_bridge.EditStateBridge.IID);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEditStateBridgePublicNonVirtuals);
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace gemini_uwp_bridge
 
         private IObjectReference Make___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals, ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIds.EyedropperMediatorBridgeProtectedNonVirtualsIid())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals, ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEyedropperMediatorBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals;
         }
 
@@ -77,7 +77,7 @@ namespace gemini_uwp_bridge
         {
             // Used when wrapping an existing native object; unlike the public constructor it does
             // not register with ComWrappers.
-            _inner = objRef.As(new Guid(InterfaceIds.EyedropperMediatorBridgePublicNonVirtualsIid()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEyedropperMediatorBridgePublicNonVirtuals);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace gemini_uwp_bridge
             // The statics interface is fetched once and shared by all feature queries;
             // CompareExchange keeps the first result if threads race, and any later winner is
             // dropped.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IFeatureAvailabilityBridgeStatics, ActivationFactory<FeatureAvailabilityBridge>.As(new Guid(InterfaceIds.FeatureAvailabilityBridgeStaticsIid())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IFeatureAvailabilityBridgeStatics, ActivationFactory<FeatureAvailabilityBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureAvailabilityBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IFeatureAvailabilityBridgeStatics;
         }
 
@@ -106,7 +106,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the given reference to the public interface; this throws if the native
             // object does not implement it.
-            _inner = objRef.As(new Guid(InterfaceIds.FeatureAvailabilityBridgePublicNonVirtualsIid()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureAvailabilityBridgePublicNonVirtuals);
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace gemini_uwp_bridge
             // CompareExchange stores the factory reference only if the field is still null. If two
             // threads race, the loser's reference is dropped, and both callers return the stored
             // one.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics, global::WinRT.ActivationFactory<GeometricConstructionBridge>.As(global::ABI.InterfaceIIDs.IID_IGeometricConstructionBridgeStatics), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics, global::WinRT.ActivationFactory<GeometricConstructionBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGeometricConstructionBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics;
         }
         /// <summary>
@@ -53,7 +53,7 @@ namespace gemini_uwp_bridge
         public static GeometricConstructionBridge FromAbi(global::System.IntPtr thisPtr) => thisPtr == global::System.IntPtr.Zero ? null : global::WinRT.MarshalInspectable<GeometricConstructionBridge>.FromAbi(thisPtr);
         internal GeometricConstructionBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.InterfaceIIDs.IID_IGeometricConstructionBridge);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGeometricConstructionBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Two wrappers are equal only when they wrap the same native interface pointer, so two
@@ -127,7 +127,7 @@ namespace gemini_uwp_bridge
             // CompareExchange stores the factory reference only if the field is still null. If two
             // threads race, the loser's reference is dropped, and both callers return the stored
             // one.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics, global::WinRT.ActivationFactory<GridCommandsBridge>.As(global::ABI.InterfaceIIDs.IID_IGridCommandsBridgeStatics), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics, global::WinRT.ActivationFactory<GridCommandsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridCommandsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics;
         }
         /// <summary>
@@ -168,7 +168,7 @@ namespace gemini_uwp_bridge
         public static GridCommandsBridge FromAbi(global::System.IntPtr thisPtr) => thisPtr == global::System.IntPtr.Zero ? null : global::WinRT.MarshalInspectable<GridCommandsBridge>.FromAbi(thisPtr);
         internal GridCommandsBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.InterfaceIIDs.IID_IGridCommandsBridge);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridCommandsBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Two wrappers are equal only when they wrap the same native interface pointer. A null

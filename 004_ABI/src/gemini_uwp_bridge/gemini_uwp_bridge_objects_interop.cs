@@ -225,7 +225,7 @@ namespace gemini_uwp_bridge
         /// Used when wrapping an existing native object; the reference is narrowed to the class's
         /// public interface so all calls below go through that interface.
         /// </summary>
-        internal StencilViewContainerBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.__IStencilViewContainerBridgePublicNonVirtuals.IID));
+        internal StencilViewContainerBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilViewContainerBridgePublicNonVirtuals);
         /// <summary>
         /// Falls back to the native object when _inner is not yet set; equality, hashing and
         /// registration all depend on this pointer.
@@ -432,7 +432,7 @@ namespace gemini_uwp_bridge
         /// <param name="thisPtr">Native instance of <see cref="StorageInfoBridge" /></param>
         /// <returns>A new <see cref="StorageInfoBridge" /> from a native instance.</returns>
         public static global::gemini_uwp_bridge.StorageInfoBridge FromAbi(nint thisPtr) => thisPtr == (global::System.IntPtr)0 ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StorageInfoBridge>.FromAbi(thisPtr);
-        internal StorageInfoBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.__IStorageInfoBridgePublicNonVirtuals.IID));
+        internal StorageInfoBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStorageInfoBridgePublicNonVirtuals);
         private nint ThisPtr => ((_inner) is null) ? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr : _inner.ThisPtr;
 
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IStorageInfoBridgePublicNonVirtuals => _inner;

@@ -47,7 +47,7 @@ namespace gemini_uwp_bridge
         {
             // A losing thread's freshly queried reference is discarded. The stored field stays the
             // single shared instance.
-            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IErrorMessageHelpersBridgeStatics, global::WinRT.ActivationFactory<ErrorMessageHelpersBridge>.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.InterfaceIIDs.IErrorMessageHelpersBridgeStatics_Delegates.IID)), null);
+            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IErrorMessageHelpersBridgeStatics, global::WinRT.ActivationFactory<ErrorMessageHelpersBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IErrorMessageHelpersBridgeStatics), null);
             // Returns the field rather than the local result, so every racing caller gets the
             // winning reference.
             return ___objRef_global__gemini_uwp_bridge___IErrorMessageHelpersBridgeStatics;
@@ -78,7 +78,7 @@ namespace gemini_uwp_bridge
         /// Queries the incoming reference for the public interface and stores only that narrowed
         /// reference in _inner.
         /// </summary>
-        internal ErrorMessageHelpersBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IErrorMessageHelpersBridgePublicNonVirtuals_Delegates.IID));
+        internal ErrorMessageHelpersBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IErrorMessageHelpersBridgePublicNonVirtuals);
 
         /// <summary>
         /// Equality is identity of the native pointer, so two wrappers over the same native object
@@ -202,7 +202,7 @@ namespace gemini_uwp_bridge
         /// <summary>
         /// Stores only the public-interface reference obtained by querying objRef.
         /// </summary>
-        internal EventArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEventArgsPublicNonVirtuals_Delegates.IID));
+        internal EventArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEventArgsPublicNonVirtuals);
 
         /// <summary>
         /// Compares native pointers, and treats null as pointer zero.
@@ -282,7 +282,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IExportMotionAsyncProgressBridgeProtectedNonVirtuals()
         {
-            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IExportMotionAsyncProgressBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IExportMotionAsyncProgressBridgeProtectedNonVirtuals_Delegates.IID)), null);
+            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IExportMotionAsyncProgressBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IExportMotionAsyncProgressBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IExportMotionAsyncProgressBridgeProtectedNonVirtuals;
         }
 
@@ -307,7 +307,7 @@ namespace gemini_uwp_bridge
         /// <summary>
         /// Stores the public-interface reference queried from objRef.
         /// </summary>
-        internal ExportMotionAsyncProgressBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IExportMotionAsyncProgressBridgePublicNonVirtuals_Delegates.IID));
+        internal ExportMotionAsyncProgressBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IExportMotionAsyncProgressBridgePublicNonVirtuals);
 
         /// <summary>
         /// Two wrappers of one native tracker compare equal, and null counts as pointer zero.
@@ -422,7 +422,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals()
         {
-            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals_Delegates.IID)), null);
+            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals;
         }
 
@@ -445,7 +445,7 @@ namespace gemini_uwp_bridge
         /// <summary>
         /// Stores the public-interface reference queried from objRef.
         /// </summary>
-        internal ExportTimelapseAsyncProgressBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals_Delegates.IID));
+        internal ExportTimelapseAsyncProgressBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IExportTimelapseAsyncProgressBridgePublicNonVirtuals);
 
         /// <summary>
         /// Equality is native pointer identity, with null treated as pointer zero.

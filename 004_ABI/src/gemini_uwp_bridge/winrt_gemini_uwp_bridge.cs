@@ -51,7 +51,7 @@ namespace gemini_uwp_bridge
             // CompareExchange publishes the statics reference only if the field is still null, so
             // racing threads may each fetch the factory but all end up returning the first one
             // stored.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics, global::WinRT.ActivationFactory<UWPStorageUtilitiesBridge>.As(new Guid(wy.dlc())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics, global::WinRT.ActivationFactory<UWPStorageUtilitiesBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUWPStorageUtilitiesBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics;
         }
 
@@ -88,7 +88,7 @@ namespace gemini_uwp_bridge
         /// Narrows the incoming reference to the class's default interface; the As call fails if
         /// the native object does not implement it.
         /// </summary>
-        internal UWPStorageUtilitiesBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new(wy.dgx()));
+        internal UWPStorageUtilitiesBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUWPStorageUtilitiesBridgePublicNonVirtuals);
         /// <summary>
         /// Identity is the native pointer, not the managed reference: two wrappers over one native
         /// object compare equal, and null compares equal only to null because both sides map to
@@ -188,7 +188,7 @@ namespace gemini_uwp_bridge
         {
             // The protected interface is fetched lazily from the native object on first use and
             // published once; later calls reuse the stored reference.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUserAvatarBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new(wy.dld())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUserAvatarBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUserAvatarBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IUserAvatarBridgeProtectedNonVirtuals;
         }
 
@@ -223,7 +223,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         public static UserAvatarBridge FromAbi(nint thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<UserAvatarBridge>.FromAbi(thisPtr);
 
-        internal UserAvatarBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new(wy.dhh()));
+        internal UserAvatarBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUserAvatarBridgePublicNonVirtuals);
         /// <summary>
         /// Equality and hashing follow the native pointer, so separate wrappers of one native
         /// object are interchangeable in sets and dictionaries.

@@ -14,13 +14,13 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate returns a null reference, so it crosses to native code as a null pointer
         /// rather than as an empty wrapper.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GroupFocussedHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.GroupFocussedHandler()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GroupFocussedHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GroupFocussedHandler, true);
         
         /// <summary>
         /// Unlike CreateMarshaler, this overload has no null check of its own and passes null on to
         /// the runtime helper.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GroupFocussedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.GroupFocussedHandler()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GroupFocussedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GroupFocussedHandler, true);
         
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.GroupFocussedHandler>.GetAbi(value);
         
@@ -30,7 +30,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native delegate pointer, queried with this delegate's interface id, in a managed
         /// delegate that calls back into native code.
         /// </summary>
-        public static global::gemini_uwp_bridge.GroupFocussedHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.GroupFocussedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.GroupFocussedHandler()))).Invoke);
+        public static global::gemini_uwp_bridge.GroupFocussedHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.GroupFocussedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GroupFocussedHandler)).Invoke);
         
         /// <summary>
         /// Detach hands the caller a reference it owns; the caller must release it, for example

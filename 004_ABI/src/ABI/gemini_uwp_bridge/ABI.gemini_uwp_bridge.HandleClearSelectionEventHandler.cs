@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate returns a null reference instead of a marshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HandleClearSelectionEventHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.HandleClearSelectionEventHandler()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HandleClearSelectionEventHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HandleClearSelectionEventHandler, true);
         
         /// <summary>
         /// This overload has no null check of its own and forwards null to the runtime helper.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HandleClearSelectionEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.HandleClearSelectionEventHandler()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HandleClearSelectionEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HandleClearSelectionEventHandler, true);
         
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HandleClearSelectionEventHandler>.GetAbi(value);
         
@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
         /// The interface id passed here must match the native delegate, or the query for that
         /// interface fails.
         /// </summary>
-        public static global::gemini_uwp_bridge.HandleClearSelectionEventHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HandleClearSelectionEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.HandleClearSelectionEventHandler()))).Invoke);
+        public static global::gemini_uwp_bridge.HandleClearSelectionEventHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HandleClearSelectionEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HandleClearSelectionEventHandler)).Invoke);
         
         /// <summary>
         /// The returned pointer carries a reference that the caller must release.

@@ -14,12 +14,12 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate returns a null reference, which crosses to native code as a null
         /// pointer.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HandleDoubleTapEventHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.HandleDoubleTapEventHandler()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HandleDoubleTapEventHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HandleDoubleTapEventHandler, true);
         
         /// <summary>
         /// This overload does not check for null itself.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HandleDoubleTapEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.HandleDoubleTapEventHandler()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HandleDoubleTapEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HandleDoubleTapEventHandler, true);
         
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HandleDoubleTapEventHandler>.GetAbi(value);
         
@@ -29,7 +29,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native double-tap callback so managed code can invoke it like an ordinary
         /// delegate.
         /// </summary>
-        public static global::gemini_uwp_bridge.HandleDoubleTapEventHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HandleDoubleTapEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.HandleDoubleTapEventHandler()))).Invoke);
+        public static global::gemini_uwp_bridge.HandleDoubleTapEventHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HandleDoubleTapEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HandleDoubleTapEventHandler)).Invoke);
         
         /// <summary>
         /// The caller owns the detached reference and must release it.

@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate returns a null reference instead of a marshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HideLoadingDialogEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.HideLoadingDialogEvent()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HideLoadingDialogEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideLoadingDialogEvent, true);
         
         /// <summary>
         /// This overload passes null on without checking it.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HideLoadingDialogEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.HideLoadingDialogEvent()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HideLoadingDialogEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideLoadingDialogEvent, true);
         
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HideLoadingDialogEvent>.GetAbi(value);
         
@@ -27,7 +27,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Wraps a native pointer in a managed delegate using this type's interface id.
         /// </summary>
-        public static global::gemini_uwp_bridge.HideLoadingDialogEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HideLoadingDialogEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.HideLoadingDialogEvent()))).Invoke);
+        public static global::gemini_uwp_bridge.HideLoadingDialogEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HideLoadingDialogEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideLoadingDialogEvent)).Invoke);
         
         /// <summary>
         /// The detached pointer holds a reference that the caller must release.

@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate returns a null reference.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HideRotationHUDPopupEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.HideRotationHUDPopupEvent()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HideRotationHUDPopupEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideRotationHUDPopupEvent, true);
         
         /// <summary>
         /// Null is forwarded to the runtime helper without a check.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HideRotationHUDPopupEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.HideRotationHUDPopupEvent()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HideRotationHUDPopupEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideRotationHUDPopupEvent, true);
         
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>.GetAbi(value);
         
@@ -27,7 +27,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Builds a managed delegate whose Invoke calls the native rotation popup callback.
         /// </summary>
-        public static global::gemini_uwp_bridge.HideRotationHUDPopupEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HideRotationHUDPopupEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.HideRotationHUDPopupEvent()))).Invoke);
+        public static global::gemini_uwp_bridge.HideRotationHUDPopupEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HideRotationHUDPopupEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideRotationHUDPopupEvent)).Invoke);
         
         /// <summary>
         /// The caller takes ownership of the detached reference.

@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate returns a null reference.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HideToastsEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.HideToastsEvent()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HideToastsEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideToastsEvent, true);
         
         /// <summary>
         /// This overload does not check for null itself.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HideToastsEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.HideToastsEvent()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HideToastsEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideToastsEvent, true);
         
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HideToastsEvent>.GetAbi(value);
         
@@ -27,7 +27,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Wraps the native toast callback in a managed delegate using this type's interface id.
         /// </summary>
-        public static global::gemini_uwp_bridge.HideToastsEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HideToastsEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.HideToastsEvent()))).Invoke);
+        public static global::gemini_uwp_bridge.HideToastsEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HideToastsEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HideToastsEvent)).Invoke);
         
         /// <summary>
         /// The caller must release the detached reference.

@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate returns a null reference.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HitHandleIndexEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.HitHandleIndexEvent()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HitHandleIndexEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HitHandleIndexEvent, true);
         
         /// <summary>
         /// Null is passed on to the runtime helper without a check.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HitHandleIndexEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.HitHandleIndexEvent()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HitHandleIndexEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HitHandleIndexEvent, true);
         
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HitHandleIndexEvent>.GetAbi(value);
         
@@ -27,7 +27,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Wraps a native callback that returns an int so managed code can call it.
         /// </summary>
-        public static global::gemini_uwp_bridge.HitHandleIndexEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HitHandleIndexEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.HitHandleIndexEvent()))).Invoke);
+        public static global::gemini_uwp_bridge.HitHandleIndexEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HitHandleIndexEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HitHandleIndexEvent)).Invoke);
         
         /// <summary>
         /// The caller owns the detached reference.

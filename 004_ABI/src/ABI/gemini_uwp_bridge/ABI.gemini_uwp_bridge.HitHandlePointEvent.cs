@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate returns a null reference instead of a marshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HitHandlePointEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.HitHandlePointEvent()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HitHandlePointEvent managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HitHandlePointEvent, true);
         
         /// <summary>
         /// This overload forwards null without checking it.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HitHandlePointEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.HitHandlePointEvent()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HitHandlePointEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HitHandlePointEvent, true);
         
         /// <summary>
         /// Returns the raw interface pointer held by the reference, for passing to native code.
@@ -30,7 +30,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Builds a managed delegate from a native pointer using this type's interface id.
         /// </summary>
-        public static global::gemini_uwp_bridge.HitHandlePointEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HitHandlePointEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.HitHandlePointEvent()))).Invoke);
+        public static global::gemini_uwp_bridge.HitHandlePointEvent CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HitHandlePointEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HitHandlePointEvent)).Invoke);
         
         /// <summary>
         /// The detached pointer carries a reference that the caller must release.

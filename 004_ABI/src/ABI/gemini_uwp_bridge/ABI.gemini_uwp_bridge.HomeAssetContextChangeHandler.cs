@@ -13,12 +13,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate returns a null reference.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HomeAssetContextChangeHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.HomeAssetContextChangeHandler()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HomeAssetContextChangeHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeAssetContextChangeHandler, true);
         
         /// <summary>
         /// This overload does not check for null itself.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HomeAssetContextChangeHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.HomeAssetContextChangeHandler()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HomeAssetContextChangeHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeAssetContextChangeHandler, true);
         
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HomeAssetContextChangeHandler>.GetAbi(value);
         
@@ -27,7 +27,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Wraps the native callback for home asset readiness in a managed delegate.
         /// </summary>
-        public static global::gemini_uwp_bridge.HomeAssetContextChangeHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HomeAssetContextChangeHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.HomeAssetContextChangeHandler()))).Invoke);
+        public static global::gemini_uwp_bridge.HomeAssetContextChangeHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.HomeAssetContextChangeHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeAssetContextChangeHandler)).Invoke);
         
         /// <summary>
         /// The caller must release the detached reference.

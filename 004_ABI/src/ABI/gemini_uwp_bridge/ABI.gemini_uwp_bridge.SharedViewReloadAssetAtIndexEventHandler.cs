@@ -57,12 +57,12 @@ namespace ABI.gemini_uwp_bridge
         }
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler managedDelegate)
         {
-            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler.PIID);
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewReloadAssetAtIndexEventHandler);
         }
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewReloadAssetAtIndexEventHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewReloadAssetAtIndexEventHandler)).Invoke);
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>.DisposeMarshaler(value);

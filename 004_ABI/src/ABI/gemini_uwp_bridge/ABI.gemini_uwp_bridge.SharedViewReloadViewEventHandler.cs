@@ -57,12 +57,12 @@ namespace ABI.gemini_uwp_bridge
         }
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewReloadViewEventHandler managedDelegate)
         {
-            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.SharedViewReloadViewEventHandler.PIID);
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewReloadViewEventHandler);
         }
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewReloadViewEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.SharedViewReloadViewEventHandler.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewReloadViewEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewReloadViewEventHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.SharedViewReloadViewEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.SharedViewReloadViewEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.SharedViewReloadViewEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.SharedViewReloadViewEventHandler.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.SharedViewReloadViewEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.SharedViewReloadViewEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewReloadViewEventHandler)).Invoke);
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.SharedViewReloadViewEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>.DisposeMarshaler(value);

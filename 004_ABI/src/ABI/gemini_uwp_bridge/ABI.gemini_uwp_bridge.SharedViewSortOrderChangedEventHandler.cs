@@ -57,12 +57,12 @@ namespace ABI.gemini_uwp_bridge
         }
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler managedDelegate)
         {
-            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler.PIID);
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewSortOrderChangedEventHandler);
         }
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewSortOrderChangedEventHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewSortOrderChangedEventHandler)).Invoke);
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>.DisposeMarshaler(value);

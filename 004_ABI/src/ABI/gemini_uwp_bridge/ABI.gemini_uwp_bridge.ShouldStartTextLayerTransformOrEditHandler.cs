@@ -60,12 +60,12 @@ namespace ABI.gemini_uwp_bridge
         }
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler managedDelegate)
         {
-            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.PIID);
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShouldStartTextLayerTransformOrEditHandler);
         }
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShouldStartTextLayerTransformOrEditHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShouldStartTextLayerTransformOrEditHandler)).Invoke);
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>.DisposeMarshaler(value);

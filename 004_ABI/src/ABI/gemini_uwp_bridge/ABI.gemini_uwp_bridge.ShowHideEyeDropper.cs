@@ -57,12 +57,12 @@ namespace ABI.gemini_uwp_bridge
         }
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShowHideEyeDropper managedDelegate)
         {
-            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.PIID);
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowHideEyeDropper);
         }
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowHideEyeDropper managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowHideEyeDropper managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowHideEyeDropper);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowHideEyeDropper>.GetAbi(value);
         public static global::gemini_uwp_bridge.ShowHideEyeDropper FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShowHideEyeDropper>(nativeDelegate);
-        public static global::gemini_uwp_bridge.ShowHideEyeDropper CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowHideEyeDropper(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.ShowHideEyeDropper CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowHideEyeDropper(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowHideEyeDropper)).Invoke);
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ShowHideEyeDropper managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowHideEyeDropper>.DisposeMarshaler(value);

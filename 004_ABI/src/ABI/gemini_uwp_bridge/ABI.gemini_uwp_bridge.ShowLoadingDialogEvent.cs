@@ -57,12 +57,12 @@ namespace ABI.gemini_uwp_bridge
         }
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShowLoadingDialogEvent managedDelegate)
         {
-            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.ShowLoadingDialogEvent.PIID);
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowLoadingDialogEvent);
         }
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowLoadingDialogEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.ShowLoadingDialogEvent.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowLoadingDialogEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowLoadingDialogEvent);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowLoadingDialogEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.ShowLoadingDialogEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShowLoadingDialogEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.ShowLoadingDialogEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowLoadingDialogEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.ShowLoadingDialogEvent.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.ShowLoadingDialogEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowLoadingDialogEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowLoadingDialogEvent)).Invoke);
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ShowLoadingDialogEvent managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowLoadingDialogEvent>.DisposeMarshaler(value);

@@ -57,12 +57,12 @@ namespace ABI.gemini_uwp_bridge
         }
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler managedDelegate)
         {
-            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler.PIID);
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowMixedStateForMotionBrushPropertyEventHandler);
         }
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowMixedStateForMotionBrushPropertyEventHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowMixedStateForMotionBrushPropertyEventHandler)).Invoke);
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>.DisposeMarshaler(value);

@@ -57,12 +57,12 @@ namespace ABI.gemini_uwp_bridge
         }
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShowToastsEvent managedDelegate)
         {
-            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.ShowToastsEvent.PIID);
+            return managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowToastsEvent);
         }
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowToastsEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.ShowToastsEvent.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShowToastsEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowToastsEvent);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowToastsEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.ShowToastsEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ShowToastsEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.ShowToastsEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowToastsEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.ShowToastsEvent.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.ShowToastsEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ShowToastsEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ShowToastsEvent)).Invoke);
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ShowToastsEvent managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ShowToastsEvent>.DisposeMarshaler(value);

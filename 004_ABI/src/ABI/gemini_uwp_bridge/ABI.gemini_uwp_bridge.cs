@@ -17,12 +17,12 @@ namespace ABI.gemini_uwp_bridge
         /// as inspectables under this type's interface id, so that id must match the one the native
         /// component expects.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImageCollectionItemData obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImageCollectionItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.ImageCollectionItemData())) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImageCollectionItemData obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImageCollectionItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageCollectionItemDataPublicNonVirtuals) : null;
         /// <summary>
         /// This is the value-type marshaler used by the array and FromManaged paths. There is no
         /// null check here, unlike CreateMarshaler.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImageCollectionItemData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.ImageCollectionItemData()));
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImageCollectionItemData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageCollectionItemDataPublicNonVirtuals);
         /// <summary>
         /// A null reference maps to IntPtr.Zero, so null round-trips as a null ABI pointer.
         /// </summary>
@@ -65,8 +65,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct ImageCollectionPosition
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImageCollectionPosition obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImageCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.ImageCollectionPosition())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImageCollectionPosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.ImageCollectionPosition()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImageCollectionPosition obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImageCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageCollectionPositionPublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImageCollectionPosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageCollectionPositionPublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => (value != null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
         public static global::gemini_uwp_bridge.ImageCollectionPosition FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.ImageCollectionPosition.FromAbi(thisPtr);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ImageCollectionPosition obj) => (obj != null) ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
@@ -86,8 +86,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct ImageItemData
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImageItemData obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImageItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.ImageItemData())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImageItemData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.ImageItemData()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImageItemData obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImageItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageItemDataPublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImageItemData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageItemDataPublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => (value != null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
         public static global::gemini_uwp_bridge.ImageItemData FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.ImageItemData.FromAbi(thisPtr);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ImageItemData obj) => (obj != null) ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
@@ -107,8 +107,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct ImageLibrariesBridge
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImageLibrariesBridge obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImageLibrariesBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.ImageLibrariesBridge())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImageLibrariesBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.ImageLibrariesBridge()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImageLibrariesBridge obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImageLibrariesBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageLibrariesBridgePublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImageLibrariesBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageLibrariesBridgePublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => (value != null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
         public static global::gemini_uwp_bridge.ImageLibrariesBridge FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.ImageLibrariesBridge.FromAbi(thisPtr);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ImageLibrariesBridge obj) => (obj != null) ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
@@ -128,8 +128,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct ImagePosition
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImagePosition obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImagePosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.ImagePosition())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImagePosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.ImagePosition()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImagePosition obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImagePosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImagePositionPublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImagePosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImagePositionPublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => (value != null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
         public static global::gemini_uwp_bridge.ImagePosition FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.ImagePosition.FromAbi(thisPtr);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ImagePosition obj) => (obj != null) ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
@@ -149,8 +149,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct ImportAssetAsyncProgressBridge
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.ImportAssetAsyncProgressBridge())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.ImportAssetAsyncProgressBridge()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge obj) => (obj != null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImportAssetAsyncProgressBridgePublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImportAssetAsyncProgressBridgePublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => (value != null) ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
         public static global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge.FromAbi(thisPtr);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.ImportAssetAsyncProgressBridge obj) => (obj != null) ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
@@ -181,12 +181,12 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference, not a marshaler. Callers must accept null here
         /// and pass a null ABI pointer on.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImportAssetFinishedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.ImportAssetFinishedEventHandler())) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ImportAssetFinishedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ImportAssetFinishedEventHandler) : null;
         /// <summary>
         /// Unlike CreateMarshaler, there is no null check here. Null handling is left to
         /// MarshalDelegate.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImportAssetFinishedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.ImportAssetFinishedEventHandler()));
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ImportAssetFinishedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ImportAssetFinishedEventHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ImportAssetFinishedEventHandler>.GetAbi(value);
         /// <summary>
         /// This turns a native delegate pointer back into a managed delegate. A pointer that wraps
@@ -198,7 +198,7 @@ namespace ABI.gemini_uwp_bridge
         /// the native Invoke. The object reference is asked for under the handler's interface id,
         /// so the pointer must implement that interface.
         /// </summary>
-        public static global::gemini_uwp_bridge.ImportAssetFinishedEventHandler CreateRcw(IntPtr ptr) => new (new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.ImportAssetFinishedEventHandler()))).Invoke);
+        public static global::gemini_uwp_bridge.ImportAssetFinishedEventHandler CreateRcw(IntPtr ptr) => new (new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ImportAssetFinishedEventHandler)).Invoke);
         /// <summary>
         /// The returned pointer is detached and owned by the caller, who must release it, for
         /// example through DisposeAbi.

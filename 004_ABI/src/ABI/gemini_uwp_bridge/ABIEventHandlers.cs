@@ -25,7 +25,7 @@ public static unsafe partial class EyedropperMediatorColorHandler
     public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EyedropperMediatorColorHandler managedDelegate)
     {
         return managedDelegate is not null
-            ? MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(ProjectionIids.EyedropperMediatorColorHandlerIid()), true) 
+            ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMediatorColorHandler, true) 
             : null;
     }
 
@@ -35,7 +35,7 @@ public static unsafe partial class EyedropperMediatorColorHandler
     /// </summary>
     public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EyedropperMediatorColorHandler managedDelegate)
     {
-        return MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(ProjectionIids.EyedropperMediatorColorHandlerIid()), true);
+        return MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMediatorColorHandler, true);
     }
 
     public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.EyedropperMediatorColorHandler>.GetAbi(value);
@@ -47,7 +47,7 @@ public static unsafe partial class EyedropperMediatorColorHandler
     /// Wraps a native delegate pointer in a managed delegate. Calling the result forwards through
     /// NativeDelegateWrapper to the native Invoke under this handler's interface id.
     /// </summary>
-    public static global::gemini_uwp_bridge.EyedropperMediatorColorHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.EyedropperMediatorColorHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new Guid(ProjectionIids.EyedropperMediatorColorHandlerIid()))).Invoke);
+    public static global::gemini_uwp_bridge.EyedropperMediatorColorHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.EyedropperMediatorColorHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMediatorColorHandler)).Invoke);
 
     /// <summary>
     /// Detach hands the reference to the caller. The returned pointer must later be released, for
@@ -94,13 +94,13 @@ public static unsafe partial class EyedropperMediatorModeChangedHandler
     public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler managedDelegate)
     {
         return managedDelegate is not null
-            ? MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(ProjectionIids.EyedropperMediatorModeChangedHandlerIid()), true) 
+            ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMediatorModeChangedHandler, true) 
             : null;
     }
 
     public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler managedDelegate)
     {
-        return MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(ProjectionIids.EyedropperMediatorModeChangedHandlerIid()), true);
+        return MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMediatorModeChangedHandler, true);
     }
 
     public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler>.GetAbi(value);
@@ -108,7 +108,7 @@ public static unsafe partial class EyedropperMediatorModeChangedHandler
     public static global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler FromAbi(IntPtr nativeDelegate)
         => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler>(nativeDelegate);
 
-    public static global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new Guid(ProjectionIids.EyedropperMediatorModeChangedHandlerIid()))).Invoke);
+    public static global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMediatorModeChangedHandler)).Invoke);
 
     public static IntPtr FromManaged(global::gemini_uwp_bridge.EyedropperMediatorModeChangedHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
 
@@ -148,13 +148,13 @@ public static unsafe partial class EyedropperMultiColorSamplingChangedHandler
     public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler managedDelegate)
     {
         return managedDelegate is not null
-            ? MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(ProjectionIids.EyedropperMultiColorSamplingChangedHandlerIid()), true) 
+            ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMultiColorSamplingChangedHandler, true) 
             : null;
     }
 
     public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler managedDelegate)
     {
-        return MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(ProjectionIids.EyedropperMultiColorSamplingChangedHandlerIid()), true);
+        return MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMultiColorSamplingChangedHandler, true);
     }
 
     public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler>.GetAbi(value);
@@ -162,7 +162,7 @@ public static unsafe partial class EyedropperMultiColorSamplingChangedHandler
     public static global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler FromAbi(IntPtr nativeDelegate)
         => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler>(nativeDelegate);
 
-    public static global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new Guid(ProjectionIids.EyedropperMultiColorSamplingChangedHandlerIid()))).Invoke);
+    public static global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EyedropperMultiColorSamplingChangedHandler)).Invoke);
 
     public static IntPtr FromManaged(global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
 

@@ -16,13 +16,13 @@ public struct EyedropperMediatorBridge
     /// A null object gives a null reference. Otherwise the object is marshaled as an inspectable
     /// under the class's default interface id.
     /// </summary>
-    public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EyedropperMediatorBridge obj) => obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.EyedropperMediatorBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(ProjectionIids.EyedropperMediatorBridgeIid()), true);
+    public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EyedropperMediatorBridge obj) => obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.EyedropperMediatorBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEyedropperMediatorBridgePublicNonVirtuals, true);
 
     /// <summary>
     /// Goes through MarshalInspectable&lt;object&gt; rather than the typed form; null is not
     /// checked here, unlike in CreateMarshaler and FromManaged.
     /// </summary>
-    public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EyedropperMediatorBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(ProjectionIids.EyedropperMediatorBridgeIid()), true);
+    public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EyedropperMediatorBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEyedropperMediatorBridgePublicNonVirtuals, true);
 
     /// <summary>
     /// A null reference maps to a null ABI pointer instead of throwing.
@@ -79,9 +79,9 @@ namespace ABI.gemini_uwp_bridge {
 [EditorBrowsable(EditorBrowsableState.Never)]
 public struct FeatureSetBridge
 {
-    public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FeatureSetBridge obj) => obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.FeatureSetBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(ProjectionIids.FeatureSetBridgeIid()), true);
+    public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FeatureSetBridge obj) => obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.FeatureSetBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureSetBridgePublicNonVirtuals, true);
 
-    public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FeatureSetBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(ProjectionIids.FeatureSetBridgeIid()), true);
+    public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FeatureSetBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureSetBridgePublicNonVirtuals, true);
 
     public static IntPtr GetAbi(IObjectReference value) => value is null ? IntPtr.Zero : MarshalInterfaceHelper<object>.GetAbi(value);
 
@@ -112,9 +112,9 @@ namespace ABI.gemini_uwp_bridge {
 [EditorBrowsable(EditorBrowsableState.Never)]
 public struct FeatureAvailabilityBridge
 {
-    public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FeatureAvailabilityBridge obj) => obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.FeatureAvailabilityBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(ProjectionIids.FeatureAvailabilityBridgeIid()), true);
+    public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FeatureAvailabilityBridge obj) => obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.FeatureAvailabilityBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureAvailabilityBridgePublicNonVirtuals, true);
 
-    public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FeatureAvailabilityBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(ProjectionIids.FeatureAvailabilityBridgeIid()), true);
+    public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FeatureAvailabilityBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureAvailabilityBridgePublicNonVirtuals, true);
 
     public static IntPtr GetAbi(IObjectReference value) => value is null ? IntPtr.Zero : MarshalInterfaceHelper<object>.GetAbi(value);
 
@@ -145,9 +145,9 @@ namespace ABI.gemini_uwp_bridge {
 [EditorBrowsable(EditorBrowsableState.Never)]
 public struct FeatureConfig
 {
-    public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FeatureConfig obj) => obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.FeatureConfig>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(ProjectionIids.FeatureConfigIid()), true);
+    public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FeatureConfig obj) => obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.FeatureConfig>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureConfigPublicNonVirtuals, true);
 
-    public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FeatureConfig obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(ProjectionIids.FeatureConfigIid()), true);
+    public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FeatureConfig obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureConfigPublicNonVirtuals, true);
 
     public static IntPtr GetAbi(IObjectReference value) => value is null ? IntPtr.Zero : MarshalInterfaceHelper<object>.GetAbi(value);
 

@@ -11,9 +11,9 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference rather than a marshaler, so native code receives
         /// a null callback.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnnotationsDataChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(global::InterfaceIIDs.GetAnnotationsDataChangedHandlerIID()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnnotationsDataChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.AnnotationsDataChangedHandler, true) : null;
 
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnnotationsDataChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::InterfaceIIDs.GetAnnotationsDataChangedHandlerIID()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnnotationsDataChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.AnnotationsDataChangedHandler, true);
 
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.AnnotationsDataChangedHandler>.GetAbi(value);
 
@@ -23,7 +23,7 @@ namespace ABI.gemini_uwp_bridge
         /// The returned managed delegate forwards each call to the native delegate identified by
         /// ptr under this delegate's interface ID.
         /// </summary>
-        public static global::gemini_uwp_bridge.AnnotationsDataChangedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::InterfaceIIDs.GetAnnotationsDataChangedHandlerIID()))).Invoke);
+        public static global::gemini_uwp_bridge.AnnotationsDataChangedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.AnnotationsDataChangedHandler)).Invoke);
 
         /// <summary>
         /// Detach hands ownership of the native reference to the caller, who must release it, for

@@ -8,15 +8,15 @@ namespace ABI.gemini_uwp_bridge
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
         public static readonly global::System.IntPtr AbiToProjectionVftablePtr;
 
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(global::InterfaceIIDs.GetAnnotationsVisibilityChangedHandlerIID()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.AnnotationsVisibilityChangedHandler, true) : null;
 
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::InterfaceIIDs.GetAnnotationsVisibilityChangedHandlerIID()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.AnnotationsVisibilityChangedHandler, true);
 
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler>(nativeDelegate);
 
-        public static global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::InterfaceIIDs.GetAnnotationsVisibilityChangedHandlerIID()))).Invoke);
+        public static global::gemini_uwp_bridge.AnnotationsVisibilityChangedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.AnnotationsVisibilityChangedHandler)).Invoke);
         /// <summary>
         /// The caller owns the detached reference and must release it once native code is done with
         /// the callback.

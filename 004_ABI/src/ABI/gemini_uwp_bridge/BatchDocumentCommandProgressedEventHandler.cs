@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler managedDelegate) =>
             (managedDelegate != null
                 ? MarshalDelegate.CreateMarshaler(managedDelegate,
-                    new Guid(InterfaceIIDs.GetBatchDocumentCommandProgressedEventHandlerIID()), true)
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentCommandProgressedEventHandler, true)
                 : null);
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(
             global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler managedDelegate) =>
             MarshalDelegate.CreateMarshaler2(managedDelegate,
-                new Guid(InterfaceIIDs.GetBatchDocumentCommandProgressedEventHandlerIID()), true);
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentCommandProgressedEventHandler, true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value)
         {
@@ -55,7 +55,7 @@ namespace ABI.gemini_uwp_bridge
             new global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler(
                 new NativeDelegateWrapper(
                     ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr,
-                        new Guid(InterfaceIIDs.GetBatchDocumentCommandProgressedEventHandlerIID())))
+                        global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentCommandProgressedEventHandler))
                     .Invoke);
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler managedDelegate) =>
             (managedDelegate != null
                 ? MarshalDelegate.CreateMarshaler(managedDelegate,
-                    new Guid(InterfaceIIDs.GetBatchDocumentCommandStartedEventHandlerIID()), true)
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentCommandStartedEventHandler, true)
                 : null);
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(
             global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler managedDelegate) =>
             MarshalDelegate.CreateMarshaler2(managedDelegate,
-                new Guid(InterfaceIIDs.GetBatchDocumentCommandStartedEventHandlerIID()), true);
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentCommandStartedEventHandler, true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value)
         {
@@ -52,7 +52,7 @@ namespace ABI.gemini_uwp_bridge
             new global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler(
                 new NativeDelegateWrapper(
                     ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr,
-                        new Guid(InterfaceIIDs.GetBatchDocumentCommandStartedEventHandlerIID())))
+                        global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentCommandStartedEventHandler))
                     .Invoke);
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler managedDelegate) =>
             (managedDelegate != null
                 ? MarshalDelegate.CreateMarshaler(managedDelegate,
-                    new Guid(InterfaceIIDs.GetBatchDocumentItemFinishedEventHandlerIID()), true)
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentItemFinishedEventHandler, true)
                 : null);
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(
             global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler managedDelegate) =>
             MarshalDelegate.CreateMarshaler2(managedDelegate,
-                new Guid(InterfaceIIDs.GetBatchDocumentItemFinishedEventHandlerIID()), true);
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentItemFinishedEventHandler, true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value)
         {
@@ -51,7 +51,7 @@ namespace ABI.gemini_uwp_bridge
             new global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler(
                 new NativeDelegateWrapper(
                     ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr,
-                        new Guid(InterfaceIIDs.GetBatchDocumentItemFinishedEventHandlerIID())))
+                        global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentItemFinishedEventHandler))
                     .Invoke);
 
         /// <summary>

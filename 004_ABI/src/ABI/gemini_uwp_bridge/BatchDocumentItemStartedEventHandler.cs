@@ -24,7 +24,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler managedDelegate) =>
             (managedDelegate != null
                 ? MarshalDelegate.CreateMarshaler(managedDelegate,
-                    new Guid(InterfaceIIDs.GetBatchDocumentItemStartedEventHandlerIID()), true)
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentItemStartedEventHandler, true)
                 : null);
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(
             global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler managedDelegate) =>
             MarshalDelegate.CreateMarshaler2(managedDelegate,
-                new Guid(InterfaceIIDs.GetBatchDocumentItemStartedEventHandlerIID()), true);
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentItemStartedEventHandler, true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value)
         {
@@ -52,7 +52,7 @@ namespace ABI.gemini_uwp_bridge
             new global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler(
                 new NativeDelegateWrapper(
                     ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr,
-                        new Guid(InterfaceIIDs.GetBatchDocumentItemStartedEventHandlerIID())))
+                        global::ABI.gemini_uwp_bridge.InterfaceIIDs.BatchDocumentItemStartedEventHandler))
                     .Invoke);
 
         /// <summary>

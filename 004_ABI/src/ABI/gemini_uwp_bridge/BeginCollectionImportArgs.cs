@@ -18,7 +18,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BeginCollectionImportArgs obj) =>
             (obj is not null
                 ? MarshalInspectable<global::gemini_uwp_bridge.BeginCollectionImportArgs>.CreateMarshaler<IUnknownVftbl>(obj,
-                    new Guid(InterfaceIIDs.GetBeginCollectionImportArgsIID()), true)
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBeginCollectionImportArgsPublicNonVirtuals, true)
                 : null);
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BeginCollectionImportArgs obj) =>
             MarshalInspectable<object>.CreateMarshaler2(obj,
-                new Guid(InterfaceIIDs.GetBeginCollectionImportArgsIID()), true);
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBeginCollectionImportArgsPublicNonVirtuals, true);
 
         /// <summary>
         /// A null reference maps to IntPtr.Zero, not an exception.

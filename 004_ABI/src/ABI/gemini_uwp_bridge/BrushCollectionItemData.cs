@@ -18,7 +18,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushCollectionItemData obj) =>
             (obj is not null
                 ? MarshalInspectable<global::gemini_uwp_bridge.BrushCollectionItemData>.CreateMarshaler<IUnknownVftbl>(obj,
-                    new Guid(InterfaceIIDs.GetBrushCollectionItemDataIID()), true)
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionItemDataPublicNonVirtuals, true)
                 : null);
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushCollectionItemData obj) =>
             MarshalInspectable<object>.CreateMarshaler2(obj,
-                new Guid(InterfaceIIDs.GetBrushCollectionItemDataIID()), true);
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionItemDataPublicNonVirtuals, true);
 
         /// <summary>
         /// A null reference maps to IntPtr.Zero.

@@ -16,8 +16,8 @@ namespace ABI.gemini_uwp_bridge
         /// The marshaler requests the interface identified by IBrushCollectionPosition.PIID, so the
         /// native side always receives that interface and not just IUnknown.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushCollectionPosition obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.IBrushCollectionPosition.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushCollectionPosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.IBrushCollectionPosition.PIID);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushCollectionPosition obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionPositionPublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushCollectionPosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionPositionPublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? default : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.BrushCollectionPosition FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.BrushCollectionPosition.FromAbi(thisPtr);
         /// <summary>

@@ -16,8 +16,8 @@ namespace ABI.gemini_uwp_bridge
         /// requested is IBrushControlPreviewBridge.PIID, which must match the interface the native
         /// component expects.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushControlPreviewBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushControlPreviewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.IBrushControlPreviewBridge.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushControlPreviewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.IBrushControlPreviewBridge.PIID);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushControlPreviewBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushControlPreviewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushControlPreviewBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushControlPreviewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushControlPreviewBridgePublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? default : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.BrushControlPreviewBridge FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.BrushControlPreviewBridge.FromAbi(thisPtr);
         /// <summary>

@@ -15,8 +15,8 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps the object for the IBrushItemData interface. The PIID must stay in step with the
         /// native definition or the query will fail.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushItemData obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.IBrushItemData.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushItemData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.IBrushItemData.PIID);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushItemData obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushItemDataPublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushItemData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushItemDataPublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? default : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.BrushItemData FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.BrushItemData.FromAbi(thisPtr);
         /// <summary>

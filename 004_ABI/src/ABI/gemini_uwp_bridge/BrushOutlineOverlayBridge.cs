@@ -15,8 +15,8 @@ namespace ABI.gemini_uwp_bridge
         /// Queries IBrushOutlineOverlayBridge.PIID. This identifier and the native interface ID
         /// must agree for the cast to succeed.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushOutlineOverlayBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushOutlineOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.IBrushOutlineOverlayBridge.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushOutlineOverlayBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.IBrushOutlineOverlayBridge.PIID);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushOutlineOverlayBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushOutlineOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushOutlineOverlayBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushOutlineOverlayBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushOutlineOverlayBridgePublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? default : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.BrushOutlineOverlayBridge FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.BrushOutlineOverlayBridge.FromAbi(thisPtr);
         /// <summary>

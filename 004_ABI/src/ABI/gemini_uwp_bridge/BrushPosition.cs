@@ -15,8 +15,8 @@ namespace ABI.gemini_uwp_bridge
         /// The object is exposed through IBrushPosition.PIID, which must match the interface ID the
         /// native side queries.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushPosition obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.IBrushPosition.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushPosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.IBrushPosition.PIID);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushPosition obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushPositionPublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.BrushPosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushPositionPublicNonVirtuals);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? default : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.BrushPosition FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.BrushPosition.FromAbi(thisPtr);
         /// <summary>

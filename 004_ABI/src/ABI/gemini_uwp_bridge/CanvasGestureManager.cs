@@ -7,8 +7,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct CanvasGestureManager
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CanvasGestureManager obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.CanvasGestureManager>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(ICanvasGestureManagerMethods.IID), true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CanvasGestureManager obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(ICanvasGestureManagerMethods.IID), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CanvasGestureManager obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.CanvasGestureManager>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICanvasGestureManagerPublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CanvasGestureManager obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICanvasGestureManagerPublicNonVirtuals, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is null ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.CanvasGestureManager FromAbi(nint thisPtr) => global::gemini_uwp_bridge.CanvasGestureManager.FromAbi(thisPtr);
         public static nint FromManaged(global::gemini_uwp_bridge.CanvasGestureManager obj) => obj is null ? global::System.IntPtr.Zero : CreateMarshaler2(obj).Detach();

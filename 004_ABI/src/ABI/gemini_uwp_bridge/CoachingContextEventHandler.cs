@@ -29,11 +29,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Creates the marshaler object for an instance of <see cref="global::gemini_uwp_bridge.CoachingContextEventHandler" />.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CoachingContextEventHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InteropIids.CoachingContextEventHandlerIid()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CoachingContextEventHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CoachingContextEventHandler, true);
         /// <summary>
         /// Creates the marshaler object for an instance of <see cref="global::gemini_uwp_bridge.CoachingContextEventHandler" />.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CoachingContextEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InteropIids.CoachingContextEventHandlerIid()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CoachingContextEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CoachingContextEventHandler, true);
         /// <summary>
         /// Gets the ABI pointer for an instance of a type marshalled as <see cref="global::gemini_uwp_bridge.CoachingContextEventHandler" />.
         /// </summary>
@@ -45,7 +45,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Constructs an instance of <see cref="global::gemini_uwp_bridge.CoachingContextEventHandler" /> from a native interface pointer.
         /// </summary>
-        public static global::gemini_uwp_bridge.CoachingContextEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CoachingContextEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InteropIids.CoachingContextEventHandlerIid()))).Invoke);
+        public static global::gemini_uwp_bridge.CoachingContextEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CoachingContextEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CoachingContextEventHandler)).Invoke);
         /// <summary>
         /// Gets the ABI representation of an instance of the type marshalled as <see cref="global::gemini_uwp_bridge.CoachingContextEventHandler" />.
         /// </summary>

@@ -12,11 +12,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Creates the marshaler object for an instance of <see cref="global::gemini_uwp_bridge.ColorCollectionPosition" />.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorCollectionPosition obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ColorCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InteropIids.ColorCollectionPositionIid()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ColorCollectionPosition obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ColorCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorCollectionPositionPublicNonVirtuals, true);
         /// <summary>
         /// Creates the marshaler object for an instance of <see cref="global::gemini_uwp_bridge.ColorCollectionPosition" />.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ColorCollectionPosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InteropIids.ColorCollectionPositionIid()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ColorCollectionPosition obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorCollectionPositionPublicNonVirtuals, true);
         /// <summary>
         /// Gets the ABI pointer for an instance of a type marshalled as <see cref="global::gemini_uwp_bridge.ColorCollectionPosition" />.
         /// </summary>

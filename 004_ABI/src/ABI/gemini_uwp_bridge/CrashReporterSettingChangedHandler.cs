@@ -20,15 +20,15 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference rather than a marshaler, so callers must handle
         /// null before calling GetAbi.
         /// </summary>
-        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CrashReporterSettingChangedHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(global::IID.IID_CrashReporterSettingChangedHandler)) : null;
+        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CrashReporterSettingChangedHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CrashReporterSettingChangedHandler) : null;
         /// <summary>
         /// Unlike CreateMarshaler there is no null check here; a null delegate goes straight to
         /// MarshalDelegate.
         /// </summary>
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CrashReporterSettingChangedHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::IID.IID_CrashReporterSettingChangedHandler));
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CrashReporterSettingChangedHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CrashReporterSettingChangedHandler);
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.CrashReporterSettingChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.CrashReporterSettingChangedHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CrashReporterSettingChangedHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.CrashReporterSettingChangedHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CrashReporterSettingChangedHandler))).Invoke;
+        public static global::gemini_uwp_bridge.CrashReporterSettingChangedHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CrashReporterSettingChangedHandler)).Invoke;
         /// <summary>
         /// Detach hands ownership of the native reference to the caller, who must release it with
         /// DisposeAbi.

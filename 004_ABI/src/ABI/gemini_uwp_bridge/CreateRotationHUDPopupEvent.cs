@@ -20,11 +20,11 @@ namespace ABI.gemini_uwp_bridge
         /// Returns null for a null delegate instead of a marshaler, so disposal and GetAbi must
         /// tolerate null.
         /// </summary>
-        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CreateRotationHUDPopupEvent managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(global::IID.IID_CreateRotationHUDPopupEvent)) : null;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CreateRotationHUDPopupEvent managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::IID.IID_CreateRotationHUDPopupEvent));
+        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CreateRotationHUDPopupEvent managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CreateRotationHUDPopupEvent) : null;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CreateRotationHUDPopupEvent managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CreateRotationHUDPopupEvent);
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.CreateRotationHUDPopupEvent FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.CreateRotationHUDPopupEvent CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CreateRotationHUDPopupEvent))).Invoke;
+        public static global::gemini_uwp_bridge.CreateRotationHUDPopupEvent CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CreateRotationHUDPopupEvent)).Invoke;
         /// <summary>
         /// The returned pointer carries a reference the caller owns and must release via
         /// DisposeAbi.

@@ -18,15 +18,15 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate produces a null marshaler rather than throwing.
         /// </summary>
-        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CurrentColorChangedHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(global::IID.IID_CurrentColorChangedHandler)) : null;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CurrentColorChangedHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::IID.IID_CurrentColorChangedHandler));
+        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CurrentColorChangedHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CurrentColorChangedHandler) : null;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CurrentColorChangedHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CurrentColorChangedHandler);
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.CurrentColorChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.CurrentColorChangedHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CurrentColorChangedHandler>(nativeDelegate);
         /// <summary>
         /// Wraps a native delegate pointer so managed code can call it as a
         /// CurrentColorChangedHandler; the IID selects the interface to query.
         /// </summary>
-        public static global::gemini_uwp_bridge.CurrentColorChangedHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CurrentColorChangedHandler))).Invoke;
+        public static global::gemini_uwp_bridge.CurrentColorChangedHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CurrentColorChangedHandler)).Invoke;
         /// <summary>
         /// Detach transfers the reference count to the caller, so the pointer must later go through
         /// DisposeAbi.

@@ -18,14 +18,14 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null in, null out: no marshaler is created for a null delegate.
         /// </summary>
-        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CursorChangeHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(global::IID.IID_CursorChangeHandler)) : null;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CursorChangeHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::IID.IID_CursorChangeHandler));
+        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CursorChangeHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CursorChangeHandler) : null;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CursorChangeHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CursorChangeHandler);
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.CursorChangeHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.CursorChangeHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CursorChangeHandler>(nativeDelegate);
         /// <summary>
         /// The native pointer is wrapped so calls from managed code forward to the native Invoke.
         /// </summary>
-        public static global::gemini_uwp_bridge.CursorChangeHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CursorChangeHandler))).Invoke;
+        public static global::gemini_uwp_bridge.CursorChangeHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CursorChangeHandler)).Invoke;
         /// <summary>
         /// The caller owns the detached reference and must release it with DisposeAbi.
         /// </summary>

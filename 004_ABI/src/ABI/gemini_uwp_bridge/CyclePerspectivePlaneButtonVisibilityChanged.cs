@@ -18,17 +18,17 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Returns null rather than a marshaler when no delegate is supplied.
         /// </summary>
-        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(global::IID.IID_CyclePerspectivePlaneButtonVisibilityChanged)) : null;
+        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CyclePerspectivePlaneButtonVisibilityChanged) : null;
         /// <summary>
         /// No null guard here, unlike CreateMarshaler; null handling is left to MarshalDelegate.
         /// </summary>
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::IID.IID_CyclePerspectivePlaneButtonVisibilityChanged));
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CyclePerspectivePlaneButtonVisibilityChanged);
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged>.GetAbi(value);
         public static global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged>(nativeDelegate);
         /// <summary>
         /// The wrapper's Invoke forwards to the native delegate, which is found by this type's IID.
         /// </summary>
-        public static global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_CyclePerspectivePlaneButtonVisibilityChanged))).Invoke;
+        public static global::gemini_uwp_bridge.CyclePerspectivePlaneButtonVisibilityChanged CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CyclePerspectivePlaneButtonVisibilityChanged)).Invoke;
         /// <summary>
         /// The detached pointer holds a reference the caller must release via DisposeAbi.
         /// </summary>

@@ -17,8 +17,8 @@ namespace ABI.gemini_uwp_bridge
         /// Null objects give a null reference; non-null ones are marshaled as inspectables under
         /// the DebounceBlockBridge IID.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DebounceBlockBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.DebounceBlockBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(global::IID.IID_DebounceBlockBridge)) : null;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DebounceBlockBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(global::IID.IID_DebounceBlockBridge));
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DebounceBlockBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.DebounceBlockBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDebounceBlockBridgePublicNonVirtuals) : null;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DebounceBlockBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDebounceBlockBridgePublicNonVirtuals);
         /// <summary>
         /// A null reference maps to a zero pointer, which the ABI reads as a null object.
         /// </summary>

@@ -17,8 +17,8 @@ namespace ABI.gemini_uwp_bridge
         /// Null stays null; non-null objects are marshaled as inspectables using the
         /// DevSettingsBridge IID.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DevSettingsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.DevSettingsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(global::IID.IID_DevSettingsBridge)) : null;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DevSettingsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(global::IID.IID_DevSettingsBridge));
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DevSettingsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.DevSettingsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDevSettingsBridgePublicNonVirtuals) : null;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DevSettingsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDevSettingsBridgePublicNonVirtuals);
         /// <summary>
         /// A zero pointer is the ABI form of a null object.
         /// </summary>

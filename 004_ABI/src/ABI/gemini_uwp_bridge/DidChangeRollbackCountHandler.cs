@@ -18,15 +18,15 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// For a null delegate no marshaler is created and null is returned.
         /// </summary>
-        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DidChangeRollbackCountHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(global::IID.IID_DidChangeRollbackCountHandler)) : null;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DidChangeRollbackCountHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(global::IID.IID_DidChangeRollbackCountHandler));
+        public unsafe static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DidChangeRollbackCountHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DidChangeRollbackCountHandler) : null;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DidChangeRollbackCountHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DidChangeRollbackCountHandler);
         public static IntPtr GetAbi(IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.DidChangeRollbackCountHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.DidChangeRollbackCountHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.DidChangeRollbackCountHandler>(nativeDelegate);
         /// <summary>
         /// Lets managed code call a native DidChangeRollbackCountHandler through its IID-typed
         /// delegate interface.
         /// </summary>
-        public static global::gemini_uwp_bridge.DidChangeRollbackCountHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(global::IID.IID_DidChangeRollbackCountHandler))).Invoke;
+        public static global::gemini_uwp_bridge.DidChangeRollbackCountHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DidChangeRollbackCountHandler)).Invoke;
         /// <summary>
         /// The reference detached here belongs to the caller until DisposeAbi releases it.
         /// </summary>

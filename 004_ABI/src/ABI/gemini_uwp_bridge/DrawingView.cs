@@ -10,13 +10,13 @@ namespace ABI.gemini_uwp_bridge {
         /// A null view yields a null reference instead of a marshaler, so callers must handle null
         /// before calling GetAbi or DisposeMarshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DrawingView obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DrawingView>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.DrawingView()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DrawingView obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DrawingView>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDrawingViewPublicNonVirtuals, true) : null;
 
         /// <summary>
         /// Unlike CreateMarshaler, this passes obj straight through with no null check, so null
         /// handling rests with MarshalInspectable.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DrawingView obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.DrawingView()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DrawingView obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDrawingViewPublicNonVirtuals, true);
 
         /// <summary>
         /// A null reference maps to IntPtr.Zero, the pointer form of a null view.

@@ -10,12 +10,12 @@ namespace ABI.gemini_uwp_bridge {
         /// Null produces a null reference, not a marshaler; GetAbi below turns that null into
         /// IntPtr.Zero.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DrawingViewBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DrawingViewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.DrawingViewBridge()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DrawingViewBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DrawingViewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDrawingViewBridgePublicNonVirtuals, true) : null;
 
         /// <summary>
         /// No null check happens here, so FromManaged does its own check before calling this.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DrawingViewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.DrawingViewBridge()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DrawingViewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDrawingViewBridgePublicNonVirtuals, true);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : global::System.IntPtr.Zero;
         public static global::gemini_uwp_bridge.DrawingViewBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.DrawingViewBridge.FromAbi(thisPtr);

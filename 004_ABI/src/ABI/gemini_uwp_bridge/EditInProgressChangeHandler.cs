@@ -15,13 +15,13 @@ namespace ABI.gemini_uwp_bridge
         /// Null delegates yield a null reference so no native wrapper is created.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EditInProgressChangeHandler managedDelegate) => 
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.EditInProgressChangeHandler()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EditInProgressChangeHandler, true) : null;
         /// <summary>
         /// There is no null check here, and FromManaged calls this directly, so null handling rests
         /// with MarshalDelegate.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EditInProgressChangeHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.EditInProgressChangeHandler()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EditInProgressChangeHandler, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.EditInProgressChangeHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.EditInProgressChangeHandler FromAbi(nint nativeDelegate) => 
@@ -31,7 +31,7 @@ namespace ABI.gemini_uwp_bridge
         /// keeps the native delegate alive while the wrapper lives.
         /// </summary>
         public static global::gemini_uwp_bridge.EditInProgressChangeHandler CreateRcw(nint ptr) => 
-            new global::gemini_uwp_bridge.EditInProgressChangeHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.EditInProgressChangeHandler()))).Invoke);
+            new global::gemini_uwp_bridge.EditInProgressChangeHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EditInProgressChangeHandler)).Invoke);
         /// <summary>
         /// The detached pointer belongs to the caller, who must free it with DisposeAbi.
         /// </summary>

@@ -9,12 +9,12 @@ namespace ABI.gemini_uwp_bridge {
         /// <summary>
         /// Null maps to a null reference; GetAbi then yields IntPtr.Zero for it.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EditStateBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.EditStateBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.EditStateBridge()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EditStateBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.EditStateBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEditStateBridgePublicNonVirtuals, true) : null;
 
         /// <summary>
         /// No null check here; FromManaged guards null before calling this.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EditStateBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.EditStateBridge()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EditStateBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEditStateBridgePublicNonVirtuals, true);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : global::System.IntPtr.Zero;
         public static global::gemini_uwp_bridge.EditStateBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.EditStateBridge.FromAbi(thisPtr);

@@ -15,12 +15,12 @@ namespace ABI.gemini_uwp_bridge
         /// Null delegates produce a null reference and no native wrapper.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.EditStateChangedEventHandler managedDelegate) => 
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.EditStateChangedEventHandler()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EditStateChangedEventHandler, true) : null;
         /// <summary>
         /// No null check happens here, and FromManaged forwards to this unguarded.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.EditStateChangedEventHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.EditStateChangedEventHandler()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EditStateChangedEventHandler, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.EditStateChangedEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.EditStateChangedEventHandler FromAbi(nint nativeDelegate) => 
@@ -30,7 +30,7 @@ namespace ABI.gemini_uwp_bridge
         /// alive.
         /// </summary>
         public static global::gemini_uwp_bridge.EditStateChangedEventHandler CreateRcw(nint ptr) => 
-            new global::gemini_uwp_bridge.EditStateChangedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.EditStateChangedEventHandler()))).Invoke);
+            new global::gemini_uwp_bridge.EditStateChangedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.EditStateChangedEventHandler)).Invoke);
         /// <summary>
         /// The caller owns the detached pointer and must free it with DisposeAbi.
         /// </summary>

@@ -9,12 +9,12 @@ namespace ABI.gemini_uwp_bridge {
         /// <summary>
         /// Null maps to a null reference rather than a marshaler; GetAbi then returns IntPtr.Zero.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ErrorMessageHelpersBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ErrorMessageHelpersBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.ErrorMessageHelpersBridge()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ErrorMessageHelpersBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ErrorMessageHelpersBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IErrorMessageHelpersBridgePublicNonVirtuals, true) : null;
 
         /// <summary>
         /// This does no null check itself; FromManaged guards null before calling it.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ErrorMessageHelpersBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.ErrorMessageHelpersBridge()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ErrorMessageHelpersBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IErrorMessageHelpersBridgePublicNonVirtuals, true);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : global::System.IntPtr.Zero;
         public static global::gemini_uwp_bridge.ErrorMessageHelpersBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.ErrorMessageHelpersBridge.FromAbi(thisPtr);

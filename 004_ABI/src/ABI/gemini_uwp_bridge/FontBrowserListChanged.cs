@@ -34,11 +34,11 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference rather than a marshaler, so callers must allow
         /// for null before they use it.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontBrowserListChanged managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.FontBrowserListChanged()), true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontBrowserListChanged managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.FontBrowserListChanged()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontBrowserListChanged managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FontBrowserListChanged, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontBrowserListChanged managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FontBrowserListChanged, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.FontBrowserListChanged>.GetAbi(value);
         public static global::gemini_uwp_bridge.FontBrowserListChanged FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.FontBrowserListChanged>(nativeDelegate);
-        public static global::gemini_uwp_bridge.FontBrowserListChanged CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.FontBrowserListChanged()))).Invoke);
+        public static global::gemini_uwp_bridge.FontBrowserListChanged CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FontBrowserListChanged)).Invoke);
         /// <summary>
         /// Detach hands ownership of the reference to the caller, who must release it later, for
         /// example through DisposeAbi.

@@ -12,8 +12,8 @@ namespace ABI.gemini_uwp_bridge
         /// A null object gives a null reference here, while CreateMarshaler2 passes null through to
         /// the helper unchanged.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontCollectionItemData obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.FontCollectionItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.FontCollectionItemData()), true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontCollectionItemData obj) => global::WinRT.MarshalInspectable<global::System.Object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.FontCollectionItemData()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontCollectionItemData obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.FontCollectionItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontCollectionItemDataPublicNonVirtuals, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontCollectionItemData obj) => global::WinRT.MarshalInspectable<global::System.Object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontCollectionItemDataPublicNonVirtuals, true);
         /// <summary>
         /// A null reference gives IntPtr.Zero, which the native side reads as a null object.
         /// </summary>

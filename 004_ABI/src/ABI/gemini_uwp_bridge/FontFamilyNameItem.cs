@@ -12,8 +12,8 @@ namespace ABI.gemini_uwp_bridge
         /// A null object gives a null reference, while CreateMarshaler2 passes null to the helper
         /// unchanged.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontFamilyNameItem obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.FontFamilyNameItem>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.FontFamilyNameItem()), true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontFamilyNameItem obj) => global::WinRT.MarshalInspectable<global::System.Object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.FontFamilyNameItem()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontFamilyNameItem obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.FontFamilyNameItem>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontFamilyNameItemPublicNonVirtuals, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontFamilyNameItem obj) => global::WinRT.MarshalInspectable<global::System.Object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontFamilyNameItemPublicNonVirtuals, true);
         /// <summary>
         /// A null reference maps to IntPtr.Zero, which the native side reads as null.
         /// </summary>

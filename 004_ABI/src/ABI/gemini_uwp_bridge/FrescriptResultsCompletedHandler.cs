@@ -31,11 +31,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null reference, not a marshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FrescriptResultsCompletedHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.FrescriptResultsCompletedHandler()), true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FrescriptResultsCompletedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.FrescriptResultsCompletedHandler()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FrescriptResultsCompletedHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptResultsCompletedHandler, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FrescriptResultsCompletedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptResultsCompletedHandler, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.FrescriptResultsCompletedHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.FrescriptResultsCompletedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.FrescriptResultsCompletedHandler()))).Invoke);
+        public static global::gemini_uwp_bridge.FrescriptResultsCompletedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptResultsCompletedHandler)).Invoke);
         /// <summary>
         /// The detached reference is owned by the caller and must be released later.
         /// </summary>

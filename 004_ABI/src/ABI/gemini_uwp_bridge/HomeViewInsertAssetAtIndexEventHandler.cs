@@ -15,15 +15,15 @@ namespace ABI.gemini_uwp_bridge
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
         public static readonly IntPtr AbiToProjectionVftablePtr;
 
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.HomeViewInsertAssetAtIndexEventHandlerIid()), true)! : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewInsertAssetAtIndexEventHandler, true)! : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.HomeViewInsertAssetAtIndexEventHandlerIid()), true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewInsertAssetAtIndexEventHandler, true);
 
         public static unsafe IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler>.GetAbi(value);
 
         public static unsafe global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler>(nativeDelegate);
 
-        public static unsafe global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.HomeViewInsertAssetAtIndexEventHandlerIid()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewInsertAssetAtIndexEventHandler)).Invoke);
 
         public static unsafe IntPtr FromManaged(global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
 

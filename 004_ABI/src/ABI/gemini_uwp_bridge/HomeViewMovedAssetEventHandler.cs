@@ -15,15 +15,15 @@ namespace ABI.gemini_uwp_bridge
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
         public static readonly IntPtr AbiToProjectionVftablePtr;
 
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.HomeViewMovedAssetEventHandlerIid()), true)! : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewMovedAssetEventHandler, true)! : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.HomeViewMovedAssetEventHandlerIid()), true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewMovedAssetEventHandler, true);
 
         public static unsafe IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler>.GetAbi(value);
 
         public static unsafe global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler>(nativeDelegate);
 
-        public static unsafe global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.HomeViewMovedAssetEventHandlerIid()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewMovedAssetEventHandler)).Invoke);
 
         public static unsafe IntPtr FromManaged(global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
 

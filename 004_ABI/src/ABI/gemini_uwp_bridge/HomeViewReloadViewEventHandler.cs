@@ -15,15 +15,15 @@ namespace ABI.gemini_uwp_bridge
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
         public static readonly IntPtr AbiToProjectionVftablePtr;
 
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HomeViewReloadViewEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.HomeViewReloadViewEventHandlerIid()), true)! : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.HomeViewReloadViewEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewReloadViewEventHandler, true)! : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HomeViewReloadViewEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.HomeViewReloadViewEventHandlerIid()), true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.HomeViewReloadViewEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewReloadViewEventHandler, true);
 
         public static unsafe IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.HomeViewReloadViewEventHandler>.GetAbi(value);
 
         public static unsafe global::gemini_uwp_bridge.HomeViewReloadViewEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.HomeViewReloadViewEventHandler>(nativeDelegate);
 
-        public static unsafe global::gemini_uwp_bridge.HomeViewReloadViewEventHandler CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.HomeViewReloadViewEventHandlerIid()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.HomeViewReloadViewEventHandler CreateRcw(IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.HomeViewReloadViewEventHandler)).Invoke);
 
         public static unsafe IntPtr FromManaged(global::gemini_uwp_bridge.HomeViewReloadViewEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
 

@@ -39,11 +39,11 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference, so native code receives no handler rather than
         /// an empty wrapper.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.IncludePathsAsFramesChanged())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IncludePathsAsFramesChanged()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IncludePathsAsFramesChangedEventHandler) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IncludePathsAsFramesChangedEventHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler(new IncludePathsAsFramesChangedEventHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IncludePathsAsFramesChanged()))).Invoke);
+        public static global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler(new IncludePathsAsFramesChangedEventHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IncludePathsAsFramesChangedEventHandler)).Invoke);
         /// <summary>
         /// Detach hands ownership of the reference to the caller, who must release it, for example
         /// through DisposeAbi.

@@ -37,11 +37,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null marshaler; CreateMarshaler2 below has no such check.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPaidUserChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.IsPaidUserChanged())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPaidUserChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsPaidUserChanged()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPaidUserChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPaidUserChangedHandler) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPaidUserChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPaidUserChangedHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPaidUserChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsPaidUserChangedHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsPaidUserChangedHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsPaidUserChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPaidUserChangedHandler(new IsPaidUserChangedHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPaidUserChanged()))).Invoke);
+        public static global::gemini_uwp_bridge.IsPaidUserChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPaidUserChangedHandler(new IsPaidUserChangedHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPaidUserChangedHandler)).Invoke);
         /// <summary>
         /// The returned pointer owns a reference that is no longer tracked here; the caller must
         /// release it.

@@ -41,11 +41,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate maps to a null reference.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointWithinHandleEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.IsPointWithinHandle())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointWithinHandleEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsPointWithinHandle()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointWithinHandleEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinHandleEvent) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointWithinHandleEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinHandleEvent);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPointWithinHandleEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsPointWithinHandleEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsPointWithinHandleEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsPointWithinHandleEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinHandleEvent(new IsPointWithinHandleEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPointWithinHandle()))).Invoke);
+        public static global::gemini_uwp_bridge.IsPointWithinHandleEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinHandleEvent(new IsPointWithinHandleEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinHandleEvent)).Invoke);
         /// <summary>
         /// The caller takes ownership of the detached reference and must release it.
         /// </summary>

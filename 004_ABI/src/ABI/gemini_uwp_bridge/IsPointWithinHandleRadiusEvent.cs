@@ -40,11 +40,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null becomes a null marshaler, not a wrapped empty delegate.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.IsPointWithinHandleRadius())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsPointWithinHandleRadius()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinHandleRadiusEvent) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinHandleRadiusEvent);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent(new IsPointWithinHandleRadiusEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPointWithinHandleRadius()))).Invoke);
+        public static global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent(new IsPointWithinHandleRadiusEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinHandleRadiusEvent)).Invoke);
         /// <summary>
         /// Detach moves ownership to the caller, who must release the pointer.
         /// </summary>

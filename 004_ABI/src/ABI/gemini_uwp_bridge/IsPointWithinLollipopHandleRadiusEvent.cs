@@ -42,11 +42,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null reference; the IID must match the native one.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.IsPointWithinLollipopHandleRadius())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsPointWithinLollipopHandleRadius()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinLollipopHandleRadiusEvent) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinLollipopHandleRadiusEvent);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent(new IsPointWithinLollipopHandleRadiusEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPointWithinLollipopHandleRadius()))).Invoke);
+        public static global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent(new IsPointWithinLollipopHandleRadiusEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointWithinLollipopHandleRadiusEvent)).Invoke);
         /// <summary>
         /// The detached pointer is owned by the caller and must be released exactly once.
         /// </summary>

@@ -39,11 +39,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null maps to null; the IID ties this marshaler to the native delegate type.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsRotationStartedEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.IsRotationStarted())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsRotationStartedEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsRotationStarted()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsRotationStartedEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsRotationStartedEvent) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsRotationStartedEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsRotationStartedEvent);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsRotationStartedEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsRotationStartedEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsRotationStartedEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsRotationStartedEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsRotationStartedEvent(new global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsRotationStarted()))).Invoke);
+        public static global::gemini_uwp_bridge.IsRotationStartedEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsRotationStartedEvent(new global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsRotationStartedEvent)).Invoke);
         /// <summary>
         /// The caller owns the detached reference and must release it.
         /// </summary>

@@ -37,11 +37,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate produces a null marshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ItemChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.ItemChanged())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ItemChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.ItemChanged()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ItemChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ItemChangedHandler) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ItemChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ItemChangedHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ItemChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.ItemChangedHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ItemChangedHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.ItemChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ItemChangedHandler(new global::ABI.gemini_uwp_bridge.ItemChangedHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.ItemChanged()))).Invoke);
+        public static global::gemini_uwp_bridge.ItemChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ItemChangedHandler(new global::ABI.gemini_uwp_bridge.ItemChangedHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ItemChangedHandler)).Invoke);
         /// <summary>
         /// The detached reference belongs to the caller, who must release it.
         /// </summary>

@@ -37,11 +37,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null maps to null; the IID must match the native delegate.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.JumptokenResponseHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.JumptokenResponse())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.JumptokenResponseHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.JumptokenResponse()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.JumptokenResponseHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.JumptokenResponseHandler) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.JumptokenResponseHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.JumptokenResponseHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.JumptokenResponseHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.JumptokenResponseHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.JumptokenResponseHandler>(nativeDelegate);
-        public static global::gemini_uwp_bridge.JumptokenResponseHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.JumptokenResponseHandler(new global::ABI.gemini_uwp_bridge.JumptokenResponseHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.JumptokenResponse()))).Invoke);
+        public static global::gemini_uwp_bridge.JumptokenResponseHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.JumptokenResponseHandler(new global::ABI.gemini_uwp_bridge.JumptokenResponseHandler.NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.JumptokenResponseHandler)).Invoke);
         /// <summary>
         /// Detach passes ownership of the reference to the caller, who must release it.
         /// </summary>

@@ -19,13 +19,13 @@ namespace ABI.gemini_uwp_bridge
         /// must allow for a null result.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerAdditionHandler managedDelegate) => 
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InteropIids.LayerAdditionHandlerIid()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerAdditionHandler, true) : null;
         /// <summary>
         /// Unlike CreateMarshaler, this has no null check of its own and passes the delegate
         /// straight to the runtime helper.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerAdditionHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InteropIids.LayerAdditionHandlerIid()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerAdditionHandler, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerAdditionHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.LayerAdditionHandler FromAbi(global::System.IntPtr nativeDelegate) =>
@@ -34,7 +34,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native delegate pointer so managed code can call it; the reference is taken for
         /// this handler's own interface identifier, not for a general one.
         /// </summary>
-        public static global::gemini_uwp_bridge.LayerAdditionHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.LayerAdditionHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InteropIids.LayerAdditionHandlerIid()))).Invoke);
+        public static global::gemini_uwp_bridge.LayerAdditionHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.LayerAdditionHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerAdditionHandler)).Invoke);
         /// <summary>
         /// Detach hands the caller the reference count, so the caller must release the returned
         /// pointer, for example through DisposeAbi.

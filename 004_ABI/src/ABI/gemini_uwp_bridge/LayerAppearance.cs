@@ -15,12 +15,12 @@ namespace ABI.gemini_uwp_bridge
         /// Returns null for a null object, so callers must check the result before using it.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerAppearance obj) => 
-            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerAppearance>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InteropIids.LayerAppearanceIid()), true) : null;
+            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerAppearance>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerAppearancePublicNonVirtuals, true) : null;
         /// <summary>
         /// Marshals through the object path, using the LayerAppearance interface identifier.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerAppearance obj) => 
-            global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InteropIids.LayerAppearanceIid()), true);
+            global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerAppearancePublicNonVirtuals, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.LayerAppearance FromAbi(global::System.IntPtr thisPtr) =>

@@ -15,13 +15,13 @@ namespace ABI.gemini_uwp_bridge
         /// A null object gives a null reference rather than an empty marshaler.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerBoundingBoxOverlayBridge obj) => 
-            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerBoundingBoxOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InteropIids.LayerBoundingBoxOverlayBridgeIid()), true) : null;
+            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerBoundingBoxOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerBoundingBoxOverlayBridgePublicNonVirtuals, true) : null;
         /// <summary>
         /// Uses the object marshaler with this type's interface identifier, and this method does no
         /// null check of its own.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerBoundingBoxOverlayBridge obj) => 
-            global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InteropIids.LayerBoundingBoxOverlayBridgeIid()), true);
+            global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerBoundingBoxOverlayBridgePublicNonVirtuals, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.LayerBoundingBoxOverlayBridge FromAbi(global::System.IntPtr thisPtr) =>

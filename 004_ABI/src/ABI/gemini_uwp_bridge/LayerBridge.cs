@@ -15,9 +15,9 @@ namespace ABI.gemini_uwp_bridge
         /// Returns null for a null layer, so callers must check before using the result.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerBridge obj) => 
-            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InteropIids.LayerBridgeIid()), true) : null;
+            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerBridgePublicNonVirtuals, true) : null;
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerBridge obj) => 
-            global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InteropIids.LayerBridgeIid()), true);
+            global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerBridgePublicNonVirtuals, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         /// <summary>

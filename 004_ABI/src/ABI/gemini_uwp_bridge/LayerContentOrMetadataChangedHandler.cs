@@ -18,12 +18,12 @@ namespace ABI.gemini_uwp_bridge
         /// A null handler yields a null reference here.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler managedDelegate) => 
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InteropIids.LayerContentOrMetadataChangedHandlerIid()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerContentOrMetadataChangedHandler, true) : null;
         /// <summary>
         /// There is no null check here, so a null delegate goes straight to the runtime helper.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InteropIids.LayerContentOrMetadataChangedHandlerIid()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerContentOrMetadataChangedHandler, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler FromAbi(global::System.IntPtr nativeDelegate) =>
@@ -32,7 +32,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native handler pointer, requesting this delegate's own interface identifier, so
         /// that managed code can invoke it.
         /// </summary>
-        public static global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InteropIids.LayerContentOrMetadataChangedHandlerIid()))).Invoke);
+        public static global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerContentOrMetadataChangedHandler)).Invoke);
         /// <summary>
         /// The caller takes ownership of the detached reference and must release it.
         /// </summary>

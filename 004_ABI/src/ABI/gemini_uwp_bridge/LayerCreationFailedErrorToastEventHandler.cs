@@ -18,12 +18,12 @@ namespace ABI.gemini_uwp_bridge
         /// A null handler gives back a null reference rather than a marshaler.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler managedDelegate) => 
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InteropIids.LayerCreationFailedErrorToastEventHandlerIid()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerCreationFailedErrorToastEventHandler, true) : null;
         /// <summary>
         /// This method does no null check of its own.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InteropIids.LayerCreationFailedErrorToastEventHandlerIid()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerCreationFailedErrorToastEventHandler, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler FromAbi(global::System.IntPtr nativeDelegate) =>
@@ -31,7 +31,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// The runtime reference is requested for this handler's specific interface identifier.
         /// </summary>
-        public static global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InteropIids.LayerCreationFailedErrorToastEventHandlerIid()))).Invoke);
+        public static global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerCreationFailedErrorToastEventHandler)).Invoke);
         /// <summary>
         /// Detach moves the reference count to the caller, so the caller must release the pointer.
         /// </summary>

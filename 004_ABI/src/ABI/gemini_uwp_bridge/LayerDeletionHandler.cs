@@ -18,12 +18,12 @@ namespace ABI.gemini_uwp_bridge
         /// A null handler maps to a null reference here.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerDeletionHandler managedDelegate) => 
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InteropIids.LayerDeletionHandlerIid()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerDeletionHandler, true) : null;
         /// <summary>
         /// This method has no null check and forwards the delegate as given.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerDeletionHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InteropIids.LayerDeletionHandlerIid()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerDeletionHandler, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerDeletionHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.LayerDeletionHandler FromAbi(global::System.IntPtr nativeDelegate) =>
@@ -31,7 +31,7 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Wraps a native handler pointer under this delegate's own interface identifier.
         /// </summary>
-        public static global::gemini_uwp_bridge.LayerDeletionHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.LayerDeletionHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InteropIids.LayerDeletionHandlerIid()))).Invoke);
+        public static global::gemini_uwp_bridge.LayerDeletionHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.LayerDeletionHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerDeletionHandler)).Invoke);
         /// <summary>
         /// The caller owns the detached reference and must release it.
         /// </summary>

@@ -15,12 +15,12 @@ namespace ABI.gemini_uwp_bridge
         /// Returns null for a null selection, so callers must handle that case.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerSelection obj) => 
-            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerSelection>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InteropIids.LayerSelectionIid()), true) : null;
+            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerSelection>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerSelectionPublicNonVirtuals, true) : null;
         /// <summary>
         /// Marshals through the object path using the LayerSelection interface identifier.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerSelection obj) => 
-            global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InteropIids.LayerSelectionIid()), true);
+            global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerSelectionPublicNonVirtuals, true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.LayerSelection FromAbi(global::System.IntPtr thisPtr) =>

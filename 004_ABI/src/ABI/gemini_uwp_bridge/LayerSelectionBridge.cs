@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.LayerSelectionBridge obj) 
             => (obj is not null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayerSelectionBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(
                 obj, 
-                new global::System.Guid(wt.das()),
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerSelectionBridgePublicNonVirtuals,
                 true
                 ) : null; 
         
@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.LayerSelectionBridge obj) 
             => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(
                     obj,
-                    new global::System.Guid(wt.das()),
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayerSelectionBridgePublicNonVirtuals,
                     true);
 
         /// <summary>

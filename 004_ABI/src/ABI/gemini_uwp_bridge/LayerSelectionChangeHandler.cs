@@ -48,14 +48,14 @@ namespace ABI.gemini_uwp_bridge
         /// null here.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerSelectionChangeHandler managedDelegate) =>
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(wt.dat()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerSelectionChangeHandler, true) : null;
 
         /// <summary>
         /// Unlike CreateMarshaler, this passes the delegate on even when it is null, with no check
         /// of its own.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerSelectionChangeHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(wt.dat()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerSelectionChangeHandler, true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerSelectionChangeHandler>.GetAbi(value);
@@ -69,7 +69,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.LayerSelectionChangeHandler CreateRcw(IntPtr ptr) =>
             new global::gemini_uwp_bridge.LayerSelectionChangeHandler(new NativeDelegateWrapper(
-                global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dat())))
+                global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerSelectionChangeHandler))
                 .Invoke);
 
         /// <summary>

@@ -48,13 +48,13 @@ namespace ABI.gemini_uwp_bridge
         /// A null handler yields null rather than a marshaler.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerStackShowBackButtonHandler managedDelegate) =>
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(wt.dau()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerStackShowBackButtonHandler, true) : null;
 
         /// <summary>
         /// This overload does not check for null before passing the delegate on.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerStackShowBackButtonHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(wt.dau()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerStackShowBackButtonHandler, true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerStackShowBackButtonHandler>.GetAbi(value);
@@ -68,7 +68,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.LayerStackShowBackButtonHandler CreateRcw(IntPtr ptr) =>
             new global::gemini_uwp_bridge.LayerStackShowBackButtonHandler(new NativeDelegateWrapper(
-                global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dau())))
+                global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerStackShowBackButtonHandler))
                 .Invoke);
 
         /// <summary>

@@ -43,13 +43,13 @@ namespace ABI.gemini_uwp_bridge
         /// A null handler gives null instead of a marshaler.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayerVisibilityChangedHandler managedDelegate) =>
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(wt.dav()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerVisibilityChangedHandler, true) : null;
 
         /// <summary>
         /// Passes the delegate on with no null check.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayerVisibilityChangedHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(wt.dav()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerVisibilityChangedHandler, true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>.GetAbi(value);
@@ -62,7 +62,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.LayerVisibilityChangedHandler CreateRcw(IntPtr ptr) =>
             new global::gemini_uwp_bridge.LayerVisibilityChangedHandler(new NativeDelegateWrapper(
-                global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dav())))
+                global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayerVisibilityChangedHandler))
                 .Invoke);
 
         /// <summary>

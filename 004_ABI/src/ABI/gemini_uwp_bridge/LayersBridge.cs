@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.LayersBridge obj) 
             => (obj is not null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LayersBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(
                 obj, 
-                new global::System.Guid(wt.daw()),
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayersBridgePublicNonVirtuals,
                 true
                 ) : null; 
         
@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.LayersBridge obj) 
             => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(
                     obj,
-                    new global::System.Guid(wt.daw()),
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILayersBridgePublicNonVirtuals,
                     true);
 
         /// <summary>

@@ -45,13 +45,13 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LayersViewModeChangedHandler managedDelegate) =>
-            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(wt.dax()), true) : null;
+            managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayersViewModeChangedHandler, true) : null;
 
         /// <summary>
         /// No null check is made before marshaling.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LayersViewModeChangedHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(wt.dax()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayersViewModeChangedHandler, true);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => 
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.LayersViewModeChangedHandler>.GetAbi(value);
@@ -64,7 +64,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.LayersViewModeChangedHandler CreateRcw(IntPtr ptr) =>
             new global::gemini_uwp_bridge.LayersViewModeChangedHandler(new NativeDelegateWrapper(
-                global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dax())))
+                global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LayersViewModeChangedHandler))
                 .Invoke);
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.LearnEventsBridge obj) 
             => (obj is not null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LearnEventsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(
                 obj, 
-                new global::System.Guid(wt.day()),
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILearnEventsBridgePublicNonVirtuals,
                 true
                 ) : null; 
         
@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.LearnEventsBridge obj) 
             => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(
                     obj,
-                    new global::System.Guid(wt.day()),
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILearnEventsBridgePublicNonVirtuals,
                     true);
 
         /// <summary>

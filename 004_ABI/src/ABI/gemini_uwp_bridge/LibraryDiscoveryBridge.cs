@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.LibraryDiscoveryBridge obj) 
             => (obj is not null) ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.LibraryDiscoveryBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(
                 obj, 
-                new global::System.Guid(wt.daz()),
+                global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILibraryDiscoveryBridgePublicNonVirtuals,
                 true
                 ) : null; 
         
@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.LibraryDiscoveryBridge obj) 
             => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(
                     obj,
-                    new global::System.Guid(wt.daz()),
+                    global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILibraryDiscoveryBridgePublicNonVirtuals,
                     true);
 
         /// <summary>

@@ -19,9 +19,9 @@ namespace ABI.gemini_uwp_bridge
         public static readonly IntPtr AbiToProjectionVftablePtr;
 
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(global::DelegateIids.IID_MotionTimelineListChangedEventHandler()), true);
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.MotionTimelineListChangedEventHandler, true);
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(global::DelegateIids.IID_MotionTimelineListChangedEventHandler()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.MotionTimelineListChangedEventHandler, true);
         public static unsafe IntPtr GetAbi(global::WinRT.IObjectReference value) =>
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>.GetAbi(value);
 
@@ -29,7 +29,7 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>(nativeDelegate);
 
         public static global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler CreateRcw(IntPtr ptr) =>
-            new global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new Guid(global::DelegateIids.IID_MotionTimelineListChangedEventHandler()))).Invoke);
+            new global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.MotionTimelineListChangedEventHandler)).Invoke);
 
         public static unsafe IntPtr FromManaged(global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>.DisposeMarshaler(value);

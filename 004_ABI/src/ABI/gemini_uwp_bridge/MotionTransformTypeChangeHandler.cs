@@ -19,9 +19,9 @@ namespace ABI.gemini_uwp_bridge
         public static readonly IntPtr AbiToProjectionVftablePtr;
 
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.MotionTransformTypeChangeHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(global::DelegateIids.IID_MotionTransformTypeChangeHandler()), true);
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.MotionTransformTypeChangeHandler, true);
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.MotionTransformTypeChangeHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(global::DelegateIids.IID_MotionTransformTypeChangeHandler()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.MotionTransformTypeChangeHandler, true);
         public static unsafe IntPtr GetAbi(global::WinRT.IObjectReference value) =>
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>.GetAbi(value);
 
@@ -29,7 +29,7 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>(nativeDelegate);
 
         public static global::gemini_uwp_bridge.MotionTransformTypeChangeHandler CreateRcw(IntPtr ptr) =>
-            new global::gemini_uwp_bridge.MotionTransformTypeChangeHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new Guid(global::DelegateIids.IID_MotionTransformTypeChangeHandler()))).Invoke);
+            new global::gemini_uwp_bridge.MotionTransformTypeChangeHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.MotionTransformTypeChangeHandler)).Invoke);
 
         public static unsafe IntPtr FromManaged(global::gemini_uwp_bridge.MotionTransformTypeChangeHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>.DisposeMarshaler(value);

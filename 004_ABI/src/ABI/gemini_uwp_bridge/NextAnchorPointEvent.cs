@@ -19,9 +19,9 @@ namespace ABI.gemini_uwp_bridge
         public static readonly IntPtr AbiToProjectionVftablePtr;
 
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.NextAnchorPointEvent managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(global::DelegateIids.IID_NextAnchorPointEvent()), true);
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.NextAnchorPointEvent, true);
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.NextAnchorPointEvent managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(global::DelegateIids.IID_NextAnchorPointEvent()), true);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.NextAnchorPointEvent, true);
         public static unsafe IntPtr GetAbi(global::WinRT.IObjectReference value) =>
             global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.NextAnchorPointEvent>.GetAbi(value);
 
@@ -29,7 +29,7 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.NextAnchorPointEvent>(nativeDelegate);
 
         public static global::gemini_uwp_bridge.NextAnchorPointEvent CreateRcw(IntPtr ptr) =>
-            new global::gemini_uwp_bridge.NextAnchorPointEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new Guid(global::DelegateIids.IID_NextAnchorPointEvent()))).Invoke);
+            new global::gemini_uwp_bridge.NextAnchorPointEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.NextAnchorPointEvent)).Invoke);
 
         public static unsafe IntPtr FromManaged(global::gemini_uwp_bridge.NextAnchorPointEvent managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.NextAnchorPointEvent>.DisposeMarshaler(value);

@@ -24,14 +24,14 @@ public unsafe static partial class SelectionDrawingStateChangedHandler
     /// no callback object at all.
     /// </summary>
     public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler managedDelegate) =>
-        managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.PIID) : null;
+        managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SelectionDrawingStateChangedHandler) : null;
 
     /// <summary>
     /// Unlike CreateMarshaler, this form has no null check of its own and passes a null delegate
     /// straight to MarshalDelegate.
     /// </summary>
     public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler managedDelegate) =>
-        MarshalDelegate.CreateMarshaler2(managedDelegate, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.PIID);
+        MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SelectionDrawingStateChangedHandler);
 
     public static IntPtr GetAbi(global::WinRT.IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>.GetAbi(value);
     public static global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>(nativeDelegate);
@@ -41,7 +41,7 @@ public unsafe static partial class SelectionDrawingStateChangedHandler
     /// </summary>
     public static global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler CreateRcw(IntPtr ptr)
     {
-        return new global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.PIID)).Invoke);
+        return new global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SelectionDrawingStateChangedHandler)).Invoke);
     }
 
     /// <summary>

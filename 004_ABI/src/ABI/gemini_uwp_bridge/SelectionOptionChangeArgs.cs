@@ -22,8 +22,8 @@ namespace ABI.gemini_uwp_bridge
         /// A null argument gives a null marshaler instead of throwing; the marshaler is queried for
         /// the ISelectionOptionChangeArgs interface.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectionOptionChangeArgs obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.SelectionOptionChangeArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.ISelectionOptionChangeArgs.IID) : null;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectionOptionChangeArgs obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.ISelectionOptionChangeArgs.IID);
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectionOptionChangeArgs obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.SelectionOptionChangeArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionOptionChangeArgsPublicNonVirtuals) : null;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectionOptionChangeArgs obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionOptionChangeArgsPublicNonVirtuals);
 
         /// <summary>
         /// A null marshaler maps to a zero pointer, which native callers read as null.

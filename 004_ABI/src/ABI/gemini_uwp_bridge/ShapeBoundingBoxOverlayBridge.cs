@@ -21,11 +21,11 @@ namespace ABI.gemini_uwp_bridge
         /// Null gives a null marshaler; otherwise the object is exposed through the
         /// IShapeBoundingBoxOverlayBridge interface.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.IShapeBoundingBoxOverlayBridge.IID) : null;
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeBoundingBoxOverlayBridgePublicNonVirtuals) : null;
         /// <summary>
         /// No null check here, unlike CreateMarshaler and FromManaged.
         /// </summary>
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.IShapeBoundingBoxOverlayBridge.IID);
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeBoundingBoxOverlayBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeBoundingBoxOverlayBridgePublicNonVirtuals);
 
         /// <summary>
         /// A null marshaler maps to a zero pointer.

@@ -22,11 +22,11 @@ namespace ABI.gemini_uwp_bridge
         /// Null gives a null marshaler; a non-null object is exposed through the
         /// IShapeCollectionItemData interface.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeCollectionItemData obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ShapeCollectionItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.IShapeCollectionItemData.IID) : null;
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeCollectionItemData obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ShapeCollectionItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeCollectionItemDataPublicNonVirtuals) : null;
         /// <summary>
         /// No null check here, unlike CreateMarshaler and FromManaged.
         /// </summary>
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeCollectionItemData obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.IShapeCollectionItemData.IID);
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeCollectionItemData obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeCollectionItemDataPublicNonVirtuals);
 
         /// <summary>
         /// A null marshaler maps to a zero pointer, not an exception.

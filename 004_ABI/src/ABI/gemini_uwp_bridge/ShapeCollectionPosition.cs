@@ -21,11 +21,11 @@ namespace ABI.gemini_uwp_bridge
         /// Null gives a null marshaler; otherwise the object is exposed through the
         /// IShapeCollectionPosition interface.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeCollectionPosition obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ShapeCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.IShapeCollectionPosition.IID) : null;
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeCollectionPosition obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ShapeCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeCollectionPositionPublicNonVirtuals) : null;
         /// <summary>
         /// No null check here, unlike CreateMarshaler and FromManaged.
         /// </summary>
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeCollectionPosition obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.IShapeCollectionPosition.IID);
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeCollectionPosition obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeCollectionPositionPublicNonVirtuals);
 
         /// <summary>
         /// A null marshaler maps to a zero pointer.

@@ -22,11 +22,11 @@ namespace ABI.gemini_uwp_bridge
         /// Null gives a null marshaler; a non-null object is exposed through the IShapeItemData
         /// interface.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeItemData obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ShapeItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.IShapeItemData.IID) : null;
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ShapeItemData obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.ShapeItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeItemDataPublicNonVirtuals) : null;
         /// <summary>
         /// No null check here, unlike CreateMarshaler and FromManaged.
         /// </summary>
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeItemData obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.ABI.gemini_uwp_bridge.IShapeItemData.IID);
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ShapeItemData obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IShapeItemDataPublicNonVirtuals);
 
         /// <summary>
         /// A null marshaler maps to a zero pointer.

@@ -11,14 +11,14 @@ namespace ABI.gemini_uwp_bridge
         /// straight through to the library.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewAssetContextChangeHandler()));
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewAssetContextChangeHandler);
 
         /// <summary>
         /// The IID passed in must match the delegate's interface id. The native side looks the
         /// interface up by that id.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewAssetContextChangeHandler()));
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewAssetContextChangeHandler);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>.GetAbi(value);
 
@@ -28,7 +28,7 @@ namespace ABI.gemini_uwp_bridge
         /// This wraps a native delegate pointer as a managed delegate. Calling the returned Invoke
         /// makes a call into the native object through the delegate vtable.
         /// </summary>
-        public static global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.SharedViewAssetContextChangeHandler()))).Invoke;
+        public static global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewAssetContextChangeHandler)).Invoke;
 
         /// <summary>
         /// Detach hands ownership of the reference to the caller. The caller must later release it,
@@ -86,10 +86,10 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference, which the native side sees as no handler.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewAttachAssetFolderEventHandler()));
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewAttachAssetFolderEventHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewAttachAssetFolderEventHandler()));
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewAttachAssetFolderEventHandler);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>.GetAbi(value);
 
@@ -99,7 +99,7 @@ namespace ABI.gemini_uwp_bridge
         /// The returned delegate calls into native code on every invoke. It keeps the native object
         /// alive through the wrapped reference.
         /// </summary>
-        public static global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.SharedViewAttachAssetFolderEventHandler()))).Invoke;
+        public static global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewAttachAssetFolderEventHandler)).Invoke;
 
         /// <summary>
         /// The returned pointer is owned by the caller and must be released exactly once.
@@ -144,9 +144,9 @@ namespace ABI.gemini_uwp_bridge
         /// A null object gives a null reference. Otherwise the object is marshaled under the
         /// SharedViewBridge interface id.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SharedViewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.SharedViewBridge())): null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SharedViewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISharedViewBridgePublicNonVirtuals): null;
 
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.SharedViewBridge()));
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISharedViewBridgePublicNonVirtuals);
 
         /// <summary>
         /// A null reference maps to a zero pointer, so callers can pass the result straight across
@@ -209,16 +209,16 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewDeleteAssetAtIndexEventHandler()));
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewDeleteAssetAtIndexEventHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewDeleteAssetAtIndexEventHandler()));
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewDeleteAssetAtIndexEventHandler);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(nativeDelegate);
 
-        public static global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.SharedViewDeleteAssetAtIndexEventHandler()))).Invoke;
+        public static global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewDeleteAssetAtIndexEventHandler)).Invoke;
 
         /// <summary>
         /// The caller owns the returned pointer.
@@ -259,16 +259,16 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewInitialLoadEventHandler()));
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewInitialLoadEventHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewInitialLoadEventHandler()));
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewInitialLoadEventHandler);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(nativeDelegate);
 
-        public static global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.SharedViewInitialLoadEventHandler()))).Invoke;
+        public static global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewInitialLoadEventHandler)).Invoke;
 
         /// <summary>
         /// The caller owns the returned pointer and must release it once.
@@ -309,16 +309,16 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewInsertAssetAtIndexEventHandler()));
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewInsertAssetAtIndexEventHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewInsertAssetAtIndexEventHandler()));
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewInsertAssetAtIndexEventHandler);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(nativeDelegate);
 
-        public static global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.SharedViewInsertAssetAtIndexEventHandler()))).Invoke;
+        public static global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewInsertAssetAtIndexEventHandler)).Invoke;
 
         /// <summary>
         /// The caller owns the returned pointer.
@@ -359,16 +359,16 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewMovedAssetEventHandler()));
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewMovedAssetEventHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewMovedAssetEventHandler()));
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewMovedAssetEventHandler);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(nativeDelegate);
 
-        public static global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.SharedViewMovedAssetEventHandler()))).Invoke;
+        public static global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewMovedAssetEventHandler)).Invoke;
 
         /// <summary>
         /// The caller owns the returned pointer.
@@ -409,16 +409,16 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler managedDelegate) =>
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewPageUpdatedEventHandler()));
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewPageUpdatedEventHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler managedDelegate) =>
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.SharedViewPageUpdatedEventHandler()));
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewPageUpdatedEventHandler);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(nativeDelegate);
 
-        public static global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.SharedViewPageUpdatedEventHandler()))).Invoke;
+        public static global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler CreateRcw(nint ptr) => new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SharedViewPageUpdatedEventHandler)).Invoke;
 
         /// <summary>
         /// The caller owns the returned pointer and must release it once.

@@ -22,12 +22,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Create a marshaler for the given value.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilBoundsChangedHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIids.StencilBoundsChangedHandler()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilBoundsChangedHandler managedDelegate) => managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilBoundsChangedHandler);
 
         /// <summary>
         /// Create a marshaler for the given value.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilBoundsChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIids.StencilBoundsChangedHandler()));
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilBoundsChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilBoundsChangedHandler);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.StencilBoundsChangedHandler>.GetAbi(value);
 
@@ -38,7 +38,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.StencilBoundsChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilBoundsChangedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIids.StencilBoundsChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilBoundsChangedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilBoundsChangedHandler)).Invoke);
         }
 
         /// <summary>

@@ -15,12 +15,12 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Create a marshaler for the given value.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIids.StencilBoundingBoxOverlayBridge()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilBoundingBoxOverlayBridgePublicNonVirtuals);
 
         /// <summary>
         /// Create a marshaler for the given value.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge obj) => global::WinRT.MarshalInspectable<global::System.Object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIids.StencilBoundingBoxOverlayBridge()));
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilBoundingBoxOverlayBridge obj) => global::WinRT.MarshalInspectable<global::System.Object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilBoundingBoxOverlayBridgePublicNonVirtuals);
 
         /// <summary>
         /// Gets the ABI representation for given marshaler reference.

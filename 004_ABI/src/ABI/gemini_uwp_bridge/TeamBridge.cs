@@ -13,10 +13,10 @@ namespace ABI.gemini_uwp_bridge
         /// Null yields a null reference; otherwise the object is marshaled under the type's PIID.
         /// </summary>
         public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TeamBridge obj) => 
-            obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.TeamBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.TeamBridge.PIID) : null;
+            obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.TeamBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamBridgePublicNonVirtuals) : null;
 
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TeamBridge obj) => 
-            MarshalInspectable<object>.CreateMarshaler2(obj, ABI.gemini_uwp_bridge.TeamBridge.PIID);
+            MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamBridgePublicNonVirtuals);
 
         /// <summary>
         /// A null reference maps to a zero pointer instead of throwing.

@@ -14,10 +14,10 @@ namespace ABI.gemini_uwp_bridge
         /// PIID.
         /// </summary>
         public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TeamListBridge obj) => 
-            obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.TeamListBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.TeamListBridge.PIID) : null;
+            obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.TeamListBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamListBridgePublicNonVirtuals) : null;
 
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TeamListBridge obj) => 
-            MarshalInspectable<object>.CreateMarshaler2(obj, ABI.gemini_uwp_bridge.TeamListBridge.PIID);
+            MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamListBridgePublicNonVirtuals);
 
         /// <summary>
         /// A null reference gives IntPtr.Zero rather than an exception.

@@ -13,10 +13,10 @@ namespace ABI.gemini_uwp_bridge
         /// Null yields a null reference; other objects are marshaled under the overlay type's PIID.
         /// </summary>
         public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextBoundingBoxOverlayBridge obj) => 
-            obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.TextBoundingBoxOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.TextBoundingBoxOverlayBridge.PIID) : null;
+            obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.TextBoundingBoxOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextBoundingBoxOverlayBridgeProtectedVirtuals) : null;
 
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextBoundingBoxOverlayBridge obj) => 
-            MarshalInspectable<object>.CreateMarshaler2(obj, ABI.gemini_uwp_bridge.TextBoundingBoxOverlayBridge.PIID);
+            MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextBoundingBoxOverlayBridgeProtectedVirtuals);
 
         /// <summary>
         /// A null reference becomes IntPtr.Zero so native code sees an empty pointer rather than a

@@ -14,10 +14,10 @@ namespace ABI.gemini_uwp_bridge
         /// PIID.
         /// </summary>
         public static unsafe IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextBridge obj) => 
-            obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.TextBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.TextBridge.PIID) : null;
+            obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.TextBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextBridgePublicNonVirtuals) : null;
 
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextBridge obj) => 
-            MarshalInspectable<object>.CreateMarshaler2(obj, ABI.gemini_uwp_bridge.TextBridge.PIID);
+            MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextBridgePublicNonVirtuals);
 
         /// <summary>
         /// A null reference gives IntPtr.Zero instead of an exception.

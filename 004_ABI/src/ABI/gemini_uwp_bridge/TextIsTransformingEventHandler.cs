@@ -14,13 +14,13 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference rather than a marshaler, so callers must be
         /// ready to pass a null interface pointer.
         /// </summary>
-        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextIsTransformingEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.TextIsTransformingEventHandlerIID()), true) : null;
+        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextIsTransformingEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextIsTransformingEventHandler, true) : null;
 
         /// <summary>
         /// Unlike CreateMarshaler, this passes null straight through to the library without
         /// checking it first.
         /// </summary>
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextIsTransformingEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.TextIsTransformingEventHandlerIID()), true);
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextIsTransformingEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextIsTransformingEventHandler, true);
 
         public unsafe static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.TextIsTransformingEventHandler>.GetAbi(value);
 
@@ -30,7 +30,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native delegate pointer so that managed code can call it as a
         /// TextIsTransformingEventHandler, with the IID fixing which interface is queried.
         /// </summary>
-        public unsafe static global::gemini_uwp_bridge.TextIsTransformingEventHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.TextIsTransformingEventHandlerIID()))).Invoke);
+        public unsafe static global::gemini_uwp_bridge.TextIsTransformingEventHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextIsTransformingEventHandler)).Invoke);
 
         /// <summary>
         /// Detach hands ownership of the reference to the caller, who must later release it, for

@@ -12,14 +12,14 @@ namespace ABI.gemini_uwp_bridge
         /// the TextKeyboardInputBridge IID.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextKeyboardInputBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.TextKeyboardInputBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.TextKeyboardInputBridgeIID()), true) : null;
+        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextKeyboardInputBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.TextKeyboardInputBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextKeyboardInputBridgePublicNonVirtuals, true) : null;
 
         /// <summary>
         /// This overload does not check for null itself. Use FromManaged when the object may be
         /// null.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextKeyboardInputBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.TextKeyboardInputBridgeIID()), true);
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextKeyboardInputBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextKeyboardInputBridgePublicNonVirtuals, true);
 
         /// <summary>
         /// A null reference gives IntPtr.Zero instead of throwing, so an absent object crosses as a

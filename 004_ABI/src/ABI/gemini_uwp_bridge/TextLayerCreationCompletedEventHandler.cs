@@ -14,9 +14,9 @@ namespace ABI.gemini_uwp_bridge
         /// A null handler gives a null reference, so unsubscribing or passing no handler becomes a
         /// null pointer.
         /// </summary>
-        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.TextLayerCreationCompletedEventHandlerIID()), true) : null;
+        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextLayerCreationCompletedEventHandler, true) : null;
 
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.TextLayerCreationCompletedEventHandlerIID()), true);
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextLayerCreationCompletedEventHandler, true);
 
         public unsafe static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>.GetAbi(value);
 
@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
         /// The native delegate is wrapped so that invoking the managed delegate calls across to
         /// native code through the handler's IID.
         /// </summary>
-        public unsafe static global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.TextLayerCreationCompletedEventHandlerIID()))).Invoke);
+        public unsafe static global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextLayerCreationCompletedEventHandler)).Invoke);
 
         /// <summary>
         /// Ownership of the detached reference moves to the caller and must be balanced by

@@ -14,9 +14,9 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Returns null for a null delegate instead of creating a marshaler.
         /// </summary>
-        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextModeChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.TextModeChangedHandlerIID()), true) : null;
+        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextModeChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextModeChangedHandler, true) : null;
 
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextModeChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.TextModeChangedHandlerIID()), true);
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextModeChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextModeChangedHandler, true);
 
         public unsafe static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.TextModeChangedHandler>.GetAbi(value);
 
@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
         /// Native delegates are wrapped under the TextModeChangedHandler IID, so the managed
         /// delegate they return invokes native code.
         /// </summary>
-        public unsafe static global::gemini_uwp_bridge.TextModeChangedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.TextModeChangedHandlerIID()))).Invoke);
+        public unsafe static global::gemini_uwp_bridge.TextModeChangedHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextModeChangedHandler)).Invoke);
 
         /// <summary>
         /// The caller owns the detached pointer and must release it exactly once.

@@ -13,9 +13,9 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate becomes a null reference rather than a marshaler.
         /// </summary>
-        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextSelectionChangedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.TextSelectionChangedEventHandlerIID()), true) : null;
+        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextSelectionChangedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextSelectionChangedEventHandler, true) : null;
 
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextSelectionChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.TextSelectionChangedEventHandlerIID()), true);
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextSelectionChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextSelectionChangedEventHandler, true);
 
         public unsafe static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.TextSelectionChangedEventHandler>.GetAbi(value);
 
@@ -25,7 +25,7 @@ namespace ABI.gemini_uwp_bridge
         /// The native delegate is wrapped as a managed TextSelectionChangedEventHandler for the IID
         /// of that handler.
         /// </summary>
-        public unsafe static global::gemini_uwp_bridge.TextSelectionChangedEventHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.TextSelectionChangedEventHandlerIID()))).Invoke);
+        public unsafe static global::gemini_uwp_bridge.TextSelectionChangedEventHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TextSelectionChangedEventHandler)).Invoke);
 
         /// <summary>
         /// The detached reference now belongs to the caller, who must release it with DisposeAbi.

@@ -12,14 +12,14 @@ namespace ABI.gemini_uwp_bridge
         /// TextToolGestureManager IID.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextToolGestureManager obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.TextToolGestureManager>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.TextToolGestureManagerIID()), true) : null;
+        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TextToolGestureManager obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.TextToolGestureManager>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextToolGestureManagerPublicNonVirtuals, true) : null;
 
         /// <summary>
         /// Performs no null check of its own, so callers that may hold null should go through
         /// FromManaged.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextToolGestureManager obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.TextToolGestureManagerIID()), true);
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TextToolGestureManager obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextToolGestureManagerPublicNonVirtuals, true);
 
         /// <summary>
         /// A missing reference becomes IntPtr.Zero instead of raising an error.

@@ -13,9 +13,9 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// No marshaler is created for a null handler; the result is a null reference.
         /// </summary>
-        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToastHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.ToastHandlerIID()), true) : null;
+        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToastHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ToastHandler, true) : null;
 
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToastHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.ToastHandlerIID()), true);
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToastHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ToastHandler, true);
 
         public unsafe static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ToastHandler>.GetAbi(value);
 
@@ -25,7 +25,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native ToastHandler pointer so that calling the managed delegate forwards to
         /// native code.
         /// </summary>
-        public unsafe static global::gemini_uwp_bridge.ToastHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.ToastHandlerIID()))).Invoke);
+        public unsafe static global::gemini_uwp_bridge.ToastHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ToastHandler)).Invoke);
 
         /// <summary>
         /// The caller takes ownership of the detached reference.

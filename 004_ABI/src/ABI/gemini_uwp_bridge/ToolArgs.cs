@@ -11,13 +11,13 @@ namespace ABI.gemini_uwp_bridge
         /// ToolArgs IID.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToolArgs obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.ToolArgsIID()), true) : null;
+        public unsafe static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToolArgs obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolArgsPublicNonVirtuals, true) : null;
 
         /// <summary>
         /// Does not check for null; prefer FromManaged when the argument may be null.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToolArgs obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.ToolArgsIID()), true);
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToolArgs obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolArgsPublicNonVirtuals, true);
 
         /// <summary>
         /// A null reference turns into IntPtr.Zero without an error.

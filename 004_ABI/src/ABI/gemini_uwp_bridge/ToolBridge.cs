@@ -8,11 +8,11 @@ namespace ABI.gemini_uwp_bridge
     public struct ToolBridge
     {
         /// <summary>
-        /// The interface ID comes from wt.dgo(), and CreateMarshaler2 must use the same one so that
+        /// The interface ID comes from InterfaceIIDs.__IToolBridgePublicNonVirtuals, and CreateMarshaler2 must use the same one so that
         /// both paths hand out the same interface.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToolBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(wt.dgo()), true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToolBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, new global::System.Guid(wt.dgo()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToolBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToolBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolBridgePublicNonVirtuals, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is null ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.ToolBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.ToolBridge.FromAbi(thisPtr);
         /// <summary>

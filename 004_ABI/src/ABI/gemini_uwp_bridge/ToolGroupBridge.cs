@@ -8,11 +8,11 @@ namespace ABI.gemini_uwp_bridge
     public struct ToolGroupBridge
     {
         /// <summary>
-        /// The interface ID from wt.dgp() must match the one in CreateMarshaler2 below, or the two
+        /// The interface ID from InterfaceIIDs.__IToolGroupBridgePublicNonVirtuals must match the one in CreateMarshaler2 below, or the two
         /// paths would query different interfaces.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToolGroupBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolGroupBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(wt.dgp()), true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToolGroupBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, new global::System.Guid(wt.dgp()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToolGroupBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolGroupBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolGroupBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToolGroupBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolGroupBridgePublicNonVirtuals, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is null ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.ToolGroupBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.ToolGroupBridge.FromAbi(thisPtr);
         /// <summary>

@@ -8,10 +8,10 @@ namespace ABI.gemini_uwp_bridge
     public struct ToolsBridge
     {
         /// <summary>
-        /// The ID comes from wt.dgq(); keep it identical in CreateMarshaler and CreateMarshaler2.
+        /// The ID comes from InterfaceIIDs.__IToolsBridgePublicNonVirtuals; keep it identical in CreateMarshaler and CreateMarshaler2.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToolsBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(wt.dgq()), true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToolsBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, new global::System.Guid(wt.dgq()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ToolsBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolsBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ToolsBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolsBridgePublicNonVirtuals, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is null ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.ToolsBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.ToolsBridge.FromAbi(thisPtr);
         /// <summary>

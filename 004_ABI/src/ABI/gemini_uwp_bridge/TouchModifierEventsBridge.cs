@@ -8,11 +8,11 @@ namespace ABI.gemini_uwp_bridge
     public struct TouchModifierEventsBridge
     {
         /// <summary>
-        /// The interface ID is taken from wt.dgr(); CreateMarshaler2 repeats the same call, so
+        /// The interface ID is taken from InterfaceIIDs.__ITouchModifierEventsBridgePublicNonVirtuals; CreateMarshaler2 repeats the same call, so
         /// change both together.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TouchModifierEventsBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.TouchModifierEventsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(wt.dgr()), true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TouchModifierEventsBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, new global::System.Guid(wt.dgr()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TouchModifierEventsBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.TouchModifierEventsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITouchModifierEventsBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TouchModifierEventsBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITouchModifierEventsBridgePublicNonVirtuals, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is null ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.TouchModifierEventsBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.TouchModifierEventsBridge.FromAbi(thisPtr);
         /// <summary>

@@ -15,15 +15,15 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference here, but CreateMarshaler2 and FromManaged below
         /// pass null straight on without a check.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TrackingChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)(object)managedDelegate, new global::System.Guid(wt.dgs()), true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TrackingChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)(object)managedDelegate, new global::System.Guid(wt.dgs()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TrackingChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)(object)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TrackingChangedHandler, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TrackingChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)(object)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TrackingChangedHandler, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.TrackingChangedHandler>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.TrackingChangedHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.TrackingChangedHandler>(nativeDelegate);
         /// <summary>
         /// This wraps a native delegate pointer so that invoking the managed delegate calls back
-        /// across the boundary through the wt.dgs() interface.
+        /// across the boundary through the InterfaceIIDs.TrackingChangedHandler interface.
         /// </summary>
-        public static global::gemini_uwp_bridge.TrackingChangedHandler CreateRcw(nint ptr) => new global::gemini_uwp_bridge.TrackingChangedHandler(new NativeDelegateWrapper((global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl>)global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dgs()))).Invoke);
+        public static global::gemini_uwp_bridge.TrackingChangedHandler CreateRcw(nint ptr) => new global::gemini_uwp_bridge.TrackingChangedHandler(new NativeDelegateWrapper((global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl>)global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TrackingChangedHandler)).Invoke);
         /// <summary>
         /// Ownership of the detached reference passes to the caller, who releases it with
         /// DisposeAbi.

@@ -15,15 +15,15 @@ namespace ABI.gemini_uwp_bridge
         /// Only this method guards against a null delegate; CreateMarshaler2 and FromManaged pass
         /// their argument along unchecked.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TransformTypeChangeHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)(object)managedDelegate, new global::System.Guid(wt.dgt()), true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TransformTypeChangeHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)(object)managedDelegate, new global::System.Guid(wt.dgt()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.TransformTypeChangeHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)(object)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TransformTypeChangeHandler, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.TransformTypeChangeHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)(object)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TransformTypeChangeHandler, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.TransformTypeChangeHandler>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.TransformTypeChangeHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.TransformTypeChangeHandler>(nativeDelegate);
         /// <summary>
         /// Calls made through the resulting delegate go to the native delegate, which is queried
-        /// for the wt.dgt() interface.
+        /// for the InterfaceIIDs.TransformTypeChangeHandler interface.
         /// </summary>
-        public static global::gemini_uwp_bridge.TransformTypeChangeHandler CreateRcw(nint ptr) => new global::gemini_uwp_bridge.TransformTypeChangeHandler(new NativeDelegateWrapper((global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl>)global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dgt()))).Invoke);
+        public static global::gemini_uwp_bridge.TransformTypeChangeHandler CreateRcw(nint ptr) => new global::gemini_uwp_bridge.TransformTypeChangeHandler(new NativeDelegateWrapper((global::WinRT.ObjectReference<global::WinRT.Interop.IDelegateVftbl>)global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.TransformTypeChangeHandler)).Invoke);
         /// <summary>
         /// The caller owns the detached reference and must release it with DisposeAbi.
         /// </summary>

@@ -8,11 +8,11 @@ namespace ABI.gemini_uwp_bridge
     public struct UWPFileUtilitiesBridge
     {
         /// <summary>
-        /// The interface ID comes from wt.dgu(), and CreateMarshaler2 must use the same ID so that
+        /// The interface ID comes from InterfaceIIDs.__IUWPFileUtilitiesBridgePublicNonVirtuals, and CreateMarshaler2 must use the same ID so that
         /// both marshaling paths agree.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UWPFileUtilitiesBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.UWPFileUtilitiesBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(wt.dgu()), true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UWPFileUtilitiesBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, new global::System.Guid(wt.dgu()), true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UWPFileUtilitiesBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.UWPFileUtilitiesBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUWPFileUtilitiesBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UWPFileUtilitiesBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUWPFileUtilitiesBridgePublicNonVirtuals, true);
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is null ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.UWPFileUtilitiesBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.UWPFileUtilitiesBridge.FromAbi(thisPtr);
         /// <summary>

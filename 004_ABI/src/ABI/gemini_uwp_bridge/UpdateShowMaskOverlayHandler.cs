@@ -13,16 +13,16 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null reference, so no native pointer is made for it.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(wt.dhe()), preferNoWrapping: true) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateShowMaskOverlayHandler, preferNoWrapping: true) : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(wt.dhe()), preferNoWrapping: true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateShowMaskOverlayHandler, preferNoWrapping: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>(nativeDelegate);
 
         /// <summary>
         /// Calls on the returned delegate are forwarded to the native delegate behind ptr.
         /// </summary>
-        public static global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dhe()))).Invoke);
+        public static global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateShowMaskOverlayHandler)).Invoke);
         /// <summary>
         /// The caller owns the detached pointer and must free it through DisposeAbi.
         /// </summary>

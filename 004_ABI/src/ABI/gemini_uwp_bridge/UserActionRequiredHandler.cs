@@ -14,16 +14,16 @@ namespace ABI.gemini_uwp_bridge
         /// A null handler gives a null reference, so the caller must not take its ABI pointer
         /// unchecked.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UserActionRequiredHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(wt.dhf()), preferNoWrapping: true) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UserActionRequiredHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UserActionRequiredHandler, preferNoWrapping: true) : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UserActionRequiredHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(wt.dhf()), preferNoWrapping: true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UserActionRequiredHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UserActionRequiredHandler, preferNoWrapping: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.UserActionRequiredHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.UserActionRequiredHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.UserActionRequiredHandler>(nativeDelegate);
 
         /// <summary>
         /// Builds a managed delegate whose Invoke calls the native delegate found at ptr.
         /// </summary>
-        public static global::gemini_uwp_bridge.UserActionRequiredHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dhf()))).Invoke);
+        public static global::gemini_uwp_bridge.UserActionRequiredHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UserActionRequiredHandler)).Invoke);
         /// <summary>
         /// The detached pointer carries a reference that the receiver must release with DisposeAbi.
         /// </summary>

@@ -13,16 +13,16 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference, so there is nothing for the native side to
         /// call.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.WillChangeRollbackCountHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(wt.dhi()), preferNoWrapping: true) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.WillChangeRollbackCountHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.WillChangeRollbackCountHandler, preferNoWrapping: true) : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.WillChangeRollbackCountHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(wt.dhi()), preferNoWrapping: true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.WillChangeRollbackCountHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.WillChangeRollbackCountHandler, preferNoWrapping: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.WillChangeRollbackCountHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>(nativeDelegate);
 
         /// <summary>
         /// Builds a managed delegate that calls back into the native delegate behind ptr.
         /// </summary>
-        public static global::gemini_uwp_bridge.WillChangeRollbackCountHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(wt.dhi()))).Invoke);
+        public static global::gemini_uwp_bridge.WillChangeRollbackCountHandler CreateRcw(global::System.IntPtr ptr) => new(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.WillChangeRollbackCountHandler)).Invoke);
         /// <summary>
         /// The caller takes over the detached reference and must release it through DisposeAbi.
         /// </summary>

@@ -20,8 +20,8 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null object yields a null reference, and GetAbi turns that into IntPtr.Zero.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DiscoverAssetData obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DiscoverAssetData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::WinRT.Interop.IUnknownVftbl.IID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DiscoverAssetData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::WinRT.Interop.IUnknownVftbl.IID, true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DiscoverAssetData obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DiscoverAssetData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDiscoverAssetDataPublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DiscoverAssetData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDiscoverAssetDataPublicNonVirtuals, true);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.DiscoverAssetData FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.DiscoverAssetData.FromAbi(thisPtr);
         /// <summary>
@@ -56,8 +56,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct DiscoverViewBridge
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DiscoverViewBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DiscoverViewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.DiscoverViewBridge.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DiscoverViewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.DiscoverViewBridge.PIID, true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DiscoverViewBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DiscoverViewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDiscoverViewBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DiscoverViewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDiscoverViewBridgePublicNonVirtuals, true);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.DiscoverViewBridge FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.DiscoverViewBridge.FromAbi(thisPtr);
         /// <summary>
@@ -88,15 +88,15 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate gives a null reference rather than a marshaler, so callers must handle
         /// null before asking for the ABI pointer.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DismissOpenPopupsEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::gemini_uwp_bridge.DismissOpenPopupsEvent.PIID, true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DismissOpenPopupsEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::gemini_uwp_bridge.DismissOpenPopupsEvent.PIID, true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DismissOpenPopupsEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DismissOpenPopupsEvent, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DismissOpenPopupsEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DismissOpenPopupsEvent, true);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.DismissOpenPopupsEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.DismissOpenPopupsEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.DismissOpenPopupsEvent>(nativeDelegate);
         /// <summary>
         /// This wraps a native delegate pointer in an object reference under the delegate's PIID.
         /// The managed delegate it returns forwards each Invoke call to native code.
         /// </summary>
-        public static global::gemini_uwp_bridge.DismissOpenPopupsEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.DismissOpenPopupsEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::gemini_uwp_bridge.DismissOpenPopupsEvent.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.DismissOpenPopupsEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.DismissOpenPopupsEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DismissOpenPopupsEvent)).Invoke);
         /// <summary>
         /// Detach hands the native reference to the caller, who then owns it and must release it
         /// with DisposeAbi.
@@ -142,15 +142,15 @@ namespace ABI.gemini_uwp_bridge
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
         public static readonly IntPtr AbiToProjectionVftablePtr;
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent.PIID, true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent.PIID, true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DisplayRotationHUDPopupEvent, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DisplayRotationHUDPopupEvent, true);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>(nativeDelegate);
         /// <summary>
         /// This wraps a native delegate pointer so that calling the returned managed delegate
         /// invokes the native one.
         /// </summary>
-        public static global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent.PIID)).Invoke);
+        public static global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.DisplayRotationHUDPopupEvent)).Invoke);
         /// <summary>
         /// Detach transfers ownership of the native reference to the caller, who must free it with
         /// DisposeAbi.
@@ -190,8 +190,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct DocumentBridge
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DocumentBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.DocumentBridge.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DocumentBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.DocumentBridge.PIID, true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DocumentBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDocumentBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DocumentBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDocumentBridgePublicNonVirtuals, true);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.DocumentBridge FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.DocumentBridge.FromAbi(thisPtr);
         /// <summary>
@@ -221,8 +221,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct DocumentFormat
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DocumentFormat obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentFormat>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.DocumentFormat.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DocumentFormat obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.DocumentFormat.PIID, true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DocumentFormat obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentFormat>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDocumentFormatPublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DocumentFormat obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDocumentFormatPublicNonVirtuals, true);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.DocumentFormat FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.DocumentFormat.FromAbi(thisPtr);
         /// <summary>
@@ -248,8 +248,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct DocumentFormatBridge
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DocumentFormatBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentFormatBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.DocumentFormatBridge.PIID, true);
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DocumentFormatBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.DocumentFormatBridge.PIID, true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.DocumentFormatBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentFormatBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDocumentFormatBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.DocumentFormatBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDocumentFormatBridgePublicNonVirtuals, true);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is null ? IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
         public static global::gemini_uwp_bridge.DocumentFormatBridge FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.DocumentFormatBridge.FromAbi(thisPtr);
         /// <summary>

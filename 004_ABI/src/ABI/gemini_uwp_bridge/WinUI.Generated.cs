@@ -17,8 +17,8 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference instead of a marshaler, so callers must handle
         /// null before calling GetAbi.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecoveryFailedHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.GetRecoveryFailedHandlerIID())): null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RecoveryFailedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.GetRecoveryFailedHandlerIID()));
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecoveryFailedHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RecoveryFailedHandler): null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RecoveryFailedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RecoveryFailedHandler);
         public static unsafe global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.RecoveryFailedHandler>.GetAbi(value);
         /// <summary>
         /// Converts a native delegate pointer to the managed delegate type, reusing the runtime's
@@ -29,7 +29,7 @@ namespace ABI.gemini_uwp_bridge
         /// Wraps a native delegate pointer for managed use. The reference is obtained for this
         /// handler's interface ID, so a pointer of another delegate type will not bind.
         /// </summary>
-        public static unsafe global::gemini_uwp_bridge.RecoveryFailedHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.RecoveryFailedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.GetRecoveryFailedHandlerIID()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.RecoveryFailedHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.RecoveryFailedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RecoveryFailedHandler)).Invoke);
         /// <summary>
         /// Detach hands ownership of the native reference to the caller. The receiver must release
         /// it, for example through DisposeAbi, or the delegate stays alive.
@@ -86,8 +86,8 @@ namespace ABI.gemini_uwp_bridge
         /// A null object marshals to a null reference. Otherwise the object is marshaled against
         /// the RecoveryFailedStatus interface ID.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecoveryFailedStatus obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.RecoveryFailedStatus>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.GetRecoveryFailedStatusIID()), true) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RecoveryFailedStatus obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.GetRecoveryFailedStatusIID()), true);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecoveryFailedStatus obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.RecoveryFailedStatus>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IRecoveryFailedStatusPublicNonVirtuals, true) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RecoveryFailedStatus obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IRecoveryFailedStatusPublicNonVirtuals, true);
         /// <summary>
         /// A null reference gives a zero pointer, so native code receives null rather than a
         /// failure.
@@ -141,14 +141,14 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null becomes a null reference, so GetAbi on the result must allow null.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.GetRecentShapeCollectionChangedEventHandlerIID())): null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.GetRecentShapeCollectionChangedEventHandlerIID()));
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RecentShapeCollectionChangedEventHandler): null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RecentShapeCollectionChangedEventHandler);
         public static unsafe global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>(nativeDelegate);
         /// <summary>
         /// Binds a native pointer under this handler's interface ID before wrapping its Invoke.
         /// </summary>
-        public static unsafe global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.GetRecentShapeCollectionChangedEventHandlerIID()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RecentShapeCollectionChangedEventHandler)).Invoke);
         /// <summary>
         /// After Detach the native reference belongs to the receiver, which must release it once.
         /// </summary>
@@ -200,11 +200,11 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate marshals to null, and a non-null one is bound to the font list handler's
         /// interface ID.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RefreshFontListHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.GetRefreshFontListHandlerIID())): null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RefreshFontListHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.GetRefreshFontListHandlerIID()));
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.RefreshFontListHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RefreshFontListHandler): null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.RefreshFontListHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RefreshFontListHandler);
         public static unsafe global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.RefreshFontListHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.RefreshFontListHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.RefreshFontListHandler>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.RefreshFontListHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.RefreshFontListHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.GetRefreshFontListHandlerIID()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.RefreshFontListHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.RefreshFontListHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.RefreshFontListHandler)).Invoke);
         /// <summary>
         /// The detached pointer is owned by the caller and must be released with DisposeAbi.
         /// </summary>
@@ -244,8 +244,8 @@ namespace ABI.gemini_uwp_bridge
         /// Null yields a null reference; otherwise the object is marshaled against the
         /// ReportAbuseBridge interface ID.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ReportAbuseBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ReportAbuseBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.GetReportAbuseBridgeIID()), true) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ReportAbuseBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.GetReportAbuseBridgeIID()), true);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ReportAbuseBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ReportAbuseBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IReportAbuseBridgePublicNonVirtuals, true) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ReportAbuseBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IReportAbuseBridgePublicNonVirtuals, true);
         public static unsafe global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
 
         /// <summary>
@@ -289,11 +289,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null reference instead of a marshaler.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ReportAbuseResponseHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.GetReportAbuseResponseHandlerIID())): null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ReportAbuseResponseHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.GetReportAbuseResponseHandlerIID()));
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ReportAbuseResponseHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ReportAbuseResponseHandler): null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ReportAbuseResponseHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ReportAbuseResponseHandler);
         public static unsafe global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ReportAbuseResponseHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.ReportAbuseResponseHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ReportAbuseResponseHandler>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.ReportAbuseResponseHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.ReportAbuseResponseHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.GetReportAbuseResponseHandlerIID()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.ReportAbuseResponseHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.ReportAbuseResponseHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ReportAbuseResponseHandler)).Invoke);
         /// <summary>
         /// Ownership of the detached pointer passes to the caller.
         /// </summary>
@@ -333,8 +333,8 @@ namespace ABI.gemini_uwp_bridge
         /// Null yields a null reference; otherwise the object is marshaled against the
         /// ReportAbuseSourceData interface ID.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ReportAbuseSourceData obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ReportAbuseSourceData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.GetReportAbuseSourceDataIID()), true) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ReportAbuseSourceData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.GetReportAbuseSourceDataIID()), true);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ReportAbuseSourceData obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ReportAbuseSourceData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IReportAbuseSourceDataPublicNonVirtuals, true) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ReportAbuseSourceData obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IReportAbuseSourceDataPublicNonVirtuals, true);
         public static unsafe global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
 
         /// <summary>
@@ -380,11 +380,11 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate marshals to null, and a non-null one is bound to this handler's
         /// interface ID.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SavingInBackgroundHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.GetSavingInBackgroundHandlerIID())): null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SavingInBackgroundHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.GetSavingInBackgroundHandlerIID()));
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SavingInBackgroundHandler managedDelegate) => (managedDelegate is not null) ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SavingInBackgroundHandler): null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SavingInBackgroundHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SavingInBackgroundHandler);
         public static unsafe global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.SavingInBackgroundHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.SavingInBackgroundHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.SavingInBackgroundHandler>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.SavingInBackgroundHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.SavingInBackgroundHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.GetSavingInBackgroundHandlerIID()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.SavingInBackgroundHandler CreateRcw(global::System.IntPtr ptr) => new global::gemini_uwp_bridge.SavingInBackgroundHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.SavingInBackgroundHandler)).Invoke);
         /// <summary>
         /// The detached pointer is owned by the caller and must be released exactly once.
         /// </summary>

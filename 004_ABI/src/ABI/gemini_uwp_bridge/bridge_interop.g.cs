@@ -28,12 +28,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilChangedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilChangedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilChangedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -48,7 +48,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilChangedHandler(new global::ABI.gemini_uwp_bridge.StencilChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilChangedHandler(new global::ABI.gemini_uwp_bridge.StencilChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilChangedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilChangedHandler managedDelegate)
@@ -85,10 +85,10 @@ namespace ABI.gemini_uwp_bridge
     public unsafe struct StencilCommandsBridge
     {
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilCommandsBridge obj) =>
-            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StencilCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.IID_StencilCommandsBridge())) : null;
+            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StencilCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilCommandsBridgePublicNonVirtuals) : null;
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilCommandsBridge obj) =>
-           global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.IID_StencilCommandsBridge()));
+           global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilCommandsBridgePublicNonVirtuals);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : (nint)0;
 
@@ -136,12 +136,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilConstrainedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilConstrainedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilConstrainedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilConstrainedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilConstrainedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -156,7 +156,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilConstrainedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilConstrainedHandler(new global::ABI.gemini_uwp_bridge.StencilConstrainedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilConstrainedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilConstrainedHandler(new global::ABI.gemini_uwp_bridge.StencilConstrainedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilConstrainedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilConstrainedHandler managedDelegate)
@@ -213,12 +213,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilDrawingModeChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilDrawingModeChangedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilDrawingModeChangedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilDrawingModeChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilDrawingModeChangedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -233,7 +233,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilDrawingModeChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilDrawingModeChangedHandler(new global::ABI.gemini_uwp_bridge.StencilDrawingModeChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilDrawingModeChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilDrawingModeChangedHandler(new global::ABI.gemini_uwp_bridge.StencilDrawingModeChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilDrawingModeChangedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilDrawingModeChangedHandler managedDelegate)
@@ -290,12 +290,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilEditOptionsVisibilityHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilEditOptionsVisibilityHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilEditOptionsVisibilityHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilEditOptionsVisibilityHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -310,7 +310,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler(new global::ABI.gemini_uwp_bridge.StencilEditOptionsVisibilityHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilEditOptionsVisibilityHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler(new global::ABI.gemini_uwp_bridge.StencilEditOptionsVisibilityHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilEditOptionsVisibilityHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler managedDelegate)
@@ -367,12 +367,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilPerspectiveTransformChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilPerspectiveTransformChangedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilPerspectiveTransformChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilPerspectiveTransformChangedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -387,7 +387,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler(new global::ABI.gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilPerspectiveTransformChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler(new global::ABI.gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilPerspectiveTransformChangedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler managedDelegate)
@@ -444,12 +444,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilProjectionChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilProjectionChangedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilProjectionChangedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilProjectionChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilProjectionChangedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -464,7 +464,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilProjectionChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilProjectionChangedHandler(new global::ABI.gemini_uwp_bridge.StencilProjectionChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilProjectionChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilProjectionChangedHandler(new global::ABI.gemini_uwp_bridge.StencilProjectionChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilProjectionChangedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilProjectionChangedHandler managedDelegate)
@@ -521,12 +521,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilScaleFromCenterHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilScaleFromCenterHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilScaleFromCenterHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilScaleFromCenterHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilScaleFromCenterHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -541,7 +541,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilScaleFromCenterHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilScaleFromCenterHandler(new global::ABI.gemini_uwp_bridge.StencilScaleFromCenterHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilScaleFromCenterHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilScaleFromCenterHandler(new global::ABI.gemini_uwp_bridge.StencilScaleFromCenterHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilScaleFromCenterHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilScaleFromCenterHandler managedDelegate)
@@ -598,12 +598,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilTransformLimitReachedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilTransformLimitReachedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilTransformLimitReachedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilTransformLimitReachedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilTransformLimitReachedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -618,7 +618,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilTransformLimitReachedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilTransformLimitReachedHandler(new global::ABI.gemini_uwp_bridge.StencilTransformLimitReachedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilTransformLimitReachedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilTransformLimitReachedHandler(new global::ABI.gemini_uwp_bridge.StencilTransformLimitReachedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilTransformLimitReachedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilTransformLimitReachedHandler managedDelegate)

@@ -24,16 +24,16 @@ namespace ABI.gemini_uwp_bridge
     {
         /// <summary>
         /// A null object yields a null reference rather than an exception, so DisposeMarshaler and
-        /// GetAbi may receive null. The interface ID is rebuilt from wt.cst() on every call and
+        /// GetAbi may receive null. The interface ID is rebuilt from InterfaceIIDs.__IAnalyticsBridgePublicNonVirtuals on every call and
         /// must match the ID that FromAbi expects on the way back.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnalyticsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnalyticsBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(wt.cst()), true) : null;
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnalyticsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnalyticsBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnalyticsBridgePublicNonVirtuals, true) : null;
         /// <summary>
         /// Unlike CreateMarshaler, there is no null check here, so any null handling falls to
         /// MarshalInspectable. The result is a value type that owns the reference until it is
         /// detached or disposed.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnalyticsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(wt.cst()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnalyticsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnalyticsBridgePublicNonVirtuals, true);
         /// <summary>
         /// A null reference maps to a zero pointer. The pointer is borrowed from the reference, so
         /// it is valid only while that reference stays undisposed.
@@ -81,7 +81,7 @@ namespace ABI.gemini_uwp_bridge
     #nullable enable
     /// <summary>
     /// Same marshaling pattern as AnalyticsBridge, applied to AnalyticsDataModel with the interface
-    /// ID from wt.csu().
+    /// ID from InterfaceIIDs.__IAnalyticsDataModelPublicNonVirtuals.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     [StructLayout(LayoutKind.Sequential)]
@@ -90,8 +90,8 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// CreateMarshaler2 takes this same interface ID, so the two must stay in step.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnalyticsDataModel obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnalyticsDataModel>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(wt.csu()), true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnalyticsDataModel obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(wt.csu()), true);
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnalyticsDataModel obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnalyticsDataModel>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnalyticsDataModelPublicNonVirtuals, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnalyticsDataModel obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnalyticsDataModelPublicNonVirtuals, true);
         public static nint GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.AnalyticsDataModel FromAbi(nint thisPtr) => global::gemini_uwp_bridge.AnalyticsDataModel.FromAbi(thisPtr);
         /// <summary>
@@ -113,7 +113,7 @@ namespace ABI.gemini_uwp_bridge
     #nullable enable
     /// <summary>
     /// Same marshaling pattern, applied to AnalyticsViewDataModel with the interface ID from
-    /// wt.csv().
+    /// InterfaceIIDs.__IAnalyticsViewDataModelPublicNonVirtuals.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     [StructLayout(LayoutKind.Sequential)]
@@ -122,8 +122,8 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// CreateMarshaler2 takes this same interface ID, so the two must stay in step.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnalyticsViewDataModel obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnalyticsViewDataModel>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(wt.csv()), true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnalyticsViewDataModel obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(wt.csv()), true);
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnalyticsViewDataModel obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnalyticsViewDataModel>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnalyticsViewDataModelPublicNonVirtuals, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnalyticsViewDataModel obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnalyticsViewDataModelPublicNonVirtuals, true);
         public static nint GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.AnalyticsViewDataModel FromAbi(nint thisPtr) => global::gemini_uwp_bridge.AnalyticsViewDataModel.FromAbi(thisPtr);
         /// <summary>
@@ -144,7 +144,7 @@ namespace ABI.gemini_uwp_bridge
 {
     #nullable enable
     /// <summary>
-    /// Same marshaling pattern, applied to AnnotationPin with the interface ID from wt.csy().
+    /// Same marshaling pattern, applied to AnnotationPin with the interface ID from InterfaceIIDs.__IAnnotationPinPublicNonVirtuals.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     [StructLayout(LayoutKind.Sequential)]
@@ -153,8 +153,8 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// CreateMarshaler2 takes this same interface ID, so the two must stay in step.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnnotationPin obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnnotationPin>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(wt.csy()), true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnnotationPin obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(wt.csy()), true);
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnnotationPin obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnnotationPin>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnnotationPinPublicNonVirtuals, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnnotationPin obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnnotationPinPublicNonVirtuals, true);
         public static nint GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.AnnotationPin FromAbi(nint thisPtr) => global::gemini_uwp_bridge.AnnotationPin.FromAbi(thisPtr);
         /// <summary>
@@ -176,7 +176,7 @@ namespace ABI.gemini_uwp_bridge
     #nullable enable
     /// <summary>
     /// Same marshaling pattern, applied to AnnotationViewContainerBridge with the interface ID from
-    /// wt.csz().
+    /// InterfaceIIDs.__IAnnotationViewContainerBridgePublicNonVirtuals.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     [StructLayout(LayoutKind.Sequential)]
@@ -185,8 +185,8 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// CreateMarshaler2 takes this same interface ID, so the two must stay in step.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnnotationViewContainerBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnnotationViewContainerBridge>.CreateMarshaler<IUnknownVftbl>(obj, new Guid(wt.csz()), true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnnotationViewContainerBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, new Guid(wt.csz()), true);
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnnotationViewContainerBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnnotationViewContainerBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnnotationViewContainerBridgePublicNonVirtuals, true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AnnotationViewContainerBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnnotationViewContainerBridgePublicNonVirtuals, true);
         public static nint GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.AnnotationViewContainerBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.AnnotationViewContainerBridge.FromAbi(thisPtr);
         /// <summary>

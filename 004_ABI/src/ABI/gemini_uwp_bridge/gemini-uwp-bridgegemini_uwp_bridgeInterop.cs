@@ -21,7 +21,7 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.KeyActionEventIID()), true);
+                return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyActionEvent, true);
             }
             return null;
         }
@@ -32,7 +32,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.KeyActionEvent managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.KeyActionEventIID()), true);
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyActionEvent, true);
         }
 
         public static IntPtr GetAbi(IObjectReference value)
@@ -51,7 +51,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static global::gemini_uwp_bridge.KeyActionEvent CreateRcw(global::System.IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.KeyActionEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.KeyActionEventIID()))).Invoke);
+            return new global::gemini_uwp_bridge.KeyActionEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyActionEvent)).Invoke);
         }
 
         /// <summary>
@@ -108,14 +108,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.KeyAlertEventIID()), true);
+                return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyAlertEvent, true);
             }
             return null;
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.KeyAlertEvent managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.KeyAlertEventIID()), true);
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyAlertEvent, true);
         }
 
         public static IntPtr GetAbi(IObjectReference value)
@@ -130,7 +130,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.KeyAlertEvent CreateRcw(global::System.IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.KeyAlertEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.KeyAlertEventIID()))).Invoke);
+            return new global::gemini_uwp_bridge.KeyAlertEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyAlertEvent)).Invoke);
         }
 
         public static IntPtr FromManaged(global::gemini_uwp_bridge.KeyAlertEvent managedDelegate)
@@ -181,14 +181,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.KeyErrorEventIID()), true);
+                return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyErrorEvent, true);
             }
             return null;
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.KeyErrorEvent managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.KeyErrorEventIID()), true);
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyErrorEvent, true);
         }
 
         public static IntPtr GetAbi(IObjectReference value)
@@ -203,7 +203,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.KeyErrorEvent CreateRcw(global::System.IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.KeyErrorEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.KeyErrorEventIID()))).Invoke);
+            return new global::gemini_uwp_bridge.KeyErrorEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.KeyErrorEvent)).Invoke);
         }
 
         public static IntPtr FromManaged(global::gemini_uwp_bridge.KeyErrorEvent managedDelegate)
@@ -250,12 +250,12 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.KeyProcessorBridge obj)
         {
-            return obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.KeyProcessorBridge>.CreateMarshaler<IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.KeyProcessorBridgeIID()), true);
+            return obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.KeyProcessorBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IKeyProcessorBridgePublicNonVirtuals, true);
         }
 
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.KeyProcessorBridge obj)
         {
-            return MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.KeyProcessorBridgeIID()), true);
+            return MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IKeyProcessorBridgePublicNonVirtuals, true);
         }
 
         public static IntPtr GetAbi(IObjectReference value)
@@ -343,12 +343,12 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.KeyboardShortcutBridge obj)
         {
-            return obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.KeyboardShortcutBridge>.CreateMarshaler<IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.KeyboardShortcutBridgeIID()), true);
+            return obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.KeyboardShortcutBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IKeyboardShortcutBridgePublicNonVirtuals, true);
         }
 
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.KeyboardShortcutBridge obj)
         {
-            return MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.KeyboardShortcutBridgeIID()), true);
+            return MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IKeyboardShortcutBridgePublicNonVirtuals, true);
         }
 
         public static IntPtr GetAbi(IObjectReference value)
@@ -555,12 +555,12 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.LassoCommandsBridge obj)
         {
-            return obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.LassoCommandsBridge>.CreateMarshaler<IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.LassoCommandsBridgeIID()), true);
+            return obj is null ? null : MarshalInspectable<global::gemini_uwp_bridge.LassoCommandsBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILassoCommandsBridgePublicNonVirtuals, true);
         }
 
         public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LassoCommandsBridge obj)
         {
-            return MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.LassoCommandsBridgeIID()), true);
+            return MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ILassoCommandsBridgePublicNonVirtuals, true);
         }
 
         public static IntPtr GetAbi(IObjectReference value)
@@ -641,14 +641,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.LaunchDesktopApplicationResponseHandlerAsyncIID()), true);
+                return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LaunchDesktopApplicationResponseHandlerAsync, true);
             }
             return null;
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.LaunchDesktopApplicationResponseHandlerAsyncIID()), true);
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LaunchDesktopApplicationResponseHandlerAsync, true);
         }
 
         public static IntPtr GetAbi(IObjectReference value)
@@ -663,7 +663,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.LaunchDesktopApplicationResponseHandlerAsyncIID()))).Invoke);
+            return new global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.LaunchDesktopApplicationResponseHandlerAsync)).Invoke);
         }
 
         /// <summary>

@@ -30,14 +30,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewInitialLoadEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewInitialLoadEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewInitialLoadEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewInitialLoadEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler>.GetAbi(value);
 
@@ -45,7 +45,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewInitialLoadEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewInitialLoadEventHandler)).Invoke);
         }
 
 
@@ -84,14 +84,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewInsertAssetAtIndexEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewInsertAssetAtIndexEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewInsertAssetAtIndexEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewInsertAssetAtIndexEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler>.GetAbi(value);
 
@@ -99,7 +99,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewInsertAssetAtIndexEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewInsertAssetAtIndexEventHandler)).Invoke);
         }
 
 
@@ -138,14 +138,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewMovedAssetEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewMovedAssetEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewMovedAssetEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewMovedAssetEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler>.GetAbi(value);
 
@@ -153,7 +153,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewMovedAssetEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewMovedAssetEventHandler)).Invoke);
         }
 
 
@@ -192,14 +192,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewMovingAssetEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewMovingAssetEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewMovingAssetEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewMovingAssetEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler>.GetAbi(value);
 
@@ -207,7 +207,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewMovingAssetEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewMovingAssetEventHandler)).Invoke);
         }
 
 
@@ -246,14 +246,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewPageUpdatedEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewPageUpdatedEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewPageUpdatedEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewPageUpdatedEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler>.GetAbi(value);
 
@@ -261,7 +261,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewPageUpdatedEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewPageUpdatedEventHandler)).Invoke);
         }
 
 
@@ -300,14 +300,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewReloadAssetAtIndexEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadAssetAtIndexEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewReloadAssetAtIndexEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadAssetAtIndexEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler>.GetAbi(value);
 
@@ -315,7 +315,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewReloadAssetAtIndexEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadAssetAtIndexEventHandler)).Invoke);
         }
 
 
@@ -354,14 +354,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewReloadBreadcrumbEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadBreadcrumbEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewReloadBreadcrumbEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadBreadcrumbEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler>.GetAbi(value);
 
@@ -369,7 +369,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewReloadBreadcrumbEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadBreadcrumbEventHandler)).Invoke);
         }
 
 
@@ -408,14 +408,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewReloadViewEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadViewEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewReloadViewEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadViewEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler>.GetAbi(value);
 
@@ -423,7 +423,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewReloadViewEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewReloadViewEventHandler)).Invoke);
         }
 
 
@@ -462,14 +462,14 @@ namespace ABI.gemini_uwp_bridge
         {
             if (managedDelegate is not null)
             {
-                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewSortOrderChangedEventHandlerIid()), true);
+                var marshaler = global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewSortOrderChangedEventHandler, true);
                 return marshaler;
             }
 
             return null;
         }
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIds.OrganizerViewSortOrderChangedEventHandlerIid()), true); 
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewSortOrderChangedEventHandler, true); 
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler>.GetAbi(value);
 
@@ -477,7 +477,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static unsafe global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler CreateRcw(IntPtr ptr)
         {
-            return new global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIds.OrganizerViewSortOrderChangedEventHandlerIid()))).Invoke);
+            return new global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.OrganizerViewSortOrderChangedEventHandler)).Invoke);
         }
 
 

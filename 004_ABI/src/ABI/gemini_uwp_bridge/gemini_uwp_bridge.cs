@@ -29,12 +29,12 @@ namespace ABI.gemini_uwp_bridge
         /// A null object gives a null marshaler, so GetAbi below yields IntPtr.Zero and a null
         /// reference crosses as a null pointer.
         /// </summary>
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AbstractFontItem obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AbstractFontItem>.CreateMarshaler<IUnknownVftbl>(obj, IID.IID_AbstractFontItem) : default;
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AbstractFontItem obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AbstractFontItem>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAbstractFontItemPublicNonVirtuals) : default;
         /// <summary>
         /// Unlike CreateMarshaler, this passes obj on without its own null test, leaving null
         /// handling to MarshalInspectable.
         /// </summary>
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AbstractFontItem obj) => MarshalInspectable<object>.CreateMarshaler2(obj, IID.IID_AbstractFontItem);
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AbstractFontItem obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAbstractFontItemPublicNonVirtuals);
         public static IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : default;
         /// <summary>
         /// Conversion from a native pointer is left to the projected class itself.
@@ -71,8 +71,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct AccountModelBridge
     {
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AccountModelBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AccountModelBridge>.CreateMarshaler<IUnknownVftbl>(obj, IID.IID_AccountModelBridge) : default;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AccountModelBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, IID.IID_AccountModelBridge);
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AccountModelBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AccountModelBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAccountModelBridgePublicNonVirtuals) : default;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AccountModelBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAccountModelBridgePublicNonVirtuals);
         public static IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.AccountModelBridge FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.AccountModelBridge.FromAbi(thisPtr);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.AccountModelBridge obj) => obj is not null ? CreateMarshaler2(obj).Detach() : default;
@@ -94,8 +94,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct AdobeAsset
     {
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AdobeAsset obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AdobeAsset>.CreateMarshaler<IUnknownVftbl>(obj, IID.IID_AdobeAsset) : default;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AdobeAsset obj) => MarshalInspectable<object>.CreateMarshaler2(obj, IID.IID_AdobeAsset);
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AdobeAsset obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AdobeAsset>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAdobeAssetPublicNonVirtuals) : default;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AdobeAsset obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAdobeAssetPublicNonVirtuals);
         public static IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.AdobeAsset FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.AdobeAsset.FromAbi(thisPtr);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.AdobeAsset obj) => obj is not null ? CreateMarshaler2(obj).Detach() : default;
@@ -117,8 +117,8 @@ namespace ABI.gemini_uwp_bridge
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct AdobeAssetWrapper
     {
-        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AdobeAssetWrapper obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AdobeAssetWrapper>.CreateMarshaler<IUnknownVftbl>(obj, IID.IID_AdobeAssetWrapper) : default;
-        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AdobeAssetWrapper obj) => MarshalInspectable<object>.CreateMarshaler2(obj, IID.IID_AdobeAssetWrapper);
+        public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AdobeAssetWrapper obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AdobeAssetWrapper>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAdobeAssetWrapperPublicNonVirtuals) : default;
+        public static ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.AdobeAssetWrapper obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAdobeAssetWrapperPublicNonVirtuals);
         public static IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::gemini_uwp_bridge.AdobeAssetWrapper FromAbi(IntPtr thisPtr) => global::gemini_uwp_bridge.AdobeAssetWrapper.FromAbi(thisPtr);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.AdobeAssetWrapper obj) => obj is not null ? CreateMarshaler2(obj).Detach() : default;

@@ -16,12 +16,12 @@ namespace ABI.gemini_uwp_bridge {
         /// Projects a non-null object into a reference held on its IUnknown table under this type's
         /// PIID; a null object gives a null reference, so callers must check before calling GetAbi.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FeatureSetCommandsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FeatureSetCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.FeatureSetCommandsBridge.PIID) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FeatureSetCommandsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FeatureSetCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureSetCommandsBridgePublicNonVirtuals) : null;
         /// <summary>
         /// Returns a value holder rather than an object reference, and it is not null-checked here.
         /// FromManaged detaches from it, so no wrapper object is left to release.
         /// </summary>
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FeatureSetCommandsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.FeatureSetCommandsBridge.PIID);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FeatureSetCommandsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFeatureSetCommandsBridgePublicNonVirtuals);
 
         /// <summary>
         /// A null marshaler gives IntPtr.Zero, so a null managed object crosses the boundary as a
@@ -100,9 +100,9 @@ namespace ABI.gemini_uwp_bridge {
         /// Wraps a managed delegate so native code can call it through its PIID; a null delegate
         /// gives a null reference instead of a wrapper.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.PIID) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FigureDrawingAreaChangeHandler) : null;
 
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FigureDrawingAreaChangeHandler);
         
         /// <summary>
         /// Unlike the struct marshalers, this passes the value on with no local null check.
@@ -115,7 +115,7 @@ namespace ABI.gemini_uwp_bridge {
         /// Wraps a native delegate pointer so managed code can call it. The returned delegate keeps
         /// the native reference alive until it is collected.
         /// </summary>
-        public static global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.PIID)).Invoke;
+        public static global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FigureDrawingAreaChangeHandler)).Invoke;
         
         /// <summary>
         /// No null check here, so a null delegate reaches CreateMarshaler2 directly. The detached
@@ -156,8 +156,8 @@ namespace ABI.gemini_uwp_bridge {
     [EditorBrowsable(EditorBrowsableState.Never)]
     public partial struct FillCommandsBridge
     {
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FillCommandsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FillCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.FillCommandsBridge.PIID) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FillCommandsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.FillCommandsBridge.PIID);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FillCommandsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FillCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFillCommandsBridgePublicNonVirtuals) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FillCommandsBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFillCommandsBridgePublicNonVirtuals);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
@@ -188,15 +188,15 @@ namespace ABI.gemini_uwp_bridge {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
         public static readonly IntPtr AbiToProjectionVftablePtr;
         
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FinishedEventHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.FinishedEventHandler.PIID) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FinishedEventHandler managedDelegate) => managedDelegate is not null ? MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FinishedEventHandler) : null;
 
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FinishedEventHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.FinishedEventHandler.PIID);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FinishedEventHandler managedDelegate) => MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FinishedEventHandler);
         
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => MarshalInterfaceHelper<global::gemini_uwp_bridge.FinishedEventHandler>.GetAbi(value);
         
         public static global::gemini_uwp_bridge.FinishedEventHandler FromAbi(IntPtr nativeDelegate) => MarshalDelegate.FromAbi<global::gemini_uwp_bridge.FinishedEventHandler>(nativeDelegate);
 
-        public static global::gemini_uwp_bridge.FinishedEventHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.FinishedEventHandler.PIID)).Invoke;
+        public static global::gemini_uwp_bridge.FinishedEventHandler CreateRcw(IntPtr ptr) => new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FinishedEventHandler)).Invoke;
         
         public static IntPtr FromManaged(global::gemini_uwp_bridge.FinishedEventHandler managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
 
@@ -237,8 +237,8 @@ namespace ABI.gemini_uwp_bridge {
         /// Same pattern as the other struct marshalers. The GetAbi, FromManaged and Dispose pairs
         /// below follow the ownership rules given for FeatureSetCommandsBridge.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FlowChangedArgs obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FlowChangedArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.FlowChangedArgs.PIID) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FlowChangedArgs obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.FlowChangedArgs.PIID);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FlowChangedArgs obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FlowChangedArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFlowChangedArgsPublicNonVirtuals) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FlowChangedArgs obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFlowChangedArgsPublicNonVirtuals);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
@@ -266,8 +266,8 @@ namespace ABI.gemini_uwp_bridge {
         /// The same marshaling rules apply: null maps to a null reference or IntPtr.Zero, and every
         /// detached pointer needs exactly one DisposeAbi.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontAccordionItemData obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FontAccordionItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.FontAccordionItemData.PIID) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontAccordionItemData obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.FontAccordionItemData.PIID);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontAccordionItemData obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FontAccordionItemData>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontAccordionItemDataPublicNonVirtuals) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontAccordionItemData obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontAccordionItemDataPublicNonVirtuals);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
@@ -296,8 +296,8 @@ namespace ABI.gemini_uwp_bridge {
         /// The same ownership rules apply: dispose the marshaler arrays after the call, and
         /// detached pointers with DisposeAbi or DisposeAbiArray.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontBrowserBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FontBrowserBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.FontBrowserBridge.PIID) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontBrowserBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.FontBrowserBridge.PIID);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FontBrowserBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.FontBrowserBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontBrowserBridgePublicNonVirtuals) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FontBrowserBridge obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontBrowserBridgePublicNonVirtuals);
 
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
