@@ -33,7 +33,7 @@ namespace gemini_uwp_bridge
         {
             // The protected view is queried on first use and cached. Losers of a concurrent race
             // drop their extra reference, and the cached one is returned.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(WinRT.Interop.InterfaceIIDs.IUnknown_IID), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::WinRT.InterfaceIIDs.IUnknown_IID), null);
             return ___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals();

@@ -24,7 +24,7 @@ namespace ABI.gemini_uwp_bridge
     {
         /// <summary>
         /// A null object yields a null reference rather than an exception, so DisposeMarshaler and
-        /// GetAbi may receive null. The interface ID is rebuilt from InterfaceIIDs.__IAnalyticsBridgePublicNonVirtuals on every call and
+        /// GetAbi may receive null. The interface ID, InterfaceIIDs.__IAnalyticsBridgePublicNonVirtuals,
         /// must match the ID that FromAbi expects on the way back.
         /// </summary>
         public static IObjectReference CreateMarshaler(global::gemini_uwp_bridge.AnalyticsBridge obj) => obj is not null ? MarshalInspectable<global::gemini_uwp_bridge.AnalyticsBridge>.CreateMarshaler<IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IAnalyticsBridgePublicNonVirtuals, true) : null;
