@@ -51,7 +51,7 @@ namespace gemini_uwp_bridge
             // the first result, so later callers return the winner's reference rather than their
             // own. A losing thread's fresh reference is simply dropped, and the field never
             // changes once it has been set.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IDevSettingsBridgeStatics, global::WinRT.ActivationFactory<gemini_uwp_bridge.DevSettingsBridge>.As(new System.Guid(InterfaceIdStrings.DevSettingsBridgeStaticsIid())), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IDevSettingsBridgeStatics, global::WinRT.ActivationFactory<gemini_uwp_bridge.DevSettingsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDevSettingsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IDevSettingsBridgeStatics;
         }
 
@@ -217,7 +217,7 @@ namespace gemini_uwp_bridge
         /// the native object does not implement it, construction fails here and not on a later
         /// call.
         /// </summary>
-        internal DevSettingsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new Guid(InterfaceIdStrings.DevSettingsBridgePublicNonVirtualsIid()));
+        internal DevSettingsBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDevSettingsBridgePublicNonVirtuals);
         /// <summary>
         /// Equality is native identity: two wrappers are equal exactly when they expose the same
         /// interface pointer. A null operand maps to IntPtr.Zero, so null == null is true and null

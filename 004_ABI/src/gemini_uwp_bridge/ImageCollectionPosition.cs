@@ -76,7 +76,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the given reference to the public non-virtuals interface, so every property
             // call goes through that interface pointer.
-            _inner = objRef.As(new Guid(ProjectionStrings.ImageCollectionPositionPublicNonVirtualsIid()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageCollectionPositionPublicNonVirtuals);
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the given reference to the public non-virtuals interface used by every
             // property getter and setter.
-            _inner = objRef.As(new global::System.Guid(ProjectionStrings.ImageItemDataPublicNonVirtualsIid()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageItemDataPublicNonVirtuals);
         }
 
         /// <summary>

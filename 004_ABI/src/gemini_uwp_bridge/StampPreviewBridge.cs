@@ -84,7 +84,7 @@ namespace gemini_uwp_bridge
         {
             // As performs a QueryInterface for the class interface and throws if the native object
             // does not implement it.
-            _inner = objRef.As(new global::System.Guid(InterfaceIdStrings.StampPreviewBridge()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStampPreviewBridgePublicNonVirtuals);
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace gemini_uwp_bridge
         {
             // The query targets NativeObject, which is _inner, so this must not be reached before
             // the constructor has assigned it; a missing interface makes As throw.
-            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference?>(ref ___objRef_global__gemini_uwp_bridge_IBoundingBoxOverlayBridge, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(InterfaceIdStrings.BoundingBoxOverlayBridge())), null);
+            global::System.Threading.Interlocked.CompareExchange<global::WinRT.IObjectReference?>(ref ___objRef_global__gemini_uwp_bridge_IBoundingBoxOverlayBridge, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.IBoundingBoxOverlayBridge), null);
             return ___objRef_global__gemini_uwp_bridge_IBoundingBoxOverlayBridge!;
         }
 
@@ -95,7 +95,7 @@ namespace gemini_uwp_bridge
         internal StencilBoundingBoxOverlayBridge(global::WinRT.IObjectReference objRef)
         {
             // Throws if the native object does not expose the class interface.
-            _inner = objRef.As(new global::System.Guid(InterfaceIdStrings.StencilBoundingBoxOverlayBridge()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilBoundingBoxOverlayBridgePublicNonVirtuals);
         }
 
         /// <summary>

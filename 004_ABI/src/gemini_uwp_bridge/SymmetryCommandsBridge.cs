@@ -54,7 +54,7 @@ public SymmetryCommandsBridge() : this((global::WinRT.IObjectReference)global::W
             // Only the first thread to store a reference keeps it, because the comparand is null.
             // A reference built by a losing thread is dropped, and every caller returns the stored
             // one, so all static calls share a single statics interface.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISymmetryCommandsBridgeStatics, global::WinRT.ActivationFactory<SymmetryCommandsBridge>.As(new global::System.Guid(global::ABI.Impl.Constants.gemini_uwp_bridge___ISymmetryCommandsBridgeStatics_Guid)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ISymmetryCommandsBridgeStatics, global::WinRT.ActivationFactory<SymmetryCommandsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISymmetryCommandsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___ISymmetryCommandsBridgeStatics;
         }
 
@@ -95,7 +95,7 @@ public SymmetryCommandsBridge() : this((global::WinRT.IObjectReference)global::W
     {
         // Every wrapper holds _inner as the public non-virtuals interface. ThisPtr, equality and
         // hashing all read this pointer.
-        _inner = objRef.As(new global::System.Guid(global::ABI.Impl.Constants.gemini_uwp_bridge___ISymmetryCommandsBridgePublicNonVirtuals_Guid));
+        _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISymmetryCommandsBridgePublicNonVirtuals);
     }
         /// <summary>Compares two instances for identity equality of the underlying WinRT object.</summary>
         /// <param name="x">An <see cref="SymmetryCommandsBridge" /> instance to compare.</param>

@@ -40,7 +40,7 @@ namespace gemini_uwp_bridge
         {
             // Queried from the native object on first use and cached; later reads go through the
             // field without another query.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITeamListBridgeProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(ITeamListBridgeProtectedVirtualsGuid), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITeamListBridgeProtectedVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamListBridgeProtectedVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___ITeamListBridgeProtectedVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ITeamListBridgeProtectedVirtuals => ___objRef_global__gemini_uwp_bridge___ITeamListBridgeProtectedVirtuals ?? Make___objRef_global__gemini_uwp_bridge___ITeamListBridgeProtectedVirtuals();
@@ -56,7 +56,7 @@ namespace gemini_uwp_bridge
         {
             // Static factory reference, resolved once per process and shared by all static
             // members. The first call that wins the race stores it.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITeamListBridgeStatics, ActivationFactory<TeamListBridge>.As(ITeamListBridgeStaticsGuid), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITeamListBridgeStatics, ActivationFactory<TeamListBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamListBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___ITeamListBridgeStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ITeamListBridgeStatics => ___objRef_global__gemini_uwp_bridge___ITeamListBridgeStatics ?? Make___objRef_global__gemini_uwp_bridge___ITeamListBridgeStatics();
@@ -95,7 +95,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         internal TeamListBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(ITeamListBridgeGuid);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITeamListBridgePublicNonVirtuals);
         }
 
         /// <summary>

@@ -44,6 +44,7 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid __IColorThemePositionPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IColorThemePositionPublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IColorThemePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IColorThemePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IDebounceBlockBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IDebounceBlockBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IDevSettingsBridgeStatics = typeof(global::gemini_uwp_bridge.__IDevSettingsBridgeStatics).GUID;
         internal static readonly global::System.Guid __IDiscoverAssetDataPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IDiscoverAssetDataPublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IDiscoverViewBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IDiscoverViewBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IDocumentBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IDocumentBridgePublicNonVirtuals).GUID;
@@ -87,6 +88,7 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid __IRecentBrushSizeChangedArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IRecentBrushSizeChangedArgsPublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IRecoveryFailedStatusPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IRecoveryFailedStatusPublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IReportAbuseSourceDataPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IReportAbuseSourceDataPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IScriptManagerBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IScriptManagerBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __ISelectionDrawingOverlayBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ISelectionDrawingOverlayBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IShapeCollectionItemDataPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IShapeCollectionItemDataPublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IShapeCollectionPositionPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IShapeCollectionPositionPublicNonVirtuals).GUID;
@@ -99,6 +101,7 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid __IStencilViewContainerBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IStencilViewContainerBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IStorageInfoBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IStorageInfoBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IStrokeSampleBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IStrokeSampleBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ISymmetryCommandsBridgeStatics = typeof(global::gemini_uwp_bridge.__ISymmetryCommandsBridgeStatics).GUID;
         internal static readonly global::System.Guid __ITeamBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ITeamBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __ITeamListBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ITeamListBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __ITextBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ITextBridgePublicNonVirtuals).GUID;
@@ -107,6 +110,7 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid __IToolArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IToolArgsPublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IToolBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IToolBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IToolGroupBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IToolGroupBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid IBoundingBoxOverlayBridge = typeof(global::gemini_uwp_bridge.IBoundingBoxOverlayBridge).GUID;
         internal static readonly global::System.Guid IColorData = typeof(global::gemini_uwp_bridge.IColorData).GUID;
 
         // Delegates: the [Guid] sits on the ABI class of each delegate.
@@ -116,6 +120,13 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid BatchDocumentCommandStartedEventHandler = typeof(global::ABI.gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler).GUID;
         internal static readonly global::System.Guid BatchDocumentItemFinishedEventHandler = typeof(global::ABI.gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler).GUID;
         internal static readonly global::System.Guid BatchDocumentItemStartedEventHandler = typeof(global::ABI.gemini_uwp_bridge.BatchDocumentItemStartedEventHandler).GUID;
+        internal static readonly global::System.Guid CapsVariantChangedHandler = typeof(global::ABI.gemini_uwp_bridge.CapsVariantChangedHandler).GUID;
+        internal static readonly global::System.Guid ChangedRecentFontCollection = typeof(global::ABI.gemini_uwp_bridge.ChangedRecentFontCollection).GUID;
+        internal static readonly global::System.Guid ChangeEyeDropperPosition = typeof(global::ABI.gemini_uwp_bridge.ChangeEyeDropperPosition).GUID;
+        internal static readonly global::System.Guid CheckInstalledDesktopApplicationResponseHandlerAsync = typeof(global::ABI.gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync).GUID;
+        internal static readonly global::System.Guid CloudFontCollectionsDownloaded = typeof(global::ABI.gemini_uwp_bridge.CloudFontCollectionsDownloaded).GUID;
+        internal static readonly global::System.Guid CloudIdCreatedEvent = typeof(global::ABI.gemini_uwp_bridge.CloudIdCreatedEvent).GUID;
+        internal static readonly global::System.Guid CloudSyncUpdateHandler = typeof(global::ABI.gemini_uwp_bridge.CloudSyncUpdateHandler).GUID;
         internal static readonly global::System.Guid CoachingContextEventHandler = typeof(global::ABI.gemini_uwp_bridge.CoachingContextEventHandler).GUID;
         internal static readonly global::System.Guid CrashReporterSettingChangedHandler = typeof(global::ABI.gemini_uwp_bridge.CrashReporterSettingChangedHandler).GUID;
         internal static readonly global::System.Guid CreateRotationHUDPopupEvent = typeof(global::ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent).GUID;
@@ -137,6 +148,11 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid FontSizeChangedHandler = typeof(global::ABI.gemini_uwp_bridge.FontSizeChangedHandler).GUID;
         internal static readonly global::System.Guid FontStylesChangedHandler = typeof(global::ABI.gemini_uwp_bridge.FontStylesChangedHandler).GUID;
         internal static readonly global::System.Guid FrescriptResultsCompletedHandler = typeof(global::ABI.gemini_uwp_bridge.FrescriptResultsCompletedHandler).GUID;
+        internal static readonly global::System.Guid FrescriptRunCompletedHandler = typeof(global::ABI.gemini_uwp_bridge.FrescriptRunCompletedHandler).GUID;
+        internal static readonly global::System.Guid FrescriptRunInProgressHandler = typeof(global::ABI.gemini_uwp_bridge.FrescriptRunInProgressHandler).GUID;
+        internal static readonly global::System.Guid GridColorChangedHandler = typeof(global::ABI.gemini_uwp_bridge.GridColorChangedHandler).GUID;
+        internal static readonly global::System.Guid GridEditModeChangedHandler = typeof(global::ABI.gemini_uwp_bridge.GridEditModeChangedHandler).GUID;
+        internal static readonly global::System.Guid GridPropertyChangedHandler = typeof(global::ABI.gemini_uwp_bridge.GridPropertyChangedHandler).GUID;
         internal static readonly global::System.Guid GroupFocussedHandler = typeof(global::ABI.gemini_uwp_bridge.GroupFocussedHandler).GUID;
         internal static readonly global::System.Guid HandleClearSelectionEventHandler = typeof(global::ABI.gemini_uwp_bridge.HandleClearSelectionEventHandler).GUID;
         internal static readonly global::System.Guid HandleDoubleTapEventHandler = typeof(global::ABI.gemini_uwp_bridge.HandleDoubleTapEventHandler).GUID;

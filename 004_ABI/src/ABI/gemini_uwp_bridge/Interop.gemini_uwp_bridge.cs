@@ -34,14 +34,14 @@ namespace ABI.gemini_uwp_bridge
         /// passed here must be the one the native side expects for this delegate type.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FrescriptRunCompletedHandler managedDelegate) => 
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods.Guid);
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptRunCompletedHandler);
 
         /// <summary>
         /// Unlike CreateMarshaler, this variant does no null check of its own and hands null
         /// straight to the library.
         /// </summary>
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FrescriptRunCompletedHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods.Guid);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptRunCompletedHandler);
 
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>.GetAbi(value);
 
@@ -52,7 +52,7 @@ namespace ABI.gemini_uwp_bridge
         /// forwards through the vtable found under the same interface Guid.
         /// </summary>
         public static global::gemini_uwp_bridge.FrescriptRunCompletedHandler CreateRcw(global::System.IntPtr ptr) => 
-            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::gemini_uwp_bridge.IDelegateMethods.Guid)).Invoke;
+            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptRunCompletedHandler)).Invoke;
 
         /// <summary>
         /// Detach hands the reference count to the caller. Whoever receives this pointer owns it
@@ -119,17 +119,17 @@ namespace ABI.gemini_uwp_bridge
         /// Uses IDelegateMethods2.Guid. Each handler must pair with its own interface Guid.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FrescriptRunInProgressHandler managedDelegate) => 
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods2.Guid);
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptRunInProgressHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.FrescriptRunInProgressHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods2.Guid);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptRunInProgressHandler);
 
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.FrescriptRunInProgressHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>(nativeDelegate);
 
         public static global::gemini_uwp_bridge.FrescriptRunInProgressHandler CreateRcw(global::System.IntPtr ptr) => 
-            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::gemini_uwp_bridge.IDelegateMethods2.Guid)).Invoke;
+            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptRunInProgressHandler)).Invoke;
 
         /// <summary>
         /// The returned pointer carries an owned reference that the caller must release.
@@ -178,8 +178,8 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null object gives a null reference instead of a marshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GeometricConstructionBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.GeometricConstructionBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.GeometricConstructionBridge.PInvoke.Guid) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GeometricConstructionBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.GeometricConstructionBridge.PInvoke.Guid);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GeometricConstructionBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.GeometricConstructionBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGeometricConstructionBridgePublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GeometricConstructionBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGeometricConstructionBridgePublicNonVirtuals);
         /// <summary>
         /// A null reference maps to IntPtr.Zero, so a native null stays null.
         /// </summary>
@@ -243,17 +243,17 @@ namespace ABI.gemini_uwp_bridge
         /// Paired with IDelegateMethods3.Guid.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridColorChangedHandler managedDelegate) => 
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods3.Guid);
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridColorChangedHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GridColorChangedHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods3.Guid);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridColorChangedHandler);
 
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.GridColorChangedHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.GridColorChangedHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.GridColorChangedHandler>(nativeDelegate);
 
         public static global::gemini_uwp_bridge.GridColorChangedHandler CreateRcw(global::System.IntPtr ptr) => 
-            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::gemini_uwp_bridge.IDelegateMethods3.Guid)).Invoke;
+            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridColorChangedHandler)).Invoke;
 
         /// <summary>
         /// Transfers ownership of one reference to the caller.
@@ -293,8 +293,8 @@ namespace ABI.gemini_uwp_bridge
         /// Same rules as the other bridge: null maps to null, and the interface is identified by
         /// GridCommandsBridge.PInvoke.Guid.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridCommandsBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.GridCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.GridCommandsBridge.PInvoke.Guid) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GridCommandsBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.GridCommandsBridge.PInvoke.Guid);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridCommandsBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.GridCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridCommandsBridgePublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GridCommandsBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridCommandsBridgePublicNonVirtuals);
         /// <summary>
         /// A null reference maps to IntPtr.Zero.
         /// </summary>
@@ -350,17 +350,17 @@ namespace ABI.gemini_uwp_bridge
         /// Paired with IDelegateMethods4.Guid.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridEditModeChangedHandler managedDelegate) => 
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods4.Guid);
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridEditModeChangedHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GridEditModeChangedHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods4.Guid);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridEditModeChangedHandler);
 
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.GridEditModeChangedHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.GridEditModeChangedHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.GridEditModeChangedHandler>(nativeDelegate);
 
         public static global::gemini_uwp_bridge.GridEditModeChangedHandler CreateRcw(global::System.IntPtr ptr) => 
-            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::gemini_uwp_bridge.IDelegateMethods4.Guid)).Invoke;
+            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridEditModeChangedHandler)).Invoke;
 
         /// <summary>
         /// The caller owns the returned reference.
@@ -425,17 +425,17 @@ namespace ABI.gemini_uwp_bridge
         /// Paired with IDelegateMethods5.Guid.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridPropertyChangedHandler managedDelegate) => 
-            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods5.Guid);
+            managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridPropertyChangedHandler);
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GridPropertyChangedHandler managedDelegate) => 
-            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::gemini_uwp_bridge.IDelegateMethods5.Guid);
+            global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridPropertyChangedHandler);
 
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.GridPropertyChangedHandler>.GetAbi(value);
 
         public static global::gemini_uwp_bridge.GridPropertyChangedHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.GridPropertyChangedHandler>(nativeDelegate);
 
         public static global::gemini_uwp_bridge.GridPropertyChangedHandler CreateRcw(global::System.IntPtr ptr) => 
-            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::gemini_uwp_bridge.IDelegateMethods5.Guid)).Invoke;
+            new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridPropertyChangedHandler)).Invoke;
 
         /// <summary>
         /// The caller owns the returned reference and must release it.
@@ -477,8 +477,8 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null object gives a null reference.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridViewBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.GridViewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::gemini_uwp_bridge.GridViewBridge.PInvoke.Guid) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GridViewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::gemini_uwp_bridge.GridViewBridge.PInvoke.Guid);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridViewBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.GridViewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridViewBridgePublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GridViewBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridViewBridgePublicNonVirtuals);
         /// <summary>
         /// A null reference maps to IntPtr.Zero.
         /// </summary>

@@ -89,8 +89,8 @@ namespace ABI.gemini_uwp_bridge
     [EditorBrowsable(EditorBrowsableState.Never)]
     public struct ScriptManagerBridge
     {
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ScriptManagerBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ScriptManagerBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, typeof(global::gemini_uwp_bridge.ScriptManagerBridge.ScriptManagerBridgeInterfaceImpl).GUID, true) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ScriptManagerBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, typeof(global::gemini_uwp_bridge.ScriptManagerBridge.ScriptManagerBridgeInterfaceImpl).GUID, true);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ScriptManagerBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ScriptManagerBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IScriptManagerBridgePublicNonVirtuals, true) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ScriptManagerBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IScriptManagerBridgePublicNonVirtuals, true);
         public static unsafe IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
         public static unsafe global::gemini_uwp_bridge.ScriptManagerBridge FromAbi(IntPtr thisPtr) => (global::gemini_uwp_bridge.ScriptManagerBridge)global::gemini_uwp_bridge.ScriptManagerBridge.FromAbi(thisPtr);
         public static unsafe IntPtr FromManaged(global::gemini_uwp_bridge.ScriptManagerBridge obj) => obj is not null ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;

@@ -35,8 +35,8 @@ namespace ABI.gemini_uwp_bridge
         /// A null object gives a null reference; otherwise it is marshaled through the class's
         /// default interface GUID.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectedBrushChangedArgs obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SelectedBrushChangedArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, typeof(global::gemini_uwp_bridge.SelectedBrushChangedArgs.SelectedBrushChangedArgsInterfaceImpl).GUID, true) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectedBrushChangedArgs obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, typeof(global::gemini_uwp_bridge.SelectedBrushChangedArgs.SelectedBrushChangedArgsInterfaceImpl).GUID, true);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectedBrushChangedArgs obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SelectedBrushChangedArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectedBrushChangedArgsPublicNonVirtuals, true) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectedBrushChangedArgs obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectedBrushChangedArgsPublicNonVirtuals, true);
         /// <summary>
         /// A null reference maps to IntPtr.Zero, so callers can pass a missing object through
         /// unchanged.

@@ -35,8 +35,8 @@ namespace ABI.gemini_uwp_bridge
         /// A null object gives a null reference; a non-null one is wrapped for its default
         /// interface GUID.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectionChangeArgs obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SelectionChangeArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, typeof(global::gemini_uwp_bridge.SelectionChangeArgs.SelectionChangeArgsInterfaceImpl).GUID, true) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectionChangeArgs obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, typeof(global::gemini_uwp_bridge.SelectionChangeArgs.SelectionChangeArgsInterfaceImpl).GUID, true);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectionChangeArgs obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SelectionChangeArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionChangeArgsPublicNonVirtuals, true) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectionChangeArgs obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionChangeArgsPublicNonVirtuals, true);
         /// <summary>
         /// A null reference maps to IntPtr.Zero instead of failing.
         /// </summary>

@@ -35,8 +35,8 @@ namespace ABI.gemini_uwp_bridge
         /// A null object yields a null reference; otherwise it is wrapped under the default
         /// interface GUID from SelectionDrawingOverlayBridgeInterfaceImpl.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SelectionDrawingOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, typeof(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge.SelectionDrawingOverlayBridgeInterfaceImpl).GUID, true) : null;
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, typeof(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge.SelectionDrawingOverlayBridgeInterfaceImpl).GUID, true);
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SelectionDrawingOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionDrawingOverlayBridgePublicNonVirtuals, true) : null;
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionDrawingOverlayBridgePublicNonVirtuals, true);
         /// <summary>
         /// A null reference maps to IntPtr.Zero, so an absent overlay crosses as a null pointer.
         /// </summary>

@@ -18,19 +18,19 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference instead of a marshaler, so callers can pass "no
         /// handler" across the boundary.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ChangedRecentFontCollection managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetChangedRecentFontCollectionGuidString())) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ChangedRecentFontCollection managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ChangedRecentFontCollection) : null;
         /// <summary>
         /// Unlike CreateMarshaler, this performs no null check of its own; the null handling is
         /// left to the library call.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ChangedRecentFontCollection managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetChangedRecentFontCollectionGuidString()));
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ChangedRecentFontCollection managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ChangedRecentFontCollection);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ChangedRecentFontCollection>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.ChangedRecentFontCollection FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ChangedRecentFontCollection>(nativeDelegate);
         /// <summary>
         /// Wraps a native delegate pointer so managed code can call it like any other delegate; the
         /// interface is requested using this type's GUID.
         /// </summary>
-        public static unsafe global::gemini_uwp_bridge.ChangedRecentFontCollection CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ChangedRecentFontCollection(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetChangedRecentFontCollectionGuidString()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.ChangedRecentFontCollection CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ChangedRecentFontCollection(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ChangedRecentFontCollection)).Invoke);
         /// <summary>
         /// Detach hands the reference to the caller, which then owns it and must release it, for
         /// example through DisposeAbi; dropping the pointer leaks the wrapper.
@@ -81,11 +81,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null in gives null out, so an absent handler crosses as a null reference.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CloudIdCreatedEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudIdCreatedEventGuidString())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CloudIdCreatedEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudIdCreatedEventGuidString()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CloudIdCreatedEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudIdCreatedEvent) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CloudIdCreatedEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudIdCreatedEvent);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.CloudIdCreatedEvent>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.CloudIdCreatedEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CloudIdCreatedEvent>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.CloudIdCreatedEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CloudIdCreatedEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudIdCreatedEventGuidString()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.CloudIdCreatedEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CloudIdCreatedEvent(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudIdCreatedEvent)).Invoke);
         /// <summary>
         /// The detached pointer belongs to the caller, who must release it once the native side is
         /// done with it.
@@ -119,11 +119,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null marshaler rather than an error.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CloudFontCollectionsDownloaded managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudFontCollectionsDownloadedGuidString())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CloudFontCollectionsDownloaded managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudFontCollectionsDownloadedGuidString()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CloudFontCollectionsDownloaded managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudFontCollectionsDownloaded) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CloudFontCollectionsDownloaded managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudFontCollectionsDownloaded);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.CloudFontCollectionsDownloaded>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.CloudFontCollectionsDownloaded FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CloudFontCollectionsDownloaded>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.CloudFontCollectionsDownloaded CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CloudFontCollectionsDownloaded(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudFontCollectionsDownloadedGuidString()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.CloudFontCollectionsDownloaded CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CloudFontCollectionsDownloaded(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudFontCollectionsDownloaded)).Invoke);
         /// <summary>
         /// Ownership of the detached reference passes to the caller; release it with DisposeAbi.
         /// </summary>
@@ -156,11 +156,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null marshaler rather than an error.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CapsVariantChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCapsVariantChangedHandlerGuidString())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CapsVariantChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCapsVariantChangedHandlerGuidString()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CapsVariantChangedHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CapsVariantChangedHandler) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CapsVariantChangedHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CapsVariantChangedHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.CapsVariantChangedHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.CapsVariantChangedHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CapsVariantChangedHandler>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.CapsVariantChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CapsVariantChangedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCapsVariantChangedHandlerGuidString()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.CapsVariantChangedHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CapsVariantChangedHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CapsVariantChangedHandler)).Invoke);
         /// <summary>
         /// The caller owns the detached pointer and must release it exactly once.
         /// </summary>
@@ -193,11 +193,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null marshaler rather than an error.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ChangeEyeDropperPosition managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetChangeEyeDropperPositionGuidString())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ChangeEyeDropperPosition managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetChangeEyeDropperPositionGuidString()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ChangeEyeDropperPosition managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ChangeEyeDropperPosition) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ChangeEyeDropperPosition managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ChangeEyeDropperPosition);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ChangeEyeDropperPosition>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.ChangeEyeDropperPosition FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ChangeEyeDropperPosition>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.ChangeEyeDropperPosition CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ChangeEyeDropperPosition(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetChangeEyeDropperPositionGuidString()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.ChangeEyeDropperPosition CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.ChangeEyeDropperPosition(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.ChangeEyeDropperPosition)).Invoke);
         /// <summary>
         /// The caller owns the detached pointer and must release it exactly once.
         /// </summary>
@@ -230,11 +230,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null marshaler rather than an error.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CloudSyncUpdateHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudSyncUpdateHandlerGuidString())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CloudSyncUpdateHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudSyncUpdateHandlerGuidString()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CloudSyncUpdateHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudSyncUpdateHandler) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CloudSyncUpdateHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudSyncUpdateHandler);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.CloudSyncUpdateHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.CloudSyncUpdateHandler FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CloudSyncUpdateHandler>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.CloudSyncUpdateHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CloudSyncUpdateHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudSyncUpdateHandlerGuidString()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.CloudSyncUpdateHandler CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CloudSyncUpdateHandler(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CloudSyncUpdateHandler)).Invoke);
         /// <summary>
         /// The caller owns the detached pointer and must release it exactly once.
         /// </summary>
@@ -267,11 +267,11 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null marshaler rather than an error.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCheckInstalledDesktopApplicationResponseHandlerAsyncGuidString())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCheckInstalledDesktopApplicationResponseHandlerAsyncGuidString()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CheckInstalledDesktopApplicationResponseHandlerAsync) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2((global::System.Delegate)managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CheckInstalledDesktopApplicationResponseHandlerAsync);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(nativeDelegate);
-        public static unsafe global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCheckInstalledDesktopApplicationResponseHandlerAsyncGuidString()))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync(new NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.CheckInstalledDesktopApplicationResponseHandlerAsync)).Invoke);
         /// <summary>
         /// The caller owns the detached pointer and must release it exactly once.
         /// </summary>
@@ -306,8 +306,8 @@ namespace ABI.gemini_uwp_bridge
         /// Null maps to a null marshaler, so an absent object can be passed without a special case
         /// at the call site.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CloudUtilitiesBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.CloudUtilitiesBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudUtilitiesBridgeGuidString())) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CloudUtilitiesBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::System.Guid.Parse(global::ABI.InteropServiceHelper.GetCloudUtilitiesBridgeGuidString()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.CloudUtilitiesBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.CloudUtilitiesBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICloudUtilitiesBridgePublicNonVirtuals) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.CloudUtilitiesBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ICloudUtilitiesBridgePublicNonVirtuals);
         /// <summary>
         /// A null marshaler gives a zero pointer, which the native side reads as no object.
         /// </summary>
