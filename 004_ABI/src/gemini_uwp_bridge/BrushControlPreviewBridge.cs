@@ -69,7 +69,7 @@ namespace gemini_uwp_bridge
 
         internal BrushControlPreviewBridge(global::WinRT.IObjectReference objRef)
         {
-            // Objects built from an existing reference keep only an IUnknown view of it. They skip
+            // Objects built from an existing reference keep its default interface. They skip
             // the registration done in the public constructor, so identity tracking is left to the
             // caller that marshals the reference.
             _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushControlPreviewBridgePublicNonVirtuals);

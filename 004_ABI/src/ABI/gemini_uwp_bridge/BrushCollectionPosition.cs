@@ -13,7 +13,7 @@ namespace ABI.gemini_uwp_bridge
     public struct BrushCollectionPosition
     {
         /// <summary>
-        /// The marshaler requests the interface identified by IBrushCollectionPosition.PIID, so the
+        /// The marshaler requests the interface identified by InterfaceIIDs.__IBrushCollectionPositionPublicNonVirtuals, so the
         /// native side always receives that interface and not just IUnknown.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushCollectionPosition obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushCollectionPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionPositionPublicNonVirtuals, true);

@@ -13,7 +13,7 @@ namespace ABI.gemini_uwp_bridge
     {
         /// <summary>
         /// The final true argument is passed through to CreateMarshaler unchanged. The interface
-        /// requested is IBrushControlPreviewBridge.PIID, which must match the interface the native
+        /// requested is InterfaceIIDs.__IBrushControlPreviewBridgePublicNonVirtuals, which must match the interface the native
         /// component expects.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushControlPreviewBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushControlPreviewBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushControlPreviewBridgePublicNonVirtuals, true);

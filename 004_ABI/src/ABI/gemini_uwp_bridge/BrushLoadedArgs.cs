@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
     public struct BrushLoadedArgs
     {
         /// <summary>
-        /// The reference is obtained for IBrushLoadedArgs.PIID, so consumers can only see members
+        /// The reference is obtained for InterfaceIIDs.__IBrushLoadedArgsPublicNonVirtuals, so consumers can only see members
         /// of that interface.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushLoadedArgs obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushLoadedArgs>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushLoadedArgsPublicNonVirtuals, true);

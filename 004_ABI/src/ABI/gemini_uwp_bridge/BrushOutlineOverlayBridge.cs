@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
     public struct BrushOutlineOverlayBridge
     {
         /// <summary>
-        /// Queries IBrushOutlineOverlayBridge.PIID. This identifier and the native interface ID
+        /// Queries InterfaceIIDs.__IBrushOutlineOverlayBridgePublicNonVirtuals. This identifier and the native interface ID
         /// must agree for the cast to succeed.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushOutlineOverlayBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushOutlineOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushOutlineOverlayBridgePublicNonVirtuals, true);

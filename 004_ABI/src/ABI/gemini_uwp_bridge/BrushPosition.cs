@@ -12,7 +12,7 @@ namespace ABI.gemini_uwp_bridge
     public struct BrushPosition
     {
         /// <summary>
-        /// The object is exposed through IBrushPosition.PIID, which must match the interface ID the
+        /// The object is exposed through InterfaceIIDs.__IBrushPositionPublicNonVirtuals, which must match the interface ID the
         /// native side queries.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.BrushPosition obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.BrushPosition>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushPositionPublicNonVirtuals, true);

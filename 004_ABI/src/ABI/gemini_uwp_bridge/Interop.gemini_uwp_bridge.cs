@@ -116,7 +116,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         /// <summary>
-        /// Uses IDelegateMethods2.Guid. Each handler must pair with its own interface Guid.
+        /// Uses InterfaceIIDs.FrescriptRunInProgressHandler. Each handler must pair with its own interface Guid.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.FrescriptRunInProgressHandler managedDelegate) => 
             managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.FrescriptRunInProgressHandler);
@@ -170,7 +170,7 @@ namespace ABI.gemini_uwp_bridge
 {
     /// <summary>
     /// Marshaling helpers for the runtime class. Every method forwards to the library using this
-    /// class's PInvoke.Guid.
+    /// class's default interface IID.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct GeometricConstructionBridge
@@ -240,7 +240,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         /// <summary>
-        /// Paired with IDelegateMethods3.Guid.
+        /// Paired with InterfaceIIDs.GridColorChangedHandler.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridColorChangedHandler managedDelegate) => 
             managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridColorChangedHandler);
@@ -291,7 +291,7 @@ namespace ABI.gemini_uwp_bridge
     {
         /// <summary>
         /// Same rules as the other bridge: null maps to null, and the interface is identified by
-        /// GridCommandsBridge.PInvoke.Guid.
+        /// its default interface IID.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridCommandsBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.GridCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridCommandsBridgePublicNonVirtuals) : null;
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.GridCommandsBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridCommandsBridgePublicNonVirtuals);
@@ -347,7 +347,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         /// <summary>
-        /// Paired with IDelegateMethods4.Guid.
+        /// Paired with InterfaceIIDs.GridEditModeChangedHandler.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridEditModeChangedHandler managedDelegate) => 
             managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridEditModeChangedHandler);
@@ -422,7 +422,7 @@ namespace ABI.gemini_uwp_bridge
         }
 
         /// <summary>
-        /// Paired with IDelegateMethods5.Guid.
+        /// Paired with InterfaceIIDs.GridPropertyChangedHandler.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.GridPropertyChangedHandler managedDelegate) => 
             managedDelegate is null ? null : global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.GridPropertyChangedHandler);
@@ -469,7 +469,7 @@ namespace ABI.gemini_uwp_bridge
 namespace ABI.gemini_uwp_bridge
 {
     /// <summary>
-    /// Marshaling helpers for the grid view class, keyed by GridViewBridge.PInvoke.Guid.
+    /// Marshaling helpers for the grid view class, keyed by InterfaceIIDs.__IGridViewBridgePublicNonVirtuals.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct GridViewBridge

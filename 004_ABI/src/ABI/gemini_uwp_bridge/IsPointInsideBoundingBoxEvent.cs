@@ -41,7 +41,7 @@ namespace ABI.gemini_uwp_bridge
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
         public static readonly IntPtr AbiToProjectionVftablePtr;
         /// <summary>
-        /// The IID from DelegateIids must match the one native code uses, or the marshaled delegate
+        /// The IID from InterfaceIIDs must match the one native code uses, or the marshaled delegate
         /// will not be recognized.
         /// </summary>
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointInsideBoundingBoxEvent) : null;

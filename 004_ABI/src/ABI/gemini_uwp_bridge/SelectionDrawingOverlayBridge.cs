@@ -33,7 +33,7 @@ namespace ABI.gemini_uwp_bridge
     {
         /// <summary>
         /// A null object yields a null reference; otherwise it is wrapped under the default
-        /// interface GUID from SelectionDrawingOverlayBridgeInterfaceImpl.
+        /// interface IID, InterfaceIIDs.__ISelectionDrawingOverlayBridgePublicNonVirtuals.
         /// </summary>
         public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.SelectionDrawingOverlayBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionDrawingOverlayBridgePublicNonVirtuals, true) : null;
         public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.SelectionDrawingOverlayBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ISelectionDrawingOverlayBridgePublicNonVirtuals, true);

@@ -11,8 +11,7 @@ namespace ABI.gemini_uwp_bridge
     using global::System.Collections.Generic;
 
     /// <summary>
-    /// These are marshaling helpers for DiscoverAssetData. Unlike the other types here, it marshals
-    /// through the plain IUnknown IID rather than a type-specific PIID.
+    /// These are marshaling helpers for DiscoverAssetData; it marshals through its default interface.
     /// </summary>
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct DiscoverAssetData
