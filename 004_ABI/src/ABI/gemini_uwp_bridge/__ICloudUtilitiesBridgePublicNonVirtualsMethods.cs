@@ -76,6 +76,30 @@ namespace ABI.gemini_uwp_bridge
         {
             return _CloudSyncStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudSyncUpdateHandler>(_obj, new global::ABI.gemini_uwp_bridge.CloudSyncUpdateHandler.Vftbl())).EventActions;
         }
+        public static unsafe global::gemini_uwp_bridge.CloudSyncStatus GetCloudSyncStatus(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.CloudSyncStatus __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.CloudSyncStatus*, int>**)ThisPtr)[10](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.NetworkState __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.NetworkState*, int>**)ThisPtr)[11](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool IsContextOffline(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
     }
 }
 #pragma warning restore CS0108, 8981, CA1416, CA1418

@@ -42,6 +42,30 @@ namespace ABI.gemini_uwp_bridge
         {
             return _CoachingContextEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CoachingContextEventHandler>(_obj, new global::ABI.gemini_uwp_bridge.CoachingContextEventHandler.Vftbl())).EventActions;
         }
+        public static unsafe void AddWatchers(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void DeactivateCoachmark(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CoachingCoachmarkType coachmarkType)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.CoachingCoachmarkType, int>**)ThisPtr)[11](ThisPtr, coachmarkType));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RecordUserEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CoachingUserEventType userEventType)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.CoachingUserEventType, int>**)ThisPtr)[10](ThisPtr, userEventType));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RemoveWatchers(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
     }
 }
 #pragma warning restore CS0108, 8981, CA1416, CA1418

@@ -129,6 +129,18 @@ namespace ABI.gemini_uwp_bridge
             // wrapper key is collected.
             return _AddedColorCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>.Vftbl())).EventActions;
         }
+        public static unsafe void AttachColorContextEventListeners(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void DetachColorContextEventListeners(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
     }
 }
 #pragma warning restore CS0108, 8981, CA1416, CA1418
