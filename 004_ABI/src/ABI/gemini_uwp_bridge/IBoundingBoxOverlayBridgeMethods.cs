@@ -78,6 +78,18 @@ namespace ABI.gemini_uwp_bridge
             {
             }
         })).EventActions;
+        public static unsafe void Init(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect rect)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect, int>**)ThisPtr)[10](ThisPtr, rect));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetUpEvents(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[11](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe void AttachToCanvasSession(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge docBridge)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -92,6 +104,129 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__docBridge);
             }
+        }
+        public static unsafe void UpdateRect(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect rect)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect, int>**)ThisPtr)[13](ThisPtr, rect));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ContentChanging(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[14](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::gemini_uwp_bridge.ProjectiveTransform GetContentTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[15](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ProjectiveTransform.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void DrawLine(global::WinRT.IObjectReference _obj, float x0, float y0, float x1, float y1, in global::Windows.UI.Color color, float strokeWidth)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.UI.Color __color = color;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, float, float, global::Windows.UI.Color*, float, int>**)ThisPtr)[16](ThisPtr, x0, y0, x1, y1, &__color, strokeWidth));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void DrawCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, in global::Windows.UI.Color color, float strokeWidth)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.UI.Color __color = color;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, float, global::Windows.UI.Color*, float, int>**)ThisPtr)[17](ThisPtr, x, y, radius, &__color, strokeWidth));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void FillCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, in global::Windows.UI.Color color)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.UI.Color __color = color;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, float, global::Windows.UI.Color*, int>**)ThisPtr)[18](ThisPtr, x, y, radius, &__color));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void DrawImage(global::WinRT.IObjectReference _obj, in global::Windows.Foundation.Rect position, string path)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Rect __position = position;
+            global::WinRT.MarshalString.Pinnable __path = new(path);
+            fixed (void* ___path = __path)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr, &__position, global::WinRT.MarshalString.GetAbi(ref __path)));
+                global::System.GC.KeepAlive(_obj);
+            }
+        }
+        public static unsafe int GetSnappingAngle(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[20](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int GetPrimaryModifierRotationSnappingAngle(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[21](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe double GetInProgressRotation(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[22](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool HasPerspectiveTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[23](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe global::Windows.Foundation.Rect GetPerspectiveBounds(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Rect __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[24](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.BridgeTransformConstraint GetTransformConstraint(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.BridgeTransformConstraint __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.BridgeTransformConstraint*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool Hidden(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe global::Windows.Foundation.Rect GetBounds(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Rect __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
         public static unsafe global::Windows.UI.Color BoundingBoxColor(global::WinRT.IObjectReference _obj)
         {
@@ -116,90 +251,13 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe void ContentChanging(global::WinRT.IObjectReference _obj)
+        public static unsafe bool showRotationHandle(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[14](ThisPtr));
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void DrawCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, in global::Windows.UI.Color color, float strokeWidth)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.UI.Color __color = color;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, float, global::Windows.UI.Color*, float, int>**)ThisPtr)[17](ThisPtr, x, y, radius, &__color, strokeWidth));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void DrawImage(global::WinRT.IObjectReference _obj, in global::Windows.Foundation.Rect position, string path)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.Foundation.Rect __position = position;
-            global::WinRT.MarshalString.Pinnable __path = new(path);
-            fixed (void* ___path = __path)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr, &__position, global::WinRT.MarshalString.GetAbi(ref __path)));
-                global::System.GC.KeepAlive(_obj);
-            }
-        }
-        public static unsafe void DrawLine(global::WinRT.IObjectReference _obj, float x0, float y0, float x1, float y1, in global::Windows.UI.Color color, float strokeWidth)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.UI.Color __color = color;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, float, float, global::Windows.UI.Color*, float, int>**)ThisPtr)[16](ThisPtr, x0, y0, x1, y1, &__color, strokeWidth));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void FillCircle(global::WinRT.IObjectReference _obj, float x, float y, float radius, in global::Windows.UI.Color color)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.UI.Color __color = color;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, float, global::Windows.UI.Color*, int>**)ThisPtr)[18](ThisPtr, x, y, radius, &__color));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe global::Windows.Foundation.Rect GetBounds(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.Foundation.Rect __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[27](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe global::gemini_uwp_bridge.ProjectiveTransform GetContentTransform(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[15](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::ABI.gemini_uwp_bridge.ProjectiveTransform.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe double GetInProgressRotation(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[22](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe global::Windows.Foundation.Rect GetPerspectiveBounds(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.Foundation.Rect __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[24](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe int GetPrimaryModifierRotationSnappingAngle(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[21](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
+            return __retval != 0;
         }
         public static unsafe double GetRotationAngleInDegrees(global::WinRT.IObjectReference _obj)
         {
@@ -209,69 +267,11 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe int GetSnappingAngle(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[20](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe global::gemini_uwp_bridge.BridgeTransformConstraint GetTransformConstraint(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.BridgeTransformConstraint __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.BridgeTransformConstraint*, int>**)ThisPtr)[25](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe bool HasPerspectiveTransform(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[23](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool Hidden(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[26](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe void Init(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect rect)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect, int>**)ThisPtr)[10](ThisPtr, rect));
-            global::System.GC.KeepAlive(_obj);
-        }
         public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[32](ThisPtr));
             global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetUpEvents(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[11](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void UpdateRect(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect rect)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect, int>**)ThisPtr)[13](ThisPtr, rect));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe bool showRotationHandle(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
         }
     }
 }

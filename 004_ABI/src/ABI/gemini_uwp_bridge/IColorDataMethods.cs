@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class IColorDataMethods
+    internal static partial class IColorDataMethods
     {
         public static unsafe global::gemini_uwp_bridge.ColorCoords Color(global::WinRT.IObjectReference _obj)
         {
@@ -18,14 +18,6 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
             }
-        }
-        public static unsafe global::Windows.UI.Color ColorToUIColor(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.UI.Color __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.UI.Color*, int>**)ThisPtr)[9](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
         }
         public static unsafe global::Microsoft.UI.Xaml.Media.ImageBrush Image(global::WinRT.IObjectReference _obj)
         {
@@ -58,6 +50,14 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__other);
             }
+        }
+        public static unsafe global::Windows.UI.Color ColorToUIColor(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.UI.Color __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.UI.Color*, int>**)ThisPtr)[9](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
     }
 }

@@ -4,6 +4,24 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IAnnotationViewContainerBridgePublicNonVirtualsMethods
     {
+        public static unsafe void SetAnnotationsVisible(global::WinRT.IObjectReference _obj, bool areVisible)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[10](ThisPtr, (byte)(areVisible ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetContainsAnnotation(global::WinRT.IObjectReference _obj, bool containsAnnotation)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[11](ThisPtr, (byte)(containsAnnotation ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RemoveAllAnnotations(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe bool AreAnnotationsVisible(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -19,24 +37,6 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[14](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
-        }
-        public static unsafe void RemoveAllAnnotations(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetAnnotationsVisible(global::WinRT.IObjectReference _obj, bool areVisible)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[10](ThisPtr, (byte)(areVisible ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetContainsAnnotation(global::WinRT.IObjectReference _obj, bool containsAnnotation)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[11](ThisPtr, (byte)(containsAnnotation ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IAppSettingsEventsBridgeStaticsMethods
+    internal static partial class __IAppSettingsEventsBridgeStaticsMethods
     {
         public static unsafe void reportViewAllTouchShortcutFunctions(global::WinRT.IObjectReference _obj)
         {

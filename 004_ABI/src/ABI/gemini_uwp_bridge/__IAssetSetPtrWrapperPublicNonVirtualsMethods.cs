@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IAssetSetPtrWrapperPublicNonVirtualsMethods
+    internal static partial class __IAssetSetPtrWrapperPublicNonVirtualsMethods
     {
         public static unsafe bool get_HasFolder(global::WinRT.IObjectReference _obj)
         {

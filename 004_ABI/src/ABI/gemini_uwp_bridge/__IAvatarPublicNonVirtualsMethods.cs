@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IAvatarPublicNonVirtualsMethods
+    internal static partial class __IAvatarPublicNonVirtualsMethods
     {
         public static unsafe global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap get_avatarImage(global::WinRT.IObjectReference _obj)
         {
@@ -19,21 +19,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
             }
         }
-        public static unsafe string get_userID(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[8](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
         public static unsafe void set_avatarImage(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap value)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -47,6 +32,21 @@ namespace ABI.gemini_uwp_bridge
             finally
             {
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__value);
+            }
+        }
+        public static unsafe string get_userID(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[8](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
         public static unsafe void set_userID(global::WinRT.IObjectReference _obj, string value)

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IBeginCollectionImportArgsPublicNonVirtualsMethods
+    internal static partial class __IBeginCollectionImportArgsPublicNonVirtualsMethods
     {
         public static unsafe string get_CollectionGuid(global::WinRT.IObjectReference _obj)
         {

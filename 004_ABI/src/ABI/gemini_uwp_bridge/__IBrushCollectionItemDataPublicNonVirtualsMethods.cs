@@ -2,8 +2,56 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IBrushCollectionItemDataPublicNonVirtualsMethods
+    internal static partial class __IBrushCollectionItemDataPublicNonVirtualsMethods
     {
+        public static unsafe int get_NumberOfUnsupportedBrushes(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int get_NumberOfBrushes(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[7](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool get_IsHidden(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[8](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool get_IsPremium(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[9](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool get_IsShared(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[10](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool get_IsSelected(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[11](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
         public static unsafe string get_CollectionGuid(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -33,54 +81,6 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
-        }
-        public static unsafe bool get_IsHidden(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[8](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool get_IsPremium(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[9](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool get_IsSelected(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[11](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool get_IsShared(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[10](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe int get_NumberOfBrushes(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[7](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe int get_NumberOfUnsupportedBrushes(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
         }
     }
 }

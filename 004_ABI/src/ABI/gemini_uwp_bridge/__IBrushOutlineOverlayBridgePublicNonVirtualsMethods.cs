@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IBrushOutlineOverlayBridgePublicNonVirtualsMethods
+    internal static partial class __IBrushOutlineOverlayBridgePublicNonVirtualsMethods
     {
         public static unsafe void Init(global::WinRT.IObjectReference _obj)
         {

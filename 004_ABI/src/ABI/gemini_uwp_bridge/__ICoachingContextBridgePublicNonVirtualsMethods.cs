@@ -48,10 +48,10 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void DeactivateCoachmark(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CoachingCoachmarkType coachmarkType)
+        public static unsafe void RemoveWatchers(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.CoachingCoachmarkType, int>**)ThisPtr)[11](ThisPtr, coachmarkType));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void RecordUserEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CoachingUserEventType userEventType)
@@ -60,10 +60,10 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.CoachingUserEventType, int>**)ThisPtr)[10](ThisPtr, userEventType));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void RemoveWatchers(global::WinRT.IObjectReference _obj)
+        public static unsafe void DeactivateCoachmark(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CoachingCoachmarkType coachmarkType)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.CoachingCoachmarkType, int>**)ThisPtr)[11](ThisPtr, coachmarkType));
             global::System.GC.KeepAlive(_obj);
         }
     }

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IColorCollectionPositionPublicNonVirtualsMethods
+    internal static partial class __IColorCollectionPositionPublicNonVirtualsMethods
     {
         public static unsafe int get_CollectionIndex(global::WinRT.IObjectReference _obj)
         {

@@ -2,21 +2,21 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IColorCoordsPublicNonVirtualsMethods
+    internal static partial class __IColorCoordsPublicNonVirtualsMethods
     {
-        public static unsafe double ColorComponent(global::WinRT.IObjectReference _obj, int i)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, double*, int>**)ThisPtr)[9](ThisPtr, i, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
         public static unsafe double get_Alpha(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             double __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int get_NumComponents(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[7](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -28,11 +28,11 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe int get_NumComponents(global::WinRT.IObjectReference _obj)
+        public static unsafe double ColorComponent(global::WinRT.IObjectReference _obj, int i)
         {
             var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[7](ThisPtr, &__retval));
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, double*, int>**)ThisPtr)[9](ThisPtr, i, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }

@@ -2,8 +2,16 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IColorLibrariesBridgeStaticsMethods
+    internal static partial class __IColorLibrariesBridgeStaticsMethods
     {
+        public static unsafe int NumColorCollections(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
         public static unsafe int IndexOfCollection(global::WinRT.IObjectReference _obj, string collectionGuid)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -15,14 +23,6 @@ namespace ABI.gemini_uwp_bridge
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
-        }
-        public static unsafe int NumColorCollections(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
         }
     }
 }

@@ -103,25 +103,19 @@ namespace ABI.gemini_uwp_bridge
                 return _eventSource;
             }).EventActions;
         }
-        public static unsafe void AddCurrentBackgroundColorToHistory(global::WinRT.IObjectReference _obj)
+        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void AddCurrentColorToHistory(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe global::gemini_uwp_bridge.IColorData ColorAtIndex(global::WinRT.IObjectReference _obj, int index)
+        public static unsafe global::gemini_uwp_bridge.IColorData CurrentColor(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[26](ThisPtr, index, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[13](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.FromAbi(__retval);
             }
@@ -145,20 +139,92 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.DisposeAbi(__retval);
             }
         }
-        public static unsafe global::gemini_uwp_bridge.IColorData CurrentColor(global::WinRT.IObjectReference _obj)
+        public static unsafe void SetCurrentColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
+            global::WinRT.ObjectReferenceValue __colorData = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[13](ThisPtr, &__retval));
+                __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[15](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
                 global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.FromAbi(__retval);
             }
             finally
             {
-                global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.DisposeAbi(__retval);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__colorData);
             }
+        }
+        public static unsafe void SetCurrentBackgroundColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __colorData = default;
+            try
+            {
+                __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__colorData);
+            }
+        }
+        public static unsafe void SetCurrentColorOpacity(global::WinRT.IObjectReference _obj, double opacity)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[17](ThisPtr, opacity));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetCurrentBackgroundColorOpacity(global::WinRT.IObjectReference _obj, double opacity)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[18](ThisPtr, opacity));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetColorAdjustmentMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType mode, bool saveToViewState)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSpaceType, byte, int>**)ThisPtr)[19](ThisPtr, mode, (byte)(saveToViewState ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetBackgroundColorAdjustmentMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType mode, bool saveToViewState)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSpaceType, byte, int>**)ThisPtr)[20](ThisPtr, mode, (byte)(saveToViewState ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SelectHistoryColorAtIndex(global::WinRT.IObjectReference _obj, int index, bool isBackgroundColor)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[21](ThisPtr, index, (byte)(isBackgroundColor ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SelectHistoryColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __colorData = default;
+            try
+            {
+                __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__colorData);
+            }
+        }
+        public static unsafe void AddCurrentColorToHistory(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void AddCurrentBackgroundColorToHistory(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
         }
         public static unsafe int GetColorHistorySize(global::WinRT.IObjectReference _obj)
         {
@@ -168,21 +234,20 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe bool GetColorPanelEyedropperEnabled(global::WinRT.IObjectReference _obj)
+        public static unsafe global::gemini_uwp_bridge.IColorData ColorAtIndex(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool GetCurrentColorIsMultiColor(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[28](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[26](ThisPtr, index, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.DisposeAbi(__retval);
+            }
         }
         public static unsafe int GetSelectedHistoryIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
         {
@@ -201,49 +266,32 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__colorData);
             }
         }
-        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
+        public static unsafe bool GetCurrentColorIsMultiColor(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr));
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[28](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SelectHistoryColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ObjectReferenceValue __colorData = default;
-            try
-            {
-                __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
-                global::System.GC.KeepAlive(_obj);
-            }
-            finally
-            {
-                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__colorData);
-            }
-        }
-        public static unsafe void SelectHistoryColorAtIndex(global::WinRT.IObjectReference _obj, int index, bool isBackgroundColor)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[21](ThisPtr, index, (byte)(isBackgroundColor ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetBackgroundColorAdjustmentMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType mode, bool saveToViewState)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSpaceType, byte, int>**)ThisPtr)[20](ThisPtr, mode, (byte)(saveToViewState ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetColorAdjustmentMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType mode, bool saveToViewState)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSpaceType, byte, int>**)ThisPtr)[19](ThisPtr, mode, (byte)(saveToViewState ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
         public static unsafe void SetColorPanelEyedropperEnabled(global::WinRT.IObjectReference _obj, bool isEnabled)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[29](ThisPtr, (byte)(isEnabled ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool GetColorPanelEyedropperEnabled(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void SwapColors(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SetColorSelected(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSource colorSelected)
@@ -252,58 +300,10 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSource, int>**)ThisPtr)[32](ThisPtr, colorSelected));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void SetCurrentBackgroundColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ObjectReferenceValue __colorData = default;
-            try
-            {
-                __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
-                global::System.GC.KeepAlive(_obj);
-            }
-            finally
-            {
-                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__colorData);
-            }
-        }
-        public static unsafe void SetCurrentBackgroundColorOpacity(global::WinRT.IObjectReference _obj, double opacity)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[18](ThisPtr, opacity));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetCurrentColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ObjectReferenceValue __colorData = default;
-            try
-            {
-                __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[15](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
-                global::System.GC.KeepAlive(_obj);
-            }
-            finally
-            {
-                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__colorData);
-            }
-        }
-        public static unsafe void SetCurrentColorOpacity(global::WinRT.IObjectReference _obj, double opacity)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[17](ThisPtr, opacity));
-            global::System.GC.KeepAlive(_obj);
-        }
         public static unsafe void SetEyedropperSource(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSource eyedropperSource)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSource, int>**)ThisPtr)[33](ThisPtr, eyedropperSource));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SwapColors(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
     }

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IColorThemePublicNonVirtualsMethods
+    internal static partial class __IColorThemePublicNonVirtualsMethods
     {
         public static unsafe string Guid(global::WinRT.IObjectReference _obj)
         {

@@ -41,16 +41,16 @@ namespace ABI.gemini_uwp_bridge
                 return _eventSource;
             }).EventActions;
         }
-        public static unsafe void Cancel(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
         public static unsafe void Debounce(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void Cancel(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
     }

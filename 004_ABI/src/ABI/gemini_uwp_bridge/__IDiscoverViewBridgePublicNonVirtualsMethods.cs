@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IDiscoverViewBridgePublicNonVirtualsMethods
+    internal static partial class __IDiscoverViewBridgePublicNonVirtualsMethods
     {
         public static unsafe uint AssetCount(global::WinRT.IObjectReference _obj)
         {
@@ -12,20 +12,13 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap> DownloadImageForAsset(global::WinRT.IObjectReference _obj, uint assetIndex)
+        public static unsafe uint PageSize(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint, global::System.IntPtr*, int>**)ThisPtr)[9](ThisPtr, assetIndex, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>>.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>>.DisposeAbi(__retval);
-            }
+            uint __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint*, int>**)ThisPtr)[7](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
         public static unsafe global::Windows.Foundation.IAsyncOperation<bool> FetchNextPageContents(global::WinRT.IObjectReference _obj)
         {
@@ -42,13 +35,20 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<bool>>.DisposeAbi(__retval);
             }
         }
-        public static unsafe uint PageSize(global::WinRT.IObjectReference _obj)
+        public static unsafe global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap> DownloadImageForAsset(global::WinRT.IObjectReference _obj, uint assetIndex)
         {
             var ThisPtr = _obj.ThisPtr;
-            uint __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint*, int>**)ThisPtr)[7](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint, global::System.IntPtr*, int>**)ThisPtr)[9](ThisPtr, assetIndex, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>>.DisposeAbi(__retval);
+            }
         }
     }
 }

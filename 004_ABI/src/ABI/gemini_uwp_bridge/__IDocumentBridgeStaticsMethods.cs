@@ -2,13 +2,21 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IDocumentBridgeStaticsMethods
+    internal static partial class __IDocumentBridgeStaticsMethods
     {
-        public static unsafe void CommitTimelapsesAndSave(global::WinRT.IObjectReference _obj)
+        public static unsafe void NavigateToSelectedFolder(global::WinRT.IObjectReference _obj, int folderIndex)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[14](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[6](ThisPtr, folderIndex));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool IsAvailableOffline(global::WinRT.IObjectReference _obj, int assetIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[7](ThisPtr, assetIndex, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
         public static unsafe string GetAssetContentID(global::WinRT.IObjectReference _obj, int index)
         {
@@ -40,22 +48,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe bool HasOwnership(global::WinRT.IObjectReference _obj, int index)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[11](ThisPtr, index, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool IsAvailableOffline(global::WinRT.IObjectReference _obj, int assetIndex)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[7](ThisPtr, assetIndex, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
         public static unsafe bool IsOrgAsset(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -64,17 +56,13 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe void NavigateToSelectedFolder(global::WinRT.IObjectReference _obj, int folderIndex)
+        public static unsafe bool HasOwnership(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[6](ThisPtr, folderIndex));
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[11](ThisPtr, index, &__retval));
             global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void StartTimelapseRecordings(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
         public static unsafe bool isPieInitialized(global::WinRT.IObjectReference _obj)
         {
@@ -83,6 +71,18 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[12](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
+        }
+        public static unsafe void StartTimelapseRecordings(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void CommitTimelapsesAndSave(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[14](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -2,8 +2,16 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IDocumentFormatPublicNonVirtualsMethods
+    internal static partial class __IDocumentFormatPublicNonVirtualsMethods
     {
+        public static unsafe bool get_IsCustomSize(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
         public static unsafe global::Windows.UI.Color get_Color(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -12,20 +20,19 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe string get_DisplayName(global::WinRT.IObjectReference _obj)
+        public static unsafe global::gemini_uwp_bridge.FormatOrientation get_Orientation(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[19](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
+            global::gemini_uwp_bridge.FormatOrientation __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FormatOrientation*, int>**)ThisPtr)[8](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void set_Orientation(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FormatOrientation value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FormatOrientation, int>**)ThisPtr)[9](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
         }
         public static unsafe global::gemini_uwp_bridge.FormatGraphicType get_GraphicType(global::WinRT.IObjectReference _obj)
         {
@@ -35,34 +42,19 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe bool get_IsCustomSize(global::WinRT.IObjectReference _obj)
+        public static unsafe global::gemini_uwp_bridge.FormatResolutionUnit get_ResolutionUnit(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+            global::gemini_uwp_bridge.FormatResolutionUnit __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FormatResolutionUnit*, int>**)ThisPtr)[11](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
+            return __retval;
         }
-        public static unsafe string get_NameLocalizationKey(global::WinRT.IObjectReference _obj)
+        public static unsafe global::gemini_uwp_bridge.FormatUnit get_Unit(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[17](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe global::gemini_uwp_bridge.FormatOrientation get_Orientation(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.FormatOrientation __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FormatOrientation*, int>**)ThisPtr)[8](ThisPtr, &__retval));
+            global::gemini_uwp_bridge.FormatUnit __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FormatUnit*, int>**)ThisPtr)[12](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -82,14 +74,6 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe global::gemini_uwp_bridge.FormatResolutionUnit get_ResolutionUnit(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.FormatResolutionUnit __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FormatResolutionUnit*, int>**)ThisPtr)[11](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
         public static unsafe global::Windows.Foundation.Size get_Size(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -98,13 +82,26 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe global::gemini_uwp_bridge.FormatUnit get_Unit(global::WinRT.IObjectReference _obj)
+        public static unsafe void set_Size(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size value)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.FormatUnit __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FormatUnit*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size, int>**)ThisPtr)[16](ThisPtr, value));
             global::System.GC.KeepAlive(_obj);
-            return __retval;
+        }
+        public static unsafe string get_NameLocalizationKey(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
         }
         public static unsafe void set_NameLocalizationKey(global::WinRT.IObjectReference _obj, string value)
         {
@@ -116,17 +113,20 @@ namespace ABI.gemini_uwp_bridge
                 global::System.GC.KeepAlive(_obj);
             }
         }
-        public static unsafe void set_Orientation(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FormatOrientation value)
+        public static unsafe string get_DisplayName(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FormatOrientation, int>**)ThisPtr)[9](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void set_Size(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size, int>**)ThisPtr)[16](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
         }
     }
 }

@@ -4,22 +4,124 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IDrawingViewBridgePublicNonVirtualsMethods
     {
-        public static unsafe void AddBrushOutlineOverlayAt(global::WinRT.IObjectReference _obj, int index)
+        public static unsafe void SetBackgroundColour(global::WinRT.IObjectReference _obj, global::Windows.UI.Color clrToUse)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[27](ThisPtr, index));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.UI.Color, int>**)ThisPtr)[6](ThisPtr, clrToUse));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetDisplayTheme(global::WinRT.IObjectReference _obj, bool isLightTheme)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[7](ThisPtr, (byte)(isLightTheme ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void UpdateOutput(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void IntializeDrawingView(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Controls.SwapChainPanel swapChainPanel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __swapChainPanel = default;
+            try
+            {
+                __swapChainPanel = global::ABI.Microsoft.UI.Xaml.Controls.SwapChainPanel.CreateMarshaler2(swapChainPanel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__swapChainPanel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__swapChainPanel);
+            }
+        }
+        public static unsafe global::Microsoft.UI.Xaml.FrameworkElement GetFrameElement(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[11](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.Microsoft.UI.Xaml.FrameworkElement.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void SetDrawingViewToDefaultTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe ulong NumOverlays(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            ulong __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, ulong*, int>**)ThisPtr)[13](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::System.Numerics.Matrix3x2 get_DrawingViewDefaultTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.Numerics.Matrix3x2 __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[14](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void CenterCanvasToScreen(global::WinRT.IObjectReference _obj, float CompositionScaleX, float CompositionScaleY)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, int>**)ThisPtr)[15](ThisPtr, CompositionScaleX, CompositionScaleY));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetIsTransforming(global::WinRT.IObjectReference _obj, bool isTransforming)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[16](ThisPtr, (byte)(isTransforming ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::System.Numerics.Matrix3x2 get_DrawingViewTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.Numerics.Matrix3x2 __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void set_DrawingViewTransform(global::WinRT.IObjectReference _obj, global::System.Numerics.Matrix3x2 value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2, int>**)ThisPtr)[18](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void BeginCanvasTransformation(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void EndCanvasTransformation(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void AddLayerBoundingBoxOverlay(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void AddSelectionDrawingOverlay(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[25](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void AddShapeBoundingBoxOverlay(global::WinRT.IObjectReference _obj)
@@ -34,10 +136,64 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe void EraseBoundingBoxOverlay(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void AddSelectionDrawingOverlay(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[25](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void EraseSelectionDrawingOverlay(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[26](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void AddBrushOutlineOverlayAt(global::WinRT.IObjectReference _obj, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[27](ThisPtr, index));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void EraseBrushOutlineOverlay(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[28](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void UpdateBrushOutlineOverlayViewSize(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[29](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe void AddTextViewOverlay(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[30](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RemoveTextViewOverlay(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void setSelectedLayer(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[32](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void BeginTransformMode(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[33](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool ApplyDocumentFlip(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSettingsFlipDirection documentSettingsFlipDirection)
@@ -56,91 +212,35 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe void BeginCanvasTransformation(global::WinRT.IObjectReference _obj)
+        public static unsafe void SetSelectionAppearance(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.SelectionAppearance appearance)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.SelectionAppearance, int>**)ThisPtr)[36](ThisPtr, appearance));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void BeginTransformMode(global::WinRT.IObjectReference _obj)
+        public static unsafe void SetSelectionThreshold(global::WinRT.IObjectReference _obj, bool threshold)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[33](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[37](ThisPtr, (byte)(threshold ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void CenterCanvasToScreen(global::WinRT.IObjectReference _obj, float CompositionScaleX, float CompositionScaleY)
+        public static unsafe void setAnimating(global::WinRT.IObjectReference _obj, bool animating)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, int>**)ThisPtr)[15](ThisPtr, CompositionScaleX, CompositionScaleY));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[38](ThisPtr, (byte)(animating ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void DrawForMotion(global::WinRT.IObjectReference _obj, bool enabled)
+        public static unsafe void notifyOnDisplayContentsInvalidated(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[46](ThisPtr, (byte)(enabled ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[39](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void EndCanvasTransformation(global::WinRT.IObjectReference _obj)
+        public static unsafe void UpdateViewStateTransform(global::WinRT.IObjectReference _obj, float compositionScaleX, float compositionScaleY)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, int>**)ThisPtr)[40](ThisPtr, compositionScaleX, compositionScaleY));
             global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void EraseBoundingBoxOverlay(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void EraseBrushOutlineOverlay(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[28](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void EraseSelectionDrawingOverlay(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[26](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe global::Microsoft.UI.Xaml.FrameworkElement GetFrameElement(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[11](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::ABI.Microsoft.UI.Xaml.FrameworkElement.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe void IntializeDrawingView(global::WinRT.IObjectReference _obj, global::Microsoft.UI.Xaml.Controls.SwapChainPanel swapChainPanel)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ObjectReferenceValue __swapChainPanel = default;
-            try
-            {
-                __swapChainPanel = global::ABI.Microsoft.UI.Xaml.Controls.SwapChainPanel.CreateMarshaler2(swapChainPanel);
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__swapChainPanel)));
-                global::System.GC.KeepAlive(_obj);
-            }
-            finally
-            {
-                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__swapChainPanel);
-            }
-        }
-        public static unsafe ulong NumOverlays(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            ulong __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, ulong*, int>**)ThisPtr)[13](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
         }
         public static unsafe void PlayFrescriptFile(global::WinRT.IObjectReference _obj, global::Windows.Storage.StorageFile targetFile, string scriptName)
         {
@@ -176,82 +276,10 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__targetFolder);
             }
         }
-        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void RemoveTextViewOverlay(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
         public static unsafe void RunPerformanceBenchMark(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BenchmarkShapeType benchmarkType, global::gemini_uwp_bridge.BenchmarkAction action, bool runAll)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.BenchmarkShapeType, global::gemini_uwp_bridge.BenchmarkAction, byte, int>**)ThisPtr)[43](ThisPtr, benchmarkType, action, (byte)(runAll ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetBackgroundColour(global::WinRT.IObjectReference _obj, global::Windows.UI.Color clrToUse)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.UI.Color, int>**)ThisPtr)[6](ThisPtr, clrToUse));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetDisplayTheme(global::WinRT.IObjectReference _obj, bool isLightTheme)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[7](ThisPtr, (byte)(isLightTheme ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetDrawingViewToDefaultTransform(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetIsTransforming(global::WinRT.IObjectReference _obj, bool isTransforming)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[16](ThisPtr, (byte)(isTransforming ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetLiquifyOverlay(global::WinRT.IObjectReference _obj, bool isLiquifyPreview)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[47](ThisPtr, (byte)(isLiquifyPreview ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetSelectionAppearance(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.SelectionAppearance appearance)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.SelectionAppearance, int>**)ThisPtr)[36](ThisPtr, appearance));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetSelectionThreshold(global::WinRT.IObjectReference _obj, bool threshold)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[37](ThisPtr, (byte)(threshold ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void UpdateBrushOutlineOverlayViewSize(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[29](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void UpdateOutput(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void UpdateViewStateTransform(global::WinRT.IObjectReference _obj, float compositionScaleX, float compositionScaleY)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, float, int>**)ThisPtr)[40](ThisPtr, compositionScaleX, compositionScaleY));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe double getRotation(global::WinRT.IObjectReference _obj)
@@ -270,27 +298,23 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
+        public static unsafe void DrawForMotion(global::WinRT.IObjectReference _obj, bool enabled)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[46](ThisPtr, (byte)(enabled ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetLiquifyOverlay(global::WinRT.IObjectReference _obj, bool isLiquifyPreview)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[47](ThisPtr, (byte)(isLiquifyPreview ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe double get_CompositionScale(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             double __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[50](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe global::System.Numerics.Matrix3x2 get_DrawingViewDefaultTransform(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.Numerics.Matrix3x2 __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[14](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe global::System.Numerics.Matrix3x2 get_DrawingViewTransform(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.Numerics.Matrix3x2 __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[17](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -301,30 +325,6 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Vector2*, int>**)ThisPtr)[51](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
-        }
-        public static unsafe void notifyOnDisplayContentsInvalidated(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[39](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void setAnimating(global::WinRT.IObjectReference _obj, bool animating)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[38](ThisPtr, (byte)(animating ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void setSelectedLayer(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[32](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void set_DrawingViewTransform(global::WinRT.IObjectReference _obj, global::System.Numerics.Matrix3x2 value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2, int>**)ThisPtr)[18](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -193,34 +193,10 @@ namespace ABI.gemini_uwp_bridge
             var value = __table.GetValue(_thisObj, (key) => CreateTransformTypeChangeEventSource(_obj, key));
             return value.EventActions;
         }
-        public static unsafe global::gemini_uwp_bridge.EditType EditTypeInProgress(global::WinRT.IObjectReference _obj)
+        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.EditType __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.EditType*, int>**)ThisPtr)[18](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe bool FinalizeOpenEdit(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[29](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool HasAdditionalEdit(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[28](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe void InvokeConcaveTransformReachedEvent(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void InvokeLayerTooLargeEvent(global::WinRT.IObjectReference _obj)
@@ -229,55 +205,39 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe void InvokeConcaveTransformReachedEvent(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe void InvokeZeroScaleTransformReachedEvent(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe bool IsDocumentTransform(global::WinRT.IObjectReference _obj)
+        public static unsafe global::gemini_uwp_bridge.EditType EditTypeInProgress(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.EditType __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.EditType*, int>**)ThisPtr)[18](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.TransformStateType TransformStateType(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.TransformStateType __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.TransformStateType*, int>**)ThisPtr)[21](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool TransformStateAddingImage(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[27](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool IsModalTransformTool(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[24](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool IsMotionPathTransform(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool LayersRasterized(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[25](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe bool SomeLayersNotTransformed(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[22](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -289,21 +249,61 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool TransformStateAddingImage(global::WinRT.IObjectReference _obj)
+        public static unsafe bool IsModalTransformTool(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[22](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[24](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe global::gemini_uwp_bridge.TransformStateType TransformStateType(global::WinRT.IObjectReference _obj)
+        public static unsafe bool LayersRasterized(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.TransformStateType __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.TransformStateType*, int>**)ThisPtr)[21](ThisPtr, &__retval));
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[25](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
-            return __retval;
+            return __retval != 0;
+        }
+        public static unsafe bool SomeLayersNotTransformed(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsDocumentTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool HasAdditionalEdit(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[28](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool FinalizeOpenEdit(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[29](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsMotionPathTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
     }
 }

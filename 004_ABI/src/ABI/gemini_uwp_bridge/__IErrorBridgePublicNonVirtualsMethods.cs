@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IErrorBridgePublicNonVirtualsMethods
+    internal static partial class __IErrorBridgePublicNonVirtualsMethods
     {
         public static unsafe bool NoError(global::WinRT.IObjectReference _obj)
         {
@@ -42,6 +42,14 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
+        public static unsafe int get_ErrorCode(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[9](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
         public static unsafe string get_Domain(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -56,14 +64,6 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
-        }
-        public static unsafe int get_ErrorCode(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[9](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
         }
     }
 }

@@ -4,16 +4,22 @@ namespace ABI.gemini_uwp_bridge
 {
     static partial class __IEyedropperMediatorBridgePublicNonVirtualsMethods
     {
-        public static unsafe void Destroy(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
         public static unsafe void Initialize(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void Destroy(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool MultiColorMode(global::WinRT.IObjectReference _obj)
@@ -24,10 +30,10 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
+        public static unsafe void UpdateView(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect bounds, global::System.Numerics.Matrix3x2 transform)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect, global::System.Numerics.Matrix3x2, int>**)ThisPtr)[10](ThisPtr, bounds, transform));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SetPosition(global::WinRT.IObjectReference _obj, double x, double y, double diameter, global::gemini_uwp_bridge.EyedropperMediatorColorHandler result)
@@ -44,12 +50,6 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__result);
             }
-        }
-        public static unsafe void UpdateView(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Rect bounds, global::System.Numerics.Matrix3x2 transform)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect, global::System.Numerics.Matrix3x2, int>**)ThisPtr)[10](ThisPtr, bounds, transform));
-            global::System.GC.KeepAlive(_obj);
         }
     }
 }

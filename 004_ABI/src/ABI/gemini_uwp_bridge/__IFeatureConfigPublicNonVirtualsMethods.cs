@@ -2,8 +2,36 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IFeatureConfigPublicNonVirtualsMethods
+    internal static partial class __IFeatureConfigPublicNonVirtualsMethods
     {
+        public static unsafe bool get_IsAvailable(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void set_IsAvailable(global::WinRT.IObjectReference _obj, bool value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[7](ThisPtr, (byte)(value ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::gemini_uwp_bridge.FeatureLevel get_ShowInExperimentalLevel(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.FeatureLevel __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel*, int>**)ThisPtr)[8](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void set_ShowInExperimentalLevel(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FeatureLevel value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel, int>**)ThisPtr)[9](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe string get_Description(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -17,6 +45,41 @@ namespace ABI.gemini_uwp_bridge
             finally
             {
                 global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void set_Description(global::WinRT.IObjectReference _obj, string value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __value = new(value);
+            fixed (void* ___value = __value)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[11](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __value)));
+                global::System.GC.KeepAlive(_obj);
+            }
+        }
+        public static unsafe string get_Name(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void set_Name(global::WinRT.IObjectReference _obj, string value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __value = new(value);
+            fixed (void* ___value = __value)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __value)));
+                global::System.GC.KeepAlive(_obj);
             }
         }
         public static unsafe global::System.Collections.Generic.IDictionary<global::gemini_uwp_bridge.DeviceCharacteristic, global::gemini_uwp_bridge.FeatureLevel> get_FeatureLevels(global::WinRT.IObjectReference _obj)
@@ -34,47 +97,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInterface<global::System.Collections.Generic.IDictionary<global::gemini_uwp_bridge.DeviceCharacteristic, global::gemini_uwp_bridge.FeatureLevel>>.DisposeAbi(__retval);
             }
         }
-        public static unsafe bool get_IsAvailable(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[6](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe string get_Name(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[12](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe global::gemini_uwp_bridge.FeatureLevel get_ShowInExperimentalLevel(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.FeatureLevel __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel*, int>**)ThisPtr)[8](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe void set_Description(global::WinRT.IObjectReference _obj, string value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __value = new(value);
-            fixed (void* ___value = __value)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[11](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __value)));
-                global::System.GC.KeepAlive(_obj);
-            }
-        }
         public static unsafe void set_FeatureLevels(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IDictionary<global::gemini_uwp_bridge.DeviceCharacteristic, global::gemini_uwp_bridge.FeatureLevel> value)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -89,28 +111,6 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__value);
             }
-        }
-        public static unsafe void set_IsAvailable(global::WinRT.IObjectReference _obj, bool value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[7](ThisPtr, (byte)(value ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void set_Name(global::WinRT.IObjectReference _obj, string value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __value = new(value);
-            fixed (void* ___value = __value)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __value)));
-                global::System.GC.KeepAlive(_obj);
-            }
-        }
-        public static unsafe void set_ShowInExperimentalLevel(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FeatureLevel value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel, int>**)ThisPtr)[9](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
         }
     }
 }

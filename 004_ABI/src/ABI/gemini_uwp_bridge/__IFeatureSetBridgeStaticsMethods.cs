@@ -2,23 +2,8 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IFeatureSetBridgeStaticsMethods
+    internal static partial class __IFeatureSetBridgeStaticsMethods
     {
-        public static unsafe global::System.Collections.Generic.IList<string> AllFeatureIDs(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[10](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<string>>.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<string>>.DisposeAbi(__retval);
-            }
-        }
         public static unsafe global::gemini_uwp_bridge.FeatureLevel FeatureLevel(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -26,6 +11,12 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel*, int>**)ThisPtr)[6](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe void SetFeatureLevel(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FeatureLevel featureLevel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel, int>**)ThisPtr)[7](ThisPtr, featureLevel));
+            global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool HasAvailabilityOverrides(global::WinRT.IObjectReference _obj)
         {
@@ -45,11 +36,20 @@ namespace ABI.gemini_uwp_bridge
                 global::System.GC.KeepAlive(_obj);
             }
         }
-        public static unsafe void SetFeatureLevel(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FeatureLevel featureLevel)
+        public static unsafe global::System.Collections.Generic.IList<string> AllFeatureIDs(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel, int>**)ThisPtr)[7](ThisPtr, featureLevel));
-            global::System.GC.KeepAlive(_obj);
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[10](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<string>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<string>>.DisposeAbi(__retval);
+            }
         }
     }
 }

@@ -2,8 +2,14 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IFeatureSetCommandsBridgeStaticsMethods
+    internal static partial class __IFeatureSetCommandsBridgeStaticsMethods
     {
+        public static unsafe void SetFeatureLevel(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FeatureLevel featureLevel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel, int>**)ThisPtr)[6](ThisPtr, featureLevel));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe void OverrideAvailability(global::WinRT.IObjectReference _obj, string featureID, bool availability)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -13,12 +19,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte, int>**)ThisPtr)[7](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __featureID), (byte)(availability ? 1 : 0)));
                 global::System.GC.KeepAlive(_obj);
             }
-        }
-        public static unsafe void SetFeatureLevel(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FeatureLevel featureLevel)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FeatureLevel, int>**)ThisPtr)[6](ThisPtr, featureLevel));
-            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IFontFamilyNameItemPublicNonVirtualsMethods
+    internal static partial class __IFontFamilyNameItemPublicNonVirtualsMethods
     {
         public static unsafe string getAsciiName(global::WinRT.IObjectReference _obj)
         {

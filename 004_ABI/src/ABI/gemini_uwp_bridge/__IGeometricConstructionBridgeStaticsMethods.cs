@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IGeometricConstructionBridgeStaticsMethods
+    internal static partial class __IGeometricConstructionBridgeStaticsMethods
     {
         public static unsafe global::Windows.Foundation.Point PointAlongNormalAtDistance(global::WinRT.IObjectReference _obj, in global::Windows.Foundation.Point p0, in global::Windows.Foundation.Point p1, in global::Windows.Foundation.Point q, double d)
         {

@@ -2,22 +2,24 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IImageLibrariesBridgeStaticsMethods
+    internal static partial class __IImageLibrariesBridgeStaticsMethods
     {
-        public static unsafe void CancelLoadingLibraryImageThumbnails(global::WinRT.IObjectReference _obj)
+        public static unsafe int NumImageCollections(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
-        public static unsafe global::Windows.Foundation.Size GetSizeOfImageFromImagePath(global::WinRT.IObjectReference _obj, string imagePath)
+        public static unsafe int IndexOfCollection(global::WinRT.IObjectReference _obj, string collectionGuid)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __imagePath = new(imagePath);
-            global::Windows.Foundation.Size __retval = default;
-            fixed (void* ___imagePath = __imagePath)
+            global::WinRT.MarshalString.Pinnable __collectionGuid = new(collectionGuid);
+            int __retval = default;
+            fixed (void* ___collectionGuid = __collectionGuid)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[11](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __imagePath), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[7](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __collectionGuid), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -37,18 +39,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<string>>.DisposeAbi(__retval);
             }
         }
-        public static unsafe int IndexOfCollection(global::WinRT.IObjectReference _obj, string collectionGuid)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __collectionGuid = new(collectionGuid);
-            int __retval = default;
-            fixed (void* ___collectionGuid = __collectionGuid)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[7](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __collectionGuid), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
-        }
         public static unsafe int IndexOfImage(global::WinRT.IObjectReference _obj, string imageIndex, int collectionIndex)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -61,13 +51,23 @@ namespace ABI.gemini_uwp_bridge
                 return __retval;
             }
         }
-        public static unsafe int NumImageCollections(global::WinRT.IObjectReference _obj)
+        public static unsafe void CancelLoadingLibraryImageThumbnails(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
             global::System.GC.KeepAlive(_obj);
-            return __retval;
+        }
+        public static unsafe global::Windows.Foundation.Size GetSizeOfImageFromImagePath(global::WinRT.IObjectReference _obj, string imagePath)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __imagePath = new(imagePath);
+            global::Windows.Foundation.Size __retval = default;
+            fixed (void* ___imagePath = __imagePath)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[11](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __imagePath), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IImagePositionPublicNonVirtualsMethods
+    internal static partial class __IImagePositionPublicNonVirtualsMethods
     {
         public static unsafe int get_CollectionIndex(global::WinRT.IObjectReference _obj)
         {
@@ -12,6 +12,12 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
+        public static unsafe void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[7](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe int get_ImageIndex(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -19,12 +25,6 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[8](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
-        }
-        public static unsafe void set_CollectionIndex(global::WinRT.IObjectReference _obj, int value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[7](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void set_ImageIndex(global::WinRT.IObjectReference _obj, int value)
         {

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IKeyProcessorBridgePublicNonVirtualsMethods
+    internal static partial class __IKeyProcessorBridgePublicNonVirtualsMethods
     {
         public static unsafe global::System.Collections.Generic.IList<global::gemini_uwp_bridge.KeyboardShortcutDefinition> KeyboardShortcutDefinitions(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.KeyboardShortcutWorkflow workflow)
         {

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __ILayerSelectionBridgePublicNonVirtualsMethods
+    internal static partial class __ILayerSelectionBridgePublicNonVirtualsMethods
     {
         public static unsafe bool ContainsGuid(global::WinRT.IObjectReference _obj, string layerGuid)
         {

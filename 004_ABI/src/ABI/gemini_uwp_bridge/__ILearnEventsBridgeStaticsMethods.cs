@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __ILearnEventsBridgeStaticsMethods
+    internal static partial class __ILearnEventsBridgeStaticsMethods
     {
         public static unsafe void reportTutorialButtonClicked(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.LearnEventTutorialButton button, string tutorialId, string tutorialName)
         {

@@ -4,11 +4,27 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __ILibraryDiscoveryBridgePublicNonVirtualsMethods
     {
+        public static unsafe int GetNumberOfLibraryPacks(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
         public static unsafe void AddWatchers(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.NetworkState __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.NetworkState*, int>**)ThisPtr)[8](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
         public static unsafe void AttachLibraryDiscoveryEventListeners(global::WinRT.IObjectReference _obj)
         {
@@ -36,21 +52,15 @@ namespace ABI.gemini_uwp_bridge
                 }
             }
         }
-        public static unsafe global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj)
+        public static unsafe void UnfollowRequested(global::WinRT.IObjectReference _obj, string guid)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.NetworkState __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.NetworkState*, int>**)ThisPtr)[8](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe int GetNumberOfLibraryPacks(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
+            global::WinRT.MarshalString.Pinnable __guid = new(guid);
+            fixed (void* ___guid = __guid)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid)));
+                global::System.GC.KeepAlive(_obj);
+            }
         }
         public static unsafe global::gemini_uwp_bridge.State GetStateforItemGUID(global::WinRT.IObjectReference _obj, string guid)
         {
@@ -62,16 +72,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::gemini_uwp_bridge.State*, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
-            }
-        }
-        public static unsafe void UnfollowRequested(global::WinRT.IObjectReference _obj, string guid)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __guid = new(guid);
-            fixed (void* ___guid = __guid)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid)));
-                global::System.GC.KeepAlive(_obj);
             }
         }
     }

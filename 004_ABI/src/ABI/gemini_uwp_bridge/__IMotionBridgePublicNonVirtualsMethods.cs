@@ -305,23 +305,23 @@ namespace ABI.gemini_uwp_bridge
                 return new _EventSource__EventHandler_1_bool(_obj);
             }).EventActions;
         }
+        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe void AddWatchers(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe double AlignToPath(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        public static unsafe void RemoveWatchers(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            double __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[88](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool AnimationEnabled(global::WinRT.IObjectReference _obj)
         {
@@ -331,130 +331,72 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool BeginMotionBrushPropertyChange(global::WinRT.IObjectReference _obj)
+        public static unsafe bool MotionUINeedsShowing(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[102](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[10](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe global::Windows.Foundation.Size BoundingBoxPaddingForPaths(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.Foundation.Size __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[79](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe bool CanAddBlankFrame(global::WinRT.IObjectReference _obj)
+        public static unsafe bool IsMotionPlayingAll(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[63](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[11](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool CanAddMotionPath(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            byte __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[75](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval != 0;
-            }
-        }
-        public static unsafe bool CanCopyFrame(global::WinRT.IObjectReference _obj, int frameIndex)
+        public static unsafe bool IsMotionPlayingSelection(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[51](ThisPtr, frameIndex, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[12](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool CanCopyMotionBrushPath(global::WinRT.IObjectReference _obj)
+        public static unsafe bool IsAnyMotionPlaying(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[55](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[13](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool CanDeleteFrame(global::WinRT.IObjectReference _obj)
+        public static unsafe void GoToFrame(global::WinRT.IObjectReference _obj, int frameIndex, bool asMotionFrame)
         {
             var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[52](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool CanDeleteMotionBrushPath(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[56](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool CanDisplayMotionPathProperties(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[119](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool CanDuplicateFrame(global::WinRT.IObjectReference _obj, int frameIndex)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[53](ThisPtr, frameIndex, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool CanEnterPathMode(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[68](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool CanPasteFrame(global::WinRT.IObjectReference _obj, int frameIndex)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[54](ThisPtr, frameIndex, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool CanTransformMotionBrushPath(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[57](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe void ClearExportedFramesCache(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[117](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[14](ThisPtr, frameIndex, (byte)(asMotionFrame ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void ClearMotionFrame(global::WinRT.IObjectReference _obj, int index)
+        public static unsafe void PauseSubAnimation(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[65](ThisPtr, index));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[15](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void ClearMotionPaths(global::WinRT.IObjectReference _obj)
+        public static unsafe void PlaySubAnimation(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[58](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RenderCurrentFrame(global::WinRT.IObjectReference _obj, bool asMotionFrame)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[17](ThisPtr, (byte)(asMotionFrame ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RestartCurrentAnimation(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetOnionSkinTimelines(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ClearTimelines(global::WinRT.IObjectReference _obj, bool resetDocumentMotionTimelineList)
@@ -463,57 +405,133 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[20](ThisPtr, (byte)(resetDocumentMotionTimelineList ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe global::gemini_uwp_bridge.SetStatus ContinueMotionBrushPropertyChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionBrushProperty motionBrushProperty, double value)
+        public static unsafe void RefreshChildTimelines(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.SetStatus __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionBrushProperty, double, global::gemini_uwp_bridge.SetStatus*, int>**)ThisPtr)[103](ThisPtr, motionBrushProperty, value, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
             global::System.GC.KeepAlive(_obj);
-            return __retval;
         }
-        public static unsafe void CopyPaths(global::WinRT.IObjectReference _obj)
+        public static unsafe void RefreshTimelinesWithoutChildren(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[76](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe bool CounterclockwiseEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        public static unsafe void SetCurrentFrame(global::WinRT.IObjectReference _obj, int frameIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[23](ThisPtr, frameIndex));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool UpdateSelectedTimelines(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[24](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool UpdateAllTimelinesVisibility(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void UpdateVisibilityOfAllLayers(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[26](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool ValidateAndUpdateTimeline(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void InvalidateThumbnailCache(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[28](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void InvalidateThumbnailCacheForFrame(global::WinRT.IObjectReference _obj, int frameIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[29](ThisPtr, frameIndex));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void InvalidateFramesStartingAtIndex(global::WinRT.IObjectReference _obj, int startIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[30](ThisPtr, startIndex));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void UpdateTimelineMapForThumbnails(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool IsMotionGroup(global::WinRT.IObjectReference _obj, string groupIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __groupIdentifier = new(groupIdentifier);
+            byte __retval = default;
+            fixed (void* ___groupIdentifier = __groupIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[32](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __groupIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe bool IsNormalGroup(global::WinRT.IObjectReference _obj, string groupIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __groupIdentifier = new(groupIdentifier);
+            byte __retval = default;
+            fixed (void* ___groupIdentifier = __groupIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[33](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __groupIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe bool HasMotionBrush(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[34](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsMotionFrame(global::WinRT.IObjectReference _obj, string layerIdentifier)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[100](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[35](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
         }
-        public static unsafe void DeleteExportFiles(global::WinRT.IObjectReference _obj)
+        public static unsafe bool IsMotionBrushLayer(global::WinRT.IObjectReference _obj, string layerIdentifier)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[105](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void DeleteMotionFrame(global::WinRT.IObjectReference _obj, int index)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[64](ThisPtr, index));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void DeletePaths(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[77](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe global::Windows.Foundation.Size DocumentExportSize(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.Foundation.Size __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, global::Windows.Foundation.Size*, int>**)ThisPtr)[106](ThisPtr, exportFormat, preset, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[36](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
         }
         public static unsafe string DocumentSelectedFrameIdentifier(global::WinRT.IObjectReference _obj)
         {
@@ -537,129 +555,6 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[38](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
-        }
-        public static unsafe bool DocumentTimelineEnabled(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[85](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool EaseInOutEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            byte __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[97](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval != 0;
-            }
-        }
-        public static unsafe void EndMotionPathMode(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[70](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe double ExpectedMP4DurationForExport(global::WinRT.IObjectReference _obj, int numberOfLoops)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, double*, int>**)ThisPtr)[113](ThisPtr, numberOfLoops, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe global::Windows.Foundation.Size ExportedFileDimensions(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.Foundation.Size __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[107](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe double ExportedFramesPerSecond(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[108](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe string[] FrameGuidsForMotionLayer(global::WinRT.IObjectReference _obj, string layerId)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerId = new(layerId);
-            int __retval_length = default;
-            global::System.IntPtr* __retval_data = default;
-            try
-            {
-                fixed (void* ___layerId = __layerId)
-                {
-                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, global::System.IntPtr**, int>**)ThisPtr)[41](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerId), &__retval_length, &__retval_data));
-                    global::System.GC.KeepAlive(_obj);
-                    return global::WinRT.MarshalString.FromAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
-                }
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
-            }
-        }
-        public static unsafe double FramesPerSecond(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[80](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe string GIFFilePath(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[110](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe void GoToFrame(global::WinRT.IObjectReference _obj, int frameIndex, bool asMotionFrame)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[14](ThisPtr, frameIndex, (byte)(asMotionFrame ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe bool HasCachedMotionFrames(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, bool whiteTransparentGIFBackground)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, byte, byte*, int>**)ThisPtr)[115](ThisPtr, exportFormat, preset, (byte)(whiteTransparentGIFBackground ? 1 : 0), &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool HasMotionBrush(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[34](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool HasPaths(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[71](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
         }
         public static unsafe string IdentifierForFrameAtIndex(global::WinRT.IObjectReference _obj, int index)
         {
@@ -688,111 +583,25 @@ namespace ABI.gemini_uwp_bridge
                 return __retval;
             }
         }
-        public static unsafe void InvalidateFramesStartingAtIndex(global::WinRT.IObjectReference _obj, int startIndex)
+        public static unsafe string[] FrameGuidsForMotionLayer(global::WinRT.IObjectReference _obj, string layerId)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[30](ThisPtr, startIndex));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void InvalidateThumbnailCache(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[28](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void InvalidateThumbnailCacheForFrame(global::WinRT.IObjectReference _obj, int frameIndex)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[29](ThisPtr, frameIndex));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe bool IsAnimationAvailable(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[104](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool IsAnyMotionPlaying(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[13](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool IsMotionBrushLayer(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            byte __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
+            global::WinRT.MarshalString.Pinnable __layerId = new(layerId);
+            int __retval_length = default;
+            global::System.IntPtr* __retval_data = default;
+            try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[36](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval != 0;
+                fixed (void* ___layerId = __layerId)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, global::System.IntPtr**, int>**)ThisPtr)[41](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerId), &__retval_length, &__retval_data));
+                    global::System.GC.KeepAlive(_obj);
+                    return global::WinRT.MarshalString.FromAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
+                }
             }
-        }
-        public static unsafe bool IsMotionFrame(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            byte __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
+            finally
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[35](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval != 0;
+                global::WinRT.MarshalString.DisposeAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
             }
-        }
-        public static unsafe bool IsMotionGroup(global::WinRT.IObjectReference _obj, string groupIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __groupIdentifier = new(groupIdentifier);
-            byte __retval = default;
-            fixed (void* ___groupIdentifier = __groupIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[32](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __groupIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval != 0;
-            }
-        }
-        public static unsafe bool IsMotionPlayingAll(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[11](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool IsMotionPlayingSelection(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[12](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool IsNormalGroup(global::WinRT.IObjectReference _obj, string groupIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __groupIdentifier = new(groupIdentifier);
-            byte __retval = default;
-            fixed (void* ___groupIdentifier = __groupIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[33](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __groupIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval != 0;
-            }
-        }
-        public static unsafe int LengthOfLongestTimelineForDocument(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[43](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
         }
         public static unsafe int LocalIndexForIndex(global::WinRT.IObjectReference _obj, int documentIndex)
         {
@@ -802,43 +611,13 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe bool MotionPathEnabled(global::WinRT.IObjectReference _obj)
+        public static unsafe int LengthOfLongestTimelineForDocument(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[67](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool MotionUINeedsShowing(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[10](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe void MoveMotionFrame(global::WinRT.IObjectReference _obj, string droppedIdentifier, int dragIndex, int dropIndex)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __droppedIdentifier = new(droppedIdentifier);
-            fixed (void* ___droppedIdentifier = __droppedIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int, int>**)ThisPtr)[66](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __droppedIdentifier), dragIndex, dropIndex));
-                global::System.GC.KeepAlive(_obj);
-            }
-        }
-        public static unsafe int NumberOfFramesForIdentifier(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
             int __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[45](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[43](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
         public static unsafe int NumberOfFramesInSelectedTimelines(global::WinRT.IObjectReference _obj)
         {
@@ -848,206 +627,14 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe double OnionSkinAlpha(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[84](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe bool OnionSkinEnabled(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[82](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe uint OnionSkinFrames(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            uint __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint*, int>**)ThisPtr)[83](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe double Oscillation(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        public static unsafe int NumberOfFramesForIdentifier(global::WinRT.IObjectReference _obj, string layerIdentifier)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            double __retval = default;
+            int __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[90](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
-        }
-        public static unsafe uint OscillationCount(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            uint __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[101](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
-        }
-        public static unsafe string PNGSetFolderPath(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[111](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe string PNGZipFilePath(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[112](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe bool PathGestureInProgress(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[73](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe void PauseSubAnimation(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[15](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe double PerlinNoise(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            double __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[89](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
-        }
-        public static unsafe void PlaySubAnimation(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe global::gemini_uwp_bridge.MotionPlaybackType PlaybackType(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.MotionPlaybackType __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionPlaybackType*, int>**)ThisPtr)[81](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe void PrepareExportFromCache(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, bool whiteTransparentGIFBackground, uint numberOfLoops)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, byte, uint, int>**)ThisPtr)[116](ThisPtr, exportFormat, preset, (byte)(whiteTransparentGIFBackground ? 1 : 0), numberOfLoops));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe float ProgressBarRatio(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            float __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float*, int>**)ThisPtr)[118](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe void RefreshChildTimelines(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void RefreshTimelinesWithoutChildren(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void RemoveWatchers(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void RenderCurrentFrame(global::WinRT.IObjectReference _obj, bool asMotionFrame)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[17](ThisPtr, (byte)(asMotionFrame ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void RestartCurrentAnimation(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe uint RippleCount(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            uint __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[93](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
-        }
-        public static unsafe bool RippleEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            byte __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[91](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval != 0;
-            }
-        }
-        public static unsafe double Rippling(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            double __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[92](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[45](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1071,42 +658,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe bool RotateEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            byte __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[98](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval != 0;
-            }
-        }
-        public static unsafe int RotateOption(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            int __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[99](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
-        }
-        public static unsafe double Scatter(global::WinRT.IObjectReference _obj, string layerIdentifier)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            double __retval = default;
-            fixed (void* ___layerIdentifier = __layerIdentifier)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[94](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return __retval;
-            }
-        }
         public static unsafe int SelectableIndexForScroll(global::WinRT.IObjectReference _obj, int scrolledIndex, int prevIndex)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -1115,36 +666,97 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe bool SelectedLayerHasASinglePathInPlace(global::WinRT.IObjectReference _obj)
+        public static unsafe string TimelineSelectedFrameIdentifier(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[48](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int TimelineSelectedFrameIndex(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[49](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool ShouldHighlightAllFramesForTransform(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[74](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[50](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe void SetCurrentFrame(global::WinRT.IObjectReference _obj, int frameIndex)
+        public static unsafe bool CanCopyFrame(global::WinRT.IObjectReference _obj, int frameIndex)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[23](ThisPtr, frameIndex));
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[51](ThisPtr, frameIndex, &__retval));
             global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
-        public static unsafe void SetMotionPathEnabled(global::WinRT.IObjectReference _obj, bool motionPathEnabled)
+        public static unsafe bool CanDeleteFrame(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[69](ThisPtr, (byte)(motionPathEnabled ? 1 : 0)));
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[52](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
-        public static unsafe void SetOnionSkinTimelines(global::WinRT.IObjectReference _obj)
+        public static unsafe bool CanDuplicateFrame(global::WinRT.IObjectReference _obj, int frameIndex)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr));
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[53](ThisPtr, frameIndex, &__retval));
             global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
-        public static unsafe void SetShouldAbortExport(global::WinRT.IObjectReference _obj, bool shouldAbort)
+        public static unsafe bool CanPasteFrame(global::WinRT.IObjectReference _obj, int frameIndex)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[114](ThisPtr, (byte)(shouldAbort ? 1 : 0)));
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[54](ThisPtr, frameIndex, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool CanCopyMotionBrushPath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[55](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool CanDeleteMotionBrushPath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[56](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool CanTransformMotionBrushPath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[57](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void ClearMotionPaths(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[58](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool ShouldAskToTransformAllMotionFrames(global::WinRT.IObjectReference _obj, bool layerChanged, string layerIdentifier)
@@ -1191,11 +803,177 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool ShouldHighlightAllFramesForTransform(global::WinRT.IObjectReference _obj)
+        public static unsafe bool CanAddBlankFrame(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[50](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[63](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void DeleteMotionFrame(global::WinRT.IObjectReference _obj, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[64](ThisPtr, index));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ClearMotionFrame(global::WinRT.IObjectReference _obj, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[65](ThisPtr, index));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void MoveMotionFrame(global::WinRT.IObjectReference _obj, string droppedIdentifier, int dragIndex, int dropIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __droppedIdentifier = new(droppedIdentifier);
+            fixed (void* ___droppedIdentifier = __droppedIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int, int>**)ThisPtr)[66](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __droppedIdentifier), dragIndex, dropIndex));
+                global::System.GC.KeepAlive(_obj);
+            }
+        }
+        public static unsafe bool MotionPathEnabled(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[67](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool CanEnterPathMode(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[68](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void SetMotionPathEnabled(global::WinRT.IObjectReference _obj, bool motionPathEnabled)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[69](ThisPtr, (byte)(motionPathEnabled ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void EndMotionPathMode(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[70](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool HasPaths(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[71](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void TransformMotionPaths(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[72](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool PathGestureInProgress(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[73](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool SelectedLayerHasASinglePathInPlace(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[74](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool CanAddMotionPath(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[75](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe void CopyPaths(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[76](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void DeletePaths(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[77](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void TransformPaths(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[78](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::Windows.Foundation.Size BoundingBoxPaddingForPaths(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Size __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[79](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe double FramesPerSecond(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[80](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.MotionPlaybackType PlaybackType(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.MotionPlaybackType __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionPlaybackType*, int>**)ThisPtr)[81](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool OnionSkinEnabled(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[82](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe uint OnionSkinFrames(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            uint __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint*, int>**)ThisPtr)[83](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe double OnionSkinAlpha(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[84](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool DocumentTimelineEnabled(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[85](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -1207,14 +985,98 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe int SpeedOption(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        public static unsafe double Velocity(global::WinRT.IObjectReference _obj, string layerIdentifier)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            int __retval = default;
+            double __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[96](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[87](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe double AlignToPath(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            double __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[88](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe double PerlinNoise(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            double __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[89](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe double Oscillation(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            double __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[90](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe bool RippleEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[91](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe double Rippling(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            double __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[92](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe uint RippleCount(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            uint __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[93](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe double Scatter(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            double __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[94](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1231,88 +1093,131 @@ namespace ABI.gemini_uwp_bridge
                 return __retval;
             }
         }
-        public static unsafe string TimelineSelectedFrameIdentifier(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[48](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe int TimelineSelectedFrameIndex(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[49](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe void TransformMotionPaths(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[72](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void TransformPaths(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[78](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe bool UpdateAllTimelinesVisibility(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[25](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool UpdateSelectedTimelines(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[24](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe void UpdateTimelineMapForThumbnails(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void UpdateVisibilityOfAllLayers(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[26](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe bool ValidateAndUpdateTimeline(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[27](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe double Velocity(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        public static unsafe int SpeedOption(global::WinRT.IObjectReference _obj, string layerIdentifier)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
-            double __retval = default;
+            int __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[87](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[96](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
+        }
+        public static unsafe bool EaseInOutEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[97](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe bool RotateEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[98](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe int RotateOption(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            int __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[99](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe bool CounterclockwiseEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[100](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe uint OscillationCount(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            uint __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[101](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe bool BeginMotionBrushPropertyChange(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[102](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe global::gemini_uwp_bridge.SetStatus ContinueMotionBrushPropertyChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionBrushProperty motionBrushProperty, double value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.SetStatus __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionBrushProperty, double, global::gemini_uwp_bridge.SetStatus*, int>**)ThisPtr)[103](ThisPtr, motionBrushProperty, value, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool IsAnimationAvailable(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[104](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void DeleteExportFiles(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[105](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::Windows.Foundation.Size DocumentExportSize(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Size __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, global::Windows.Foundation.Size*, int>**)ThisPtr)[106](ThisPtr, exportFormat, preset, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::Windows.Foundation.Size ExportedFileDimensions(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Size __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[107](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe double ExportedFramesPerSecond(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[108](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
         public static unsafe string VideoFilePath(global::WinRT.IObjectReference _obj, bool withLoops)
         {
@@ -1328,6 +1233,101 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
+        }
+        public static unsafe string GIFFilePath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[110](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe string PNGSetFolderPath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[111](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe string PNGZipFilePath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[112](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe double ExpectedMP4DurationForExport(global::WinRT.IObjectReference _obj, int numberOfLoops)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, double*, int>**)ThisPtr)[113](ThisPtr, numberOfLoops, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetShouldAbortExport(global::WinRT.IObjectReference _obj, bool shouldAbort)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[114](ThisPtr, (byte)(shouldAbort ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool HasCachedMotionFrames(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, bool whiteTransparentGIFBackground)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, byte, byte*, int>**)ThisPtr)[115](ThisPtr, exportFormat, preset, (byte)(whiteTransparentGIFBackground ? 1 : 0), &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void PrepareExportFromCache(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, bool whiteTransparentGIFBackground, uint numberOfLoops)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, byte, uint, int>**)ThisPtr)[116](ThisPtr, exportFormat, preset, (byte)(whiteTransparentGIFBackground ? 1 : 0), numberOfLoops));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ClearExportedFramesCache(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[117](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe float ProgressBarRatio(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            float __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float*, int>**)ThisPtr)[118](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool CanDisplayMotionPathProperties(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[119](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IPlatformImageBridgePublicNonVirtualsMethods
+    internal static partial class __IPlatformImageBridgePublicNonVirtualsMethods
     {
         public static unsafe global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap GetWriteableBitmap(global::WinRT.IObjectReference _obj)
         {

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IReportAbuseSourceDataPublicNonVirtualsMethods
+    internal static partial class __IReportAbuseSourceDataPublicNonVirtualsMethods
     {
         public static unsafe string Email(global::WinRT.IObjectReference _obj)
         {

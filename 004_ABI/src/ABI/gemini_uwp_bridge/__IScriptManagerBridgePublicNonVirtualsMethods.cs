@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IScriptManagerBridgePublicNonVirtualsMethods
+    internal static partial class __IScriptManagerBridgePublicNonVirtualsMethods
     {
         public static unsafe bool isRecording(global::WinRT.IObjectReference _obj)
         {
@@ -11,24 +11,6 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[6](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
-        }
-        public static unsafe void setClearDocumentBeforePlayback(global::WinRT.IObjectReference _obj, bool clearDoc)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[9](ThisPtr, (byte)(clearDoc ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void setDocumentFormatBeforePlayback(global::WinRT.IObjectReference _obj, bool setDocSize)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[10](ThisPtr, (byte)(setDocSize ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void setShouldLogScriptResults(global::WinRT.IObjectReference _obj, bool logResults)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[11](ThisPtr, (byte)(logResults ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void startRecording(global::WinRT.IObjectReference _obj)
         {
@@ -53,6 +35,24 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__destinationFile);
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__tempDestinationFile);
             }
+        }
+        public static unsafe void setClearDocumentBeforePlayback(global::WinRT.IObjectReference _obj, bool clearDoc)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[9](ThisPtr, (byte)(clearDoc ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void setDocumentFormatBeforePlayback(global::WinRT.IObjectReference _obj, bool setDocSize)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[10](ThisPtr, (byte)(setDocSize ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void setShouldLogScriptResults(global::WinRT.IObjectReference _obj, bool logResults)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[11](ThisPtr, (byte)(logResults ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

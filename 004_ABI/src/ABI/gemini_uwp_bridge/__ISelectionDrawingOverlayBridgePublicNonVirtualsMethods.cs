@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __ISelectionDrawingOverlayBridgePublicNonVirtualsMethods
+    internal static partial class __ISelectionDrawingOverlayBridgePublicNonVirtualsMethods
     {
         public static unsafe void Init(global::WinRT.IObjectReference _obj, bool differenceCompositing, bool showStartIndicator, bool dashedLine, bool isSelection)
         {

@@ -2,23 +2,8 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IShapeItemDataPublicNonVirtualsMethods
+    internal static partial class __IShapeItemDataPublicNonVirtualsMethods
     {
-        public static unsafe string get_Guid(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[17](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
         public static unsafe long get_Height(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -26,6 +11,26 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[6](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe void set_Height(global::WinRT.IObjectReference _obj, long value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long, int>**)ThisPtr)[7](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe long get_Width(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            long __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[8](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void set_Width(global::WinRT.IObjectReference _obj, long value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long, int>**)ThisPtr)[9](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
         }
         public static unsafe long get_LastModified(global::WinRT.IObjectReference _obj)
         {
@@ -35,19 +40,35 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe string get_Name(global::WinRT.IObjectReference _obj)
+        public static unsafe void set_LastModified(global::WinRT.IObjectReference _obj, long value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long, int>**)ThisPtr)[11](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe string get_ThumbnailPath(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[16](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[12](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
             finally
             {
                 global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void set_ThumbnailPath(global::WinRT.IObjectReference _obj, string value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __value = new(value);
+            fixed (void* ___value = __value)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __value)));
+                global::System.GC.KeepAlive(_obj);
             }
         }
         public static unsafe string get_Path(global::WinRT.IObjectReference _obj)
@@ -65,41 +86,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string get_ThumbnailPath(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[12](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe long get_Width(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            long __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[8](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe void set_Height(global::WinRT.IObjectReference _obj, long value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long, int>**)ThisPtr)[7](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void set_LastModified(global::WinRT.IObjectReference _obj, long value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long, int>**)ThisPtr)[11](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
-        }
         public static unsafe void set_Path(global::WinRT.IObjectReference _obj, string value)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -110,21 +96,35 @@ namespace ABI.gemini_uwp_bridge
                 global::System.GC.KeepAlive(_obj);
             }
         }
-        public static unsafe void set_ThumbnailPath(global::WinRT.IObjectReference _obj, string value)
+        public static unsafe string get_Name(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __value = new(value);
-            fixed (void* ___value = __value)
+            global::System.IntPtr __retval = default;
+            try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __value)));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[16](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe void set_Width(global::WinRT.IObjectReference _obj, long value)
+        public static unsafe string get_Guid(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long, int>**)ThisPtr)[9](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
         }
     }
 }

@@ -160,6 +160,21 @@ namespace ABI.gemini_uwp_bridge
             return _AddedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 6, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 6, token_))).EventActions;
         }
 
+        public static unsafe global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.DisposeAbi(__retval);
+            }
+        }
         public static unsafe void AttachShapeContextEventListeners(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -180,11 +195,41 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe void PerformShapeAction(global::WinRT.IObjectReference _obj, bool isErase)
+        public static unsafe void SaveRecentShapesToDisk(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[20](ThisPtr, (byte)(isErase ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj, bool visibility)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[11](ThisPtr, (byte)(visibility ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool ShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool ShapeTransformSnapped(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[13](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool isShapeTransforming(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[14](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
         public static unsafe int PolygonShapeVerticesCount(global::WinRT.IObjectReference _obj)
         {
@@ -194,16 +239,52 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe void ReportConvertImageLayerToPixel(global::WinRT.IObjectReference _obj, bool confirmConvert)
+        public static unsafe global::Windows.Foundation.Rect ShapeBounds(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[25](ThisPtr, (byte)(confirmConvert ? 1 : 0)));
+            global::Windows.Foundation.Rect __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[16](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::System.Numerics.Matrix3x2 ShapeTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.Numerics.Matrix3x2 __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetShapeOpacity(global::WinRT.IObjectReference _obj, double value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[18](ThisPtr, value));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void ReportConvertUntypedLayerAndFillShapeActionAnalytics(global::WinRT.IObjectReference _obj, bool isPixel, bool convert)
+        public static unsafe double ShapeOpacity(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, byte, int>**)ThisPtr)[26](ThisPtr, (byte)(isPixel ? 1 : 0), (byte)(convert ? 1 : 0)));
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void PerformShapeAction(global::WinRT.IObjectReference _obj, bool isErase)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[20](ThisPtr, (byte)(isErase ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportUntypedLayerDialogAnalytics(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportRasterizeLayerForMasking(global::WinRT.IObjectReference _obj, bool convertLayer)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[22](ThisPtr, (byte)(convertLayer ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportMaskDialogRenderEventForRasterization(global::WinRT.IObjectReference _obj, bool layerRasterizedIsVector)
@@ -218,16 +299,16 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void ReportRasterizeLayerForMasking(global::WinRT.IObjectReference _obj, bool convertLayer)
+        public static unsafe void ReportConvertImageLayerToPixel(global::WinRT.IObjectReference _obj, bool confirmConvert)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[22](ThisPtr, (byte)(convertLayer ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[25](ThisPtr, (byte)(confirmConvert ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void ReportShapeActionCancelledAnalytics(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ShapeActionType type)
+        public static unsafe void ReportConvertUntypedLayerAndFillShapeActionAnalytics(global::WinRT.IObjectReference _obj, bool isPixel, bool convert)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ShapeActionType, int>**)ThisPtr)[28](ThisPtr, type));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, byte, int>**)ThisPtr)[26](ThisPtr, (byte)(isPixel ? 1 : 0), (byte)(convert ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportShapeActionTouchModifierAnalytics(global::WinRT.IObjectReference _obj, bool isErase)
@@ -236,92 +317,11 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[27](ThisPtr, (byte)(isErase ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void ReportUntypedLayerDialogAnalytics(global::WinRT.IObjectReference _obj)
+        public static unsafe void ReportShapeActionCancelledAnalytics(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ShapeActionType type)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ShapeActionType, int>**)ThisPtr)[28](ThisPtr, type));
             global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SaveRecentShapesToDisk(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj, bool visibility)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[11](ThisPtr, (byte)(visibility ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetShapeOpacity(global::WinRT.IObjectReference _obj, double value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[18](ThisPtr, value));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe global::Windows.Foundation.Rect ShapeBounds(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::Windows.Foundation.Rect __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[16](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe bool ShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[12](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe double ShapeOpacity(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[19](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe global::System.Numerics.Matrix3x2 ShapeTransform(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.Numerics.Matrix3x2 __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[17](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe bool ShapeTransformSnapped(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[13](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[6](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe bool isShapeTransforming(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[14](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
         }
     }
 }

@@ -2,13 +2,15 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IShapesBridgeStaticsMethods
+    internal static partial class __IShapesBridgeStaticsMethods
     {
-        public static unsafe void CancelLoadingShapes(global::WinRT.IObjectReference _obj)
+        public static unsafe int GetNumberOfShapeCollections(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
         public static unsafe int GetIndexOfCollection(global::WinRT.IObjectReference _obj, string collectionGuid)
         {
@@ -34,14 +36,6 @@ namespace ABI.gemini_uwp_bridge
                 return __retval;
             }
         }
-        public static unsafe int GetNumberOfShapeCollections(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[6](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
         public static unsafe int GetNumberOfShapesInCollectionAtIndex(global::WinRT.IObjectReference _obj, int collectionIndex)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -49,6 +43,12 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int*, int>**)ThisPtr)[9](ThisPtr, collectionIndex, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe void CancelLoadingShapes(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IStrokeSampleBridgePublicNonVirtualsMethods
+    internal static partial class __IStrokeSampleBridgePublicNonVirtualsMethods
     {
         public static unsafe global::Windows.Foundation.Point GetPosition(global::WinRT.IObjectReference _obj)
         {

@@ -2,29 +2,8 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __ISymmetryCommandsBridgeStaticsMethods
+    internal static partial class __ISymmetryCommandsBridgeStaticsMethods
     {
-        public static unsafe void ResetTransform(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSymmetryBridge documentSymmetry, global::gemini_uwp_bridge.DocumentViewStateBridge viewState, global::gemini_uwp_bridge.EditStateBridge editState)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ObjectReferenceValue __documentSymmetry = default;
-            global::WinRT.ObjectReferenceValue __viewState = default;
-            global::WinRT.ObjectReferenceValue __editState = default;
-            try
-            {
-                __documentSymmetry = global::ABI.gemini_uwp_bridge.DocumentSymmetryBridge.CreateMarshaler2(documentSymmetry);
-                __viewState = global::ABI.gemini_uwp_bridge.DocumentViewStateBridge.CreateMarshaler2(viewState);
-                __editState = global::ABI.gemini_uwp_bridge.EditStateBridge.CreateMarshaler2(editState);
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__documentSymmetry), global::WinRT.MarshalInspectable<object>.GetAbi(__viewState), global::WinRT.MarshalInspectable<object>.GetAbi(__editState)));
-                global::System.GC.KeepAlive(_obj);
-            }
-            finally
-            {
-                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__documentSymmetry);
-                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__viewState);
-                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__editState);
-            }
-        }
         public static unsafe void SetEnabled(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSymmetryBridge documentSymmetry, global::gemini_uwp_bridge.DocumentViewStateBridge viewState, global::gemini_uwp_bridge.HistoryStateBridge historyState, bool enabled)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -80,6 +59,27 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__documentSymmetry);
                 global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__historyState);
+            }
+        }
+        public static unsafe void ResetTransform(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentSymmetryBridge documentSymmetry, global::gemini_uwp_bridge.DocumentViewStateBridge viewState, global::gemini_uwp_bridge.EditStateBridge editState)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __documentSymmetry = default;
+            global::WinRT.ObjectReferenceValue __viewState = default;
+            global::WinRT.ObjectReferenceValue __editState = default;
+            try
+            {
+                __documentSymmetry = global::ABI.gemini_uwp_bridge.DocumentSymmetryBridge.CreateMarshaler2(documentSymmetry);
+                __viewState = global::ABI.gemini_uwp_bridge.DocumentViewStateBridge.CreateMarshaler2(viewState);
+                __editState = global::ABI.gemini_uwp_bridge.EditStateBridge.CreateMarshaler2(editState);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__documentSymmetry), global::WinRT.MarshalInspectable<object>.GetAbi(__viewState), global::WinRT.MarshalInspectable<object>.GetAbi(__editState)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__documentSymmetry);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__viewState);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__editState);
             }
         }
     }

@@ -124,83 +124,27 @@ namespace ABI.gemini_uwp_bridge
         {
             return _RawTextChangedEvent.GetValue(_thisObj, (key) => CreateRawTextChangedEventSource(_obj)).EventActions;
         }
-        public static unsafe bool CanPasteTextOrTextClip(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[19](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe void CopyCommand(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[17](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void CutCommand(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void DeleteBackwards(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void DeleteForwards(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[14](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void EndTextEditing(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void HandleClearSelection(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void HandleDoubleTap(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void KeyPressed(global::WinRT.IObjectReference _obj, string key, bool isShiftPressed)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __key = new(key);
-            fixed (void* ___key = __key)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte, int>**)ThisPtr)[12](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __key), (byte)(isShiftPressed ? 1 : 0)));
-                global::System.GC.KeepAlive(_obj);
-            }
-        }
-        public static unsafe void PasteCommand(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
         public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void ReloadAll(global::WinRT.IObjectReference _obj)
+        public static unsafe void SelectAllText(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void TextUpdated(global::WinRT.IObjectReference _obj, string text)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __text = new(text);
+            fixed (void* ___text = __text)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __text)));
+                global::System.GC.KeepAlive(_obj);
+            }
         }
         public static unsafe void ReplaceSelectionWithString(global::WinRT.IObjectReference _obj, string text, int start, int end)
         {
@@ -211,12 +155,6 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int, int>**)ThisPtr)[9](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __text), start, end));
                 global::System.GC.KeepAlive(_obj);
             }
-        }
-        public static unsafe void SelectAllText(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SetMarkedTextRange(global::WinRT.IObjectReference _obj, int start, int end)
         {
@@ -230,6 +168,28 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int, int>**)ThisPtr)[11](ThisPtr, start, end));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe void KeyPressed(global::WinRT.IObjectReference _obj, string key, bool isShiftPressed)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __key = new(key);
+            fixed (void* ___key = __key)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte, int>**)ThisPtr)[12](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __key), (byte)(isShiftPressed ? 1 : 0)));
+                global::System.GC.KeepAlive(_obj);
+            }
+        }
+        public static unsafe void DeleteBackwards(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void DeleteForwards(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[14](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe ulong TextSelectionSize(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -238,15 +198,55 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe void TextUpdated(global::WinRT.IObjectReference _obj, string text)
+        public static unsafe void CutCommand(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __text = new(text);
-            fixed (void* ___text = __text)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __text)));
-                global::System.GC.KeepAlive(_obj);
-            }
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void CopyCommand(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[17](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void PasteCommand(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool CanPasteTextOrTextClip(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void EndTextEditing(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void HandleDoubleTap(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void HandleClearSelection(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReloadAll(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __ITextToolGestureManagerPublicNonVirtualsMethods
+    internal static partial class __ITextToolGestureManagerPublicNonVirtualsMethods
     {
         public static unsafe void ReleaseSession(global::WinRT.IObjectReference _obj)
         {

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IToolBridgePublicNonVirtualsMethods
+    internal static partial class __IToolBridgePublicNonVirtualsMethods
     {
         public static unsafe global::gemini_uwp_bridge.ToolType Type(global::WinRT.IObjectReference _obj)
         {

@@ -2,7 +2,7 @@ using System;
 
 namespace ABI.gemini_uwp_bridge
 {
-    internal static class __IToolGroupBridgePublicNonVirtualsMethods
+    internal static partial class __IToolGroupBridgePublicNonVirtualsMethods
     {
         public static unsafe int NumTools(global::WinRT.IObjectReference _obj)
         {
