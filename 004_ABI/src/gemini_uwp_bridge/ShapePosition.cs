@@ -18,7 +18,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         private nint ThisPtr => _inner?.ThisPtr ?? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IShapePositionPublicNonVirtuals => _inner;
-        private global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals _default => (global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals)this;
+        private global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals _default => (global::gemini_uwp_bridge.__IShapePositionPublicNonVirtuals)(object)this;
         public ShapePosition(int shapeIndex /* int */, int collectionIndex /* int */, int sectionIndex /* int */)
         {
             // The factory returns an owned native reference; the wrapper takes its own reference
@@ -126,6 +126,19 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IShapePositionFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int shapeIndex, int collectionIndex, int sectionIndex)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, int, int, nint*, int>**)__this)[6](__this, shapeIndex, collectionIndex, sectionIndex, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
