@@ -41,14 +41,14 @@ namespace ABI.gemini_uwp_bridge
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
         public static readonly IntPtr AbiToProjectionVftablePtr;
         /// <summary>
-        /// The IID from DelegateIids must match the one native code uses, or the marshaled delegate
+        /// The IID from InterfaceIIDs must match the one native code uses, or the marshaled delegate
         /// will not be recognized.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new Guid(DelegateIids.IsPointInsideBoundingBox())) : null;
-        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new Guid(DelegateIids.IsPointInsideBoundingBox()));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointInsideBoundingBoxEvent) : null;
+        public unsafe static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointInsideBoundingBoxEvent);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent FromAbi(IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>(nativeDelegate);
-        public static global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new Guid(DelegateIids.IsPointInsideBoundingBox()))).Invoke);
+        public static global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent CreateRcw(IntPtr ptr) => new global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.IsPointInsideBoundingBoxEvent)).Invoke);
         public static IntPtr FromManaged(global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent managedDelegate) => CreateMarshaler2(managedDelegate).Detach();
         public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>.DisposeMarshaler(value);
         public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>.DisposeAbi(abi);
