@@ -14,13 +14,13 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference rather than a marshaler, so callers must check
         /// for null before calling GetAbi on the result.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UpdateRotationStartedEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateRotationStartedEvent, preferNoWrapping: true) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UpdateRotationStartedEvent managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateRotationStartedEvent, unwrapObject: true) : null;
 
         /// <summary>
         /// Unlike CreateMarshaler there is no null check here, so null is passed straight on to the
         /// library.
         /// </summary>
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UpdateRotationStartedEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateRotationStartedEvent, preferNoWrapping: true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UpdateRotationStartedEvent managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateRotationStartedEvent, unwrapObject: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.UpdateRotationStartedEvent>.GetAbi(value);
         public static global::gemini_uwp_bridge.UpdateRotationStartedEvent FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.UpdateRotationStartedEvent>(nativeDelegate);
 

@@ -13,9 +13,9 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// A null delegate gives a null reference, so no native pointer is made for it.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateShowMaskOverlayHandler, preferNoWrapping: true) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateShowMaskOverlayHandler, unwrapObject: true) : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateShowMaskOverlayHandler, preferNoWrapping: true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.UpdateShowMaskOverlayHandler, unwrapObject: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>(nativeDelegate);
 

@@ -10,9 +10,9 @@ namespace ABI.gemini_uwp_bridge
         /// <summary>
         /// Null gives a null reference, and only non-null objects are wrapped.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UserAvatarBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.UserAvatarBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUserAvatarBridgePublicNonVirtuals, preferNoWrapping: true) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.UserAvatarBridge obj) => obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.UserAvatarBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUserAvatarBridgePublicNonVirtuals, unwrapObject: true) : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UserAvatarBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUserAvatarBridgePublicNonVirtuals, preferNoWrapping: true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.UserAvatarBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUserAvatarBridgePublicNonVirtuals, unwrapObject: true);
         /// <summary>
         /// A null reference maps to a zero pointer instead of reaching the helper.
         /// </summary>

@@ -13,9 +13,9 @@ namespace ABI.gemini_uwp_bridge
         /// A null delegate yields a null reference, so there is nothing for the native side to
         /// call.
         /// </summary>
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.WillChangeRollbackCountHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.WillChangeRollbackCountHandler, preferNoWrapping: true) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.WillChangeRollbackCountHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.WillChangeRollbackCountHandler, unwrapObject: true) : null;
 
-        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.WillChangeRollbackCountHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.WillChangeRollbackCountHandler, preferNoWrapping: true);
+        public static unsafe global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.WillChangeRollbackCountHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.WillChangeRollbackCountHandler, unwrapObject: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>.GetAbi(value);
         public static global::gemini_uwp_bridge.WillChangeRollbackCountHandler FromAbi(global::System.IntPtr nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>(nativeDelegate);
 
