@@ -61,16 +61,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Canvas transform handlers for one wrapper object share one native registration held
             // by this source.
-            return _CanvasTransformChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.CanvasTransformChangedHandler>(() =>
-            {
-                // Native subscribe for canvas transform changes; a failing HRESULT throws out of
-                // the add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAnnotationViewContainerBridgeMethods.add_CanvasTransformChangedEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAnnotationViewContainerBridgeMethods.remove_CanvasTransformChangedEvent(_obj, __token.value));
-            })).EventActions;
+            return _CanvasTransformChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasTransformChangedHandler>(_obj, 17)).EventActions;
         }
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.AnnotationsDataChangedHandler>> MakeAnnotationsDataChangedEventTable()
         {
@@ -84,16 +75,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Annotation data handlers for one wrapper object share one native registration held
             // by this source.
-            return _AnnotationsDataChangedEvent.GetValue(_thisObj, (key) => new EventSource<global::gemini_uwp_bridge.AnnotationsDataChangedHandler>(() =>
-            {
-                // Native subscribe for annotation data changes; a failing HRESULT throws out of
-                // the add.
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAnnotationViewContainerBridgeMethods.add_AnnotationsDataChangedEvent(_obj, null, out EventRegistrationToken __token));
-                return (_obj, __token);
-            }, (__token) =>
-            {
-                Marshal.ThrowExceptionForHR(global::ABI.gemini_uwp_bridge.IAnnotationViewContainerBridgeMethods.remove_AnnotationsDataChangedEvent(_obj, __token.value));
-            })).EventActions;
+            return _AnnotationsDataChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnnotationsDataChangedHandler>(_obj, 19)).EventActions;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace ABI.gemini_uwp_bridge
             // the wrapper does and is never created twice for the same key, even if the factory
             // runs during a race. Only the _obj from the first call is captured; later calls for
             // the same _thisObj reuse that source.
-            return _ReloadViewEvent.GetValue(_thisObj, (key) => CreateReloadViewEventSource(_obj)).EventActions;
+            return _ReloadViewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewReloadViewEventHandler>(_obj, 21)).EventActions;
         }
         /// <summary>
         /// The moved-asset table follows the same race rule: the first table stored wins and any
@@ -42,7 +42,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // A handler added and later removed through these actions reaches the same source,
             // because the lookup is keyed by object identity.
-            return _MovedAssetEvent.GetValue(_thisObj, (key) => CreateMovedAssetEventSource(_obj)).EventActions;
+            return _MovedAssetEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewMovedAssetEventHandler>(_obj, 23)).EventActions;
         }
         /// <summary>
         /// This is the per-object table for reload-at-index sources, published once through
@@ -54,7 +54,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The source is made lazily, so no native subscription exists for an object until this
             // accessor is first called for it.
-            return _ReloadAssetAtIndexEvent.GetValue(_thisObj, (key) => CreateReloadAssetAtIndexEventSource(_obj)).EventActions;
+            return _ReloadAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewReloadAssetAtIndexEventHandler>(_obj, 25)).EventActions;
         }
         /// <summary>
         /// The delete-at-index table keeps each event in its own table, so sources for different
@@ -65,7 +65,7 @@ namespace ABI.gemini_uwp_bridge
         public static (global::System.Action<global::gemini_uwp_bridge.HomeViewDeleteAssetAtIndexEventHandler>, global::System.Action<global::gemini_uwp_bridge.HomeViewDeleteAssetAtIndexEventHandler>) Get_DeleteAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // If _thisObj is null, ConditionalWeakTable throws rather than returning a source.
-            return _DeleteAssetAtIndexEvent.GetValue(_thisObj, (key) => CreateDeleteAssetAtIndexEventSource(_obj)).EventActions;
+            return _DeleteAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewDeleteAssetAtIndexEventHandler>(_obj, 27)).EventActions;
         }
         /// <summary>
         /// The insert-at-index table uses the same once-only publication as the other home view
@@ -75,7 +75,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler>> _InsertAssetAtIndexEvent => _InsertAssetAtIndexEvent_ ?? MakeInsertAssetAtIndexEventTable();
         public static (global::System.Action<global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler>, global::System.Action<global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler>) Get_InsertAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _InsertAssetAtIndexEvent.GetValue(_thisObj, (key) => CreateInsertAssetAtIndexEventSource(_obj)).EventActions;
+            return _InsertAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HomeViewInsertAssetAtIndexEventHandler>(_obj, 29)).EventActions;
         }
         /// <summary>
         /// The asset-context table is keyed by HomeAssetContextChangeHandler, not a Home View
@@ -87,7 +87,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The source is made once per wrapper object and then reused for every later subscribe
             // and unsubscribe.
-            return _AssetContextChangeEvent.GetValue(_thisObj, (key) => CreateAssetContextChangeEventSource(_obj)).EventActions;
+            return _AssetContextChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HomeAssetContextChangeHandler>(_obj, 31)).EventActions;
         }
     }
 }

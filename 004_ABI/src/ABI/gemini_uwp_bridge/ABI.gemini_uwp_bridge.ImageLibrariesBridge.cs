@@ -24,7 +24,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The weak key lets the source be collected along with _thisObj, so the table does not
             // keep a wrapper object alive.
-            return _RemovedImageEvent.GetValue(_thisObj, (key) => CreateRemovedImageEventSource(_obj)).EventActions;
+            return _RemovedImageEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ImagePosition>(_obj, 8)).EventActions;
         }
         /// <summary>
         /// This is a separate table for added images, kept apart from removed images despite the
@@ -34,7 +34,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ImagePosition>>> _AddedImageEvent => _AddedImageEvent_ ?? MakeAddedImageEventTable();
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ImagePosition>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ImagePosition>>) Get_AddedImageEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AddedImageEvent.GetValue(_thisObj, (key) => CreateAddedImageEventSource(_obj)).EventActions;
+            return _AddedImageEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ImagePosition>(_obj, 10)).EventActions;
         }
         /// <summary>
         /// The image collection events use EventHandler&lt;ImageCollectionPosition&gt;, with one
@@ -46,7 +46,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // GetValue runs CreateRemovedImageCollectionEventSource only when no entry exists for
             // _thisObj.
-            return _RemovedImageCollectionEvent.GetValue(_thisObj, (key) => CreateRemovedImageCollectionEventSource(_obj)).EventActions;
+            return _RemovedImageCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ImageCollectionPosition>(_obj, 12)).EventActions;
         }
         /// <summary>
         /// The added-collection table is published once, under the same race rule as the other
@@ -58,7 +58,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The first _obj seen for an object builds its source, and later _obj arguments for
             // that object are ignored.
-            return _AddedImageCollectionEvent.GetValue(_thisObj, (key) => CreateAddedImageCollectionEventSource(_obj)).EventActions;
+            return _AddedImageCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ImageCollectionPosition>(_obj, 14)).EventActions;
         }
     }
 }

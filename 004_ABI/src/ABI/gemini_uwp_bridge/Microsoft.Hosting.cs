@@ -70,7 +70,7 @@ namespace ABI.gemini_uwp_bridge {
                 // The integer passed here belongs to this event and is fixed per event. Changing
                 // it, or swapping it with another event's value, would bind the source to a
                 // different event.
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyErrorEvent>(_obj, 10);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyErrorEvent>(_obj, 13);
                 return __eventInstance;
             }).EventActions;
         }
@@ -93,7 +93,7 @@ namespace ABI.gemini_uwp_bridge {
             return _KeyAlertEventInstance.GetValue(_thisObj, (key) => {
                 // The value passed for alert differs from the one passed for the error source, so
                 // each source is bound to its own event.
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyAlertEvent>(_obj, 13);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyAlertEvent>(_obj, 15);
                 return __eventInstance;
             }).EventActions;
         }
@@ -113,7 +113,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_TransformModeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _TransformModeEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 15);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 17);
                 return __eventInstance;
             }).EventActions;
         }
@@ -133,7 +133,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_CutEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _CutEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 17);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 19);
                 return __eventInstance;
             }).EventActions;
         }
@@ -152,7 +152,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_PasteEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _PasteEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 19);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 21);
                 return __eventInstance;
             }).EventActions;
         }
@@ -171,7 +171,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_CopyEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _CopyEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 21);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 23);
                 return __eventInstance;
             }).EventActions;
         }
@@ -190,7 +190,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_RotateGestureEndEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _RotateGestureEndEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 23);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 25);
                 return __eventInstance;
             }).EventActions;
         }
@@ -209,7 +209,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_RotateGestureStartEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _RotateGestureStartEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 25);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 27);
                 return __eventInstance;
             }).EventActions;
         }
@@ -228,7 +228,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_PanGestureEndEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _PanGestureEndEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 27);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 29);
                 return __eventInstance;
             }).EventActions;
         }
@@ -247,7 +247,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_PanGestureStartEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _PanGestureStartEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 29);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 31);
                 return __eventInstance;
             }).EventActions;
         }
@@ -266,7 +266,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_LiveBrushEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _LiveBrushEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 31);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 33);
                 return __eventInstance;
             }).EventActions;
         }
@@ -285,7 +285,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_FlipCanvasVerticalEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _FlipCanvasVerticalEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 33);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 35);
                 return __eventInstance;
             }).EventActions;
         }
@@ -304,7 +304,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_FlipCanvasHorizontalEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _FlipCanvasHorizontalEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 35);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 37);
                 return __eventInstance;
             }).EventActions;
         }
@@ -323,7 +323,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_QuickExportEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _QuickExportEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 37);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 39);
                 return __eventInstance;
             }).EventActions;
         }
@@ -342,7 +342,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_PublishAndExportEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _PublishAndExportEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 39);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 41);
                 return __eventInstance;
             }).EventActions;
         }
@@ -361,7 +361,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_ToggleFullScreenEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _ToggleFullScreenEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 41);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 43);
                 return __eventInstance;
             }).EventActions;
         }
@@ -380,7 +380,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_SaveDocumentEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _SaveDocumentEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 43);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 45);
                 return __eventInstance;
             }).EventActions;
         }
@@ -399,7 +399,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_NavigateHomeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _NavigateHomeEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 45);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 47);
                 return __eventInstance;
             }).EventActions;
         }
@@ -418,7 +418,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_ToggleColorPickerEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _ToggleColorPickerEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 47);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 49);
                 return __eventInstance;
             }).EventActions;
         }
@@ -438,7 +438,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_DecreaseBrushSizeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _DecreaseBrushSizeEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 49);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 51);
                 return __eventInstance;
             }).EventActions;
         }
@@ -457,7 +457,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_IncreaseBrushSizeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _IncreaseBrushSizeEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 51);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 53);
                 return __eventInstance;
             }).EventActions;
         }
@@ -476,7 +476,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_RotateCCWEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _RotateCCWEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 53);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 55);
                 return __eventInstance;
             }).EventActions;
         }
@@ -495,7 +495,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_RotateCWEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _RotateCWEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 55);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 57);
                 return __eventInstance;
             }).EventActions;
         }
@@ -514,7 +514,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_ZoomOutEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _ZoomOutEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 57);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 59);
                 return __eventInstance;
             }).EventActions;
         }
@@ -533,7 +533,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_ZoomInEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _ZoomInEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 59);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 61);
                 return __eventInstance;
             }).EventActions;
         }
@@ -552,7 +552,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_ToggleTMEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _ToggleTMEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 61);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 63);
                 return __eventInstance;
             }).EventActions;
         }
@@ -571,7 +571,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_DeactivateTMEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _DeactivateTMEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 63);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 65);
                 return __eventInstance;
             }).EventActions;
         }
@@ -591,7 +591,7 @@ namespace ABI.gemini_uwp_bridge {
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>, global::System.Action<global::gemini_uwp_bridge.KeyActionEvent>> Get_ActivateTMEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             return _ActivateTMEvent.GetValue(_thisObj, (key) => {
-                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 65);
+                var __eventInstance = new global::WinRT.EventSource<global::gemini_uwp_bridge.KeyActionEvent>(_obj, 67);
                 return __eventInstance;
             }).EventActions;
         }

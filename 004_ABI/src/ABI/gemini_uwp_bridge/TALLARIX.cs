@@ -69,7 +69,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // One source per font browser object, held weakly. _obj is captured only when the
             // entry is first created for that object.
-            return _FontBrowserListChangedEvent.GetValue(_thisObj, (key) => CreateFontBrowserListChangedEventSource(_obj)).EventActions;
+            return _FontBrowserListChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontBrowserListChanged>(_obj, 33)).EventActions;
         }
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangedRecentFontCollection>> _ChangedRecentFontCollectionEvent => _ChangedRecentFontCollectionEvent_ ?? MakeChangedRecentFontCollectionEventTable();
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangedRecentFontCollection>> MakeChangedRecentFontCollectionEventTable()
@@ -81,7 +81,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Recent-font changes have their own table, separate from the font list event, so
             // handlers for one are never raised by the other.
-            return _ChangedRecentFontCollectionEvent.GetValue(_thisObj, (key) => CreateChangedRecentFontCollectionEventSource(_obj)).EventActions;
+            return _ChangedRecentFontCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ChangedRecentFontCollection>(_obj, 35)).EventActions;
         }
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudFontCollectionsDownloaded>> _CloudFontCollectionsDownloadedEvent => _CloudFontCollectionsDownloadedEvent_ ?? MakeCloudFontCollectionsDownloadedEventTable();
         static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudFontCollectionsDownloaded>> MakeCloudFontCollectionsDownloadedEventTable()
@@ -93,7 +93,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Cloud font downloads use a separate table as well. The same object can have sources
             // in all three font tables at once.
-            return _CloudFontCollectionsDownloadedEvent.GetValue(_thisObj, (key) => CreateCloudFontCollectionsDownloadedEventSource(_obj)).EventActions;
+            return _CloudFontCollectionsDownloadedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudFontCollectionsDownloaded>(_obj, 37)).EventActions;
         }
     }
 

@@ -63,7 +63,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStateUpdateHandler>> _NetworkStatusEvent => _NetworkStatusEvent_ ?? MakeNetworkStatusEventTable();
         public static (global::System.Action<global::gemini_uwp_bridge.NetworkStateUpdateHandler> add, global::System.Action<global::gemini_uwp_bridge.NetworkStateUpdateHandler> remove) Get_NetworkStatusEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NetworkStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStateUpdateHandler>(_obj, new global::ABI.gemini_uwp_bridge.NetworkStateUpdateHandler.Vftbl())).EventActions;
+            return _NetworkStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStateUpdateHandler>(_obj, 13)).EventActions;
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudSyncUpdateHandler>> _CloudSyncStatusEvent => _CloudSyncStatusEvent_ ?? MakeCloudSyncStatusEventTable();
         public static (global::System.Action<global::gemini_uwp_bridge.CloudSyncUpdateHandler> add, global::System.Action<global::gemini_uwp_bridge.CloudSyncUpdateHandler> remove) Get_CloudSyncStatusEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CloudSyncStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudSyncUpdateHandler>(_obj, new global::ABI.gemini_uwp_bridge.CloudSyncUpdateHandler.Vftbl())).EventActions;
+            return _CloudSyncStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudSyncUpdateHandler>(_obj, 15)).EventActions;
         }
         public static unsafe global::gemini_uwp_bridge.CloudSyncStatus GetCloudSyncStatus(global::WinRT.IObjectReference _obj)
         {

@@ -46,7 +46,7 @@ namespace ABI.gemini_uwp_bridge
             // The ABI vtable for EventHandler of ColorThemePosition lets the native side invoke
             // the managed handlers. The source is created once per wrapper, and GetValue keeps
             // only one even under a race.
-            return _RemovedColorThemeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>.Vftbl())).EventActions;
+            return _RemovedColorThemeEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorThemePosition>(_obj, 8)).EventActions;
         }
         /// <summary>
         /// Separate from the removed-theme table above. Sharing one table would merge add and
@@ -60,7 +60,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>> add, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>> remove) Get_AddedColorThemeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AddedColorThemeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorThemePosition>.Vftbl())).EventActions;
+            return _AddedColorThemeEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorThemePosition>(_obj, 10)).EventActions;
         }
         /// <summary>
         /// Multi-color swatch events share the ColorSwatchPosition type with single swatch events
@@ -74,7 +74,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>> add, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>> remove) Get_RemovedMultiColorSwatchEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _RemovedMultiColorSwatchEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>.Vftbl())).EventActions;
+            return _RemovedMultiColorSwatchEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorSwatchPosition>(_obj, 12)).EventActions;
         }
         /// <summary>
         /// Lazily created once, as above. A table that loses the race is discarded.
@@ -83,7 +83,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>> _AddedMultiColorSwatchEvent => _AddedMultiColorSwatchEvent_ ?? MakeAddedMultiColorSwatchEventTable();
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>> add, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>> remove) Get_AddedMultiColorSwatchEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AddedMultiColorSwatchEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>.Vftbl())).EventActions;
+            return _AddedMultiColorSwatchEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorSwatchPosition>(_obj, 14)).EventActions;
         }
         /// <summary>
         /// Single swatch removal uses its own table, distinct from the multi-color swatch tables
@@ -93,7 +93,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>> _RemovedColorSwatchEvent => _RemovedColorSwatchEvent_ ?? MakeRemovedColorSwatchEventTable();
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>> add, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>> remove) Get_RemovedColorSwatchEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _RemovedColorSwatchEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>.Vftbl())).EventActions;
+            return _RemovedColorSwatchEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorSwatchPosition>(_obj, 16)).EventActions;
         }
         /// <summary>
         /// Same one-time, lock-free table creation as the other swatch events.
@@ -106,7 +106,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>> add, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>> remove) Get_AddedColorSwatchEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AddedColorSwatchEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorSwatchPosition>.Vftbl())).EventActions;
+            return _AddedColorSwatchEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorSwatchPosition>(_obj, 18)).EventActions;
         }
         /// <summary>
         /// Collection events carry ColorCollectionPosition and use separate tables for removal and
@@ -116,7 +116,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>>> _RemovedColorCollectionEvent => _RemovedColorCollectionEvent_ ?? MakeRemovedColorCollectionEventTable();
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>> add, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>> remove) Get_RemovedColorCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _RemovedColorCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>.Vftbl())).EventActions;
+            return _RemovedColorCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorCollectionPosition>(_obj, 20)).EventActions;
         }
         /// <summary>
         /// Lazily created. Concurrent first callers all receive the one published table.
@@ -127,7 +127,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The stored source outlives individual subscriptions and is released only when the
             // wrapper key is collected.
-            return _AddedColorCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>>(_obj, new global::ABI.System.EventHandler<global::gemini_uwp_bridge.ColorCollectionPosition>.Vftbl())).EventActions;
+            return _AddedColorCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorCollectionPosition>(_obj, 22)).EventActions;
         }
         public static unsafe void AttachColorContextEventListeners(global::WinRT.IObjectReference _obj)
         {

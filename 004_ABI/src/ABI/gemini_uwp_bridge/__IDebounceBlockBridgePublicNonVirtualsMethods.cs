@@ -28,18 +28,7 @@ namespace ABI.gemini_uwp_bridge
             // One event source per wrapper object, dropped once the wrapper is collected, so
             // repeated subscriptions reuse one native registration.
             return _ActionEvent.GetValue(_thisObj, (key) =>
-            {
-                var _eventSource = new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.EventArgs>>(_obj,
-                    (abi, handler) =>
-                    {
-                        // The generic EventHandler over a component-defined args type needs that
-                        // type's GUID signature, so the marshaler can form the native delegate's
-                        // interface identity.
-                        return global::WinRT.MarshalEventHandler<global::System.EventHandler<global::gemini_uwp_bridge.EventArgs>, global::gemini_uwp_bridge.EventArgs>.CreateMarshaler2(abi, handler,
-                            global::ABI.gemini_uwp_bridge.EventArgs.GetGuidSignature());
-                    });
-                return _eventSource;
-            }).EventActions;
+            new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.EventArgs>(_obj, 8)).EventActions;
         }
         public static unsafe void Debounce(global::WinRT.IObjectReference _obj)
         {

@@ -137,7 +137,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ToastHandler>, Action<global::gemini_uwp_bridge.ToastHandler>> Get_ZeroScaleTransformReachedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _ZeroScaleTransformReachedEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateZeroScaleTransformReachedEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>(_obj, 33));
             return value.EventActions;
         }
 
@@ -154,7 +154,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ToastHandler>, Action<global::gemini_uwp_bridge.ToastHandler>> Get_ConcaveTransformReachedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _ConcaveTransformReachedEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateConcaveTransformReachedEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>(_obj, 35));
             return value.EventActions;
         }
 
@@ -170,7 +170,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ToastHandler>, Action<global::gemini_uwp_bridge.ToastHandler>> Get_LayerTooLargeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _LayerTooLargeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateLayerTooLargeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>(_obj, 37));
             return value.EventActions;
         }
 
@@ -190,7 +190,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.TransformTypeChangeHandler>, Action<global::gemini_uwp_bridge.TransformTypeChangeHandler>> Get_TransformTypeChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _TransformTypeChangeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateTransformTypeChangeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TransformTypeChangeHandler>(_obj, 39));
             return value.EventActions;
         }
         public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)

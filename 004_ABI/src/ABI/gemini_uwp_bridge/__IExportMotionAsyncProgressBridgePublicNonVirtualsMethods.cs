@@ -32,7 +32,7 @@ namespace ABI.gemini_uwp_bridge
             var __table = _CancelEvent;
             // The key is held weakly, so a collected export object releases its source. The lambda
             // captures _obj, which links the source to the native reference.
-            var value = __table.GetValue(_thisObj, (key) => CreateCancelEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionCancelEventHandler>(_obj, 9));
             return value.EventActions;
         }
 
@@ -48,7 +48,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>, Action<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>> Get_ProgressEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _ProgressEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateProgressEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>(_obj, 11));
             return value.EventActions;
         }
 
@@ -64,7 +64,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>, Action<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>> Get_FinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _FinishedEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateFinishedEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>(_obj, 13));
             return value.EventActions;
         }
         public static unsafe string getVideoPath(global::WinRT.IObjectReference _obj)

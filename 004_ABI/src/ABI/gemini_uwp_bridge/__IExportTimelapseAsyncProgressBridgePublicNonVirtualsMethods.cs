@@ -26,7 +26,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler>, Action<global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler>> Get_ProgressEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _ProgressEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateProgressEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler>(_obj, 9));
             return value.EventActions;
         }
 
@@ -42,7 +42,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ExportTimelapseFinishedEventHandler>, Action<global::gemini_uwp_bridge.ExportTimelapseFinishedEventHandler>> Get_FinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _FinishedEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateFinishedEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ExportTimelapseFinishedEventHandler>(_obj, 11));
             return value.EventActions;
         }
         public static unsafe string getVideoPath(global::WinRT.IObjectReference _obj)

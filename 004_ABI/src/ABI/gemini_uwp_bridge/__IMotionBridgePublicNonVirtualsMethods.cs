@@ -68,7 +68,7 @@ namespace ABI.gemini_uwp_bridge
             // entry and its EventSource do not keep the object alive and go away once the object
             // is collected. Two distinct wrapper objects over the same native object get separate
             // sources.
-            return _UndoRedoEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoEventHandler>(_obj, 120)).EventActions;
+            return _UndoRedoEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoEventHandler>(_obj, 146)).EventActions;
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (Action<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>, Action<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>) Get_ShowMixedStateForMotionBrushPropertyEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShowMixedStateForMotionBrushPropertyEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>(_obj, 122)).EventActions;
+            return _ShowMixedStateForMotionBrushPropertyEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowMixedStateForMotionBrushPropertyEventHandler>(_obj, 148)).EventActions;
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>> _PlusButtonEnabledChanged => _PlusButtonEnabledChanged_ ?? MakePlusButtonEnabledChangedTable();
         public static (Action<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>, Action<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>) Get_PlusButtonEnabledChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _PlusButtonEnabledChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>(_obj, 124)).EventActions;
+            return _PlusButtonEnabledChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PlusButtonEnableEventHandler>(_obj, 150)).EventActions;
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>> _MotionTimelineListChanged => _MotionTimelineListChanged_ ?? MakeMotionTimelineListChangedTable();
         public static (Action<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>) Get_MotionTimelineListChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MotionTimelineListChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>(_obj, 126)).EventActions;
+            return _MotionTimelineListChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionTimelineListChangedEventHandler>(_obj, 152)).EventActions;
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>> _MotionFrameChanged => _MotionFrameChanged_ ?? MakeMotionFrameChangedTable();
         public static (Action<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>) Get_MotionFrameChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MotionFrameChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>(_obj, 128)).EventActions;
+            return _MotionFrameChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionFrameChangedEventHandler>(_obj, 154)).EventActions;
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>> _RequestThumbnailUpdate => _RequestThumbnailUpdate_ ?? MakeRequestThumbnailUpdateTable();
         public static (Action<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>, Action<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>) Get_RequestThumbnailUpdate(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _RequestThumbnailUpdate.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>(_obj, 130)).EventActions;
+            return _RequestThumbnailUpdate.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionPlayStateThumbnailInvalidationEventHandler>(_obj, 156)).EventActions;
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>> _MotionPlayStateChanged => _MotionPlayStateChanged_ ?? MakeMotionPlayStateChangedTable();
         public static (Action<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>) Get_MotionPlayStateChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MotionPlayStateChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>(_obj, 132)).EventActions;
+            return _MotionPlayStateChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionPlayStateChangedEventHandler>(_obj, 158)).EventActions;
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>> _MotionPathGestureChanged => _MotionPathGestureChanged_ ?? MakeMotionPathGestureChangedTable();
         public static (Action<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>) Get_MotionPathGestureChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MotionPathGestureChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>(_obj, 134)).EventActions;
+            return _MotionPathGestureChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionPathGestureChangedEventHandler>(_obj, 160)).EventActions;
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>> _MotionPathEnabledChanged => _MotionPathEnabledChanged_ ?? MakeMotionPathEnabledChangedTable();
         public static (Action<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>) Get_MotionPathEnabledChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MotionPathEnabledChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>(_obj, 136)).EventActions;
+            return _MotionPathEnabledChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionPathEnabledChangedEventHandler>(_obj, 162)).EventActions;
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>> _MotionEnabledChanged => _MotionEnabledChanged_ ?? MakeMotionEnabledChangedTable();
         public static (Action<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>, Action<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>) Get_MotionEnabledChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MotionEnabledChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>(_obj, 138)).EventActions;
+            return _MotionEnabledChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionEnabledChangedEventHandler>(_obj, 164)).EventActions;
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, EventSource<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>> _IncludePathsAsFramesChanged => _IncludePathsAsFramesChanged_ ?? MakeIncludePathsAsFramesChangedTable();
         public static (Action<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>, Action<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>) Get_IncludePathsAsFramesChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IncludePathsAsFramesChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>(_obj, 140)).EventActions;
+            return _IncludePathsAsFramesChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler>(_obj, 166)).EventActions;
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace ABI.gemini_uwp_bridge
             // This table is separate from the DocumentTimelineEnabledChanged table even though
             // both build the same source type. An object subscribed to both events therefore gets
             // two independent sources, one in each table.
-            return _EditStateChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.EditStateChangedEventHandler>(_obj, 142)).EventActions;
+            return _EditStateChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.EditStateChangedEventHandler>(_obj, 168)).EventActions;
         }
 
         /// <summary>
@@ -260,7 +260,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // This uses the same source type as EditStateChangedEvent but a different table, so
             // sources for the two events are never shared.
-            return _DocumentTimelineEnabledChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler>(_obj, 144)).EventActions;
+            return _DocumentTimelineEnabledChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler>(_obj, 170)).EventActions;
         }
         public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
         {

@@ -55,7 +55,7 @@ namespace ABI.gemini_uwp_bridge {
             // EventSource entry becomes unreachable and can be collected too, so the table never
             // keeps a view alive. GetValue creates the source at most once per key. Later calls
             // ignore the _obj they are given and reuse the source bound to the first one.
-            return _ReloadBreadcrumbEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler>(_obj)).EventActions;
+            return _ReloadBreadcrumbEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadBreadcrumbEventHandler>(_obj, 46)).EventActions;
         }
         /// <summary>
         /// Same lazy, race-tolerant table setup as the reload-breadcrumb event.
@@ -73,7 +73,7 @@ namespace ABI.gemini_uwp_bridge {
         public static (Action<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler> RemoveEventHandler) Get_MovingAssetEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The factory lambda captures _obj, but it runs only when _thisObj has no entry yet.
-            return _MovingAssetEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler>(_obj)).EventActions;
+            return _MovingAssetEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovingAssetEventHandler>(_obj, 48)).EventActions;
         }
         /// <summary>
         /// The table is per event type, so handlers for assets-refreshed never share state with the
@@ -90,7 +90,7 @@ namespace ABI.gemini_uwp_bridge {
         public static (Action<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler> RemoveEventHandler) Get_AssetsRefreshedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // A duplicate call on a wrapper already in the table allocates no new EventSource.
-            return _AssetsRefreshedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler>(_obj)).EventActions;
+            return _AssetsRefreshedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerAssetsRefreshedEventHandler>(_obj, 50)).EventActions;
         }
         /// <summary>
         /// The reload-view table follows the same one-time creation rule.
@@ -105,7 +105,7 @@ namespace ABI.gemini_uwp_bridge {
         {
             // Per-object keying means two wrappers for the same view each get their own
             // EventSource and their own handler list.
-            return _ReloadViewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler>(_obj)).EventActions;
+            return _ReloadViewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadViewEventHandler>(_obj, 52)).EventActions;
         }
         /// <summary>
         /// The initial-load table is created lazily. Until some caller asks for this event, no
@@ -119,7 +119,7 @@ namespace ABI.gemini_uwp_bridge {
         static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler>> _InitialLoadEvent => _InitialLoadEvent_ ?? MakeInitialLoadEventTable();
         public static (Action<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler> RemoveEventHandler) Get_InitialLoadEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _InitialLoadEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler>(_obj)).EventActions;
+            return _InitialLoadEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInitialLoadEventHandler>(_obj, 54)).EventActions;
         }
         /// <summary>
         /// The page-updated table is created once for the whole process and shared by all wrappers.
@@ -132,7 +132,7 @@ namespace ABI.gemini_uwp_bridge {
         static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler>> _PageUpdatedEvent => _PageUpdatedEvent_ ?? MakePageUpdatedEventTable();
         public static (Action<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler> RemoveEventHandler) Get_PageUpdatedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _PageUpdatedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler>(_obj)).EventActions;
+            return _PageUpdatedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewPageUpdatedEventHandler>(_obj, 56)).EventActions;
         }
         /// <summary>
         /// The sort-order table uses the same CompareExchange guard against concurrent first use.
@@ -145,7 +145,7 @@ namespace ABI.gemini_uwp_bridge {
         static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler>> _SortOrderChangedEvent => _SortOrderChangedEvent_ ?? MakeSortOrderChangedEventTable();
         public static (Action<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler> RemoveEventHandler) Get_SortOrderChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _SortOrderChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler>(_obj)).EventActions;
+            return _SortOrderChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewSortOrderChangedEventHandler>(_obj, 58)).EventActions;
         }
         /// <summary>
         /// Moved-asset handlers are kept in a table separate from moving-asset handlers.
@@ -158,7 +158,7 @@ namespace ABI.gemini_uwp_bridge {
         static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler>> _MovedAssetEvent => _MovedAssetEvent_ ?? MakeMovedAssetEventTable();
         public static (Action<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler> RemoveEventHandler) Get_MovedAssetEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MovedAssetEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler>(_obj)).EventActions;
+            return _MovedAssetEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewMovedAssetEventHandler>(_obj, 60)).EventActions;
         }
         /// <summary>
         /// The reload-asset-at-index table is created lazily with the same pattern.
@@ -171,7 +171,7 @@ namespace ABI.gemini_uwp_bridge {
         static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler>> _ReloadAssetAtIndexEvent => _ReloadAssetAtIndexEvent_ ?? MakeReloadAssetAtIndexEventTable();
         public static (Action<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler> RemoveEventHandler) Get_ReloadAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ReloadAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler>(_obj)).EventActions;
+            return _ReloadAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewReloadAssetAtIndexEventHandler>(_obj, 62)).EventActions;
         }
         /// <summary>
         /// The delete-asset-at-index table is created lazily with the same pattern.
@@ -184,7 +184,7 @@ namespace ABI.gemini_uwp_bridge {
         static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler>> _DeleteAssetAtIndexEvent => _DeleteAssetAtIndexEvent_ ?? MakeDeleteAssetAtIndexEventTable();
         public static (Action<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler> RemoveEventHandler) Get_DeleteAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DeleteAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler>(_obj)).EventActions;
+            return _DeleteAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewDeleteAssetAtIndexEventHandler>(_obj, 64)).EventActions;
         }
         /// <summary>
         /// The insert-asset-at-index table is created lazily with the same pattern.
@@ -197,7 +197,7 @@ namespace ABI.gemini_uwp_bridge {
         static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler>> _InsertAssetAtIndexEvent => _InsertAssetAtIndexEvent_ ?? MakeInsertAssetAtIndexEventTable();
         public static (Action<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler> RemoveEventHandler) Get_InsertAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _InsertAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler>(_obj)).EventActions;
+            return _InsertAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewInsertAssetAtIndexEventHandler>(_obj, 66)).EventActions;
         }
         /// <summary>
         /// The attach-asset-folder table is created lazily with the same pattern.
@@ -210,7 +210,7 @@ namespace ABI.gemini_uwp_bridge {
         static ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler>> _AttachAssetFolderEvent => _AttachAssetFolderEvent_ ?? MakeAttachAssetFolderEventTable();
         public static (Action<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler> AddEventHandler, Action<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler> RemoveEventHandler) Get_AttachAssetFolderEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AttachAssetFolderEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler>(_obj)).EventActions;
+            return _AttachAssetFolderEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAttachAssetFolderEventHandler>(_obj, 68)).EventActions;
         }
         /// <summary>
         /// The asset-context-change event uses a handler type named ...ChangeHandler rather than
@@ -227,7 +227,7 @@ namespace ABI.gemini_uwp_bridge {
         {
             // As with the other events, the returned tuple is a snapshot of the EventSource's
             // actions. Callers may cache it for the wrapper's lifetime.
-            return _AssetContextChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAssetContextChangeHandler>(_obj)).EventActions;
+            return _AssetContextChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.OrganizerViewAssetContextChangeHandler>(_obj, 70)).EventActions;
         }
         public static unsafe global::gemini_uwp_bridge.athena_model.SortOrder get_SortField(global::WinRT.IObjectReference _obj)
         {

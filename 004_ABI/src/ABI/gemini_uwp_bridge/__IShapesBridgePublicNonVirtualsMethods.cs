@@ -47,7 +47,7 @@ namespace ABI.gemini_uwp_bridge
             // cookie. The lambda captures _obj from the first call only, so later calls for the
             // same _thisObj reuse that reference even if a different _obj is passed. The empty
             // first callback does no per-subscription setup.
-            return _ShapeQuickActionsUpdateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.ShapeQuickActionsUpdateEvent.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.ShapeQuickActionsUpdateEvent.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _ShapeQuickActionsUpdateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>(_obj, 43)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>> _PerformShapeActionEventHandler_;
@@ -58,7 +58,7 @@ namespace ABI.gemini_uwp_bridge
             // Here the delegate type and the helper that registers it have different names
             // (PerformShapeActionEvent and PerformShapeActionEventHandler), unlike most events in
             // this class. Renaming either one means updating both the table type and this call.
-            return _PerformShapeActionEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>(_obj, 29)).EventActions;
+            return _PerformShapeActionEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>(_obj, 45)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>> _AnimateShapePreviewEvent_;
@@ -68,7 +68,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The handler type and its add/remove helper share one name here, so the factory needs
             // no slot number.
-            return _AnimateShapePreviewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.AnimateShapePreviewHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.AnimateShapePreviewHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _AnimateShapePreviewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>(_obj, 47)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>> _ReachedShapeTransformLimitEvent_;
@@ -76,7 +76,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>> _ReachedShapeTransformLimitEvent => _ReachedShapeTransformLimitEvent_ ?? MakeReachedShapeTransformLimitEventTable();
         public static (Action<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler> add, Action<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler> remove) Get_ReachedShapeTransformLimitEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ReachedShapeTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _ReachedShapeTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>(_obj, 49)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>> _MovedShapeEvent_;
@@ -84,7 +84,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>> _MovedShapeEvent => _MovedShapeEvent_ ?? MakeMovedShapeEventTable();
         public static (Action<global::gemini_uwp_bridge.MovedShapeEventHandler> add, Action<global::gemini_uwp_bridge.MovedShapeEventHandler> remove) Get_MovedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MovedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.MovedShapeEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.MovedShapeEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _MovedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>(_obj, 51)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _RemovedShapeEvent_;
@@ -96,7 +96,7 @@ namespace ABI.gemini_uwp_bridge
             // slot number rather than by a dedicated helper type. The add and remove calls must
             // use the same number, here 5, or removal would target a different event than the one
             // that was added.
-            return _RemovedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.AddHandler(_obj, 5, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.RemoveHandler(_obj, 5, token_))).EventActions;
+            return _RemovedShapeEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapePosition>(_obj, 53)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _AddedShapeEvent_;
@@ -108,7 +108,7 @@ namespace ABI.gemini_uwp_bridge
             // events carry the same ShapePosition argument type, so only the slot number tells
             // them apart; swapping 4 and 5 would still compile but would connect handlers to the
             // wrong event.
-            return _AddedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.AddHandler(_obj, 4, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.RemoveHandler(_obj, 4, token_))).EventActions;
+            return _AddedShapeEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapePosition>(_obj, 55)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>> _RecentShapeCollectionChangedEvent_;
@@ -119,7 +119,7 @@ namespace ABI.gemini_uwp_bridge
             // The remove callback hands back the cookie that was produced when the shared
             // EventSource registered, so the native side removes exactly the registration that was
             // made for this wrapper.
-            return _RecentShapeCollectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _RecentShapeCollectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>(_obj, 57)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>> _MoveShapeCollectionEvent_;
@@ -127,7 +127,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>> _MoveShapeCollectionEvent => _MoveShapeCollectionEvent_ ?? MakeMoveShapeCollectionEventTable();
         public static (Action<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler> add, Action<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler> remove) Get_MoveShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MoveShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.MoveShapeCollectionEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.MoveShapeCollectionEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _MoveShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>(_obj, 59)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _ChangedShapeCollectionEvent_;
@@ -137,7 +137,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Slot 7 is used by both the add and the remove call. The three collection events (6,
             // 7, 8) have the same argument type, so the number is the only thing separating them.
-            return _ChangedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 7, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 7, token_))).EventActions;
+            return _ChangedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 61)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _RemovedShapeCollectionEvent_;
@@ -146,7 +146,7 @@ namespace ABI.gemini_uwp_bridge
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_RemovedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Slot 8 is used by both the add and the remove call for this event.
-            return _RemovedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 8, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 8, token_))).EventActions;
+            return _RemovedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 63)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _AddedShapeCollectionEvent_;
@@ -157,7 +157,7 @@ namespace ABI.gemini_uwp_bridge
             // Slot 6 is used by both the add and the remove call, and it sits out of order with
             // respect to the fields above; keep the number matched to the event rather than to its
             // position in this file.
-            return _AddedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 6, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 6, token_))).EventActions;
+            return _AddedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 65)).EventActions;
         }
 
         public static unsafe global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj)

@@ -53,7 +53,7 @@ namespace ABI.gemini_uwp_bridge {
         // The factory lambda captures _obj rather than using the key, because the key is the
         // managed wrapper while the source needs the native reference. ConditionalWeakTable may
         // run the factory more than once under contention but keeps only one result.
-        return _StencilPerspectiveTransformChangedHandlerEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>(_obj, 25)).EventActions;
+        return _StencilPerspectiveTransformChangedHandlerEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler>(_obj, 26)).EventActions;
     }
     /// <summary>
     /// Same lazy, race-tolerant creation as the perspective-transform table, here for
@@ -74,7 +74,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilBoundsChangedHandler>) Get_StencilBoundsChangedHandlerEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilBoundsChangedHandlerEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilBoundsChangedHandler>(_obj, 27)).EventActions;
+        return _StencilBoundsChangedHandlerEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilBoundsChangedHandler>(_obj, 28)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for edit-options visibility sources; a losing thread's table is
@@ -95,7 +95,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>, global::System.Action<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>) Get_StencilEditOptionsVisibilityEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilEditOptionsVisibilityEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>(_obj, 29)).EventActions;
+        return _StencilEditOptionsVisibilityEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler>(_obj, 30)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for scale-from-center sources using the same CompareExchange
@@ -115,7 +115,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>, global::System.Action<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>) Get_StencilScaleFromCenterEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilScaleFromCenterEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>(_obj, 31)).EventActions;
+        return _StencilScaleFromCenterEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilScaleFromCenterHandler>(_obj, 32)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for constrained-event sources.
@@ -134,7 +134,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilConstrainedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilConstrainedHandler>) Get_StencilConstrainedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilConstrainedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilConstrainedHandler>(_obj, 33)).EventActions;
+        return _StencilConstrainedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilConstrainedHandler>(_obj, 34)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for transform-limit-reached sources.
@@ -153,7 +153,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>) Get_StencilTransformLimitReachedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilTransformLimitReachedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>(_obj, 35)).EventActions;
+        return _StencilTransformLimitReachedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilTransformLimitReachedHandler>(_obj, 36)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for drawing-mode-changed sources.
@@ -172,7 +172,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>) Get_StencilDrawingModeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilDrawingModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>(_obj, 37)).EventActions;
+        return _StencilDrawingModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilDrawingModeChangedHandler>(_obj, 38)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for visibility-changed sources.
@@ -191,7 +191,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>) Get_StencilVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>(_obj, 39)).EventActions;
+        return _StencilVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilVisibilityChangedHandler>(_obj, 40)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for angle-changed sources.
@@ -210,7 +210,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilAngleChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilAngleChangedHandler>) Get_StencilAngleChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilAngleChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilAngleChangedHandler>(_obj, 41)).EventActions;
+        return _StencilAngleChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilAngleChangedHandler>(_obj, 42)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for the straight-edge text width event. The handler type name ends
@@ -230,7 +230,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>, global::System.Action<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>) Get_StraightEdgeStrokeLengthTextWidthEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StraightEdgeStrokeLengthTextWidthEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>(_obj, 43)).EventActions;
+        return _StraightEdgeStrokeLengthTextWidthEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StraightEdgeStrokeLengthTextWidthhandler>(_obj, 44)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for projection-changed sources.
@@ -249,7 +249,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilProjectionChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilProjectionChangedHandler>) Get_StencilProjectionChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilProjectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilProjectionChangedHandler>(_obj, 45)).EventActions;
+        return _StencilProjectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilProjectionChangedHandler>(_obj, 46)).EventActions;
     }
     /// <summary>
     /// Lazily creates the table for the general stencil-changed event.
@@ -269,7 +269,7 @@ namespace ABI.gemini_uwp_bridge {
     /// </summary>
     public static (global::System.Action<global::gemini_uwp_bridge.StencilChangedHandler>, global::System.Action<global::gemini_uwp_bridge.StencilChangedHandler>) Get_StencilChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
     {
-        return _StencilChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilChangedHandler>(_obj, 47)).EventActions;
+        return _StencilChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.StencilChangedHandler>(_obj, 48)).EventActions;
     }
         public static unsafe global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj)
         {

@@ -49,7 +49,7 @@ namespace ABI.gemini_uwp_bridge
             // away together with the object. GetValue runs the factory at most once per key that
             // it stores, and racing callers all get back the stored source. The tuple gives the
             // add action first and the remove action second.
-            return _HandleClearSelectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HandleClearSelectionEventHandler>(_obj, 24)).EventActions;
+            return _HandleClearSelectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HandleClearSelectionEventHandler>(_obj, 25)).EventActions;
         }
         
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HandleDoubleTapEventHandler>> _HandleDoubleTapEvent_;
@@ -74,7 +74,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.HandleDoubleTapEventHandler>, global::System.Action<global::gemini_uwp_bridge.HandleDoubleTapEventHandler>) Get_HandleDoubleTapEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HandleDoubleTapEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HandleDoubleTapEventHandler>(_obj, 26)).EventActions;
+            return _HandleDoubleTapEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HandleDoubleTapEventHandler>(_obj, 27)).EventActions;
         }
         
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TextSelectionChangedEventHandler>> _TextSelectionChangedEvent_;
@@ -98,7 +98,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.TextSelectionChangedEventHandler>, global::System.Action<global::gemini_uwp_bridge.TextSelectionChangedEventHandler>) Get_TextSelectionChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _TextSelectionChangedEvent.GetValue(_thisObj, (key) => CreateTextSelectionChangedEventSource(_obj)).EventActions;
+            return _TextSelectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextSelectionChangedEventHandler>(_obj, 29)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RawTextChangedEventHandler>> _RawTextChangedEvent_;
@@ -122,7 +122,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.RawTextChangedEventHandler>, global::System.Action<global::gemini_uwp_bridge.RawTextChangedEventHandler>) Get_RawTextChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _RawTextChangedEvent.GetValue(_thisObj, (key) => CreateRawTextChangedEventSource(_obj)).EventActions;
+            return _RawTextChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RawTextChangedEventHandler>(_obj, 31)).EventActions;
         }
         public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
         {

@@ -80,7 +80,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.HideLoadingDialogEvent>, global::System.Action<global::gemini_uwp_bridge.HideLoadingDialogEvent>) Get_HideLoadingDialogEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HideLoadingDialogEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HideLoadingDialogEvent>(_obj, 48)).EventActions;
+            return _HideLoadingDialogEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HideLoadingDialogEvent>(_obj, 55)).EventActions;
         }
         /// <summary>
         /// Table for the show loading dialog event.
@@ -99,7 +99,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.ShowLoadingDialogEvent>, global::System.Action<global::gemini_uwp_bridge.ShowLoadingDialogEvent>) Get_ShowLoadingDialogEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShowLoadingDialogEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowLoadingDialogEvent>(_obj, 52)).EventActions;
+            return _ShowLoadingDialogEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowLoadingDialogEvent>(_obj, 59)).EventActions;
         }
         /// <summary>
         /// Table for the script results completed event. It is kept apart from the run completed
@@ -119,7 +119,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>, global::System.Action<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>) Get_FrescriptResultsCompletedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _FrescriptResultsCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>(_obj, 54)).EventActions;
+            return _FrescriptResultsCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptResultsCompletedHandler>(_obj, 61)).EventActions;
         }
         /// <summary>
         /// Table for the script run completed event.
@@ -138,7 +138,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>, global::System.Action<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>) Get_FrescriptRunCompletedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _FrescriptRunCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>(_obj, 56)).EventActions;
+            return _FrescriptRunCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptRunCompletedHandler>(_obj, 63)).EventActions;
         }
         /// <summary>
         /// Table for the script run in progress event.
@@ -157,7 +157,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>, global::System.Action<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>) Get_FrescriptRunInProgressEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _FrescriptRunInProgressEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>(_obj, 58)).EventActions;
+            return _FrescriptRunInProgressEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FrescriptRunInProgressHandler>(_obj, 65)).EventActions;
         }
         /// <summary>
         /// Table for the performance benchmark event.
@@ -176,7 +176,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler>, global::System.Action<global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler>) Get_MonitorPerformanceBenchmarkEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MonitorPerformanceBenchmarkEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler>(_obj, 60)).EventActions;
+            return _MonitorPerformanceBenchmarkEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler>(_obj, 67)).EventActions;
         }
         /// <summary>
         /// Table for the drawing scale changed event.
@@ -195,7 +195,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.DrawingScaleChangedHandler>, global::System.Action<global::gemini_uwp_bridge.DrawingScaleChangedHandler>) Get_DrawingScaleChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DrawingScaleChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingScaleChangedHandler>(_obj, 62)).EventActions;
+            return _DrawingScaleChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingScaleChangedHandler>(_obj, 69)).EventActions;
         }
         /// <summary>
         /// Table for the frame rate event.
@@ -215,7 +215,7 @@ namespace ABI.gemini_uwp_bridge
         /// </summary>
         public static (global::System.Action<global::gemini_uwp_bridge.MonitorFrameRateHandler>, global::System.Action<global::gemini_uwp_bridge.MonitorFrameRateHandler>) Get_MonitorFrameRateEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MonitorFrameRateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MonitorFrameRateHandler>(_obj, 64)).EventActions;
+            return _MonitorFrameRateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MonitorFrameRateHandler>(_obj, 71)).EventActions;
         }
     }
 }

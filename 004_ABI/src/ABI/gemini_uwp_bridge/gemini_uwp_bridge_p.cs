@@ -33,10 +33,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // GetValue runs the factory only when _thisObj has no entry yet; later calls return
             // the cached source, and _obj from those later calls is ignored.
-            return _LayersViewModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayersViewModeChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayersViewModeChangedHandler>.NativeDelegateWrapper((abi_invoke) => LayersViewModeChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 9
-            )).EventActions;
+            return _LayersViewModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayersViewModeChangedHandler>(_obj, 202)).EventActions;
         }
         /// <summary>
         /// Same lazy, race-tolerant pattern as the view mode table; each notification keeps its own
@@ -51,7 +48,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>> _UpdateShowMaskOverlayEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>, global::System.Action<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>) Get_UpdateShowMaskOverlayEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _UpdateShowMaskOverlayEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>(_obj, 112)).EventActions;
+            return _UpdateShowMaskOverlayEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>(_obj, 204)).EventActions;
         }
         /// <summary>
         /// The handler type is LayerSelectionChangeHandler while the event and table are named
@@ -83,10 +80,7 @@ namespace ABI.gemini_uwp_bridge
             // Deletion and insertion use different handler types, so their ABI invoke helpers
             // differ too, and the wrapper must name the helper that matches the table's delegate
             // type.
-            return _LayerDeletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>.NativeDelegateWrapper((abi_invoke) => LayerDeletionHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 12
-            )).EventActions;
+            return _LayerDeletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>(_obj, 206)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>> _LayerInsertedEvent => _LayerInsertedEvent_ ?? MakeLayerInsertedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>> MakeLayerInsertedEventTable()
@@ -97,10 +91,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>> _LayerInsertedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerAdditionHandler>, global::System.Action<global::gemini_uwp_bridge.LayerAdditionHandler>) Get_LayerInsertedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerInsertedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>.NativeDelegateWrapper((abi_invoke) => LayerAdditionHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 13
-            )).EventActions;
+            return _LayerInsertedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>(_obj, 208)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>> _LayerVisibilityChangedEvent => _LayerVisibilityChangedEvent_ ?? MakeLayerVisibilityChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>> MakeLayerVisibilityChangedEventTable()
@@ -111,7 +102,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>> _LayerVisibilityChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>, global::System.Action<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>) Get_LayerVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>(_obj, 114)).EventActions;
+            return _LayerVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>(_obj, 210)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> _LayerContentOrMetadataChangedEvent => _LayerContentOrMetadataChangedEvent_ ?? MakeLayerContentOrMetadataChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> MakeLayerContentOrMetadataChangedEventTable()
@@ -122,7 +113,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> _LayerContentOrMetadataChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>, global::System.Action<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>) Get_LayerContentOrMetadataChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerContentOrMetadataChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>(_obj, 116)).EventActions;
+            return _LayerContentOrMetadataChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>(_obj, 212)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>> _GroupFocussedEvent => _GroupFocussedEvent_ ?? MakeGroupFocussedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>> MakeGroupFocussedEventTable()
@@ -160,7 +151,7 @@ namespace ABI.gemini_uwp_bridge
             // The table is keyed by the caller's object alone, so one object exposing both this
             // interface and the layers interface still gets separate sources, since each event has
             // its own table.
-            return _ItemChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>(_obj, 14)).EventActions;
+            return _ItemChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>(_obj, 15)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> _NetworkStatusChangedEvent => _NetworkStatusChangedEvent_ ?? MakeNetworkStatusChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> MakeNetworkStatusChangedEventTable()
@@ -171,7 +162,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> _NetworkStatusChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.NetworkStatusChangedHandler>, global::System.Action<global::gemini_uwp_bridge.NetworkStatusChangedHandler>) Get_NetworkStatusChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NetworkStatusChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>(_obj, 16)).EventActions;
+            return _NetworkStatusChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>(_obj, 17)).EventActions;
         }
     }
 }
@@ -193,10 +184,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>> _LiquifyBrushSizeChangedEvent_;
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>) Get_LiquifyBrushSizeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LiquifyBrushSizeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>(_obj,
-                new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>.NativeDelegateWrapper((abi_invoke) => LiquifySizeChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 10
-            )).EventActions;
+            return _LiquifyBrushSizeChangedEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.LiquifySizeChangedArgs>(_obj, 7)).EventActions;
         }
     }
 }
@@ -217,7 +205,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>> _LiquifyPreviewLoadedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>, global::System.Action<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>) Get_LiquifyPreviewLoadedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LiquifyPreviewLoadedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>(_obj, 16)).EventActions;
+            return _LiquifyPreviewLoadedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>(_obj, 21)).EventActions;
         }
     }
 }
