@@ -43,7 +43,7 @@ namespace gemini_uwp_bridge
             // CompareExchange only stores the factory reference if the field is still null, so
             // concurrent first callers may each build one but all end up sharing the first stored
             // reference.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITouchModifierEventsBridgeStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.TouchModifierEventsBridge>.As(new global::System.Guid(global::ABI.Impl.gemini_uwp_bridge.gemini_uwp_bridge.ITouchModifierEventsBridgeStatics.GUID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITouchModifierEventsBridgeStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.TouchModifierEventsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITouchModifierEventsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___ITouchModifierEventsBridgeStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___ITouchModifierEventsBridgeStatics => ___objRef_global__gemini_uwp_bridge___ITouchModifierEventsBridgeStatics ?? Make___objRef_global__gemini_uwp_bridge___ITouchModifierEventsBridgeStatics();

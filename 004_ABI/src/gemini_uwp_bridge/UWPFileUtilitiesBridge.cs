@@ -41,7 +41,7 @@ namespace gemini_uwp_bridge
         {
             // Only the first non-null factory reference is kept; racing callers read back the
             // stored one, so all static calls share a single reference.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.UWPFileUtilitiesBridge>.As(new global::System.Guid(global::ABI.Impl.gemini_uwp_bridge.gemini_uwp_bridge.IUWPFileUtilitiesBridgeStatics.GUID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.UWPFileUtilitiesBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUWPFileUtilitiesBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics => ___objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics ?? Make___objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics();

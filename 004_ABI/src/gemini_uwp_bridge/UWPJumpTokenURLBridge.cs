@@ -27,7 +27,7 @@ namespace gemini_uwp_bridge
             // Unlike the static lookups of the other bridges, this interface is queried from the
             // instance's own native object, so it is cached per instance and needs _inner to be
             // set.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUWPJumpTokenURLBridgeProtectedNonVirtuals, _inner.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.Impl.gemini_uwp_bridge.gemini_uwp_bridge.IUWPJumpTokenURLBridgeProtectedNonVirtuals.GUID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUWPJumpTokenURLBridgeProtectedNonVirtuals, _inner.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUWPJumpTokenURLBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IUWPJumpTokenURLBridgeProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IUWPJumpTokenURLBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___IUWPJumpTokenURLBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IUWPJumpTokenURLBridgeProtectedNonVirtuals();

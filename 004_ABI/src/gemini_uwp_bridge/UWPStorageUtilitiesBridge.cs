@@ -34,7 +34,7 @@ namespace gemini_uwp_bridge
         private static global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics()
         {
             // Only the first factory reference published is kept and shared by all static calls.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.UWPStorageUtilitiesBridge>.As(new global::System.Guid(global::ABI.Impl.gemini_uwp_bridge.gemini_uwp_bridge.IUWPStorageUtilitiesBridgeStatics.GUID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.UWPStorageUtilitiesBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IUWPStorageUtilitiesBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics => ___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics ?? Make___objRef_global__gemini_uwp_bridge___IUWPStorageUtilitiesBridgeStatics();
