@@ -44,8 +44,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ImageCollectionPosition>>> _RemovedImageCollectionEvent => _RemovedImageCollectionEvent_ ?? MakeRemovedImageCollectionEventTable();
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ImageCollectionPosition>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.ImageCollectionPosition>>) Get_RemovedImageCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // GetValue runs CreateRemovedImageCollectionEventSource only when no entry exists for
-            // _thisObj.
+            // GetValue builds the source only when no entry exists for _thisObj.
             return _RemovedImageCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ImageCollectionPosition>(_obj, 12)).EventActions;
         }
         /// <summary>

@@ -45,8 +45,7 @@ namespace ABI.gemini_uwp_bridge
             // GetValue runs the factory at most once per wrapper, so repeated subscriptions on one
             // object share a single EventSource, and with it a single native registration and
             // cookie. The lambda captures _obj from the first call only, so later calls for the
-            // same _thisObj reuse that reference even if a different _obj is passed. The empty
-            // first callback does no per-subscription setup.
+            // same _thisObj reuse that reference even if a different _obj is passed.
             return _ShapeQuickActionsUpdateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>(_obj, 43)).EventActions;
         }
 
@@ -55,9 +54,8 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>> _PerformShapeActionEventHandler => _PerformShapeActionEventHandler_ ?? MakePerformShapeActionEventHandlerTable();
         public static (Action<global::gemini_uwp_bridge.PerformShapeActionEvent> add, Action<global::gemini_uwp_bridge.PerformShapeActionEvent> remove) Get_PerformShapeActionEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Here the delegate type and the helper that registers it have different names
-            // (PerformShapeActionEvent and PerformShapeActionEventHandler), unlike most events in
-            // this class. Renaming either one means updating both the table type and this call.
+            // Here the delegate type and the event have different names (PerformShapeActionEvent
+            // and PerformShapeActionEventHandler), unlike most events in this class.
             return _PerformShapeActionEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>(_obj, 45)).EventActions;
         }
 
@@ -66,8 +64,6 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>> _AnimateShapePreviewEvent => _AnimateShapePreviewEvent_ ?? MakeAnimateShapePreviewEventTable();
         public static (Action<global::gemini_uwp_bridge.AnimateShapePreviewHandler> add, Action<global::gemini_uwp_bridge.AnimateShapePreviewHandler> remove) Get_AnimateShapePreviewEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // The handler type and its add/remove helper share one name here, so the factory needs
-            // no slot number.
             return _AnimateShapePreviewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>(_obj, 47)).EventActions;
         }
 
@@ -92,10 +88,8 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _RemovedShapeEvent => _RemovedShapeEvent_ ?? MakeRemovedShapeEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> remove) Get_RemovedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // These events use the generic EventHandler<T> path and identify the native event by
-            // slot number rather than by a dedicated helper type. The add and remove calls must
-            // use the same number, here 5, or removal would target a different event than the one
-            // that was added.
+            // These events use the generic EventHandler<T> path; the native event is named by the
+            // vtable slot of its add method.
             return _RemovedShapeEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapePosition>(_obj, 53)).EventActions;
         }
 
@@ -104,10 +98,9 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _AddedShapeEvent => _AddedShapeEvent_ ?? MakeAddedShapeEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> remove) Get_AddedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Slot 4 is shared by the add and remove calls of this event. Added and removed shape
-            // events carry the same ShapePosition argument type, so only the slot number tells
-            // them apart; swapping 4 and 5 would still compile but would connect handlers to the
-            // wrong event.
+            // Added and removed shape events carry the same ShapePosition argument type, so only
+            // the slot number tells them apart; swapping them would still compile but would
+            // connect handlers to the wrong event.
             return _AddedShapeEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapePosition>(_obj, 55)).EventActions;
         }
 
@@ -116,9 +109,6 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>> _RecentShapeCollectionChangedEvent => _RecentShapeCollectionChangedEvent_ ?? MakeRecentShapeCollectionChangedEventTable();
         public static (Action<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler> add, Action<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler> remove) Get_RecentShapeCollectionChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // The remove callback hands back the cookie that was produced when the shared
-            // EventSource registered, so the native side removes exactly the registration that was
-            // made for this wrapper.
             return _RecentShapeCollectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>(_obj, 57)).EventActions;
         }
 
@@ -135,8 +125,8 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _ChangedShapeCollectionEvent => _ChangedShapeCollectionEvent_ ?? MakeChangedShapeCollectionEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_ChangedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Slot 7 is used by both the add and the remove call. The three collection events (6,
-            // 7, 8) have the same argument type, so the number is the only thing separating them.
+            // The three collection events have the same argument type, so the slot number is the
+            // only thing separating them.
             return _ChangedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 61)).EventActions;
         }
 
@@ -145,7 +135,6 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _RemovedShapeCollectionEvent => _RemovedShapeCollectionEvent_ ?? MakeRemovedShapeCollectionEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_RemovedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Slot 8 is used by both the add and the remove call for this event.
             return _RemovedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 63)).EventActions;
         }
 
@@ -154,9 +143,6 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _AddedShapeCollectionEvent => _AddedShapeCollectionEvent_ ?? MakeAddedShapeCollectionEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_AddedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Slot 6 is used by both the add and the remove call, and it sits out of order with
-            // respect to the fields above; keep the number matched to the event rather than to its
-            // position in this file.
             return _AddedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 65)).EventActions;
         }
 

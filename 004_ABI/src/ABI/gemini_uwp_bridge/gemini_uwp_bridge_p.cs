@@ -134,8 +134,7 @@ namespace ABI.gemini_uwp_bridge
 namespace ABI.gemini_uwp_bridge
 {
     /// <summary>
-    /// Slot numbers restart per interface because each one is counted from its own vtable; 12 here
-    /// and 12 for layer deletion refer to different interfaces and are not interchangeable.
+    /// Slot numbers restart per interface because each one is counted from its own vtable.
     /// </summary>
     internal static partial class __ILibraryDiscoveryBridgePublicNonVirtualsMethods 
     {
@@ -171,9 +170,7 @@ namespace ABI.gemini_uwp_bridge
     internal static partial class __ILiquifyCommandsBridgePublicNonVirtualsMethods 
     {
         /// <summary>
-        /// The managed delegate is the generic EventHandler with LiquifySizeChangedArgs, yet the
-        /// native conversion goes through LiquifySizeChangedHandler_abi, which is the ABI helper
-        /// paired with that generic instantiation.
+        /// The managed delegate is the generic EventHandler with LiquifySizeChangedArgs.
         /// </summary>
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>> _LiquifyBrushSizeChangedEvent => _LiquifyBrushSizeChangedEvent_ ?? MakeLiquifyBrushSizeChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>> MakeLiquifyBrushSizeChangedEventTable()
