@@ -762,4 +762,304 @@ namespace gemini_uwp_bridge
     internal interface __IMotionBridgeStatics
     {
     }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAnnotationViewContainerBridgeProtectedNonVirtuals))]
+    internal interface __IAnnotationViewContainerBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IAppSettingsBridgeProtectedNonVirtuals))]
+    internal interface __IAppSettingsBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IApplicationBridgeProtectedNonVirtuals))]
+    internal interface __IApplicationBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IArchivedViewBridgeProtectedNonVirtuals))]
+    internal interface __IArchivedViewBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IArchivedViewBridgeProtectedVirtuals))]
+    internal interface __IArchivedViewBridgeProtectedVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushCollectionItemDataProtectedVirtuals))]
+    internal interface __IBrushCollectionItemDataProtectedVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushCollectionPositionStatics))]
+    internal interface __IBrushCollectionPositionStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushItemDataProtectedNonVirtuals))]
+    internal interface __IBrushItemDataProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushItemDataProtectedVirtuals))]
+    internal interface __IBrushItemDataProtectedVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IBrushPositionStatics))]
+    internal interface __IBrushPositionStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgeStatics))]
+    internal interface __ICloudUtilitiesBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ICoachingContextBridgeProtectedNonVirtuals))]
+    internal interface __ICoachingContextBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ICoachingContextBridgeStatics))]
+    internal interface __ICoachingContextBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorCoordsStatics))]
+    internal interface __IColorCoordsStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorLibrariesBridgeProtectedNonVirtuals))]
+    internal interface __IColorLibrariesBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorStateBridgeProtectedNonVirtuals))]
+    internal interface __IColorStateBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IColorValueBridgeStatics))]
+    internal interface __IColorValueBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IDebounceBlockBridgeProtectedNonVirtuals))]
+    internal interface __IDebounceBlockBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IDocumentSymmetryBridgeProtectedNonVirtuals))]
+    internal interface __IDocumentSymmetryBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IEditStateBridgeProtectedNonVirtuals))]
+    internal interface __IEditStateBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IErrorMessageHelpersBridgeStatics))]
+    internal interface __IErrorMessageHelpersBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IExportMotionAsyncProgressBridgeProtectedNonVirtuals))]
+    internal interface __IExportMotionAsyncProgressBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals))]
+    internal interface __IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IEyedropperMediatorBridgeProtectedNonVirtuals))]
+    internal interface __IEyedropperMediatorBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IFillCommandsBridgeStatics))]
+    internal interface __IFillCommandsBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IFontBrowserBridgeProtectedNonVirtuals))]
+    internal interface __IFontBrowserBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IGridCommandsBridgeStatics))]
+    internal interface __IGridCommandsBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IGridViewBridgeProtectedNonVirtuals))]
+    internal interface __IGridViewBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILassoCommandsBridgeStatics))]
+    internal interface __ILassoCommandsBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IOrganizerViewBridgeProtectedNonVirtuals))]
+    internal interface __IOrganizerViewBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IOrganizerViewBridgeProtectedVirtuals))]
+    internal interface __IOrganizerViewBridgeProtectedVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IOrganizerViewBridgeStatics))]
+    internal interface __IOrganizerViewBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IProjectiveTransformStatics))]
+    internal interface __IProjectiveTransformStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IShapeBoundingBoxOverlayBridgePublicNonVirtuals))]
+    internal interface __IShapeBoundingBoxOverlayBridgePublicNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ISharedViewBridgeProtectedNonVirtuals))]
+    internal interface __ISharedViewBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ISharedViewBridgeProtectedVirtuals))]
+    internal interface __ISharedViewBridgeProtectedVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ISpaceBridgeProtectedVirtuals))]
+    internal interface __ISpaceBridgeProtectedVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ISpaceBridgeStatics))]
+    internal interface __ISpaceBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ISpacesAssetCommandsStatics))]
+    internal interface __ISpacesAssetCommandsStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IStencilBoundingBoxOverlayBridgePublicNonVirtuals))]
+    internal interface __IStencilBoundingBoxOverlayBridgePublicNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IStencilCommandsBridgeStatics))]
+    internal interface __IStencilCommandsBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IStrokeCommandsBridgeStatics))]
+    internal interface __IStrokeCommandsBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ITeamListBridgeProtectedVirtuals))]
+    internal interface __ITeamListBridgeProtectedVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ITeamListBridgeStatics))]
+    internal interface __ITeamListBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ITextBridgeProtectedNonVirtuals))]
+    internal interface __ITextBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ITouchModifierEventsBridgeStatics))]
+    internal interface __ITouchModifierEventsBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStatics))]
+    internal interface __IUWPFileUtilitiesBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IUWPJumpTokenURLBridgeProtectedNonVirtuals))]
+    internal interface __IUWPJumpTokenURLBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IUWPStorageUtilitiesBridgeStatics))]
+    internal interface __IUWPStorageUtilitiesBridgeStatics
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IUserAvatarBridgeProtectedNonVirtuals))]
+    internal interface __IUserAvatarBridgeProtectedNonVirtuals
+    {
+    }
 }

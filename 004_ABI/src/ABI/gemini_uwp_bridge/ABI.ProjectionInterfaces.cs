@@ -1033,4 +1033,204 @@ namespace ABI.gemini_uwp_bridge
     internal interface __ITeamBridgeProtectedVirtuals
     {
     }
+
+    internal interface __IAnnotationViewContainerBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IAppSettingsBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IApplicationBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IArchivedViewBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IArchivedViewBridgeProtectedVirtuals
+    {
+    }
+
+    internal interface __IBrushCollectionItemDataProtectedVirtuals
+    {
+    }
+
+    internal interface __IBrushCollectionPositionStatics
+    {
+    }
+
+    internal interface __IBrushItemDataProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IBrushItemDataProtectedVirtuals
+    {
+    }
+
+    internal interface __IBrushPositionStatics
+    {
+    }
+
+    internal interface __ICloudUtilitiesBridgeStatics
+    {
+    }
+
+    internal interface __ICoachingContextBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __ICoachingContextBridgeStatics
+    {
+    }
+
+    internal interface __IColorCoordsStatics
+    {
+    }
+
+    internal interface __IColorLibrariesBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IColorStateBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IColorValueBridgeStatics
+    {
+    }
+
+    internal interface __IDebounceBlockBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IDocumentSymmetryBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IEditStateBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IErrorMessageHelpersBridgeStatics
+    {
+    }
+
+    internal interface __IExportMotionAsyncProgressBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IEyedropperMediatorBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IFillCommandsBridgeStatics
+    {
+    }
+
+    internal interface __IFontBrowserBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IGridCommandsBridgeStatics
+    {
+    }
+
+    internal interface __IGridViewBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __ILassoCommandsBridgeStatics
+    {
+    }
+
+    internal interface __IOrganizerViewBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IOrganizerViewBridgeProtectedVirtuals
+    {
+    }
+
+    internal interface __IOrganizerViewBridgeStatics
+    {
+    }
+
+    internal interface __IProjectiveTransformStatics
+    {
+    }
+
+    internal interface __IShapeBoundingBoxOverlayBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __ISharedViewBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __ISharedViewBridgeProtectedVirtuals
+    {
+    }
+
+    internal interface __ISpaceBridgeProtectedVirtuals
+    {
+    }
+
+    internal interface __ISpaceBridgeStatics
+    {
+    }
+
+    internal interface __ISpacesAssetCommandsStatics
+    {
+    }
+
+    internal interface __IStencilBoundingBoxOverlayBridgePublicNonVirtuals
+    {
+    }
+
+    internal interface __IStencilCommandsBridgeStatics
+    {
+    }
+
+    internal interface __IStrokeCommandsBridgeStatics
+    {
+    }
+
+    internal interface __ITeamListBridgeProtectedVirtuals
+    {
+    }
+
+    internal interface __ITeamListBridgeStatics
+    {
+    }
+
+    internal interface __ITextBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __ITouchModifierEventsBridgeStatics
+    {
+    }
+
+    internal interface __IUWPFileUtilitiesBridgeStatics
+    {
+    }
+
+    internal interface __IUWPJumpTokenURLBridgeProtectedNonVirtuals
+    {
+    }
+
+    internal interface __IUWPStorageUtilitiesBridgeStatics
+    {
+    }
+
+    internal interface __IUserAvatarBridgeProtectedNonVirtuals
+    {
+    }
 }

@@ -3,7 +3,7 @@ namespace ABI.gemini_uwp_bridge
     /// <summary>
     /// The interface IDs that the projection queries, marshals and activates with, one member for each
     /// projected interface and delegate, named after it. Each is read from the [Guid] attribute that the
-    /// interface (or, for a delegate, its ABI class) carries; an interface that carries none has no member.
+    /// interface (or, for a delegate, its ABI class) carries; an interface that carries none gets the runtime's name-derived id (listed last).
     /// </summary>
     internal static class InterfaceIIDs
     {
@@ -252,5 +252,103 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid UserActionRequiredHandler = typeof(global::ABI.gemini_uwp_bridge.UserActionRequiredHandler).GUID;
         internal static readonly global::System.Guid UserAvatarResponseHandler = typeof(global::ABI.gemini_uwp_bridge.UserAvatarResponseHandler).GUID;
         internal static readonly global::System.Guid WillChangeRollbackCountHandler = typeof(global::ABI.gemini_uwp_bridge.WillChangeRollbackCountHandler).GUID;
+        // These interfaces carry no [Guid] in the source: typeof(...).GUID is the runtime's name-derived id, not the engine's.
+        internal static readonly global::System.Guid __IAbstractFontItemPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IAbstractFontItemPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IAnalyticsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IAnalyticsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IAnnotationViewContainerBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IAnnotationViewContainerBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IAppDataConstantsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IAppDataConstantsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IAppSettingsBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IAppSettingsBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IAppSettingsEventsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IAppSettingsEventsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IApplicationBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IApplicationBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IArchivedViewBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IArchivedViewBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IArchivedViewBridgeProtectedVirtuals = typeof(global::gemini_uwp_bridge.__IArchivedViewBridgeProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __IBrushCollectionItemDataProtectedVirtuals = typeof(global::gemini_uwp_bridge.__IBrushCollectionItemDataProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __IBrushCollectionPositionStatics = typeof(global::gemini_uwp_bridge.__IBrushCollectionPositionStatics).GUID;
+        internal static readonly global::System.Guid __IBrushItemDataProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IBrushItemDataProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IBrushItemDataProtectedVirtuals = typeof(global::gemini_uwp_bridge.__IBrushItemDataProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __IBrushLoadedArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IBrushLoadedArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IBrushPositionStatics = typeof(global::gemini_uwp_bridge.__IBrushPositionStatics).GUID;
+        internal static readonly global::System.Guid __ICAIEventsConfigPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ICAIEventsConfigPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ICanvasGestureManagerPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ICanvasGestureManagerPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ICloudUtilitiesBridgeStatics = typeof(global::gemini_uwp_bridge.__ICloudUtilitiesBridgeStatics).GUID;
+        internal static readonly global::System.Guid __ICoachingContextBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__ICoachingContextBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ICoachingContextBridgeStatics = typeof(global::gemini_uwp_bridge.__ICoachingContextBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IColorChangeArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IColorChangeArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IColorCoordsStatics = typeof(global::gemini_uwp_bridge.__IColorCoordsStatics).GUID;
+        internal static readonly global::System.Guid __IColorEventsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IColorEventsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IColorLibrariesBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IColorLibrariesBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IColorStateBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IColorStateBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IColorValueBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IColorValueBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IColorValueBridgeStatics = typeof(global::gemini_uwp_bridge.__IColorValueBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IDebounceBlockBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IDebounceBlockBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IDevSettingsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IDevSettingsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IDocumentSymmetryBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IDocumentSymmetryBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IDrawingViewPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IDrawingViewPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IEditStateBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IEditStateBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IErrorMessageHelpersBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IErrorMessageHelpersBridgeStatics = typeof(global::gemini_uwp_bridge.__IErrorMessageHelpersBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IEventArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IEventArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IExportMotionAsyncProgressBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IExportMotionAsyncProgressBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IExportTimelapseAsyncProgressBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IEyedropperMediatorBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IEyedropperMediatorBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IFeatureAvailabilityBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IFeatureAvailabilityBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IFeatureSetBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IFeatureSetBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IFeatureSetCommandsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IFeatureSetCommandsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IFillCommandsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IFillCommandsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IFillCommandsBridgeStatics = typeof(global::gemini_uwp_bridge.__IFillCommandsBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IFlowChangedArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IFlowChangedArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IFontBrowserBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IFontBrowserBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IGeometricConstructionBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IGeometricConstructionBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IGridCommandsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IGridCommandsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IGridCommandsBridgeStatics = typeof(global::gemini_uwp_bridge.__IGridCommandsBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IGridViewBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IGridViewBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IImageLibrariesBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IImageLibrariesBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IImportAssetAsyncProgressBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IImportAssetAsyncProgressBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IImportAssetAsyncProgressBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IImportAssetAsyncProgressBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IKeyboardShortcutBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IKeyboardShortcutBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ILassoCommandsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ILassoCommandsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ILassoCommandsBridgeStatics = typeof(global::gemini_uwp_bridge.__ILassoCommandsBridgeStatics).GUID;
+        internal static readonly global::System.Guid __ILayerBoundingBoxOverlayBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ILayerBoundingBoxOverlayBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ILayerSelectionPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ILayerSelectionPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ILayersBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__ILayersBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ILearnEventsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ILearnEventsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IOrganizerViewBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IOrganizerViewBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IOrganizerViewBridgeProtectedVirtuals = typeof(global::gemini_uwp_bridge.__IOrganizerViewBridgeProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __IOrganizerViewBridgeStatics = typeof(global::gemini_uwp_bridge.__IOrganizerViewBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IProjectiveTransformStatics = typeof(global::gemini_uwp_bridge.__IProjectiveTransformStatics).GUID;
+        internal static readonly global::System.Guid __IPropertyChangedArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IPropertyChangedArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IReportAbuseBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IReportAbuseBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ISelectedBrushChangedArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ISelectedBrushChangedArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ISelectionChangeArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ISelectionChangeArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ISelectionOptionChangeArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ISelectionOptionChangeArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IShapeBoundingBoxOverlayBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IShapeBoundingBoxOverlayBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ISharedViewBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__ISharedViewBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ISharedViewBridgeProtectedVirtuals = typeof(global::gemini_uwp_bridge.__ISharedViewBridgeProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __ISizeChangedArgsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ISizeChangedArgsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ISpaceBridgeProtectedVirtuals = typeof(global::gemini_uwp_bridge.__ISpaceBridgeProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __ISpaceBridgeStatics = typeof(global::gemini_uwp_bridge.__ISpaceBridgeStatics).GUID;
+        internal static readonly global::System.Guid __ISpacesAssetCommandsPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ISpacesAssetCommandsPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ISpacesAssetCommandsStatics = typeof(global::gemini_uwp_bridge.__ISpacesAssetCommandsStatics).GUID;
+        internal static readonly global::System.Guid __IStencilBoundingBoxOverlayBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IStencilBoundingBoxOverlayBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IStencilCommandsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IStencilCommandsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IStencilCommandsBridgeStatics = typeof(global::gemini_uwp_bridge.__IStencilCommandsBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IStrokeCommandsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IStrokeCommandsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IStrokeCommandsBridgeStatics = typeof(global::gemini_uwp_bridge.__IStrokeCommandsBridgeStatics).GUID;
+        internal static readonly global::System.Guid __ISymmetryCommandsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ISymmetryCommandsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ITeamBridgeProtectedVirtuals = typeof(global::gemini_uwp_bridge.__ITeamBridgeProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __ITeamListBridgeProtectedVirtuals = typeof(global::gemini_uwp_bridge.__ITeamListBridgeProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __ITeamListBridgeStatics = typeof(global::gemini_uwp_bridge.__ITeamListBridgeStatics).GUID;
+        internal static readonly global::System.Guid __ITextBoundingBoxOverlayBridgeProtectedVirtuals = typeof(global::gemini_uwp_bridge.__ITextBoundingBoxOverlayBridgeProtectedVirtuals).GUID;
+        internal static readonly global::System.Guid __ITextBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__ITextBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IToolsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IToolsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ITouchModifierEventsBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ITouchModifierEventsBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ITouchModifierEventsBridgeStatics = typeof(global::gemini_uwp_bridge.__ITouchModifierEventsBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IUWPFileUtilitiesBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IUWPFileUtilitiesBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IUWPFileUtilitiesBridgeStatics = typeof(global::gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IUWPJumpTokenURLBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IUWPJumpTokenURLBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IUWPStorageUtilitiesBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IUWPStorageUtilitiesBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IUWPStorageUtilitiesBridgeStatics = typeof(global::gemini_uwp_bridge.__IUWPStorageUtilitiesBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IUserAvatarBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IUserAvatarBridgeProtectedNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IUserAvatarBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IUserAvatarBridgePublicNonVirtuals).GUID;
     }
 }
