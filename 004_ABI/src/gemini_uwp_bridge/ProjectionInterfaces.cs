@@ -1062,4 +1062,22 @@ namespace gemini_uwp_bridge
     internal interface __IUserAvatarBridgeProtectedNonVirtuals
     {
     }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IKeyboardShortcutBridgeProtectedNonVirtuals))]
+    internal interface __IKeyboardShortcutBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ILayersBridgeProtectedNonVirtuals))]
+    internal interface __ILayersBridgeProtectedNonVirtuals
+    {
+    }
+
+    [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__ITeamBridgeProtectedVirtuals))]
+    internal interface __ITeamBridgeProtectedVirtuals
+    {
+    }
 }
