@@ -16,7 +16,7 @@ namespace ABI.gemini_uwp_bridge
         public static (global::System.Action<global::gemini_uwp_bridge.ImportAssetFinishedEventHandler>, global::System.Action<global::gemini_uwp_bridge.ImportAssetFinishedEventHandler>) Get_FinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The entry is weakly keyed, so it goes away together with the wrapper object.
-            return _FinishedEvent.GetValue(_thisObj, (key) => CreateFinishedEventSource(_obj)).EventActions;
+            return _FinishedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ImportAssetFinishedEventHandler>(_obj, 6)).EventActions;
         }
     }
 }

@@ -27,8 +27,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // One event source per wrapper object, dropped once the wrapper is collected, so
             // repeated subscriptions reuse one native registration.
-            return _ActionEvent.GetValue(_thisObj, (key) =>
-            new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.EventArgs>(_obj, 8)).EventActions;
+            return _ActionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.EventArgs>(_obj, 8)).EventActions;
         }
         public static unsafe void Debounce(global::WinRT.IObjectReference _obj)
         {

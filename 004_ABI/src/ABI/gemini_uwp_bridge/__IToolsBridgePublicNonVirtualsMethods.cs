@@ -467,111 +467,133 @@ namespace ABI.gemini_uwp_bridge
             /// construction and read only by the factory during GetValue.
             /// </summary>
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::gemini_uwp_bridge.ColorPanelEyedropperEnabledHandler> CreateEventSource(object key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ColorPanelEyedropperEnabledHandler>(_obj, 195);
         }
 
         private sealed partial class EyedropperMultiColorSamplingChangedClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler> CreateEventSource(object key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.EyedropperMultiColorSamplingChangedHandler>(_obj, 197);
         }
 
         private sealed partial class EndCollectionImportEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.CollectionChangedArgs>(_obj, 199);
         }
 
         private sealed partial class BeginCollectionImportEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BeginCollectionImportArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.BeginCollectionImportArgs>(_obj, 201);
         }
 
         private sealed partial class ResetCollectioEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.CollectionChangedArgs>(_obj, 203);
         }
 
         private sealed partial class ChangedCollectionEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.CollectionChangedArgs>(_obj, 205);
         }
 
         private sealed partial class AddedCollectionEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.CollectionChangedArgs>(_obj, 207);
         }
 
         private sealed partial class DeletedCollectionEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.CollectionChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.CollectionChangedArgs>(_obj, 209);
         }
 
         private sealed partial class ChangedBrushEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BrushChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.BrushChangedArgs>(_obj, 211);
         }
 
         private sealed partial class AddedBrushEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BrushChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.BrushChangedArgs>(_obj, 213);
         }
 
         private sealed partial class DeletedBrushEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.BrushChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.BrushChangedArgs>(_obj, 215);
         }
 
         private sealed partial class BrushSettingResetEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<bool>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<bool>(_obj, 217);
         }
 
         private sealed partial class TouchModifierStateChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.TouchModifierStateType>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.TouchModifierStateType>(_obj, 219);
         }
 
         private sealed partial class PaintInsideEnabledChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.PaintInsideEnabledChangeArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.PaintInsideEnabledChangeArgs>(_obj, 221);
         }
 
         private sealed partial class ChangingSelectionContentsEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.SelectionChangeArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.SelectionChangeArgs>(_obj, 223);
         }
 
         private sealed partial class RecentBrushSizeChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.RecentBrushSizeChangedArgs>(_obj, 225);
         }
 
         private sealed partial class BrushSizeChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.SizeChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.SizeChangedArgs>(_obj, 227);
         }
 
         private sealed partial class SelectionOptionChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.SelectionOptionChangeArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.SelectionOptionChangeArgs>(_obj, 229);
         }
 
         private sealed partial class SelectedBrushChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.SelectedBrushChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.SelectedBrushChangedArgs>(_obj, 231);
         }
 
         private sealed partial class FlowChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.FlowChangedArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.FlowChangedArgs>(_obj, 233);
         }
 
         private sealed partial class ColorChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ColorChangeArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ColorChangeArgs>(_obj, 235);
         }
 
         private sealed partial class ToolChangedEventClosure
         {
             public global::WinRT.IObjectReference _obj;
+            public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ToolArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ToolArgs>(_obj, 237);
         }
     }
 }

@@ -33,12 +33,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // GetValue keys the entry weakly on the wrapper, so each wrapper gets one event source
             // that goes away with the wrapper. Repeated calls return the same add and remove pair.
-            return _jumptokenResponseHandler.GetValue(_thisObj, (key) => 
-            {
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>(key,
-                    _obj, (target) => ABI.gemini_uwp_bridge.JumptokenResponseHandler.CreateMarshaler2(target));
-                return eventSource;
-            }).EventActions;
+            return _jumptokenResponseHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.JumptokenResponseHandler>(_obj, 7)).EventActions;
         }
     }
 }

@@ -33,12 +33,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // One event source per wrapper object, held weakly. A second call for the same wrapper
             // reuses it instead of registering a new one.
-            return _userAvatarResponseEvent.GetValue(_thisObj, (key) => 
-            {
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>(key,
-                    _obj, (target) => ABI.gemini_uwp_bridge.UserAvatarResponseHandler.CreateMarshaler2(target));
-                return eventSource;
-            }).EventActions;
+            return _userAvatarResponseEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>(_obj, 7)).EventActions;
         }
     }
 }
