@@ -111,14 +111,7 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FinishedEventHandler>, global::System.Action<global::gemini_uwp_bridge.FinishedEventHandler>> Get_FinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
 
-            return _FinishedEvent.GetValue(_thisObj, (key) => {
-                var vftbl = *(void***)_obj.ThisPtr;
-                // Slots 12 and 13 are the last add and remove pair used in this file.
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.FinishedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[12],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[13], 12);
-                return eventSource;
-            }).EventActions;
+            return _FinishedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FinishedEventHandler>(_obj, 23)).EventActions;
         }
     }
 }

@@ -67,15 +67,7 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler>, global::System.Action<global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler>> Get_ItemFinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
 
-            return _ItemFinishedEvent.GetValue(_thisObj, (key) => {
-                var vftbl = *(void***)_obj.ThisPtr;
-                // Slots 8 and 9 follow the cancel pair. Each event takes two consecutive slots,
-                // add first and then remove.
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9], 8);
-                return eventSource;
-            }).EventActions;
+            return _ItemFinishedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemFinishedEventHandler>(_obj, 11)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>> MakeItemStartedEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _ItemStartedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>>(), null) ?? _ItemStartedEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>> _ItemStartedEvent => _ItemStartedEvent_ ?? MakeItemStartedEventTable();
@@ -83,15 +75,7 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>, global::System.Action<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>> Get_ItemStartedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
 
-            return _ItemStartedEvent.GetValue(_thisObj, (key) => {
-                var vftbl = *(void***)_obj.ThisPtr;
-                // Slots 10 and 11 belong to this event. Moving an event here without moving its
-                // slots would register the handler on a different native event.
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[10],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[11], 10);
-                return eventSource;
-            }).EventActions;
+            return _ItemStartedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentItemStartedEventHandler>(_obj, 13)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler>> MakeCommandProgressedEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _CommandProgressedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler>>(), null) ?? _CommandProgressedEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler>> _CommandProgressedEvent => _CommandProgressedEvent_ ?? MakeCommandProgressedEventTable();
@@ -101,14 +85,7 @@ namespace ABI.gemini_uwp_bridge
 
             // As with the other events, the source is built only on the first lookup for this
             // wrapper.
-            return _CommandProgressedEvent.GetValue(_thisObj, (key) => {
-                var vftbl = *(void***)_obj.ThisPtr;
-                // Slots 12 and 13 hold this event's add and remove methods.
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[12],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[13], 12);
-                return eventSource;
-            }).EventActions;
+            return _CommandProgressedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandProgressedEventHandler>(_obj, 15)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>> MakeCommandFinishedEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _CommandFinishedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>>(), null) ?? _CommandFinishedEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>> _CommandFinishedEvent => _CommandFinishedEvent_ ?? MakeCommandFinishedEventTable();
@@ -116,14 +93,7 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>, global::System.Action<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>> Get_CommandFinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
 
-            return _CommandFinishedEvent.GetValue(_thisObj, (key) => {
-                var vftbl = *(void***)_obj.ThisPtr;
-                // Slots 14 and 15 hold this event's add and remove methods.
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[14],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[15], 14);
-                return eventSource;
-            }).EventActions;
+            return _CommandFinishedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandFinishedEventHandler>(_obj, 17)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>> MakeCommandStartedEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _CommandStartedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>>(), null) ?? _CommandStartedEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>> _CommandStartedEvent => _CommandStartedEvent_ ?? MakeCommandStartedEventTable();
@@ -131,15 +101,7 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>, global::System.Action<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>> Get_CommandStartedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
 
-            return _CommandStartedEvent.GetValue(_thisObj, (key) => {
-                var vftbl = *(void***)_obj.ThisPtr;
-                // Slots 16 and 17 are the last pair used in this file. The six events here take
-                // slots 6 through 17 in the order shown.
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[16],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[17], 16);
-                return eventSource;
-            }).EventActions;
+            return _CommandStartedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.BatchDocumentCommandStartedEventHandler>(_obj, 19)).EventActions;
         }
     }
 }

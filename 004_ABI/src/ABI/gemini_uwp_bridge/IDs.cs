@@ -218,11 +218,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 // The number is the vtable slot of this event's add method on the native
                 // interface. The matching remove method sits in the next slot, which is why the
-                // five events step by two: 6, 8, 10, 12 and 14. Slot 6 is the first one after the
-                // six IUnknown and IInspectable methods. If an event is inserted or reordered in
+                // five events step by two: 15, 17, 19, 21 and 23, after the six IUnknown and
+                // IInspectable methods and the nine members declared before the events. If an
+                // event is inserted or reordered in
                 // the interface definition, every later index must shift with it. Otherwise
                 // handlers are registered through the wrong native method.
-                return new global::ABI.System.EventHandlerEventSource<global::Windows.Foundation.Point>(_obj, 6);
+                return new global::ABI.System.EventHandlerEventSource<global::Windows.Foundation.Point>(_obj, 15);
             }).EventActions;
         }
 
@@ -236,10 +237,10 @@ namespace ABI.gemini_uwp_bridge
         public static (global::System.Action<global::System.EventHandler<global::Windows.Foundation.Point>>, global::System.Action<global::System.EventHandler<global::Windows.Foundation.Point>>) Get_CenterChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // This takes the same once-per-object path as HandleChanged. It uses the add method in
-            // slot 8.
+            // slot 17.
             return _CenterChanged.GetValue(_thisObj, (key) =>
             {
-                return new global::ABI.System.EventHandlerEventSource<global::Windows.Foundation.Point>(_obj, 8);
+                return new global::ABI.System.EventHandlerEventSource<global::Windows.Foundation.Point>(_obj, 17);
             }).EventActions;
         }
 
@@ -252,11 +253,11 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<int>>> _CountChanged => _CountChanged_ ?? MakeCountChangedTable();
         public static (global::System.Action<global::System.EventHandler<int>>, global::System.Action<global::System.EventHandler<int>>) Get_CountChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // This takes the same once-per-object path, using slot 10. Handlers receive the new
+            // This takes the same once-per-object path, using slot 19. Handlers receive the new
             // count as an int.
             return _CountChanged.GetValue(_thisObj, (key) =>
             {
-                return new global::ABI.System.EventHandlerEventSource<int>(_obj, 10);
+                return new global::ABI.System.EventHandlerEventSource<int>(_obj, 19);
             }).EventActions;
         }
 
@@ -269,11 +270,11 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.DocumentSymmetryType>>> _TypeChanged => _TypeChanged_ ?? MakeTypeChangedTable();
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.DocumentSymmetryType>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.DocumentSymmetryType>>) Get_TypeChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // This takes the same once-per-object path, using slot 12. Handlers receive a
+            // This takes the same once-per-object path, using slot 21. Handlers receive a
             // DocumentSymmetryType value.
             return _TypeChanged.GetValue(_thisObj, (key) =>
             {
-                return new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.DocumentSymmetryType>(_obj, 12);
+                return new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.DocumentSymmetryType>(_obj, 21);
             }).EventActions;
         }
 
@@ -286,11 +287,11 @@ namespace ABI.gemini_uwp_bridge
         private static ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<bool>>> _EnabledChanged => _EnabledChanged_ ?? MakeEnabledChangedTable();
         public static (global::System.Action<global::System.EventHandler<bool>>, global::System.Action<global::System.EventHandler<bool>>) Get_EnabledChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // This takes the same once-per-object path, using slot 14. Handlers receive the new
+            // This takes the same once-per-object path, using slot 23. Handlers receive the new
             // on/off state as a bool.
             return _EnabledChanged.GetValue(_thisObj, (key) =>
             {
-                return new global::ABI.System.EventHandlerEventSource<bool>(_obj, 14);
+                return new global::ABI.System.EventHandlerEventSource<bool>(_obj, 23);
             }).EventActions;
         }
     }

@@ -62,6 +62,10 @@ namespace ABI.gemini_uwp_bridge
             (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::WinRT.EventRegistrationToken*, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[14],
             (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::WinRT.EventRegistrationToken, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[15],
             14)).EventActions;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecoveryFailedHandler>> _RecoveryFailedEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecoveryFailedHandler>> MakeRecoveryFailedEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _RecoveryFailedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecoveryFailedHandler>>(), null) ?? _RecoveryFailedEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecoveryFailedHandler>> _RecoveryFailedEvent => _RecoveryFailedEvent_ ?? MakeRecoveryFailedEventTable();
+        public static (global::System.Action<global::gemini_uwp_bridge.RecoveryFailedHandler>, global::System.Action<global::gemini_uwp_bridge.RecoveryFailedHandler>) Get_RecoveryFailedEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _RecoveryFailedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RecoveryFailedHandler>(_obj, 30)).EventActions;
         public static unsafe global::gemini_uwp_bridge.AppInitializationState InitializationState(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;

@@ -190,15 +190,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>, global::System.Action<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>> Get_CanvasDrawerEncounteredError(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CanvasDrawerEncounteredError.GetValue(_thisObj, (key) => {
-                var __CanvasDrawerEncounteredError = global::ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.CreateMarshaler2((global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CanvasDrawerEncounteredError).Invoke, __CanvasDrawerEncounteredError.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CanvasDrawerEncounteredError.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>(_obj, 172)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>> MakeDismissOpenPopupsHandlerTable()
@@ -565,15 +557,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawingChangeHandler>, global::System.Action<global::gemini_uwp_bridge.DrawingChangeHandler>> Get_DrawingChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DrawingChangeEvent.GetValue(_thisObj, (key) => {
-                var __DrawingChangeEvent = global::ABI.gemini_uwp_bridge.DrawingChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.DrawingChangeHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawingChangeEvent).Invoke, __DrawingChangeEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DrawingChangeHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DrawingChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DrawingChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>(_obj, 174)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>> MakeUndoRedoStateChangeEventTable()
@@ -588,15 +572,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>, global::System.Action<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>> Get_UndoRedoStateChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _UndoRedoStateChangeEvent.GetValue(_thisObj, (key) => {
-                var __UndoRedoStateChangeEvent = global::ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.UndoRedoStateChangeHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_UndoRedoStateChangeEvent).Invoke, __UndoRedoStateChangeEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _UndoRedoStateChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>(_obj, 176)).EventActions;
         }
         public static unsafe void CreateCanvasGestureManager(global::WinRT.IObjectReference _obj)
         {

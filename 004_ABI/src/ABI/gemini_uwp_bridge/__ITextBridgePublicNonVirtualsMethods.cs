@@ -68,9 +68,7 @@ namespace ABI.gemini_uwp_bridge
             // object reference passed on the first call for a given _thisObj, and later calls with
             // another _obj reuse that first source. GetValue stores at most one value per key even
             // if the factory runs on more than one thread.
-            return _TextCreationHandlerEndPanEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextCreationHandlerEndPanEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler>(_obj, 61)).EventActions;
         }
         /// <summary>
         /// Same lazy, race-tolerant setup as the end-pan table, here for begin-pan. Only the first
@@ -95,9 +93,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The native add and remove delegates are created from the _obj given on the first
             // call for this key. Later calls return the cached actions.
-            return _TextCreationHandlerBeginPanEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextCreationHandlerBeginPanEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextCreationHandlerBeginPanEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextCreationHandlerBeginPanEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextCreationHandlerBeginPanEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextCreationHandlerBeginPanEventHandler>(_obj, 63)).EventActions;
         }
         /// <summary>
         /// Lazily creates the shared table for the layer-creation-failed event. Concurrent first
@@ -123,9 +119,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The event source is tied to the first _obj seen for this key. The factory never runs
             // again for a live key.
-            return _LayerCreationFailedErrorToastEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _LayerCreationFailedErrorToastEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler>(_obj, 65)).EventActions;
         }
         /// <summary>
         /// Lazily creates the table backing the volatile field above. Only the instance that wins
@@ -174,9 +168,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>, global::System.Action<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>> Get_TextLayerCreationCompletedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The add and remove delegates are built once per key from the first _obj supplied.
-            return _TextLayerCreationCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextLayerCreationCompletedEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextLayerCreationCompletedEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextLayerCreationCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>(_obj, 67)).EventActions;
         }
         /// <summary>
         /// Lazy, single-instance table for the transform-limit event.
@@ -200,9 +192,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The captured _obj decides which native object the source subscribes to. Later calls
             // with the same key keep it.
-            return _ReachedTextTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedTextTransformLimitEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.ReachedTextTransformLimitEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.ReachedTextTransformLimitEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _ReachedTextTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedTextTransformLimitEventHandler>(_obj, 69)).EventActions;
         }
         /// <summary>
         /// Lazy, shared table for the text-is-transforming event. A race yields one stored table.
@@ -224,9 +214,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TextIsTransformingEventHandler>, global::System.Action<global::gemini_uwp_bridge.TextIsTransformingEventHandler>> Get_TextIsTransformingEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The source is constructed once per _thisObj from the first _obj passed in.
-            return _TextIsTransformingEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextIsTransformingEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextIsTransformingEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextIsTransformingEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextIsTransformingEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextIsTransformingEventHandler>(_obj, 71)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for the bounds-change event.
@@ -248,9 +236,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TextBoundsChangeEventHandler>, global::System.Action<global::gemini_uwp_bridge.TextBoundsChangeEventHandler>> Get_TextBoundsChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The native add and remove delegates come from the first _obj given for this key.
-            return _TextBoundsChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextBoundsChangeEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextBoundsChangeEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextBoundsChangeEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextBoundsChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextBoundsChangeEventHandler>(_obj, 73)).EventActions;
         }
         /// <summary>
         /// Lazy, shared table for the font-list refresh event.
@@ -272,9 +258,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.RefreshFontListHandler>, global::System.Action<global::gemini_uwp_bridge.RefreshFontListHandler>> Get_RefreshFontListEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The first _obj for a key is the one the source stays bound to.
-            return _RefreshFontListEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RefreshFontListHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.RefreshFontListHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.RefreshFontListHandler.RemoveEventHandler(_obj))).EventActions;
+            return _RefreshFontListEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RefreshFontListHandler>(_obj, 75)).EventActions;
         }
         /// <summary>
         /// Same race-tolerant lazy creation, for text-mode changes.
@@ -293,9 +277,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TextModeChangedHandler>, global::System.Action<global::gemini_uwp_bridge.TextModeChangedHandler>> Get_TextModeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Built once from the _obj of the first call for this key.
-            return _TextModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextModeChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextModeChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextModeChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextModeChangedHandler>(_obj, 77)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for font-style changes.
@@ -314,9 +296,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FontStylesChangedHandler>, global::System.Action<global::gemini_uwp_bridge.FontStylesChangedHandler>> Get_FontStylesChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Later calls reuse the source made from the first _obj.
-            return _FontStylesChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontStylesChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.FontStylesChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.FontStylesChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _FontStylesChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontStylesChangedHandler>(_obj, 79)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for tracking changes.
@@ -335,9 +315,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TrackingChangedHandler>, global::System.Action<global::gemini_uwp_bridge.TrackingChangedHandler>> Get_TrackingChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Bound to the first _obj supplied for this key.
-            return _TrackingChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TrackingChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TrackingChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TrackingChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TrackingChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TrackingChangedHandler>(_obj, 81)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for line-height changes.
@@ -356,9 +334,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.LineHeightChangedHandler>, global::System.Action<global::gemini_uwp_bridge.LineHeightChangedHandler>> Get_LineHeightChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The source is made once per key from the first _obj.
-            return _LineHeightChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LineHeightChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.LineHeightChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.LineHeightChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _LineHeightChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LineHeightChangedHandler>(_obj, 83)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for auto line-height changes.
@@ -377,9 +353,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.AutoLineHeightChangedHandler>, global::System.Action<global::gemini_uwp_bridge.AutoLineHeightChangedHandler>> Get_AutoLineHeightChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Bound to the _obj of the first call for this key.
-            return _AutoLineHeightChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AutoLineHeightChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.AutoLineHeightChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.AutoLineHeightChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _AutoLineHeightChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AutoLineHeightChangedHandler>(_obj, 85)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for font-name changes.
@@ -398,9 +372,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FontNameChangedHandler>, global::System.Action<global::gemini_uwp_bridge.FontNameChangedHandler>> Get_FontNameChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Created once from the first _obj and reused afterwards.
-            return _FontNameChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontNameChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.FontNameChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.FontNameChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _FontNameChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontNameChangedHandler>(_obj, 87)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for font-size changes.
@@ -419,9 +391,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FontSizeChangedHandler>, global::System.Action<global::gemini_uwp_bridge.FontSizeChangedHandler>> Get_FontSizeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Later calls for the same key ignore their _obj and reuse this source.
-            return _FontSizeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontSizeChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.FontSizeChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.FontSizeChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _FontSizeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontSizeChangedHandler>(_obj, 89)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for paragraph-alignment changes.
@@ -440,9 +410,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ParagraphAlignmentChangedHandler>, global::System.Action<global::gemini_uwp_bridge.ParagraphAlignmentChangedHandler>> Get_ParagraphAlignmentChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Built once per key from the first _obj passed.
-            return _ParagraphAlignmentChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ParagraphAlignmentChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.ParagraphAlignmentChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.ParagraphAlignmentChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _ParagraphAlignmentChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ParagraphAlignmentChangedHandler>(_obj, 91)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for caps-variant changes.
@@ -461,9 +429,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CapsVariantChangedHandler>, global::System.Action<global::gemini_uwp_bridge.CapsVariantChangedHandler>> Get_CapsVariantChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Bound to the first _obj given for this _thisObj.
-            return _CapsVariantChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CapsVariantChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.CapsVariantChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.CapsVariantChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _CapsVariantChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CapsVariantChangedHandler>(_obj, 93)).EventActions;
         }
         public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
         {

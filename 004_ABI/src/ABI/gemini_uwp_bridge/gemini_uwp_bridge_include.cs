@@ -18,23 +18,7 @@ namespace ABI.gemini_uwp_bridge
             // holds an object open just because it once had a handler. Under a race the factory
             // lambda may run more than once, but GetValue stores only one result and every caller
             // gets that stored result.
-            return _checkInstalledDesktopApplicationResponseHandler.GetValue(_thisObj, (key) =>
-            {
-                // Slots 6 and 7 are the add and remove methods of the first event on this
-                // interface. Slots 0 to 5 belong to IUnknown and IInspectable, so interface
-                // methods start at 6. The numbers must match the native interface layout exactly.
-                // If an event or method is inserted or reordered on the native side, these indices
-                // point at the wrong functions, and the native call has no type check to stop
-                // that.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[6],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[7]);
-                // Both actions are bound to the same __eventSource instance. Removing a handler
-                // only works against the source that added it, so they must never come from
-                // separate constructions.
-                return (new global::System.Action<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _checkInstalledDesktopApplicationResponseHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>(_obj, 8)).EventActions;
         }
 
         /// <summary>
@@ -58,21 +42,12 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CheckInstalledDesktopApplicationResponseHandlerAsync>> _checkInstalledDesktopApplicationResponseHandler => _checkInstalledDesktopApplicationResponseHandler_ ?? MakecheckInstalledDesktopApplicationResponseHandlerTable();
         /// <summary>
         /// This follows the same pattern as the check handler. The launch reply event uses the next
-        /// add/remove pair on the same interface, slots 8 and 9, right after the check event's 6
-        /// and 7.
+        /// add/remove pair on the same interface, slots 10 and 11, right after the check event's 8
+        /// and 9.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>, global::System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>> Get_launchDesktopApplicationResponseHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _launchDesktopApplicationResponseHandler.GetValue(_thisObj, (key) =>
-            {
-                // Slots 8 and 9 depend on this event coming second in the native interface
-                // declaration.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[9]);
-                return (new global::System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _launchDesktopApplicationResponseHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>(_obj, 10)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LaunchDesktopApplicationResponseHandlerAsync>> MakelaunchDesktopApplicationResponseHandlerTable()
@@ -103,23 +78,14 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>> _ReloadViewEvent_;
         /// <summary>
         /// The shared view interface has its own vtable, so its numbering starts again at 6. The
-        /// slots do not continue from the desktop application interface.
+        /// slots do not continue from the desktop application interface; its events follow its
+        /// methods and properties (6 to 25), from 26.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>> Get_ReloadViewEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The entry is kept per projected object. Two wrappers around different native objects
             // get separate EventSources and separate registrations.
-            return _ReloadViewEvent.GetValue(_thisObj, (key) =>
-            {
-                // Slots 6 and 7 are the add and remove of the first event on the shared view
-                // interface. Each later event here steps up by two: 8/9, 10/11, through 24/25 for
-                // the tenth event.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[6],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[7]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _ReloadViewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>(_obj, 26)).EventActions;
         }
 
         /// <summary>
@@ -133,20 +99,11 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadViewEventHandler>> _ReloadViewEvent => _ReloadViewEvent_ ?? MakeReloadViewEventTable();
         /// <summary>
-        /// InitialLoad is the second event on the shared view interface, so it uses slots 8 and 9.
+        /// InitialLoad is the second event on the shared view interface, so it uses slots 28 and 29.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>> Get_InitialLoadEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _InitialLoadEvent.GetValue(_thisObj, (key) =>
-            {
-                // Add is at 8 and remove at 9. Swapping them would send a delegate pointer where a
-                // token is expected.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[9]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _InitialLoadEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>(_obj, 28)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>> MakeInitialLoadEventTable()
@@ -157,19 +114,11 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInitialLoadEventHandler>> _InitialLoadEvent => _InitialLoadEvent_ ?? MakeInitialLoadEventTable();
         /// <summary>
-        /// PageUpdated is the third event, using slots 10 and 11.
+        /// PageUpdated is the third event, using slots 30 and 31.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>> Get_PageUpdatedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _PageUpdatedEvent.GetValue(_thisObj, (key) =>
-            {
-                // The third event pair on this interface. 6 + 2 × 2 gives add at 10.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[10],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[11]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _PageUpdatedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>(_obj, 30)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>> MakePageUpdatedEventTable()
@@ -180,19 +129,11 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewPageUpdatedEventHandler>> _PageUpdatedEvent => _PageUpdatedEvent_ ?? MakePageUpdatedEventTable();
         /// <summary>
-        /// SortOrderChanged is the fourth event. 6 + 2 × 3 gives slots 12 and 13.
+        /// SortOrderChanged is the fourth event. 26 + 2 × 3 gives slots 32 and 33.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>> Get_SortOrderChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _SortOrderChangedEvent.GetValue(_thisObj, (key) =>
-            {
-                // Add at 12 and remove at 13. The order must match the native declaration.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[12],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[13]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _SortOrderChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>(_obj, 32)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>> MakeSortOrderChangedEventTable()
@@ -203,19 +144,11 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewSortOrderChangedEventHandler>> _SortOrderChangedEvent => _SortOrderChangedEvent_ ?? MakeSortOrderChangedEventTable();
         /// <summary>
-        /// MovedAsset is the fifth event, at slots 14 and 15.
+        /// MovedAsset is the fifth event, at slots 34 and 35.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>> Get_MovedAssetEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MovedAssetEvent.GetValue(_thisObj, (key) =>
-            {
-                // 6 + 2 × 4 = 14 for add and 15 for remove.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[14],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[15]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _MovedAssetEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>(_obj, 34)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>> MakeMovedAssetEventTable()
@@ -226,19 +159,11 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewMovedAssetEventHandler>> _MovedAssetEvent => _MovedAssetEvent_ ?? MakeMovedAssetEventTable();
         /// <summary>
-        /// ReloadAssetAtIndex is the sixth event, at slots 16 and 17.
+        /// ReloadAssetAtIndex is the sixth event, at slots 36 and 37.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>> Get_ReloadAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ReloadAssetAtIndexEvent.GetValue(_thisObj, (key) =>
-            {
-                // 6 + 2 × 5 = 16 for add and 17 for remove.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[16],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[17]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _ReloadAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>(_obj, 36)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>> MakeReloadAssetAtIndexEventTable()
@@ -249,19 +174,11 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewReloadAssetAtIndexEventHandler>> _ReloadAssetAtIndexEvent => _ReloadAssetAtIndexEvent_ ?? MakeReloadAssetAtIndexEventTable();
         /// <summary>
-        /// DeleteAssetAtIndex is the seventh event, at slots 18 and 19.
+        /// DeleteAssetAtIndex is the seventh event, at slots 38 and 39.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>> Get_DeleteAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DeleteAssetAtIndexEvent.GetValue(_thisObj, (key) =>
-            {
-                // 6 + 2 × 6 = 18 for add and 19 for remove.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[18],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[19]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _DeleteAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>(_obj, 38)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>> MakeDeleteAssetAtIndexEventTable()
@@ -272,19 +189,11 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewDeleteAssetAtIndexEventHandler>> _DeleteAssetAtIndexEvent => _DeleteAssetAtIndexEvent_ ?? MakeDeleteAssetAtIndexEventTable();
         /// <summary>
-        /// InsertAssetAtIndex is the eighth event, at slots 20 and 21.
+        /// InsertAssetAtIndex is the eighth event, at slots 40 and 41.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>> Get_InsertAssetAtIndexEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _InsertAssetAtIndexEvent.GetValue(_thisObj, (key) =>
-            {
-                // 6 + 2 × 7 = 20 for add and 21 for remove.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[20],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[21]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _InsertAssetAtIndexEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>(_obj, 40)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>> MakeInsertAssetAtIndexEventTable()
@@ -295,19 +204,11 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewInsertAssetAtIndexEventHandler>> _InsertAssetAtIndexEvent => _InsertAssetAtIndexEvent_ ?? MakeInsertAssetAtIndexEventTable();
         /// <summary>
-        /// AttachAssetFolder is the ninth event, at slots 22 and 23.
+        /// AttachAssetFolder is the ninth event, at slots 42 and 43.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>> Get_AttachAssetFolderEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AttachAssetFolderEvent.GetValue(_thisObj, (key) =>
-            {
-                // 6 + 2 × 8 = 22 for add and 23 for remove.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[22],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[23]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _AttachAssetFolderEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>(_obj, 42)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>> MakeAttachAssetFolderEventTable()
@@ -318,20 +219,12 @@ namespace ABI.gemini_uwp_bridge
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAttachAssetFolderEventHandler>> _AttachAssetFolderEvent => _AttachAssetFolderEvent_ ?? MakeAttachAssetFolderEventTable();
         /// <summary>
-        /// AssetContextChange is the tenth and last event shown, at slots 24 and 25. A new event
-        /// appended on the native side would take 26 and 27.
+        /// AssetContextChange is the tenth and last event shown, at slots 44 and 45. A new event
+        /// appended on the native side would take 46 and 47.
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>, global::System.Action<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>> Get_AssetContextChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AssetContextChangeEvent.GetValue(_thisObj, (key) =>
-            {
-                // 6 + 2 × 9 = 24 for add and 25 for remove.
-                var __eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)(*(void***)((IntPtr)_obj.ThisPtr))[24],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)(*(void***)(IntPtr)_obj.ThisPtr)[25]);
-                return (new global::System.Action<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(__eventSource.Subscribe),
-                    new global::System.Action<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(__eventSource.Unsubscribe));
-            }).EventActions;
+            return _AssetContextChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>(_obj, 44)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SharedViewAssetContextChangeHandler>> MakeAssetContextChangeEventTable()

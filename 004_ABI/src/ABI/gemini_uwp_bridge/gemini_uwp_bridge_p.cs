@@ -63,10 +63,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerSelectionChangeHandler>> _LayerSelectionChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerSelectionChangeHandler>, global::System.Action<global::gemini_uwp_bridge.LayerSelectionChangeHandler>) Get_LayerSelectionChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerSelectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerSelectionChangeHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerSelectionChangeHandler>.NativeDelegateWrapper((abi_invoke) => LayerSelectionChangeHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 11
-            )).EventActions;
+            return _LayerSelectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerSelectionChangeHandler>(_obj, 217)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>> _LayerDeletedEvent => _LayerDeletedEvent_ ?? MakeLayerDeletedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>> MakeLayerDeletedEventTable()
@@ -124,10 +121,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>> _GroupFocussedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.GroupFocussedHandler>, global::System.Action<global::gemini_uwp_bridge.GroupFocussedHandler>) Get_GroupFocussedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _GroupFocussedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>.NativeDelegateWrapper((abi_invoke) => GroupFocussedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 16
-            )).EventActions;
+            return _GroupFocussedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>(_obj, 215)).EventActions;
         }
     }
 }
