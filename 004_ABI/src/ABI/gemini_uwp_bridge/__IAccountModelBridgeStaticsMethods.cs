@@ -4,7 +4,7 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class __IAccountModelBridgeStaticsMethods
     {
-        public static unsafe string getUserEmail(global::WinRT.IObjectReference _obj)
+        public static unsafe global::gemini_uwp_bridge.AccountModelBridge Instance(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -12,14 +12,14 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[6](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
+                return global::ABI.gemini_uwp_bridge.AccountModelBridge.FromAbi(__retval);
             }
             finally
             {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
             }
         }
-        public static unsafe string getUserAdobeId(global::WinRT.IObjectReference _obj)
+        public static unsafe string getUserEmail(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -34,21 +34,13 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe bool getUserIsPaid(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[8](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe string getUserToken(global::WinRT.IObjectReference _obj)
+        public static unsafe string getUserAdobeId(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[9](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[8](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -57,7 +49,15 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string getUsernme(global::WinRT.IObjectReference _obj)
+        public static unsafe bool getUserIsPaid(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[9](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe string getUserToken(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -72,7 +72,7 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string getApiKey(global::WinRT.IObjectReference _obj)
+        public static unsafe string getUsernme(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -87,7 +87,7 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string getAppId(global::WinRT.IObjectReference _obj)
+        public static unsafe string getApiKey(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -102,7 +102,7 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string getClientId(global::WinRT.IObjectReference _obj)
+        public static unsafe string getAppId(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -117,7 +117,7 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string getEnvironment(global::WinRT.IObjectReference _obj)
+        public static unsafe string getClientId(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -132,19 +132,13 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe void BeginPurchaseWorkflow(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[15](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe string GetUsersFirstName(global::WinRT.IObjectReference _obj)
+        public static unsafe string getEnvironment(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[16](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[15](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -153,7 +147,13 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string GetUsersLastName(global::WinRT.IObjectReference _obj)
+        public static unsafe void BeginPurchaseWorkflow(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe string GetUsersFirstName(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -168,7 +168,7 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string GetUsersCountryCode(global::WinRT.IObjectReference _obj)
+        public static unsafe string GetUsersLastName(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -183,11 +183,26 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
+        public static unsafe string GetUsersCountryCode(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
         public static unsafe bool IsUserBasedInUnitedStates(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[20](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -197,7 +212,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[20](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[21](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -210,14 +225,14 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[21](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[22](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void InitializeAccountModel(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
     }

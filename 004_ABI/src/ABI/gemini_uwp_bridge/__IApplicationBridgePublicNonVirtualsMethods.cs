@@ -82,50 +82,58 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void AddWatchers(global::WinRT.IObjectReference _obj)
+        public static unsafe void SetSelectionAppearance(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.SelectionAppearanceType selectionAppearanceType, global::gemini_uwp_bridge.DocumentBridge docBridge, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
+            global::WinRT.ObjectReferenceValue __docBridge = default;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __docBridge = global::ABI.gemini_uwp_bridge.DocumentBridge.CreateMarshaler2(docBridge);
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.SelectionAppearanceType, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr, selectionAppearanceType, global::WinRT.MarshalInspectable<object>.GetAbi(__docBridge), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__docBridge);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
-        public static unsafe void RemoveWatchers(global::WinRT.IObjectReference _obj)
+        public static unsafe void AddWatchers(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe void RemoveWatchers(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe void RiseAppProgressStateChangedEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AppProgressState progressState)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.AppProgressState, int>**)ThisPtr)[21](ThisPtr, progressState));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.AppProgressState, int>**)ThisPtr)[22](ThisPtr, progressState));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe string GetGpuDriverVersion(global::WinRT.IObjectReference _obj)
+        public static unsafe void RaiseRecoveryfailedEvent(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.RecoveryFailedStatus recoveryFailedStatus)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
+            global::WinRT.ObjectReferenceValue __recoveryFailedStatus = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[22](ThisPtr, &__retval));
+                __recoveryFailedStatus = global::ABI.gemini_uwp_bridge.RecoveryFailedStatus.CreateMarshaler2(recoveryFailedStatus);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__recoveryFailedStatus)));
                 global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
             }
             finally
             {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__recoveryFailedStatus);
             }
         }
-        public static unsafe void SetGpuDriverVersion(global::WinRT.IObjectReference _obj, string value)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __value = new(value);
-            fixed (void* ___value = __value)
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __value)));
-                global::System.GC.KeepAlive(_obj);
-            }
-        }
-        public static unsafe string GetGpuName(global::WinRT.IObjectReference _obj)
+        public static unsafe string GetGpuDriverVersion(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -140,7 +148,7 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe void SetGpuName(global::WinRT.IObjectReference _obj, string value)
+        public static unsafe void SetGpuDriverVersion(global::WinRT.IObjectReference _obj, string value)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.MarshalString.Pinnable __value = new(value);
@@ -150,16 +158,41 @@ namespace ABI.gemini_uwp_bridge
                 global::System.GC.KeepAlive(_obj);
             }
         }
+        public static unsafe string GetGpuName(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void SetGpuName(global::WinRT.IObjectReference _obj, string value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __value = new(value);
+            fixed (void* ___value = __value)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[27](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __value)));
+                global::System.GC.KeepAlive(_obj);
+            }
+        }
         public static unsafe void ShowCrashReporterErrorDialog(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[26](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[28](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void InvokeOrientationChangedEvent(global::WinRT.IObjectReference _obj, global::Windows.Graphics.Display.DisplayOrientations new_orientation)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Graphics.Display.DisplayOrientations, int>**)ThisPtr)[27](ThisPtr, new_orientation));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Graphics.Display.DisplayOrientations, int>**)ThisPtr)[29](ThisPtr, new_orientation));
             global::System.GC.KeepAlive(_obj);
         }
     }

@@ -74,19 +74,22 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
-        public static unsafe int IndexOfSwatch(global::WinRT.IObjectReference _obj, string guid)
+        public static unsafe global::gemini_uwp_bridge.ColorSwatch SwatchAtIndex(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.MarshalString.Pinnable __guid = new(guid);
-            int __retval = default;
-            fixed (void* ___guid = __guid)
+            global::System.IntPtr __retval = default;
+            try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[13](ThisPtr, index, &__retval));
                 global::System.GC.KeepAlive(_obj);
-                return __retval;
+                return global::ABI.gemini_uwp_bridge.ColorSwatch.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
             }
         }
-        public static unsafe int IndexOfMultiColorSwatch(global::WinRT.IObjectReference _obj, string guid)
+        public static unsafe int IndexOfSwatch(global::WinRT.IObjectReference _obj, string guid)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.MarshalString.Pinnable __guid = new(guid);
@@ -98,6 +101,48 @@ namespace ABI.gemini_uwp_bridge
                 return __retval;
             }
         }
+        public static unsafe global::gemini_uwp_bridge.ColorSwatch MultiColorSwatchAtIndex(global::WinRT.IObjectReference _obj, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[15](ThisPtr, index, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ColorSwatch.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int IndexOfMultiColorSwatch(global::WinRT.IObjectReference _obj, string guid)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __guid = new(guid);
+            int __retval = default;
+            fixed (void* ___guid = __guid)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[16](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ColorTheme ThemeAtIndex(global::WinRT.IObjectReference _obj, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[17](ThisPtr, index, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ColorTheme.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
         public static unsafe int IndexOfTheme(global::WinRT.IObjectReference _obj, string guid)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -105,7 +150,7 @@ namespace ABI.gemini_uwp_bridge
             int __retval = default;
             fixed (void* ___guid = __guid)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[15](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[18](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }

@@ -36,5 +36,22 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
+        public static unsafe bool IsEqual(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorCoords other)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __other = default;
+            byte __retval = default;
+            try
+            {
+                __other = global::ABI.gemini_uwp_bridge.ColorCoords.CreateMarshaler2(other);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[10](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__other), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__other);
+            }
+        }
     }
 }

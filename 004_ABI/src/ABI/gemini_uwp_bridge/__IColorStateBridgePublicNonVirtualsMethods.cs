@@ -124,7 +124,7 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.DisposeAbi(__retval);
             }
         }
-        public static unsafe global::gemini_uwp_bridge.IColorData CurrentBackgroundColor(global::WinRT.IObjectReference _obj)
+        public static unsafe global::gemini_uwp_bridge.ColorCoords CurrentSolidColor(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -132,11 +132,71 @@ namespace ABI.gemini_uwp_bridge
             {
                 global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[14](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ColorCoords.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.IColorData CurrentBackgroundColor(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[15](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.FromAbi(__retval);
             }
             finally
             {
                 global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ColorCoords CurrentBackgroundColorCoords(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[16](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ColorCoords.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ColorCoords CurrentSliderCoords(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ColorCoords.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ColorCoords CurrentBackgroundColorSliderCoords(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[18](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ColorCoords.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
             }
         }
         public static unsafe void SetCurrentColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
@@ -146,7 +206,7 @@ namespace ABI.gemini_uwp_bridge
             try
             {
                 __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[15](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
                 global::System.GC.KeepAlive(_obj);
             }
             finally
@@ -161,7 +221,7 @@ namespace ABI.gemini_uwp_bridge
             try
             {
                 __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
                 global::System.GC.KeepAlive(_obj);
             }
             finally
@@ -172,31 +232,61 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe void SetCurrentColorOpacity(global::WinRT.IObjectReference _obj, double opacity)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[17](ThisPtr, opacity));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[21](ThisPtr, opacity));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SetCurrentBackgroundColorOpacity(global::WinRT.IObjectReference _obj, double opacity)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[18](ThisPtr, opacity));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[22](ThisPtr, opacity));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SetColorAdjustmentMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType mode, bool saveToViewState)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSpaceType, byte, int>**)ThisPtr)[19](ThisPtr, mode, (byte)(saveToViewState ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSpaceType, byte, int>**)ThisPtr)[23](ThisPtr, mode, (byte)(saveToViewState ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void AdjustCurrentColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorCoords coords)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __coords = default;
+            try
+            {
+                __coords = global::ABI.gemini_uwp_bridge.ColorCoords.CreateMarshaler2(coords);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__coords)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__coords);
+            }
         }
         public static unsafe void SetBackgroundColorAdjustmentMode(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSpaceType mode, bool saveToViewState)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSpaceType, byte, int>**)ThisPtr)[20](ThisPtr, mode, (byte)(saveToViewState ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSpaceType, byte, int>**)ThisPtr)[25](ThisPtr, mode, (byte)(saveToViewState ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void AdjustCurrentBackgroundColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorCoords coords)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __coords = default;
+            try
+            {
+                __coords = global::ABI.gemini_uwp_bridge.ColorCoords.CreateMarshaler2(coords);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[26](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__coords)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__coords);
+            }
         }
         public static unsafe void SelectHistoryColorAtIndex(global::WinRT.IObjectReference _obj, int index, bool isBackgroundColor)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[21](ThisPtr, index, (byte)(isBackgroundColor ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[27](ThisPtr, index, (byte)(isBackgroundColor ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SelectHistoryColor(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.IColorData colorData)
@@ -206,7 +296,7 @@ namespace ABI.gemini_uwp_bridge
             try
             {
                 __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[28](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData)));
                 global::System.GC.KeepAlive(_obj);
             }
             finally
@@ -217,20 +307,20 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe void AddCurrentColorToHistory(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[23](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[29](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void AddCurrentBackgroundColorToHistory(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[30](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe int GetColorHistorySize(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[31](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -240,7 +330,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[26](ThisPtr, index, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[32](ThisPtr, index, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.FromAbi(__retval);
             }
@@ -257,7 +347,7 @@ namespace ABI.gemini_uwp_bridge
             try
             {
                 __colorData = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(colorData, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[27](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[33](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__colorData), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -270,40 +360,59 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[28](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[34](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void SetColorPanelEyedropperEnabled(global::WinRT.IObjectReference _obj, bool isEnabled)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[29](ThisPtr, (byte)(isEnabled ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[35](ThisPtr, (byte)(isEnabled ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void GenerateColorPaletteFromImage(global::WinRT.IObjectReference _obj, string path, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __path = new(path);
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                fixed (void* ___path = __path)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[36](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __path), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
         }
         public static unsafe bool GetColorPanelEyedropperEnabled(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[37](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void SwapColors(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[38](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SetColorSelected(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSource colorSelected)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSource, int>**)ThisPtr)[32](ThisPtr, colorSelected));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSource, int>**)ThisPtr)[39](ThisPtr, colorSelected));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SetEyedropperSource(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ColorSource eyedropperSource)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSource, int>**)ThisPtr)[33](ThisPtr, eyedropperSource));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ColorSource, int>**)ThisPtr)[40](ThisPtr, eyedropperSource));
             global::System.GC.KeepAlive(_obj);
         }
     }

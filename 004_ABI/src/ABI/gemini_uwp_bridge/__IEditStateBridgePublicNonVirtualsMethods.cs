@@ -257,23 +257,37 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
+        public static unsafe global::gemini_uwp_bridge.ProjectiveTransform InProgressTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ProjectiveTransform.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ProjectiveTransform TransformBeforeReachingLimit(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ProjectiveTransform.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
         public static unsafe bool LayersRasterized(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[25](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool SomeLayersNotTransformed(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[26](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
-        }
-        public static unsafe bool IsDocumentTransform(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
@@ -281,7 +295,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool HasAdditionalEdit(global::WinRT.IObjectReference _obj)
+        public static unsafe bool SomeLayersNotTransformed(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
@@ -289,7 +303,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool FinalizeOpenEdit(global::WinRT.IObjectReference _obj)
+        public static unsafe bool IsDocumentTransform(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
@@ -297,11 +311,27 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool IsMotionPathTransform(global::WinRT.IObjectReference _obj)
+        public static unsafe bool HasAdditionalEdit(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool FinalizeOpenEdit(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[31](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsMotionPathTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[32](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }

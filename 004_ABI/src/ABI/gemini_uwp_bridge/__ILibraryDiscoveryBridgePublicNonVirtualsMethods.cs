@@ -38,6 +38,21 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe global::gemini_uwp_bridge.LibraryDiscoveryItem LibraryDiscoveryItemAtIndex(global::WinRT.IObjectReference _obj, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[11](ThisPtr, index, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.LibraryDiscoveryItem.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
         public static unsafe void FollowRequested(global::WinRT.IObjectReference _obj, string guid, string url)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -47,7 +62,7 @@ namespace ABI.gemini_uwp_bridge
             {
                 fixed (void* ___url = __url)
                 {
-                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[11](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), global::WinRT.MarshalString.GetAbi(ref __url)));
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), global::WinRT.MarshalString.GetAbi(ref __url)));
                     global::System.GC.KeepAlive(_obj);
                 }
             }
@@ -58,7 +73,7 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.MarshalString.Pinnable __guid = new(guid);
             fixed (void* ___guid = __guid)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid)));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid)));
                 global::System.GC.KeepAlive(_obj);
             }
         }
@@ -69,7 +84,7 @@ namespace ABI.gemini_uwp_bridge
             global::gemini_uwp_bridge.State __retval = default;
             fixed (void* ___guid = __guid)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::gemini_uwp_bridge.State*, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::gemini_uwp_bridge.State*, int>**)ThisPtr)[14](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __guid), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }

@@ -331,15 +331,22 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool MotionUINeedsShowing(global::WinRT.IObjectReference _obj)
+        public static unsafe void SetAnimationEnabled(global::WinRT.IObjectReference _obj, bool animationEnabled, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
         {
             var ThisPtr = _obj.ThisPtr;
-            byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[10](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval != 0;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr, (byte)(animationEnabled ? 1 : 0), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
-        public static unsafe bool IsMotionPlayingAll(global::WinRT.IObjectReference _obj)
+        public static unsafe bool MotionUINeedsShowing(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
@@ -347,7 +354,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool IsMotionPlayingSelection(global::WinRT.IObjectReference _obj)
+        public static unsafe bool IsMotionPlayingAll(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
@@ -355,7 +362,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
-        public static unsafe bool IsAnyMotionPlaying(global::WinRT.IObjectReference _obj)
+        public static unsafe bool IsMotionPlayingSelection(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
@@ -363,71 +370,124 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
+        public static unsafe bool IsAnyMotionPlaying(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[14](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
         public static unsafe void GoToFrame(global::WinRT.IObjectReference _obj, int frameIndex, bool asMotionFrame)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[14](ThisPtr, frameIndex, (byte)(asMotionFrame ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[15](ThisPtr, frameIndex, (byte)(asMotionFrame ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void Pause(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe void PauseSubAnimation(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[15](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[17](ThisPtr));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void Play(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe void PlaySubAnimation(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void RenderCurrentFrame(global::WinRT.IObjectReference _obj, bool asMotionFrame)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[17](ThisPtr, (byte)(asMotionFrame ? 1 : 0)));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void RestartCurrentAnimation(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr));
-            global::System.GC.KeepAlive(_obj);
-        }
-        public static unsafe void SetOnionSkinTimelines(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void ClearTimelines(global::WinRT.IObjectReference _obj, bool resetDocumentMotionTimelineList)
+        public static unsafe void RenderCurrentFrame(global::WinRT.IObjectReference _obj, bool asMotionFrame)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[20](ThisPtr, (byte)(resetDocumentMotionTimelineList ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[20](ThisPtr, (byte)(asMotionFrame ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void RefreshChildTimelines(global::WinRT.IObjectReference _obj)
+        public static unsafe void RestartCurrentAnimation(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
-        public static unsafe void RefreshTimelinesWithoutChildren(global::WinRT.IObjectReference _obj)
+        public static unsafe void SetOnionSkinTimelines(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[22](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe void ClearTimelines(global::WinRT.IObjectReference _obj, bool resetDocumentMotionTimelineList)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[23](ThisPtr, (byte)(resetDocumentMotionTimelineList ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RebuildAnimationFromLayers(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
+        }
+        public static unsafe void RefreshChildTimelines(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[25](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RefreshTimelinesWithoutChildren(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[26](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
         public static unsafe void SetCurrentFrame(global::WinRT.IObjectReference _obj, int frameIndex)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[23](ThisPtr, frameIndex));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[27](ThisPtr, frameIndex));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool UpdateSelectedTimelines(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[24](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[28](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -435,47 +495,66 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[29](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void UpdateVisibilityOfAllLayers(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[26](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[30](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool ValidateAndUpdateTimeline(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[31](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void InvalidateThumbnailCache(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[28](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[32](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void InvalidateThumbnailCacheForFrame(global::WinRT.IObjectReference _obj, int frameIndex)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[29](ThisPtr, frameIndex));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[33](ThisPtr, frameIndex));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void InvalidateFramesStartingAtIndex(global::WinRT.IObjectReference _obj, int startIndex)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[30](ThisPtr, startIndex));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[34](ThisPtr, startIndex));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void UpdateTimelineMapForThumbnails(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[35](ThisPtr));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge> GoToFrameForRendition(global::WinRT.IObjectReference _obj, string frameIdentifier, int frameIndex, global::Windows.Foundation.Size renditionSize, bool allowMotionBrush)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __frameIdentifier = new(frameIdentifier);
+            global::System.IntPtr __retval = default;
+            try
+            {
+                fixed (void* ___frameIdentifier = __frameIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, global::Windows.Foundation.Size, byte, global::System.IntPtr*, int>**)ThisPtr)[36](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __frameIdentifier), frameIndex, renditionSize, (byte)(allowMotionBrush ? 1 : 0), &__retval));
+                    global::System.GC.KeepAlive(_obj);
+                    return global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>>.FromAbi(__retval);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<global::gemini_uwp_bridge.PlatformImageBridge>>.DisposeAbi(__retval);
+            }
         }
         public static unsafe bool IsMotionGroup(global::WinRT.IObjectReference _obj, string groupIdentifier)
         {
@@ -484,7 +563,7 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___groupIdentifier = __groupIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[32](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __groupIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[37](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __groupIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
@@ -496,7 +575,7 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___groupIdentifier = __groupIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[33](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __groupIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[38](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __groupIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
@@ -505,7 +584,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[34](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[39](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -516,7 +595,7 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[35](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[40](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
@@ -528,7 +607,7 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[36](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[41](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
@@ -539,7 +618,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[37](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[42](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -552,7 +631,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[38](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[43](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -562,7 +641,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[39](ThisPtr, index, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[44](ThisPtr, index, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -578,7 +657,7 @@ namespace ABI.gemini_uwp_bridge
             int __retval = default;
             fixed (void* ___frameId = __frameId)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[40](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __frameId), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[45](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __frameId), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -593,7 +672,7 @@ namespace ABI.gemini_uwp_bridge
             {
                 fixed (void* ___layerId = __layerId)
                 {
-                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, global::System.IntPtr**, int>**)ThisPtr)[41](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerId), &__retval_length, &__retval_data));
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, global::System.IntPtr**, int>**)ThisPtr)[46](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerId), &__retval_length, &__retval_data));
                     global::System.GC.KeepAlive(_obj);
                     return global::WinRT.MarshalString.FromAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
                 }
@@ -607,7 +686,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int*, int>**)ThisPtr)[42](ThisPtr, documentIndex, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int*, int>**)ThisPtr)[47](ThisPtr, documentIndex, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -615,7 +694,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[43](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[48](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -623,7 +702,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[44](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[49](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -634,7 +713,7 @@ namespace ABI.gemini_uwp_bridge
             int __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[45](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[50](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -648,7 +727,7 @@ namespace ABI.gemini_uwp_bridge
             {
                 fixed (void* ___layerId = __layerId)
                 {
-                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[46](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerId), &__retval));
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[51](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerId), &__retval));
                     global::System.GC.KeepAlive(_obj);
                     return global::WinRT.MarshalString.FromAbi(__retval);
                 }
@@ -662,7 +741,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int, int*, int>**)ThisPtr)[47](ThisPtr, scrolledIndex, prevIndex, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int, int*, int>**)ThisPtr)[52](ThisPtr, scrolledIndex, prevIndex, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -672,7 +751,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[48](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[53](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -685,7 +764,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[49](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[54](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -693,7 +772,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[50](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[55](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -701,7 +780,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[51](ThisPtr, frameIndex, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[56](ThisPtr, frameIndex, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -709,7 +788,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[52](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[57](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -717,7 +796,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[53](ThisPtr, frameIndex, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[58](ThisPtr, frameIndex, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -725,7 +804,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[54](ThisPtr, frameIndex, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[59](ThisPtr, frameIndex, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -733,7 +812,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[55](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[60](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -741,22 +820,37 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[56](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[61](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
+        }
+        public static unsafe global::gemini_uwp_bridge.ErrorBridge CanSelectMotionFrame(global::WinRT.IObjectReference _obj, int frameIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[62](ThisPtr, frameIndex, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ErrorBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
         }
         public static unsafe bool CanTransformMotionBrushPath(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[57](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[63](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void ClearMotionPaths(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[58](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[64](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool ShouldAskToTransformAllMotionFrames(global::WinRT.IObjectReference _obj, bool layerChanged, string layerIdentifier)
@@ -766,7 +860,7 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, byte*, int>**)ThisPtr)[59](ThisPtr, (byte)(layerChanged ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, byte*, int>**)ThisPtr)[65](ThisPtr, (byte)(layerChanged ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
@@ -778,7 +872,7 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, byte*, int>**)ThisPtr)[60](ThisPtr, (byte)(layerChanged ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, byte*, int>**)ThisPtr)[66](ThisPtr, (byte)(layerChanged ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
@@ -790,7 +884,7 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, byte*, int>**)ThisPtr)[61](ThisPtr, (byte)(layerChanged ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, byte*, int>**)ThisPtr)[67](ThisPtr, (byte)(layerChanged ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
@@ -799,7 +893,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[62](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[68](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -807,20 +901,57 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[63](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[69](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
+        }
+        public static unsafe string AddMotionFrame(global::WinRT.IObjectReference _obj, int index, bool duplicate, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[70](ThisPtr, index, (byte)(duplicate ? 1 : 0), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void CopyFrame(global::WinRT.IObjectReference _obj, string frameIdentifier, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __frameIdentifier = new(frameIdentifier);
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                fixed (void* ___frameIdentifier = __frameIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[71](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __frameIdentifier), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
         }
         public static unsafe void DeleteMotionFrame(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[64](ThisPtr, index));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[72](ThisPtr, index));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ClearMotionFrame(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[65](ThisPtr, index));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[73](ThisPtr, index));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void MoveMotionFrame(global::WinRT.IObjectReference _obj, string droppedIdentifier, int dragIndex, int dropIndex)
@@ -829,15 +960,34 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.MarshalString.Pinnable __droppedIdentifier = new(droppedIdentifier);
             fixed (void* ___droppedIdentifier = __droppedIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int, int>**)ThisPtr)[66](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __droppedIdentifier), dragIndex, dropIndex));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int, int>**)ThisPtr)[74](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __droppedIdentifier), dragIndex, dropIndex));
                 global::System.GC.KeepAlive(_obj);
+            }
+        }
+        public static unsafe void PasteFrame(global::WinRT.IObjectReference _obj, string motionLayerIdentifier, int index, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __motionLayerIdentifier = new(motionLayerIdentifier);
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                fixed (void* ___motionLayerIdentifier = __motionLayerIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, global::System.IntPtr, int>**)ThisPtr)[75](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __motionLayerIdentifier), index, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
             }
         }
         public static unsafe bool MotionPathEnabled(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[67](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[76](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -845,41 +995,41 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[68](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[77](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void SetMotionPathEnabled(global::WinRT.IObjectReference _obj, bool motionPathEnabled)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[69](ThisPtr, (byte)(motionPathEnabled ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[78](ThisPtr, (byte)(motionPathEnabled ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void EndMotionPathMode(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[70](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[79](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool HasPaths(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[71](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[80](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void TransformMotionPaths(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[72](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[81](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool PathGestureInProgress(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[73](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[82](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -887,7 +1037,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[74](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[83](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -898,7 +1048,7 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[75](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[84](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
             }
@@ -906,26 +1056,26 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe void CopyPaths(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[76](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[85](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void DeletePaths(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[77](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[86](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void TransformPaths(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[78](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[87](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe global::Windows.Foundation.Size BoundingBoxPaddingForPaths(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::Windows.Foundation.Size __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[79](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[88](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -933,57 +1083,168 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[80](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[89](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.SetStatus SetFramesPerSecond(global::WinRT.IObjectReference _obj, double framesPerSecond, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            global::gemini_uwp_bridge.SetStatus __retval = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, global::System.IntPtr, global::gemini_uwp_bridge.SetStatus*, int>**)ThisPtr)[90](ThisPtr, framesPerSecond, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe global::gemini_uwp_bridge.MotionPlaybackType PlaybackType(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::gemini_uwp_bridge.MotionPlaybackType __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionPlaybackType*, int>**)ThisPtr)[81](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionPlaybackType*, int>**)ThisPtr)[91](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe void SetPlaybackType(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionPlaybackType playbackType, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionPlaybackType, global::System.IntPtr, int>**)ThisPtr)[92](ThisPtr, playbackType, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe bool OnionSkinEnabled(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[82](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[93](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
+        }
+        public static unsafe void SetOnionSkinEnabled(global::WinRT.IObjectReference _obj, bool onionSkinEnabled, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, int>**)ThisPtr)[94](ThisPtr, (byte)(onionSkinEnabled ? 1 : 0), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe uint OnionSkinFrames(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             uint __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint*, int>**)ThisPtr)[83](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint*, int>**)ThisPtr)[95](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.SetStatus SetOnionSkinFrames(global::WinRT.IObjectReference _obj, uint onionSkinFrames, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            global::gemini_uwp_bridge.SetStatus __retval = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint, global::System.IntPtr, global::gemini_uwp_bridge.SetStatus*, int>**)ThisPtr)[96](ThisPtr, onionSkinFrames, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe double OnionSkinAlpha(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[84](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[97](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.SetStatus SetOnionSkinAlpha(global::WinRT.IObjectReference _obj, double onionSkinAlpha, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            global::gemini_uwp_bridge.SetStatus __retval = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, global::System.IntPtr, global::gemini_uwp_bridge.SetStatus*, int>**)ThisPtr)[98](ThisPtr, onionSkinAlpha, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval;
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe bool DocumentTimelineEnabled(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[85](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[99](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
+        }
+        public static unsafe void SetDocumentTimelineEnabled(global::WinRT.IObjectReference _obj, bool documentTimelineEnabled, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, int>**)ThisPtr)[100](ThisPtr, (byte)(documentTimelineEnabled ? 1 : 0), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe bool ShowPathFrames(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[86](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[101](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
+        }
+        public static unsafe void SetShowPathFrames(global::WinRT.IObjectReference _obj, bool showPathFrames, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, int>**)ThisPtr)[102](ThisPtr, (byte)(showPathFrames ? 1 : 0), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe double Velocity(global::WinRT.IObjectReference _obj, string layerIdentifier)
         {
@@ -992,7 +1253,7 @@ namespace ABI.gemini_uwp_bridge
             double __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[87](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[103](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1004,9 +1265,28 @@ namespace ABI.gemini_uwp_bridge
             double __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[88](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[104](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
+            }
+        }
+        public static unsafe void SetAlignToPath(global::WinRT.IObjectReference _obj, double value, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                fixed (void* ___layerIdentifier = __layerIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[105](ThisPtr, value, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
             }
         }
         public static unsafe double PerlinNoise(global::WinRT.IObjectReference _obj, string layerIdentifier)
@@ -1016,7 +1296,7 @@ namespace ABI.gemini_uwp_bridge
             double __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[89](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[106](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1028,7 +1308,7 @@ namespace ABI.gemini_uwp_bridge
             double __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[90](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[107](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1040,9 +1320,28 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[91](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[108](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
+            }
+        }
+        public static unsafe void SetRippleEnabled(global::WinRT.IObjectReference _obj, bool rippleEnabled, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                fixed (void* ___layerIdentifier = __layerIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[109](ThisPtr, (byte)(rippleEnabled ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
             }
         }
         public static unsafe double Rippling(global::WinRT.IObjectReference _obj, string layerIdentifier)
@@ -1052,7 +1351,7 @@ namespace ABI.gemini_uwp_bridge
             double __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[92](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[110](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1064,7 +1363,7 @@ namespace ABI.gemini_uwp_bridge
             uint __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[93](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[111](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1076,7 +1375,7 @@ namespace ABI.gemini_uwp_bridge
             double __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[94](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double*, int>**)ThisPtr)[112](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1088,7 +1387,7 @@ namespace ABI.gemini_uwp_bridge
             uint __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[95](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[113](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1100,9 +1399,28 @@ namespace ABI.gemini_uwp_bridge
             int __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[96](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[114](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
+            }
+        }
+        public static unsafe void SetSpeedOption(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionSpeedOption speedOption, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                fixed (void* ___layerIdentifier = __layerIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionSpeedOption, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[115](ThisPtr, speedOption, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
             }
         }
         public static unsafe bool EaseInOutEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
@@ -1112,9 +1430,28 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[97](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[116](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
+            }
+        }
+        public static unsafe void SetEaseInOutEnabled(global::WinRT.IObjectReference _obj, bool easeInOut, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                fixed (void* ___layerIdentifier = __layerIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[117](ThisPtr, (byte)(easeInOut ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
             }
         }
         public static unsafe bool RotateEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
@@ -1124,9 +1461,28 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[98](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[118](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
+            }
+        }
+        public static unsafe void SetRotateEnabled(global::WinRT.IObjectReference _obj, bool rotateEnabled, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                fixed (void* ___layerIdentifier = __layerIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[119](ThisPtr, (byte)(rotateEnabled ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
             }
         }
         public static unsafe int RotateOption(global::WinRT.IObjectReference _obj, string layerIdentifier)
@@ -1136,9 +1492,28 @@ namespace ABI.gemini_uwp_bridge
             int __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[99](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int*, int>**)ThisPtr)[120](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
+            }
+        }
+        public static unsafe void SetRotateOption(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionRotateOption rotateOption, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                fixed (void* ___layerIdentifier = __layerIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionRotateOption, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[121](ThisPtr, rotateOption, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
             }
         }
         public static unsafe bool CounterclockwiseEnabled(global::WinRT.IObjectReference _obj, string layerIdentifier)
@@ -1148,9 +1523,28 @@ namespace ABI.gemini_uwp_bridge
             byte __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[100](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[122](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval != 0;
+            }
+        }
+        public static unsafe void SetCounterclockwiseEnabled(global::WinRT.IObjectReference _obj, bool counterclockwiseEnabled, string layerIdentifier, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                fixed (void* ___layerIdentifier = __layerIdentifier)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[123](ThisPtr, (byte)(counterclockwiseEnabled ? 1 : 0), global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
             }
         }
         public static unsafe uint OscillationCount(global::WinRT.IObjectReference _obj, string layerIdentifier)
@@ -1160,7 +1554,7 @@ namespace ABI.gemini_uwp_bridge
             uint __retval = default;
             fixed (void* ___layerIdentifier = __layerIdentifier)
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[101](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, uint*, int>**)ThisPtr)[124](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return __retval;
             }
@@ -1169,7 +1563,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[102](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[125](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -1177,29 +1571,46 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             global::gemini_uwp_bridge.SetStatus __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionBrushProperty, double, global::gemini_uwp_bridge.SetStatus*, int>**)ThisPtr)[103](ThisPtr, motionBrushProperty, value, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionBrushProperty, double, global::gemini_uwp_bridge.SetStatus*, int>**)ThisPtr)[126](ThisPtr, motionBrushProperty, value, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe bool EndMotionBrushPropertyChange(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.MotionBrushProperty motionBrushProperty, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            byte __retval = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.MotionBrushProperty, global::System.IntPtr, byte*, int>**)ThisPtr)[127](ThisPtr, motionBrushProperty, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
         }
         public static unsafe bool IsAnimationAvailable(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[104](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[128](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void DeleteExportFiles(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[105](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[129](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe global::Windows.Foundation.Size DocumentExportSize(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset)
         {
             var ThisPtr = _obj.ThisPtr;
             global::Windows.Foundation.Size __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, global::Windows.Foundation.Size*, int>**)ThisPtr)[106](ThisPtr, exportFormat, preset, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, global::Windows.Foundation.Size*, int>**)ThisPtr)[130](ThisPtr, exportFormat, preset, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -1207,7 +1618,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             global::Windows.Foundation.Size __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[107](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[131](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -1215,7 +1626,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[108](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[132](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -1225,7 +1636,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr*, int>**)ThisPtr)[109](ThisPtr, (byte)(withLoops ? 1 : 0), &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr*, int>**)ThisPtr)[133](ThisPtr, (byte)(withLoops ? 1 : 0), &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -1240,7 +1651,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[110](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[134](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -1255,7 +1666,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[111](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[135](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -1270,7 +1681,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[112](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[136](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -1283,49 +1694,83 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, double*, int>**)ThisPtr)[113](ThisPtr, numberOfLoops, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, double*, int>**)ThisPtr)[137](ThisPtr, numberOfLoops, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe void ExportMotion(global::WinRT.IObjectReference _obj, bool whiteTransparentGIFBackground, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, string exportFilename, uint numberOfLoops, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __exportFilename = new(exportFilename);
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                fixed (void* ___exportFilename = __exportFilename)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, global::System.IntPtr, uint, global::System.IntPtr, int>**)ThisPtr)[138](ThisPtr, (byte)(whiteTransparentGIFBackground ? 1 : 0), exportFormat, preset, global::WinRT.MarshalString.GetAbi(ref __exportFilename), numberOfLoops, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
         }
         public static unsafe void SetShouldAbortExport(global::WinRT.IObjectReference _obj, bool shouldAbort)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[114](ThisPtr, (byte)(shouldAbort ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[139](ThisPtr, (byte)(shouldAbort ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool HasCachedMotionFrames(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, bool whiteTransparentGIFBackground)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, byte, byte*, int>**)ThisPtr)[115](ThisPtr, exportFormat, preset, (byte)(whiteTransparentGIFBackground ? 1 : 0), &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, byte, byte*, int>**)ThisPtr)[140](ThisPtr, exportFormat, preset, (byte)(whiteTransparentGIFBackground ? 1 : 0), &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void PrepareExportFromCache(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportFormat exportFormat, global::gemini_uwp_bridge.Preset preset, bool whiteTransparentGIFBackground, uint numberOfLoops)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, byte, uint, int>**)ThisPtr)[116](ThisPtr, exportFormat, preset, (byte)(whiteTransparentGIFBackground ? 1 : 0), numberOfLoops));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ExportFormat, global::gemini_uwp_bridge.Preset, byte, uint, int>**)ThisPtr)[141](ThisPtr, exportFormat, preset, (byte)(whiteTransparentGIFBackground ? 1 : 0), numberOfLoops));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ClearExportedFramesCache(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[117](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[142](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe float ProgressBarRatio(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             float __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float*, int>**)ThisPtr)[118](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float*, int>**)ThisPtr)[143](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe void SetAsyncProgress(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[144](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
         }
         public static unsafe bool CanDisplayMotionPathProperties(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[119](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[145](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }

@@ -160,21 +160,6 @@ namespace ABI.gemini_uwp_bridge
             return _AddedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 6, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 6, token_))).EventActions;
         }
 
-        public static unsafe global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[6](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.DisposeAbi(__retval);
-            }
-        }
         public static unsafe void AttachShapeContextEventListeners(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
@@ -187,31 +172,198 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe void ShapeSelected(global::WinRT.IObjectReference _obj, string collectionGuid, string shapeGuid, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __collectionGuid = new(collectionGuid);
+            global::WinRT.MarshalString.Pinnable __shapeGuid = new(shapeGuid);
+            global::WinRT.ObjectReferenceValue __analyticsViewModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __analyticsViewModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewModel);
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                fixed (void* ___collectionGuid = __collectionGuid)
+                {
+                    fixed (void* ___shapeGuid = __shapeGuid)
+                    {
+                        global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __collectionGuid), global::WinRT.MarshalString.GetAbi(ref __shapeGuid), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                        global::System.GC.KeepAlive(_obj);
+                    }
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void SetSelectedBasicShape(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BasicShapePreset preset, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __analyticsViewModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewModel);
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.BasicShapePreset, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr, preset, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void SetSelectedRecentShape(global::WinRT.IObjectReference _obj, int index, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __analyticsViewModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewModel);
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[11](ThisPtr, index, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
         public static unsafe int IndexOfCurrentSelectedShapeInRecents(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[9](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[12](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.ShapePosition SelectedShapePosition(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[13](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ShapePosition.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void FillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, bool reportAnalytics)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte, int>**)ThisPtr)[14](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), (byte)(reportAnalytics ? 1 : 0)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void EraseShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, bool reportAnalytics)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte, int>**)ThisPtr)[15](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), (byte)(reportAnalytics ? 1 : 0)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void CreateSelectionFromShapeAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void ConvertToRasterAndFillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[17](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void ConvertToVectorAndFillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void CreateMaskFromShapeAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
         }
         public static unsafe void SaveRecentShapesToDisk(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void SetShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj, bool visibility)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[11](ThisPtr, (byte)(visibility ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[21](ThisPtr, (byte)(visibility ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool ShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[22](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -219,7 +371,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[13](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[23](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -227,23 +379,56 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[14](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[24](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
+        }
+        public static unsafe global::gemini_uwp_bridge.ShapeCollectionPosition GetDisplayedCollectionPosition(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ShapeCollectionPosition.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
         }
         public static unsafe int PolygonShapeVerticesCount(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[15](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[26](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe void SetPolygonShapeVerticesCountAsync(global::WinRT.IObjectReference _obj, int count, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __analyticsViewModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewModel);
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[27](ThisPtr, count, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
         }
         public static unsafe global::Windows.Foundation.Rect ShapeBounds(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::Windows.Foundation.Rect __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[16](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[28](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -251,76 +436,106 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.Numerics.Matrix3x2 __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[29](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
         public static unsafe void SetShapeOpacity(global::WinRT.IObjectReference _obj, double value)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[18](ThisPtr, value));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[30](ThisPtr, value));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe double ShapeOpacity(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             double __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[31](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.ErrorBridge CanPerformFill(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[32](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ErrorBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ErrorBridge CanPerformErase(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[33](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ErrorBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
         }
         public static unsafe void PerformShapeAction(global::WinRT.IObjectReference _obj, bool isErase)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[20](ThisPtr, (byte)(isErase ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[34](ThisPtr, (byte)(isErase ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportUntypedLayerDialogAnalytics(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[35](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportRasterizeLayerForMasking(global::WinRT.IObjectReference _obj, bool convertLayer)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[22](ThisPtr, (byte)(convertLayer ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[36](ThisPtr, (byte)(convertLayer ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportMaskDialogRenderEventForRasterization(global::WinRT.IObjectReference _obj, bool layerRasterizedIsVector)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[23](ThisPtr, (byte)(layerRasterizedIsVector ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[37](ThisPtr, (byte)(layerRasterizedIsVector ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportRasterizeImageLayerDialogAnalytics(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[38](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportConvertImageLayerToPixel(global::WinRT.IObjectReference _obj, bool confirmConvert)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[25](ThisPtr, (byte)(confirmConvert ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[39](ThisPtr, (byte)(confirmConvert ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportConvertUntypedLayerAndFillShapeActionAnalytics(global::WinRT.IObjectReference _obj, bool isPixel, bool convert)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, byte, int>**)ThisPtr)[26](ThisPtr, (byte)(isPixel ? 1 : 0), (byte)(convert ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, byte, int>**)ThisPtr)[40](ThisPtr, (byte)(isPixel ? 1 : 0), (byte)(convert ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportShapeActionTouchModifierAnalytics(global::WinRT.IObjectReference _obj, bool isErase)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[27](ThisPtr, (byte)(isErase ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[41](ThisPtr, (byte)(isErase ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ReportShapeActionCancelledAnalytics(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ShapeActionType type)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ShapeActionType, int>**)ThisPtr)[28](ThisPtr, type));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ShapeActionType, int>**)ThisPtr)[42](ThisPtr, type));
             global::System.GC.KeepAlive(_obj);
         }
     }

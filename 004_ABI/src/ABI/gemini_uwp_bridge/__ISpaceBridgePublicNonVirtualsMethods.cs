@@ -10,28 +10,93 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[6](ThisPtr, (byte)(isFavorite ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe bool EditSpaceAsync(global::WinRT.IObjectReference _obj, string name, string description, global::gemini_uwp_bridge.IColorData color, global::gemini_uwp_bridge.SpaceAccess access, global::gemini_uwp_bridge.AsyncProgressBridge progress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __name = new(name);
+            global::WinRT.MarshalString.Pinnable __description = new(description);
+            global::WinRT.ObjectReferenceValue __color = default;
+            global::WinRT.ObjectReferenceValue __progress = default;
+            byte __retval = default;
+            try
+            {
+                __color = global::WinRT.MarshalInterface<global::gemini_uwp_bridge.IColorData>.CreateMarshaler2(color, global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.IColorData)));
+                __progress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(progress);
+                fixed (void* ___name = __name)
+                {
+                    fixed (void* ___description = __description)
+                    {
+                        global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::gemini_uwp_bridge.SpaceAccess, global::System.IntPtr, byte*, int>**)ThisPtr)[7](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __name), global::WinRT.MarshalString.GetAbi(ref __description), global::WinRT.MarshalInspectable<object>.GetAbi(__color), access, global::WinRT.MarshalInspectable<object>.GetAbi(__progress), &__retval));
+                        global::System.GC.KeepAlive(_obj);
+                        return __retval != 0;
+                    }
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__color);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__progress);
+            }
+        }
+        public static unsafe bool DiscardSpaceAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge progress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __progress = default;
+            byte __retval = default;
+            try
+            {
+                __progress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(progress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[8](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__progress), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__progress);
+            }
+        }
+        public static unsafe bool LeaveSpaceAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge progress, global::gemini_uwp_bridge.AwaitConfirmation confirmation)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __progress = default;
+            global::WinRT.ObjectReferenceValue __confirmation = default;
+            byte __retval = default;
+            try
+            {
+                __progress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(progress);
+                __confirmation = global::ABI.gemini_uwp_bridge.AwaitConfirmation.CreateMarshaler2(confirmation);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[9](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__progress), global::WinRT.MarshalInspectable<object>.GetAbi(__confirmation), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__progress);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__confirmation);
+            }
+        }
         public static unsafe void LoadAvatarsAsync(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void LeaveSpace(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[11](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void ValidateSpace(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[12](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void RefreshSpace(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[13](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe string get_SpaceResourceID(global::WinRT.IObjectReference _obj)
@@ -40,7 +105,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[11](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[14](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -55,7 +120,7 @@ namespace ABI.gemini_uwp_bridge
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[15](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -68,7 +133,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[13](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[16](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -76,7 +141,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             global::gemini_uwp_bridge.SpaceRole __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.SpaceRole*, int>**)ThisPtr)[14](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.SpaceRole*, int>**)ThisPtr)[17](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -84,7 +149,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[15](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[18](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -92,7 +157,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             long __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[16](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[19](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -100,49 +165,11 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             long __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[20](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
         public static unsafe string get_PathName(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[18](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe string get_ParentTeamName(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[19](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
-        }
-        public static unsafe global::gemini_uwp_bridge.SpaceAccess get_Access(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.SpaceAccess __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.SpaceAccess*, int>**)ThisPtr)[20](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
-        public static unsafe string get_RepositoryName(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -157,7 +184,7 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string get_RepositoryID(global::WinRT.IObjectReference _obj)
+        public static unsafe string get_ParentTeamName(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -172,22 +199,15 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
-        public static unsafe string get_Name(global::WinRT.IObjectReference _obj)
+        public static unsafe global::gemini_uwp_bridge.SpaceAccess get_Access(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::System.IntPtr __retval = default;
-            try
-            {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[23](ThisPtr, &__retval));
-                global::System.GC.KeepAlive(_obj);
-                return global::WinRT.MarshalString.FromAbi(__retval);
-            }
-            finally
-            {
-                global::WinRT.MarshalString.DisposeAbi(__retval);
-            }
+            global::gemini_uwp_bridge.SpaceAccess __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.SpaceAccess*, int>**)ThisPtr)[23](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
-        public static unsafe string get_SpaceID(global::WinRT.IObjectReference _obj)
+        public static unsafe string get_RepositoryName(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
@@ -202,11 +222,56 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
+        public static unsafe string get_RepositoryID(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe string get_Name(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe string get_SpaceID(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
         public static unsafe bool get_CanLeave(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[28](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -214,7 +279,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[29](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -222,7 +287,7 @@ namespace ABI.gemini_uwp_bridge
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }

@@ -58,5 +58,20 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size, int>**)ThisPtr)[11](ThisPtr, drawingSize));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe void RedrawStamp(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentBridge toolsBridge, global::Windows.Foundation.Point position)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __toolsBridge = default;
+            try
+            {
+                __toolsBridge = global::ABI.gemini_uwp_bridge.DocumentBridge.CreateMarshaler2(toolsBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::Windows.Foundation.Point, int>**)ThisPtr)[12](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__toolsBridge), position));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__toolsBridge);
+            }
+        }
     }
 }
