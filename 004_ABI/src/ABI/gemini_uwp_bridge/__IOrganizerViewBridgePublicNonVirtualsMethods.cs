@@ -317,17 +317,62 @@ namespace ABI.gemini_uwp_bridge {
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset> GetAssetInfo(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AdobeAsset>>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.AdobeAsset GetAssetAtIndex(global::WinRT.IObjectReference _obj, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[18](ThisPtr, index, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.AdobeAsset.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void SetAssetFolderAsCurrentFolder(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AdobeAssetWrapper assetFolder)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __assetFolder = default;
+            try
+            {
+                __assetFolder = global::ABI.gemini_uwp_bridge.AdobeAssetWrapper.CreateMarshaler2(assetFolder);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__assetFolder)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__assetFolder);
+            }
+        }
         public static unsafe void SetCloudDocAsCurrentFolder(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[17](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool IsFolderForNewAssetsInHomeStorage(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[18](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[21](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -335,7 +380,7 @@ namespace ABI.gemini_uwp_bridge {
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[22](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -343,7 +388,7 @@ namespace ABI.gemini_uwp_bridge {
         {
             var ThisPtr = _obj.ThisPtr;
             int __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[20](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[23](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
@@ -353,7 +398,7 @@ namespace ABI.gemini_uwp_bridge {
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[21](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[24](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -368,7 +413,7 @@ namespace ABI.gemini_uwp_bridge {
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[22](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[25](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<string>>.FromAbi(__retval);
             }
@@ -383,7 +428,7 @@ namespace ABI.gemini_uwp_bridge {
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[23](ThisPtr, index, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[26](ThisPtr, index, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<global::Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap>>.FromAbi(__retval);
             }
@@ -395,40 +440,194 @@ namespace ABI.gemini_uwp_bridge {
         public static unsafe void AttachAssetFolderEventListeners(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[24](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[27](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe void DetachAssetFolderEventListeners(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[25](ThisPtr));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[28](ThisPtr));
             global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void DeleteAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int>**)ThisPtr)[29](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge), index));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void DeleteAssets(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge progressBridge, global::gemini_uwp_bridge.AssetSetPtrWrapper assetSetPtrWrapper)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __progressBridge = default;
+            global::WinRT.ObjectReferenceValue __assetSetPtrWrapper = default;
+            try
+            {
+                __progressBridge = global::ABI.gemini_uwp_bridge.BatchDocumentCommandProgressBridge.CreateMarshaler2(progressBridge);
+                __assetSetPtrWrapper = global::ABI.gemini_uwp_bridge.AssetSetPtrWrapper.CreateMarshaler2(assetSetPtrWrapper);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[30](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__progressBridge), global::WinRT.MarshalInspectable<object>.GetAbi(__assetSetPtrWrapper)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__progressBridge);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__assetSetPtrWrapper);
+            }
+        }
+        public static unsafe void CopyAssetsToTargetFolder(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge progressBridge, global::gemini_uwp_bridge.AssetSetPtrWrapper srcAssetSet, global::gemini_uwp_bridge.AdobeAssetWrapper targetFolder)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __progressBridge = default;
+            global::WinRT.ObjectReferenceValue __srcAssetSet = default;
+            global::WinRT.ObjectReferenceValue __targetFolder = default;
+            try
+            {
+                __progressBridge = global::ABI.gemini_uwp_bridge.BatchDocumentCommandProgressBridge.CreateMarshaler2(progressBridge);
+                __srcAssetSet = global::ABI.gemini_uwp_bridge.AssetSetPtrWrapper.CreateMarshaler2(srcAssetSet);
+                __targetFolder = global::ABI.gemini_uwp_bridge.AdobeAssetWrapper.CreateMarshaler2(targetFolder);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__progressBridge), global::WinRT.MarshalInspectable<object>.GetAbi(__srcAssetSet), global::WinRT.MarshalInspectable<object>.GetAbi(__targetFolder)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__progressBridge);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__srcAssetSet);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__targetFolder);
+            }
+        }
+        public static unsafe void MoveAssetsToTargetFolder(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BatchDocumentCommandProgressBridge progressBridge, global::gemini_uwp_bridge.AssetSetPtrWrapper srcAssetSet, global::gemini_uwp_bridge.AdobeAssetWrapper targetFolder)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __progressBridge = default;
+            global::WinRT.ObjectReferenceValue __srcAssetSet = default;
+            global::WinRT.ObjectReferenceValue __targetFolder = default;
+            try
+            {
+                __progressBridge = global::ABI.gemini_uwp_bridge.BatchDocumentCommandProgressBridge.CreateMarshaler2(progressBridge);
+                __srcAssetSet = global::ABI.gemini_uwp_bridge.AssetSetPtrWrapper.CreateMarshaler2(srcAssetSet);
+                __targetFolder = global::ABI.gemini_uwp_bridge.AdobeAssetWrapper.CreateMarshaler2(targetFolder);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[32](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__progressBridge), global::WinRT.MarshalInspectable<object>.GetAbi(__srcAssetSet), global::WinRT.MarshalInspectable<object>.GetAbi(__targetFolder)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__progressBridge);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__srcAssetSet);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__targetFolder);
+            }
+        }
+        public static unsafe void DuplicateAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int>**)ThisPtr)[33](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge), index));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void PinAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int>**)ThisPtr)[34](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge), index));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void UnpinAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int>**)ThisPtr)[35](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge), index));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void RenameAssetAtIndex(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, int index, string newName)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            global::WinRT.MarshalString.Pinnable __newName = new(newName);
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                fixed (void* ___newName = __newName)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, global::System.IntPtr, int>**)ThisPtr)[36](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge), index, global::WinRT.MarshalString.GetAbi(ref __newName)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void MoveAssetToDestinationFolder(global::WinRT.IObjectReference _obj, int toFolderAtIndex, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr, int>**)ThisPtr)[37](ThisPtr, toFolderAtIndex, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
         }
         public static unsafe void SetDraggedSourceAsset(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[26](ThisPtr, index));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[38](ThisPtr, index));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool IsFolderMoveOperation(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[39](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
         public static unsafe void BreadCrumbDirectorySelected(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[28](ThisPtr, index));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[40](ThisPtr, index));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe bool ShouldShowOfflineMenuPopup(global::WinRT.IObjectReference _obj, int index)
         {
             var ThisPtr = _obj.ThisPtr;
             byte __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[29](ThisPtr, index, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte*, int>**)ThisPtr)[41](ThisPtr, index, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
@@ -436,28 +635,28 @@ namespace ABI.gemini_uwp_bridge {
         {
             var ThisPtr = _obj.ThisPtr;
             global::gemini_uwp_bridge.DocumentSyncStatus __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::gemini_uwp_bridge.DocumentSyncStatus*, int>**)ThisPtr)[30](ThisPtr, index, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::gemini_uwp_bridge.DocumentSyncStatus*, int>**)ThisPtr)[42](ThisPtr, index, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
         public static unsafe void SetOrganizerViewLayout(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentViewPresenter layout)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.DocumentViewPresenter, int>**)ThisPtr)[31](ThisPtr, layout));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.DocumentViewPresenter, int>**)ThisPtr)[43](ThisPtr, layout));
             global::System.GC.KeepAlive(_obj);
         }
         public static unsafe global::gemini_uwp_bridge.DocumentViewPresenter OrganizerViewLayout(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::gemini_uwp_bridge.DocumentViewPresenter __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.DocumentViewPresenter*, int>**)ThisPtr)[32](ThisPtr, &__retval));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.DocumentViewPresenter*, int>**)ThisPtr)[44](ThisPtr, &__retval));
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
         public static unsafe void SetIsViewLoaded(global::WinRT.IObjectReference _obj, bool isViewLoaded)
         {
             var ThisPtr = _obj.ThisPtr;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[33](ThisPtr, (byte)(isViewLoaded ? 1 : 0)));
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[45](ThisPtr, (byte)(isViewLoaded ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
     }
