@@ -18,6 +18,50 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[7](ThisPtr, (byte)(value ? 1 : 0)));
             global::System.GC.KeepAlive(_obj);
         }
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ScreenOrientationChangedHandler>> _ScreenOrientationChangedEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ScreenOrientationChangedHandler>> MakeScreenOrientationChangedEventTable()
+        {
+            global::System.Threading.Interlocked.CompareExchange(ref _ScreenOrientationChangedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ScreenOrientationChangedHandler>>(), null);
+            return _ScreenOrientationChangedEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ScreenOrientationChangedHandler>> _ScreenOrientationChangedEvent => _ScreenOrientationChangedEvent_ ?? MakeScreenOrientationChangedEventTable();
+        public static unsafe (global::System.Action<global::gemini_uwp_bridge.ScreenOrientationChangedHandler>, global::System.Action<global::gemini_uwp_bridge.ScreenOrientationChangedHandler>) Get_ScreenOrientationChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _ScreenOrientationChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ScreenOrientationChangedHandler>(_obj,
+            (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::WinRT.EventRegistrationToken*, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[8],
+            (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::WinRT.EventRegistrationToken, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[9],
+            8)).EventActions;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CrashReporterErrorDialogHandler>> _CrashReporterErrorDialogEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CrashReporterErrorDialogHandler>> MakeCrashReporterErrorDialogEventTable()
+        {
+            global::System.Threading.Interlocked.CompareExchange(ref _CrashReporterErrorDialogEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CrashReporterErrorDialogHandler>>(), null);
+            return _CrashReporterErrorDialogEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CrashReporterErrorDialogHandler>> _CrashReporterErrorDialogEvent => _CrashReporterErrorDialogEvent_ ?? MakeCrashReporterErrorDialogEventTable();
+        public static unsafe (global::System.Action<global::gemini_uwp_bridge.CrashReporterErrorDialogHandler>, global::System.Action<global::gemini_uwp_bridge.CrashReporterErrorDialogHandler>) Get_CrashReporterErrorDialogEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _CrashReporterErrorDialogEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CrashReporterErrorDialogHandler>(_obj,
+            (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::WinRT.EventRegistrationToken*, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[10],
+            (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::WinRT.EventRegistrationToken, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[11],
+            10)).EventActions;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AppShutDownHandler>> _AppShutdownEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AppShutDownHandler>> MakeAppShutdownEventTable()
+        {
+            global::System.Threading.Interlocked.CompareExchange(ref _AppShutdownEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AppShutDownHandler>>(), null);
+            return _AppShutdownEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AppShutDownHandler>> _AppShutdownEvent => _AppShutdownEvent_ ?? MakeAppShutdownEventTable();
+        public static unsafe (global::System.Action<global::gemini_uwp_bridge.AppShutDownHandler>, global::System.Action<global::gemini_uwp_bridge.AppShutDownHandler>) Get_AppShutdownEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _AppShutdownEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AppShutDownHandler>(_obj,
+            (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::WinRT.EventRegistrationToken*, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[12],
+            (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::WinRT.EventRegistrationToken, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[13],
+            12)).EventActions;
+        private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AppProgressStateChangeHandler>> _AppProgressStateChangedEvent_;
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AppProgressStateChangeHandler>> MakeAppProgressStateChangedEventTable()
+        {
+            global::System.Threading.Interlocked.CompareExchange(ref _AppProgressStateChangedEvent_, new global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AppProgressStateChangeHandler>>(), null);
+            return _AppProgressStateChangedEvent_;
+        }
+        private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AppProgressStateChangeHandler>> _AppProgressStateChangedEvent => _AppProgressStateChangedEvent_ ?? MakeAppProgressStateChangedEventTable();
+        public static unsafe (global::System.Action<global::gemini_uwp_bridge.AppProgressStateChangeHandler>, global::System.Action<global::gemini_uwp_bridge.AppProgressStateChangeHandler>) Get_AppProgressStateChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj) => _AppProgressStateChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AppProgressStateChangeHandler>(_obj,
+            (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::WinRT.EventRegistrationToken*, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[14],
+            (delegate* unmanaged[Stdcall]<global::System.IntPtr, global::WinRT.EventRegistrationToken, int>)(*(global::System.IntPtr**)_obj.ThisPtr)[15],
+            14)).EventActions;
         public static unsafe global::gemini_uwp_bridge.AppInitializationState InitializationState(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
