@@ -55,5 +55,20 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
+        public static unsafe void SetAnnotationsData(global::WinRT.IObjectReference _obj, global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AnnotationPin> annotationsData)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __annotationsData = default;
+            try
+            {
+                __annotationsData = global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.AnnotationPin>>.CreateMarshaler2(annotationsData, global::ABI.System.Collections.Generic.IListMethods<global::gemini_uwp_bridge.AnnotationPin>.IID);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__annotationsData)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__annotationsData);
+            }
+        }
     }
 }

@@ -291,5 +291,95 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
+        public static unsafe global::gemini_uwp_bridge.AdobeAssetWrapper get_ArtifactsFolder(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[31](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.AdobeAssetWrapper.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::Windows.Foundation.Collections.IObservableVector<global::gemini_uwp_bridge.Avatar> get_AvatarFacePile(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[32](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::Windows.Foundation.Collections.IObservableVector<global::gemini_uwp_bridge.Avatar>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::Windows.Foundation.Collections.IObservableVector<global::gemini_uwp_bridge.Avatar>>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ColorValueBridge get_Color(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[33](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ColorValueBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.TeamBridge get_ParentTeam(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[34](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.TeamBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.SpaceBridge get_Self(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[35](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.SpaceBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.AdobeAssetWrapper get_WorkingFilesFolder(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[36](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.AdobeAssetWrapper.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
     }
 }

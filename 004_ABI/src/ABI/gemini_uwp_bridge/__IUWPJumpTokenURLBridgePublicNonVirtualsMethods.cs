@@ -40,5 +40,19 @@ namespace ABI.gemini_uwp_bridge
                 return eventSource;
             }).EventActions;
         }
+        public static unsafe void GetJumpURL(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.JumpTokenTargetTypeBridge type, string targetProdUrl, string targetStageUrl)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __targetProdUrl = new(targetProdUrl);
+            global::WinRT.MarshalString.Pinnable __targetStageUrl = new(targetStageUrl);
+            fixed (void* ___targetProdUrl = __targetProdUrl)
+            {
+                fixed (void* ___targetStageUrl = __targetStageUrl)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.JumpTokenTargetTypeBridge, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr, type, global::WinRT.MarshalString.GetAbi(ref __targetProdUrl), global::WinRT.MarshalString.GetAbi(ref __targetStageUrl)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+        }
     }
 }

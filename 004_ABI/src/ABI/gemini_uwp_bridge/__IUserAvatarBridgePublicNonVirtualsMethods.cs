@@ -40,5 +40,11 @@ namespace ABI.gemini_uwp_bridge
                 return eventSource;
             }).EventActions;
         }
+        public static unsafe void GetUserAvatar(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
     }
 }
