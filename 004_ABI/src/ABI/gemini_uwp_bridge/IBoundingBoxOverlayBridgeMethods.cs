@@ -10,6 +10,8 @@ namespace ABI.gemini_uwp_bridge
 {
     public static partial class IBoundingBoxOverlayBridgeMethods
     {
+        // The table through which native code would call a managed implementation of the interface; no managed class implements it, so it stays empty.
+        public static readonly nint AbiToProjectionVftablePtr;
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateEventHandler>>? _UpdateEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateEventHandler>> MakeUpdateEventTable()
         {

@@ -4,6 +4,8 @@ namespace ABI.gemini_uwp_bridge
 {
     internal static partial class IColorDataMethods
     {
+        // The table through which native code would call a managed implementation of the interface; no managed class implements it, so it stays empty.
+        public static readonly nint AbiToProjectionVftablePtr;
         public static unsafe global::gemini_uwp_bridge.ColorCoords Color(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
