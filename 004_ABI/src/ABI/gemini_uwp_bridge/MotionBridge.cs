@@ -9,13 +9,13 @@ namespace ABI.gemini_uwp_bridge
         /// Null gives null. Otherwise the object is marshaled as an inspectable, using the
         /// interface ID of IReferenceArray of MotionBridge.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.MotionBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.MotionBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::Windows.Foundation.IReferenceArray<global::gemini_uwp_bridge.MotionBridge>)));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.MotionBridge obj) => obj is null ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.MotionBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::WinRT.GenericIID.CreateIIDForGenericType("pinterface({61c17707-2d65-11e0-9ae8-d48564015472};" + global::WinRT.GuidGenerator.GetSignature(typeof(global::gemini_uwp_bridge.MotionBridge)) + ")"));
 
         /// <summary>
         /// There is no null check here, unlike CreateMarshaler. FromManaged checks for null before
         /// calling this.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.MotionBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::WinRT.GuidGenerator.CreateIID(typeof(global::Windows.Foundation.IReferenceArray<global::gemini_uwp_bridge.MotionBridge>)));
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.MotionBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::WinRT.GenericIID.CreateIIDForGenericType("pinterface({61c17707-2d65-11e0-9ae8-d48564015472};" + global::WinRT.GuidGenerator.GetSignature(typeof(global::gemini_uwp_bridge.MotionBridge)) + ")"));
 
         /// <summary>
         /// A null reference maps to a zero pointer.
