@@ -35,5 +35,11 @@ namespace ABI.gemini_uwp_bridge
             // reuses it instead of registering a new one.
             return _userAvatarResponseEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>(_obj, 7)).EventActions;
         }
+        public static unsafe void GetUserAvatar(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
     }
 }
