@@ -35,7 +35,7 @@ namespace gemini_uwp_bridge
         {
             // The protected interface is queried only on first use. Concurrent first calls may
             // each query, but only one reference is kept.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new System.Guid(InterfaceIds.DebounceBlockBridgeProtectedNonVirtuals())), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDebounceBlockBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IDebounceBlockBridgeProtectedNonVirtuals();
@@ -64,7 +64,7 @@ namespace gemini_uwp_bridge
             global::WinRT.ComWrappersHelper.Init(_inner, false);
         }
         public static global::gemini_uwp_bridge.DebounceBlockBridge FromAbi(nint thisPtr) => thisPtr == System.IntPtr.Zero ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DebounceBlockBridge>.FromAbi(thisPtr);
-        internal DebounceBlockBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new System.Guid(InterfaceIds.DebounceBlockBridgeDefault()));
+        internal DebounceBlockBridge(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IDebounceBlockBridgePublicNonVirtuals);
         /// <summary>
         /// Equality is native identity: two wrappers are equal only when they share the same native
         /// pointer, and null equals null.
@@ -109,6 +109,19 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IDebounceBlockBridgeFactory : global::WinRT.IWinRTObject, System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(double interval)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, nint*, int>**)__this)[6](__this, interval, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

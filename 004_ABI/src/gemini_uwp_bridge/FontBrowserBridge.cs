@@ -47,7 +47,7 @@ namespace gemini_uwp_bridge
         {
             // The protected interface is queried from the native object only on first use. Racing
             // threads may each query, but only the first result is kept and returned.
-            global::System.Threading.Interlocked.CompareExchange(ref this.___objRef_global__gemini_uwp_bridge___IFontBrowserBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIidStrings.FontBrowserBridgeProtectedNonVirtuals())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref this.___objRef_global__gemini_uwp_bridge___IFontBrowserBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontBrowserBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IFontBrowserBridgeProtectedNonVirtuals;
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace gemini_uwp_bridge
         {
             // As throws if the object does not expose this interface, so a wrong objRef fails here
             // rather than on a later call.
-            _inner = objRef.As(new Guid(InterfaceIidStrings.FontBrowserBridgePublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontBrowserBridgePublicNonVirtuals);
         }
 
         #region Equality comparison
@@ -291,6 +291,22 @@ namespace gemini_uwp_bridge
         // This class is used to invoke factory methods on a class.
         internal sealed partial class ___IFontBrowserBridgeFactory : global::WinRT.IWinRTObject, IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.DocumentBridge docBridge)
+            {
+                global::WinRT.ObjectReferenceValue __docBridge = default;
+                nint __retval = default;
+                try
+                {
+                    __docBridge = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler2(docBridge);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __docBridge.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __docBridge.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
@@ -408,7 +424,7 @@ namespace gemini_uwp_bridge
         {
             // Throws if the referenced object lacks the public interface, so a mismatch fails
             // during construction.
-            _inner = objRef.As(new Guid(InterfaceIidStrings.FontFamilyNameItemPublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IFontFamilyNameItemPublicNonVirtuals);
         }
 
         #region Equality comparison
@@ -485,6 +501,25 @@ namespace gemini_uwp_bridge
         // This class is used to invoke factory methods on a class.
         internal sealed partial class ___IFontFamilyNameItemFactory : global::WinRT.IWinRTObject, IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(string asciiName, string nonAsciiName)
+            {
+                nint __asciiName = default;
+                nint __nonAsciiName = default;
+                nint __retval = default;
+                try
+                {
+                    __asciiName = global::WinRT.MarshalString.FromManaged(asciiName);
+                    __nonAsciiName = global::WinRT.MarshalString.FromManaged(nonAsciiName);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint, nint*, int>**)__this)[6](__this, __asciiName, __nonAsciiName, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    global::WinRT.MarshalString.DisposeAbi(__asciiName);
+                    global::WinRT.MarshalString.DisposeAbi(__nonAsciiName);
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -45,7 +45,7 @@ namespace gemini_uwp_bridge
             // The protected interface is requested by IID from the native object on first use and
             // cached the same way. A failing As call throws here, on first access, not during
             // construction.
-            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals, ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIidStrings.TextBridgeProtectedNonVirtuals())), null);
+            Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals, ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals;
         }
         private IObjectReference _objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___ITextBridgeProtectedNonVirtuals();
@@ -100,7 +100,7 @@ namespace gemini_uwp_bridge
             // This constructor queries the given reference for the public interface. It does not
             // register the instance or call ComWrappersHelper.Init, unlike the public constructor.
             // The As call throws if the native object lacks that interface.
-            _inner = objRef.As(new Guid(InterfaceIidStrings.TextBridgePublicNonVirtuals()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__ITextBridgePublicNonVirtuals);
         }
 
         /// <summary>
@@ -834,6 +834,22 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___ITextBridgeFactory : IWinRTObject, IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.DocumentBridge docBridge)
+            {
+                global::WinRT.ObjectReferenceValue __docBridge = default;
+                nint __retval = default;
+                try
+                {
+                    __docBridge = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler2(docBridge);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __docBridge.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __docBridge.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -36,7 +36,7 @@ namespace gemini_uwp_bridge
 
         private IObjectReference Make___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals, ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new Guid(InterfaceIds.EyedropperMediatorBridgeProtectedNonVirtualsIid())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals, ((IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEyedropperMediatorBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IEyedropperMediatorBridgeProtectedNonVirtuals;
         }
 
@@ -77,7 +77,7 @@ namespace gemini_uwp_bridge
         {
             // Used when wrapping an existing native object; unlike the public constructor it does
             // not register with ComWrappers.
-            _inner = objRef.As(new Guid(InterfaceIds.EyedropperMediatorBridgePublicNonVirtualsIid()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IEyedropperMediatorBridgePublicNonVirtuals);
         }
 
         /// <summary>
@@ -164,6 +164,22 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IEyedropperMediatorBridgeFactory : IWinRTObject, IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(DocumentBridge docBridge)
+            {
+                global::WinRT.ObjectReferenceValue __docBridge = default;
+                nint __retval = default;
+                try
+                {
+                    __docBridge = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler2(docBridge);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __docBridge.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __docBridge.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IEyedropperMediatorBridgeFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

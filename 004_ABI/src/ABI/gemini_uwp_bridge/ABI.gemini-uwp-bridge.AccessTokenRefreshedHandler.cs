@@ -3,12 +3,10 @@ namespace ABI.gemini_uwp_bridge
     using global::System;
     using global::System.Runtime.InteropServices;
 
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("F1CD55CA-ACCF-3C95-878F-E5AC5C5F42AE")]
     public static partial class AccessTokenRefreshedHandler
     {
         [global::WinRT.ObjectReferenceWrapper("_nativeDelegate")]
-        private sealed partial class NativeDelegateWrapper : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+        private sealed partial class NativeDelegateWrapper : global::ABI.gemini_uwp_bridge.NativeDelegateWrapper, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
             private global::WinRT.IObjectReference _nativeDelegate;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

@@ -56,7 +56,7 @@ namespace ABI.gemini_uwp_bridge
                 // Slot 7 is remove, taking that token. Both return an HRESULT.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.CancelAsyncProgressEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[6],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[7]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[7], 6);
                 return eventSource;
             }).EventActions;
         }
@@ -81,7 +81,7 @@ namespace ABI.gemini_uwp_bridge
                 // the calls land on the wrong method.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateProgressCountEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[8],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[9], 8);
                 return eventSource;
             }).EventActions;
         }
@@ -98,7 +98,7 @@ namespace ABI.gemini_uwp_bridge
                 // Slots 10 and 11 hold this event's add and remove methods.
                 var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateProgressEventHandler>(_obj,
                     (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[10],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[11]);
+                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[11], 10);
                 return eventSource;
             }).EventActions;
         }
@@ -111,14 +111,7 @@ namespace ABI.gemini_uwp_bridge
         public static unsafe global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FinishedEventHandler>, global::System.Action<global::gemini_uwp_bridge.FinishedEventHandler>> Get_FinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
 
-            return _FinishedEvent.GetValue(_thisObj, (key) => {
-                var vftbl = *(void***)_obj.ThisPtr;
-                // Slots 12 and 13 are the last add and remove pair used in this file.
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.FinishedEventHandler>(_obj,
-                    (delegate* unmanaged[Stdcall]<IntPtr, IntPtr, out global::WinRT.EventRegistrationToken, int>)vftbl[12],
-                    (delegate* unmanaged[Stdcall]<IntPtr, global::WinRT.EventRegistrationToken, int>)vftbl[13]);
-                return eventSource;
-            }).EventActions;
+            return _FinishedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FinishedEventHandler>(_obj, 23)).EventActions;
         }
     }
 }

@@ -50,7 +50,7 @@ namespace ABI.gemini_uwp_bridge
             // a live _thisObj gets the same source. The table holds _thisObj weakly, so the entry
             // goes away once the object is collected. The lambda captures _obj, which ties the
             // source to this native reference.
-            var value = __table.GetValue(_thisObj, (key) => CreateDidChangeRollbackCountEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DidChangeRollbackCountHandler>(_obj, 10));
             return value.EventActions;
         }
 
@@ -67,7 +67,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>, Action<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>> Get_WillChangeRollbackCountEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _WillChangeRollbackCountEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateWillChangeRollbackCountEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.WillChangeRollbackCountHandler>(_obj, 12));
             return value.EventActions;
         }
 
@@ -83,7 +83,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.UndoCountChangeHandler>, Action<global::gemini_uwp_bridge.UndoCountChangeHandler>> Get_UndoCountChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _UndoCountChangeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateUndoCountChangeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoCountChangeHandler>(_obj, 14));
             return value.EventActions;
         }
 
@@ -99,7 +99,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>, Action<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>> Get_MotionTransformTypeChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _MotionTransformTypeChangeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateMotionTransformTypeChangeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MotionTransformTypeChangeHandler>(_obj, 16));
             return value.EventActions;
         }
 
@@ -115,7 +115,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.EditInProgressChangeHandler>, Action<global::gemini_uwp_bridge.EditInProgressChangeHandler>> Get_EditInProgressChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _EditInProgressChangeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateEditInProgressChangeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.EditInProgressChangeHandler>(_obj, 19));
             return value.EventActions;
         }
 
@@ -137,7 +137,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ToastHandler>, Action<global::gemini_uwp_bridge.ToastHandler>> Get_ZeroScaleTransformReachedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _ZeroScaleTransformReachedEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateZeroScaleTransformReachedEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>(_obj, 33));
             return value.EventActions;
         }
 
@@ -154,7 +154,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ToastHandler>, Action<global::gemini_uwp_bridge.ToastHandler>> Get_ConcaveTransformReachedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _ConcaveTransformReachedEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateConcaveTransformReachedEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>(_obj, 35));
             return value.EventActions;
         }
 
@@ -170,7 +170,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ToastHandler>, Action<global::gemini_uwp_bridge.ToastHandler>> Get_LayerTooLargeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _LayerTooLargeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateLayerTooLargeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ToastHandler>(_obj, 37));
             return value.EventActions;
         }
 
@@ -190,8 +190,150 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.TransformTypeChangeHandler>, Action<global::gemini_uwp_bridge.TransformTypeChangeHandler>> Get_TransformTypeChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _TransformTypeChangeEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateTransformTypeChangeEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TransformTypeChangeHandler>(_obj, 39));
             return value.EventActions;
+        }
+        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void InvokeLayerTooLargeEvent(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void InvokeConcaveTransformReachedEvent(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void InvokeZeroScaleTransformReachedEvent(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::gemini_uwp_bridge.EditType EditTypeInProgress(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.EditType __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.EditType*, int>**)ThisPtr)[18](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.TransformStateType TransformStateType(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.TransformStateType __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.TransformStateType*, int>**)ThisPtr)[21](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool TransformStateAddingImage(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[22](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool TransformSnapped(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[23](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsModalTransformTool(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[24](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe global::gemini_uwp_bridge.ProjectiveTransform InProgressTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ProjectiveTransform.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ProjectiveTransform TransformBeforeReachingLimit(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ProjectiveTransform.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe bool LayersRasterized(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool SomeLayersNotTransformed(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[28](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsDocumentTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[29](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool HasAdditionalEdit(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[30](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool FinalizeOpenEdit(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[31](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsMotionPathTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[32](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
     }
 }

@@ -33,12 +33,13 @@ namespace ABI.gemini_uwp_bridge
         {
             // One event source per wrapper object, held weakly. A second call for the same wrapper
             // reuses it instead of registering a new one.
-            return _userAvatarResponseEvent.GetValue(_thisObj, (key) => 
-            {
-                var eventSource = new global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>(key,
-                    _obj, (target) => ABI.gemini_uwp_bridge.UserAvatarResponseHandler.CreateMarshaler2(target));
-                return eventSource;
-            }).EventActions;
+            return _userAvatarResponseEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UserAvatarResponseHandler>(_obj, 7)).EventActions;
+        }
+        public static unsafe void GetUserAvatar(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -4,8 +4,6 @@
 
 namespace ABI.gemini_uwp_bridge
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("8E93F8F2-5527-3B36-A15D-CA23B6C53B08")]
     public static partial class StencilChangedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -15,10 +13,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, global::gemini_uwp_bridge.StencilType, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -30,12 +28,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilChangedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilChangedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilChangedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -50,7 +48,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilChangedHandler(new global::ABI.gemini_uwp_bridge.StencilChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilChangedHandler(new global::ABI.gemini_uwp_bridge.StencilChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilChangedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilChangedHandler managedDelegate)
@@ -87,10 +85,10 @@ namespace ABI.gemini_uwp_bridge
     public unsafe struct StencilCommandsBridge
     {
         public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.StencilCommandsBridge obj) =>
-            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StencilCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIIDs.IID_StencilCommandsBridge())) : null;
+            obj is not null ? global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.StencilCommandsBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilCommandsBridgePublicNonVirtuals) : null;
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilCommandsBridge obj) =>
-           global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIIDs.IID_StencilCommandsBridge()));
+           global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IStencilCommandsBridgePublicNonVirtuals);
 
         public static nint GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : (nint)0;
 
@@ -114,8 +112,6 @@ namespace ABI.gemini_uwp_bridge
 
         public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("CB9FC860-6A08-3BDF-995D-B3772BD7212C")]
     public static partial class StencilConstrainedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -125,10 +121,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilConstrainedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -140,12 +136,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilConstrainedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilConstrainedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilConstrainedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilConstrainedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilConstrainedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -160,7 +156,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilConstrainedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilConstrainedHandler(new global::ABI.gemini_uwp_bridge.StencilConstrainedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilConstrainedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilConstrainedHandler(new global::ABI.gemini_uwp_bridge.StencilConstrainedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilConstrainedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilConstrainedHandler managedDelegate)
@@ -193,8 +189,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("3A190451-F2D1-3618-9A0E-A7E859A47B54")]
     public static partial class StencilDrawingModeChangedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -204,10 +198,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilDrawingModeChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -219,12 +213,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilDrawingModeChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilDrawingModeChangedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilDrawingModeChangedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilDrawingModeChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilDrawingModeChangedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -239,7 +233,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilDrawingModeChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilDrawingModeChangedHandler(new global::ABI.gemini_uwp_bridge.StencilDrawingModeChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilDrawingModeChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilDrawingModeChangedHandler(new global::ABI.gemini_uwp_bridge.StencilDrawingModeChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilDrawingModeChangedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilDrawingModeChangedHandler managedDelegate)
@@ -272,8 +266,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("8EDA9744-63D2-3BA8-80FC-0464C165F5CF")]
     public static partial class StencilEditOptionsVisibilityHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -283,10 +275,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilEditOptionsVisibilityHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -298,12 +290,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilEditOptionsVisibilityHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilEditOptionsVisibilityHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilEditOptionsVisibilityHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilEditOptionsVisibilityHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -318,7 +310,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler(new global::ABI.gemini_uwp_bridge.StencilEditOptionsVisibilityHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilEditOptionsVisibilityHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler(new global::ABI.gemini_uwp_bridge.StencilEditOptionsVisibilityHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilEditOptionsVisibilityHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilEditOptionsVisibilityHandler managedDelegate)
@@ -351,8 +343,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("856E1FD2-DD9D-3645-8D1A-564B3ED47CAB")]
     public static partial class StencilPerspectiveTransformChangedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -362,10 +352,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilPerspectiveTransformChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -377,12 +367,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilPerspectiveTransformChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilPerspectiveTransformChangedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilPerspectiveTransformChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilPerspectiveTransformChangedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -397,7 +387,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler(new global::ABI.gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilPerspectiveTransformChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler(new global::ABI.gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilPerspectiveTransformChangedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilPerspectiveTransformChangedHandler managedDelegate)
@@ -430,8 +420,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("3B4D54DC-3FBD-3C2A-9C5B-F3443738E9DC")]
     public static partial class StencilProjectionChangedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -441,10 +429,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, double, double, double, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilProjectionChangedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -456,12 +444,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilProjectionChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilProjectionChangedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilProjectionChangedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilProjectionChangedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilProjectionChangedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -476,7 +464,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilProjectionChangedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilProjectionChangedHandler(new global::ABI.gemini_uwp_bridge.StencilProjectionChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilProjectionChangedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilProjectionChangedHandler(new global::ABI.gemini_uwp_bridge.StencilProjectionChangedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilProjectionChangedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilProjectionChangedHandler managedDelegate)
@@ -509,8 +497,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("DC22C8E5-F6C3-3F91-B44F-38E96B5BFD19")]
     public static partial class StencilScaleFromCenterHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -520,10 +506,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilScaleFromCenterHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -535,12 +521,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilScaleFromCenterHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilScaleFromCenterHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilScaleFromCenterHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilScaleFromCenterHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilScaleFromCenterHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -555,7 +541,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilScaleFromCenterHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilScaleFromCenterHandler(new global::ABI.gemini_uwp_bridge.StencilScaleFromCenterHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilScaleFromCenterHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilScaleFromCenterHandler(new global::ABI.gemini_uwp_bridge.StencilScaleFromCenterHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilScaleFromCenterHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilScaleFromCenterHandler managedDelegate)
@@ -588,8 +574,6 @@ namespace ABI.gemini_uwp_bridge
             return 0;
         }
     }
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Runtime.InteropServices.Guid("339E0980-8169-3F31-8486-81E6B1905F2F")]
     public static partial class StencilTransformLimitReachedHandler
     {
         private static readonly global::WinRT.Interop.IDelegateVftbl AbiToProjectionVftable;
@@ -599,10 +583,10 @@ namespace ABI.gemini_uwp_bridge
             AbiToProjectionVftable = new global::WinRT.Interop.IDelegateVftbl
             {
                 IUnknownVftbl = global::WinRT.ComWrappersSupport.IUnknownVftbl,
-                Invoke = (delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
+                Invoke = (nint)(delegate* unmanaged[Stdcall]<nint, byte, byte, int>)&Do_Abi_Invoke
             };
             var nativeVftbl = (void**)global::System.Runtime.InteropServices.Marshal.AllocCoTaskMem(sizeof(global::WinRT.Interop.IDelegateVftbl));
-            *nativeVftbl = *(void**)&AbiToProjectionVftable;
+            *(global::WinRT.Interop.IDelegateVftbl*)nativeVftbl = AbiToProjectionVftable;
             nint thisPtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(StencilTransformLimitReachedHandler), sizeof(global::WinRT.Interop.IDelegateVftbl));
             *(void**)thisPtr = nativeVftbl;
             AbiToProjectionVftablePtr = thisPtr;
@@ -614,12 +598,12 @@ namespace ABI.gemini_uwp_bridge
             {
                 return null;
             }
-            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilTransformLimitReachedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilTransformLimitReachedHandler);
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.StencilTransformLimitReachedHandler managedDelegate)
         {
-            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, new global::System.Guid(InterfaceIIDs.IID_StencilTransformLimitReachedHandler()));
+            return global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilTransformLimitReachedHandler);
         }
 
         public static nint GetAbi(global::WinRT.IObjectReference value)
@@ -634,7 +618,7 @@ namespace ABI.gemini_uwp_bridge
 
         public static global::gemini_uwp_bridge.StencilTransformLimitReachedHandler CreateRcw(nint ptr)
         {
-            return new global::gemini_uwp_bridge.StencilTransformLimitReachedHandler(new global::ABI.gemini_uwp_bridge.StencilTransformLimitReachedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, new global::System.Guid(InterfaceIIDs.IID_StencilTransformLimitReachedHandler()))).Invoke);
+            return new global::gemini_uwp_bridge.StencilTransformLimitReachedHandler(new global::ABI.gemini_uwp_bridge.StencilTransformLimitReachedHandler.NativeDelegateWrapper(global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface<global::WinRT.Interop.IDelegateVftbl>(ptr, global::ABI.gemini_uwp_bridge.InterfaceIIDs.StencilTransformLimitReachedHandler)).Invoke);
         }
 
         public static nint FromManaged(global::gemini_uwp_bridge.StencilTransformLimitReachedHandler managedDelegate)
