@@ -821,10 +821,10 @@ namespace GeminiAppUICommon
         private void SendAnalyticsForClosingAppOnCrossButton()
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(
-                                AnalyticsEventType.LOGGING_FILE_EVENT,
-                                AnalyticsSubEventType.CANVAS_LOAD_FAILED,
+                                AnalyticsEventType.LoggingFileEvent,
+                                AnalyticsSubEventType.CanvasLoadFailed,
                                 AnalyticsSubcategoryType.PreparingFile,
-                                AnalyticsWorkflowType.ANALYTICS_WORKFLOW_CLOSE_APP_WITH_STORAGE_UNAVAILABLE_DIALOG));
+                                AnalyticsWorkflowType.CloseAppWithStorageUnavailableDialog));
             
         }
 

@@ -268,8 +268,8 @@ namespace GeminiAppUICommon
                 // This reads the shared NetworkUtils state, not _currentNetworkState, so dimming
                 // does not depend on this instance having received a network event.
                 return (NetworkUtils.NetworkState == NetworkState.Offline &&
-                    (assetInfo.SyncStatus == DocumentSyncStatus.NotSyncedToCloud ||
-                    assetInfo.SyncStatus == DocumentSyncStatus.EditFailed));
+                    (assetInfo.SyncStatus == DocumentSyncStatus.DocumentSyncStatusNotSyncedToCloud ||
+                    assetInfo.SyncStatus == DocumentSyncStatus.DocumentSyncStatusEditFailed));
             }
             return false;
         }

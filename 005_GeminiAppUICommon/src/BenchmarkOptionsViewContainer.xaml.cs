@@ -254,7 +254,7 @@ namespace GeminiAppUICommon
                 {
                     _bridgeContainer.DrawingViewBridge((DrawingViewBridge bridge) =>
                     {
-                        bridge.RunPerformanceBenchMark(BenchmarkShapeType.Spiral, _benchmarkAction, _runAll);
+                        bridge.RunPerformanceBenchMark(BenchmarkShapeType.spiral, _benchmarkAction, _runAll);
                     });
                 }
             });

@@ -167,9 +167,9 @@ namespace GeminiAppUICommon
         public void UpdateButtonState()
         {
             // 1. Determine if selection area should be shown
-            var isMarqueeSelectionToolSelected = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.SELECTION;
-            var isObjectSelectionToolSelected = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.OBJECT_SELECTION_RESET;
-            var isQuickSelectToolSelected = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.QUICK_MASK;
+            var isMarqueeSelectionToolSelected = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.Selection;
+            var isObjectSelectionToolSelected = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.ObjectSelectionReset;
+            var isQuickSelectToolSelected = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.QuickMask;
             var showBottomBarViewCauseIsSelectionTool = isMarqueeSelectionToolSelected || isObjectSelectionToolSelected;
 
             var showBottomBarViewCauseIsGridEditing = _bridgeContainer.GridViewBridge(bridge => bridge.IsGridInEditMode());
@@ -351,8 +351,8 @@ namespace GeminiAppUICommon
         {
             return new AnalyticsViewDataModel(
                 AnalyticsEventType.Click,
-                AnalyticsSubcategoryType.MenuBar_BottomHud,
-                AnalyticsWorkflowType.WORKFLOW_SELECTIONS)
+                AnalyticsSubcategoryType.MenuBarBottomHud,
+                AnalyticsWorkflowType.WorkflowSelections)
             {
                 UIViewType = AnalyticsUIViewType.Panel
             };
@@ -362,9 +362,9 @@ namespace GeminiAppUICommon
         {
             var analyticsDataModel = new AnalyticsDataModel(
                 AnalyticsEventType.Click,
-                AnalyticsSubEventType.C_OPEN,
-                AnalyticsSubcategoryType.MenuBar_BottomHud,
-                AnalyticsWorkflowType.WORKFLOW_SELECTIONS);
+                AnalyticsSubEventType.COpen,
+                AnalyticsSubcategoryType.MenuBarBottomHud,
+                AnalyticsWorkflowType.WorkflowSelections);
 
             AnalyticsBridge.reportEvent(analyticsDataModel);
         }
@@ -773,8 +773,8 @@ namespace GeminiAppUICommon
         {
             return new AnalyticsViewDataModel(
                 AnalyticsEventType.Click,
-                AnalyticsSubcategoryType.MENU_BAR_BOTTOMHUD,
-                AnalyticsWorkflowType.WORKFLOW_SELECTIONS)
+                AnalyticsSubcategoryType.MenuBarBottomhud,
+                AnalyticsWorkflowType.WorkflowSelections)
             {
                 UIViewType = AnalyticsUIViewType.DropDown
             };

@@ -102,7 +102,7 @@ namespace GeminiAppUICommon {
                 case ToolType.Eraser:
                     // Erasers on art layers use the same sections as the plain brush; on any other
                     // layer type they use the Photoshop sections.
-                    if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.Art) {
+                    if (_bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type) == LayerType.art) {
                         if (tappedIndex == 0) return BrushPressureDynamicsSectionControlItems();
                         if (tappedIndex == 1) return BrushVelocityDynamicsSectionControlItems();
                         if (tappedIndex == 2) return BrushShapeDynamicsSectionControlItems();

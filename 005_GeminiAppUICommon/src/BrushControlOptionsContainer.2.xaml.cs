@@ -114,12 +114,12 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         {
             case BrushControlSliderType.SizeMinimumDiameter:
                 _subEventType = AnalyticsSubEventType.Size;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeSizeDynamics;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.SizeDynamics;
                 break;
 
             case BrushControlSliderType.MinimumRoundnessPercentage:
                 _subEventType = AnalyticsSubEventType.Roundness;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeSizeDynamics;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.SizeDynamics;
                 break;
 
             // The flip jitter sliders reuse the minimum size and roundness sub-events and are told
@@ -147,11 +147,11 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlSliderType.BuildupRate:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetBuildupRateSliderValue;
+                _subEventType = AnalyticsSubEventType.SetBuildupRateSliderValue;
                 break;
 
             case BrushControlSliderType.BuildupThreshold:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetBuildupthresholdSliderValue;
+                _subEventType = AnalyticsSubEventType.SetBuildupthresholdSliderValue;
                 break;
 
             case BrushControlSliderType.FlowCap:
@@ -159,12 +159,12 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlSliderType.PenTilt:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetPenTiltSliderValue;
+                _subEventType = AnalyticsSubEventType.SetPenTiltSliderValue;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
             case BrushControlSliderType.CustomRotation:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetCustomRotationSliderValue;
+                _subEventType = AnalyticsSubEventType.SetCustomRotationSliderValue;
                 _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ShapeDynamics;
                 break;
 
@@ -174,31 +174,31 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlSliderType.WetEdgeMixRate:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetWetEdgeMixRateSliderValue;
+                _subEventType = AnalyticsSubEventType.SetWetEdgeMixRateSliderValue;
                 // For the mixer tool, wet edge mix rate is reported without a nested category. For
                 // other tools it is grouped under spray scatter.
-                if (toolType != ToolType.ToolType_Mixer)
-                    _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeScatterDynamicsSpray;
+                if (toolType != ToolType.Mixer)
+                    _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ScatterDynamicsSpray;
                 break;
 
             case BrushControlSliderType.WetEdgeThreshold:
                 _subEventType = AnalyticsSubEventType.Wet;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeScatterDynamicsSpray;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ScatterDynamicsSpray;
                 break;
 
             case BrushControlSliderType.WetEdgeDryRate:
                 _subEventType = AnalyticsSubEventType.Wet;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeScatterDynamicsSpray;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.ScatterDynamicsSpray;
                 break;
 
             case BrushControlSliderType.BufferMinimum:
                 _subEventType = AnalyticsSubEventType.Load;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerInk;
                 break;
 
             case BrushControlSliderType.BufferLimit:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetLimitSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
+                _subEventType = AnalyticsSubEventType.SetLimitSliderValue;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerInk;
                 break;
 
             case BrushControlSliderType.BufferChargeRate:
@@ -212,7 +212,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 {
                     _subEventType = AnalyticsSubEventType.Load;
                 }
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerInk;
                 break;
 
             case BrushControlSliderType.BufferStrength:
@@ -224,22 +224,22 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 {
                     _subEventType = AnalyticsSubEventType.Strength;
                 }
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerInk;
                 break;
 
             case BrushControlSliderType.Mix:
                 _subEventType = AnalyticsSubEventType.Mix;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerMix;
                 break;
 
             case BrushControlSliderType.Load:
                 _subEventType = AnalyticsSubEventType.Load;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerMix;
                 break;
 
             case BrushControlSliderType.Wet:
-                _subEventType = AnalyticsSubEventType.AnalyticsSubEventTypeSetWetnessSliderValue;
-                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerMix;
+                _subEventType = AnalyticsSubEventType.SetWetnessSliderValue;
+                _nestedSubcategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerMix;
                 break;
 
             case BrushControlSliderType.AzimuthCenterRotation:
@@ -260,16 +260,16 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
         ToolType toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
         switch (toolType)
         {
-            case ToolType.ToolType_RasterPen:
+            case ToolType.RasterPen:
                 return AnalyticsSubcategoryType.SubcategoryTypeRasterPenToolOptionControls;
 
             case ToolType.Eraser:
                 return AnalyticsSubcategoryType.Eraser;
 
-            case ToolType.ToolType_Mixer:
+            case ToolType.Mixer:
                 return AnalyticsSubcategoryType.SubcategoryTypeMixerToolOptionControls;
 
-            case ToolType.ToolType_Watercolor:
+            case ToolType.Watercolor:
                 return AnalyticsSubcategoryType.SubcategoryTypeWatercolorToolOptionControls;
 
             default:
@@ -332,23 +332,23 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
 
             case BrushControlParameterName.FlipXFalloff:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeScatterDynamicsSpray;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.ScatterDynamicsSpray;
                 break;
 
             case BrushControlParameterName.FlipYFalloff:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypeScatterDynamicsSpray;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.ScatterDynamicsSpray;
                 break;
 
             case BrushControlParameterName.SizeFalloff:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerInk;
                 break;
 
             case BrushControlParameterName.PressurePlacement:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerInk;
                 break;
 
             case BrushControlParameterName.PressureFade:
-                nestedSubCategoryType = AnalyticsNestedSubcategoryType.NestedSubcategoryTypePsBrushMixerInk;
+                nestedSubCategoryType = AnalyticsNestedSubcategoryType.PsBrushMixerInk;
                 break;
         }
 
@@ -426,7 +426,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
     private void ScatterSectionBothAxesSwitchChanged(bool selected)
     {
         CloseNumericKeypadPopup();
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.NestedSubcategoryTypeScatterDynamicsSpray, AnalyticsUIViewType.Switch);
+        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(AnalyticsNestedSubcategoryType.ScatterDynamicsSpray, AnalyticsUIViewType.Switch);
         _bridgeContainer.ToolsBridge(bridge => bridge.SetUseScatterBothAxes(selected, analyticsDataModel));
     }
 

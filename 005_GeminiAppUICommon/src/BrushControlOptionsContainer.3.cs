@@ -125,7 +125,7 @@ namespace GeminiAppUICommon
                 _headerText = LocalizationUtils.GetLocalizedString("GEM_ERASER_CONTROLS_HEADER");
                 _brushPreviewView.HeaderText = LocalizationUtils.GetLocalizedString("GEM_ERASER_CONTROLS_TRY_ERASER");
                 break;
-                case ToolType.pickupBrush:
+                case ToolType.PickupBrush:
                 _headerText = LocalizationUtils.GetLocalizedString("GEM_SMUDGE_CONTROLS_HEADER");
                 _brushPreviewView.HeaderText = LocalizationUtils.GetLocalizedString("GEM_SMUDGE_CONTROLS_TRY_SMUDGER");
                 break;
@@ -468,7 +468,7 @@ namespace GeminiAppUICommon
                 // to resolve it.
                 data.ToastText = "GEM_ERASER_RESET";
                 break;
-                case ToolType.pickupBrush:
+                case ToolType.PickupBrush:
                 data.ToastText = "GEM_SMUDGER_RESET";
                 break;
                 case ToolType.PixelBrush:

@@ -149,7 +149,7 @@ public sealed partial class BrushControlOptionsContainer
                     _bridgeContainer.ToolsBridge(bridge => bridge.SelectedBrushBlendModeIndex()));
             }
         }
-        else if (toolType is ToolType.VectorBrush or ToolType.PEN_VECTOR)
+        else if (toolType is ToolType.VectorBrush or ToolType.PenVector)
         {
             if (_cascadeSectionView != null)
             {
@@ -201,7 +201,7 @@ public sealed partial class BrushControlOptionsContainer
         {
             if (bridge.IsAnyPhotoshopBrushSelected() && !bridge.IsPhotoshopMixerBrushSelected()
                                                      && bridge.SelectedToolType is not ToolType.Eraser
-                                                         and not ToolType.PEN_VECTOR)
+                                                         and not ToolType.PenVector)
             {
                 // Unlike the pen branch, this line does not check _cascadeSectionView for null.
                 _cascadeSectionView.UpdateCascadeSectionMenuSwitchItemState(3, bridge.IsUseColorDynamicsEnabled());
@@ -334,7 +334,7 @@ public sealed partial class BrushControlOptionsContainer
         });
         
         _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.FlowJitter, GetValueForParameterSlider(BrushControlSliderType.FlowJitter));
-        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.WET_JITTER, GetValueForParameterSlider(BrushControlSliderType.WET_JITTER));
+        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.WetJitter, GetValueForParameterSlider(BrushControlSliderType.WetJitter));
 
         // The eraser keeps its own flow jitter parameter, so the response dropdown has to read
         // EraserFlowJitter for it and FlowJitter for every other tool.
@@ -348,7 +348,7 @@ public sealed partial class BrushControlOptionsContainer
             _psBrushTransferSettings.UpdateControlDropdownForType(parameterName, bridge.GetResponseTypeDropdownSelectedIndex(parameterName), bridge.GetResponseTypeFadeStepsCurrentValue(parameterName));
         });
         
-        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.MIX_JITTER, GetValueForParameterSlider(BrushControlSliderType.MIX_JITTER));
+        _psBrushTransferSettings.UpdateSliderValueForType(BrushControlSliderType.MixJitter, GetValueForParameterSlider(BrushControlSliderType.MixJitter));
     }
     
     private void ResetPsBrushMixerSettings()
@@ -357,7 +357,7 @@ public sealed partial class BrushControlOptionsContainer
         // parameters can be disabled for the current brush.
         _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Mix, GetValueForParameterSlider(BrushControlSliderType.Mix), GetParameterSliderIsEnabled(BrushControlSliderType.Mix));
         _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Load, GetValueForParameterSlider(BrushControlSliderType.Load), GetParameterSliderIsEnabled(BrushControlSliderType.Load));
-        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.DIRTY, GetValueForParameterSlider(BrushControlSliderType.DIRTY), GetParameterSliderIsEnabled(BrushControlSliderType.DIRTY));
+        _psBrushMixerSettings.UpdateSliderValueForType(BrushControlSliderType.Dirty, GetValueForParameterSlider(BrushControlSliderType.Dirty), GetParameterSliderIsEnabled(BrushControlSliderType.Dirty));
         _psBrushMixerSettings.UpdateReloadSwitch(_bridgeContainer.ToolsBridge(bridge => bridge.GetReloadBrushColor()));
     }
     
@@ -375,12 +375,12 @@ public sealed partial class BrushControlOptionsContainer
     
     private void ResetPressureDynamicsSettings()
     {
-        _brushPressureDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PRESSURE_OPACITY, GetValueForParameterSlider(BrushControlSliderType.PRESSURE_OPACITY));
+        _brushPressureDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PressureOpacity, GetValueForParameterSlider(BrushControlSliderType.PressureOpacity));
         
         var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
         // For the pen, only the opacity slider is refreshed and the size slider keeps its current
         // value; the same rule applies in the velocity section.
-        if (toolType != ToolType.PEN)
+        if (toolType != ToolType.Pen)
         {
             _brushPressureDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.PressureSize, GetValueForParameterSlider(BrushControlSliderType.PressureSize));
         }
@@ -395,15 +395,15 @@ public sealed partial class BrushControlOptionsContainer
             LocalizationUtils.GetLocalizedString("GEM_BRUSH_CONTROLS_VIEW_CONTROLLER_OUTLINE"),
             _bridgeContainer.ToolsBridge(bridge => bridge.areHollowBrushParametersEnabled()));
         _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AngleJitter, GetValueForParameterSlider(BrushControlSliderType.AngleJitter));
-        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.AMOUNT, GetValueForParameterSlider(BrushControlSliderType.AMOUNT));
-        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.LIMIT_OUTLINE, GetValueForParameterSlider(BrushControlSliderType.LIMIT_OUTLINE));
+        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.Amount, GetValueForParameterSlider(BrushControlSliderType.Amount));
+        _brushShapeDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.LimitOutline, GetValueForParameterSlider(BrushControlSliderType.LimitOutline));
     }
     
     private void ResetVelocityDynamicsSettings()
     {
-        _brushVelocityDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SPEED_OPACITY, GetValueForParameterSlider(BrushControlSliderType.SPEED_OPACITY));
+        _brushVelocityDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SpeedOpacity, GetValueForParameterSlider(BrushControlSliderType.SpeedOpacity));
         var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-        if (toolType != ToolType.PEN)
+        if (toolType != ToolType.Pen)
         {
             _brushVelocityDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.VelocitySize, GetValueForParameterSlider(BrushControlSliderType.VelocitySize));
         }
@@ -411,7 +411,7 @@ public sealed partial class BrushControlOptionsContainer
     
     private void ResetPsColorDynamicsSettings()
     {
-        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER, GetValueForParameterSlider(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER), GetParameterSliderIsEnabled(BrushControlSliderType.FOREGROUND_BACKGROUND_JITTER));
+        _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.ForegroundBackgroundJitter, GetValueForParameterSlider(BrushControlSliderType.ForegroundBackgroundJitter), GetParameterSliderIsEnabled(BrushControlSliderType.ForegroundBackgroundJitter));
         _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.HueJitter, GetValueForParameterSlider(BrushControlSliderType.HueJitter), GetParameterSliderIsEnabled(BrushControlSliderType.HueJitter));
         _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.SaturationJitter, GetValueForParameterSlider(BrushControlSliderType.SaturationJitter), GetParameterSliderIsEnabled(BrushControlSliderType.SaturationJitter));
         _psBrushColorDynamicsSettings.UpdateSliderValueForType(BrushControlSliderType.BrightnessJitter, GetValueForParameterSlider(BrushControlSliderType.BrightnessJitter), GetParameterSliderIsEnabled(BrushControlSliderType.BrightnessJitter));

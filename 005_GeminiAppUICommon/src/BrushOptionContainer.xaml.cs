@@ -94,7 +94,7 @@ namespace GeminiAppUICommon
                 // Update brush options a/c to oilpaint
                 UpdateBrushOptionsForLive();
             }
-            else if (type == ToolType.kCaptureBrushTool)
+            else if (type == ToolType.CaptureBrushTool)
             {
                 _bridgeContainer.LayersBridge(bridge => {
                     // Image layers hide the flow button for the capture brush. The listener below
@@ -987,7 +987,7 @@ namespace GeminiAppUICommon
 
             _brushPropertyWidgetPopup.BrushWidgetValueChangedEvent += BrushWidgetWaterValueChangedEvent;
 
-            _subEventType = AnalyticsSubEventType.kWaterLevel;
+            _subEventType = AnalyticsSubEventType.WaterLevel;
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 _lastAnalyticsValue = 100.0 * bridge.GetToolOptionWaterLevel();
@@ -1027,7 +1027,7 @@ namespace GeminiAppUICommon
                 _numericKeypadContainer.NumericKeypadPopupDismissedEvent += OnNumericKeypadPopupDismissed;
                 _numericKeypadContainer.NumericKeypadValueChangedEvent += NumericKeypadBrushWaterFlowValueChanged;
 
-                _subEventType = AnalyticsSubEventType.kWaterLevel;
+                _subEventType = AnalyticsSubEventType.WaterLevel;
                 _lastAnalyticsValue = 100.0 * bridge.GetToolOptionWaterLevel();
             }
             );
@@ -1068,7 +1068,7 @@ namespace GeminiAppUICommon
 
             _brushPropertyWidgetPopup.BrushWidgetValueChangedEvent += BrushWidgetThicknessValueChangedEvent;
 
-            _subEventType = AnalyticsSubEventType.kThickness;
+            _subEventType = AnalyticsSubEventType.Thickness;
             _bridgeContainer.ToolsBridge(bridge =>
             {
                 _lastAnalyticsValue = 100.0 * bridge.GetToolOptionThickness();
@@ -1107,7 +1107,7 @@ namespace GeminiAppUICommon
                 _numericKeypadContainer.NumericKeypadPopupDismissedEvent += OnNumericKeypadPopupDismissed;
                 _numericKeypadContainer.NumericKeypadValueChangedEvent += NumericKeypadBrushThicknessValueChanged;
 
-                _subEventType = AnalyticsSubEventType.kThickness;
+                _subEventType = AnalyticsSubEventType.Thickness;
                 _lastAnalyticsValue = 100.0 * bridge.GetToolOptionThickness();
             }
             );
@@ -1305,15 +1305,15 @@ namespace GeminiAppUICommon
             // The tool type is read when reporting, so it reflects the selected tool at dismissal,
             // not at open.
             var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-            var subCategoryType = AnalyticsSubcategoryType.kInvalid;
+            var subCategoryType = AnalyticsSubcategoryType.Invalid;
             // Tools not listed here are reported as kInvalid.
             switch (toolType)
             {
                 case ToolType.PixelBrush:
-                    subCategoryType = AnalyticsSubcategoryType.kPaintbrush;
+                    subCategoryType = AnalyticsSubcategoryType.Paintbrush;
                     break;
                 case ToolType.Bucket:
-                    subCategoryType = AnalyticsSubcategoryType.kPaintbucket;
+                    subCategoryType = AnalyticsSubcategoryType.Paintbucket;
                     break;
                 case ToolType.LiveBrush:
                     subCategoryType = AnalyticsSubcategoryType.LiveBrush;
@@ -1321,12 +1321,12 @@ namespace GeminiAppUICommon
                 case ToolType.Eraser:
                     subCategoryType = AnalyticsSubcategoryType.Eraser;
                     break;
-                case ToolType.kCaptureBrushTool:
+                case ToolType.CaptureBrushTool:
                     subCategoryType = AnalyticsSubcategoryType.Brush;
                     break;
             }
 
-            var analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.kEdit,
+            var analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Edit,
                                                             _subEventType,
                                                             subCategoryType,
                                                             AnalyticsWorkflowType.Paint)

@@ -504,11 +504,11 @@ namespace GeminiAppUICommon
                 case gemini_uwp_bridge.ToolType.VectorBrush:
                     analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.VectorBrush;
                     break;
-                case gemini_uwp_bridge.ToolType.PENCIL:
-                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.PENCIL;
+                case gemini_uwp_bridge.ToolType.Pencil:
+                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.Pencil;
                     break;
-                case gemini_uwp_bridge.ToolType.PENCIL_OPTIMIZED:
-                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.PENCIL_OPTIMIZED;
+                case gemini_uwp_bridge.ToolType.PencilOptimized:
+                    analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.PencilOptimized;
                     break;
                 case gemini_uwp_bridge.ToolType.Eraser:
                     analyticsContentSubcategoryType = gemini_uwp_bridge.AnalyticsSubcategoryType.Eraser;
@@ -523,13 +523,13 @@ namespace GeminiAppUICommon
                 return;
             }
 
-            gemini_uwp_bridge.AnalyticsDataModel myEvent = new gemini_uwp_bridge.AnalyticsDataModel(gemini_uwp_bridge.AnalyticsEventType.CANVAS, gemini_uwp_bridge.AnalyticsSubEventType.Size, analyticsContentSubcategoryType, gemini_uwp_bridge.AnalyticsWorkflowType.Canvas)
+            gemini_uwp_bridge.AnalyticsDataModel myEvent = new gemini_uwp_bridge.AnalyticsDataModel(gemini_uwp_bridge.AnalyticsEventType.Canvas, gemini_uwp_bridge.AnalyticsSubEventType.Size, analyticsContentSubcategoryType, gemini_uwp_bridge.AnalyticsWorkflowType.Canvas)
             {
                 EventValue = ((int)(Math.Round(_lastAnalyticsValue))).ToString(),
                 ContentId = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushID()),
                 ContentName = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushName()),
                 ContentSize = _lastAnalyticsValue,
-                ContentCategory = gemini_uwp_bridge.AnalyticsContentCategoryType.TOOL,
+                ContentCategory = gemini_uwp_bridge.AnalyticsContentCategoryType.Tool,
             };
             gemini_uwp_bridge.AnalyticsBridge.reportEvent(myEvent);
         }

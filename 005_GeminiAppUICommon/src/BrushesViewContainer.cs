@@ -184,7 +184,7 @@ namespace GeminiAppUICommon
                     return;
             }
 
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_DIRECTACTION) { ContentCategory = AnalyticsContentCategoryType });
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType, analyticSubCategory, AnalyticsWorkflowType.Directaction) { ContentCategory = AnalyticsContentCategoryType });
         }
 
         public void PanelViewHeaderTapped()
@@ -419,23 +419,23 @@ namespace GeminiAppUICommon
             {
                 case gemini_uwp_bridge.ToolType.PixelBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.PixelBrush;
-                    analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSHPICKER;
+                    analyticsSubEventType = AnalyticsSubEventType.Pixelbrushpicker;
                     break;
                 case gemini_uwp_bridge.ToolType.VectorBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.VectorBrush;
-                    analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_VECTORBRUSHPICKER;
+                    analyticsSubEventType = AnalyticsSubEventType.Vectorbrushpicker;
                     break;
                 case gemini_uwp_bridge.ToolType.LiveBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.LiveBrush;
-                    analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_LIVEBRUSHPICKERTOOL;
+                    analyticsSubEventType = AnalyticsSubEventType.Livebrushpickertool;
                     break;
                 case gemini_uwp_bridge.ToolType.SmudgeBrush:
                     analyticSubCategory = AnalyticsSubcategoryType.SmudgeBrush;
-                    analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_SMUDGEBRUSHPICKER;
+                    analyticsSubEventType = AnalyticsSubEventType.Smudgebrushpicker;
                     break;
                 case gemini_uwp_bridge.ToolType.Eraser:
                     analyticSubCategory = AnalyticsSubcategoryType.Eraser;
-                    analyticsSubEventType = AnalyticsSubEventType.ANALYTICS_SUBEVENT_ERASERPICKER;
+                    analyticsSubEventType = AnalyticsSubEventType.Eraserpicker;
                     break;
             }
 
@@ -444,8 +444,8 @@ namespace GeminiAppUICommon
                 ContentId = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushID()),
                 ContentName = _bridgeContainer.ToolsBridge(bridge => bridge.GetSelectedBrushName()),
                 ContentSize = _bridgeContainer.ToolsBridge(bridge => bridge.GetToolOptionSize()),
-                UIViewType = AnalyticsUIViewType.ANALYTICS_UIVIEWTYPE_POPUP,
-                ContentCategory = AnalyticsContentCategoryType.ANALYTICS_CONTENTCATEGORY_BRUSHES
+                UIViewType = AnalyticsUIViewType.Popup,
+                ContentCategory = AnalyticsContentCategoryType.Brushes
             });
         }
 
@@ -859,27 +859,27 @@ namespace GeminiAppUICommon
 
                 // Analytics use the pixel brush source string for the pixel brush tool and the
                 // smudge source string for every other tool.
-                this.SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSHIMPORTFROMFILE, 
+                this.SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType.Pixelbrushimportfromfile, 
                     _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? kPaywallSourceImportFromFile : "canvas:smudge-brushes:add-brush:import-from-files");
             }
             else if (brushImportOptionType == BrushImportOptionType.DownloadMoreBrushes)
             {
-                LibraryDiscoveryPopup popup = new LibraryDiscoveryPopup(DiscoverMode.DISCOVERMODE_DISCOVER, paywallSource);
+                LibraryDiscoveryPopup popup = new LibraryDiscoveryPopup(DiscoverMode.DiscovermodeDiscover, paywallSource);
                 popup.Show();
 
                 // close all popups
                 ViewNotifications.Notify("CLOSE_ALL_DISMISSIBLE_POPUPS_NOTIFICATION");
 
                 // send analytics
-                this.SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType.ANALYTICS_SUBEVENT_PIXELBRUSHIMPORTDISCOVER, 
+                this.SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType.Pixelbrushimportdiscover, 
                     _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? kPaywallSourceImportFromFile : "canvas:smudge-brushes:add-brush:import-from-files");
             }
         }
 
         private void SendAnalyticsForAddBrushesOptions(AnalyticsSubEventType subEventType, string eventValue)
         {
-            AnalyticsSubcategoryType analyticSubCategory = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDPIXELBRUSHES : (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.SmudgeBrush ? AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_ADDSMUDGEBRUSHES : AnalyticsSubcategoryType.None);
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, analyticSubCategory, AnalyticsWorkflowType.ANALYTICS_WORKFLOWTYPE_ADDING)
+            AnalyticsSubcategoryType analyticSubCategory = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.PixelBrush ? AnalyticsSubcategoryType.Addpixelbrushes : (_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == ToolType.SmudgeBrush ? AnalyticsSubcategoryType.Addsmudgebrushes : AnalyticsSubcategoryType.None);
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, subEventType, analyticSubCategory, AnalyticsWorkflowType.Adding)
             {
                 EventValue = eventValue
             });
@@ -1047,7 +1047,7 @@ namespace GeminiAppUICommon
                 }
 
                 AnalyticsViewDataModel analyticModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, subCategoryType, AnalyticsWorkflowType.BrushManagement);
-                analyticModel.UIViewType = AnalyticsUIViewType.ANALYTICS_UIVIEWTYPE_MAINTRAY;
+                analyticModel.UIViewType = AnalyticsUIViewType.Maintray;
                 brushItem.priorityLoadBrush(true /*async_*/, analyticModel);
             }
             else

@@ -993,7 +993,7 @@ namespace GeminiAppUICommon
             {
                 return;
             }
-            if (_bridgeContainer.TextBridge(textBridge => textBridge.GetEditMode() == EditMode.TextEditOnPixelLayers))
+            if (_bridgeContainer.TextBridge(textBridge => textBridge.GetEditMode() == EditMode.textEditOnPixelLayers))
             {
                 return;
             }
@@ -1028,15 +1028,15 @@ namespace GeminiAppUICommon
 
             switch (mode)
             {
-                case EditMode.TextCreation:
-                case EditMode.TransformText:
-                case EditMode.TransformPixelLayer:
+                case EditMode.textCreation:
+                case EditMode.transformText:
+                case EditMode.transformPixelLayer:
                     EnterTextCreationMode();
                     break;
-                case EditMode.TextEditOnPixelLayers:
+                case EditMode.textEditOnPixelLayers:
                     EnterTextEditingMode();
                     break;
-                case EditMode.TransformRasterizedTextPreserveAppearance:
+                case EditMode.transformRasterizedTextPreserveAppearance:
                     EnterTextTransformMode();
                     break;
             }
@@ -1059,7 +1059,7 @@ namespace GeminiAppUICommon
             }
 
             LayerType layer = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Type);
-            if (layer != LayerType.Wet)
+            if (layer != LayerType.wet)
             {
                 return;
             }
@@ -1070,7 +1070,7 @@ namespace GeminiAppUICommon
             }
 
             EditMode editMode = _bridgeContainer.TextBridge(bridge => bridge.GetEditMode());
-            if (editMode == EditMode.TextCreation || editMode == EditMode.TransformText || editMode == EditMode.TransformPixelLayer)
+            if (editMode == EditMode.textCreation || editMode == EditMode.transformText || editMode == EditMode.transformPixelLayer)
             {
                 return;
             }
@@ -1105,7 +1105,7 @@ namespace GeminiAppUICommon
             DisplayBoundingBoxForText();
 
             EditMode mode = _bridgeContainer.TextBridge(bridge => bridge.GetEditMode());
-            if (mode == EditMode.TransformText)
+            if (mode == EditMode.transformText)
             {
                 return;
             }
@@ -1141,7 +1141,7 @@ namespace GeminiAppUICommon
 
             DisplayBoundingBoxForText();
             EditMode mode = _bridgeContainer.TextBridge(textBridge => textBridge.GetEditMode());
-            if (mode == EditMode.TransformText)
+            if (mode == EditMode.transformText)
             {
                 return;
             }
@@ -1274,7 +1274,7 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify(kNotifyDrawingStarted, enable);
                     break;
                 // This is for eye dropper, not commiting a sample as long as we're in drag gesture eyedropper gesture
-                case BridgeCanvasNotifications.UnsetEyedropperDisableCommitSample:
+                case BridgeCanvasNotifications.BridgeCanvasUnsetEyedropperDisableCommitSample:
                     if (_eyedropperViewContainer != null)
                     {
                         _eyedropperViewContainer.IsGestureEnded = true;
@@ -2022,7 +2022,7 @@ namespace GeminiAppUICommon
             string errorMessage = null;
 
             TransformStateType transformStateType = _bridgeContainer.EditStateBridge(bridge => bridge.TransformStateType());
-            if (transformStateType == TransformStateType.WetOnRasterized || transformStateType == TransformStateType.WetOnScratch)
+            if (transformStateType == TransformStateType.wetOnRasterized || transformStateType == TransformStateType.wetOnScratch)
             {
                 bool isSelectedLayerLocked = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Locked);
                 if (!isSelectedLayerLocked)
@@ -2036,11 +2036,11 @@ namespace GeminiAppUICommon
                             errorMessage = k_errorMessageLayerGroupFlattendLayers;
                         }
                     }
-                    else if (selectedLayerType == LayerType.SingleBundled || _bridgeContainer.TextBridge(bridge => bridge.LayerSelectionHaveReadOnlyTextLayer()))
+                    else if (selectedLayerType == LayerType.singleBundled || _bridgeContainer.TextBridge(bridge => bridge.LayerSelectionHaveReadOnlyTextLayer()))
                     {
                         errorMessage = k_errorMessageSingleFlattendLayers;
                     }
-                    else if (selectedLayerType == LayerType.MixedBundled)
+                    else if (selectedLayerType == LayerType.mixedBundled)
                     {
                         errorMessage = k_errorMessageMultipleFlattendLayers;
                     }

@@ -298,11 +298,11 @@ namespace GeminiAppUICommon
         {
             switch (tab)
             {
-                case ColorPanelTab.ColorPanelTabPicker:
+                case ColorPanelTab.picker:
                     ColorEventsBridge.reportSavedColorTabClick(AnalyticsSubEventType.SubEventTypeSavedColorPickerTabClick);
                     break;
                 
-                case ColorPanelTab.ColorPanelTabPalettes:
+                case ColorPanelTab.palettes:
                     ColorEventsBridge.reportSavedColorTabClick(AnalyticsSubEventType.SubEventTypeSavedColorPalettesTabClick);
                     break;
             }
@@ -560,11 +560,11 @@ namespace GeminiAppUICommon
             // the RGB button, switching to SRGBA reports the HSV button.
             if (colorSpaceType == ColorSpaceType.hsv)
             {
-                ColorEventsBridge.reportColorSliderModeChanged(AnalyticsSubEventType.SubEventTypeColorSliderRGBButton);
+                ColorEventsBridge.reportColorSliderModeChanged(AnalyticsSubEventType.SubEventTypeColorSliderRgbButton);
             }
             else if (colorSpaceType == ColorSpaceType.rgb)
             {
-                ColorEventsBridge.reportColorSliderModeChanged(AnalyticsSubEventType.SubEventTypeColorSliderHSVButton);
+                ColorEventsBridge.reportColorSliderModeChanged(AnalyticsSubEventType.SubEventTypeColorSliderHsvButton);
             }
         }
 
@@ -796,11 +796,11 @@ namespace GeminiAppUICommon
             // Same inverted mapping as the mode switch: HSVA mode reports the RGB section button.
             if (_bridgeContainer.DocumentViewStateBridge(bridge => bridge.ColorPanelSlidersMode()) == ColorSpaceType.hsv)
             {
-                ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.SubEventTypeColorSliderRGBExpandCollapseButton, expand);
+                ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.SubEventTypeColorSliderRgbExpandCollapseButton, expand);
             }
             else
             {
-                ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.SubEventTypeColorSliderHSVExpandCollapseButton, expand);
+                ColorEventsBridge.reportExpandCollapseSection(AnalyticsSubEventType.SubEventTypeColorSliderHsvExpandCollapseButton, expand);
             }
         }
 

@@ -135,7 +135,7 @@ namespace GeminiAppUICommon
 
             // The early return applies only when the network is available and the asset is on the
             // cloud. Every other state pushes configuration, metadata and IMS data again.
-            if (state == gemini_uwp_bridge.NetworkState.NETWORK_AVAILABLE)
+            if (state == gemini_uwp_bridge.NetworkState.NetworkAvailable)
             {
                 if (_sharedAssetURLBridge.IsAssetOnCloud())
                 {
@@ -241,7 +241,7 @@ namespace GeminiAppUICommon
             {
                 NavigateToCommentsPanelAsync();
             }
-            else if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.getAssetCloudId(); }) != "" || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.errorOther || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.synchronized)
+            else if (_bridgeContainer.AssetsBridge((bridge) => { return bridge.getAssetCloudId(); }) != "" || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.syncUpError || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.errorOther || cloudSyncStatus == gemini_uwp_bridge.CloudSyncStatus.synchronized)
             {
                 NavigateToCommentsPanelAsync();
                 // The load result reported here comes from the sync status. NavigationCompleted
@@ -552,7 +552,7 @@ namespace GeminiAppUICommon
         {
             gemini_ui.ViewNotifications.Notify("SHARE_ASSET_NOTIFICATION");
             // The asset content id is used both as the event context and as the content id.
-            gemini_uwp_bridge.AnalyticsDataModel analyticsData = new(gemini_uwp_bridge.AnalyticsEventType.INFORMATION, gemini_uwp_bridge.AnalyticsSubEventType.SHARE_FOR_REVIEW_STARTED, gemini_uwp_bridge.AnalyticsSubcategoryType.Share, gemini_uwp_bridge.AnalyticsWorkflowType.ISSUE_LOGGING)
+            gemini_uwp_bridge.AnalyticsDataModel analyticsData = new(gemini_uwp_bridge.AnalyticsEventType.Information, gemini_uwp_bridge.AnalyticsSubEventType.ShareForReviewStarted, gemini_uwp_bridge.AnalyticsSubcategoryType.Share, gemini_uwp_bridge.AnalyticsWorkflowType.IssueLogging)
                 {
                     EventContextGUID = _sharedAssetURLBridge.GetAssetContentID(),
                     ContentId = _sharedAssetURLBridge.GetAssetContentID()
@@ -562,7 +562,7 @@ namespace GeminiAppUICommon
 
         private void SendCommentsPanelAnalytics(gemini_uwp_bridge.AssetErrorType errorType)
         {
-            gemini_uwp_bridge.AnalyticsDataModel analyticsData = new gemini_uwp_bridge.AnalyticsDataModel(gemini_uwp_bridge.AnalyticsEventType.INFORMATION, gemini_uwp_bridge.AnalyticsSubEventType.LOAD_ASSET_COMMENTS, gemini_uwp_bridge.AnalyticsSubcategoryType.COMMENTS_PANEL, gemini_uwp_bridge.AnalyticsWorkflowType.ISSUE_LOGGING);
+            gemini_uwp_bridge.AnalyticsDataModel analyticsData = new gemini_uwp_bridge.AnalyticsDataModel(gemini_uwp_bridge.AnalyticsEventType.Information, gemini_uwp_bridge.AnalyticsSubEventType.LoadAssetComments, gemini_uwp_bridge.AnalyticsSubcategoryType.CommentsPanel, gemini_uwp_bridge.AnalyticsWorkflowType.IssueLogging);
 
             // The default is failure. Any error type not listed reports failure with no
             // description.
@@ -591,7 +591,7 @@ namespace GeminiAppUICommon
             gemini_uwp_bridge.AssetErrorType errorType;
             switch (syncStatus)
             {
-                case gemini_uwp_bridge.CloudSyncStatus.SYNC_UP_ERROR:
+                case gemini_uwp_bridge.CloudSyncStatus.syncUpError:
                     errorType = gemini_uwp_bridge.AssetErrorType.kSyncDownError;
                     break;
                 case gemini_uwp_bridge.CloudSyncStatus.errorOther:

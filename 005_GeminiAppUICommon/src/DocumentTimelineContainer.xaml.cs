@@ -557,13 +557,13 @@ namespace GeminiAppUICommon
         {
             // The strip hides only with the 3D rotation/scale tool, and only when the transform
             // state is neither interactive nor scale-only.
-            var isTransformTool = e.Type == ToolType.kToolRotationScale3D;
+            var isTransformTool = e.Type == ToolType.ToolRotationScale3D;
             var transformState = _bridgeContainer.EditStateBridge((bridge) =>
             {
                 return bridge.TransformStateType();
             });
-            var transformStateInteractive = transformState == TransformStateType.kTransformStateInteractive
-                || transformState == TransformStateType.kTransformStateScaleOnly;
+            var transformStateInteractive = transformState == TransformStateType.transformStateInteractive
+                || transformState == TransformStateType.transformStateScaleOnly;
             var shouldHide = isTransformTool && !transformStateInteractive;
 
             // The view state is recomputed only when the hide decision actually flips.

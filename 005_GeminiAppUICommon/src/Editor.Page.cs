@@ -186,7 +186,7 @@ namespace GeminiAppUICommon
                 }
 
                 // Final save runs with the flag set to true and empty analytics data.
-                FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.ApplicationShutdown, true);
+                FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.kSaveApplicationShutdown, true);
             }
         }
 
@@ -695,29 +695,29 @@ namespace GeminiAppUICommon
             switch (source)
             {
                 case SaveSource.kSaveKeyboardShortcut:
-                    subcategory = AnalyticsSubcategoryType.kSaveNowKeyboard;
+                    subcategory = AnalyticsSubcategoryType.SaveNowKeyboard;
                     break;
-                case SaveSource.Timer:
-                    subcategory = AnalyticsSubcategoryType.kSaveNowTimer;
+                case SaveSource.kSaveTimer:
+                    subcategory = AnalyticsSubcategoryType.SaveNowTimer;
                     break;
-                case SaveSource.ClosedWithChanges:
-                    subcategory = AnalyticsSubcategoryType.kSaveNowClose;
+                case SaveSource.kSaveClosedWithChanges:
+                    subcategory = AnalyticsSubcategoryType.SaveNowClose;
                     break;
-                case SaveSource.StylusButtonDown:
-                    subcategory = AnalyticsSubcategoryType.kSaveNowStylus;
+                case SaveSource.kSaveStylusButtonDown:
+                    subcategory = AnalyticsSubcategoryType.SaveNowStylus;
                     break;
-                case SaveSource.AutoSaveRetry:
-                    subcategory = AnalyticsSubcategoryType.kSaveNowAutoRetry;
+                case SaveSource.kSaveAutoSaveRetry:
+                    subcategory = AnalyticsSubcategoryType.SaveNowAutoRetry;
                     break;
-                case SaveSource.ApplicationShutdown:
-                    subcategory = AnalyticsSubcategoryType.kAutoSave;
+                case SaveSource.kSaveApplicationShutdown:
+                    subcategory = AnalyticsSubcategoryType.AutoSave;
                     break;
-                case SaveSource.MenuOption:
-                    subcategory = AnalyticsSubcategoryType.kSaveNowManual;
+                case SaveSource.kSaveMenuOption:
+                    subcategory = AnalyticsSubcategoryType.SaveNowManual;
                     break;
                 default:
                     // Any source not listed is counted as an automatic save, the same as shutdown.
-                    subcategory = AnalyticsSubcategoryType.kAutoSave;
+                    subcategory = AnalyticsSubcategoryType.AutoSave;
                     break;
             }
 
@@ -725,13 +725,13 @@ namespace GeminiAppUICommon
 
             // Only a menu save with the setting on reports completion through a toast; other
             // sources get no completion callback.
-            if (DevSettingsBridge.manualBackgroundSave() && source == SaveSource.MenuOption)
+            if (DevSettingsBridge.manualBackgroundSave() && source == SaveSource.kSaveMenuOption)
             {
                 AsyncProgressBridge progressBridge = new(false);
                 progressBridge.FinishedEvent += SaveAsyncInBackgroundFinishedHandler;
                 _bridgeContainer.DocBridge(bridge => bridge.QueueBackgroundSaveNow(progressBridge, source));
             }
-            else if (source == SaveSource.ViewDeactivation || source == SaveSource.Timer)
+            else if (source == SaveSource.kSaveViewDeactivation || source == SaveSource.kSaveTimer)
             {
                 //"fire and forget" in background when we are about to lose foreground focus, or from AutoSave
                 _bridgeContainer.DocBridge(bridge => bridge.QueueBackgroundSaveNow(null, source));
@@ -769,8 +769,8 @@ namespace GeminiAppUICommon
 
         private AnalyticsViewDataModel SaveNowAnalyticsData(AnalyticsSubcategoryType subcategoryType)
         {
-            AnalyticsViewDataModel analyticsData = new(AnalyticsEventType.kEvent, subcategoryType, AnalyticsWorkflowType.kGlobal);
-            analyticsData.UIViewType = AnalyticsUIViewType.kPopUp;
+            AnalyticsViewDataModel analyticsData = new(AnalyticsEventType.Event, subcategoryType, AnalyticsWorkflowType.Global);
+            analyticsData.UIViewType = AnalyticsUIViewType.PopUp;
             return analyticsData;
         }
     }

@@ -92,7 +92,7 @@ namespace GeminiAppUICommon
                         {
                             // The retry passes a new, empty AnalyticsViewDataModel to SaveAsync.
                             // The captured model goes only to SaveProgressFinished.
-                            bridge.SaveAsync(closeDoc, new AnalyticsViewDataModel(), asyncCloseBridge, false, SaveSource.Manual);
+                            bridge.SaveAsync(closeDoc, new AnalyticsViewDataModel(), asyncCloseBridge, false, SaveSource.kSaveManual);
                         });
                     }
                 },

@@ -44,7 +44,7 @@ namespace GeminiAppUICommon
             {
                 _bridgeContainer.ToolsBridge(bridge =>
                 {
-                    bridge.SetTouchModifierState(TouchModifierStateType.TOUCH_MODIFIER_LOCK_STATE_LOCKED_EDITOR, _touchModifier.LockedOn());
+                    bridge.SetTouchModifierState(TouchModifierStateType.LockStateLockedEditor, _touchModifier.LockedOn());
                 });
             }
             _explicitlyOpenedPanels?.Clear();
@@ -107,7 +107,7 @@ namespace GeminiAppUICommon
                     if (_layerStackVisible)
                     {
                         bool shouldHideLayerStackForTransformMode = _bridgeContainer.DocBridge(bridge => { return bridge.ShouldShowSelectionTransform(); });
-                        bool isTransformBegan = _bridgeContainer.EditStateBridge(bridge => { return bridge.TransformStateType() == TransformStateType.TRANSFORM_DOING; });
+                        bool isTransformBegan = _bridgeContainer.EditStateBridge(bridge => { return bridge.TransformStateType() == TransformStateType.transformDoing; });
 
                         if (shouldHideLayerStackForTransformMode || isTransformBegan || isLiquifyMode || isGridEditMode || isAnyAncestorHidden)
                         {
@@ -133,7 +133,7 @@ namespace GeminiAppUICommon
                             ToolType toolType = editorPage._bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType; });
                             bool isGridInEditMode = editorPage._bridgeContainer.GridViewBridge(bridge => { return bridge.IsGridInEditMode(); });
 
-                            if (toolType == ToolType.Liquify || toolType == ToolType.TOOL_SELECTION || isGridInEditMode)
+                            if (toolType == ToolType.Liquify || toolType == ToolType.ToolSelection || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
                                 // This full-screen storyboard is never stored in
@@ -174,10 +174,10 @@ namespace GeminiAppUICommon
                             ToolType toolType = editorPage._bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType; });
                             bool isGridInEditMode = editorPage._bridgeContainer.GridViewBridge(bridge => { return bridge.IsGridInEditMode(); });
 
-                            if (toolType == ToolType.Liquify || toolType == ToolType.TOOL_SELECTION || isGridInEditMode)
+                            if (toolType == ToolType.Liquify || toolType == ToolType.ToolSelection || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
-                                editorPage.EnableDisableTaskbarToolbar(toolType == ToolType.TOOL_SELECTION || isGridInEditMode, toolType == ToolType.Liquify);
+                                editorPage.EnableDisableTaskbarToolbar(toolType == ToolType.ToolSelection || isGridInEditMode, toolType == ToolType.Liquify);
                                 editorPage._editorControlVisibilityStateBoard = null;
                             }
 
@@ -219,7 +219,7 @@ namespace GeminiAppUICommon
                     {
                         // The layer stack stays visible only at the begin and end points of a
                         // transform. Any other transform state hides it.
-                        bool shouldHideLayerStackInTransformMode = currentTransformState != TransformStateType.TRANSFORM_BEGIN && currentTransformState != TransformStateType.TRANSFORM_END;
+                        bool shouldHideLayerStackInTransformMode = currentTransformState != TransformStateType.transformBegin && currentTransformState != TransformStateType.transformEnd;
                         
                         // && binds tighter than ||. Grid edit and liquify always hide the stack,
                         // while transform mode hides it only mid-transform or when an ancestor

@@ -406,7 +406,7 @@ namespace GeminiAppUICommon
         {
             Size pageSize = XamlUtils.PageSize;
             // While the boom tool is selected, popups are not limited to full-screen bounds.
-            bool peachEnabled = _bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType == gemini_uwp_bridge.ToolType.boom; });
+            bool peachEnabled = _bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType == gemini_uwp_bridge.ToolType.Boom; });
             _panelManager.SetFullScreenModeAndPopupBounds(_editorViewState.IsFullScreen && !peachEnabled);
             if (peachEnabled)
             {

@@ -215,7 +215,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     {
         var selectedTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
         var transformType = _bridgeContainer.LayersBridge(bridge => bridge.GetMotionTransformType());
-        if (selectedTool == ToolType.MotionTimeline && transformType != MotionTransformType.None)
+        if (selectedTool == ToolType.MotionTimeline && transformType != MotionTransformType.none)
         {
             EnableDisableTaskbarToolbar(true, false);
         }
@@ -332,8 +332,8 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
                 {
                     return bridge.TransformStateType();
                 });
-                if (selectedEditMode != TransformStateType.TransitionTransform &&
-                    selectedEditMode != TransformStateType.LoopTransform)
+                if (selectedEditMode != TransformStateType.transitionTransform &&
+                    selectedEditMode != TransformStateType.loopTransform)
                 {
                     _documentTimelineContainer.Visibility = Visibility.Visible;
                 }
@@ -632,7 +632,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
 
     private void PerformNavigateHome()
     {
-        FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.Undefined, true);
+        FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.kSaveUndefined, true);
     }
 
     private void PerformPublishAndExport()

@@ -202,9 +202,9 @@ namespace GeminiAppUICommon
                 toastItem.ToastText = "GEM_IAP_PURCHASE_SUCCESS";
                 ShowToast(toastItem);
 
-                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.PAYWALL, AnalyticsSubEventType.PURCHASE_SUCCESS, AnalyticsSubcategoryType.Document, AnalyticsWorkflowType.START_AFTER_SIGIN)
+                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Paywall, AnalyticsSubEventType.PurchaseSuccess, AnalyticsSubcategoryType.Document, AnalyticsWorkflowType.StartAfterSigin)
                 {
-                    UIViewType = AnalyticsUIViewType.PURCHASE_MODAL,
+                    UIViewType = AnalyticsUIViewType.PurchaseModal,
                     EventValue = PaywallPageContainer.UpgradePageSource
                 });
             }
@@ -236,7 +236,7 @@ namespace GeminiAppUICommon
             _appSettingsPanelController.HideAppSettingsPanel(hideWithAnimation: false);
 
             ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Learn, null, null));
-            FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.TOUCH_SHORTCUT, true);
+            FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.kSaveTouchShortcut, true);
         }
         #endregion
 
@@ -685,7 +685,7 @@ namespace GeminiAppUICommon
         {
             // Motion paths are switched off before the save that leaves the editor.
             _bridgeContainer.MotionBridge(delegate (MotionBridge bridge) { bridge.SetMotionPathEnabled(false); });
-            FinishPendingOperationsAndTriggerSave(analyticsViewDataModel, SaveSource.TOUCH_SHORTCUT, true);
+            FinishPendingOperationsAndTriggerSave(analyticsViewDataModel, SaveSource.kSaveTouchShortcut, true);
         }
         #endregion
     }

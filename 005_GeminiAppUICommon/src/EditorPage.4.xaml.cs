@@ -188,7 +188,7 @@ namespace GeminiAppUICommon
         {
             _showInviteInPending = true;
             OpenInviteInView();
-            SaveNow(SaveSource.SHARE_WORKFLOW);
+            SaveNow(SaveSource.kSaveShareWorkflow);
         }
 
         /// <summary>

@@ -130,9 +130,9 @@ namespace GeminiAppUICommon
                                 bottomReservedEditorPage._lessonContainer.ShowAdornment();
                             }
 
-                            var isTransformed = bottomReservedEditorPage._bridgeContainer.EditStateBridge(bridge => bridge.TransformStateType()) != gemini_uwp_bridge.TransformStateType.NOT_TRANSFORMED;
+                            var isTransformed = bottomReservedEditorPage._bridgeContainer.EditStateBridge(bridge => bridge.TransformStateType()) != gemini_uwp_bridge.TransformStateType.notTransformed;
                             var isGridInEditMode = bottomReservedEditorPage._bridgeContainer.GridViewBridge(bridge => bridge.IsGridInEditMode());
-                            var isEyeDropperOpened = bottomReservedEditorPage._bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == gemini_uwp_bridge.ToolType.COLOR_PICKER_MODE;
+                            var isEyeDropperOpened = bottomReservedEditorPage._bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType) == gemini_uwp_bridge.ToolType.ColorPickerMode;
                             // The control visibility is changed only when a transform, grid
                             // editing or the color picker is active. In every other case the
                             // default visibility restored above is kept.
@@ -503,7 +503,7 @@ namespace GeminiAppUICommon
                     asyncCloseBridge.FinishedEvent += finishedEventHandlerForRetryAndDiscardAction;
                     asyncCloseBridge.UpdateProgressEvent += editorPage.SaveProgressUpdateEventHandler;
 
-                    editorPage._bridgeContainer.DocBridge(bridge => bridge.SaveAsync(closeDoc, new AnalyticsViewDataModel(), asyncCloseBridge, false, SaveSource.UNKNOWN));
+                    editorPage._bridgeContainer.DocBridge(bridge => bridge.SaveAsync(closeDoc, new AnalyticsViewDataModel(), asyncCloseBridge, false, SaveSource.kSaveUnknown));
 
                     ApplicationBridge.SetIsShuttingDown(false);
                 }
@@ -590,7 +590,7 @@ namespace GeminiAppUICommon
                                                                                         asyncCloseBridge.FinishedEvent += saveFinishedEventHandler;
                                                                                         asyncCloseBridge.UpdateProgressEvent += SaveProgressUpdateEventHandler;
 
-                                                                                        editorPage._bridgeContainer.DocBridge(bridge => bridge.SaveAsync(closeDoc, new AnalyticsViewDataModel(), asyncCloseBridge, false, SaveSource.UNKNOWN));
+                                                                                        editorPage._bridgeContainer.DocBridge(bridge => bridge.SaveAsync(closeDoc, new AnalyticsViewDataModel(), asyncCloseBridge, false, SaveSource.kSaveUnknown));
 
                                                                                     }
                                                                                 }, (_, _) =>

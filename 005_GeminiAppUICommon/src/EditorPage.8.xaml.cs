@@ -448,7 +448,7 @@ public sealed partial class EditorPage :
         {
             _bridgeContainer.ToolsBridge(bridge => {
                 TouchModifierEventsBridge.sendTouchModifierAnalyticsEvent(
-                    AnalyticsEventValueType.TOUCH_MODIFIER_MODIFIER_CHANGE,
+                    AnalyticsEventValueType.ModifierChange,
                     bridge.GetTouchModifierState(),
                     bridge.GetTouchModifierLockedState()                    
                     ); ;

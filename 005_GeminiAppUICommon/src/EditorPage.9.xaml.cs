@@ -443,8 +443,8 @@ namespace GeminiAppUICommon
             {
                 case ToolType.VectorBrush:
                 case ToolType.PixelBrush:
-                case ToolType.ToolTypeMarker:
-                case ToolType.ToolTypeCalligraphyPen:
+                case ToolType.Marker:
+                case ToolType.CalligraphyPen:
                 case ToolType.Eraser:
                     _visiblePanelList!.Add(PanelType.BrushPanel);
                     _visiblePanelList!.Add(PanelType.PanelTypeProperties); // size + opacity
@@ -460,7 +460,7 @@ namespace GeminiAppUICommon
                     _visiblePanelList!.Add(PanelType.ColorPanel);
                     break;
 
-                case ToolType.ToolTypeColorFill:
+                case ToolType.ColorFill:
                     // The color fill tool shows the selection panel only when a fill option
                     // applies; otherwise its set stays empty.
                     if (!EnableFillOption()) break;
@@ -481,12 +481,12 @@ namespace GeminiAppUICommon
                     break;
 
                 case ToolType.Liquify:
-                case ToolType.ToolTypeSmartSelect:
+                case ToolType.SmartSelect:
                 case ToolType.Lasso:
-                case ToolType.ToolTypeHand:
+                case ToolType.Hand:
                     break;
 
-                case ToolType.ToolTypeNone:     //used for commands like rotating canvas, shouldn't result in any change in the UI in the destination
+                case ToolType.None:     //used for commands like rotating canvas, shouldn't result in any change in the UI in the destination
                     break;
                 default:
                     _visiblePanelList.Add(PanelType.ColorPanel);

@@ -235,7 +235,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         {
             case HelpMenuItem.BrowseAllTutorials:
                 GalleryPage.NavigateGalleryOnLoad = GalleryPage.NavigateGalleryOnLoadType.Tutorials;
-                FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.LearnPath);
+                FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.kSaveLearnPath);
                 break;
             case HelpMenuItem.TakeTour:
                 GalleryPage.NavigateGalleryOnLoad = GalleryPage.NavigateGalleryOnLoadType.Tour;
@@ -365,7 +365,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
             {
                 target._closeEditorDialog.Hide();
                 target._closeEditorDialog = null;
-                FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.NavigateAway);
+                FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.kSaveNavigateAway);
             }
         }, (object senderDialog, RoutedEventArgs e) =>
         {
@@ -458,7 +458,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         _closeWebView2Processes = false;
         ViewNotifications.Notify("NAVIGATE_GALLERY_NOTIFICATION", new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Learn));
         GalleryNavigationView.TutorialLessonIdentifierToAutoLoad = lessonIdentifier;
-        FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.LearnPath);
+        FinishPendingOperationsAndTriggerSave(new AnalyticsViewDataModel(), SaveSource.kSaveLearnPath);
     }
 
     public void ViewKeyboardShortcutMap(object sender)
@@ -505,7 +505,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
     private void ShowShareAssetLinkDialog()
     {
         _showShareAssetLinkPending = true;
-        SaveNow(SaveSource.LinkExport);
+        SaveNow(SaveSource.kSaveLinkExport);
     }
 
     void ShowTimelapsePreview()

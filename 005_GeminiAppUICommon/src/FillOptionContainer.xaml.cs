@@ -238,7 +238,7 @@ namespace GeminiAppUICommon
             // editing is on. The button itself stays visible.
             var visible = this.bridgeContainer.LayersBridge(bridge =>
             {
-                var isReferenceLayer = bridge.SelectedLayer.Type == LayerType.ReferenceLayer;
+                var isReferenceLayer = bridge.SelectedLayer.Type == LayerType.referenceLayer;
                 if (!isReferenceLayer)
                 {
                     isReferenceLayer = bridge.IsMaskEditingEnabled();
@@ -576,7 +576,7 @@ namespace GeminiAppUICommon
                 ToolOptionSliderType.Linear);
 
             this.popupSliderVisible = true;
-            CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.FillColorMarginButtonTapped);
+            CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.fillColorMarginButtonTapped);
         }
 
         private void ShowFillColorMarginNumericKeypad()

@@ -573,7 +573,7 @@ namespace GeminiAppUICommon
             {
                 var asset = _dataSource.GetAssetAtIndex(selectedDocumentIndex);
                 SelectList selectList = new SelectList(ContextualMenuForAsset(asset));
-                bool otherProcessing = (asset.SyncStatus == DocumentSyncStatus.PROCESSING);
+                bool otherProcessing = (asset.SyncStatus == DocumentSyncStatus.DocumentSyncStatusProcessing);
                 // Move to, Copy to and Delete (rows 5, 6, 7) are hidden because the batch bottom
                 // bar already offers them.
                 selectList.ChangeVisibility(5, Visibility.Collapsed);
@@ -1163,7 +1163,7 @@ namespace GeminiAppUICommon
         {
             DismissOfflinePopOver();
             _dataSource.SortField = selectedSortField;
-            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.Sort_By_Field, AnalyticsWorkflowType.Documents);
+            _headerView.SendAnalyticsForSortOrderOrFilter(_islistViewPresenter, string.Empty, AnalyticsSubEventType.SortByField, AnalyticsWorkflowType.Documents);
         }
 
         /// <summary>
@@ -1196,7 +1196,7 @@ namespace GeminiAppUICommon
             {
                 ShowOfflineMessagePopup(sender, true);
             }
-            else if (_dataSource.GetSyncStatusForAssetAtIndex(index) == DocumentSyncStatus.PROCESSING)
+            else if (_dataSource.GetSyncStatusForAssetAtIndex(index) == DocumentSyncStatus.DocumentSyncStatusProcessing)
             {
                 ViewNotifications.Notify("DOCUMENT_BROWSER_OPEN_SELECTED_DOCUMENT_SYNC_STATUS_SUSPENDED_NOTIFICATION", index);
             }
@@ -1275,7 +1275,7 @@ namespace GeminiAppUICommon
                 SelectList selectList = new SelectList(ContextualMenuForAsset(document));
                 _popupPivotElement = frameworkElement;
 
-                bool otherProcessing = (document.SyncStatus == DocumentSyncStatus.PROCESSING);
+                bool otherProcessing = (document.SyncStatus == DocumentSyncStatus.DocumentSyncStatusProcessing);
                 // Without multiple-asset selection, Move to (5) is hidden, and Copy to (6) is
                 // hidden too unless CCSpaces is available.
                 if (!FeatureAvailabilityBridge.MultipleAssetSelection())
@@ -2209,7 +2209,7 @@ namespace GeminiAppUICommon
                 _renameDialog.CancelActionEvent += () =>
                 {
                     HideRenameDialog();
-                    SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.Rename_Cancel_Button);
+                    SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.RenameCancelButton);
                 };
                 _renameDialog.RenameAssetEvent += (string assetName) =>
                 {
@@ -2225,7 +2225,7 @@ namespace GeminiAppUICommon
                     else
                     {
                         PerformDocumentOperation(MoreActionItemTypeForAsset.Rename, assetName);
-                        SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.Rename_Save_Button);
+                        SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.RenameSaveButton);
                     }
                 };
                 _customDialog.ShowDialogAfterDelay(0.0);

@@ -276,13 +276,13 @@ void ShowDialogForCPSDNotCreated(ErrorBridge error)
 {
 if (error != null)
 {
-string dialogHeader = ErrorMessageHelpersBridge.getTitleTextForError(error, DocumentWorkflow.Close);
+string dialogHeader = ErrorMessageHelpersBridge.getTitleTextForError(error, DocumentWorkflow.close);
 // An empty helper text falls back to a generic title or body, so the dialog never shows blank.
 if (dialogHeader.Length == 0)
 {
 dialogHeader = LocalizationUtils.GetLocalizedString("GEM_GENERIC_ERROR_TITLE");
 }
-string dialogText = ErrorMessageHelpersBridge.getBodyTextForError(error, DocumentWorkflow.Close);
+string dialogText = ErrorMessageHelpersBridge.getBodyTextForError(error, DocumentWorkflow.close);
 if (dialogText.Length == 0)
 {
 dialogText = LocalizationUtils.GetLocalizedString("GEM_DOCUMENT_CREATE_FAILED_UNSPECIFIED_ALERT_MSG");

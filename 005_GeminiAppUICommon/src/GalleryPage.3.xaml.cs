@@ -394,7 +394,7 @@ namespace GeminiAppUICommon
                         cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_SYNCHRONIZED"), "ms-appx:///gemini_ui/Assets/Home/circle_checkmark.png");
                     }
                     break;
-                case CloudSyncStatus.FORCE_OFFLINE_ENABLED:
+                case CloudSyncStatus.forceOfflineEnabled:
                 case CloudSyncStatus.offline:
                     cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_OFFLINE"), null);
                     break;
@@ -405,7 +405,7 @@ namespace GeminiAppUICommon
                     cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_ERROR_QUOTA_EXCEEDED"), null);
                     break;
                 case CloudSyncStatus.errorOther:
-                case CloudSyncStatus.ERROR_EXPORTING:
+                case CloudSyncStatus.errorExporting:
                     cloudSyncHeaderView.SetCloudStatusDescription(LocalizationUtils.GetLocalizedString("GEM_CLOUD_MENU_ERROR"), null);
                     break;
                 // Statuses not listed set no description. The popup is then shown only if the view

@@ -738,7 +738,7 @@ namespace GeminiAppUICommon
                     }
 
                     // Reported only when sign-in is required.
-                    AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Enter, (AnalyticsSubEventType)179, AnalyticsSubcategoryType.enter_gallery, AnalyticsWorkflowType.Init));
+                    AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Enter, (AnalyticsSubEventType)179, AnalyticsSubcategoryType.EnterGallery, AnalyticsWorkflowType.Init));
                 }
                 else
                 {

@@ -207,9 +207,9 @@ namespace GeminiAppUICommon
                 ShowToast(toast);
 
                 // send analytics data for pay wall page exit
-                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_PAYWALL, AnalyticsSubEventType.AE_SUB_EVENT_TYPE_METRIC, AnalyticsSubcategoryType.Upgrade, AnalyticsWorkflowType.Upgrade)
+                AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Paywall, AnalyticsSubEventType.Metric, AnalyticsSubcategoryType.Upgrade, AnalyticsWorkflowType.Upgrade)
                 {
-                    UIViewType = AnalyticsUIViewType.AE_UI_VIEW_PAYWALL,
+                    UIViewType = AnalyticsUIViewType.Paywall,
                     EventValue = PaywallPageContainer.UpgradePageSource
                 };
                 AnalyticsBridge.reportEvent(analyticsDataModel);
@@ -483,13 +483,13 @@ namespace GeminiAppUICommon
                 var weakContainer = new WeakReference<IAppSettingsDelegate>(this);
                 _appSettingsPanelController.ShowAppSettingsPanel(sender, weakContainer, _bridgeContainer);
 
-                SendAnalyticsEventForNavigation(AnalyticsSubEventType.AE_SUB_EVENT_TYPE_OPEN_MY_SETTINGS_PANEL);
+                SendAnalyticsEventForNavigation(AnalyticsSubEventType.OpenMySettingsPanel);
             }
         }
 
         void SendAnalyticsEventForNavigation(AnalyticsSubEventType subEventType)
         {
-            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.AE_EVENT_TYPE_UI, subEventType, AnalyticsSubcategoryType.AE_SUB_CATEGORY_TYPE_BTN_HIT, AnalyticsWorkflowType.Home);
+            AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Ui, subEventType, AnalyticsSubcategoryType.BtnHit, AnalyticsWorkflowType.Home);
             AnalyticsBridge.reportEvent(analyticsDataModel);
         }
         private void RunPerformanceTestCases(object sender, RoutedEventArgs e)

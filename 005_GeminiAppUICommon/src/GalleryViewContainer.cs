@@ -249,7 +249,7 @@ namespace GeminiAppUICommon
       var featuresPopup = new UpcomingFeaturesPopup(true, sender);
       featuresPopup.Show();
       AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open,
-                                                   AnalyticsSubEventType.Popover_OpenedWalkThroughOfUpcomingFeatures,
+                                                   AnalyticsSubEventType.PopoverOpenedWalkThroughOfUpcomingFeatures,
                                                    AnalyticsSubcategoryType.ViewSupplementalContent,
                                                    AnalyticsWorkflowType.Awareness)
       {
@@ -478,7 +478,7 @@ namespace GeminiAppUICommon
         }
 
         AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Success,
-                                              AnalyticsSubEventType.Popover_ClosedFormatEditor,
+                                              AnalyticsSubEventType.PopoverClosedFormatEditor,
                                               AnalyticsSubcategoryType.CreateFile,
                                               AnalyticsWorkflowType.Creation));
       }
@@ -511,7 +511,7 @@ namespace GeminiAppUICommon
         animDoubleX.Begin();
 
         AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Open,
-                                              AnalyticsSubEventType.Popover_OpenedFormatEditor,
+                                              AnalyticsSubEventType.PopoverOpenedFormatEditor,
                                               AnalyticsSubcategoryType.CreateFile,
                                               AnalyticsWorkflowType.Creation)
         {
@@ -559,7 +559,7 @@ namespace GeminiAppUICommon
         }
 
         AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Success,
-                                              AnalyticsSubEventType.Popover_ClosedFormatEditor,
+                                              AnalyticsSubEventType.PopoverClosedFormatEditor,
                                               AnalyticsSubcategoryType.CreateFile,
                                               AnalyticsWorkflowType.Creation));
       }

@@ -152,7 +152,7 @@ namespace GeminiAppUICommon
             _currentNetworkState = state;
             // Reloads only on a transition into online while the dialog exists; repeated online
             // events and events with no dialog do nothing.
-            if (_inviteInDialog != null && _currentNetworkState == NetworkState.eONLINE && oldState != NetworkState.eONLINE)
+            if (_inviteInDialog != null && _currentNetworkState == NetworkState.Online && oldState != NetworkState.Online)
             {
                 ShowWebView();
             }
@@ -175,7 +175,7 @@ namespace GeminiAppUICommon
             var cloudId = _bridgeContainer.AssetsBridge(bridge => { return bridge.getAssetCloudId(); });
             // Any one of these conditions lets the sheet load: a cloud id exists, the device is
             // online, or a sync has started. Errors are only shown when all three fail.
-            if (cloudId != "" || _currentNetworkState == NetworkState.eONLINE || cloudSyncStatus == CloudSyncStatus.inProgress)
+            if (cloudId != "" || _currentNetworkState == NetworkState.Online || cloudSyncStatus == CloudSyncStatus.inProgress)
             {
                 ShowWebView();
             }
@@ -191,7 +191,7 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify("INVITE_IN_POPUP_NOTIFICATION", false);
                     return;
                 }
-                else if(cloudSyncStatus == CloudSyncStatus.errorSyncDown || cloudSyncStatus == CloudSyncStatus.errorOther|| cloudSyncStatus == CloudSyncStatus.ErrorInUpload)
+                else if(cloudSyncStatus == CloudSyncStatus.errorSyncDown || cloudSyncStatus == CloudSyncStatus.errorOther|| cloudSyncStatus == CloudSyncStatus.errorInUpload)
                 {
                     ShowErrorDialog(LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_CONNECTION_ERROR_TITLE"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_DIALOG_CONNECTION_ERROR_LOAD_URL_BODY_TEXT"), LocalizationUtils.GetLocalizedString("GEM_SHARE_SHEET_ERROR_DILOAG_OK_TEXT"));
                     SendAnalytics(CloudSyncStatusToErrorType(cloudSyncStatus));
@@ -604,7 +604,7 @@ namespace GeminiAppUICommon
                     retVal = AssetErrorType.kSyncDownError;
                     break;
                 case CloudSyncStatus.errorOther:
-                    retVal = AssetErrorType.SyncIncompleteErrorType;
+                    retVal = AssetErrorType.syncIncompleteErrorType;
                     break;
                 // Started, ErrorInUpload and any other status map to NoError.
                 default:
@@ -629,7 +629,7 @@ namespace GeminiAppUICommon
                 case AssetErrorType.kSyncDownError:
                     analyticsDataModel.ErrorDesc = "Sync Down error";
                     break;
-                case AssetErrorType.SyncIncompleteErrorType:
+                case AssetErrorType.syncIncompleteErrorType:
                     analyticsDataModel.ErrorDesc = "Other error";
                     break;
                 case AssetErrorType.kAssetSyncError:

@@ -1755,7 +1755,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private void VelocitySliderValueChangeComplete(double value)
 	{
 		_bridgeContainer.MotionBridge(bridge => bridge.EndMotionBrushPropertyChange(
-				MotionBrushProperty.VELOCITY, AnalyticsViewDataModelForMotionOperation()));
+				MotionBrushProperty.velocity, AnalyticsViewDataModelForMotionOperation()));
 
 		_bridgeContainer.MotionBridge(bridge => bridge.RestartCurrentAnimation());
 	}
@@ -1877,7 +1877,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// Dropdown index 0 maps to VNS; any other index maps to CONSTANT.
 		if (value == 0)
 		{
-			speedOption = MotionSpeedOption.VNS;
+			speedOption = MotionSpeedOption.vns;
 		}
 		_bridgeContainer.MotionBridge(bridge =>
 		{
@@ -2007,7 +2007,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		var value = _layerPropertiesView.MotionEffectsViewSource.VelocityValue;
 		var status = _bridgeContainer.MotionBridge(bridge => bridge.ContinueMotionBrushPropertyChange(
-				MotionBrushProperty.VELOCITY, value));
+				MotionBrushProperty.velocity, value));
 		SendHapticFeedback(status);
 	}
 
@@ -2105,7 +2105,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	private AnalyticsViewDataModel AnalyticsViewDataModelForLayerOperation()
 	{
 		return new AnalyticsViewDataModel(AnalyticsEventType.Click,
-			AnalyticsSubcategoryType.PROPERTIES,
+			AnalyticsSubcategoryType.Properties,
 			AnalyticsWorkflowType.LayerOperations)
 		{ UIViewType = AnalyticsUIViewType.Panel };
 	}
@@ -2118,7 +2118,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 	{
 		return new AnalyticsViewDataModel(AnalyticsEventType.Click,
 			AnalyticsSubcategoryType.MotionSettings,
-			AnalyticsWorkflowType.ANIMATE)
+			AnalyticsWorkflowType.Animate)
 		{ UIViewType = AnalyticsUIViewType.Panel };
 	}
 }

@@ -1303,7 +1303,7 @@ namespace GeminiAppUICommon
                 }
                 else if (transformSelection == 1)
                 {
-                    SelectToolType(ToolType.MotionTransform, MotionTransformType.MovingMultipleFramesWithSinglePixelransformSelection);
+                    SelectToolType(ToolType.MotionTransform, MotionTransformType.movingMultipleFramesWithSinglePixelransformSelection);
                 }
 
                 // The dialog fields are cleared after any choice, so a later prompt always builds
@@ -1345,11 +1345,11 @@ namespace GeminiAppUICommon
                 }
                 else if (transformSelection == 1)
                 {
-                    SelectToolType(ToolType.MotionTransform, MotionTransformType.MovingMultipleFramesWithSinglePixelransformSelection);
+                    SelectToolType(ToolType.MotionTransform, MotionTransformType.movingMultipleFramesWithSinglePixelransformSelection);
                 }
                 else if (transformSelection == 2)
                 {
-                    SelectToolType(ToolType.MotionTransform, MotionTransformType.MovingPathsAndFramesTogether);
+                    SelectToolType(ToolType.MotionTransform, MotionTransformType.movingPathsAndFramesTogether);
                 }
 
                 this._customDialog.Hide();
@@ -1390,7 +1390,7 @@ namespace GeminiAppUICommon
                 }
                 else if (transformSelection == 1)
                 {
-                    SelectToolType(ToolType.MotionTransform, MotionTransformType.MovingPathsAndFramesTogether);
+                    SelectToolType(ToolType.MotionTransform, MotionTransformType.movingPathsAndFramesTogether);
                 }
 
                 this._customDialog.Hide();
@@ -1471,7 +1471,7 @@ namespace GeminiAppUICommon
 
         private static AnalyticsViewDataModel CreateAnalyticsViewDataModel()
         {
-            AnalyticsSubcategoryType arrangements_MotionTransformLayer = AnalyticsSubcategoryType.Arrangements_MotionTransformLayer;
+            AnalyticsSubcategoryType arrangements_MotionTransformLayer = AnalyticsSubcategoryType.ArrangementsMotionTransformLayer;
             AnalyticsEventType interactive = AnalyticsEventType.Click;
             AnalyticsWorkflowType arrange = AnalyticsWorkflowType.Arrange;
 
@@ -2307,7 +2307,7 @@ namespace GeminiAppUICommon
             // No actions popup while motion is playing, while text is in overlay edit mode, or
             // while motion paths are enabled.
             if (_bridgeContainer.MotionBridge(bridge => bridge.IsAnyMotionPlaying())
-                || _bridgeContainer.TextBridge(bridge => bridge.GetEditMode()) == EditMode.Overlay
+                || _bridgeContainer.TextBridge(bridge => bridge.GetEditMode()) == EditMode.overlay
             )
             {
                 return;
@@ -2655,7 +2655,7 @@ namespace GeminiAppUICommon
 
             // Fill-path layers always trigger the toast. Paint-process layers do so only when no
             // touch modifier is held.
-            if (layerType == LayerType.FillPath || (layerType == LayerType.PaintProcess && (!isShiftTouchModifierOn && !isAltTouchModifierOn)))
+            if (layerType == LayerType.fillPath || (layerType == LayerType.paintProcess && (!isShiftTouchModifierOn && !isAltTouchModifierOn)))
             {
                 ToastItem toast = new ToastItem();
                 toast.ToastText = "GEM_CANT_EDIT_PPO";

@@ -215,25 +215,25 @@ namespace GeminiAppUICommon
                     badgeType = LayerBadgeType.availableFontText;
                     break;
                 
-                case LayerType.LayerTypeVideo:
+                case LayerType.video:
                     badgeType = LayerBadgeType.BadgeTypeVideo;
                     break;
                 
-                case LayerType.LayerTypeSocial:
+                case LayerType.social:
                     badgeType = LayerBadgeType.BadgeTypeSocial;
                     break;
                 
-                case LayerType.LayerType3D:
+                case LayerType.layerType3D:
                     badgeType = LayerBadgeType.BadgeType3D;
                     break;
                 
-                case LayerType.LayerTypePGraph:
+                case LayerType.pGraph:
                     badgeType = LayerBadgeType.BadgeTypePGraph;
                     break;
                 
                 // Root-type layers are motion layers; missing fonts take precedence over
                 // unavailable fonts, and only with neither does the motion badge show.
-                case LayerType.LayerTypeRoot:
+                case LayerType.root:
 
                     // Font checks use the identifier of the layer's motion frame, which may differ
                     // from the identifier passed in.

@@ -50,13 +50,13 @@ namespace GeminiAppUICommon
 
                 switch(adjustmentMode)
                 {
-                    case LayerAdjustmentMode.LevelEffect:
+                    case LayerAdjustmentMode.levelEffect:
                         bitmapImage = AppIconResources.GetIcon(AppIconResources.APPICONS.TIMELINE_LAYERS_ADJUSTMENT_LEVELS_ICON);
                         break;
                     case LayerAdjustmentMode.hueSaturation:
                         bitmapImage = AppIconResources.GetIcon(AppIconResources.APPICONS.TIMELINE_LAYERS_ADJUSTMENT_FILTER_ICON);
                         break;
-                    case LayerAdjustmentMode.ColorSpaceConversion:
+                    case LayerAdjustmentMode.colorSpaceConversion:
                         bitmapImage = AppIconResources.GetIcon(APPICONS.TIMELINE_LAYERS_ADJUSTMENT_COLOR_SPACE_CONVERSION_ICON);
                         break;
                     default:

@@ -63,7 +63,7 @@ public sealed partial class LearnBrowser : UserControl
         for (var i = 0; i < _browser.TutorialItems.Count; i++)
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel
-                (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
+                (AnalyticsEventType.LifecycleEvent, 
                 AnalyticsSubEventType.Learn,
                 AnalyticsSubcategoryType.Learn,
                 AnalyticsWorkflowType.Home));
@@ -71,7 +71,7 @@ public sealed partial class LearnBrowser : UserControl
         for (var i = 0; i < _browser.VideoTutorialItems.Count; i++)
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel
-                (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
+                (AnalyticsEventType.LifecycleEvent, 
                 AnalyticsSubEventType.Learn,
                 AnalyticsSubcategoryType.Learn,
                 AnalyticsWorkflowType.Home));
@@ -181,8 +181,8 @@ public sealed partial class LearnBrowser : UserControl
     private void SendAnalyticsForRenderingVideoTutorialPage()
     {
         AnalyticsBridge.reportEvent(new AnalyticsDataModel
-            (AnalyticsEventType.DM_ANALYTICS_EVENT_TYPE_LIFECYCLE_EVENT, 
-            AnalyticsSubEventType.DM_ANALYTICS_EVENT_TYPE_LEARN_WEB_PAGE_OPENED,
+            (AnalyticsEventType.LifecycleEvent, 
+            AnalyticsSubEventType.LearnWebPageOpened,
             AnalyticsSubcategoryType.Learn,
             AnalyticsWorkflowType.Home));
     }

@@ -27,7 +27,7 @@ namespace GeminiAppUICommon
         {
             // An empty name means no mapping was found, and the lookup below is skipped.
             string lessonName = "";
-            if (coachmarkType == CoachingCoachmarkType.EditMaskPath)
+            if (coachmarkType == CoachingCoachmarkType.editMaskPath)
             {
                 lessonName = "edit_mask_coachmark";
             }
@@ -39,7 +39,7 @@ namespace GeminiAppUICommon
             {
                 lessonName = "basic_shape_coachmark";
             }
-            else if (coachmarkType == CoachingCoachmarkType.ELMotion)
+            else if (coachmarkType == CoachingCoachmarkType.eLMotion)
             {
                 lessonName = "motion_coachmark";
             }

@@ -429,12 +429,12 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsForRenderingTutorialModal()
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.NAVIGATION,
-                AnalyticsSubEventType.LAUNCH_UI,
-                AnalyticsSubcategoryType.WALKTHROUGH_MODAL,
-                AnalyticsWorkflowType.USER_HELP)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Navigation,
+                AnalyticsSubEventType.LaunchUi,
+                AnalyticsSubcategoryType.WalkthroughModal,
+                AnalyticsWorkflowType.UserHelp)
             {
-                UIViewType = AnalyticsUIViewType.IFP
+                UIViewType = AnalyticsUIViewType.Ifp
             });
         }
 

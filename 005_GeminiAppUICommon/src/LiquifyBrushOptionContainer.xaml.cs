@@ -494,7 +494,7 @@ namespace GeminiAppUICommon
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_SMOOTH_BRUSH_SETTINGS_LABEL");
                     break;
 
-                case LiquifyToolType.TWIRL:
+                case LiquifyToolType.twirl:
                     brushSettingsTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_TWIRL_BRUSH_SETTINGS_LABEL");
                     break;
 
@@ -530,7 +530,7 @@ namespace GeminiAppUICommon
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_SMOOTH_BRUSH_SIZE_LABEL");
                     break;
 
-                case LiquifyToolType.TWIRL:
+                case LiquifyToolType.twirl:
                     brushSizeTooltip.Text = LocalizationUtils.GetLocalizedString("GEM_LIQUIFY_TWIRL_BRUSH_SIZE_LABEL");
                     break;
 

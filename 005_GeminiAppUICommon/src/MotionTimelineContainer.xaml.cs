@@ -723,10 +723,10 @@ namespace GeminiAppUICommon
 
         private void OnToolSelected(object sender, ToolArgs e)
         {
-            bool newHide = (e.Type == ToolType.kMotionPathTool);
+            bool newHide = (e.Type == ToolType.MotionPathTool);
             TransformStateType transformStateType = _bridgeContainer.EditStateBridge(bridge => { return bridge.TransformStateType(); });
-            bool inMotionTransformMode = (transformStateType == TransformStateType.kTransformMode ||
-                transformStateType == TransformStateType.kTransformAdditionalEditsMode);
+            bool inMotionTransformMode = (transformStateType == TransformStateType.transformMode ||
+                transformStateType == TransformStateType.transformAdditionalEditsMode);
             bool didSelectToolThatHidesTimeline = (newHide && !inMotionTransformMode);
 
             _bridgeContainer.MotionBridge(bridge =>
@@ -960,8 +960,8 @@ namespace GeminiAppUICommon
 
         private void AddFrameButtonClicked(object sender, RoutedEventArgs e)
         {
-            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.MUTATION_EVENT,
-                AnalyticsSubcategoryType.MUTATION_SUBCATEGORY_MC_ADD_FRAME,
+            var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.MutationEvent,
+                AnalyticsSubcategoryType.McAddFrame,
                 AnalyticsWorkflowType.LayerOperations);
             
             string frameIdentifier = _bridgeContainer.MotionBridge(bridge => bridge.AddMotionFrame(_currentlySelectedFrameIndex, false, analyticsData));
@@ -1031,7 +1031,7 @@ namespace GeminiAppUICommon
                     {
                         TransformStateType transformStateType = _bridgeContainer.EditStateBridge(bridge => { return bridge.TransformStateType(); });
 
-                        if (transformStateType == TransformStateType.kDrawingMode)
+                        if (transformStateType == TransformStateType.drawingMode)
                         {
                             skipOnionSkinningUpdate = true;
                         }
@@ -1081,12 +1081,12 @@ namespace GeminiAppUICommon
                 {
                     // Updates the thumbnails corresponding to the management selected frame
                     TransformStateType transformStateType = _bridgeContainer.EditStateBridge(bridge => { return bridge.TransformStateType(); });
-                    bool isInMotionTransform = transformStateType == TransformStateType.kMotionTransformMode ||
-                        transformStateType == TransformStateType.kMotionTransformAdditionalEditsMode;
+                    bool isInMotionTransform = transformStateType == TransformStateType.motionTransformMode ||
+                        transformStateType == TransformStateType.motionTransformAdditionalEditsMode;
 
                     MotionTransformType motionTransformType = _bridgeContainer.LayersBridge(bridge => bridge.GetMotionTransformType());
 
-                    if (motionTransformType == MotionTransformType.kMotionTransformTypeNone || isInMotionTransform)
+                    if (motionTransformType == MotionTransformType.none || isInMotionTransform)
                     {
                         _bridgeContainer.MotionBridge(bridge =>
                         {
@@ -1210,12 +1210,12 @@ namespace GeminiAppUICommon
             {
                 return bridge.TransformStateType();
             });
-            bool isTransforming = transformStateType == TransformStateType.kMotionTransformMode ||
-                transformStateType == TransformStateType.kMotionTransformAdditionalEditsMode;
+            bool isTransforming = transformStateType == TransformStateType.motionTransformMode ||
+                transformStateType == TransformStateType.motionTransformAdditionalEditsMode;
             MotionTransformType motionTransformType = _bridgeContainer.LayersBridge(bridge => bridge.GetMotionTransformType());
             // Translate transforms do not need to end before a frame changes. Other motion
             // transforms first end transform mode, and may show the pending-edit dialog.
-            if (isTransforming && motionTransformType != MotionTransformType.kMotionTransformTypeTranslate)
+            if (isTransforming && motionTransformType != MotionTransformType.translate)
             {
                 var documentHasAdditionalEdit = _bridgeContainer.EditStateBridge(bridge => bridge.HasAdditionalEdit());
                 var appSettingsSuppressed = AppSettingsBridge.IsLiquifyPendingEditDialogSuppressed();
@@ -1975,7 +1975,7 @@ namespace GeminiAppUICommon
         private void OnFrameInsertedUtil(string parentIdentifier, string frameIdentifier)
         {
             _framesStackView.InsertFrame(parentIdentifier, frameIdentifier, _bridgeContainer.EditStateBridge(bridge => { return bridge.EditTypeInProgress(); })
-                == EditType.kViewDragEdit);
+                == EditType.ViewDragEdit);
         }
 
         #endregion 

@@ -399,14 +399,14 @@ namespace GeminiAppUICommon
             switch (qualityDropdownIndex)
             {
                 case 0:
-                    desiredPreset = Preset.Best_Quality;
+                    desiredPreset = Preset.BestQuality;
                     break;
                 case 1:
                     desiredPreset = Preset.WebReady;
                     break;
                 default:
                     // Unknown indices, including -1, fall back to Best_Quality.
-                    desiredPreset = Preset.Best_Quality;
+                    desiredPreset = Preset.BestQuality;
                     break;
             }
             return desiredPreset;
@@ -446,7 +446,7 @@ namespace GeminiAppUICommon
             // the switch instead.
             if (exportFormat == ExportFormat.exportFormatGIF)
             {
-                desiredPreset = Preset.Best_Quality;
+                desiredPreset = Preset.BestQuality;
                 desiredTransparency = GetExportTransparency(_motionExportView.getTransparentBackground());
             }
 

@@ -300,7 +300,7 @@ namespace GeminiAppUICommon
                 // not enabled are dimmed in any network state.
                 if (NetworkUtils.NetworkState == NetworkState.Offline && asset.Type == AssetType.Document)
                 {
-                    return asset.SyncStatus == DocumentSyncStatus.SYNC_PAUSED_OFFLINE || asset.SyncStatus == DocumentSyncStatus.SYNC_NOT_ALLOWED_BY_CCFILES_OFFLINE;
+                    return asset.SyncStatus == DocumentSyncStatus.DocumentSyncStatusSyncPausedOffline || asset.SyncStatus == DocumentSyncStatus.DocumentSyncStatusSyncNotAllowedByCcfilesOffline;
                 }
                 else
                 {
@@ -435,7 +435,7 @@ namespace GeminiAppUICommon
             {
                 // PsDocument items keep the menu even when an offline popup applies; other items
                 // keep it only if their sync is not blocked offline.
-                if (asset.Type == AssetType.Document || (asset.SyncStatus != DocumentSyncStatus.SYNC_NOT_ALLOWED_BY_CCFILES_OFFLINE && asset.SyncStatus != DocumentSyncStatus.SYNC_PAUSED_OFFLINE))
+                if (asset.Type == AssetType.Document || (asset.SyncStatus != DocumentSyncStatus.DocumentSyncStatusSyncNotAllowedByCcfilesOffline && asset.SyncStatus != DocumentSyncStatus.DocumentSyncStatusSyncPausedOffline))
                 {
                     return Visibility.Visible;
                 }

@@ -111,7 +111,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticEvent(gemini_uwp_bridge.AnalyticsEventType eventType, gemini_uwp_bridge.AnalyticsSubEventType subEventType, gemini_uwp_bridge.AnalyticsUIViewType viewType, string errorType, string errorDescription)
         {
-            var metricsObj = new gemini_uwp_bridge.AnalyticsDataModel(eventType, subEventType, gemini_uwp_bridge.AnalyticsSubcategoryType.BadgingPopoverMPSView, gemini_uwp_bridge.AnalyticsWorkflowType.None);
+            var metricsObj = new gemini_uwp_bridge.AnalyticsDataModel(eventType, subEventType, gemini_uwp_bridge.AnalyticsSubcategoryType.BadgingPopoverMpsView, gemini_uwp_bridge.AnalyticsWorkflowType.None);
             metricsObj.UIViewType = viewType;
             metricsObj.EventValue = UpgradePageSource;
             metricsObj.ErrorType = errorType;

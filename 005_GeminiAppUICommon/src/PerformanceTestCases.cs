@@ -64,10 +64,10 @@ namespace GeminiAppUICommon
             new Tuple <BrushToolType, string, string>( BrushToolType.VectorBrush, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_BASICROUND"),
             new Tuple <BrushToolType, string, string>( BrushToolType.VectorBrush, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_BASICTAPER"),
             new Tuple <BrushToolType, string, string>( BrushToolType.VectorBrush, "GEM_BRUSH_COLLECTION_NAME_VECTOR_BASIC", "GEM_BRUSH_HEAVYBUMPY"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.GRAPHIC_PHOTO_BRUSH, "GEM_BRUSH_COLLECTION_NAME_OIL", "GEM_BRUSH_OILPAINT_CHUNKY"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.GRAPHIC_PHOTO_BRUSH, "GEM_BRUSH_COLLECTION_NAME_OIL", "GEM_BRUSH_OILPAINT_DETAIL"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.GRAPHIC_PHOTO_BRUSH, "GEM_BRUSH_COLLECTION_NAME_WATERCOLOR", "GEM_BRUSH_WATERCOLOR_WASH_FLAT"),
-            new Tuple <BrushToolType, string, string>( BrushToolType.GRAPHIC_PHOTO_BRUSH, "GEM_BRUSH_COLLECTION_NAME_WATERCOLOR", "GEM_BRUSH_WATERCOLOR_ROUND_DETAIL")
+            new Tuple <BrushToolType, string, string>( BrushToolType.GraphicPhotoBrush, "GEM_BRUSH_COLLECTION_NAME_OIL", "GEM_BRUSH_OILPAINT_CHUNKY"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.GraphicPhotoBrush, "GEM_BRUSH_COLLECTION_NAME_OIL", "GEM_BRUSH_OILPAINT_DETAIL"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.GraphicPhotoBrush, "GEM_BRUSH_COLLECTION_NAME_WATERCOLOR", "GEM_BRUSH_WATERCOLOR_WASH_FLAT"),
+            new Tuple <BrushToolType, string, string>( BrushToolType.GraphicPhotoBrush, "GEM_BRUSH_COLLECTION_NAME_WATERCOLOR", "GEM_BRUSH_WATERCOLOR_ROUND_DETAIL")
         };
 
         // The list contains the document width and heights for which the performance statistics will be captured for the automation test
@@ -157,7 +157,7 @@ namespace GeminiAppUICommon
             {
                 // Waits three seconds after brush selection before stroking the benchmark spiral.
                 await Task.Delay(3000);
-                _activeDocumentBridge.DrawingViewBridge().RunPerformanceBenchMark(BenchmarkShapeType.SPIRAL, BenchmarkAction.draw, false);
+                _activeDocumentBridge.DrawingViewBridge().RunPerformanceBenchMark(BenchmarkShapeType.spiral, BenchmarkAction.draw, false);
             }
         }
 
@@ -168,7 +168,7 @@ namespace GeminiAppUICommon
             // notification.
             await Task.Delay(3000);
             ViewNotifications.Notify("HOME_BUTTON_PRESS_NOTIFICATION", new AnalyticsViewDataModel(
-                AnalyticsEventType.EDITOR, AnalyticsSubcategoryType.GLOBAL, AnalyticsWorkflowType.BrushOperations
+                AnalyticsEventType.Editor, AnalyticsSubcategoryType.Global, AnalyticsWorkflowType.BrushOperations
             ));
             if (_isAutomationCancelled)
             {
@@ -227,7 +227,7 @@ namespace GeminiAppUICommon
                1, // bleed size
                FormatUnit.Pixels, // unit of above widths
                FormatResolutionUnit.PPI, // unit of above resolution
-               FormatGraphicType.TABLET_LARGE, // apptype
+               FormatGraphicType.TabletLarge, // apptype
                FormatOrientation.Portrait, // orientation
                FormatPicker.kColorWhite, // background stock color
                false); // is default preset

@@ -112,8 +112,8 @@ namespace GeminiAppUICommon
                 // An enabled item is dimmed only when there is no internet and it is a cloud asset
                 // whose changes are updated offline or not yet synced.
                 return NetworkUtils.NetworkState == NetworkState.Offline && assetinfo.Type == AssetType.Cloud &&
-                    (assetinfo.SyncStatus == DocumentSyncStatus.DocumentStatusUpdatedOffline ||
-                    assetinfo.SyncStatus == DocumentSyncStatus.DocumentStatusNotSynced);
+                    (assetinfo.SyncStatus == DocumentSyncStatus.DocumentSyncStatusDocumentStatusUpdatedOffline ||
+                    assetinfo.SyncStatus == DocumentSyncStatus.DocumentSyncStatusDocumentStatusNotSynced);
             }
             return false;
         }

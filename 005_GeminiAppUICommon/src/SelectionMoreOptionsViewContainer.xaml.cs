@@ -175,10 +175,10 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
     /// </summary>
     private AnalyticsViewDataModel CreateSelectionOptionsAnalyticsViewData()
     {
-        return new AnalyticsViewDataModel(AnalyticsEventType.Open, AnalyticsSubcategoryType.SELECTION, AnalyticsWorkflowType.SELECTIONS)
+        return new AnalyticsViewDataModel(AnalyticsEventType.Open, AnalyticsSubcategoryType.Selection, AnalyticsWorkflowType.Selections)
         {
             // We are only tracking the View as a modal in here.
-            UIViewType = AnalyticsUIViewType.MODAL
+            UIViewType = AnalyticsUIViewType.Modal
         };
     }
 

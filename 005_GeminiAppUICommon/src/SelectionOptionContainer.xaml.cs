@@ -98,11 +98,11 @@ namespace GeminiAppUICommon
             bool magicWandToolActive = _bridgeContainer.ToolsBridge((bridge) => bridge.SelectedToolType) == ToolType.Wand;
             bool selectionMadeEmpty = !_bridgeContainer.DocBridge((bridge) => bridge.DrawingHasSelectionArea());
             bool selectionModifierStateActive = _bridgeContainer.ToolsBridge((bridge) => bridge.GetTouchModifierState()) == TouchModifierStateType.NoneActive;
-            bool selectionWantsToFinish = state == BridgeSelectionDrawingState.BRIDGE_IDLE;
+            bool selectionWantsToFinish = state == BridgeSelectionDrawingState.BridgeIdle;
             
             // Compares the previous state with idle, so the toast can only appear on the change
             // that leaves idle.
-            bool wasDrawingSelection = _previousDrawingState == BridgeSelectionDrawingState.BRIDGE_IDLE;
+            bool wasDrawingSelection = _previousDrawingState == BridgeSelectionDrawingState.BridgeIdle;
             
             if (wasDrawingSelection && !selectionMadeEmpty && selectionModifierStateActive && !toastDisplayed && magicWandToolActive)
             {
@@ -145,7 +145,7 @@ namespace GeminiAppUICommon
         /// </summary>
         public void SelectionOptionHandlerComplete(gemini_ui.SelectionOptionType type)
         {
-            AnalyticsViewDataModel actionDataModel = new AnalyticsViewDataModel(gemini_uwp_bridge.AnalyticsEventType.AETUIEvent,
+            AnalyticsViewDataModel actionDataModel = new AnalyticsViewDataModel(gemini_uwp_bridge.AnalyticsEventType.AetuiEvent,
                                                                                 gemini_uwp_bridge.AnalyticsSubcategoryType.None,
                                                                                 gemini_uwp_bridge.AnalyticsWorkflowType.Documents);
             actionDataModel.UIViewType = AnalyticsUIViewType.SideBar;

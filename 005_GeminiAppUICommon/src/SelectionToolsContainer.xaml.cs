@@ -44,10 +44,10 @@ public sealed partial class SelectionToolsContainer : UserControl {
           _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Pixel);
           break;
         case gemini_uwp_bridge.ToolType.RectangleMarquee:
-          _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Rect);
+          _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.RectangleMarquee);
           break;
         case gemini_uwp_bridge.ToolType.PolygonMarquee:
-          _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Polygon);
+          _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.PolygonMarquee);
           break;
         case gemini_uwp_bridge.ToolType.Inverter:
           _SelectionTools.SetSelectedButton(gemini_ui.SelectionToolType.Inverter);
@@ -75,17 +75,17 @@ public sealed partial class SelectionToolsContainer : UserControl {
             _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.Pixel, analyticsModel));
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;
-          case gemini_ui.SelectionToolType.Rect:
+          case gemini_ui.SelectionToolType.RectangleMarquee:
             _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.RectangleMarquee, analyticsModel));
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;
-          case gemini_ui.SelectionToolType.Polygon:
+          case gemini_ui.SelectionToolType.PolygonMarquee:
             _ = _bridgeContainer.ToolsBridge((bridge)=> bridge.SetSelectedToolType(gemini_uwp_bridge.ToolType.PolygonMarquee, analyticsModel));
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;
           // Restoring a saved selection does not change the selected tool type; it still notifies
           // the owner.
-          case gemini_ui.SelectionToolType.LoadPrevSelection:
+          case gemini_ui.SelectionToolType.LoadPreviousSelection:
             _bridgeContainer.ToolsBridge(bridge=> bridge.RestoreSelection(analyticsModel));
             this.SelectionToolItemSelectedEvent?.Invoke();
             break;

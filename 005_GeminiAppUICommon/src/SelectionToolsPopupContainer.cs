@@ -61,7 +61,7 @@ namespace GeminiAppUICommon
             // The automation id set in the constructor is the key under which this panel is
             // registered. Unloaded deregisters it with the same id.
             LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId(this), this);
-            CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.TOOLBAR_SELECTION_POP_SHOW);
+            CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.toolbarSelectionPopShow);
         }
 
         void SelectionToolsPopupContainerUnloaded(object sender, Microsoft.UI.Xaml.RoutedEventArgs e)
@@ -183,7 +183,7 @@ namespace GeminiAppUICommon
                     // the bridge.
                     AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
-                        UIViewType = AnalyticsUIViewType.DESKTOP_APP
+                        UIViewType = AnalyticsUIViewType.DesktopApp
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
@@ -218,7 +218,7 @@ namespace GeminiAppUICommon
                 {
                     AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
-                        UIViewType = AnalyticsUIViewType.DESKTOP_APP
+                        UIViewType = AnalyticsUIViewType.DesktopApp
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
@@ -239,7 +239,7 @@ namespace GeminiAppUICommon
             paintListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_PAINT");
             paintListOption.ImageUri = AppIconResources.GetIcon(APPICONS.k_SELECTION_PAINT);
             paintListOption.AutomationId = "GEMToolbarLassoAlt";
-            paintListOption.Selected = currentlySelectedTool == ToolType.SMARTBRUSH_TOOL;
+            paintListOption.Selected = currentlySelectedTool == ToolType.SmartbrushTool;
 
             WeakReference<SelectionToolsPopupContainer> weakContainer = new WeakReference<SelectionToolsPopupContainer>(this);
 
@@ -249,11 +249,11 @@ namespace GeminiAppUICommon
                 {
                     AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
-                        UIViewType = AnalyticsUIViewType.DESKTOP_APP
+                        UIViewType = AnalyticsUIViewType.DesktopApp
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
-						return bridge.SetSelectedToolType(ToolType.SMARTBRUSH_TOOL, analyticsViewDataModel);
+						return bridge.SetSelectedToolType(ToolType.SmartbrushTool, analyticsViewDataModel);
 					});
                 }
             });
@@ -280,7 +280,7 @@ namespace GeminiAppUICommon
                 {
                     AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
-                        UIViewType = AnalyticsUIViewType.DESKTOP_APP
+                        UIViewType = AnalyticsUIViewType.DesktopApp
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
@@ -311,7 +311,7 @@ namespace GeminiAppUICommon
                 {
                     AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
-                        UIViewType = AnalyticsUIViewType.DESKTOP_APP
+                        UIViewType = AnalyticsUIViewType.DesktopApp
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
@@ -355,7 +355,7 @@ namespace GeminiAppUICommon
                 {
                     AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
-                        UIViewType = AnalyticsUIViewType.DESKTOP_APP
+                        UIViewType = AnalyticsUIViewType.DesktopApp
                     };
                     controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate (ToolsBridge bridge)
                    {
@@ -433,7 +433,7 @@ namespace GeminiAppUICommon
                 {
                     AnalyticsViewDataModel analyticsViewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.None, AnalyticsWorkflowType.Canvas)
                     {
-                        UIViewType = AnalyticsUIViewType.DESKTOP_APP
+                        UIViewType = AnalyticsUIViewType.DesktopApp
                     };
 					controller._bridgeContainer.ToolsBridge(delegate(ToolsBridge bridge)
 					{

@@ -298,7 +298,7 @@ namespace GeminiAppUICommon
                                     // no cancel while the layer is rasterized and masked. The
                                     // finished handler from InitializeAsyncProgress re-enables
                                     // input.
-                                    _bridgeContainer.LayersBridge(bridge => bridge.RasterizeLayerAndCreateMaskAsync(InitializeAsyncProgress(isCancellable: false), MaskType.MaskTypeRasterizationHintRasterize));
+                                    _bridgeContainer.LayersBridge(bridge => bridge.RasterizeLayerAndCreateMaskAsync(InitializeAsyncProgress(isCancellable: false), MaskType.RasterizationHintRasterize));
                                 }
                             },
                             secondaryButtonAction: null,
@@ -319,7 +319,7 @@ namespace GeminiAppUICommon
                         _bridgeContainer.ShapesBridge(bridge => bridge.ReportMaskDialogRenderEventForRasterization(true));
                       
                     }
-                    else if (layerType == LayerType.Type_PixelPaste || layerType == LayerType.Type_PixelPlaced)
+                    else if (layerType == LayerType.typePixelPaste || layerType == LayerType.typePixelPlaced)
                     {
                         var title = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_TITLE");
                         var body = LocalizationUtils.GetLocalizedString("GEM_DIALOG_CONVERT_PPO_LAYER_BODY");
@@ -416,7 +416,7 @@ namespace GeminiAppUICommon
                     }
                 }
             };
-            _bridgeContainer.LayersBridge(bridge => bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, MaskType.MaskTypeRasterizationHintRasterize));
+            _bridgeContainer.LayersBridge(bridge => bridge.RasterizeLayerAndCreateMaskAsync(asyncProgressBridge, MaskType.RasterizationHintRasterize));
         }
 
         private void CreateMaskFromShapeAsync()

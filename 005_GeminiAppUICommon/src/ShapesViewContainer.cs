@@ -137,7 +137,7 @@ namespace GeminiAppUICommon {
                 _loadedEvents = true;
             }
             // Recorded on every load, including reloads that skip the wiring above.
-            CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.OpenShapes);
+            CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.openShapes);
         }
 
         private void RestoreViewStateForDocument() {

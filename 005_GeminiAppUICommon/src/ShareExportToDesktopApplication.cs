@@ -145,7 +145,7 @@ namespace GeminiAppUICommon {
 
         private AnalyticsViewDataModel createExportPSDAnalyticsViewData()
         {
-            AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.operation, AnalyticsSubcategoryType.ExportAs, AnalyticsWorkflowType.Canvas);
+            AnalyticsViewDataModel viewDataModel = new AnalyticsViewDataModel(AnalyticsEventType.Operation, AnalyticsSubcategoryType.ExportAs, AnalyticsWorkflowType.Canvas);
             viewDataModel.UIViewType = AnalyticsUIViewType.Canvas;
             return viewDataModel;
         }
@@ -154,7 +154,7 @@ namespace GeminiAppUICommon {
         private async void CancelExportOperation()
         {
             // Send analytics event of operation cancelation
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Close, AnalyticsSubEventType.operationCanceledUndefined, AnalyticsSubcategoryType.ExportAs, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Close, AnalyticsSubEventType.OperationCanceledUndefined, AnalyticsSubcategoryType.ExportAs, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.Document, UIViewType = AnalyticsUIViewType.Canvas });
 
             if (_asyncExportProgressBridge != null)
             {
@@ -316,7 +316,7 @@ void LaunchDesktopApplicationResponseHandlerAsync(ShareToDesktopApplicationBridg
             }
 
             // Report analytics event
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(analyticsEvent, AnalyticsSubEventType.apLaunchSent, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas, ErrorDesc = errorDescription, ErrorCode = errorCode, ErrorType = domain, ErrorEventValue = eventValue });
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(analyticsEvent, AnalyticsSubEventType.ApLaunchSent, AnalyticsSubcategoryType.EsSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.Document, UIViewType = AnalyticsUIViewType.Canvas, ErrorDesc = errorDescription, ErrorCode = errorCode, ErrorType = domain, ErrorEventValue = eventValue });
         }
 
 
@@ -337,12 +337,12 @@ void LaunchDesktopApplicationResponseHandlerAsync(ShareToDesktopApplicationBridg
                 toastItem.ToastText = "GEM_SHARE_ILLUSTRATOR_APP_NOT_FOUND_TOAST";
                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
 
-                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.App, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.ApResponse, AnalyticsSubEventType.App, AnalyticsSubcategoryType.EsSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.Document, UIViewType = AnalyticsUIViewType.Canvas });
             }
             else
             {
                 // Desktop Application is installed, Launch Illustrator
-                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.apResponse, AnalyticsSubEventType.App, AnalyticsSubcategoryType.esSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.document, UIViewType = AnalyticsUIViewType.Canvas });
+                AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.ApResponse, AnalyticsSubEventType.App, AnalyticsSubcategoryType.EsSendToDesktopApp, AnalyticsWorkflowType.Canvas) { ContentCategory = AnalyticsContentCategoryType.Document, UIViewType = AnalyticsUIViewType.Canvas });
 
                 ExportFileAndLaunchApplicationAsync(_bridgeContainer, _sapIdentifier);
             }

@@ -443,7 +443,7 @@ namespace GeminiAppUICommon
                 // forbidden or being deleted.
                 return OrganizerViewBridge.Instance.NetworkStatus == NetworkState.Offline &&
                        asset.Type == AssetType.Document &&
-                       (asset.SyncStatus == DocumentSyncStatus.Forbidden || asset.SyncStatus == DocumentSyncStatus.DeleteInProgress);
+                       (asset.SyncStatus == DocumentSyncStatus.DocumentSyncStatusForbidden || asset.SyncStatus == DocumentSyncStatus.DocumentSyncStatusDeleteInProgress);
             }
 
             return false;
@@ -633,7 +633,7 @@ namespace GeminiAppUICommon
 
             // The more button shows if no offline popup applies. It also shows for any folder, and
             // for a file whose sync status is neither Forbidden nor DeleteInProgress.
-            return !OrganizerViewBridge.Instance.ShouldShowOfflineMenuPopup(index) || (asset.Type == AssetType.Directory || (asset.SyncStatus != DocumentSyncStatus.Forbidden && asset.SyncStatus != DocumentSyncStatus.DeleteInProgress)) ? Visibility.Visible : Visibility.Collapsed;
+            return !OrganizerViewBridge.Instance.ShouldShowOfflineMenuPopup(index) || (asset.Type == AssetType.Directory || (asset.SyncStatus != DocumentSyncStatus.DocumentSyncStatusForbidden && asset.SyncStatus != DocumentSyncStatus.DocumentSyncStatusDeleteInProgress)) ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void AssetContextChangeEventHandler(OrganizerViewBridge sender, bool assetsReady)
@@ -659,7 +659,7 @@ namespace GeminiAppUICommon
             if (doc.Type == AssetType.Directory)
             {
                 var themeManager = (ThemeManager)Application.Current.Resources["ThemeManager"];
-                doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.DEFAULT ? (themeManager.IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) : (themeManager.IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
+                doc.ThumbnailRendition = OrganizerViewLayout() == DocumentViewPresenter.Default ? (themeManager.IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_N_D.png"))) : (themeManager.IsCurrentThemeLight ? new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list.png")) : new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/folder_general_list_N_D.png")));
                 return;
             }
 
@@ -768,7 +768,7 @@ namespace GeminiAppUICommon
                     SharedDate = DateTimeUtil.ConvertDateTimeToGeminiFormat(asset.AssetSharedDate),
                     SortOrder = SortField,
                     Type = asset.Type,
-                    SyncStatus = (asset.Type == AssetType.Directory) ? DocumentSyncStatus.Synced : asset.SyncStatus,
+                    SyncStatus = (asset.Type == AssetType.Directory) ? DocumentSyncStatus.DocumentSyncStatusSynced : asset.SyncStatus,
                     IsPinned = asset.IsPinned,
                     IsEnabled = asset.IsEnabled,
                     IsPartialDim = IsItemDimmed(index),

@@ -626,7 +626,7 @@ namespace GeminiAppUICommon
                                 ViewNotifications.Notify(kDocumentBrowserExportDocumentNotification, exportAssetTuple);
                                 break;
                             case MoreActionItemTypeForAsset.ShareLink:
-                                this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.AnalyticsSubEventTypeSpacesShareClick);
+                                this.SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.SpacesShareClick);
                                 var spaceShareResultArgs = Tuple.Create(this._documentBrowser.GetAssetIndex(),
                                     this.DataSource.GetAssetAtIndex(this._documentBrowser.GetAssetIndex()).Name,
                                     this.DataSource.SpaceBridge);
@@ -1166,7 +1166,7 @@ namespace GeminiAppUICommon
                 {
                     // restore space key
                     HideRenameDialog();
-                    SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.AnalyticsSubEventTypeCancelClickCloudDocRenameModal);
+                    SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.CancelClickCloudDocRenameModal);
                 };
 
                 _renameDialog.RenameAssetEvent += (assetName) =>
@@ -1185,7 +1185,7 @@ namespace GeminiAppUICommon
                     else
                     {
                         PerformDocumentOperation(MoreActionItemTypeForAsset.Rename, assetName);
-                        SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.AnalyticsSubEventTypeSaveClickCloudDocRenameModal);
+                        SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.SaveClickCloudDocRenameModal);
                     }
                 };
 
@@ -1197,7 +1197,7 @@ namespace GeminiAppUICommon
         private void SendAnalyticsForRenderingRenameModal()
         {
             var subCategoryType = _isFolder ? AnalyticsSubcategoryType.FolderRename : AnalyticsSubcategoryType.DocumentRename;
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.AnalyticsEventTypeScreen, AnalyticsSubEventType.ModalRender, subCategoryType, AnalyticsWorkflowType.Home));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Screen, AnalyticsSubEventType.ModalRender, subCategoryType, AnalyticsWorkflowType.Home));
         }
         private void SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType subEventType)
         {

@@ -405,7 +405,7 @@ namespace GeminiAppUICommon
 
                 // A single selected vector layer shows the mask buttons and hides the visibility
                 // button. Any other selection, including several vector layers, does the opposite.
-                var isVectorLayer = ((bridge.SelectedLayer.EditingTarget == LayerTarget.LAYER_TARGET_VECTOR_LAYER) && (bridge.LayerSelection.Size == 1));
+                var isVectorLayer = ((bridge.SelectedLayer.EditingTarget == LayerTarget.layerTargetVectorLayer) && (bridge.LayerSelection.Size == 1));
                 _taskBar.UpdateButtonVisibility(TaskBarItemType.DisableMaskButton, (isVectorLayer ? Visibility.Visible : Visibility.Collapsed));
                 _taskBar.UpdateButtonState(TaskBarItemType.DisableMaskButton, enabled: bridge.IsCurrentLayerContentsEditable().NoError());
 
@@ -639,7 +639,7 @@ namespace GeminiAppUICommon
         {
             AnalyticsViewDataModel data = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                                                      AnalyticsSubcategoryType.Layer,
-                                                                     AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW);
+                                                                     AnalyticsWorkflowType.Workflow);
             data.UIViewType = AnalyticsUIViewType.SideBar;
             return data;
         }
@@ -648,7 +648,7 @@ namespace GeminiAppUICommon
         {
             AnalyticsViewDataModel data = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                                                      AnalyticsSubcategoryType.Motion,
-                                                                     AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW);
+                                                                     AnalyticsWorkflowType.Workflow);
             data.UIViewType = AnalyticsUIViewType.SideBar;
             return data;
         }
@@ -675,8 +675,8 @@ namespace GeminiAppUICommon
                     GeminiEventSource.LogPanelOpenEvent();
                     ResetToggleButtons(TaskBarItemType.AddLayerButton);
                     var addLayerData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
-                                                                  AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN,
-                                                                  AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
+                                                                  AnalyticsSubcategoryType.Open,
+                                                                  AnalyticsWorkflowType.Workflow)
                     { UIViewType = AnalyticsUIViewType.SideBar };
                     var error = _bridgeContainer.LayersBridge(bridge => bridge.AddUntypedLayer(addLayerData));
                     if(error != null)
@@ -710,8 +710,8 @@ namespace GeminiAppUICommon
                 case TaskBarItemType.StraightEdgeStencilButton:
                     SendDrawingAidButtonAnalyticsEvent("tap");
                     var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
-                                                                       AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_STENCIL_EVENT,
-                                                                       AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
+                                                                       AnalyticsSubcategoryType.StencilEvent,
+                                                                       AnalyticsWorkflowType.Workflow)
                     { UIViewType = AnalyticsUIViewType.SideBar };
                     // The very first tap on drawing aids opens the options flyout instead of
                     // toggling a stencil. After that, a tap toggles, and options come only from a
@@ -847,7 +847,7 @@ namespace GeminiAppUICommon
                         // The mask icon changes only for a selected vector layer that has a raster
                         // mask. Otherwise the icon and tooltip are left as they were.
                         return (bridge.SelectedLayer.RasterMask != null) &&
-                               (bridge.SelectedLayer.EditingTarget == LayerTarget.LAYER_TARGET_VECTOR_LAYER);
+                               (bridge.SelectedLayer.EditingTarget == LayerTarget.layerTargetVectorLayer);
                     });
 
 
@@ -990,8 +990,8 @@ namespace GeminiAppUICommon
         private void OnPolygonSidesChanged(int vertexCount,string iconPath)
         {
             var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
-                                                                     AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_STENCIL_EVENT,
-                                                                     AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
+                                                                     AnalyticsSubcategoryType.StencilEvent,
+                                                                     AnalyticsWorkflowType.Workflow)
             { UIViewType = AnalyticsUIViewType.SideBar };
             _bridgeContainer.ToolsBridge(bridge => bridge.EndLassoMode(new AnalyticsViewDataModel()));
             _taskBar.UpdateIconForTaskBarButton(TaskBarItemType.StraightEdgeStencilButton, iconPath, "GEMStencils");
@@ -1004,7 +1004,7 @@ namespace GeminiAppUICommon
         }
         private void SendDrawingAidButtonAnalyticsEvent(string eventValue)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.ANALYTICS_SUB_EVENT_TYPE_STENCIL_OPEN, AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN, AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.StencilOpen, AnalyticsSubcategoryType.Open, AnalyticsWorkflowType.Workflow)
             { EventValue = eventValue });
         }
 
@@ -1027,8 +1027,8 @@ namespace GeminiAppUICommon
                 StencilCommandsBridge.DeactivateStencil(bridge);
             });
             var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
-                                                                       AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_STENCIL_EVENT,
-                                                                       AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
+                                                                       AnalyticsSubcategoryType.StencilEvent,
+                                                                       AnalyticsWorkflowType.Workflow)
             { UIViewType = AnalyticsUIViewType.SideBar };
             switch (stencilType)
             {
@@ -1233,8 +1233,8 @@ namespace GeminiAppUICommon
         private void HandleToggleClip()
         {
             var analyticsData = new AnalyticsViewDataModel(AnalyticsEventType.Click,
-                                       AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN,
-                                       AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
+                                       AnalyticsSubcategoryType.Open,
+                                       AnalyticsWorkflowType.Workflow)
             { UIViewType = AnalyticsUIViewType.SideBar };
             _bridgeContainer.LayersBridge(bridge =>
             {
@@ -1344,7 +1344,7 @@ namespace GeminiAppUICommon
             });
 
             // The layer actions menu is not opened while text is being edited.
-            if (editMode == EditMode.EDIT_MODE_EDITING)
+            if (editMode == EditMode.editModeEditing)
             {
                 return;
             }
@@ -1593,7 +1593,7 @@ namespace GeminiAppUICommon
         {
             var analyticsViewModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
                                        AnalyticsSubcategoryType.Layer,
-                                       AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_VIA_CONTEXT_MENU)
+                                       AnalyticsWorkflowType.ViaContextMenu)
             { UIViewType = AnalyticsUIViewType.SideBar };
             return analyticsViewModel;
         }
@@ -1601,8 +1601,8 @@ namespace GeminiAppUICommon
         private AnalyticsViewDataModel AnalyticsViewDataModelForRightPanelOperation()
         {
             var analyticsViewModel = new AnalyticsViewDataModel(AnalyticsEventType.Click,
-                                       AnalyticsSubcategoryType.ANALYTICS_SUBCATEGORY_TYPE_OPEN,
-                                       AnalyticsWorkflowType.ANALYTICS_WORKFLOW_TYPE_WORKFLOW)
+                                       AnalyticsSubcategoryType.Open,
+                                       AnalyticsWorkflowType.Workflow)
             { UIViewType = AnalyticsUIViewType.SideBar };
             return analyticsViewModel;
         }

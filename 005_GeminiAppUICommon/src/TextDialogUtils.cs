@@ -195,7 +195,7 @@ namespace GeminiAppUICommon
             // The handler unsubscribes itself on the first response, so each request adds exactly
             // one subscription even though the bridge object is reused.
             _uwpJumpTokenURLBridge.jumptokenResponseHandler += jumptokenResponseHandler;
-            _uwpJumpTokenURLBridge.GetJumpURL(JumpTokenTargetTypeBridge.JTTT_FRESCO_TEST_LINK,
+            _uwpJumpTokenURLBridge.GetJumpURL(JumpTokenTargetTypeBridge.FrescoTestLink,
             "https://www.fonts-vendor.example/go/app-fonts-win",
             "https://www.stage.fonts-vendor.example/go/app-fonts-win");
         }
@@ -403,19 +403,19 @@ namespace GeminiAppUICommon
             // value selects the unavailable-fonts subcategory.
             if (isMissingFontsDialog)
             {
-                analyticsData = new AnalyticsDataModel(AnalyticsEventType.ADOBE_ANALYTICS_EVENT_TYPE_QOS,
+                analyticsData = new AnalyticsDataModel(AnalyticsEventType.Qos,
                                                   subEventType,
                                                   AnalyticsSubcategoryType.MissingFonts,
-                                                  AnalyticsWorkflowType.ADOBE_ANALYTICS_WORKFLOW_TEXT);
+                                                  AnalyticsWorkflowType.Text);
             }
             else
             {
-                analyticsData = new AnalyticsDataModel(AnalyticsEventType.ADOBE_ANALYTICS_EVENT_TYPE_QOS,
+                analyticsData = new AnalyticsDataModel(AnalyticsEventType.Qos,
                                                  subEventType,
                                                  AnalyticsSubcategoryType.Text,
-                                                 AnalyticsWorkflowType.ADOBE_ANALYTICS_WORKFLOW_TEXT);
+                                                 AnalyticsWorkflowType.Text);
             }
-            analyticsData.UIViewType = AnalyticsUIViewType.ADOBE_ANALYTICS_UI_VIEW_TYPE_DIALOG;
+            analyticsData.UIViewType = AnalyticsUIViewType.Dialog;
 
             AnalyticsBridge.reportEvent(analyticsData);
         }
@@ -428,20 +428,20 @@ namespace GeminiAppUICommon
             // subcategory.
             if (isMissingFontsDialog)
             {
-                analyticsData = new AnalyticsDataModel(AnalyticsEventType.ADOBE_ANALYTICS_EVENT_TYPE_INTERNAL_STATUSEVENT,
-                                               AnalyticsSubEventType.ADOBE_ANALYTICS_SUB_EVENT_TEXT_MISSING_FONT_POPUP,
+                analyticsData = new AnalyticsDataModel(AnalyticsEventType.InternalStatusevent,
+                                               AnalyticsSubEventType.TextMissingFontPopup,
                                                AnalyticsSubcategoryType.MissingFonts,
-                                               AnalyticsWorkflowType.ADOBE_ANALYTICS_WORKFLOW_TEXT);
+                                               AnalyticsWorkflowType.Text);
             }
             else
             {
-                analyticsData = new AnalyticsDataModel(AnalyticsEventType.ADOBE_ANALYTICS_EVENT_TYPE_INTERNAL_STATUSEVENT,
-                                               AnalyticsSubEventType.ADOBE_ANALYTICS_SUB_EVENT_TEXT_REFRESH_MISSINGFONT_POPUP,
+                analyticsData = new AnalyticsDataModel(AnalyticsEventType.InternalStatusevent,
+                                               AnalyticsSubEventType.TextRefreshMissingfontPopup,
                                                AnalyticsSubcategoryType.Text,
-                                               AnalyticsWorkflowType.ADOBE_ANALYTICS_WORKFLOW_TEXT);
+                                               AnalyticsWorkflowType.Text);
             }
 
-            analyticsData.UIViewType = AnalyticsUIViewType.ADOBE_ANALYTICS_UI_VIEW_TYPE_DIALOG;
+            analyticsData.UIViewType = AnalyticsUIViewType.Dialog;
 
             AnalyticsBridge.reportEvent(analyticsData);
         }

@@ -71,17 +71,17 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
     /// </summary>
     private bool AllowLiveBrushSelection() {
         if(!ApplicationBridge.Instance().LiveBrushSupported) {
-            SetToolBarButton(ToolType.kBrushMaskAlphaModifyTool);
+            SetToolBarButton(ToolType.BrushMaskAlphaModifyTool);
             ShowLiveBrushesUnsupportedGenericErrorDialog();
             return false;
         }
         else if(ShouldShowErrorDialogForWacom()) {
-            SetToolBarButton(ToolType.kBrushMaskAlphaModifyTool);
+            SetToolBarButton(ToolType.BrushMaskAlphaModifyTool);
             ShowLiveBrushesUnsupportedOnWacomErrorDialog();
             return false;
         }
-        else if(!_bridgeContainer.ToolsBridge(bridge => bridge.CanUseTool(ToolType.kBrushMaskAlphaModifyTool))) {
-            SetToolBarButton(ToolType.kBrushMaskAlphaModifyTool);
+        else if(!_bridgeContainer.ToolsBridge(bridge => bridge.CanUseTool(ToolType.BrushMaskAlphaModifyTool))) {
+            SetToolBarButton(ToolType.BrushMaskAlphaModifyTool);
             ShowLiveBrushesUnsupportedCanvasSizeErrorDialog();
             return false;
         }
@@ -121,9 +121,9 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         _motionPathTransformDialog.MotionPathTransformEvent += (transformSelection) =>
         {
             if(transformSelection == 0) {
-				SelectToolType(ToolType.kMotionTool, MotionTransformType.kMotionLayer);
+				SelectToolType(ToolType.MotionTool, MotionTransformType.motionLayer);
             }else if(transformSelection == 1) {
-				SelectToolType(ToolType.kMotionTool, MotionTransformType.kMotionLayers);
+				SelectToolType(ToolType.MotionTool, MotionTransformType.motionLayers);
             }
             _customDialog.Hide();
             _customDialog = null;
@@ -160,11 +160,11 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         _motionPathTransformDialog.MotionPathTransformEvent += (transformSelection) =>
         {
             if(transformSelection == 0) {
-                SelectToolType(ToolType.kMotionTool, MotionTransformType.kMotionLayer);
+                SelectToolType(ToolType.MotionTool, MotionTransformType.motionLayer);
             }else if(transformSelection == 1) {
-                SelectToolType(ToolType.kMotionTool, MotionTransformType.kMotionLayers);
+                SelectToolType(ToolType.MotionTool, MotionTransformType.motionLayers);
             }else if(transformSelection == 2) {
-                SelectToolType(ToolType.kMotionTool, MotionTransformType.kMotionLayersAndPaths);
+                SelectToolType(ToolType.MotionTool, MotionTransformType.motionLayersAndPaths);
             }
             _customDialog.Hide();
             _customDialog = null;
@@ -198,9 +198,9 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
 		_motionPathTransformDialog.MotionPathTransformEvent += (transformSelection) =>
 		{
 			if(transformSelection == 0) {
-                SelectToolType(ToolType.kMotionTool, MotionTransformType.kMotionLayer);
+                SelectToolType(ToolType.MotionTool, MotionTransformType.motionLayer);
             }else if(transformSelection == 1) {
-                SelectToolType(ToolType.kMotionTool, MotionTransformType.kMotionLayersAndPaths);
+                SelectToolType(ToolType.MotionTool, MotionTransformType.motionLayersAndPaths);
 			}
 			_customDialog.Hide();
 			_customDialog = null;
@@ -235,7 +235,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
         }else if( shouldShowAskTransformMotionLayerAndPathsDialog ){
             AskToTransformPathsAndSingleMotionFrames();
         }else {
-			SelectToolType(ToolType.kMotionTool, MotionTransformType.kNoMotionTransform);
+			SelectToolType(ToolType.MotionTool, MotionTransformType.none);
         }
     }
 
@@ -260,7 +260,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
     /// </summary>
     void WillSelectToolType(ToolType toolType, bool selectionModeIsKeyAction = false)
     {
-        if (toolType == ToolType.kBrushMaskAlphaModifyTool && !AllowLiveBrushSelection())
+        if (toolType == ToolType.BrushMaskAlphaModifyTool && !AllowLiveBrushSelection())
             return;
 
         if(toolType == ToolType.SmudgeBrush && !AllowSmudgeBrushSelection())
@@ -292,8 +292,8 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                 switch (toolType)
                 {
                     case ToolType.Transform:
-                    case ToolType.kHandTool:
-                    case ToolType.kBrushMaskAlphaModifyTool:
+                    case ToolType.HandTool:
+                    case ToolType.BrushMaskAlphaModifyTool:
                     case ToolType.Eyedropper:
                     case ToolType.SmudgeBrush:
                         var selectedTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
@@ -340,8 +340,8 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     case ToolType.EllipseMarquee:
                     case ToolType.PolygonMarquee:
                     case ToolType.Lasso:
-                    case ToolType.kAIPromptSelectTool:
-                    case ToolType.kBrushSelectionMaskTool:
+                    case ToolType.AIPromptSelectTool:
+                    case ToolType.BrushSelectionMaskTool:
                         var selectedSelectTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
                         if (selectedSelectTool == ToolType.Eyedropper) {
                             HideEyedropper();
@@ -367,7 +367,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                         ShowImageImportAt(toolItem.Parent as FrameworkElement, toolItem);
                         break;
 
-                    case ToolType.kHideSelectionTool:
+                    case ToolType.HideSelectionTool:
                         toolTypeResult = _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedToolType(toolType, viewAnalyticsDataModel));
                         bool selectionExist = _bridgeContainer.LayersBridge(bridge => bridge.DoesSelectionExist());
                         if (selectionExist)
@@ -378,11 +378,11 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                         }
                         break;
 
-                    case ToolType.kPreciseEyedropperTool:
+                    case ToolType.PreciseEyedropperTool:
                         toolTypeResult = _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedToolType(toolType, viewAnalyticsDataModel));
                         break;
 
-                    case ToolType.kMotionTool:
+                    case ToolType.MotionTool:
                     	HideEyedropper();
                         PerhapsShowMotionTransformDialog();
                         break;
@@ -410,7 +410,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     return;
                 }
 
-                if (toolType == ToolType.kMotionTool)
+                if (toolType == ToolType.MotionTool)
                 {
                     // If the layer cannot enter transform mode, the button goes back to the
                     // current tool, but the click still runs after the minimize.
@@ -423,7 +423,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     }
                 }
 
-                if (toolType == ToolType.kMotionTool)
+                if (toolType == ToolType.MotionTool)
                 {
                     // Gestures are deactivated only when the tool actually changes.
                     if (toolType != _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType))
@@ -435,7 +435,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     return;
                 }
 
-                if (toolType == ToolType.RectangleMarquee || toolType == ToolType.kBrushSelectionMaskTool || toolType == ToolType.PolygonMarquee || toolType == ToolType.EllipseMarquee || toolType == ToolType.Lasso || toolType == ToolType.kAIPromptSelectTool)
+                if (toolType == ToolType.RectangleMarquee || toolType == ToolType.BrushSelectionMaskTool || toolType == ToolType.PolygonMarquee || toolType == ToolType.EllipseMarquee || toolType == ToolType.Lasso || toolType == ToolType.AIPromptSelectTool)
                 {
                     _wasSelectionTool = true;
                 }
@@ -445,7 +445,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     ViewNotifications.Notify(kDeactivateAllGestures);
                 }
                 SetToolBarButton(toolType);
-                MinimizeToolBar(true, toolClick, toolType == ToolType.kMotionTool);
+                MinimizeToolBar(true, toolClick, toolType == ToolType.MotionTool);
                 return;
             }
 
@@ -460,13 +460,13 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
     static AnalyticsViewDataModel CreateAnalyticsViewDataModel(bool isLongPress)
     {
         var analyticsSubCategory = AnalyticsSubcategoryType.InputTouch;
-        var analyticsEvent = AnalyticsEventType.kEventActivity;
+        var analyticsEvent = AnalyticsEventType.EventActivity;
 
         if (isLongPress) {
-            analyticsEvent = AnalyticsEventType.kEventAcceleratedActivity;
+            analyticsEvent = AnalyticsEventType.EventAcceleratedActivity;
         }
 
-        var viewAnalyticsDataModel = new AnalyticsViewDataModel(analyticsEvent, analyticsSubCategory, AnalyticsWorkflowType.kWorkflowShortcut);
+        var viewAnalyticsDataModel = new AnalyticsViewDataModel(analyticsEvent, analyticsSubCategory, AnalyticsWorkflowType.WorkflowShortcut);
         viewAnalyticsDataModel.UIViewType = AnalyticsUIViewType.Panel;
 
         return viewAnalyticsDataModel;

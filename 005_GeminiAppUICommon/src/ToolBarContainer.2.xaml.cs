@@ -558,7 +558,7 @@ namespace GeminiAppUICommon
         {
             // These tools can refuse a long press; in that case nothing happens, not even popup
             // setup.
-            if (toolType == ToolType.ToolTypeColorFillTolerance && !AllowLiveBrushSelection()) return;
+            if (toolType == ToolType.ColorFillTolerance && !AllowLiveBrushSelection()) return;
             if (toolType == ToolType.SmudgeBrush && !AllowSmudgeBrushSelection()) return;
 
             SpectrumTool spectrumTool = _toolBar.SpectrumToolWithIdentifier((int)toolType);
@@ -581,7 +581,7 @@ namespace GeminiAppUICommon
             {
                 case ToolType.Bucket:
                 case ToolType.PixelBrush:
-                case ToolType.ToolTypeColorFillTolerance:
+                case ToolType.ColorFillTolerance:
                 case ToolType.SmudgeBrush:
                 case ToolType.Eraser:
                 {
@@ -608,7 +608,7 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", panelProperties);
                 }
                 break;
-                case ToolType.ToolTypePencil:
+                case ToolType.Pencil:
                 {
 
                     _bridgeContainer.ToolsBridge(bridge =>
@@ -625,8 +625,8 @@ namespace GeminiAppUICommon
                 case ToolType.Lasso:
                 case ToolType.PolygonMarquee:
                 case ToolType.Wand:
-                case ToolType.ToolTypeColorReplacementEraser:
-                case ToolType.ToolTypeSelectByClick:
+                case ToolType.ColorReplacementEraser:
+                case ToolType.SelectByClick:
                     {
                         _bridgeContainer.ToolsBridge(bridge =>
                         {

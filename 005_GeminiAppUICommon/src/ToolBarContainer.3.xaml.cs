@@ -629,7 +629,7 @@ public sealed partial class ToolBarContainer : Canvas
                                                       bridge.SelectedToolType == ToolType.SmudgeBrush ? AnalyticsSubcategoryType.SmudgeBrush :
                                                       bridge.SelectedToolType == ToolType.LiveBrush ? AnalyticsSubcategoryType.LiveBrush :
                                                       bridge.SelectedToolType == ToolType.VectorBrush ? AnalyticsSubcategoryType.VectorBrush :
-                                                      AnalyticsSubcategoryType.Model3d;
+                                                      AnalyticsSubcategoryType.Model3D;
             AnalyticsViewDataModel dataModel = new AnalyticsViewDataModel(
                 AnalyticsEventType.Add,
                 subcaegorytype,

@@ -396,14 +396,14 @@ namespace GeminiAppUICommon
             {
                 groupIndex = 0L;
                 toolIndex = 0L;
-                toolType = ToolType.kNone;
+                toolType = ToolType.None;
             }
             // Tools outside this list, and select when it cannot be used, get no restore. The
             // options are reset through kNone and then kSmudge, and the stored selection is left
             // as it is.
-            if ((toolType != ToolType.Lasso || !_bridgeContainer.ToolsBridge((ToolsBridge bridge) => bridge.CanUseTool(ToolType.Lasso))) && toolType != ToolType.Eyedropper && toolType != ToolType.Text && toolType != ToolType.SmudgeBrush && toolType != ToolType.kPen && toolType != ToolType.Shape && toolType != ToolType.kLine && toolType != ToolType.kCurve && toolType != ToolType.kPath && toolType != ToolType.Eraser && toolType != ToolType.Bucket)
+            if ((toolType != ToolType.Lasso || !_bridgeContainer.ToolsBridge((ToolsBridge bridge) => bridge.CanUseTool(ToolType.Lasso))) && toolType != ToolType.Eyedropper && toolType != ToolType.Text && toolType != ToolType.SmudgeBrush && toolType != ToolType.Pen && toolType != ToolType.Shape && toolType != ToolType.Line && toolType != ToolType.Curve && toolType != ToolType.Path && toolType != ToolType.Eraser && toolType != ToolType.Bucket)
             {
-                UpdateToolOptions(ToolType.kNone);
+                UpdateToolOptions(ToolType.None);
                 UpdateToolOptions(ToolType.SmudgeBrush);
             }
             else

@@ -247,8 +247,8 @@ namespace GeminiAppUICommon
             if (
                 (layersInfo[0] > 0 || layersInfo[1] > 0 || numberOfReadOnlyTextLayersTransformed > 0)
                 && (
-                    transformState == TransformStateType.TRANSFORM_BEING_MERGED
-                    || transformState == TransformStateType.TRANSFORM_RESTORING
+                    transformState == TransformStateType.transformBeingMerged
+                    || transformState == TransformStateType.transformRestoring
                 )
             )
             {
@@ -446,8 +446,8 @@ namespace GeminiAppUICommon
                     }
                     break;
                 case TopBarElementType.CreateGrid:
-                    ViewNotifications.Notify("CREATE_GRID_NOTIFICATION", PerspectiveCaptureType.NORMAL);
-                    AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.AE_ADD_BUTTON_INTERACTED, AnalyticsSubcategoryType.AS_XD_EXIT_PERSPECTIVE_EXPAND_EDIT_TOOL, AnalyticsWorkflowType.AW_PSXD) { UIViewType = AnalyticsUIViewType.AUI_VIEW_DRAWING_VIEW, ContentCategory = AnalyticsContentCategoryType.ACCT_SKETCH_PLACEPHOTOS });
+                    ViewNotifications.Notify("CREATE_GRID_NOTIFICATION", PerspectiveCaptureType.Normal);
+                    AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.AddButtonInteracted, AnalyticsSubcategoryType.XdExitPerspectiveExpandEditTool, AnalyticsWorkflowType.Psxd) { UIViewType = AnalyticsUIViewType.DrawingView, ContentCategory = AnalyticsContentCategoryType.AcctSketchPlacephotos });
                     break;
                 case TopBarElementType.Undo:
                     // The toast is posted before the undo runs. When nothing can be undone, a
@@ -466,7 +466,7 @@ namespace GeminiAppUICommon
                     {
                         var toastNothingToUndo = FeatureAvailabilityBridge.Animation() && _bridgeContainer.MotionBridge(bridge => bridge.IsMotionPlayingAll()) ? ToastUtils.CreateCantUndoRedoWhileAnimatingToast() : ToastUtils.CreateNothingToUndoToast();
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastNothingToUndo);
-                        _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.kErasePaintStroke));
+                        _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.ErasePaintStroke));
                     }
                     break;
                 case TopBarElementType.Redo:
@@ -484,7 +484,7 @@ namespace GeminiAppUICommon
                     {
                         var toastNothingToRedo = FeatureAvailabilityBridge.Animation() && _bridgeContainer.MotionBridge(bridge => bridge.IsMotionPlayingAll()) ? ToastUtils.CreateCantUndoRedoWhileAnimatingToast() : ToastUtils.CreateNothingToRedoToast();
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastNothingToRedo);
-                        _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.kErasePaintStroke));
+                        _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.ErasePaintStroke));
                     }
                     break;
                 case TopBarElementType.ShowHelpMenu:
@@ -505,13 +505,13 @@ namespace GeminiAppUICommon
                 case TopBarElementType.FlipLayerHorizontally:
                     _bridgeContainer.LayersBridge(bridge =>
                     {
-                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.Horizontal, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
+                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.Horizontal, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Pappy, AnalyticsWorkflowType.Psxd));
                     });
                     break;
                 case TopBarElementType.FlipLayerVertically:
                     _bridgeContainer.LayersBridge(bridge =>
                     {
-                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.Vertical, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.AS_PAPPY, AnalyticsWorkflowType.AW_PSXD));
+                        bridge.ApplyTargetFlip(DocumentSettingsFlipDirection.Vertical, new AnalyticsViewDataModel(AnalyticsEventType.Click, AnalyticsSubcategoryType.Pappy, AnalyticsWorkflowType.Psxd));
                     });
                     break;
                 case TopBarElementType.Nudge:
@@ -791,7 +791,7 @@ namespace GeminiAppUICommon
             if (FeatureAvailabilityBridge.PerspectiveCapture() && isLiquifyOrTransformMode)
             {
                 bool isGridMode = _bridgeContainer.GridViewBridge(bridge => bridge.GetGridEditMode() == GridEditMode.editPerspectiveCaptureGrid);
-                bool isTransform = _bridgeContainer.EditStateBridge(bridge => bridge.TransformStateType() == TransformStateType.TRANSFORM_BEING_MERGED);
+                bool isTransform = _bridgeContainer.EditStateBridge(bridge => bridge.TransformStateType() == TransformStateType.transformBeingMerged);
 
                 _topBar.SetElementVisibility(TopBarElementType.CreateGrid, isTransform);
                 _topBar.SetElementVisibility(TopBarElementType.IncorrectGrid, isGridMode && FeatureAvailabilityBridge.PerspectiveCaptureFeedback());

@@ -253,7 +253,7 @@ namespace GeminiAppUICommon
             // is currently allowed.
             if (toolType == ToolType.Transform && AllowLiquify())
             {
-                CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.transform_started);
+                CoachingContextBridge.Instance().RecordUserEvent(CoachingUserEventType.transformStarted);
             }
 
             // Any problem with the newly selected tool is shown to the user. This does not undo
@@ -323,7 +323,7 @@ namespace GeminiAppUICommon
                     return;
             }
             AnalyticsBridge.reportEvent(
-                new AnalyticsDataModel(AnalyticsEventType.touch, subEventType, AnalyticsSubcategoryType.transform, AnalyticsWorkflowType.transform)
+                new AnalyticsDataModel(AnalyticsEventType.Touch, subEventType, AnalyticsSubcategoryType.Transform, AnalyticsWorkflowType.Transform)
             );
         }
 
@@ -350,9 +350,9 @@ namespace GeminiAppUICommon
                         {
                             LayerBridge curLayerBridge = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer);
                             bool isTextLayer = curLayerBridge.Type == LayerType.text;
-                            bool isTranformLayer = curLayerBridge.Type == LayerType.transform_layer;
+                            bool isTranformLayer = curLayerBridge.Type == LayerType.transformLayer;
                             bool isVecLayer = curLayerBridge.Type == LayerType.vector;
-                            bool isVecTextLayer = curLayerBridge.Type == LayerType.vector_text_layer;
+                            bool isVecTextLayer = curLayerBridge.Type == LayerType.vectorTextLayer;
                             bool needConvert = (isTextLayer || isVecLayer || isTranformLayer || isVecTextLayer);
                             
                             // A pending edit takes precedence over layer conversion. The
@@ -565,7 +565,7 @@ namespace GeminiAppUICommon
                     LayerBridge curLayerBridge = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer);
                     bool isTextLayer = curLayerBridge.Type == LayerType.text;
                     bool isVecLayer = curLayerBridge.Type == LayerType.vector;
-                    bool isVecTextLayer = curLayerBridge.Type == LayerType.vector_text_layer;
+                    bool isVecTextLayer = curLayerBridge.Type == LayerType.vectorTextLayer;
 
                     if (isTextLayer || isVecLayer || isVecTextLayer)
                     {
@@ -623,11 +623,11 @@ namespace GeminiAppUICommon
         public static AnalyticsViewDataModel CreateAnalyticsViewDataModel()
         {
             return new AnalyticsViewDataModel(
-                AnalyticsEventType.touch,
+                AnalyticsEventType.Touch,
                 AnalyticsSubcategoryType.Main,
-                AnalyticsWorkflowType.transform)
+                AnalyticsWorkflowType.Transform)
             {
-                UIViewType = AnalyticsUIViewType.left_context
+                UIViewType = AnalyticsUIViewType.LeftContext
             };
         }
 
@@ -645,10 +645,10 @@ namespace GeminiAppUICommon
             // Skew, distort and perspective are offered only in these transform states. Even then,
             // they are hidden for the three_dee, four_dee and five_dee motion transform types.
             if (transformState == TransformStateType.transforming || transformState == TransformStateType.committed
-                || transformState == TransformStateType.commit_free_form
+                || transformState == TransformStateType.commitFreeForm
                 || transformState == TransformStateType.optimized)
             {
-                allowSubToolSelector = !(motionTransformType == MotionTransformType.three_dee || motionTransformType == MotionTransformType.four_dee || motionTransformType == MotionTransformType.five_dee);
+                allowSubToolSelector = !(motionTransformType == MotionTransformType.threeDee || motionTransformType == MotionTransformType.fourDee || motionTransformType == MotionTransformType.fiveDee);
             }
             else
             {

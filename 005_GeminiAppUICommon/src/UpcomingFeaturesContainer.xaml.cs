@@ -50,7 +50,7 @@ namespace GeminiAppUICommon
                 // The what's-coming view is reported as an opened event here, because this branch
                 // runs only when the element is shown.
                 AnalyticsDataModel analyticsDataModel = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.WhatsComing, AnalyticsSubcategoryType.WelcomeBar, AnalyticsWorkflowType.Learn);
-                analyticsDataModel.UIViewType = AnalyticsUIViewType.Gemini_WelcomeView;
+                analyticsDataModel.UIViewType = AnalyticsUIViewType.GeminiWelcomeView;
                 AnalyticsBridge.reportEvent(analyticsDataModel);
                 _upcomingFeaturesContainer.Children.Add(_whatsComingView);
                 _whatsComingView.WhatsComingWindowCloseButtonEvent += CloseButtonTapped;
@@ -75,7 +75,7 @@ namespace GeminiAppUICommon
             // the reported event.
             AnalyticsDataModel analyticsDataModelForSuggestionButton = new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.Tap, AnalyticsSubcategoryType.WelcomeBar, AnalyticsWorkflowType.Learn);
             AnalyticsBridge.reportEvent(analyticsDataModelForSuggestionButton);
-            analyticsDataModelForSuggestionButton.UIViewType = AnalyticsUIViewType.Gemini_WelcomeView;
+            analyticsDataModelForSuggestionButton.UIViewType = AnalyticsUIViewType.GeminiWelcomeView;
             gemini_ui.AppResources.OpenURIInDefaultBrowserAsync(LocalizationUtils.GetLocalizedString("GEM_SEND_FEEDBACK_URL"));
         }
 

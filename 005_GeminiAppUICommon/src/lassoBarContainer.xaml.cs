@@ -83,7 +83,7 @@ namespace GeminiAppUICommon
                 AnalyticsSubcategoryType.Lasso,
                 AnalyticsWorkflowType.None
             );
-            analyticsViewModel.UIViewType = AnalyticsUIViewType.QUICK_ACTION_OPTION_PREVIEW;
+            analyticsViewModel.UIViewType = AnalyticsUIViewType.QuickActionOptionPreview;
 
             switch (type)
             {

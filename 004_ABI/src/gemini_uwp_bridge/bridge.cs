@@ -148,6 +148,22 @@ namespace gemini_uwp_bridge
         text,
         adjustment,
         untyped,
+        art,
+        fillPath,
+        layerType3D,
+        pGraph,
+        root,
+        social,
+        video,
+        mixedBundled,
+        paintProcess,
+        referenceLayer,
+        singleBundled,
+        typePixelPaste,
+        typePixelPlaced,
+        wet,
+        transformLayer,
+        vectorTextLayer,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -155,6 +171,7 @@ namespace gemini_uwp_bridge
     {
         Normal,
         MultiSelect,
+        DrawingViewDisplay,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -188,6 +205,7 @@ namespace gemini_uwp_bridge
         MaskFromLayerLuminance = 3,
         MaskFromSelection = 4,
         MaskFromShape = 5,
+        RasterizationHintRasterize = 6,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -202,6 +220,16 @@ namespace gemini_uwp_bridge
         motionPathsWithAllFrames,
         motionPathsWithCurrentFrame,
         motionPaths,
+        movingMultipleFramesWithSinglePixelransformSelection,
+        movingPathsAndFramesTogether,
+        none,
+        fiveDee,
+        fourDee,
+        motionLayer,
+        motionLayers,
+        motionLayersAndPaths,
+        translate,
+        threeDee,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -216,6 +244,7 @@ namespace gemini_uwp_bridge
     {
         original,
         uniform,
+        vns,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -245,6 +274,7 @@ namespace gemini_uwp_bridge
         rippleEnabled,
         rippling,
         rippleCount,
+        velocity,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -256,6 +286,8 @@ namespace gemini_uwp_bridge
         Offline,
         Wifi,
         Mobile,
+        NetworkAvailable,
+        Online,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -298,6 +330,9 @@ namespace gemini_uwp_bridge
     {
         Layer,
         Document,
+        Normal,
+        OnePoint,
+        TwoPoint,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -325,6 +360,7 @@ namespace gemini_uwp_bridge
     {
         Automatic,
         WebReady,
+        BestQuality,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -379,7 +415,22 @@ namespace gemini_uwp_bridge
         kSaveBrowseTutorials,
         kSaveTakeTour,
         kSaveHome,
-        kSaveKeyboardShortcut
+        kSaveKeyboardShortcut,
+        kSaveApplicationShutdown,
+        kSaveAutoSaveRetry,
+        kSaveClosedWithChanges,
+        kSaveLearnPath,
+        kSaveLinkExport,
+        kSaveManual,
+        kSaveMenuOption,
+        kSaveNavigateAway,
+        kSaveShareWorkflow,
+        kSaveStylusButtonDown,
+        kSaveTouchShortcut,
+        kSaveTimer,
+        kSaveUnknown,
+        kSaveUndefined,
+        kSaveViewDeactivation,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -416,7 +467,9 @@ namespace gemini_uwp_bridge
     public enum SelectionDrawMode
     {
         Add,
-        Subtract
+        Subtract,
+        FreehandSelect,
+        RectSelect,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -588,6 +641,76 @@ namespace gemini_uwp_bridge
         Text,
         Liquify,
         Puppet,
+        AddOn,
+        BlurBrushTool,
+        BrushPen,
+        BrushSelectTool,
+        BrushWhirl,
+        ColorPickerMode,
+        CropTool,
+        EmojiTool,
+        EraserPlus,
+        ImageTracing,
+        IndirectPaintBrushTool,
+        Inverter,
+        MixerBrush,
+        Motion,
+        MotionTimeline,
+        MotionTransform,
+        MoveRotateZoomTool,
+        None,
+        ObjectSelectionReset,
+        Pen,
+        Pencil,
+        PencilOptimized,
+        PenVector,
+        PencilTool,
+        Perspective,
+        PhotoFill,
+        Pixel,
+        Pressure,
+        QuickMask,
+        QuickShape,
+        Real,
+        Selection,
+        SmartbrushTool,
+        ScissorsTool,
+        SelectionCombineTool,
+        SelectionEditTool,
+        SelectionTool,
+        Shrinker,
+        Stencils,
+        StraightEdge,
+        ToolSelection,
+        CalligraphyPen,
+        ColorFill,
+        ColorFillTolerance,
+        ColorReplacementEraser,
+        Hand,
+        Marker,
+        SelectByClick,
+        SmartSelect,
+        Mixer,
+        RasterPen,
+        Watercolor,
+        Type,
+        VectorPencil,
+        ZoomTool,
+        Boom,
+        AIPromptSelectTool,
+        BrushMaskAlphaModifyTool,
+        BrushSelectionMaskTool,
+        CaptureBrushTool,
+        Curve,
+        HandTool,
+        HideSelectionTool,
+        Line,
+        MotionPathTool,
+        MotionTool,
+        Path,
+        PreciseEyedropperTool,
+        ToolRotationScale3D,
+        PickupBrush,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -609,7 +732,8 @@ namespace gemini_uwp_bridge
     {
         NoneActive,
         PrimaryActive,
-        SecondaryActive
+        SecondaryActive,
+        LockStateLockedEditor,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -876,6 +1000,7 @@ namespace gemini_uwp_bridge
     {
         contents,
         rasterMask,
+        layerTargetVectorLayer,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -890,5 +1015,6 @@ namespace gemini_uwp_bridge
         bloat,
         pushLeft,
         pushRight,
+        twirl,
     }
 }

@@ -25,6 +25,10 @@ namespace gemini_uwp_bridge
         magicWand = 6,
         showTransformMenu = 7,
         paintInsideEnabled = 8,
+        fillColorMarginButtonTapped = 9,
+        openShapes = 10,
+        toolbarSelectionPopShow = 11,
+        transformStarted = 12,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.ColorHistoryChangedHandler))]
     public delegate void ColorHistoryChangedHandler();
@@ -49,6 +53,8 @@ namespace gemini_uwp_bridge
     {
         all = 0,
         recents = 1,
+        palettes = 2,
+        picker = 3,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.ColorPanelsSliderModeChangeHandler))]
     public delegate void ColorPanelsSliderModeChangeHandler(gemini_uwp_bridge.ColorSpaceType colorSpace);
@@ -98,6 +104,7 @@ namespace gemini_uwp_bridge
     {
         Brush = 0,
         Shapes = 1,
+        DiscovermodeDiscover = 2,
     }
     /// <summary>
     /// The result comes back through an out parameter and not a return value. Every handler has to
@@ -142,6 +149,16 @@ namespace gemini_uwp_bridge
         DocumentSyncStatusCloudOnlyOffline = 6,
         DocumentSyncStatusError = 7,
         DocumentSyncStatusSuspended = 8,
+        DocumentSyncStatusDeleteInProgress = 9,
+        DocumentSyncStatusDocumentStatusNotSynced = 10,
+        DocumentSyncStatusDocumentStatusUpdatedOffline = 11,
+        DocumentSyncStatusEditFailed = 12,
+        DocumentSyncStatusForbidden = 13,
+        DocumentSyncStatusNotSyncedToCloud = 14,
+        DocumentSyncStatusProcessing = 15,
+        DocumentSyncStatusSyncNotAllowedByCcfilesOffline = 16,
+        DocumentSyncStatusSyncPausedOffline = 17,
+        DocumentSyncStatusSynced = 18,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler))]
     public delegate void DocumentTimelineEnabledChangedEventHandler();
@@ -150,6 +167,7 @@ namespace gemini_uwp_bridge
     {
         GridView = 0,
         ListView = 1,
+        Default = 2,
     }
     /// <summary>
     /// "none" is 4, after the active workflows, not 0. A default-initialized DocumentWorkflow
@@ -163,6 +181,7 @@ namespace gemini_uwp_bridge
         saving = 2,
         exporting = 3,
         none = 4,
+        close = 5,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.DrawEventHandler))]
     public delegate void DrawEventHandler();
@@ -194,6 +213,13 @@ namespace gemini_uwp_bridge
         disabled = 3,
         propertiesOnly = 4,
         none = 5,
+        editModeEditing = 6,
+        overlay = 7,
+        textCreation = 8,
+        textEditOnPixelLayers = 9,
+        transformPixelLayer = 10,
+        transformRasterizedTextPreserveAppearance = 11,
+        transformText = 12,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.EditStateChangedEventHandler))]
     public delegate void EditStateChangedEventHandler();
@@ -212,6 +238,10 @@ namespace gemini_uwp_bridge
         Transform = 5,
         Text = 6,
         Fill = 7,
+        DrawingDown = 8,
+        Modify = 9,
+        VectorStroke = 10,
+        ViewDragEdit = 11,
     }
     /// <summary>
     /// The values are explicit and are not flags, so only one format can be chosen at a time.
@@ -373,6 +403,7 @@ namespace gemini_uwp_bridge
         WatchType = 4,
         WebType = 5,
         CustomType = 6,
+        TabletLarge = 7,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum FormatOrientation
@@ -392,6 +423,7 @@ namespace gemini_uwp_bridge
         Digital = 2,
         Print = 3,
         None = 4,
+        Custom = 5,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum FormatResolutionUnit
@@ -504,6 +536,14 @@ namespace gemini_uwp_bridge
         InkContinuous,
         MarkerContinuous,
         PencilContinuous,
+        Alignment,
+        GeneralManipulation,
+        Snap,
+        StrokeEnd,
+        StrokeInCanvasToOffCanvas,
+        StrokeOffCanvasToInCanvas,
+        StrokePosition,
+        ErasePaintStroke,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum HelpSettingsSubSection
@@ -634,6 +674,8 @@ namespace gemini_uwp_bridge
         UpgradeUrl = 1,
         AssetUrl = 2,
         FontUrl = 3,
+        EmbededFiReview = 4,
+        FrescoTestLink = 5,
     }
     /// <summary>
     /// None is pinned to -1, so the first real action, ZoomIn, gets 0 and each later member counts
@@ -750,5 +792,7 @@ namespace gemini_uwp_bridge
         brightnessContrast = 1,
         hueSaturation = 2,
         colorBalance = 3,
+        colorSpaceConversion = 4,
+        levelEffect = 5,
     }
 }

@@ -313,7 +313,85 @@ namespace gemini_uwp_bridge
         ScaleAndRotate = 276,
         Skew = 277,
         Distort = 278,
-        Perspective = 279
+        Perspective = 279,
+        TextMissingFontPopup = 280,
+        TextRefreshMissingfontPopup = 281,
+        AddButtonInteracted = 282,
+        Metric = 283,
+        OpenMySettingsPanel = 284,
+        Eraserpicker = 285,
+        Livebrushpickertool = 286,
+        Pixelbrushimportdiscover = 287,
+        Pixelbrushimportfromfile = 288,
+        Pixelbrushpicker = 289,
+        Smudgebrushpicker = 290,
+        Vectorbrushpicker = 291,
+        StencilOpen = 292,
+        CancelClickCloudDocRenameModal = 293,
+        SaveClickCloudDocRenameModal = 294,
+        SetBuildupRateSliderValue = 295,
+        SetBuildupthresholdSliderValue = 296,
+        SetCustomRotationSliderValue = 297,
+        SetLimitSliderValue = 298,
+        SetPenTiltSliderValue = 299,
+        SetWetEdgeMixRateSliderValue = 300,
+        SetWetnessSliderValue = 301,
+        SpacesShareClick = 302,
+        ArchivedPermanentlyDeleteCancelClick = 303,
+        ArchivedPermanentlyDeleteRenderMessage = 304,
+        ArchivedViewMoreRestoreOptionClick = 305,
+        BannerLivestream = 306,
+        BannerTour = 307,
+        CanvasLoadFailed = 308,
+        COpen = 309,
+        CollabLocked = 310,
+        LearnWebPageOpened = 311,
+        ErrorCloudCoordinationFailure = 312,
+        EvtInviteInPopup = 313,
+        ExportDownloadCanvasRenderStarted = 314,
+        FileSaveRetry = 315,
+        FilterChanged = 316,
+        FontCapsChange = 317,
+        ImportFromLibrariesClick = 318,
+        ImportUploadFromComputerClick = 319,
+        Impression = 320,
+        LaunchUi = 321,
+        LoadAssetComments = 322,
+        Launched = 323,
+        LineHeightChange = 324,
+        OpenStarted = 325,
+        PurchaseSuccess = 326,
+        PopoverClosedFormatEditor = 327,
+        PopoverOpenedFormatEditor = 328,
+        PopoverOpenedWalkThroughOfUpcomingFeatures = 329,
+        PurchaseProduct = 330,
+        RenameCancel = 331,
+        RenameSaveButton = 332,
+        RenameCancelButton = 333,
+        ShareForReviewStarted = 334,
+        SaveAlertCancel = 335,
+        SaveAlertRetry = 336,
+        SelectExportDocument = 337,
+        SelectSortOrderFilter = 338,
+        SortByField = 339,
+        SubEventTypeColorRecentExpandCollapseButton = 340,
+        SubEventTypeColorSliderHsvButton = 341,
+        SubEventTypeColorSliderHsvExpandCollapseButton = 342,
+        SubEventTypeColorSliderRgbButton = 343,
+        SubEventTypeColorSliderRgbExpandCollapseButton = 344,
+        SubEventTypeSavedColorPalettesTabClick = 345,
+        SubEventTypeSavedColorPickerTabClick = 346,
+        Tap = 347,
+        TrackingViewAlignmentGuidesUsed = 348,
+        TrackingViewPerspectiveCaptureOnePointUsed = 349,
+        TrackingViewPerspectiveCaptureTwoPointUsed = 350,
+        VersionQuickActionButton = 351,
+        WorkflowDocumentRename = 352,
+        WorkflowUnitsSelected = 353,
+        ApLaunchSent = 354,
+        Thickness = 355,
+        WaterLevel = 356,
+        OperationCanceledUndefined = 357,
     }
 
     /// <summary>
@@ -425,7 +503,68 @@ namespace gemini_uwp_bridge
         PublishAndExport = 96,
         BehanceProject = 97,
         Timelapse = 98,
-        Canvas = 99
+        Canvas = 99,
+        BtnHit = 100,
+        Addpixelbrushes = 101,
+        Addsmudgebrushes = 102,
+        Open = 103,
+        StencilEvent = 104,
+        Pappy = 105,
+        XdExitPerspectiveExpandEditTool = 106,
+        AddAnAnimationFrameButton = 107,
+        ArrangementsMotionTransformLayer = 108,
+        BadgingPopoverMpsView = 109,
+        CommentsPanel = 110,
+        CloudDocumentFolder = 111,
+        Clouddocument = 112,
+        Collaboration = 113,
+        CreateFile = 114,
+        CreationImagePickerToolbarButton = 115,
+        CreativeCloud = 116,
+        EditorSessionState = 117,
+        Global = 118,
+        GestureSnapping = 119,
+        GridConfigure = 120,
+        ImageInspirationPanel = 121,
+        MenuBarBottomhud = 122,
+        McAddFrame = 123,
+        MenuBarBottomHud = 124,
+        Model3D = 125,
+        MoreOptionsMenu = 126,
+        NavigationPage = 127,
+        Pencil = 128,
+        PencilOptimized = 129,
+        Properties = 130,
+        Selection = 131,
+        Select = 132,
+        SubcategoryComments = 133,
+        SubcategoryInspector = 134,
+        SubcategoryTypeMixerToolOptionControls = 135,
+        SubcategoryTypePressureControlsOptionControls = 136,
+        SubcategoryTypeRasterPenToolOptionControls = 137,
+        SubcategoryTypeVectorPenToolOptionControls = 138,
+        SubcategoryTypeWatercolorToolOptionControls = 139,
+        TimelineApp = 140,
+        Tools = 141,
+        Ui = 142,
+        ViewStatusOpen = 143,
+        ViewSupplementalContent = 144,
+        WalkthroughModal = 145,
+        WebPage = 146,
+        WelcomeBar = 147,
+        EnterGallery = 148,
+        EsSendToDesktopApp = 149,
+        AutoSave = 150,
+        Invalid = 151,
+        Paintbrush = 152,
+        Paintbucket = 153,
+        SaveNowAutoRetry = 154,
+        SaveNowClose = 155,
+        SaveNowKeyboard = 156,
+        SaveNowManual = 157,
+        SaveNowStylus = 158,
+        SaveNowTimer = 159,
+        Transform = 160,
     }
 
     /// <summary>
@@ -448,7 +587,32 @@ namespace gemini_uwp_bridge
         OneUp = 11,
         Page = 12,
         Thumbnail = 13,
-        TextPropertiesPanel = 14
+        TextPropertiesPanel = 14,
+        Dialog = 15,
+        Paywall = 16,
+        Maintray = 17,
+        Popup = 18,
+        DrawingView = 19,
+        ContextualUI = 20,
+        DesktopApp = 21,
+        DeleteModal = 22,
+        Emphasized = 23,
+        FireflyWeb = 24,
+        GeminiWelcomeView = 25,
+        Ifp = 26,
+        InlineLayers = 27,
+        Learn = 28,
+        Left = 29,
+        Modal = 30,
+        OptionBar = 31,
+        PurchaseModal = 32,
+        QuickActionOptionPreview = 33,
+        SaveProgressAlertDialog = 34,
+        ShapeLibrary = 35,
+        Switch = 36,
+        ToolOptions = 37,
+        PopUp = 38,
+        LeftContext = 39,
     }
 
     /// <summary>
@@ -481,7 +645,35 @@ namespace gemini_uwp_bridge
         Init = 20,
         Learn = 21,
         WhatsComing = 22,
-        Fonts = 23
+        Fonts = 23,
+        Text = 24,
+        Adding = 25,
+        Directaction = 26,
+        CloseAppWithStorageUnavailableDialog = 27,
+        ViaContextMenu = 28,
+        Workflow = 29,
+        Animate = 30,
+        Psxd = 31,
+        AdobeFirefly = 32,
+        AnimationCore = 33,
+        Arrange = 34,
+        Awareness = 35,
+        Creation = 36,
+        Guides = 37,
+        IssueLogging = 38,
+        InviteWorkflow = 39,
+        LibraryOpen = 40,
+        Paint = 41,
+        Selections = 42,
+        StartAfterSigin = 43,
+        SelectTool = 44,
+        SelectionOptionTool = 45,
+        UserHelp = 46,
+        WorkflowSelections = 47,
+        WorkflowTypeAll = 48,
+        Global = 49,
+        WorkflowShortcut = 50,
+        Transform = 51,
     }
 
     /// <summary>
@@ -575,14 +767,17 @@ namespace gemini_uwp_bridge
         kSyncDownError = 1,
         kOtherError = 2,
         kAssetSyncError = 3,
-        kNone = 4
+        kNone = 4,
+        syncIncompleteErrorType = 5,
     }
 
     [WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
     public enum AssetType : Int32
     {
         Directory = 0,
-        Document = 1
+        Document = 1,
+        Cloud = 2,
+        Project = 3,
     }
 
     [WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -659,7 +854,8 @@ namespace gemini_uwp_bridge
         looseSpiral = 0,
         tightSpiral = 1,
         circle = 2,
-        corners = 3
+        corners = 3,
+        spiral = 4,
     }
 
     [WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -682,7 +878,8 @@ namespace gemini_uwp_bridge
         BridgeCanvasNotificationsEnableDisableUIElements = 1,
         BridgeCanvasNotificationsNotifyCanvasTransform = 2,
         BridgeCanvasNotificationDrawingStarted = 3,
-        BridgeCanvasNotificationEyedropperGestureEnded = 4
+        BridgeCanvasNotificationEyedropperGestureEnded = 4,
+        BridgeCanvasUnsetEyedropperDisableCommitSample = 5,
     }
 
     [WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -690,7 +887,8 @@ namespace gemini_uwp_bridge
     {
         Empty = 0,
         Drawing = 1,
-        Waiting = 2
+        Waiting = 2,
+        BridgeIdle = 3,
     }
 
     /// <summary>
@@ -732,7 +930,10 @@ namespace gemini_uwp_bridge
         BridgeToastPushLeftPrimaryTouchShortcut = 30,
         BridgeToastSecondaryTouchShortcut = 31,
         BridgeToastAddSelectionTouchShortcut = 32,
-        BridgeToastSubtractSelectionTouchShortcut = 33
+        BridgeToastSubtractSelectionTouchShortcut = 33,
+        ShowMarqueeToastMinusEllipse = 34,
+        ShowMarqueeToastPlusEllipse = 35,
+        TouchSmudgePersistent = 36,
     }
 
     [WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -777,7 +978,20 @@ namespace gemini_uwp_bridge
         Opacity = 3,
         Angle = 4,
         Scatter = 5,
-        StampCount = 6
+        StampCount = 6,
+        EraserFlowJitter = 7,
+        FlipXFalloff = 8,
+        FlipYFalloff = 9,
+        Pressure = 10,
+        PressureFade = 11,
+        PressurePlacement = 12,
+        RakeHandleAngle = 13,
+        ScatterCountControl = 14,
+        SelectedTool = 15,
+        SizeFalloff = 16,
+        StrengthFlowJitter = 17,
+        TailFlow = 18,
+        TailOpacity = 19,
     }
 
     /// <summary>
@@ -820,7 +1034,37 @@ namespace gemini_uwp_bridge
         LiquifyRate = 30,
         LiquifyDensity = 31,
         LiquifyPressure = 32,
-        WidthRatio = 33
+        WidthRatio = 33,
+        Amount = 34,
+        AltitudeTiltMax = 35,
+        AzimuthCenterRotation = 36,
+        BufferChargeRate = 37,
+        BufferLimit = 38,
+        BufferMinimum = 39,
+        BufferStrength = 40,
+        BuildupRate = 41,
+        BuildupThreshold = 42,
+        CustomRotation = 43,
+        CustomRoundness = 44,
+        Dirty = 45,
+        ForegroundBackgroundJitter = 46,
+        FlipXJitterPercentage = 47,
+        FlipYJitterPercentage = 48,
+        FlowCap = 49,
+        LimitOutline = 50,
+        MixJitter = 51,
+        Minimum = 52,
+        MinimumRoundnessPercentage = 53,
+        PressureOpacity = 54,
+        PenTilt = 55,
+        SpeedOpacity = 56,
+        ScatterCount = 57,
+        Smoothing = 58,
+        Spread = 59,
+        WetJitter = 60,
+        WetEdgeDryRate = 61,
+        WetEdgeMixRate = 62,
+        WetEdgeThreshold = 63,
     }
 
     [WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -849,7 +1093,8 @@ namespace gemini_uwp_bridge
         PixelBrush = 1,
         LiveBrush = 2,
         VectorBrush = 3,
-        SmudgeBrush = 4
+        SmudgeBrush = 4,
+        GraphicPhotoBrush = 5,
     }
 
     [WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -927,7 +1172,11 @@ namespace gemini_uwp_bridge
         inProgress = 4,
         errorQuotaExceeded = 5,
         errorSyncDown = 6,
-        errorOther = 7
+        errorOther = 7,
+        errorExporting = 8,
+        errorInUpload = 9,
+        forceOfflineEnabled = 10,
+        syncUpError = 11,
     }
 
     /// <summary>
@@ -947,7 +1196,9 @@ namespace gemini_uwp_bridge
         magicWand = 7,
         liquifyGroup = 8,
         freeTransformAndLiquifyLayers = 9,
-        paintInsideEnabled = 10
+        paintInsideEnabled = 10,
+        eLMotion = 11,
+        editMaskPath = 12,
     }
 
 }
