@@ -40,24 +40,24 @@ namespace gemini_ui
                 // With the recent part shown, only index 0 is ever read from the recent section.
                 // Any other recent entries are counted here but fall through to the named lookup
                 // below.
-                int collectionCount = _hideRecentCollection ? 0 : _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.RecentCollectionSection, _filter));
+                int collectionCount = _hideRecentCollection ? 0 : _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.recents, _filter));
                 if (collectionCount > 0 && index == 0)
-                    return _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(index, (int)NipToolsBridge.CollectionSections.RecentCollectionSection, _filter));
+                    return _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(index, (int)BrushCollectionSection.recents, _filter));
 
-                int numNamedCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.NamedCollectionSection, _filter));
+                int numNamedCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.local, _filter));
                 // Named collections come after the recent offset. With 1 recent and 3 named,
                 // indices 1 to 3 map to named 0 to 2.
                 if ((index >= 0 && index < numNamedCollections + collectionCount))
-                    return _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(index - collectionCount, (int)NipToolsBridge.CollectionSections.NamedCollectionSection, _filter));
+                    return _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(index - collectionCount, (int)BrushCollectionSection.local, _filter));
 
-                int numLibraryCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.LibraryCollectionSection, _filter));
+                int numLibraryCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.library, _filter));
                 if (numLibraryCollections > 0)
                 {
                     // The extra 1 skips the title row. With 1 recent and 3 named, index 4 gives
                     // -1, which is the title, and index 5 is library item 0.
                     int libIndex = index - numNamedCollections - collectionCount - 1;
                     if (libIndex >= 0 && libIndex < numLibraryCollections)
-                        return _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(libIndex, (int)NipToolsBridge.CollectionSections.LibraryCollectionSection, _filter));
+                        return _bridgeContainer.ToolsBridge(bridge => bridge.GetBrushCollectionAtIndex(libIndex, (int)BrushCollectionSection.library, _filter));
                     else if (libIndex == -1)
                         return new BrushCollectionSectionTitleItem(LocalizationUtils.GetLocalizedString("GEMUI_BRUSHES_VIEW_LIBRARY_SECTION"));
                 }
@@ -82,9 +82,9 @@ namespace gemini_ui
 
                 (int numRecentCollections,
                     int numNamedCollections,
-                    int numLibraryCollections) = _bridgeContainer.ToolsBridge(bridge => (bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.RecentCollectionSection, _filter),
-                    bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.NamedCollectionSection, _filter),
-                    bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.LibraryCollectionSection, _filter)));
+                    int numLibraryCollections) = _bridgeContainer.ToolsBridge(bridge => (bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.recents, _filter),
+                    bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.local, _filter),
+                    bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.library, _filter)));
 
                 // Hiding the recent part removes its rows from the count without asking the bridge
                 // less.
@@ -108,12 +108,12 @@ namespace gemini_ui
             }
             else if(value is BrushCollectionSectionTitleItem)
             {
-                int numLibraryCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.LibraryCollectionSection, _filter));
+                int numLibraryCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.library, _filter));
                 if(numLibraryCollections > 0)
                 {
                     // The title index equals the named count. It ignores the recent offset that
                     // the indexer adds before it.
-                    return _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.NamedCollectionSection, _filter));
+                    return _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.local, _filter));
                 }
             }
 
@@ -154,10 +154,10 @@ namespace gemini_ui
 
             // Recent and named positions are returned as they are, with no offset for the section
             // in front of them.
-            if (position.SectionIndex == (int)NipToolsBridge.CollectionSections.RecentCollectionSection || position.SectionIndex == (int)NipToolsBridge.CollectionSections.NamedCollectionSection)
+            if (position.SectionIndex == (int)BrushCollectionSection.recents || position.SectionIndex == (int)BrushCollectionSection.local)
                 return position.CollectionIndex;
 
-            if (position.SectionIndex == (int)NipToolsBridge.CollectionSections.LibraryCollectionSection)
+            if (position.SectionIndex == (int)BrushCollectionSection.library)
             {
                 return _bridgeContainer.ToolsBridge(bridge =>
                 {
@@ -166,8 +166,8 @@ namespace gemini_ui
                     // Library rows sit after named, recent and the title row. With 3 named, 1
                     // recent and library index 0, this gives 5. The recent count is added even
                     // when the recent part is hidden.
-                    return position.CollectionIndex + bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.NamedCollectionSection, _filter) +
-                        bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.RecentCollectionSection, _filter) + 1;
+                    return position.CollectionIndex + bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.local, _filter) +
+                        bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.recents, _filter) + 1;
                 });
             }
 
@@ -183,9 +183,9 @@ namespace gemini_ui
 
                 (int numRecentCollections,
                     int numNamedCollections,
-                    int numLibraryCollections) = _bridgeContainer.ToolsBridge(bridge => (bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.RecentCollectionSection, _filter),
-                    bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.NamedCollectionSection, _filter),
-                    bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.LibraryCollectionSection, _filter)));
+                    int numLibraryCollections) = _bridgeContainer.ToolsBridge(bridge => (bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.recents, _filter),
+                    bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.local, _filter),
+                    bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.library, _filter)));
 
                 numRecentCollections = _hideRecentCollection ? 0 : numRecentCollections;
 
@@ -199,16 +199,16 @@ namespace gemini_ui
             if (collectionArgs.CollectionPosition.Filter != _filter)
                 return;
 
-            if (collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.LibraryCollectionSection ||
-                    collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.NamedCollectionSection ||
-                    (collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.RecentCollectionSection))
+            if (collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.library ||
+                    collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.local ||
+                    (collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.recents))
             {
                 if (_bridgeContainer.ToolsBridge(bridge => bridge == null))
                     return;
 
                 // Additions to a hidden recent part change no visible row, so the view is not
                 // told.
-                if (collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.RecentCollectionSection && _hideRecentCollection)
+                if (collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.recents && _hideRecentCollection)
                     return;
 
                 NotifyCollectionChangedAction action = NotifyCollectionChangedAction.Add;
@@ -218,9 +218,9 @@ namespace gemini_ui
                 object value = this[index];
 
                 // If this is the first collection in the library section, then we need to add a section header as well
-                if (collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.LibraryCollectionSection)
+                if (collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.library)
                 {
-                    int numLibraryCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.LibraryCollectionSection, _filter));
+                    int numLibraryCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.library, _filter));
                     // A library count of 1 means this add created the section. The title row one
                     // place above must be announced first so the following index is valid.
                     if (numLibraryCollections == 1)
@@ -242,14 +242,14 @@ namespace gemini_ui
             if (collectionArgs.CollectionPosition.Filter != _filter)
                 return;
 
-            if (collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.LibraryCollectionSection ||
-                    collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.NamedCollectionSection ||
-                    (collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.RecentCollectionSection))
+            if (collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.library ||
+                    collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.local ||
+                    (collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.recents))
             {
                 if (_bridgeContainer.ToolsBridge(bridge => bridge == null))
                     return;
 
-                if (collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.RecentCollectionSection && _hideRecentCollection)
+                if (collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.recents && _hideRecentCollection)
                     return;
 
                 NotifyCollectionChangedAction action = NotifyCollectionChangedAction.Remove;
@@ -259,9 +259,9 @@ namespace gemini_ui
                 CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(action, new object(), index));
 
                 // If this was the last collection in the library section, then we need to delete the section header as well
-                if (collectionArgs.CollectionPosition.SectionIndex == (int)NipToolsBridge.CollectionSections.LibraryCollectionSection)
+                if (collectionArgs.CollectionPosition.SectionIndex == (int)BrushCollectionSection.library)
                 {
-                    int numLibraryCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)NipToolsBridge.CollectionSections.LibraryCollectionSection, _filter));
+                    int numLibraryCollections = _bridgeContainer.ToolsBridge(bridge => bridge.NumberOfBrushCollectionsInSection((int)BrushCollectionSection.library, _filter));
                     // After the last library collection goes, its title row one place above is
                     // removed as well. This is done after the item removal so the indices stay in
                     // order.

@@ -274,4 +274,16 @@ namespace gemini_ui
         Linear,
         Nonlinear
     }
+
+    /// <summary>
+    /// Items of a brush control's input-source dropdown, in list order (pressure, tilt, fade,
+    /// none); the fade-steps row shows when Fade is chosen.
+    /// </summary>
+    public enum BrushControlDropdownItem
+    {
+        PenPressure,
+        PenTilt,
+        Fade,
+        None
+    }
 }

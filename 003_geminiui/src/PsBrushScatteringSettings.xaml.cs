@@ -32,9 +32,9 @@ namespace gemini_ui
                     _scatterFadeTextBlock.Text = fadeStepsLabel;
                     _scatterFadeTextValue.Text = String.Format("{0}", fadeStepsValue);
                     // The fade-steps row shows only when the chosen item's index equals the fade
-                    // value of BrushControlValueType, so item order in the list must follow that
+                    // value of BrushControlDropdownItem, so item order in the list must follow that
                     // enum.
-                    _scatterControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE)) ? Visibility.Visible : Visibility.Collapsed;
+                    _scatterControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlDropdownItem.Fade)) ? Visibility.Visible : Visibility.Collapsed;
                     _scatterControlDropdown.DropdownHeader = controlLabel;
                     // Items are appended to whatever the dropdown already holds, so calling this
                     // twice for the same parameter duplicates the list.
@@ -44,7 +44,7 @@ namespace gemini_ui
                 case BrushControlParameterName.StampCount:
                     _stampCountFadeTextBlock.Text = fadeStepsLabel;
                     _stampCountFadeTextValue.Text = String.Format("{0}", fadeStepsValue);
-                    _stampCountControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE)) ? Visibility.Visible : Visibility.Collapsed;
+                    _stampCountControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlDropdownItem.Fade)) ? Visibility.Visible : Visibility.Collapsed;
                     _stampCountControlDropdown.DropdownHeader = controlLabel;
                     SetUpControlDropdownItems(_stampCountControlDropdown, dropdownItemsName, selectedItemIndex);
                     _stampCountControlDropdownSelectedIndex = selectedItemIndex;
@@ -91,12 +91,12 @@ namespace gemini_ui
             {
                 case BrushControlParameterName.Scatter:
                     _scatterFadeTextValue.Text = String.Format("{0}", fadeStepsValue);
-                    _scatterControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE)) ? Visibility.Visible : Visibility.Collapsed;
+                    _scatterControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlDropdownItem.Fade)) ? Visibility.Visible : Visibility.Collapsed;
                     _scatterControlDropdown.DropdownSelectedIndex = selectedItemIndex;
                     break;
                 case BrushControlParameterName.StampCount:
                     _stampCountFadeTextValue.Text = String.Format("{0}", fadeStepsValue);
-                    _stampCountControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE)) ? Visibility.Visible : Visibility.Collapsed;
+                    _stampCountControlFadeStepsControl.Visibility = (selectedItemIndex == ((int)BrushControlDropdownItem.Fade)) ? Visibility.Visible : Visibility.Collapsed;
                     _stampCountControlDropdown.DropdownSelectedIndex = selectedItemIndex;
                     break;
             }
@@ -226,7 +226,7 @@ namespace gemini_ui
                 // The visibility checks keep a repeated selection from replaying the animation:
                 // choosing fade again while the row is open does nothing, and a non-fade choice
                 // only animates when the row is still showing.
-                if (_scatterControlDropdown.DropdownSelectedIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE) && _scatterControlFadeStepsControl.Visibility != Visibility.Visible)
+                if (_scatterControlDropdown.DropdownSelectedIndex == ((int)BrushControlDropdownItem.Fade) && _scatterControlFadeStepsControl.Visibility != Visibility.Visible)
                 {
                     _scatterControlFadeStepsControl.Visibility = Visibility.Visible;
                     // Expand from zero to the fixed fade-row height so the row slides open instead
@@ -253,7 +253,7 @@ namespace gemini_ui
                 // Unlike the scatter branch, this animates on every change, so picking fade while
                 // the row is already open restarts it from zero height, and a non-fade choice
                 // shrinks and collapses it even when already collapsed.
-                if (_stampCountControlDropdown.DropdownSelectedIndex == ((int)BrushControlValueType.BRUSH_CONTROL_FADE))
+                if (_stampCountControlDropdown.DropdownSelectedIndex == ((int)BrushControlDropdownItem.Fade))
                 {
                     _stampCountControlFadeStepsControl.Visibility = Visibility.Visible;
                     _stampCountControlFadeStepsControl.AnimateDoubleProperty("MaxHeight", 0, _fadeStepsControlHeight).Begin();
