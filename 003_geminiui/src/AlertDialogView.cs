@@ -46,7 +46,7 @@ namespace gemini_ui
         {
             _alwaysUseCheckboxState = alwaysUseCheckboxState;
             _dialog.Type = negativeConfirmButton ?
-                SpectrumDialogType.NegativeConfirm :
+                SpectrumDialogType.Destructive :
                 SpectrumDialogType.Confirmation;
 
             _dialog.Title = primaryHeader;

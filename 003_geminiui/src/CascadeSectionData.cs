@@ -11,7 +11,8 @@ public enum CascadeSectionMenuViewType
 {
     CascadeSectionMenuViewDefault,
     CascadeSectionMenuViewWithCheckBox,
-    CascadeSectionMenuViewWithCheckBoxWithoutArrow
+    CascadeSectionMenuViewWithCheckBoxWithoutArrow,
+    CascadeSectionMenuViewOnlyLabel
 }
 
 /// <summary>

@@ -95,7 +95,8 @@ namespace gemini_ui
         ShapePanel,
         ColorPanelFromGrid,
         LiquifyControlPanel,
-        PaintInsideOptionsPanel
+        PaintInsideOptionsPanel,
+        VersionHistoryPanel
     }
 
     /// <summary>
@@ -256,7 +257,8 @@ namespace gemini_ui
         InAppFeedback,
         MotionButton,
         AppearancesButton,
-        FontBrowser
+        FontBrowser,
+        FBMobile
     }
 
     /// <summary>

@@ -100,7 +100,7 @@ namespace gemini_ui
                 var fontVisibility = Visibility.Visible;
                 // Font details are shown only for the document picker type. Every other type
                 // collapses them.
-                if (_formatPickerType != FormatPickerType.FORMAT_PICKER_TYPE_DOCUMENT)
+                if (_formatPickerType != FormatPickerType.Document)
                 {
                     fontVisibility = Visibility.Collapsed;
                 }

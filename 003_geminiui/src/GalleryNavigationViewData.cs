@@ -24,5 +24,8 @@ namespace gemini_ui
         Deleted,
         NewSpace,
         None,
+        CreateNewDocument,
+        EditDocument,
+        Libraries,
     };
 }

@@ -84,15 +84,15 @@ namespace gemini_ui
                     var currentState = _libBridge.GetStateforItemGUID(item.Guid);
                     switch ( currentState )
                     {
-                        case State.kNotInstalled:
+                        case State.NotFollowed:
                         {
                             isFollowed = false;
                             showProgress = false;
                             buttonLabel = LocalizationUtils.GetLocalizedString("GEMUI_LIBRARY_DISCOVERY_FOLLOW");
                             break;
                         }
-                        // kExisting is shown exactly like kNotInstalled, but FollowButtonClicked
-                        // only requests a follow for kNotInstalled, so clicking Follow on an
+                        // kExisting is shown exactly like NotFollowed, but FollowButtonClicked
+                        // only requests a follow for NotFollowed, so clicking Follow on an
                         // existing pack does nothing.
                         case State.kExisting:
                         {
@@ -101,21 +101,21 @@ namespace gemini_ui
                             buttonLabel = LocalizationUtils.GetLocalizedString("GEMUI_LIBRARY_DISCOVERY_FOLLOW");
                             break;
                         }
-                        case State.kInstalled:
+                        case State.Followed:
                         {
                             isFollowed = true;
                             showProgress = false;
                             buttonLabel = LocalizationUtils.GetLocalizedString("GEMUI_LIBRARY_DISCOVERY_UNFOLLOW");
                             break;
                         }
-                        case State.kDownloading:
+                        case State.FollowInProgress:
                         {
                             isFollowed = false;
                             showProgress = true;
                             progressText = LocalizationUtils.GetLocalizedString("GEMUI_LIBRARY_DISCOVERY_FOLLOW_IN_PROGRESS");
                             break;
                         }
-                        case State.kUninstalling:
+                        case State.UnfollowInProgress:
                         {
                             isFollowed = false;
                             showProgress = true;
@@ -193,7 +193,7 @@ namespace gemini_ui
             var currentState = _libBridge.GetStateforItemGUID(guid);
             switch (currentState)
             {
-                case State.kNotInstalled:
+                case State.NotFollowed:
                 {
                     DiscoverPacks[index].IsFollowed = false;
                     DiscoverPacks[index].ShowProgressLabel = false;
@@ -209,7 +209,7 @@ namespace gemini_ui
                     DiscoverPacks[index].FollowButtonText = LocalizationUtils.GetLocalizedString("GEMUI_LIBRARY_DISCOVERY_FOLLOW");
                     break;
                 }
-                case State.kInstalled:
+                case State.Followed:
                 {
                     DiscoverPacks[index].IsFollowed = true;
                     DiscoverPacks[index].ShowProgressLabel = false;
@@ -217,7 +217,7 @@ namespace gemini_ui
                     DiscoverPacks[index].FollowButtonText = LocalizationUtils.GetLocalizedString("GEMUI_LIBRARY_DISCOVERY_UNFOLLOW");
                     break;
                 }
-                case State.kDownloading:
+                case State.FollowInProgress:
                 {
                     DiscoverPacks[index].IsFollowed = false;
                     DiscoverPacks[index].ShowProgressLabel = true;
@@ -225,7 +225,7 @@ namespace gemini_ui
                     DiscoverPacks[index].ProgressLabelText = LocalizationUtils.GetLocalizedString("GEMUI_LIBRARY_DISCOVERY_FOLLOW_IN_PROGRESS");
                     break;
                 }
-                case State.kUninstalling:
+                case State.UnfollowInProgress:
                 {
                     DiscoverPacks[index].IsFollowed = false;
                     DiscoverPacks[index].ShowProgressLabel = true;
@@ -284,7 +284,7 @@ namespace gemini_ui
             
             // Free users may still unfollow an installed pack. Any other state raises the upgrade
             // event instead of calling the bridge.
-            if (!subscriptionStatus && _libBridge.GetStateforItemGUID(item!.Guid) != State.kInstalled)
+            if (!subscriptionStatus && _libBridge.GetStateforItemGUID(item!.Guid) != State.Followed)
             {
                 LibraryDiscoveryPageFollowClickedWhileFreeEvent?.Invoke();
             }
@@ -292,14 +292,14 @@ namespace gemini_ui
 
                 // In the downloading and uninstalling states neither request is sent, and the
                 // button is hidden in those states anyway.
-                if (_libBridge.GetStateforItemGUID(item!.Guid) == State.kNotInstalled)
+                if (_libBridge.GetStateforItemGUID(item!.Guid) == State.NotFollowed)
                 {
                     _libBridge.FollowRequested(item!.Guid, item!.Url);
                 }
                 // The state is read again after a possible follow request. A follow that finishes
                 // installing synchronously would therefore be unfollowed straight away, so this
-                // check depends on FollowRequested not reaching kInstalled before it returns.
-                if (_libBridge.GetStateforItemGUID(item!.Guid) == State.kInstalled)
+                // check depends on FollowRequested not reaching Followed before it returns.
+                if (_libBridge.GetStateforItemGUID(item!.Guid) == State.Followed)
                 {
                     _libBridge.UnfollowRequested(item!.Guid);
                 }

@@ -30,7 +30,7 @@ namespace gemini_ui
             ConnectionProfile connectionProfile = NetworkInformation.GetInternetConnectionProfile();
             if (connectionProfile == null)
             {
-                NetworkState = NetworkState.None;
+                NetworkState = NetworkState.Offline;
             }
             else if (connectionProfile.IsWwanConnectionProfile)
             {

@@ -32,7 +32,7 @@ namespace gemini_ui
         public static AppPopup ShowSpinnerForOperation(string dialogText, double timeInSec, Windows.UI.Core.DispatchedHandler dispatchedHandler, ProgressIndicatorCancelHandler progressSpinnerCancelHandler = null)
         {
 
-            var progressSpinnerDialogContent = new ProgressSpinnerDialogContent(progressSpinnerCancelHandler, showCancelButton: false) { ProgressSpinnerText = dialogText };
+            var progressSpinnerDialogContent = new ProgressSpinnerDialogContent(progressSpinnerCancelHandler, showCancelInProgressText: false) { ProgressSpinnerText = dialogText };
 
             // The popup opens at a near-zero opacity, so it is in the tree and loads while it
             // still looks empty until the animation raises the opacity.

@@ -353,8 +353,8 @@ namespace gemini_ui
 
             // Add custom icon
             DocumentFormatViewModel customViewModel = new DocumentFormatViewModel(FormatIconHelper.GetCustomFormat(), 0, Visibility.Collapsed);
-            // The custom tile's icon is built without the cached thumbnail.
-            customViewModel.UpdateDisplayIcon(fetchCachedThumbnail: false);
+            // The custom tile's icon is built unselected.
+            customViewModel.UpdateDisplayIcon(isSelected: false);
             customViewModel.UpdateWidth(_presetWidth);
             viewModels.Add(customViewModel);
             offset++;

@@ -46,7 +46,7 @@ namespace gemini_ui
         private void OpenConfirmRestoreLearnContentDialog()
         {
             _restoreLearnContentDialog = new AlertDialogView();
-            _restoreLearnContentDialog.InitializeLabels(LocalizationUtils.GetLocalizedString("GEMUI_LEARN_RESET_COACHMARK_DIALOG_TITLE"), LocalizationUtils.GetLocalizedString("GEMUI_LEARN_RESET_COACHMARK_DIALOG_DESCRIPTION"), LocalizationUtils.GetLocalizedString("GEMUI_LEARN_RESET_COACHMARK_DIALOG_CONTINUE"), LocalizationUtils.GetLocalizedString("GEMUI_LEARN_RESET_COACHMARK_DIALOG_CANCEL"), "", isCenterAlignText: false);
+            _restoreLearnContentDialog.InitializeLabels(LocalizationUtils.GetLocalizedString("GEMUI_LEARN_RESET_COACHMARK_DIALOG_TITLE"), LocalizationUtils.GetLocalizedString("GEMUI_LEARN_RESET_COACHMARK_DIALOG_DESCRIPTION"), LocalizationUtils.GetLocalizedString("GEMUI_LEARN_RESET_COACHMARK_DIALOG_CONTINUE"), LocalizationUtils.GetLocalizedString("GEMUI_LEARN_RESET_COACHMARK_DIALOG_CANCEL"), "");
             // The dialog is hidden on both confirm and cancel; the coaching state is reset only
             // when confirm is true and the data source is still alive.
             _restoreLearnContentDialog!.DialogConfirmEvent += (bool confirm, bool isCheckboxChecked) => {

@@ -95,7 +95,7 @@ namespace gemini_ui
 
         private void DialogLoaded(object sender, RoutedEventArgs e)
         {
-            _createButton.Variant = Adobe.SpectrumComponents.Controls.SpectrumButtonVariant.CTA;
+            _createButton.Variant = Adobe.SpectrumComponents.Controls.SpectrumButtonVariant.CallToAction;
             _assetNameTextBlock.Focus(FocusState.Programmatic);
             // Attached on load and removed on unload, so a closed dialog no longer handles
             // presses.

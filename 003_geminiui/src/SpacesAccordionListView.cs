@@ -14,7 +14,7 @@ namespace gemini_ui
         {
             // The items source is set here and is not replaced, so the Team property can always
             // treat it as a SpacesObservableList.
-            ItemsSource = new SpacesObservableList(SpacesObservableList.ListUsage.LeftRail);
+            ItemsSource = new SpacesObservableList(SpacesObservableList.ListUsage.LeftRail, null);
         }
 
         private void NotifyPropertyChanged([CallerMemberName] string propertyName = "")

@@ -188,7 +188,9 @@ namespace gemini_ui
     {
         Normal,
         DocSetting,
-        HomeView
+        HomeView,
+        Document,
+        Print
     }
 
     public delegate void FrameClickedHandler(UIElement sender, string frameIdentifier, int index);

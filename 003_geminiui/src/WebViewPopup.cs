@@ -42,16 +42,19 @@ namespace gemini_ui
                 // alive; if it has been collected, tapping the button does nothing.
                 var weakRef = new WeakReference<WebViewPopup>(this);
                 _noNetworkDialog = new Dialog(
+                    dialogType: SpectrumDialogType.Information,
                     primaryButtonText: _noNetworkDialogButtonText,
-                    primaryButtonHandler: (senderDialog, e) => {
+                    secondaryButtonText: null,
+                    tertiaryButtonText: null,
+                    primaryButtonAction: (senderDialog, e) => {
                         if (weakRef != null && weakRef.TryGetTarget(out WebViewPopup strongRef))
                         {
                             strongRef._noNetworkDialog.Hide();
                             strongRef._noNetworkDialog = null;
                         }
                     },
-                    dialogTitle: _noNetworkDialogTitle,
-                    dialogContent: _noNetworkDialogContent
+                    title: _noNetworkDialogTitle,
+                    content: _noNetworkDialogContent
                 );
                 DialogManager.GetInstance().ShowAsync(_noNetworkDialog);
             }

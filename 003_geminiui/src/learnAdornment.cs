@@ -111,10 +111,11 @@ namespace gemini_ui
       popupContent.EmphasizeElement(
         new AnimationAttributes(
           duration: 500, // milliseconds.
-          onStartOpacity: 1,
-          onStartWidthScale: MinWidthScaleForAnimation,
-          onStartHeightScale: MinHeightScaleForAnimation,
-          repeatBehavior: RepeatBehavior.Forever
+          widthFromValue: MinWidthScaleForAnimation,
+          widthToValue: 1,
+          heightFromValue: MinHeightScaleForAnimation,
+          heightToValue: 1,
+          repeat: RepeatBehavior.Forever
         ));
     }
 

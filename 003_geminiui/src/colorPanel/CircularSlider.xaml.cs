@@ -101,7 +101,7 @@ namespace gemini_ui.colorPanel
 
             switch (sliderChannel)
             {
-                case SpectrumColorAreaConstantChannel.H:
+                case SpectrumColorAreaConstantChannel.Hue:
                     _isHSBA = true;
                     _isHueSlider = true;
                     _hueImage.Source = AppIconResources.hueSliderImage;
@@ -115,7 +115,7 @@ namespace gemini_ui.colorPanel
                     gradientColors[1] = new Vector4(1, 1, 1, 1);
                     break;
 
-                case SpectrumColorAreaConstantChannel.S:
+                case SpectrumColorAreaConstantChannel.Saturation:
                     _isHSBA = true;
                     _isHueSlider = false;
                     SliderValue = sNormalized;
@@ -123,7 +123,7 @@ namespace gemini_ui.colorPanel
                     gradientColors[1] = new Vector4((float)hNormalized, 1, (float)vNormalized, 1);
                     break;
 
-                case SpectrumColorAreaConstantChannel.B:
+                case SpectrumColorAreaConstantChannel.Brightness:
                     _isHSBA = true;
                     _isHueSlider = false;
                     SliderValue = vNormalized;
@@ -131,7 +131,7 @@ namespace gemini_ui.colorPanel
                     gradientColors[1] = new Vector4((float)hNormalized, (float)sNormalized, 1, 1);
                     break;
 
-                case SpectrumColorAreaConstantChannel.R:
+                case SpectrumColorAreaConstantChannel.Red:
                     _isHSBA = false;
                     _isHueSlider = false;
                     SliderValue = rNormalized;
@@ -139,7 +139,7 @@ namespace gemini_ui.colorPanel
                     gradientColors[1] = new Vector4(1, (float)gNormalized, (float)bNormalized, 1);
                     break;
 
-                case SpectrumColorAreaConstantChannel.G:
+                case SpectrumColorAreaConstantChannel.Green:
                     _isHSBA = false;
                     _isHueSlider = false;
                     SliderValue = gNormalized;
@@ -147,8 +147,7 @@ namespace gemini_ui.colorPanel
                     gradientColors[1] = new Vector4((float)rNormalized, 1, (float)bNormalized, 1);
                     break;
 
-                // Channel A drives the blue component here.
-                case SpectrumColorAreaConstantChannel.A:
+                case SpectrumColorAreaConstantChannel.Blue:
                     _isHSBA = false;
                     _isHueSlider = false;
                     SliderValue = bNormalized;
