@@ -76,7 +76,7 @@ namespace gemini_ui
             // culture.
             string sizeStr = Math.Truncate(size).ToString();
 
-            if (_selectedToolType == ToolType.WATERCOLORBRUSH)
+            if (_selectedToolType == ToolType.LiveBrush)
             {
                 // Watercolor keeps one decimal: 12.76 becomes "12.8 px" and 3 becomes "3.0 px".
                 sizeStr = Math.Round(size, 1).ToString("0.0");

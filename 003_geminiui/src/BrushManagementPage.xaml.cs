@@ -79,7 +79,7 @@ namespace gemini_ui
             // pixel brush title.
             switch (_bridgeContainer.ToolsBridge(b => b.SelectedToolType))
             {
-                case ToolType.ActiveEraser:
+                case ToolType.SmudgeBrush:
                     _brushManagementTitle.Text = LocalizationUtils.GetLocalizedString("GEMUI_BRUSH_MANAGER_SMUDGE_BRUSH_TITLE");
                     break;
                 case ToolType.LiveBrush:

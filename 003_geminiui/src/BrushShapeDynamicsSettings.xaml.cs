@@ -169,7 +169,7 @@ public sealed partial class BrushShapeDynamicsSettings : Microsoft.UI.Xaml.Contr
         {
             // Only value-change events are scaled back up (a slider value of 5 is sent as 50).
             // Capture-lost events pass the raw slider value.
-            if (slider.SliderType == BrushControlSliderType.VARIATION_DISTANCE)
+            if (slider.SliderType == BrushControlSliderType.JitterDistance)
             {
                 value *= kJitterDistanceMultiplier;
             }

@@ -65,7 +65,7 @@ namespace gemini_ui
         private double _minPixelsPerUnit;
         private double _maxPixelsPerUnit;
         private double _pixelsPerInch;
-        private FormatGraphicType _formatGraphicType = FormatGraphicType.FormatGraphicTypeNormal;
+        private FormatGraphicType _formatGraphicType = FormatGraphicType.DefaultType;
         private bool _sizeValuesLocked;
         private Windows.UI.Color _backgroundColor;
         private bool _createFormatTapped;
@@ -1655,7 +1655,7 @@ namespace gemini_ui
             FormatUnit unit = ConvertFromEditorSizeUnit(_formatEditorSizeUnit);
             FormatResolutionUnit resolutionUnit = _formatEditorResolutionUnit == FormatEditorResolutionUnit.FormatEditorResolutionUnintCentimeters ? FormatResolutionUnit.PPCM : FormatResolutionUnit.PPI;
 
-            DocumentFormat format = new DocumentFormat(_savedFormatNameTextField.Text, String.Empty, _sizeInUnits, _pixelsPerInch, PixelsPerUnit(), unit, resolutionUnit, FormatGraphicType.FormatGraphicTypeNormal, FormatOrientation.FormatOrientationDefault, this._backgroundColor, false);
+            DocumentFormat format = new DocumentFormat(_savedFormatNameTextField.Text, String.Empty, _sizeInUnits, _pixelsPerInch, PixelsPerUnit(), unit, resolutionUnit, FormatGraphicType.DefaultType, FormatOrientation.FormatOrientationDefault, this._backgroundColor, false);
             Action completion = new Action(() =>
             {
                 _createFormatTapped = true;

@@ -209,7 +209,7 @@ namespace gemini_ui
             {
                 // A CloudOnly document, or a folder while offline, never shows the checkbox,
                 // whatever value is requested.
-                if ((!NetworkUtils.IsInternetConnectivityAvailable() && Type == AssetType.Directory) || SyncStatus == DocumentSyncStatus.CloudOnly)
+                if ((!NetworkUtils.IsInternetConnectivityAvailable() && Type == AssetType.Directory) || SyncStatus == DocumentSyncStatus.DocumentSyncStatusCloudOnlyOnline || SyncStatus == DocumentSyncStatus.DocumentSyncStatusCloudOnlyOffline)
                 {
                     _batchOperationsDocumentSelectCheckboxVisible = false;
                 }

@@ -95,10 +95,10 @@ namespace gemini_ui
             // Any graphic type other than Print or Tablet falls through to the digital outline.
             switch (documentFormat.GraphicType)
             {
-                case gemini_uwp_bridge.FormatGraphicType.Print:
+                case gemini_uwp_bridge.FormatGraphicType.PrintType:
                     icon = new PrintFormatIcon(dimension, isSelected);
                     break;
-                case gemini_uwp_bridge.FormatGraphicType.Tablet:
+                case gemini_uwp_bridge.FormatGraphicType.PadType:
                     icon = new TabletIcon(dimension, isSelected);
                     break;
                 default:
@@ -132,8 +132,8 @@ namespace gemini_ui
                                                         , kFormatDefaultDigitalPixelPerInch
                                                         , kFormatDefaultDigitalPixelPerUnit
                                                         , gemini_uwp_bridge.FormatUnit.Pixels
-                                                        , gemini_uwp_bridge.FormatResolutionUnit.PixelsPerInch
-                                                        , gemini_uwp_bridge.FormatGraphicType.Base
+                                                        , gemini_uwp_bridge.FormatResolutionUnit.PPI
+                                                        , gemini_uwp_bridge.FormatGraphicType.DefaultType
                                                         , gemini_uwp_bridge.FormatOrientation.Landscape
                                                         , FormatPicker.kColorWhite
                                                         , true);
@@ -179,7 +179,7 @@ namespace gemini_ui
             var selectedFormatGraphicType = documentFormat.GraphicType;
             // Tablet icons are held to 65 wide, leaving the kSpaceforPencil gap of 7 next to the
             // outline.
-            if (selectedFormatGraphicType == gemini_uwp_bridge.FormatGraphicType.Tablet && (width > kMaxDimension - 7))
+            if (selectedFormatGraphicType == gemini_uwp_bridge.FormatGraphicType.PadType && (width > kMaxDimension - 7))
             {
                 height = height * (kMaxDimension - 7) / width;
                 width = kMaxDimension - 7;

@@ -154,9 +154,9 @@ namespace gemini_ui
             _dropdownMenu.Items.RemoveAt(index);
         }
 
-        public object ItemAt(int index)
+        public DependencyObject ItemAt(int index)
         {
-            return _dropdownMenu.Items[index];
+            return (DependencyObject)_dropdownMenu.Items[index];
         }
 
         public void OpenDropdownMenuPopup()

@@ -208,7 +208,7 @@ namespace gemini_ui
         {
             if (_gestureActive && _hapticsEnabled)
             {
-                HapticEvent?.Invoke(gemini_uwp_bridge.HapticFeedback.Released, e.Pointer.PointerId);
+                HapticEvent?.Invoke(gemini_uwp_bridge.HapticFeedback.Release, e.Pointer.PointerId);
             }
             HandlePointerLoss(sender, e);
         }
@@ -217,7 +217,7 @@ namespace gemini_ui
         {
             if (_gestureActive && _hapticsEnabled)
             {
-                HapticEvent?.Invoke(gemini_uwp_bridge.HapticFeedback.Exited, e.Pointer.PointerId);
+                HapticEvent?.Invoke(gemini_uwp_bridge.HapticFeedback.Release, e.Pointer.PointerId);
             }
             HandlePointerLoss(sender, e);
         }
@@ -251,7 +251,7 @@ namespace gemini_ui
 
             if (_hapticsEnabled)
             {
-                HapticEvent?.Invoke(gemini_uwp_bridge.HapticFeedback.Pressed, e.Pointer.PointerId);
+                HapticEvent?.Invoke(gemini_uwp_bridge.HapticFeedback.Press, e.Pointer.PointerId);
             }
             Point point = e.GetCurrentPoint(this._canvasSwapChainPanel).Position;
 
@@ -306,7 +306,7 @@ namespace gemini_ui
                     int index = this.FindIndex(point);
                     if (index >= 0 && index != _dragIndex)
                     {
-                        HapticEvent?.Invoke(gemini_uwp_bridge.HapticFeedback.Entered, e.Pointer.PointerId);
+                        HapticEvent?.Invoke(gemini_uwp_bridge.HapticFeedback.Hover, e.Pointer.PointerId);
                     }
                     _dragIndex = index;
                 }

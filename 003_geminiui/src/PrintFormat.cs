@@ -36,7 +36,7 @@ namespace gemini_ui
                 _formatPickerType = dataSourceRef.FormatPickerType();
             }
 
-            _formatHelper = new(dataSource, gemini_uwp_bridge.FormatPickerMode.PrintFormats);
+            _formatHelper = new(dataSource, gemini_uwp_bridge.FormatPickerMode.Print);
 
             WeakReference<PrintFormat> weakContainer = new WeakReference<PrintFormat>(this);
             // Each handler only holds a weak reference to this control, so the XAML-bound

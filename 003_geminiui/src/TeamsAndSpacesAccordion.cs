@@ -57,7 +57,7 @@ public sealed partial class TeamsAndSpacesAccordion : UserControl, INotifyProper
                     AnimationDesired = false,
                     VerticalAlignmentRatio = 0.5
                 };
-                var spaceContainer = accordionListView.ContainerFromItem(space);
+                var spaceContainer = (UIElement)accordionListView.ContainerFromItem(space);
                 spaceContainer.StartBringIntoView(options);
                 return;
             }

@@ -218,11 +218,11 @@ namespace gemini_ui
                 // and Maximum in the XAML.
                 if (_longPressCurrentDuration == 0.1 && prev != 0.1)
                 {
-                    status = SetStatus.SET_STATUS_ERROR_MIN_THRESHOLD_REACHED;
+                    status = SetStatus.Minimum;
                 }
                 else if (_longPressCurrentDuration == 1.5 && prev != 1.5)
                 {
-                    status = SetStatus.SET_STATUS_ERROR_MAX_THRESHOLD_REACHED;
+                    status = SetStatus.Maximum;
                 }
 
                 var feedbackType = ToolsBridge.GetFeedback(status);
