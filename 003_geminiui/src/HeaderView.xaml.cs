@@ -370,7 +370,7 @@ namespace gemini_ui
         private void LayoutStyleChanged(LayoutToggle sender, OrganizerLayoutStyle newLayoutStyle)
         {
             // Row maps to the list presenter, and every other layout style counts as grid.
-            var isListViewPresenter = newLayoutStyle == OrganizerLayoutStyle.Row;
+            var isListViewPresenter = newLayoutStyle == OrganizerLayoutStyle.List;
             ViewPresenterChangedEvent?.Invoke(isListViewPresenter);
         }
 

@@ -497,9 +497,9 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
                     this.OpenSelectedDocumentEvent?.Invoke(this._dragOverItem as FrameworkElement, index, true);
                     // Only a folder opens at the end of the pulse; the tile's 2px drag-over border
                     // is cleared here because the tile won't get another DragOver to reset it.
-                    if (this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.THUMBNAIL)
+                    if (this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.Grid)
                     {
-                        ((((this._dragOverItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!).BorderThickness =
+                        ((((this._dragOverItem as StackPanel)!).Children[0] as RelativePanel)!).BorderThickness =
                             new Thickness(0);
                     }
 
@@ -519,8 +519,8 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
         this._draggedItemIndex = int.Parse(((this._draggedItem as StackPanel)!).Tag!.ToString()!);
         this.DraggedItemSelectedEvent?.Invoke(this._draggedItemIndex);
 
-        var border = (((this._draggedItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!
-            .Children.ListItem(0) as Border;
+        var border = (((this._draggedItem as StackPanel)!).Children[0] as RelativePanel)!
+            .Children[0] as Border;
         var image = border!.Child as Image;
         border.BorderThickness = new Thickness(2);
         var originalWidth = image!.ActualWidth;
@@ -600,7 +600,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
             {
                 if (this._dragOverItem != null)
                 {
-                    (((this._dragOverItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!
+                    (((this._dragOverItem as StackPanel)!).Children[0] as RelativePanel)!
                         .BorderThickness = new Thickness(0);
                 }
 
@@ -613,7 +613,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
                     this.DataSource.CurrentDocuments[this._dragOverItemIndex].Type == AssetType.Directory &&
                     this.DataSource.CurrentDocuments[this._dragOverItemIndex].CanDragItem)
                 {
-                    (((this._dragOverItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!
+                    (((this._dragOverItem as StackPanel)!).Children[0] as RelativePanel)!
                         .BorderThickness = new Thickness(2);
 
                     this._drillDownTimer?.Start();
@@ -637,8 +637,8 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
         this._draggedItemIndex =
             int.Parse(((this._draggedItem as RelativePanel)!).Tag!.ToString()!);
         this.DraggedItemSelectedEvent?.Invoke(this._draggedItemIndex);
-        var relPanel = (this._draggedItem as RelativePanel)!.Children.ListItem(0) as Grid;
-        var image = (relPanel!.Children.ListItem(0) as Image)!;
+        var relPanel = (this._draggedItem as RelativePanel)!.Children[0] as Grid;
+        var image = (relPanel!.Children[0] as Image)!;
         relPanel.BorderThickness = new Thickness(2);
         var originalWidth = image.ActualWidth;
         var originalHeight = image.ActualHeight;
@@ -778,9 +778,9 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
 
         if (this._dragOverItem != null)
         {
-            if (this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.THUMBNAIL)
+            if (this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.Grid)
             {
-                (((this._dragOverItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!.BorderThickness =
+                (((this._dragOverItem as StackPanel)!).Children[0] as RelativePanel)!.BorderThickness =
                     new Thickness(0);
             }
 
@@ -791,17 +791,17 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
 
     private void ResetDragDropConfig()
     {
-        if (this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.THUMBNAIL)
+        if (this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.Grid)
         {
             if (this._draggedItem is StackPanel)
             {
-                (((this._draggedItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!.BorderThickness =
+                (((this._draggedItem as StackPanel)!).Children[0] as RelativePanel)!.BorderThickness =
                     new Thickness(0);
             }
 
             if (this._dragOverItem is StackPanel)
             {
-                (((this._dragOverItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!.BorderThickness =
+                (((this._dragOverItem as StackPanel)!).Children[0] as RelativePanel)!.BorderThickness =
                     new Thickness(0);
             }
         }
@@ -819,9 +819,9 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
         this._drillDownAnimationStoryboard.SkipToFill();
         this._drillDownAnimationStoryboard.Stop();
 
-        if (this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.THUMBNAIL && this._dragOverItem != null)
+        if (this.SortControlsDataSource.LayoutStyle == OrganizerLayoutStyle.Grid && this._dragOverItem != null)
         {
-            (((this._dragOverItem as StackPanel)!).Children.ListItem(0) as RelativePanel)!.BorderThickness =
+            (((this._dragOverItem as StackPanel)!).Children[0] as RelativePanel)!.BorderThickness =
                 new Thickness(0);
         }
 
@@ -894,7 +894,7 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
     {
         switch (layoutStyle)
         {
-            case OrganizerLayoutStyle.THUMBNAIL:
+            case OrganizerLayoutStyle.Grid:
                 this._listViewPresenter.Visibility = Visibility.Collapsed;
                 this._gridViewPresenter.Visibility = Visibility.Visible;
                 // The hidden presenter is also taken out of the tree, which unloads it. When it is
