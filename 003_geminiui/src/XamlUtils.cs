@@ -98,6 +98,22 @@ namespace gemini_ui
 
         public static DesktopActivator? DesktopActivator { set; get; }
 
+        /// <summary>
+        /// Resumes the awaiting method on the given dispatcher queue's thread (the UI thread's
+        /// when none is given); already on that thread, it goes on at once.
+        /// </summary>
+        public static Task SwitchThreadUsingDispatcherAsync(DispatcherQueue dispatcherQueue = null)
+        {
+            dispatcherQueue ??= DispatcherQueueUtil.GetDispatcherQueue();
+            if (dispatcherQueue.HasThreadAccess)
+            {
+                return Task.CompletedTask;
+            }
+            TaskCompletionSource switched = new TaskCompletionSource();
+            dispatcherQueue.TryEnqueue(() => switched.SetResult());
+            return switched.Task;
+        }
+
         public static void ExitCurrentApp(uint code = 0)
         {
             // Throws if no handler has subscribed to ExitApp.
