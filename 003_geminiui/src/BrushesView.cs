@@ -220,7 +220,7 @@ namespace gemini_ui
             {
                 this._bridgeContainer.ToolsBridge(bridge =>
                 {
-                    BrushPosition brushPosition = bridge.SelectedBrushPosition(gemini_uwp_bridge.BrushCollectionFilter.Brushes);
+                    BrushPosition brushPosition = bridge.SelectedBrushPosition(gemini_uwp_bridge.BrushCollectionFilter.All);
                     BrushItemData selectedItem = bridge.GetBrushAtIndex(brushPosition.BrushIndex, brushPosition.CollectionIndex, brushPosition.SectionIndex, brushPosition.Filter);
                     // Selected item could have been deleted, in which case GetBrushAtIndex returns null
                     if (selectedItem != null)
@@ -293,7 +293,7 @@ namespace gemini_ui
                 // The brush view opens on the first entry of the collections list, so that list
                 // must not be empty when this branch runs.
                 this.CurrBrushCollection = BrushCollections[0] as BrushCollectionItemData;
-                this.CurrBrushList = new(this._bridgeContainer, this.CurrBrushCollection, gemini_uwp_bridge.BrushCollectionFilter.Brushes);
+                this.CurrBrushList = new(this._bridgeContainer, this.CurrBrushCollection, gemini_uwp_bridge.BrushCollectionFilter.All);
                 this.Bindings.Update();
                 ((TranslateTransform)this._brushesStackPanel.RenderTransform).X = 0;
                 this.RefreshRecentBrushes();

@@ -89,7 +89,7 @@ namespace gemini_ui {
             CollectionChangedArgs e)
         {
             //Don't bother updating if any other filters are active
-            if (e.CollectionPosition.Filter != BrushCollectionFilter.Regular)
+            if (e.CollectionPosition.Filter != BrushCollectionFilter.All)
             {
                 return;
             }
@@ -213,7 +213,7 @@ namespace gemini_ui {
             }
             CurrBrushCollection = brushCollectionItem;
             // A new list is built for each opened collection, always with the regular filter.
-            CurrBrushList = new BrushItemObservableList(_bridgeContainer, CurrBrushCollection, BrushCollectionFilter.Regular);
+            CurrBrushList = new BrushItemObservableList(_bridgeContainer, CurrBrushCollection, BrushCollectionFilter.All);
             DisplayedBrushCollectionChangedEvent?.Invoke(itemClicked);
             UpdateMaxHeightForListView(_maxHeight);
             Bindings.Update();
@@ -509,7 +509,7 @@ namespace gemini_ui {
                 // It's not possible to delete brushes from sections w/ a filter yet (since we can't delete brushes),
                 // but still check for that just in case
                 BrushPosition selectedBrush = _bridgeContainer.ToolsBridge(bridge =>
-                    bridge.SelectedBrushPosition(BrushCollectionFilter.None));
+                    bridge.SelectedBrushPosition(BrushCollectionFilter.All));
                 if (e.BrushPosition.SectionIndex == selectedBrush.SectionIndex)
                 {
                     var brush = _bridgeContainer.ToolsBridge(bridge =>
