@@ -53,7 +53,7 @@ namespace gemini_uwp_bridge
         public static I As<I>() => global::WinRT.ActivationFactory<global::gemini_uwp_bridge.BrushCollectionPosition>.AsInterface<I>();
         private static global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.BrushCollectionPosition>.As(new global::System.Guid(BridgeInterfaceIIDs.BrushCollectionPositionStaticsIID())), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics, global::WinRT.ActivationFactory<global::gemini_uwp_bridge.BrushCollectionPosition>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionPositionStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics;
         }
         private static global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics => ___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics ?? Make___objRef_global__gemini_uwp_bridge___IBrushCollectionPositionStatics(); // Non-generic fast API access due to having only non-generic overloads
@@ -72,7 +72,7 @@ namespace gemini_uwp_bridge
         internal BrushCollectionPosition(global::WinRT.IObjectReference objRef)
         {
             {
-                _inner = objRef.As(new global::System.Guid(BridgeInterfaceIIDs.BrushCollectionPositionPublicNonVirtualsIID()));
+                _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushCollectionPositionPublicNonVirtuals);
             }
         }
         public static bool operator ==(BrushCollectionPosition x, BrushCollectionPosition y) => (x?.ThisPtr ?? global::System.IntPtr.Zero) == (y?.ThisPtr ?? global::System.IntPtr.Zero);
@@ -140,6 +140,19 @@ namespace gemini_uwp_bridge
 #endif
         internal sealed unsafe partial class ___IBrushCollectionPositionFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int collectionIndex, int sectionIndex, gemini_uwp_bridge.BrushCollectionFilter filter)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, int, global::gemini_uwp_bridge.BrushCollectionFilter, nint*, int>**)__this)[6](__this, collectionIndex, sectionIndex, filter, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -33,7 +33,7 @@ namespace gemini_uwp_bridge
         {
             // The protected view is queried on first use and cached. Losers of a concurrent race
             // drop their extra reference, and the cached one is returned.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(WinRT.Interop.InterfaceIIDs.IUnknown_IID), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::WinRT.InterfaceIIDs.IUnknown_IID), null);
             return ___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals;
         }
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals => ___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals ?? Make___objRef_global__gemini_uwp_bridge___IBrushControlPreviewBridgeProtectedNonVirtuals();
@@ -69,10 +69,10 @@ namespace gemini_uwp_bridge
 
         internal BrushControlPreviewBridge(global::WinRT.IObjectReference objRef)
         {
-            // Objects built from an existing reference keep only an IUnknown view of it. They skip
+            // Objects built from an existing reference keep its default interface. They skip
             // the registration done in the public constructor, so identity tracking is left to the
             // caller that marshals the reference.
-            _inner = objRef.As(global::WinRT.Interop.IUnknownVftbl.IID_PPV);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IBrushControlPreviewBridgePublicNonVirtuals);
         }
 
         /// <summary>
@@ -173,6 +173,22 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IBrushControlPreviewBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.DocumentBridge docBridge)
+            {
+                global::WinRT.ObjectReferenceValue __docBridge = default;
+                nint __retval = default;
+                try
+                {
+                    __docBridge = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler2(docBridge);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __docBridge.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __docBridge.Dispose();
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -53,7 +53,7 @@ namespace gemini_uwp_bridge
         /// Used for native references that already exist; it skips the factory and the registration
         /// step of the public constructor.
         /// </summary>
-        internal ColorThemePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.ColorThemePosition.IID));
+        internal ColorThemePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IColorThemePositionPublicNonVirtuals);
         /// <summary>
         /// Compares native pointers, so two positions holding equal indices are still unequal
         /// unless they share one native object.
@@ -120,6 +120,19 @@ namespace gemini_uwp_bridge
         }
         internal sealed partial class ___IColorThemePositionFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int themeIndex, int collectionIndex)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, int, nint*, int>**)__this)[6](__this, themeIndex, collectionIndex, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IColorThemePositionFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

@@ -76,7 +76,7 @@ namespace gemini_uwp_bridge
         {
             // Narrows the given reference to the public non-virtuals interface, so every property
             // call goes through that interface pointer.
-            _inner = objRef.As(new Guid(ProjectionStrings.ImageCollectionPositionPublicNonVirtualsIid()));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImageCollectionPositionPublicNonVirtuals);
         }
 
         /// <summary>
@@ -147,6 +147,19 @@ namespace gemini_uwp_bridge
         internal sealed partial class ___IImageCollectionPositionFactory : IWinRTObject
             , global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int collectionIndex)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, nint*, int>**)__this)[6](__this, collectionIndex, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

@@ -49,7 +49,7 @@ namespace gemini_uwp_bridge
         /// <summary>
         /// Keeps only the public interface queried from objRef.
         /// </summary>
-        internal ImagePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.__IImagePositionPublicNonVirtuals.IID);
+        internal ImagePosition(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IImagePositionPublicNonVirtuals);
         /// <summary>
         /// Two ImagePosition wrappers are equal only when they share one native object; equal index
         /// values on separate objects do not make them equal.
@@ -115,6 +115,19 @@ namespace gemini_uwp_bridge
 
         internal sealed partial class ___IImagePositionFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int imageIndex, int collectionIndex)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, int, nint*, int>**)__this)[6](__this, imageIndex, collectionIndex, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private static ___IImagePositionFactory _instance;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

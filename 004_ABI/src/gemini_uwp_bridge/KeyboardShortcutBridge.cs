@@ -34,7 +34,7 @@ namespace gemini_uwp_bridge
         
         private global::WinRT.IObjectReference Make___objRef_global__gemini_uwp_bridge___IKeyboardShortcutBridgeProtectedNonVirtuals()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IKeyboardShortcutBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.__IKeyboardShortcutBridgeProtectedNonVirtuals.IID), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IKeyboardShortcutBridgeProtectedNonVirtuals, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IKeyboardShortcutBridgeProtectedNonVirtuals), null);
             return ___objRef_global__gemini_uwp_bridge___IKeyboardShortcutBridgeProtectedNonVirtuals;
         }
         
@@ -64,7 +64,7 @@ namespace gemini_uwp_bridge
         }
         internal KeyboardShortcutBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.gemini_uwp_bridge.__IKeyboardShortcutBridgePublicNonVirtuals.IID);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IKeyboardShortcutBridgePublicNonVirtuals);
         }
 
 public static bool operator ==(KeyboardShortcutBridge x, KeyboardShortcutBridge y) => (x is object ? x.ThisPtr : IntPtr.Zero) == (y is object ? y.ThisPtr : IntPtr.Zero);
@@ -285,6 +285,22 @@ public static bool operator ==(KeyboardShortcutBridge x, KeyboardShortcutBridge 
 
 internal sealed partial class ___IKeyboardShortcutBridgeFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(global::gemini_uwp_bridge.DocumentBridge docBridge)
+            {
+                global::WinRT.ObjectReferenceValue __docBridge = default;
+                nint __retval = default;
+                try
+                {
+                    __docBridge = global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.DocumentBridge>.CreateMarshaler2(docBridge);
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint, nint*, int>**)__this)[6](__this, __docBridge.GetAbi(), &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                    __docBridge.Dispose();
+                }
+            }
     private global::WinRT.IObjectReference _obj;
     private static ___IKeyboardShortcutBridgeFactory _instance;
     private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;

@@ -65,7 +65,7 @@ namespace gemini_uwp_bridge
         {
             // Queries for the default interface. This fails if the native object does not
             // implement it.
-            _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.__IToolArgsPublicNonVirtuals.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolArgsPublicNonVirtuals);
         }
         /// <summary>
         /// Equality compares native pointers, not references. Two nulls are equal, and a null
@@ -134,6 +134,19 @@ namespace gemini_uwp_bridge
         internal sealed partial class ___IToolArgsFactory
             : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int g, int t, global::gemini_uwp_bridge.ToolType type)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, int, global::gemini_uwp_bridge.ToolType, nint*, int>**)__this)[6](__this, g, t, type, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
@@ -179,7 +192,7 @@ namespace gemini_uwp_bridge
         public static global::gemini_uwp_bridge.ToolBridge FromAbi(nint thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolBridge>.FromAbi(thisPtr);
         internal ToolBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.__IToolBridgePublicNonVirtuals.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Compares native identity. Two nulls are equal, and null never equals a live tool.
@@ -243,7 +256,7 @@ namespace gemini_uwp_bridge
         public static global::gemini_uwp_bridge.ToolGroupBridge FromAbi(nint thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ToolGroupBridge>.FromAbi(thisPtr);
         internal ToolGroupBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(new global::System.Guid(global::ABI.gemini_uwp_bridge.__IToolGroupBridgePublicNonVirtuals.IID));
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IToolGroupBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Compares native identity. Two nulls are equal.

@@ -126,7 +126,7 @@ namespace gemini_uwp_bridge
             // freshly created reference is dropped and the stored one is returned, so all callers
             // share one object.
             global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IProjectiveTransformStatics,
-                global::WinRT.ActivationFactory<ProjectiveTransform>.As(new global::System.Guid(global::ABI.Guid.IIDGenerator.ProjectiveTransformStaticsIID())), null);
+                global::WinRT.ActivationFactory<ProjectiveTransform>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IProjectiveTransformStatics), null);
 
             return ___objRef_global__gemini_uwp_bridge___IProjectiveTransformStatics;
         }
@@ -152,7 +152,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object by querying it for the ProjectiveTransform interface;
         /// the As call throws if the object does not implement it.
         /// </summary>
-        internal ProjectiveTransform(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.Guid.IIDGenerator.ProjectiveTransformIID()));
+        internal ProjectiveTransform(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IProjectiveTransformPublicNonVirtuals);
         /// <summary>
         /// Equality is identity of the native interface pointer, not of the matrix values. Two
         /// transforms built from the same nine numbers compare unequal unless they wrap the same
@@ -264,6 +264,45 @@ namespace gemini_uwp_bridge
     
         internal sealed partial class ___IProjectiveTransformFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(double m11, double m12, double m21, double m22, double m31, double m32)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, double, double, double, double, double, nint*, int>**)__this)[6](__this, m11, m12, m21, m22, m31, m32, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
+            public unsafe nint CreateInstance(global::System.Numerics.Matrix3x2 m)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, global::System.Numerics.Matrix3x2, nint*, int>**)__this)[7](__this, m, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
+            public unsafe nint CreateInstance(double m11, double m12, double m13, double m21, double m22, double m23, double m31, double m32, double m33)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, double, double, double, double, double, double, double, double, double, nint*, int>**)__this)[8](__this, m11, m12, m13, m21, m22, m23, m31, m32, m33, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
@@ -338,7 +377,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object as PropertyChangedArgs; As throws if the interface is
         /// missing.
         /// </summary>
-        internal PropertyChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.Guid.IIDGenerator.PropertyChangedArgsIID()));
+        internal PropertyChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IPropertyChangedArgsPublicNonVirtuals);
         /// <summary>
         /// Equality compares native pointers, so two argument objects with the same content are
         /// unequal unless they share a native object.
@@ -429,7 +468,7 @@ namespace gemini_uwp_bridge
         /// Wraps an existing native object as RecentBrushSizeChangedArgs; As throws if the
         /// interface is missing.
         /// </summary>
-        internal RecentBrushSizeChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new global::System.Guid(global::ABI.Guid.IIDGenerator.RecentBrushSizeChangedArgsIID()));
+        internal RecentBrushSizeChangedArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IRecentBrushSizeChangedArgsPublicNonVirtuals);
         /// <summary>
         /// Pointer identity, not Index and NewSize values, decides equality.
         /// </summary>
@@ -484,6 +523,19 @@ namespace gemini_uwp_bridge
     
         internal sealed partial class ___IRecentBrushSizeChangedArgsFactory : global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
         {
+            public unsafe nint CreateInstance(int index, double newSize)
+            {
+                nint __retval = default;
+                try
+                {
+                    nint __this = _obj.ThisPtr;
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, int, double, nint*, int>**)__this)[6](__this, index, newSize, &__retval));
+                    return __retval;
+                }
+                finally
+                {
+                }
+            }
             private global::WinRT.IObjectReference _obj;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
             private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;

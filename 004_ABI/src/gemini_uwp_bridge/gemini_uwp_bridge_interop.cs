@@ -11,6 +11,7 @@ namespace gemini_uwp_bridge
     public sealed partial class GeometricConstructionBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
         private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgePublicNonVirtuals => this._inner;
@@ -33,7 +34,7 @@ namespace gemini_uwp_bridge
             // CompareExchange stores the factory reference only if the field is still null. If two
             // threads race, the loser's reference is dropped, and both callers return the stored
             // one.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics, global::WinRT.ActivationFactory<GeometricConstructionBridge>.As(global::ABI.InterfaceIIDs.IID_IGeometricConstructionBridgeStatics), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics, global::WinRT.ActivationFactory<GeometricConstructionBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGeometricConstructionBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IGeometricConstructionBridgeStatics;
         }
         /// <summary>
@@ -53,7 +54,7 @@ namespace gemini_uwp_bridge
         public static GeometricConstructionBridge FromAbi(global::System.IntPtr thisPtr) => thisPtr == global::System.IntPtr.Zero ? null : global::WinRT.MarshalInspectable<GeometricConstructionBridge>.FromAbi(thisPtr);
         internal GeometricConstructionBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.InterfaceIIDs.IID_IGeometricConstructionBridge);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGeometricConstructionBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Two wrappers are equal only when they wrap the same native interface pointer, so two
@@ -109,6 +110,7 @@ namespace gemini_uwp_bridge
     public sealed partial class GridCommandsBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
         private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
         private global::WinRT.IObjectReference _objRef_global__gemini_uwp_bridge___IGridCommandsBridgePublicNonVirtuals => this._inner;
@@ -127,7 +129,7 @@ namespace gemini_uwp_bridge
             // CompareExchange stores the factory reference only if the field is still null. If two
             // threads race, the loser's reference is dropped, and both callers return the stored
             // one.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics, global::WinRT.ActivationFactory<GridCommandsBridge>.As(global::ABI.InterfaceIIDs.IID_IGridCommandsBridgeStatics), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics, global::WinRT.ActivationFactory<GridCommandsBridge>.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridCommandsBridgeStatics), null);
             return ___objRef_global__gemini_uwp_bridge___IGridCommandsBridgeStatics;
         }
         /// <summary>
@@ -168,7 +170,7 @@ namespace gemini_uwp_bridge
         public static GridCommandsBridge FromAbi(global::System.IntPtr thisPtr) => thisPtr == global::System.IntPtr.Zero ? null : global::WinRT.MarshalInspectable<GridCommandsBridge>.FromAbi(thisPtr);
         internal GridCommandsBridge(global::WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.InterfaceIIDs.IID_IGridCommandsBridge);
+            _inner = objRef.As(global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IGridCommandsBridgePublicNonVirtuals);
         }
         /// <summary>
         /// Two wrappers are equal only when they wrap the same native interface pointer. A null

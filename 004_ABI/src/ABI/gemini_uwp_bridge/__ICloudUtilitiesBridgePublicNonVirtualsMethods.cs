@@ -46,14 +46,14 @@ namespace ABI.gemini_uwp_bridge
         {
             // If two threads race here, the factory may run twice, but GetValue stores and returns
             // only one source per key. A created source that is not stored is dropped.
-            return _BrushContextStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>(_obj, new global::ABI.gemini_uwp_bridge.ContextStatusHandler.Vftbl())).EventActions;
+            return _BrushContextStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>(_obj, 6)).EventActions;
         }
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>> _AssetContextStatusEvent_ = null;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>> MakeAssetContextStatusEventTable() => global::System.Threading.Interlocked.CompareExchange(ref _AssetContextStatusEvent_, new(), null) ?? _AssetContextStatusEvent_;
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>> _AssetContextStatusEvent => _AssetContextStatusEvent_ ?? MakeAssetContextStatusEventTable();
         public static (global::System.Action<global::gemini_uwp_bridge.ContextStatusHandler> add, global::System.Action<global::gemini_uwp_bridge.ContextStatusHandler> remove) Get_AssetContextStatusEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AssetContextStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>(_obj, new global::ABI.gemini_uwp_bridge.ContextStatusHandler.Vftbl())).EventActions;
+            return _AssetContextStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ContextStatusHandler>(_obj, 8)).EventActions;
         }
         /// <summary>
         /// Same lazy pattern as the brush table: a race resolves to the single table that was
@@ -63,7 +63,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStateUpdateHandler>> _NetworkStatusEvent => _NetworkStatusEvent_ ?? MakeNetworkStatusEventTable();
         public static (global::System.Action<global::gemini_uwp_bridge.NetworkStateUpdateHandler> add, global::System.Action<global::gemini_uwp_bridge.NetworkStateUpdateHandler> remove) Get_NetworkStatusEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NetworkStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStateUpdateHandler>(_obj, new global::ABI.gemini_uwp_bridge.NetworkStateUpdateHandler.Vftbl())).EventActions;
+            return _NetworkStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStateUpdateHandler>(_obj, 13)).EventActions;
         }
 
         /// <summary>
@@ -74,7 +74,31 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CloudSyncUpdateHandler>> _CloudSyncStatusEvent => _CloudSyncStatusEvent_ ?? MakeCloudSyncStatusEventTable();
         public static (global::System.Action<global::gemini_uwp_bridge.CloudSyncUpdateHandler> add, global::System.Action<global::gemini_uwp_bridge.CloudSyncUpdateHandler> remove) Get_CloudSyncStatusEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CloudSyncStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudSyncUpdateHandler>(_obj, new global::ABI.gemini_uwp_bridge.CloudSyncUpdateHandler.Vftbl())).EventActions;
+            return _CloudSyncStatusEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudSyncUpdateHandler>(_obj, 15)).EventActions;
+        }
+        public static unsafe global::gemini_uwp_bridge.CloudSyncStatus GetCloudSyncStatus(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.CloudSyncStatus __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.CloudSyncStatus*, int>**)ThisPtr)[10](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.NetworkState GetNetworkState(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.NetworkState __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.NetworkState*, int>**)ThisPtr)[11](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool IsContextOffline(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
         }
     }
 }

@@ -81,25 +81,7 @@ namespace ABI.gemini_uwp_bridge {
             // factory can run more than once, but only one result is kept and every caller
             // receives that one. The factory must therefore have no side effects that matter if
             // its result is discarded. As written it only builds objects and subscribes nothing.
-            return _PanGestureKBSCStartedEvent.GetValue(_thisObj, (key) => {
-                var __PanGestureKBSCStartedEvent = global::ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.CreateMarshaler2((global::gemini_uwp_bridge.PanGestureKBSCStartedHandler) key);
-                // The event source receives the object reference, the native remove call paired
-                // with the token taken from the marshaler, and a callback. The remove call and the
-                // token are carried together so that unsubscribing can hand the native side the
-                // token that identifies this registration.
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_PanGestureKBSCStartedEvent).Invoke, __PanGestureKBSCStartedEvent.EventToken),
-                    (_objRef_handler) => {
-                        // The callback wraps the handler object reference it receives into an ABI
-                        // value before calling Abi_Invoke. That call passes the native object
-                        // pointer together with the handler value, so the native side gets a raw
-                        // pointer rather than a managed delegate.
-                        var __handler = global::ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.CreateMarshaler2(_objRef_handler);
-                        // _obj.ThisPtr is read at call time, not captured earlier, so the pointer
-                        // always comes from the reference held by this event source.
-                        ABI.gemini_uwp_bridge.PanGestureKBSCStartedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _PanGestureKBSCStartedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PanGestureKBSCStartedHandler>(_obj, 6)).EventActions;
         }
 
         /// <summary>
@@ -120,15 +102,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CursorChangeHandler>, global::System.Action<global::gemini_uwp_bridge.CursorChangeHandler>> Get_CursorChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CursorChangeEvent.GetValue(_thisObj, (key) => {
-                var __CursorChangeEvent = global::ABI.gemini_uwp_bridge.CursorChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.CursorChangeHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CursorChangeEvent).Invoke, __CursorChangeEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CursorChangeHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CursorChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CursorChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CursorChangeHandler>(_obj, 8)).EventActions;
         }
 
         /// <summary>
@@ -146,15 +120,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CloudIdCreatedEvent>, global::System.Action<global::gemini_uwp_bridge.CloudIdCreatedEvent>> Get_CloudIdCreated(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CloudIdCreated.GetValue(_thisObj, (key) => {
-                var __CloudIdCreated = global::ABI.gemini_uwp_bridge.CloudIdCreatedEvent.CreateMarshaler2((global::gemini_uwp_bridge.CloudIdCreatedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CloudIdCreated).Invoke, __CloudIdCreated.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CloudIdCreatedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CloudIdCreatedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CloudIdCreated.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CloudIdCreatedEvent>(_obj, 10)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>> MakeDrawingLoadedEventHandlerTable()
@@ -169,15 +135,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawingLoadedEvent>, global::System.Action<global::gemini_uwp_bridge.DrawingLoadedEvent>> Get_DrawingLoadedEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DrawingLoadedEventHandler.GetValue(_thisObj, (key) => {
-                var __DrawingLoadedEventHandler = global::ABI.gemini_uwp_bridge.DrawingLoadedEvent.CreateMarshaler2((global::gemini_uwp_bridge.DrawingLoadedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawingLoadedEventHandler).Invoke, __DrawingLoadedEventHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DrawingLoadedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DrawingLoadedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DrawingLoadedEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingLoadedEvent>(_obj, 12)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>> MakeCanvasNotificationsHandlerTable()
@@ -192,15 +150,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CanvasNotificationsEvent>, global::System.Action<global::gemini_uwp_bridge.CanvasNotificationsEvent>> Get_CanvasNotificationsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CanvasNotificationsHandler.GetValue(_thisObj, (key) => {
-                var __CanvasNotificationsHandler = global::ABI.gemini_uwp_bridge.CanvasNotificationsEvent.CreateMarshaler2((global::gemini_uwp_bridge.CanvasNotificationsEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CanvasNotificationsHandler).Invoke, __CanvasNotificationsHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CanvasNotificationsEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CanvasNotificationsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CanvasNotificationsHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasNotificationsEvent>(_obj, 14)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>> MakeHideToastsHandlerTable()
@@ -215,15 +165,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HideToastsEvent>, global::System.Action<global::gemini_uwp_bridge.HideToastsEvent>> Get_HideToastsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HideToastsHandler.GetValue(_thisObj, (key) => {
-                var __HideToastsHandler = global::ABI.gemini_uwp_bridge.HideToastsEvent.CreateMarshaler2((global::gemini_uwp_bridge.HideToastsEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HideToastsHandler).Invoke, __HideToastsHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.HideToastsEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.HideToastsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _HideToastsHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HideToastsEvent>(_obj, 16)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>> MakeShowToastsHandlerTable()
@@ -234,15 +176,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>> _ShowToastsHandler => _ShowToastsHandler_ ?? MakeShowToastsHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShowToastsEvent>, global::System.Action<global::gemini_uwp_bridge.ShowToastsEvent>> Get_ShowToastsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShowToastsHandler.GetValue(_thisObj, (key) => {
-                var __ShowToastsHandler = global::ABI.gemini_uwp_bridge.ShowToastsEvent.CreateMarshaler2((global::gemini_uwp_bridge.ShowToastsEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShowToastsHandler).Invoke, __ShowToastsHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.ShowToastsEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.ShowToastsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _ShowToastsHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowToastsEvent>(_obj, 18)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>> MakeCanvasDrawerEncounteredErrorTable()
@@ -256,15 +190,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>, global::System.Action<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>> Get_CanvasDrawerEncounteredError(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CanvasDrawerEncounteredError.GetValue(_thisObj, (key) => {
-                var __CanvasDrawerEncounteredError = global::ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.CreateMarshaler2((global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CanvasDrawerEncounteredError).Invoke, __CanvasDrawerEncounteredError.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CanvasDrawerEncounteredError.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CanvasDrawerEncounteredErrorHandler>(_obj, 172)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>> MakeDismissOpenPopupsHandlerTable()
@@ -279,15 +205,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DismissOpenPopupsEvent>, global::System.Action<global::gemini_uwp_bridge.DismissOpenPopupsEvent>> Get_DismissOpenPopupsHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DismissOpenPopupsHandler.GetValue(_thisObj, (key) => {
-                var __DismissOpenPopupsHandler = global::ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.CreateMarshaler2((global::gemini_uwp_bridge.DismissOpenPopupsEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DismissOpenPopupsHandler).Invoke, __DismissOpenPopupsHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DismissOpenPopupsEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DismissOpenPopupsHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DismissOpenPopupsEvent>(_obj, 20)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>> MakeDrawOnImageLayerEventTable()
@@ -301,15 +219,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>, global::System.Action<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>> Get_DrawOnImageLayerEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DrawOnImageLayerEvent.GetValue(_thisObj, (key) => {
-                var __DrawOnImageLayerEvent = global::ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.CreateMarshaler2((global::gemini_uwp_bridge.DrawOnImageLayerEventHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawOnImageLayerEvent).Invoke, __DrawOnImageLayerEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DrawOnImageLayerEventHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DrawOnImageLayerEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawOnImageLayerEventHandler>(_obj, 22)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>> MakeTapGestureAutoSelectLayerStateEndedHandlerTable()
@@ -324,15 +234,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>, global::System.Action<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>> Get_TapGestureAutoSelectLayerStateEndedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _TapGestureAutoSelectLayerStateEndedHandler.GetValue(_thisObj, (key) => {
-                var __TapGestureAutoSelectLayerStateEndedHandler = global::ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.CreateMarshaler2((global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_TapGestureAutoSelectLayerStateEndedHandler).Invoke, __TapGestureAutoSelectLayerStateEndedHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _TapGestureAutoSelectLayerStateEndedHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureAutoSelectLayerStateEndedEvent>(_obj, 24)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> MakeTapGestureFillStateEndedHandlerTable()
@@ -343,15 +245,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> _TapGestureFillStateEndedHandler => _TapGestureFillStateEndedHandler_ ?? MakeTapGestureFillStateEndedHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>, global::System.Action<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>> Get_TapGestureFillStateEndedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _TapGestureFillStateEndedHandler.GetValue(_thisObj, (key) => {
-                var __TapGestureFillStateEndedHandler = global::ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.CreateMarshaler2((global::gemini_uwp_bridge.TapGestureFillStateEndedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_TapGestureFillStateEndedHandler).Invoke, __TapGestureFillStateEndedHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.TapGestureFillStateEndedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _TapGestureFillStateEndedHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TapGestureFillStateEndedEvent>(_obj, 26)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>> MakeIsRotationStartedHandlerTable()
@@ -366,15 +260,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsRotationStartedEvent>, global::System.Action<global::gemini_uwp_bridge.IsRotationStartedEvent>> Get_IsRotationStartedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsRotationStartedHandler.GetValue(_thisObj, (key) => {
-                var __IsRotationStartedHandler = global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsRotationStartedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsRotationStartedHandler).Invoke, __IsRotationStartedHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsRotationStartedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsRotationStartedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsRotationStartedHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsRotationStartedEvent>(_obj, 28)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> MakeDisplayRotationHUDPopupHandlerTable()
@@ -385,15 +271,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> _DisplayRotationHUDPopupHandler => _DisplayRotationHUDPopupHandler_ ?? MakeDisplayRotationHUDPopupHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>> Get_DisplayRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DisplayRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
-                var __DisplayRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DisplayRotationHUDPopupHandler).Invoke, __DisplayRotationHUDPopupHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DisplayRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DisplayRotationHUDPopupHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DisplayRotationHUDPopupEvent>(_obj, 30)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> MakeHideRotationHUDPopupHandlerTable()
@@ -404,15 +282,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> _HideRotationHUDPopupHandler => _HideRotationHUDPopupHandler_ ?? MakeHideRotationHUDPopupHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>> Get_HideRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HideRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
-                var __HideRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.HideRotationHUDPopupEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HideRotationHUDPopupHandler).Invoke, __HideRotationHUDPopupHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.HideRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _HideRotationHUDPopupHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HideRotationHUDPopupEvent>(_obj, 32)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> MakeUpdateRotationStartedHandlerTable()
@@ -423,15 +293,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> _UpdateRotationStartedHandler => _UpdateRotationStartedHandler_ ?? MakeUpdateRotationStartedHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.UpdateRotationStartedEvent>, global::System.Action<global::gemini_uwp_bridge.UpdateRotationStartedEvent>> Get_UpdateRotationStartedHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _UpdateRotationStartedHandler.GetValue(_thisObj, (key) => {
-                var __UpdateRotationStartedHandler = global::ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.CreateMarshaler2((global::gemini_uwp_bridge.UpdateRotationStartedEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_UpdateRotationStartedHandler).Invoke, __UpdateRotationStartedHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.UpdateRotationStartedEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _UpdateRotationStartedHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateRotationStartedEvent>(_obj, 34)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> MakeCreateRotationHUDPopupHandlerTable()
@@ -442,15 +304,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> _CreateRotationHUDPopupHandler => _CreateRotationHUDPopupHandler_ ?? MakeCreateRotationHUDPopupHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>, global::System.Action<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>> Get_CreateRotationHUDPopupHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _CreateRotationHUDPopupHandler.GetValue(_thisObj, (key) => {
-                var __CreateRotationHUDPopupHandler = global::ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.CreateMarshaler2((global::gemini_uwp_bridge.CreateRotationHUDPopupEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_CreateRotationHUDPopupHandler).Invoke, __CreateRotationHUDPopupHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.CreateRotationHUDPopupEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _CreateRotationHUDPopupHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CreateRotationHUDPopupEvent>(_obj, 36)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>> MakeIsPointWithinLollipopHandleRadiusHandlerTable()
@@ -465,15 +319,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>> Get_IsPointWithinLollipopHandleRadiusHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPointWithinLollipopHandleRadiusHandler.GetValue(_thisObj, (key) => {
-                var __IsPointWithinLollipopHandleRadiusHandler = global::ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinLollipopHandleRadiusHandler).Invoke, __IsPointWithinLollipopHandleRadiusHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsPointWithinLollipopHandleRadiusHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinLollipopHandleRadiusEvent>(_obj, 38)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>> MakeNumberOfHandlesHandlerTable()
@@ -484,15 +330,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>> _NumberOfHandlesHandler => _NumberOfHandlesHandler_ ?? MakeNumberOfHandlesHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NumberOfHandlesEvent>, global::System.Action<global::gemini_uwp_bridge.NumberOfHandlesEvent>> Get_NumberOfHandlesHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NumberOfHandlesHandler.GetValue(_thisObj, (key) => {
-                var __NumberOfHandlesHandler = global::ABI.gemini_uwp_bridge.NumberOfHandlesEvent.CreateMarshaler2((global::gemini_uwp_bridge.NumberOfHandlesEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NumberOfHandlesHandler).Invoke, __NumberOfHandlesHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.NumberOfHandlesEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.NumberOfHandlesEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _NumberOfHandlesHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NumberOfHandlesEvent>(_obj, 40)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>> MakeHitHandleIndexHandlerTable()
@@ -503,15 +341,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>> _HitHandleIndexHandler => _HitHandleIndexHandler_ ?? MakeHitHandleIndexHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HitHandleIndexEvent>, global::System.Action<global::gemini_uwp_bridge.HitHandleIndexEvent>> Get_HitHandleIndexHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HitHandleIndexHandler.GetValue(_thisObj, (key) => {
-                var __HitHandleIndexHandler = global::ABI.gemini_uwp_bridge.HitHandleIndexEvent.CreateMarshaler2((global::gemini_uwp_bridge.HitHandleIndexEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HitHandleIndexHandler).Invoke, __HitHandleIndexHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.HitHandleIndexEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.HitHandleIndexEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _HitHandleIndexHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandleIndexEvent>(_obj, 42)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>> MakeNextAnchorPointHandlerTable()
@@ -522,15 +352,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>> _NextAnchorPointHandler => _NextAnchorPointHandler_ ?? MakeNextAnchorPointHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NextAnchorPointEvent>, global::System.Action<global::gemini_uwp_bridge.NextAnchorPointEvent>> Get_NextAnchorPointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NextAnchorPointHandler.GetValue(_thisObj, (key) => {
-                var __NextAnchorPointHandler = global::ABI.gemini_uwp_bridge.NextAnchorPointEvent.CreateMarshaler2((global::gemini_uwp_bridge.NextAnchorPointEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NextAnchorPointHandler).Invoke, __NextAnchorPointHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.NextAnchorPointEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.NextAnchorPointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _NextAnchorPointHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NextAnchorPointEvent>(_obj, 44)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>> MakeHitHandlePointHandlerTable()
@@ -541,15 +363,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>> _HitHandlePointHandler => _HitHandlePointHandler_ ?? MakeHitHandlePointHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.HitHandlePointEvent>, global::System.Action<global::gemini_uwp_bridge.HitHandlePointEvent>> Get_HitHandlePointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _HitHandlePointHandler.GetValue(_thisObj, (key) => {
-                var __HitHandlePointHandler = global::ABI.gemini_uwp_bridge.HitHandlePointEvent.CreateMarshaler2((global::gemini_uwp_bridge.HitHandlePointEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_HitHandlePointHandler).Invoke, __HitHandlePointHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.HitHandlePointEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.HitHandlePointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _HitHandlePointHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.HitHandlePointEvent>(_obj, 46)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>> MakeAnchorHandlePointHandlerTable()
@@ -560,15 +374,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>> _AnchorHandlePointHandler => _AnchorHandlePointHandler_ ?? MakeAnchorHandlePointHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.AnchorHandlePointEvent>, global::System.Action<global::gemini_uwp_bridge.AnchorHandlePointEvent>> Get_AnchorHandlePointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _AnchorHandlePointHandler.GetValue(_thisObj, (key) => {
-                var __AnchorHandlePointHandler = global::ABI.gemini_uwp_bridge.AnchorHandlePointEvent.CreateMarshaler2((global::gemini_uwp_bridge.AnchorHandlePointEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_AnchorHandlePointHandler).Invoke, __AnchorHandlePointHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.AnchorHandlePointEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.AnchorHandlePointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _AnchorHandlePointHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnchorHandlePointEvent>(_obj, 48)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> MakeNudgeUnitVectorForPointHandlerTable()
@@ -579,15 +385,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> _NudgeUnitVectorForPointHandler => _NudgeUnitVectorForPointHandler_ ?? MakeNudgeUnitVectorForPointHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>, global::System.Action<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>> Get_NudgeUnitVectorForPointHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NudgeUnitVectorForPointHandler.GetValue(_thisObj, (key) => {
-                var __NudgeUnitVectorForPointHandler = global::ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.CreateMarshaler2((global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_NudgeUnitVectorForPointHandler).Invoke, __NudgeUnitVectorForPointHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.NudgeUnitVectorForPointEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _NudgeUnitVectorForPointHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NudgeUnitVectorForPointEvent>(_obj, 50)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> MakeIsPointInsideBoundingBoxHandlerTable()
@@ -598,15 +396,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> _IsPointInsideBoundingBoxHandler => _IsPointInsideBoundingBoxHandler_ ?? MakeIsPointInsideBoundingBoxHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>> Get_IsPointInsideBoundingBoxHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPointInsideBoundingBoxHandler.GetValue(_thisObj, (key) => {
-                var __IsPointInsideBoundingBoxHandler = global::ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointInsideBoundingBoxHandler).Invoke, __IsPointInsideBoundingBoxHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsPointInsideBoundingBoxEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsPointInsideBoundingBoxHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointInsideBoundingBoxEvent>(_obj, 52)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> MakeIsPointWithinHandleHandlerTable()
@@ -617,15 +407,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> _IsPointWithinHandleHandler => _IsPointWithinHandleHandler_ ?? MakeIsPointWithinHandleHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleEvent>> Get_IsPointWithinHandleHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPointWithinHandleHandler.GetValue(_thisObj, (key) => {
-                var __IsPointWithinHandleHandler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinHandleEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinHandleHandler).Invoke, __IsPointWithinHandleHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsPointWithinHandleEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsPointWithinHandleHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleEvent>(_obj, 54)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> MakeIsPointWithinHandleRadiusHandlerTable()
@@ -636,15 +418,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> _IsPointWithinHandleRadiusHandler => _IsPointWithinHandleRadiusHandler_ ?? MakeIsPointWithinHandleRadiusHandlerTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>, global::System.Action<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>> Get_IsPointWithinHandleRadiusHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _IsPointWithinHandleRadiusHandler.GetValue(_thisObj, (key) => {
-                var __IsPointWithinHandleRadiusHandler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.CreateMarshaler2((global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_IsPointWithinHandleRadiusHandler).Invoke, __IsPointWithinHandleRadiusHandler.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.IsPointWithinHandleRadiusEvent.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _IsPointWithinHandleRadiusHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.IsPointWithinHandleRadiusEvent>(_obj, 56)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>> MakeEyedropperPostionChangedTable()
@@ -660,15 +434,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ChangeEyeDropperPosition>, global::System.Action<global::gemini_uwp_bridge.ChangeEyeDropperPosition>> Get_EyedropperPostionChanged(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _EyedropperPostionChanged.GetValue(_thisObj, (key) => {
-                var __EyedropperPostionChanged = global::ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.CreateMarshaler2((global::gemini_uwp_bridge.ChangeEyeDropperPosition) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_EyedropperPostionChanged).Invoke, __EyedropperPostionChanged.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.ChangeEyeDropperPosition.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _EyedropperPostionChanged.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ChangeEyeDropperPosition>(_obj, 58)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>> MakeShowHideEyedropperEventTable()
@@ -682,15 +448,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShowHideEyeDropper>, global::System.Action<global::gemini_uwp_bridge.ShowHideEyeDropper>> Get_ShowHideEyedropperEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShowHideEyedropperEvent.GetValue(_thisObj, (key) => {
-                var __ShowHideEyedropperEvent = global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.CreateMarshaler2((global::gemini_uwp_bridge.ShowHideEyeDropper) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShowHideEyedropperEvent).Invoke, __ShowHideEyedropperEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.ShowHideEyeDropper.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.ShowHideEyeDropper.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _ShowHideEyedropperEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShowHideEyeDropper>(_obj, 60)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>> MakeDocumentFormatChangedEventTable()
@@ -704,15 +462,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DocumentFormatChangedHandler>, global::System.Action<global::gemini_uwp_bridge.DocumentFormatChangedHandler>> Get_DocumentFormatChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DocumentFormatChangedEvent.GetValue(_thisObj, (key) => {
-                var __DocumentFormatChangedEvent = global::ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.DocumentFormatChangedHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DocumentFormatChangedEvent).Invoke, __DocumentFormatChangedEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DocumentFormatChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DocumentFormatChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DocumentFormatChangedHandler>(_obj, 62)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>> MakeBackgroundSaveConflictEventTable()
@@ -727,15 +477,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>, global::System.Action<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>> Get_BackgroundSaveConflictEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _BackgroundSaveConflictEvent.GetValue(_thisObj, (key) => {
-                var __BackgroundSaveConflictEvent = global::ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.CreateMarshaler2((global::gemini_uwp_bridge.BackgroundSaveConflictHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_BackgroundSaveConflictEvent).Invoke, __BackgroundSaveConflictEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.BackgroundSaveConflictHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _BackgroundSaveConflictEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.BackgroundSaveConflictHandler>(_obj, 64)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>> MakeSavingInBackgroundEventTable()
@@ -746,15 +488,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>> _SavingInBackgroundEvent => _SavingInBackgroundEvent_ ?? MakeSavingInBackgroundEventTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SavingInBackgroundHandler>, global::System.Action<global::gemini_uwp_bridge.SavingInBackgroundHandler>> Get_SavingInBackgroundEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _SavingInBackgroundEvent.GetValue(_thisObj, (key) => {
-                var __SavingInBackgroundEvent = global::ABI.gemini_uwp_bridge.SavingInBackgroundHandler.CreateMarshaler2((global::gemini_uwp_bridge.SavingInBackgroundHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_SavingInBackgroundEvent).Invoke, __SavingInBackgroundEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.SavingInBackgroundHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.SavingInBackgroundHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _SavingInBackgroundEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SavingInBackgroundHandler>(_obj, 66)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>> MakeLowStorageForSavingEventTable()
@@ -765,15 +499,7 @@ namespace ABI.gemini_uwp_bridge {
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>> _LowStorageForSavingEvent => _LowStorageForSavingEvent_ ?? MakeLowStorageForSavingEventTable ();
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.LowStorageForSavingHandler>, global::System.Action<global::gemini_uwp_bridge.LowStorageForSavingHandler>> Get_LowStorageForSavingEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LowStorageForSavingEvent.GetValue(_thisObj, (key) => {
-                var __LowStorageForSavingEvent = global::ABI.gemini_uwp_bridge.LowStorageForSavingHandler.CreateMarshaler2((global::gemini_uwp_bridge.LowStorageForSavingHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_LowStorageForSavingEvent).Invoke, __LowStorageForSavingEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.LowStorageForSavingHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.LowStorageForSavingHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _LowStorageForSavingEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LowStorageForSavingHandler>(_obj, 68)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>> MakeSelectionDrawingStateChangedEventTable()
@@ -787,15 +513,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>, global::System.Action<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>> Get_SelectionDrawingStateChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _SelectionDrawingStateChangedEvent.GetValue(_thisObj, (key) => {
-                var __SelectionDrawingStateChangedEvent = global::ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_SelectionDrawingStateChangedEvent).Invoke, __SelectionDrawingStateChangedEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.SelectionDrawingStateChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _SelectionDrawingStateChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.SelectionDrawingStateChangedHandler>(_obj, 70)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>> MakeShapeStateVisibilityChangedEventTable()
@@ -809,15 +527,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>, global::System.Action<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>> Get_ShapeStateVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ShapeStateVisibilityChangedEvent.GetValue(_thisObj, (key) => {
-                var __ShapeStateVisibilityChangedEvent = global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.CreateMarshaler2((global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_ShapeStateVisibilityChangedEvent).Invoke, __ShapeStateVisibilityChangedEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.ShapeStateVisibilityChangedHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _ShapeStateVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeStateVisibilityChangedHandler>(_obj, 72)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>> MakeFigureDrawingAreaChangedEventTable()
@@ -832,15 +542,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>, global::System.Action<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>> Get_FigureDrawingAreaChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _FigureDrawingAreaChangedEvent.GetValue(_thisObj, (key) => {
-                var __FigureDrawingAreaChangedEvent = global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_FigureDrawingAreaChangedEvent).Invoke, __FigureDrawingAreaChangedEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.FigureDrawingAreaChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _FigureDrawingAreaChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FigureDrawingAreaChangeHandler>(_obj, 74)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>> MakeDrawingChangeEventTable()
@@ -855,15 +557,7 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.DrawingChangeHandler>, global::System.Action<global::gemini_uwp_bridge.DrawingChangeHandler>> Get_DrawingChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DrawingChangeEvent.GetValue(_thisObj, (key) => {
-                var __DrawingChangeEvent = global::ABI.gemini_uwp_bridge.DrawingChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.DrawingChangeHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_DrawingChangeEvent).Invoke, __DrawingChangeEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.DrawingChangeHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.DrawingChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _DrawingChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.DrawingChangeHandler>(_obj, 174)).EventActions;
         }
 
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>> MakeUndoRedoStateChangeEventTable()
@@ -878,15 +572,1012 @@ namespace ABI.gemini_uwp_bridge {
         /// </summary>
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>, global::System.Action<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>> Get_UndoRedoStateChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _UndoRedoStateChangeEvent.GetValue(_thisObj, (key) => {
-                var __UndoRedoStateChangeEvent = global::ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.CreateMarshaler2((global::gemini_uwp_bridge.UndoRedoStateChangeHandler) key);
-                return new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>(_obj,
-                    (new global::WinRT.Delegate_Remove(_obj.Vftbl.remove_UndoRedoStateChangeEvent).Invoke, __UndoRedoStateChangeEvent.EventToken),
-                    (_objRef_handler) => {
-                        var __handler = global::ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.CreateMarshaler2(_objRef_handler);
-                        ABI.gemini_uwp_bridge.UndoRedoStateChangeHandler.Abi_Invoke(_obj.ThisPtr, __handler.Value);
-                    });
-            }).EventActions;
+            return _UndoRedoStateChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UndoRedoStateChangeHandler>(_obj, 176)).EventActions;
+        }
+        public static unsafe void CreateCanvasGestureManager(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[76](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool HasOwnership(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[77](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void ExportJPEGAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string jpegExportPath, string FileQuality)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            global::WinRT.MarshalString.Pinnable __jpegExportPath = new(jpegExportPath);
+            global::WinRT.MarshalString.Pinnable __FileQuality = new(FileQuality);
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                fixed (void* ___jpegExportPath = __jpegExportPath)
+                {
+                    fixed (void* ___FileQuality = __FileQuality)
+                    {
+                        global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[78](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), global::WinRT.MarshalString.GetAbi(ref __jpegExportPath), global::WinRT.MarshalString.GetAbi(ref __FileQuality)));
+                        global::System.GC.KeepAlive(_obj);
+                    }
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void RequestHighPrioritySync(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[79](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ExportPNGAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string pngExportPath)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            global::WinRT.MarshalString.Pinnable __pngExportPath = new(pngExportPath);
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                fixed (void* ___pngExportPath = __pngExportPath)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[80](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), global::WinRT.MarshalString.GetAbi(ref __pngExportPath)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void ExportPDFAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string pdfExportPath)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            global::WinRT.MarshalString.Pinnable __pdfExportPath = new(pdfExportPath);
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                fixed (void* ___pdfExportPath = __pdfExportPath)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[81](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), global::WinRT.MarshalString.GetAbi(ref __pdfExportPath)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void ExportPSDAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel, string psdExportPath)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            global::WinRT.MarshalString.Pinnable __psdExportPath = new(psdExportPath);
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                fixed (void* ___psdExportPath = __psdExportPath)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[82](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel), global::WinRT.MarshalString.GetAbi(ref __psdExportPath)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+            }
+        }
+        public static unsafe void BeginRecordingSegment(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[83](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool DocumentHasTimelapseVideo(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[84](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void renderTimelapse(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ExportTimelapseAsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.ExportTimelapseAsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[85](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void migrateDocumentTimelapseVideo(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[86](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::Windows.Foundation.Size GetMaxTimelapseDimensions(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Size __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[87](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe long GetTimelapseVideoLength(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            long __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[88](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe long GetTimelapseVideoSizeInBytes(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            long __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[89](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe string getTimelapseTempDirectory(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[90](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe string DocumentName(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[91](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void SaveAsync(global::WinRT.IObjectReference _obj, bool closeDoc, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewDataModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, bool purgeUndos, global::gemini_uwp_bridge.SaveSource source)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewDataModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __analyticsViewDataModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewDataModel);
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, global::System.IntPtr, global::System.IntPtr, byte, global::gemini_uwp_bridge.SaveSource, int>**)ThisPtr)[92](ThisPtr, (byte)(closeDoc ? 1 : 0), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewDataModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), (byte)(purgeUndos ? 1 : 0), source));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewDataModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void QueueBackgroundSaveNow(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge, global::gemini_uwp_bridge.SaveSource source)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::gemini_uwp_bridge.SaveSource, int>**)ThisPtr)[93](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge), source));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void DiscardAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[94](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void FinishDrawing(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[95](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ActivateAppropriateGestures(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[96](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RemoveAllGestures(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[97](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetShouldReceivePressFilter(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.CanvasGestureShouldReceivePressFilter shouldReceivePress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __shouldReceivePress = default;
+            try
+            {
+                __shouldReceivePress = global::ABI.gemini_uwp_bridge.CanvasGestureShouldReceivePressFilter.CreateMarshaler2(shouldReceivePress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[98](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__shouldReceivePress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__shouldReceivePress);
+            }
+        }
+        public static unsafe void Initialize(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[99](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[100](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool IsPhotoshopDocument(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[101](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsDocumentSessionValid(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[102](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool LowStorageForSaving(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[103](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe global::gemini_uwp_bridge.StorageInfoBridge GetStorageInfoForCurrentDocument(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[104](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.StorageInfoBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe string GetPSDPath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[105](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.AnnotationViewContainerBridge AnnotationViewContainerBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[106](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.AnnotationViewContainerBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.LayersBridge LayersBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[107](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.LayersBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ShapesBridge ShapesBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[108](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ShapesBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.TextBridge TextBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[109](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.TextBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.FontBrowserBridge FontBrowserBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[110](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.FontBrowserBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ColorStateBridge ColorStateBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[111](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ColorStateBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.DrawingViewBridge DrawingViewBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[112](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.DrawingViewBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ToolsBridge ToolsBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[113](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ToolsBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.LiquifyCommandsBridge LiquifyCommandsBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[114](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.LiquifyCommandsBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.EditStateBridge EditStateBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[115](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.EditStateBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.DocumentViewStateBridge DocumentViewStateBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[116](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.DocumentViewStateBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.StencilViewContainerBridge StencilViewContainerBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[117](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.StencilViewContainerBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.KeyboardShortcutBridge KeyboardShortcutBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[118](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.KeyboardShortcutBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.AssetsBridge AssetsBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[119](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.AssetsBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.MotionBridge MotionBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[120](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.MotionBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.GridViewBridge GridViewBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[121](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.GridViewBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.TextKeyboardInputBridge TextKeyboardInputBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[122](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.TextKeyboardInputBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.EyedropperMediatorBridge EyedropperMediatorBridge(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[123](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.EyedropperMediatorBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void Undo(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.UndoRedoInvocationMethod invocationMethod)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.UndoRedoInvocationMethod, int>**)ThisPtr)[124](ThisPtr, invocationMethod));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void Redo(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.UndoRedoInvocationMethod invocationMethod)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.UndoRedoInvocationMethod, int>**)ThisPtr)[125](ThisPtr, invocationMethod));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool CanUndo(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[126](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool CanRedo(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[127](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool ShouldHideSelectionBar(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[128](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool DrawingHasSelectionArea(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[129](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool ShouldShowSelectionTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[130](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsSelectionOutlineTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[131](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void SetPressureCurve(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.PressureSensitivity pressureSensitivity)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.PressureSensitivity, int>**)ThisPtr)[132](ThisPtr, pressureSensitivity));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetGlobalPressureCurveToDefault(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[133](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool ShouldShowLassoBar(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[134](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void RegisterDocumentSessionForAutoSave(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[135](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void UnRegisterDocumentSessionForAutoSave(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[136](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void RegisterCurrentDocumentSessionForStrorageMonitoring(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[137](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void UnRegisterCurrentDocumentSessionForStorageMonitoring(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[138](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void PauseStorageMonitoringForCurrentDocumentSession(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[139](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void UnpauseStorageMonitoringForCurrentDocumentSession(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[140](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool IsModified(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[141](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void ArchiveAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncArchiveProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncArchiveProgress = default;
+            try
+            {
+                __asyncArchiveProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncArchiveProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[142](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncArchiveProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncArchiveProgress);
+            }
+        }
+        public static unsafe void PermanentlyDeleteAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncPermDeleteProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncPermDeleteProgress = default;
+            try
+            {
+                __asyncPermDeleteProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncPermDeleteProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[143](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncPermDeleteProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncPermDeleteProgress);
+            }
+        }
+        public static unsafe void AutoSaveNow(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[144](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::gemini_uwp_bridge.DocumentFormat GetDocumentFormat(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[145](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.DocumentFormat.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void ResizeDocumentFormat(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DocumentFormat newFormat)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __newFormat = default;
+            try
+            {
+                __newFormat = global::ABI.gemini_uwp_bridge.DocumentFormat.CreateMarshaler2(newFormat);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[146](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__newFormat)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__newFormat);
+            }
+        }
+        public static unsafe global::Windows.Foundation.Size DocumentSizePixels(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Size __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size*, int>**)ThisPtr)[147](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe long ModificationDate(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            long __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, long*, int>**)ThisPtr)[148](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool isPreExistingDoc(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[149](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe string getAssetLocaId(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[150](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void RenameAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, string newName)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            global::WinRT.MarshalString.Pinnable __newName = new(newName);
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                fixed (void* ___newName = __newName)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[151](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), global::WinRT.MarshalString.GetAbi(ref __newName)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void UpdateCanvasTransformForNewDocSize(global::WinRT.IObjectReference _obj, global::Windows.Foundation.Size newDocSize, global::Windows.Foundation.Size zoomSize)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Size, global::Windows.Foundation.Size, int>**)ThisPtr)[152](ThisPtr, newDocSize, zoomSize));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetDrawingModified(global::WinRT.IObjectReference _obj, bool value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[153](ThisPtr, (byte)(value ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void GridEditModeChanged(global::WinRT.IObjectReference _obj, bool isEditMode)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[154](ThisPtr, (byte)(isEditMode ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void EnableStencilInteraction(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.StencilType stencilType)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.StencilType, int>**)ThisPtr)[155](ThisPtr, stencilType));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void StencilDrawingModeChanged(global::WinRT.IObjectReference _obj, bool stencilEditMode)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[156](ThisPtr, (byte)(stencilEditMode ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void PerformZoomFromKeyAction(global::WinRT.IObjectReference _obj, float value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, float, int>**)ThisPtr)[157](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe string AssetRepoPath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[158](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int GetIndexOfCurrentAsset(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[159](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe bool IsSpaceAsset(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[160](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool IsSharedWithYouAsset(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[161](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void JoinAsset(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[162](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool IsSharedDocument(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[163](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void SetIsSharedDocument(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[164](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetPanGestureKBSC(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[165](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void updateCursor(global::WinRT.IObjectReference _obj, bool isCursorInvisible, bool isPointerReleased)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, byte, int>**)ThisPtr)[166](ThisPtr, (byte)(isCursorInvisible ? 1 : 0), (byte)(isPointerReleased ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetIsClosing(global::WinRT.IObjectReference _obj, bool isClosing)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[167](ThisPtr, (byte)(isClosing ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[168](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::System.Numerics.Vector2 QuickActionsBarPosition(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.Numerics.Vector2 __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Vector2*, int>**)ThisPtr)[169](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void ProvideHapticFeedback(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.HapticFeedback feedback, float force)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.HapticFeedback, float, int>**)ThisPtr)[170](ThisPtr, feedback, force));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetHapticPenId(global::WinRT.IObjectReference _obj, uint pointerId)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, uint, int>**)ThisPtr)[171](ThisPtr, pointerId));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

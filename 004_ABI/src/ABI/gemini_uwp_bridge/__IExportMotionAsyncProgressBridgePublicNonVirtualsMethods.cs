@@ -32,7 +32,7 @@ namespace ABI.gemini_uwp_bridge
             var __table = _CancelEvent;
             // The key is held weakly, so a collected export object releases its source. The lambda
             // captures _obj, which links the source to the native reference.
-            var value = __table.GetValue(_thisObj, (key) => CreateCancelEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionCancelEventHandler>(_obj, 9));
             return value.EventActions;
         }
 
@@ -48,7 +48,7 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>, Action<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>> Get_ProgressEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _ProgressEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateProgressEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>(_obj, 11));
             return value.EventActions;
         }
 
@@ -64,8 +64,39 @@ namespace ABI.gemini_uwp_bridge
         public static ValueTuple<Action<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>, Action<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>> Get_FinishedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             var __table = _FinishedEvent;
-            var value = __table.GetValue(_thisObj, (key) => CreateFinishedEventSource(_obj, key));
+            var value = __table.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>(_obj, 13));
             return value.EventActions;
+        }
+        public static unsafe string getVideoPath(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int getVideoWidth(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[7](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int getVideoHeight(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[8](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
         }
     }
 }

@@ -45,9 +45,8 @@ namespace ABI.gemini_uwp_bridge
             // GetValue runs the factory at most once per wrapper, so repeated subscriptions on one
             // object share a single EventSource, and with it a single native registration and
             // cookie. The lambda captures _obj from the first call only, so later calls for the
-            // same _thisObj reuse that reference even if a different _obj is passed. The empty
-            // first callback does no per-subscription setup.
-            return _ShapeQuickActionsUpdateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.ShapeQuickActionsUpdateEvent.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.ShapeQuickActionsUpdateEvent.RemoveHandler(_obj, eventCookie))).EventActions;
+            // same _thisObj reuse that reference even if a different _obj is passed.
+            return _ShapeQuickActionsUpdateEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShapeQuickActionsEventHandler>(_obj, 43)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>> _PerformShapeActionEventHandler_;
@@ -55,10 +54,9 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>> _PerformShapeActionEventHandler => _PerformShapeActionEventHandler_ ?? MakePerformShapeActionEventHandlerTable();
         public static (Action<global::gemini_uwp_bridge.PerformShapeActionEvent> add, Action<global::gemini_uwp_bridge.PerformShapeActionEvent> remove) Get_PerformShapeActionEventHandler(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Here the delegate type and the helper that registers it have different names
-            // (PerformShapeActionEvent and PerformShapeActionEventHandler), unlike most events in
-            // this class. Renaming either one means updating both the table type and this call.
-            return _PerformShapeActionEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.PerformShapeActionEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.PerformShapeActionEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            // Here the delegate type and the event have different names (PerformShapeActionEvent
+            // and PerformShapeActionEventHandler), unlike most events in this class.
+            return _PerformShapeActionEventHandler.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.PerformShapeActionEvent>(_obj, 45)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>> _AnimateShapePreviewEvent_;
@@ -66,9 +64,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>> _AnimateShapePreviewEvent => _AnimateShapePreviewEvent_ ?? MakeAnimateShapePreviewEventTable();
         public static (Action<global::gemini_uwp_bridge.AnimateShapePreviewHandler> add, Action<global::gemini_uwp_bridge.AnimateShapePreviewHandler> remove) Get_AnimateShapePreviewEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // The handler type and its add/remove helper share one name here, so the factory needs
-            // no slot number.
-            return _AnimateShapePreviewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.AnimateShapePreviewHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.AnimateShapePreviewHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _AnimateShapePreviewEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AnimateShapePreviewHandler>(_obj, 47)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>> _ReachedShapeTransformLimitEvent_;
@@ -76,7 +72,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>> _ReachedShapeTransformLimitEvent => _ReachedShapeTransformLimitEvent_ ?? MakeReachedShapeTransformLimitEventTable();
         public static (Action<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler> add, Action<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler> remove) Get_ReachedShapeTransformLimitEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _ReachedShapeTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _ReachedShapeTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedShapeTransformLimitEventHandler>(_obj, 49)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>> _MovedShapeEvent_;
@@ -84,7 +80,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>> _MovedShapeEvent => _MovedShapeEvent_ ?? MakeMovedShapeEventTable();
         public static (Action<global::gemini_uwp_bridge.MovedShapeEventHandler> add, Action<global::gemini_uwp_bridge.MovedShapeEventHandler> remove) Get_MovedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MovedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.MovedShapeEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.MovedShapeEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _MovedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MovedShapeEventHandler>(_obj, 51)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _RemovedShapeEvent_;
@@ -92,11 +88,9 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _RemovedShapeEvent => _RemovedShapeEvent_ ?? MakeRemovedShapeEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> remove) Get_RemovedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // These events use the generic EventHandler<T> path and identify the native event by
-            // slot number rather than by a dedicated helper type. The add and remove calls must
-            // use the same number, here 5, or removal would target a different event than the one
-            // that was added.
-            return _RemovedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.AddHandler(_obj, 5, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.RemoveHandler(_obj, 5, token_))).EventActions;
+            // These events use the generic EventHandler<T> path; the native event is named by the
+            // vtable slot of its add method.
+            return _RemovedShapeEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapePosition>(_obj, 53)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _AddedShapeEvent_;
@@ -104,11 +98,10 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>> _AddedShapeEvent => _AddedShapeEvent_ ?? MakeAddedShapeEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>> remove) Get_AddedShapeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Slot 4 is shared by the add and remove calls of this event. Added and removed shape
-            // events carry the same ShapePosition argument type, so only the slot number tells
-            // them apart; swapping 4 and 5 would still compile but would connect handlers to the
-            // wrong event.
-            return _AddedShapeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapePosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.AddHandler(_obj, 4, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapePosition>.RemoveHandler(_obj, 4, token_))).EventActions;
+            // Added and removed shape events carry the same ShapePosition argument type, so only
+            // the slot number tells them apart; swapping them would still compile but would
+            // connect handlers to the wrong event.
+            return _AddedShapeEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapePosition>(_obj, 55)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>> _RecentShapeCollectionChangedEvent_;
@@ -116,10 +109,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>> _RecentShapeCollectionChangedEvent => _RecentShapeCollectionChangedEvent_ ?? MakeRecentShapeCollectionChangedEventTable();
         public static (Action<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler> add, Action<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler> remove) Get_RecentShapeCollectionChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // The remove callback hands back the cookie that was produced when the shared
-            // EventSource registered, so the native side removes exactly the registration that was
-            // made for this wrapper.
-            return _RecentShapeCollectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _RecentShapeCollectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RecentShapeCollectionChangedEventHandler>(_obj, 57)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>> _MoveShapeCollectionEvent_;
@@ -127,7 +117,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>> _MoveShapeCollectionEvent => _MoveShapeCollectionEvent_ ?? MakeMoveShapeCollectionEventTable();
         public static (Action<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler> add, Action<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler> remove) Get_MoveShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _MoveShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>(_obj, _ => {}, (_, delegate_) => global::gemini_uwp_bridge.MoveShapeCollectionEventHandler.AddHandler(_obj, delegate_), (_, eventCookie) => global::gemini_uwp_bridge.MoveShapeCollectionEventHandler.RemoveHandler(_obj, eventCookie))).EventActions;
+            return _MoveShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.MoveShapeCollectionEventHandler>(_obj, 59)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _ChangedShapeCollectionEvent_;
@@ -135,9 +125,9 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _ChangedShapeCollectionEvent => _ChangedShapeCollectionEvent_ ?? MakeChangedShapeCollectionEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_ChangedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Slot 7 is used by both the add and the remove call. The three collection events (6,
-            // 7, 8) have the same argument type, so the number is the only thing separating them.
-            return _ChangedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 7, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 7, token_))).EventActions;
+            // The three collection events have the same argument type, so the slot number is the
+            // only thing separating them.
+            return _ChangedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 61)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _RemovedShapeCollectionEvent_;
@@ -145,8 +135,7 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _RemovedShapeCollectionEvent => _RemovedShapeCollectionEvent_ ?? MakeRemovedShapeCollectionEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_RemovedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Slot 8 is used by both the add and the remove call for this event.
-            return _RemovedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 8, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 8, token_))).EventActions;
+            return _RemovedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 63)).EventActions;
         }
 
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _AddedShapeCollectionEvent_;
@@ -154,12 +143,402 @@ namespace ABI.gemini_uwp_bridge
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>> _AddedShapeCollectionEvent => _AddedShapeCollectionEvent_ ?? MakeAddedShapeCollectionEventTable();
         public static (Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> add, Action<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>> remove) Get_AddedShapeCollectionEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            // Slot 6 is used by both the add and the remove call, and it sits out of order with
-            // respect to the fields above; keep the number matched to the event rather than to its
-            // position in this file.
-            return _AddedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ShapeCollectionPosition>>(_obj, _ => {}, (_, delegate_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.AddHandler(_obj, 6, delegate_), (_, token_) => EventHandlerMethods<global::gemini_uwp_bridge.ShapeCollectionPosition>.RemoveHandler(_obj, 6, token_))).EventActions;
+            return _AddedShapeCollectionEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ShapeCollectionPosition>(_obj, 65)).EventActions;
         }
 
+        public static unsafe void AttachShapeContextEventListeners(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[7](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void DetachShapeContextEventListeners(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[8](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ShapeSelected(global::WinRT.IObjectReference _obj, string collectionGuid, string shapeGuid, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __collectionGuid = new(collectionGuid);
+            global::WinRT.MarshalString.Pinnable __shapeGuid = new(shapeGuid);
+            global::WinRT.ObjectReferenceValue __analyticsViewModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __analyticsViewModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewModel);
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                fixed (void* ___collectionGuid = __collectionGuid)
+                {
+                    fixed (void* ___shapeGuid = __shapeGuid)
+                    {
+                        global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __collectionGuid), global::WinRT.MarshalString.GetAbi(ref __shapeGuid), global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                        global::System.GC.KeepAlive(_obj);
+                    }
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void SetSelectedBasicShape(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.BasicShapePreset preset, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __analyticsViewModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewModel);
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.BasicShapePreset, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[10](ThisPtr, preset, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void SetSelectedRecentShape(global::WinRT.IObjectReference _obj, int index, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __analyticsViewModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewModel);
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[11](ThisPtr, index, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe int IndexOfCurrentSelectedShapeInRecents(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.ShapePosition SelectedShapePosition(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[13](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ShapePosition.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void FillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, bool reportAnalytics)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte, int>**)ThisPtr)[14](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), (byte)(reportAnalytics ? 1 : 0)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void EraseShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress, bool reportAnalytics)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte, int>**)ThisPtr)[15](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress), (byte)(reportAnalytics ? 1 : 0)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void CreateSelectionFromShapeAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[16](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void ConvertToRasterAndFillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[17](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void ConvertToVectorAndFillShapeOnSelectedLayerAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void CreateMaskFromShapeAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[19](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
+        public static unsafe void SaveRecentShapesToDisk(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj, bool visibility)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[21](ThisPtr, (byte)(visibility ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool ShapeLearnSectionVisibility(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[22](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool ShapeTransformSnapped(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[23](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool isShapeTransforming(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[24](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe global::gemini_uwp_bridge.ShapeCollectionPosition GetDisplayedCollectionPosition(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ShapeCollectionPosition.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int PolygonShapeVerticesCount(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[26](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetPolygonShapeVerticesCountAsync(global::WinRT.IObjectReference _obj, int count, global::gemini_uwp_bridge.AnalyticsViewDataModel analyticsViewModel, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __analyticsViewModel = default;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __analyticsViewModel = global::ABI.gemini_uwp_bridge.AnalyticsViewDataModel.CreateMarshaler2(analyticsViewModel);
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[27](ThisPtr, count, global::WinRT.MarshalInspectable<object>.GetAbi(__analyticsViewModel), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__analyticsViewModel);
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe global::Windows.Foundation.Rect ShapeBounds(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Rect __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[28](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::System.Numerics.Matrix3x2 ShapeTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.Numerics.Matrix3x2 __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[29](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetShapeOpacity(global::WinRT.IObjectReference _obj, double value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[30](ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe double ShapeOpacity(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[31](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.ErrorBridge CanPerformFill(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[32](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ErrorBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe global::gemini_uwp_bridge.ErrorBridge CanPerformErase(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[33](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ErrorBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void PerformShapeAction(global::WinRT.IObjectReference _obj, bool isErase)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[34](ThisPtr, (byte)(isErase ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportUntypedLayerDialogAnalytics(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[35](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportRasterizeLayerForMasking(global::WinRT.IObjectReference _obj, bool convertLayer)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[36](ThisPtr, (byte)(convertLayer ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportMaskDialogRenderEventForRasterization(global::WinRT.IObjectReference _obj, bool layerRasterizedIsVector)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[37](ThisPtr, (byte)(layerRasterizedIsVector ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportRasterizeImageLayerDialogAnalytics(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[38](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportConvertImageLayerToPixel(global::WinRT.IObjectReference _obj, bool confirmConvert)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[39](ThisPtr, (byte)(confirmConvert ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportConvertUntypedLayerAndFillShapeActionAnalytics(global::WinRT.IObjectReference _obj, bool isPixel, bool convert)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, byte, int>**)ThisPtr)[40](ThisPtr, (byte)(isPixel ? 1 : 0), (byte)(convert ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportShapeActionTouchModifierAnalytics(global::WinRT.IObjectReference _obj, bool isErase)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[41](ThisPtr, (byte)(isErase ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void ReportShapeActionCancelledAnalytics(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ShapeActionType type)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ShapeActionType, int>**)ThisPtr)[42](ThisPtr, type));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::System.Collections.Generic.IList<global::Windows.Foundation.Point> alignmentGuidePoints(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.DisposeAbi(__retval);
+            }
+        }
     }
 }
 #pragma warning restore CS0169 // The field 'xxx' is never used

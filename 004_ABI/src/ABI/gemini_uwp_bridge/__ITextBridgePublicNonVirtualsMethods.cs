@@ -68,9 +68,7 @@ namespace ABI.gemini_uwp_bridge
             // object reference passed on the first call for a given _thisObj, and later calls with
             // another _obj reuse that first source. GetValue stores at most one value per key even
             // if the factory runs on more than one thread.
-            return _TextCreationHandlerEndPanEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextCreationHandlerEndPanEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler>(_obj, 61)).EventActions;
         }
         /// <summary>
         /// Same lazy, race-tolerant setup as the end-pan table, here for begin-pan. Only the first
@@ -95,9 +93,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The native add and remove delegates are created from the _obj given on the first
             // call for this key. Later calls return the cached actions.
-            return _TextCreationHandlerBeginPanEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextCreationHandlerBeginPanEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextCreationHandlerBeginPanEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextCreationHandlerBeginPanEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextCreationHandlerBeginPanEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextCreationHandlerBeginPanEventHandler>(_obj, 63)).EventActions;
         }
         /// <summary>
         /// Lazily creates the shared table for the layer-creation-failed event. Concurrent first
@@ -123,9 +119,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The event source is tied to the first _obj seen for this key. The factory never runs
             // again for a live key.
-            return _LayerCreationFailedErrorToastEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _LayerCreationFailedErrorToastEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerCreationFailedErrorToastEventHandler>(_obj, 65)).EventActions;
         }
         /// <summary>
         /// Lazily creates the table backing the volatile field above. Only the instance that wins
@@ -150,9 +144,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // Binding uses the _obj from the first call for this _thisObj. The cached source is
             // returned afterwards.
-            return _ShouldStartTextLayerTransformOrEdit.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler.RemoveEventHandler(_obj))).EventActions;
+            return _ShouldStartTextLayerTransformOrEdit.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ShouldStartTextLayerTransformOrEditHandler>(_obj, 7)).EventActions;
         }
         /// <summary>
         /// Same once-only table creation, for the text-layer-creation-completed event.
@@ -176,9 +168,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>, global::System.Action<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>> Get_TextLayerCreationCompletedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The add and remove delegates are built once per key from the first _obj supplied.
-            return _TextLayerCreationCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextLayerCreationCompletedEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextLayerCreationCompletedEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextLayerCreationCompletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextLayerCreationCompletedEventHandler>(_obj, 67)).EventActions;
         }
         /// <summary>
         /// Lazy, single-instance table for the transform-limit event.
@@ -202,9 +192,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // The captured _obj decides which native object the source subscribes to. Later calls
             // with the same key keep it.
-            return _ReachedTextTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedTextTransformLimitEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.ReachedTextTransformLimitEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.ReachedTextTransformLimitEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _ReachedTextTransformLimitEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ReachedTextTransformLimitEventHandler>(_obj, 69)).EventActions;
         }
         /// <summary>
         /// Lazy, shared table for the text-is-transforming event. A race yields one stored table.
@@ -226,9 +214,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TextIsTransformingEventHandler>, global::System.Action<global::gemini_uwp_bridge.TextIsTransformingEventHandler>> Get_TextIsTransformingEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The source is constructed once per _thisObj from the first _obj passed in.
-            return _TextIsTransformingEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextIsTransformingEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextIsTransformingEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextIsTransformingEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextIsTransformingEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextIsTransformingEventHandler>(_obj, 71)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for the bounds-change event.
@@ -250,9 +236,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TextBoundsChangeEventHandler>, global::System.Action<global::gemini_uwp_bridge.TextBoundsChangeEventHandler>> Get_TextBoundsChangeEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The native add and remove delegates come from the first _obj given for this key.
-            return _TextBoundsChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextBoundsChangeEventHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextBoundsChangeEventHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextBoundsChangeEventHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextBoundsChangeEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextBoundsChangeEventHandler>(_obj, 73)).EventActions;
         }
         /// <summary>
         /// Lazy, shared table for the font-list refresh event.
@@ -274,9 +258,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.RefreshFontListHandler>, global::System.Action<global::gemini_uwp_bridge.RefreshFontListHandler>> Get_RefreshFontListEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The first _obj for a key is the one the source stays bound to.
-            return _RefreshFontListEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RefreshFontListHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.RefreshFontListHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.RefreshFontListHandler.RemoveEventHandler(_obj))).EventActions;
+            return _RefreshFontListEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.RefreshFontListHandler>(_obj, 75)).EventActions;
         }
         /// <summary>
         /// Same race-tolerant lazy creation, for text-mode changes.
@@ -295,9 +277,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TextModeChangedHandler>, global::System.Action<global::gemini_uwp_bridge.TextModeChangedHandler>> Get_TextModeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Built once from the _obj of the first call for this key.
-            return _TextModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextModeChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TextModeChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TextModeChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TextModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TextModeChangedHandler>(_obj, 77)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for font-style changes.
@@ -316,9 +296,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FontStylesChangedHandler>, global::System.Action<global::gemini_uwp_bridge.FontStylesChangedHandler>> Get_FontStylesChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Later calls reuse the source made from the first _obj.
-            return _FontStylesChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontStylesChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.FontStylesChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.FontStylesChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _FontStylesChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontStylesChangedHandler>(_obj, 79)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for tracking changes.
@@ -337,9 +315,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.TrackingChangedHandler>, global::System.Action<global::gemini_uwp_bridge.TrackingChangedHandler>> Get_TrackingChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Bound to the first _obj supplied for this key.
-            return _TrackingChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TrackingChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.TrackingChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.TrackingChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _TrackingChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.TrackingChangedHandler>(_obj, 81)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for line-height changes.
@@ -358,9 +334,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.LineHeightChangedHandler>, global::System.Action<global::gemini_uwp_bridge.LineHeightChangedHandler>> Get_LineHeightChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // The source is made once per key from the first _obj.
-            return _LineHeightChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LineHeightChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.LineHeightChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.LineHeightChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _LineHeightChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LineHeightChangedHandler>(_obj, 83)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for auto line-height changes.
@@ -379,9 +353,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.AutoLineHeightChangedHandler>, global::System.Action<global::gemini_uwp_bridge.AutoLineHeightChangedHandler>> Get_AutoLineHeightChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Bound to the _obj of the first call for this key.
-            return _AutoLineHeightChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AutoLineHeightChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.AutoLineHeightChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.AutoLineHeightChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _AutoLineHeightChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.AutoLineHeightChangedHandler>(_obj, 85)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for font-name changes.
@@ -400,9 +372,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FontNameChangedHandler>, global::System.Action<global::gemini_uwp_bridge.FontNameChangedHandler>> Get_FontNameChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Created once from the first _obj and reused afterwards.
-            return _FontNameChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontNameChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.FontNameChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.FontNameChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _FontNameChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontNameChangedHandler>(_obj, 87)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for font-size changes.
@@ -421,9 +391,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.FontSizeChangedHandler>, global::System.Action<global::gemini_uwp_bridge.FontSizeChangedHandler>> Get_FontSizeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Later calls for the same key ignore their _obj and reuse this source.
-            return _FontSizeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontSizeChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.FontSizeChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.FontSizeChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _FontSizeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.FontSizeChangedHandler>(_obj, 89)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for paragraph-alignment changes.
@@ -442,9 +410,7 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.ParagraphAlignmentChangedHandler>, global::System.Action<global::gemini_uwp_bridge.ParagraphAlignmentChangedHandler>> Get_ParagraphAlignmentChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Built once per key from the first _obj passed.
-            return _ParagraphAlignmentChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ParagraphAlignmentChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.ParagraphAlignmentChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.ParagraphAlignmentChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _ParagraphAlignmentChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ParagraphAlignmentChangedHandler>(_obj, 91)).EventActions;
         }
         /// <summary>
         /// Lazy, single table for caps-variant changes.
@@ -463,9 +429,459 @@ namespace ABI.gemini_uwp_bridge
         public static global::System.ValueTuple<global::System.Action<global::gemini_uwp_bridge.CapsVariantChangedHandler>, global::System.Action<global::gemini_uwp_bridge.CapsVariantChangedHandler>> Get_CapsVariantChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
             // Bound to the first _obj given for this _thisObj.
-            return _CapsVariantChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CapsVariantChangedHandler>(_obj,
-                                                                                  global::ABI.gemini_uwp_bridge.CapsVariantChangedHandler.AddEventHandler(_obj),
-                                                                                  global::ABI.gemini_uwp_bridge.CapsVariantChangedHandler.RemoveEventHandler(_obj))).EventActions;
+            return _CapsVariantChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.CapsVariantChangedHandler>(_obj, 93)).EventActions;
+        }
+        public static unsafe void ReleaseDocumentSession(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[6](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void LayerCreationFailedErrorToast(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[9](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::Windows.Foundation.Rect TextBounds(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Rect __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[10](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::Windows.Foundation.Rect GetCurrentSelectedTextBounds(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Rect __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[11](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::Windows.Foundation.Rect GetTextBounds(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::Windows.Foundation.Rect __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::Windows.Foundation.Rect*, int>**)ThisPtr)[12](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::System.Numerics.Matrix3x2 TextTransform(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.Numerics.Matrix3x2 __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2*, int>**)ThisPtr)[13](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void BeginTextAttributeChange(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[14](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void EndTextAttributeChange(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[15](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyNameItem> GetAllFontFamilyNames(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[16](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyNameItem>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::gemini_uwp_bridge.FontFamilyNameItem>>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe bool ShouldUseNonAsciiFontFamilyNames(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[17](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void BeginTextAttributeChangeIfTextTool(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::gemini_uwp_bridge.ErrorBridge EndTextAttributeChangeIfTextTool(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ErrorBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void beginPreviewFontTransaction(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[20](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void endPreviewFontTransaction(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[21](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetFontSize(global::WinRT.IObjectReference _obj, double fontSize)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[22](ThisPtr, fontSize));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe double GetFontSize(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[23](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetAutoLineHeight(global::WinRT.IObjectReference _obj, bool autoLineHeight)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[24](ThisPtr, (byte)(autoLineHeight ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool GetAutoLineHeight(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[25](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe void SetLeading(global::WinRT.IObjectReference _obj, double leading)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double, int>**)ThisPtr)[26](ThisPtr, leading));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe double GetLeading(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[27](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetTracking(global::WinRT.IObjectReference _obj, int tracking)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[28](ThisPtr, tracking));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe int GetTracking(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[29](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetAlignment(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ParagraphAlignment paragraphAlignment)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ParagraphAlignment, int>**)ThisPtr)[30](ThisPtr, paragraphAlignment));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::gemini_uwp_bridge.ParagraphAlignment GetParagraphAlignment(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.ParagraphAlignment __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ParagraphAlignment*, int>**)ThisPtr)[31](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetCapsVariant(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.FontCapsOption option)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FontCapsOption, int>**)ThisPtr)[32](ThisPtr, option));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe global::gemini_uwp_bridge.FontCapsOption GetCapsVariant(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.FontCapsOption __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.FontCapsOption*, int>**)ThisPtr)[33](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe void SetColor(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[34](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetFont(global::WinRT.IObjectReference _obj, string fontFamilyName, int styleOption)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __fontFamilyName = new(fontFamilyName);
+            fixed (void* ___fontFamilyName = __fontFamilyName)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, int>**)ThisPtr)[35](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __fontFamilyName), styleOption));
+                global::System.GC.KeepAlive(_obj);
+            }
+        }
+        public static unsafe void ConvertTextLayersDuringTransformAsync(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgressBridge = default;
+            try
+            {
+                __asyncProgressBridge = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgressBridge);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[36](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgressBridge)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgressBridge);
+            }
+        }
+        public static unsafe void ReloadAll(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[37](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool IsTextLayer(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[38](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe void ClearTextSelection(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[39](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool CanEditTextRun(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[40](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool HasMissingFonts(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[41](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe bool HasUnavailableFonts(global::WinRT.IObjectReference _obj, string layerIdentifier)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __layerIdentifier = new(layerIdentifier);
+            byte __retval = default;
+            fixed (void* ___layerIdentifier = __layerIdentifier)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, byte*, int>**)ThisPtr)[42](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __layerIdentifier), &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return __retval != 0;
+            }
+        }
+        public static unsafe bool CanDisplayTextProperties(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[43](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool LayerSelectionHaveNonTextLayer(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[44](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool LayerSelectionHaveReadOnlyTextLayer(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[45](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool LayerSelectionHaveReadWriteTextLayer(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[46](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool LayerSelectionHaveMissingFonts(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[47](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe bool LayerSelectionHaveUnavailableFonts(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[48](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe string[] GetUnavailableFontsNames(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval_length = default;
+            global::System.IntPtr* __retval_data = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, global::System.IntPtr**, int>**)ThisPtr)[49](ThisPtr, &__retval_length, &__retval_data));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
+            }
+        }
+        public static unsafe bool CanEnableTextProperties(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[50](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
+        public static unsafe double FontSizeMinPoints(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[51](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe double FontSizeMaxPoints(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[52](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe double LineHeightMinPoints(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[53](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe double LineHeightMaxPoints(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            double __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, double*, int>**)ThisPtr)[54](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int LetterSpacingMin(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[55](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int LetterSpacingMax(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[56](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe global::gemini_uwp_bridge.EditMode GetEditMode(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::gemini_uwp_bridge.EditMode __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.EditMode*, int>**)ThisPtr)[57](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe string GetPSFontName(global::WinRT.IObjectReference _obj, string fontFamilyName, int styleOption)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __fontFamilyName = new(fontFamilyName);
+            global::System.IntPtr __retval = default;
+            try
+            {
+                fixed (void* ___fontFamilyName = __fontFamilyName)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[58](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __fontFamilyName), styleOption, &__retval));
+                    global::System.GC.KeepAlive(_obj);
+                    return global::WinRT.MarshalString.FromAbi(__retval);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void RefreshFontSetAndParseAgain(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[59](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe object[] UpdateFontStylesForFont(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval_length = default;
+            global::System.IntPtr* __retval_data = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, global::System.IntPtr**, int>**)ThisPtr)[60](ThisPtr, &__retval_length, &__retval_data));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInspectable<object>.FromAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbiArray((__retval_length, (global::System.IntPtr)__retval_data));
+            }
         }
     }
 }

@@ -33,10 +33,7 @@ namespace ABI.gemini_uwp_bridge
         {
             // GetValue runs the factory only when _thisObj has no entry yet; later calls return
             // the cached source, and _obj from those later calls is ignored.
-            return _LayersViewModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayersViewModeChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayersViewModeChangedHandler>.NativeDelegateWrapper((abi_invoke) => LayersViewModeChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 9
-            )).EventActions;
+            return _LayersViewModeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayersViewModeChangedHandler>(_obj, 202)).EventActions;
         }
         /// <summary>
         /// Same lazy, race-tolerant pattern as the view mode table; each notification keeps its own
@@ -51,10 +48,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>> _UpdateShowMaskOverlayEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>, global::System.Action<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>) Get_UpdateShowMaskOverlayEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _UpdateShowMaskOverlayEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>.NativeDelegateWrapper((abi_invoke) => UpdateShowMaskOverlayHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 10
-            )).EventActions;
+            return _UpdateShowMaskOverlayEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.UpdateShowMaskOverlayHandler>(_obj, 204)).EventActions;
         }
         /// <summary>
         /// The handler type is LayerSelectionChangeHandler while the event and table are named
@@ -69,10 +63,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerSelectionChangeHandler>> _LayerSelectionChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerSelectionChangeHandler>, global::System.Action<global::gemini_uwp_bridge.LayerSelectionChangeHandler>) Get_LayerSelectionChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerSelectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerSelectionChangeHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerSelectionChangeHandler>.NativeDelegateWrapper((abi_invoke) => LayerSelectionChangeHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 11
-            )).EventActions;
+            return _LayerSelectionChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerSelectionChangeHandler>(_obj, 217)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>> _LayerDeletedEvent => _LayerDeletedEvent_ ?? MakeLayerDeletedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>> MakeLayerDeletedEventTable()
@@ -86,10 +77,7 @@ namespace ABI.gemini_uwp_bridge
             // Deletion and insertion use different handler types, so their ABI invoke helpers
             // differ too, and the wrapper must name the helper that matches the table's delegate
             // type.
-            return _LayerDeletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>.NativeDelegateWrapper((abi_invoke) => LayerDeletionHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 12
-            )).EventActions;
+            return _LayerDeletedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerDeletionHandler>(_obj, 206)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>> _LayerInsertedEvent => _LayerInsertedEvent_ ?? MakeLayerInsertedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>> MakeLayerInsertedEventTable()
@@ -100,10 +88,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>> _LayerInsertedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerAdditionHandler>, global::System.Action<global::gemini_uwp_bridge.LayerAdditionHandler>) Get_LayerInsertedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerInsertedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>.NativeDelegateWrapper((abi_invoke) => LayerAdditionHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 13
-            )).EventActions;
+            return _LayerInsertedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerAdditionHandler>(_obj, 208)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>> _LayerVisibilityChangedEvent => _LayerVisibilityChangedEvent_ ?? MakeLayerVisibilityChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>> MakeLayerVisibilityChangedEventTable()
@@ -114,10 +99,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>> _LayerVisibilityChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>, global::System.Action<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>) Get_LayerVisibilityChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>.NativeDelegateWrapper((abi_invoke) => LayerVisibilityChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 14
-            )).EventActions;
+            return _LayerVisibilityChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerVisibilityChangedHandler>(_obj, 210)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> _LayerContentOrMetadataChangedEvent => _LayerContentOrMetadataChangedEvent_ ?? MakeLayerContentOrMetadataChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> MakeLayerContentOrMetadataChangedEventTable()
@@ -128,10 +110,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>> _LayerContentOrMetadataChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>, global::System.Action<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>) Get_LayerContentOrMetadataChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LayerContentOrMetadataChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>.NativeDelegateWrapper((abi_invoke) => LayerContentOrMetadataChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 15
-            )).EventActions;
+            return _LayerContentOrMetadataChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler>(_obj, 212)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>> _GroupFocussedEvent => _GroupFocussedEvent_ ?? MakeGroupFocussedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>> MakeGroupFocussedEventTable()
@@ -142,18 +121,14 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>> _GroupFocussedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.GroupFocussedHandler>, global::System.Action<global::gemini_uwp_bridge.GroupFocussedHandler>) Get_GroupFocussedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _GroupFocussedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>.NativeDelegateWrapper((abi_invoke) => GroupFocussedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 16
-            )).EventActions;
+            return _GroupFocussedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.GroupFocussedHandler>(_obj, 215)).EventActions;
         }
     }
 }
 namespace ABI.gemini_uwp_bridge
 {
     /// <summary>
-    /// Slot numbers restart per interface because each one is counted from its own vtable; 12 here
-    /// and 12 for layer deletion refer to different interfaces and are not interchangeable.
+    /// Slot numbers restart per interface because each one is counted from its own vtable.
     /// </summary>
     internal static partial class __ILibraryDiscoveryBridgePublicNonVirtualsMethods 
     {
@@ -169,10 +144,7 @@ namespace ABI.gemini_uwp_bridge
             // The table is keyed by the caller's object alone, so one object exposing both this
             // interface and the layers interface still gets separate sources, since each event has
             // its own table.
-            return _ItemChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>.NativeDelegateWrapper((abi_invoke) => ItemChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 12
-            )).EventActions;
+            return _ItemChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.ItemChangedHandler>(_obj, 15)).EventActions;
         }
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> _NetworkStatusChangedEvent => _NetworkStatusChangedEvent_ ?? MakeNetworkStatusChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> MakeNetworkStatusChangedEventTable()
@@ -183,10 +155,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>> _NetworkStatusChangedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.NetworkStatusChangedHandler>, global::System.Action<global::gemini_uwp_bridge.NetworkStatusChangedHandler>) Get_NetworkStatusChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _NetworkStatusChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>.NativeDelegateWrapper((abi_invoke) => NetworkStatusChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 13
-            )).EventActions;
+            return _NetworkStatusChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.NetworkStatusChangedHandler>(_obj, 17)).EventActions;
         }
     }
 }
@@ -195,9 +164,7 @@ namespace ABI.gemini_uwp_bridge
     internal static partial class __ILiquifyCommandsBridgePublicNonVirtualsMethods 
     {
         /// <summary>
-        /// The managed delegate is the generic EventHandler with LiquifySizeChangedArgs, yet the
-        /// native conversion goes through LiquifySizeChangedHandler_abi, which is the ABI helper
-        /// paired with that generic instantiation.
+        /// The managed delegate is the generic EventHandler with LiquifySizeChangedArgs.
         /// </summary>
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>> _LiquifyBrushSizeChangedEvent => _LiquifyBrushSizeChangedEvent_ ?? MakeLiquifyBrushSizeChangedEventTable();
         private static global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>> MakeLiquifyBrushSizeChangedEventTable()
@@ -208,10 +175,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>> _LiquifyBrushSizeChangedEvent_;
         public static (global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>, global::System.Action<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>) Get_LiquifyBrushSizeChangedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LiquifyBrushSizeChangedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>(_obj,
-                new global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.LiquifySizeChangedArgs>>.NativeDelegateWrapper((abi_invoke) => LiquifySizeChangedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 10
-            )).EventActions;
+            return _LiquifyBrushSizeChangedEvent.GetValue(_thisObj, (key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.LiquifySizeChangedArgs>(_obj, 7)).EventActions;
         }
     }
 }
@@ -232,10 +196,7 @@ namespace ABI.gemini_uwp_bridge
         private static volatile global::System.Runtime.CompilerServices.ConditionalWeakTable<object, global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>> _LiquifyPreviewLoadedEvent_;
         public static (global::System.Action<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>, global::System.Action<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>) Get_LiquifyPreviewLoadedEvent(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _LiquifyPreviewLoadedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>(_obj,
-                new global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>.NativeDelegateWrapper((abi_invoke) => LiquifyPreviewLoadedHandler_abi.Invoke(abi_invoke).Vftbl.AddRef)
-                , 11
-            )).EventActions;
+            return _LiquifyPreviewLoadedEvent.GetValue(_thisObj, (key) => new global::WinRT.EventSource<global::gemini_uwp_bridge.LiquifyPreviewLoadedHandler>(_obj, 21)).EventActions;
         }
     }
 }
