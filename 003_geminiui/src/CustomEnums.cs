@@ -95,7 +95,8 @@ namespace gemini_ui
         ShapePanel,
         ColorPanelFromGrid,
         LiquifyControlPanel,
-        PaintInsideOptionsPanel
+        PaintInsideOptionsPanel,
+        VersionHistoryPanel
     }
 
     /// <summary>
@@ -256,7 +257,8 @@ namespace gemini_ui
         InAppFeedback,
         MotionButton,
         AppearancesButton,
-        FontBrowser
+        FontBrowser,
+        FBMobile
     }
 
     /// <summary>
@@ -273,5 +275,17 @@ namespace gemini_ui
     {
         Linear,
         Nonlinear
+    }
+
+    /// <summary>
+    /// Items of a brush control's input-source dropdown, in list order (pressure, tilt, fade,
+    /// none); the fade-steps row shows when Fade is chosen.
+    /// </summary>
+    public enum BrushControlDropdownItem
+    {
+        PenPressure,
+        PenTilt,
+        Fade,
+        None
     }
 }

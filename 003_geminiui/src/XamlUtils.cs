@@ -8,6 +8,7 @@ using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using Windows.Foundation;
 using Windows.System.Threading;
 using WinUISplash;
@@ -97,6 +98,22 @@ namespace gemini_ui
         }
 
         public static DesktopActivator? DesktopActivator { set; get; }
+
+        /// <summary>
+        /// Resumes the awaiting method on the given dispatcher queue's thread (the UI thread's
+        /// when none is given); already on that thread, it goes on at once.
+        /// </summary>
+        public static Task SwitchThreadUsingDispatcherAsync(DispatcherQueue dispatcherQueue = null)
+        {
+            dispatcherQueue ??= DispatcherQueueUtil.GetDispatcherQueue();
+            if (dispatcherQueue.HasThreadAccess)
+            {
+                return Task.CompletedTask;
+            }
+            TaskCompletionSource switched = new TaskCompletionSource();
+            dispatcherQueue.TryEnqueue(() => switched.SetResult());
+            return switched.Task;
+        }
 
         public static void ExitCurrentApp(uint code = 0)
         {
