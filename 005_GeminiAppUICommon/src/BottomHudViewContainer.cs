@@ -773,7 +773,7 @@ namespace GeminiAppUICommon
         {
             return new AnalyticsViewDataModel(
                 AnalyticsEventType.Click,
-                AnalyticsSubcategoryType.MenuBarBottomhud,
+                AnalyticsSubcategoryType.MenuBarBottomHud,
                 AnalyticsWorkflowType.WorkflowSelections)
             {
                 UIViewType = AnalyticsUIViewType.DropDown

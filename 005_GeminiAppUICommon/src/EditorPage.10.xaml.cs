@@ -133,7 +133,7 @@ namespace GeminiAppUICommon
                             ToolType toolType = editorPage._bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType; });
                             bool isGridInEditMode = editorPage._bridgeContainer.GridViewBridge(bridge => { return bridge.IsGridInEditMode(); });
 
-                            if (toolType == ToolType.Liquify || toolType == ToolType.ToolSelection || isGridInEditMode)
+                            if (toolType == ToolType.Liquify || toolType == ToolType.Selection || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
                                 // This full-screen storyboard is never stored in
@@ -174,10 +174,10 @@ namespace GeminiAppUICommon
                             ToolType toolType = editorPage._bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType; });
                             bool isGridInEditMode = editorPage._bridgeContainer.GridViewBridge(bridge => { return bridge.IsGridInEditMode(); });
 
-                            if (toolType == ToolType.Liquify || toolType == ToolType.ToolSelection || isGridInEditMode)
+                            if (toolType == ToolType.Liquify || toolType == ToolType.Selection || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
-                                editorPage.EnableDisableTaskbarToolbar(toolType == ToolType.ToolSelection || isGridInEditMode, toolType == ToolType.Liquify);
+                                editorPage.EnableDisableTaskbarToolbar(toolType == ToolType.Selection || isGridInEditMode, toolType == ToolType.Liquify);
                                 editorPage._editorControlVisibilityStateBoard = null;
                             }
 

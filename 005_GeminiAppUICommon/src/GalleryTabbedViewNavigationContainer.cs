@@ -320,7 +320,7 @@ namespace GeminiAppUICommon
 
         private void SendAnalyticsEventForPageRender(AnalyticsWorkflowType workflowType)
         {
-            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Navigate, AnalyticsSubEventType.Launched, AnalyticsSubcategoryType.NavigationPage, workflowType));
+            AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Navigation, AnalyticsSubEventType.Launched, AnalyticsSubcategoryType.NavigationPage, workflowType));
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace GeminiAppUICommon
             {
                 case ToolType.PixelBrush:
                 case ToolType.VectorBrush:
-                case ToolType.PencilTool:
+                case ToolType.Pencil:
                 case ToolType.BlurBrushTool:
                 // The resize tool shares the brush panel and passes its own type so the panel can
                 // tell them apart.

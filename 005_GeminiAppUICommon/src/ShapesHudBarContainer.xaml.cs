@@ -182,7 +182,7 @@ namespace GeminiAppUICommon
         private void UpdateButtonState()
         {
             var isGridInEditMode = _bridgeContainer.GridViewBridge(bridge => bridge.IsGridInEditMode());
-            var isSelectionToolSelected = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType == ToolType.SelectionTool);
+            var isSelectionToolSelected = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType == ToolType.Selection);
             var selectedLayer = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer);
             // Assumes a selected layer always exists. A null SelectedLayer would throw here.
             var hasMask = selectedLayer.RasterMask != null;

@@ -292,7 +292,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                 switch (toolType)
                 {
                     case ToolType.Transform:
-                    case ToolType.HandTool:
+                    case ToolType.Hand:
                     case ToolType.BrushMaskAlphaModifyTool:
                     case ToolType.Eyedropper:
                     case ToolType.SmudgeBrush:

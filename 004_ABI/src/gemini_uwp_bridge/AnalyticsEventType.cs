@@ -46,7 +46,6 @@ namespace gemini_uwp_bridge
         MutationEvent = 37,
         Mouse = 38,
         Navigation = 39,
-        Navigate = 40,
         Presentation = 41,
         Tracking = 42,
         UserWorkflowEvent = 43,

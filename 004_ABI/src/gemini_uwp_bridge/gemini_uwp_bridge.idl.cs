@@ -526,7 +526,6 @@ namespace gemini_uwp_bridge
         GestureSnapping = 119,
         GridConfigure = 120,
         ImageInspirationPanel = 121,
-        MenuBarBottomhud = 122,
         McAddFrame = 123,
         MenuBarBottomHud = 124,
         Model3D = 125,
