@@ -34,6 +34,7 @@ namespace Adobe.SpectrumComponents.Controls
         /// Toggle type.
         /// </summary>
         Toggle,
+        Primary,
     }
     /// <summary>
     /// Avatar sizes
@@ -202,6 +203,7 @@ namespace Adobe.SpectrumComponents.Controls
         /// Constant blue
         /// </summary>
         Blue,
+        none,
     }
 }
 namespace Adobe.SpectrumComponents.Controls
@@ -245,6 +247,12 @@ namespace Adobe.SpectrumComponents.Controls
         /// Error type
         /// </summary>
         Error,
+        WithCloseButton,
+        WithTextboxAndCloseButton,
+        Caution,
+        Modal,
+        OKIsPrimaryButtonWithCancel,
+        NegativeConfirm,
     }
 }
 namespace Adobe.SpectrumComponents.Controls

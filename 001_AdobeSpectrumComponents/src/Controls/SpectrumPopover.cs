@@ -51,6 +51,7 @@ namespace Adobe.SpectrumComponents.Controls
             None = 0,
             OpacityOnly = 1,
             SlidingAndOpacity = 2,
+            Stretch = 3,
         }
 
         public SpectrumPopoverAnimation EnableAnimation { get; set; } = SpectrumPopoverAnimation.SlidingAndOpacity;
