@@ -29,5 +29,6 @@ namespace gemini_uwp_bridge
         DocumentDigital = 19,
         DocumentCustom = 20,
         PrecisionPanel = 21,
+        EventCategoryDocument = 22,
     };
 }

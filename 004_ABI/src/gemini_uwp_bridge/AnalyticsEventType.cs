@@ -25,5 +25,11 @@ namespace gemini_uwp_bridge
         Gesture = 16,
         Failure = 17,
         Close = 18,
+        EventCount = 19,
+        Navigation = 20,
+        PERFORMANCE = 21,
+        UsageWorkFlowType = 22,
+        docPerformance = 23,
+        docUsage = 24,
     };
 }

@@ -130,6 +130,7 @@ namespace gemini_uwp_bridge
         layerStatusExplicitlyHidden,
         layerStatusLockedTransparency,
         layerStatusReferenceLayer,
+        Indeterminate,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -148,6 +149,11 @@ namespace gemini_uwp_bridge
         text,
         adjustment,
         untyped,
+        LayerBackgroundType,
+        LayerSectionEndType,
+        LayerSectionStartType,
+        MediumNewCroquis,
+        ProceduralImage,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -379,7 +385,8 @@ namespace gemini_uwp_bridge
         kSaveBrowseTutorials,
         kSaveTakeTour,
         kSaveHome,
-        kSaveKeyboardShortcut
+        kSaveKeyboardShortcut,
+        SaveMenu,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -439,6 +446,13 @@ namespace gemini_uwp_bridge
         Minimum,
         Maximum,
         Default,
+        PressureSensitivityCustom,
+        PressureSensitivityDefault,
+        PressureSensitivityFirmAndSlow,
+        PressureSensitivitySoftAndFast,
+        SET_STATUS_FINAL,
+        SET_STATUS_INITIAL,
+        SET_STATUS_OVER_NATURAL,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -464,6 +478,8 @@ namespace gemini_uwp_bridge
         Modified,
         Created,
         Shared,
+        Custom,
+        OWNER,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -479,6 +495,7 @@ namespace gemini_uwp_bridge
         None,
         Contributor,
         Reviewer,
+        kSpaceRoleViewer,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -503,6 +520,7 @@ namespace gemini_uwp_bridge
         Followed,
         FollowInProgress,
         UnfollowInProgress,
+        kExisting,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -588,6 +606,18 @@ namespace gemini_uwp_bridge
         Text,
         Liquify,
         Puppet,
+        CornerSelection,
+        Paint,
+        Pan,
+        PreviewToggle,
+        Selection,
+        SpinnableSelection,
+        SpotHeal,
+        SwapEyedropper,
+        TemporaryPan,
+        VectorEraser,
+        VectorSizeCursor,
+        Zoom,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]

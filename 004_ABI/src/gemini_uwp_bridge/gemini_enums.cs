@@ -35,6 +35,7 @@ namespace gemini_uwp_bridge
         ColorModeExpanded = 1,
         ColorHistoryExpanded = 2,
         ColorSlidersMode = 3,
+        ColorPaletteExpanded = 4,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum ColorLibraryElementType
@@ -142,6 +143,13 @@ namespace gemini_uwp_bridge
         DocumentSyncStatusCloudOnlyOffline = 6,
         DocumentSyncStatusError = 7,
         DocumentSyncStatusSuspended = 8,
+        StatusConflict = 9,
+        StatusDisplayOnly = 10,
+        StatusNotSynced = 11,
+        StatusSynced = 12,
+        StatusSynchronizing = 13,
+        StatusSynchronizingStored = 14,
+        StatusSyncingStored = 15,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler))]
     public delegate void DocumentTimelineEnabledChangedEventHandler();
@@ -373,6 +381,7 @@ namespace gemini_uwp_bridge
         WatchType = 4,
         WebType = 5,
         CustomType = 6,
+        Undefined = 7,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum FormatOrientation
@@ -380,6 +389,8 @@ namespace gemini_uwp_bridge
         Square = 0,
         Portrait = 1,
         Landscape = 2,
+        FormatOrientationDefault = 3,
+        None = 4,
     }
     /// <summary>
     /// None is 4, so a default FormatPickerMode selects Recent.
@@ -392,6 +403,10 @@ namespace gemini_uwp_bridge
         Digital = 2,
         Print = 3,
         None = 4,
+        Custom = 5,
+        Default = 6,
+        FormatPickerModeCount = 7,
+        HighRes = 8,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum FormatResolutionUnit
@@ -408,6 +423,7 @@ namespace gemini_uwp_bridge
         Centimeters = 3,
         Millimeters = 4,
         Meters = 5,
+        FormatUnitDefault = 6,
     }
     /// <summary>
     /// The numbers are explicit. accountEntitlement, not free, is the default value 0.

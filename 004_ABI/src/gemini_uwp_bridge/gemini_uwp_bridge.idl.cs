@@ -313,7 +313,22 @@ namespace gemini_uwp_bridge
         ScaleAndRotate = 276,
         Skew = 277,
         Distort = 278,
-        Perspective = 279
+        Perspective = 279,
+        DocumentResizeTapped = 280,
+        DocumentSizeChanged = 281,
+        ENTERED = 282,
+        FormatPickerBackTapped = 283,
+        FormatPickerDoneTapped = 284,
+        FormatPickerEnteredCustomBackgroundFormat = 285,
+        FormatPickerSettingsChangedPrintSize = 286,
+        GEMINI_ORGANIZER_SORT_DIRECTION_SELECT = 287,
+        InteractClosePanel = 288,
+        OPENED = 289,
+        SpaceToolbarSortToggleChanged = 290,
+        SpaceToolbarTogglePressed = 291,
+        SpaceToolbarToggleUnPressed = 292,
+        assetClick = 293,
+        event_tap_set_up_retina_doc_format = 294,
     }
 
     /// <summary>
@@ -425,7 +440,17 @@ namespace gemini_uwp_bridge
         PublishAndExport = 96,
         BehanceProject = 97,
         Timelapse = 98,
-        Canvas = 99
+        Canvas = 99,
+        Button = 100,
+        DocSettings = 101,
+        GEMINI_ORGANIZER = 102,
+        SpaceView = 103,
+        SubcategoryFormatPicker = 104,
+        Tool = 105,
+        asset = 106,
+        standAloneOrganizer = 107,
+        subcategory_set_up_doc_mobile_doc_format_change = 108,
+        subcategory_set_up_retina_doc_format_change = 109,
     }
 
     /// <summary>
@@ -448,7 +473,10 @@ namespace gemini_uwp_bridge
         OneUp = 11,
         Page = 12,
         Thumbnail = 13,
-        TextPropertiesPanel = 14
+        TextPropertiesPanel = 14,
+        Gallery = 15,
+        Proportions = 16,
+        SideTray = 17,
     }
 
     /// <summary>
@@ -481,7 +509,16 @@ namespace gemini_uwp_bridge
         Init = 20,
         Learn = 21,
         WhatsComing = 22,
-        Fonts = 23
+        Fonts = 23,
+        CustomSize = 24,
+        FileMenu = 25,
+        GEMINI_LIBRARY = 26,
+        OrganizerEditing = 27,
+        WhatsNewTool = 28,
+        WorkflowDocumentSettings = 29,
+        WorkflowNewDocumentCustom = 30,
+        workflow_tap_home_doc_new_doc_overflow_edit = 31,
+        workflow_tap_home_doc_new_doc_overflow_saved = 32,
     }
 
     /// <summary>
@@ -777,7 +814,8 @@ namespace gemini_uwp_bridge
         Opacity = 3,
         Angle = 4,
         Scatter = 5,
-        StampCount = 6
+        StampCount = 6,
+        FlowWithVpFadeStepsParameter = 7,
     }
 
     /// <summary>

@@ -11,6 +11,15 @@ namespace gemini_uwp_bridge.athena_model
         Added = 2,
         Shared = 3,
         RECENTS = 4,
+        AdobeStock = 5,
+        Creativecloud = 6,
+        Likes = 7,
+        LuminosityAscending = 8,
+        LuminosityDescending = 9,
+        PublishDate = 10,
+        RGB = 11,
+        SORT_ORDER_LIBRARY = 12,
+        SORT_ORDER_OWNER = 13,
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -25,6 +34,7 @@ namespace gemini_uwp_bridge.athena_model
     {
         Grid = 0,
         List = 1,
+        Balance = 2,
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -35,5 +45,7 @@ namespace gemini_uwp_bridge.athena_model
         Favorites = 2,
         ALLASSETSDISPLAY = 3,
         HISTORY = 4,
+        kBoard = 5,
+        kOrganizersDisplaySourceOwned = 6,
     }
 }
