@@ -29,6 +29,14 @@ namespace gemini_uwp_bridge
         DocumentDigital = 19,
         DocumentCustom = 20,
         PrecisionPanel = 21,
-        EventCategoryDocument = 22,
+        AcctSketchPlacephotos = 22,
+        Brushes = 23,
+        BrushSize = 24,
+        Guides = 25,
+        ImagePickerInteraction = 26,
+        MessageBar = 27,
+        Others = 28,
+        Tool = 29,
+        Document = 30,
     };
 }

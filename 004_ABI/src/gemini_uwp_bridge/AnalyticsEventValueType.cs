@@ -19,5 +19,9 @@ namespace gemini_uwp_bridge
         MoveTouchModifier = 9,
         ShowAllOtherLayers = 10,
         HideAllOtherLayers = 11,
+        ActionTakenWhileTouchModifierActive = 12,
+        DrawOnTop = 13,
+        EraseTouchModifier = 14,
+        ModifierChange = 15,
     };
 }

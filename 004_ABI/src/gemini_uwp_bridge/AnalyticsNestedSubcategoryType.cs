@@ -13,5 +13,10 @@ namespace gemini_uwp_bridge
         PressureDynamics = 4,
         VelocityDynamics = 5,
         Mixing = 6,
+        ModifierSlider = 7,
+        PsBrushMixerInk = 8,
+        PsBrushMixerMix = 9,
+        ScatterDynamicsSpray = 10,
+        SizeDynamics = 11,
     };
 }

@@ -11,5 +11,6 @@ namespace gemini_uwp_bridge
         skew = 1,
         distort = 2,
         perspective = 3,
+        byOptionKey = 4,
     }
 }

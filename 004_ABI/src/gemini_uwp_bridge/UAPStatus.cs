@@ -11,5 +11,10 @@ namespace gemini_uwp_bridge
         RestrictedAccessSingleTeam = 1,
         RestrictedAccessAllTeams = 2,
         FullAccess = 3,
+        CopyDocument = 4,
+        CopyFile = 5,
+        Move = 6,
+        None = 7,
+        Normal = 8,
     }
 }

@@ -149,6 +149,22 @@ namespace gemini_uwp_bridge
         text,
         adjustment,
         untyped,
+        art,
+        fillPath,
+        layerType3D,
+        pGraph,
+        root,
+        social,
+        video,
+        mixedBundled,
+        paintProcess,
+        referenceLayer,
+        singleBundled,
+        typePixelPaste,
+        typePixelPlaced,
+        wet,
+        transformLayer,
+        vectorTextLayer,
         LayerBackgroundType,
         LayerSectionEndType,
         LayerSectionStartType,
@@ -161,6 +177,7 @@ namespace gemini_uwp_bridge
     {
         Normal,
         MultiSelect,
+        DrawingViewDisplay,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -194,6 +211,7 @@ namespace gemini_uwp_bridge
         MaskFromLayerLuminance = 3,
         MaskFromSelection = 4,
         MaskFromShape = 5,
+        RasterizationHintRasterize = 6,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -208,6 +226,16 @@ namespace gemini_uwp_bridge
         motionPathsWithAllFrames,
         motionPathsWithCurrentFrame,
         motionPaths,
+        movingMultipleFramesWithSinglePixelransformSelection,
+        movingPathsAndFramesTogether,
+        none,
+        fiveDee,
+        fourDee,
+        motionLayer,
+        motionLayers,
+        motionLayersAndPaths,
+        translate,
+        threeDee,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -222,6 +250,7 @@ namespace gemini_uwp_bridge
     {
         original,
         uniform,
+        vns,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -251,6 +280,7 @@ namespace gemini_uwp_bridge
         rippleEnabled,
         rippling,
         rippleCount,
+        velocity,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -262,6 +292,8 @@ namespace gemini_uwp_bridge
         Offline,
         Wifi,
         Mobile,
+        NetworkAvailable,
+        Online,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -304,6 +336,9 @@ namespace gemini_uwp_bridge
     {
         Layer,
         Document,
+        Normal,
+        OnePoint,
+        TwoPoint,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -331,6 +366,7 @@ namespace gemini_uwp_bridge
     {
         Automatic,
         WebReady,
+        BestQuality,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -386,7 +422,21 @@ namespace gemini_uwp_bridge
         kSaveTakeTour,
         kSaveHome,
         kSaveKeyboardShortcut,
-        SaveMenu,
+        kSaveApplicationShutdown,
+        kSaveAutoSaveRetry,
+        kSaveClosedWithChanges,
+        kSaveLearnPath,
+        kSaveLinkExport,
+        kSaveManual,
+        kSaveMenuOption,
+        kSaveNavigateAway,
+        kSaveShareWorkflow,
+        kSaveStylusButtonDown,
+        kSaveTouchShortcut,
+        kSaveTimer,
+        kSaveUnknown,
+        kSaveUndefined,
+        kSaveViewDeactivation,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -423,7 +473,9 @@ namespace gemini_uwp_bridge
     public enum SelectionDrawMode
     {
         Add,
-        Subtract
+        Subtract,
+        FreehandSelect,
+        RectSelect,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -606,18 +658,85 @@ namespace gemini_uwp_bridge
         Text,
         Liquify,
         Puppet,
+        AddOn,
+        BlurBrushTool,
+        BrushPen,
+        BrushSelectTool,
+        BrushWhirl,
+        ColorPickerMode,
+        CropTool,
+        EmojiTool,
+        EraserPlus,
+        ImageTracing,
+        IndirectPaintBrushTool,
+        Inverter,
+        MixerBrush,
+        Motion,
+        MotionTimeline,
+        MotionTransform,
+        MoveRotateZoomTool,
+        None,
+        ObjectSelectionReset,
+        Pen,
+        Pencil,
+        PencilOptimized,
+        PenVector,
+        PencilTool,
+        Perspective,
+        PhotoFill,
+        Pixel,
+        Pressure,
+        QuickMask,
+        QuickShape,
+        Real,
+        Selection,
+        SmartbrushTool,
+        ScissorsTool,
+        SelectionCombineTool,
+        SelectionEditTool,
+        SelectionTool,
+        Shrinker,
+        Stencils,
+        StraightEdge,
+        ToolSelection,
+        CalligraphyPen,
+        ColorFill,
+        ColorFillTolerance,
+        ColorReplacementEraser,
+        Hand,
+        Marker,
+        SelectByClick,
+        SmartSelect,
+        Mixer,
+        RasterPen,
+        Watercolor,
+        Type,
+        VectorPencil,
+        ZoomTool,
+        Boom,
+        AIPromptSelectTool,
+        BrushMaskAlphaModifyTool,
+        BrushSelectionMaskTool,
+        CaptureBrushTool,
+        Curve,
+        HandTool,
+        HideSelectionTool,
+        Line,
+        MotionPathTool,
+        MotionTool,
+        Path,
+        PreciseEyedropperTool,
+        ToolRotationScale3D,
+        PickupBrush,
         CornerSelection,
         Paint,
-        Pan,
         PreviewToggle,
-        Selection,
         SpinnableSelection,
         SpotHeal,
         SwapEyedropper,
         TemporaryPan,
         VectorEraser,
         VectorSizeCursor,
-        Zoom,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -639,7 +758,8 @@ namespace gemini_uwp_bridge
     {
         NoneActive,
         PrimaryActive,
-        SecondaryActive
+        SecondaryActive,
+        LockStateLockedEditor,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -906,6 +1026,7 @@ namespace gemini_uwp_bridge
     {
         contents,
         rasterMask,
+        layerTargetVectorLayer,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -920,5 +1041,6 @@ namespace gemini_uwp_bridge
         bloat,
         pushLeft,
         pushRight,
+        twirl,
     }
 }

@@ -25,6 +25,10 @@ namespace gemini_uwp_bridge
         magicWand = 6,
         showTransformMenu = 7,
         paintInsideEnabled = 8,
+        fillColorMarginButtonTapped = 9,
+        openShapes = 10,
+        toolbarSelectionPopShow = 11,
+        transformStarted = 12,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.ColorHistoryChangedHandler))]
     public delegate void ColorHistoryChangedHandler();
@@ -50,6 +54,8 @@ namespace gemini_uwp_bridge
     {
         all = 0,
         recents = 1,
+        palettes = 2,
+        picker = 3,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.ColorPanelsSliderModeChangeHandler))]
     public delegate void ColorPanelsSliderModeChangeHandler(gemini_uwp_bridge.ColorSpaceType colorSpace);
@@ -99,6 +105,7 @@ namespace gemini_uwp_bridge
     {
         Brush = 0,
         Shapes = 1,
+        DiscovermodeDiscover = 2,
     }
     /// <summary>
     /// The result comes back through an out parameter and not a return value. Every handler has to
@@ -143,13 +150,21 @@ namespace gemini_uwp_bridge
         DocumentSyncStatusCloudOnlyOffline = 6,
         DocumentSyncStatusError = 7,
         DocumentSyncStatusSuspended = 8,
-        StatusConflict = 9,
-        StatusDisplayOnly = 10,
-        StatusNotSynced = 11,
-        StatusSynced = 12,
-        StatusSynchronizing = 13,
-        StatusSynchronizingStored = 14,
-        StatusSyncingStored = 15,
+        DocumentSyncStatusDeleteInProgress = 9,
+        DocumentSyncStatusDocumentStatusNotSynced = 10,
+        DocumentSyncStatusDocumentStatusUpdatedOffline = 11,
+        DocumentSyncStatusEditFailed = 12,
+        DocumentSyncStatusForbidden = 13,
+        DocumentSyncStatusNotSyncedToCloud = 14,
+        DocumentSyncStatusProcessing = 15,
+        DocumentSyncStatusSyncNotAllowedByCcfilesOffline = 16,
+        DocumentSyncStatusSyncPausedOffline = 17,
+        DocumentSyncStatusSynced = 18,
+        StatusConflict = 19,
+        StatusDisplayOnly = 20,
+        StatusSynchronizing = 21,
+        StatusSynchronizingStored = 22,
+        StatusSyncingStored = 23,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler))]
     public delegate void DocumentTimelineEnabledChangedEventHandler();
@@ -158,6 +173,7 @@ namespace gemini_uwp_bridge
     {
         GridView = 0,
         ListView = 1,
+        Default = 2,
     }
     /// <summary>
     /// "none" is 4, after the active workflows, not 0. A default-initialized DocumentWorkflow
@@ -171,6 +187,7 @@ namespace gemini_uwp_bridge
         saving = 2,
         exporting = 3,
         none = 4,
+        close = 5,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.DrawEventHandler))]
     public delegate void DrawEventHandler();
@@ -202,6 +219,13 @@ namespace gemini_uwp_bridge
         disabled = 3,
         propertiesOnly = 4,
         none = 5,
+        editModeEditing = 6,
+        overlay = 7,
+        textCreation = 8,
+        textEditOnPixelLayers = 9,
+        transformPixelLayer = 10,
+        transformRasterizedTextPreserveAppearance = 11,
+        transformText = 12,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.EditStateChangedEventHandler))]
     public delegate void EditStateChangedEventHandler();
@@ -220,6 +244,10 @@ namespace gemini_uwp_bridge
         Transform = 5,
         Text = 6,
         Fill = 7,
+        DrawingDown = 8,
+        Modify = 9,
+        VectorStroke = 10,
+        ViewDragEdit = 11,
     }
     /// <summary>
     /// The values are explicit and are not flags, so only one format can be chosen at a time.
@@ -381,7 +409,8 @@ namespace gemini_uwp_bridge
         WatchType = 4,
         WebType = 5,
         CustomType = 6,
-        Undefined = 7,
+        TabletLarge = 7,
+        Undefined = 8,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum FormatOrientation
@@ -520,6 +549,14 @@ namespace gemini_uwp_bridge
         InkContinuous,
         MarkerContinuous,
         PencilContinuous,
+        Alignment,
+        GeneralManipulation,
+        Snap,
+        StrokeEnd,
+        StrokeInCanvasToOffCanvas,
+        StrokeOffCanvasToInCanvas,
+        StrokePosition,
+        ErasePaintStroke,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum HelpSettingsSubSection
@@ -650,6 +687,8 @@ namespace gemini_uwp_bridge
         UpgradeUrl = 1,
         AssetUrl = 2,
         FontUrl = 3,
+        EmbededFiReview = 4,
+        FrescoTestLink = 5,
     }
     /// <summary>
     /// None is pinned to -1, so the first real action, ZoomIn, gets 0 and each later member counts
@@ -766,5 +805,7 @@ namespace gemini_uwp_bridge
         brightnessContrast = 1,
         hueSaturation = 2,
         colorBalance = 3,
+        colorSpaceConversion = 4,
+        levelEffect = 5,
     }
 }
