@@ -56,5 +56,10 @@ namespace gemini_uwp_bridge
         EventActivity = 48,
         Operation = 49,
         Touch = 50,
+        EventCount = 51,
+        PERFORMANCE = 52,
+        UsageWorkFlowType = 53,
+        docPerformance = 54,
+        docUsage = 55,
     };
 }

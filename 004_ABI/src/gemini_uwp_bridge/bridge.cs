@@ -130,6 +130,7 @@ namespace gemini_uwp_bridge
         layerStatusExplicitlyHidden,
         layerStatusLockedTransparency,
         layerStatusReferenceLayer,
+        Indeterminate,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -164,6 +165,11 @@ namespace gemini_uwp_bridge
         wet,
         transformLayer,
         vectorTextLayer,
+        LayerBackgroundType,
+        LayerSectionEndType,
+        LayerSectionStartType,
+        MediumNewCroquis,
+        ProceduralImage,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -492,6 +498,13 @@ namespace gemini_uwp_bridge
         Minimum,
         Maximum,
         Default,
+        PressureSensitivityCustom,
+        PressureSensitivityDefault,
+        PressureSensitivityFirmAndSlow,
+        PressureSensitivitySoftAndFast,
+        SET_STATUS_FINAL,
+        SET_STATUS_INITIAL,
+        SET_STATUS_OVER_NATURAL,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -517,6 +530,8 @@ namespace gemini_uwp_bridge
         Modified,
         Created,
         Shared,
+        Custom,
+        OWNER,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -532,6 +547,7 @@ namespace gemini_uwp_bridge
         None,
         Contributor,
         Reviewer,
+        kSpaceRoleViewer,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -556,6 +572,7 @@ namespace gemini_uwp_bridge
         Followed,
         FollowInProgress,
         UnfollowInProgress,
+        kExisting,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -707,6 +724,15 @@ namespace gemini_uwp_bridge
         PreciseEyedropperTool,
         ToolRotationScale3D,
         PickupBrush,
+        CornerSelection,
+        Paint,
+        PreviewToggle,
+        SpinnableSelection,
+        SpotHeal,
+        SwapEyedropper,
+        TemporaryPan,
+        VectorEraser,
+        VectorSizeCursor,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]

@@ -39,6 +39,7 @@ namespace gemini_uwp_bridge
         ColorModeExpanded = 1,
         ColorHistoryExpanded = 2,
         ColorSlidersMode = 3,
+        ColorPaletteExpanded = 4,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum ColorLibraryElementType
@@ -159,6 +160,11 @@ namespace gemini_uwp_bridge
         DocumentSyncStatusSyncNotAllowedByCcfilesOffline = 16,
         DocumentSyncStatusSyncPausedOffline = 17,
         DocumentSyncStatusSynced = 18,
+        StatusConflict = 19,
+        StatusDisplayOnly = 20,
+        StatusSynchronizing = 21,
+        StatusSynchronizingStored = 22,
+        StatusSyncingStored = 23,
     }
     [WindowsRuntimeType("gemini_uwp_bridge"), WindowsRuntimeHelperType(typeof(ABI.gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler))]
     public delegate void DocumentTimelineEnabledChangedEventHandler();
@@ -404,6 +410,7 @@ namespace gemini_uwp_bridge
         WebType = 5,
         CustomType = 6,
         TabletLarge = 7,
+        Undefined = 8,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum FormatOrientation
@@ -411,6 +418,8 @@ namespace gemini_uwp_bridge
         Square = 0,
         Portrait = 1,
         Landscape = 2,
+        FormatOrientationDefault = 3,
+        None = 4,
     }
     /// <summary>
     /// None is 4, so a default FormatPickerMode selects Recent.
@@ -424,6 +433,9 @@ namespace gemini_uwp_bridge
         Print = 3,
         None = 4,
         Custom = 5,
+        Default = 6,
+        FormatPickerModeCount = 7,
+        HighRes = 8,
     }
     [WindowsRuntimeType("gemini_uwp_bridge")]
     public enum FormatResolutionUnit
@@ -440,6 +452,7 @@ namespace gemini_uwp_bridge
         Centimeters = 3,
         Millimeters = 4,
         Meters = 5,
+        FormatUnitDefault = 6,
     }
     /// <summary>
     /// The numbers are explicit. accountEntitlement, not free, is the default value 0.

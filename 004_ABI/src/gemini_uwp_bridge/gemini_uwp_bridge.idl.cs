@@ -392,6 +392,21 @@ namespace gemini_uwp_bridge
         Thickness = 355,
         WaterLevel = 356,
         OperationCanceledUndefined = 357,
+        DocumentResizeTapped = 358,
+        DocumentSizeChanged = 359,
+        ENTERED = 360,
+        FormatPickerBackTapped = 361,
+        FormatPickerDoneTapped = 362,
+        FormatPickerEnteredCustomBackgroundFormat = 363,
+        FormatPickerSettingsChangedPrintSize = 364,
+        GEMINI_ORGANIZER_SORT_DIRECTION_SELECT = 365,
+        InteractClosePanel = 366,
+        OPENED = 367,
+        SpaceToolbarSortToggleChanged = 368,
+        SpaceToolbarTogglePressed = 369,
+        SpaceToolbarToggleUnPressed = 370,
+        assetClick = 371,
+        event_tap_set_up_retina_doc_format = 372,
     }
 
     /// <summary>
@@ -564,6 +579,15 @@ namespace gemini_uwp_bridge
         SaveNowStylus = 158,
         SaveNowTimer = 159,
         Transform = 160,
+        Button = 161,
+        DocSettings = 162,
+        GEMINI_ORGANIZER = 163,
+        SpaceView = 164,
+        SubcategoryFormatPicker = 165,
+        asset = 166,
+        standAloneOrganizer = 167,
+        subcategory_set_up_doc_mobile_doc_format_change = 168,
+        subcategory_set_up_retina_doc_format_change = 169,
     }
 
     /// <summary>
@@ -612,6 +636,9 @@ namespace gemini_uwp_bridge
         ToolOptions = 37,
         PopUp = 38,
         LeftContext = 39,
+        Gallery = 40,
+        Proportions = 41,
+        SideTray = 42,
     }
 
     /// <summary>
@@ -673,6 +700,15 @@ namespace gemini_uwp_bridge
         Global = 49,
         WorkflowShortcut = 50,
         Transform = 51,
+        CustomSize = 52,
+        FileMenu = 53,
+        GEMINI_LIBRARY = 54,
+        OrganizerEditing = 55,
+        WhatsNewTool = 56,
+        WorkflowDocumentSettings = 57,
+        WorkflowNewDocumentCustom = 58,
+        workflow_tap_home_doc_new_doc_overflow_edit = 59,
+        workflow_tap_home_doc_new_doc_overflow_saved = 60,
     }
 
     /// <summary>
@@ -991,6 +1027,7 @@ namespace gemini_uwp_bridge
         StrengthFlowJitter = 17,
         TailFlow = 18,
         TailOpacity = 19,
+        FlowWithVpFadeStepsParameter = 20,
     }
 
     /// <summary>
