@@ -366,7 +366,7 @@ namespace gemini_ui
         {
             gemini_uwp_bridge.AnalyticsDataModel analyticsData = new gemini_uwp_bridge.AnalyticsDataModel(
                     gemini_uwp_bridge.AnalyticsEventType.EventCount,
-                    gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChangedPrintSize,
+                    gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerSettingsChangedPrintSize,
                     subcategoryType,
                     workflowType);
             analyticsData.ContentType = contentType;
@@ -1794,7 +1794,7 @@ namespace gemini_ui
             gemini_uwp_bridge.AnalyticsSubcategoryType.SubcategoryFormatPicker,
             gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowNewDocumentCustom)
             {
-                ContentCategory = gemini_uwp_bridge.AnalyticsContentCategoryType.EventCategoryDocument
+                ContentCategory = gemini_uwp_bridge.AnalyticsContentCategoryType.Document
             });
         }
 
@@ -1806,7 +1806,7 @@ namespace gemini_ui
             gemini_uwp_bridge.AnalyticsSubcategoryType.SubcategoryFormatPicker,
             gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowNewDocumentCustom)
             {
-                ContentCategory = gemini_uwp_bridge.AnalyticsContentCategoryType.EventCategoryDocument
+                ContentCategory = gemini_uwp_bridge.AnalyticsContentCategoryType.Document
             });
         }
 

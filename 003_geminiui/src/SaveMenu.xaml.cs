@@ -79,7 +79,7 @@ public sealed partial class SaveMenu : UserControl {
     }
 
     private void SaveNowContainerClicked(object sender, RoutedEventArgs e) {
-        this.SaveMenuSaveNowClickedEvent?.Invoke(gemini_uwp_bridge.SaveSource.SaveMenu);
+        this.SaveMenuSaveNowClickedEvent?.Invoke(gemini_uwp_bridge.SaveSource.kSaveMenuOption);
     }
 
     private void SetDocumentNameTextFieldIsEnabled(bool isEnabled) {

@@ -108,9 +108,9 @@ namespace gemini_ui
         {
             switch (access)
             {
-                case SpaceAccess.INVITED:
+                case SpaceAccess.Private:
                     return LocalizationUtils.GetLocalizedString("GEMUI_PROJECT_ACCESS_SHORTNAME_INVITED");
-                case SpaceAccess.WORKSPACE:
+                case SpaceAccess.Team:
                     return LocalizationUtils.GetLocalizedString("GEMUI_PROJECT_ACCESS_SHORTNAME_WORKSPACE");
 
                 default:

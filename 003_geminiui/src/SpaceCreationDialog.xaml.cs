@@ -240,9 +240,9 @@ namespace gemini_ui
         {
             switch (access)
             {
-                case SpaceAccess.kSpaceAccessWhitelist:
+                case SpaceAccess.Private:
                     return 0;
-                case SpaceAccess.kSpaceAccessAnyone:
+                case SpaceAccess.Team:
                 default:
                     return 1;
             }
@@ -255,7 +255,7 @@ namespace gemini_ui
                 _inviteDropDown.AddItemWithImage(item.InviteString, item.AssetName, "ms-appx:///gemini_ui/Assets/CCSpaces/Invite/", 18);
             }
             // New spaces default to Anyone.
-            _inviteDropDown.DropdownSelectedIndex = InviteIndexFromAccess(_space != null ? _space.Access : SpaceAccess.kSpaceAccessAnyone);
+            _inviteDropDown.DropdownSelectedIndex = InviteIndexFromAccess(_space != null ? _space.Access : SpaceAccess.Team);
         }
 
         private void TextBlockKeyDown(object sender, KeyRoutedEventArgs e)
@@ -329,7 +329,7 @@ namespace gemini_ui
             // The note appears only when editing and the selection moves from another access level
             // to Whitelist.
             ShowExtraInviteInfo = (_space != null) && (_inviteDropDown.DropdownSelectedIndex != InviteIndexFromAccess(_spaceInviteItemData.Access)) &&
-                (_inviteDropDown.DropdownSelectedIndex == InviteIndexFromAccess(SpaceAccess.kSpaceAccessWhitelist));
+                (_inviteDropDown.DropdownSelectedIndex == InviteIndexFromAccess(SpaceAccess.Private));
         }
 
         private void InviteDropDownPopupOpenedEvent(object sender, object e) => _colorDropDown.DismissDropdownMenuPopup(); 

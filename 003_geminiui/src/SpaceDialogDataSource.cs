@@ -39,7 +39,7 @@ namespace gemini_ui
             SpaceInviteInfo = new List<InviteItemData>
             {
                 new InviteItemData(SpaceAccess.Private, StringLocalize.LocalizedString("GEMUI_PROJECT_INVITE_PRIVATE_OPTION"), "Private"),
-                new InviteItemData(SpaceAccess.Public, StringLocalize.LocalizedString("GEMUI_PROJECT_INVITE_WORKSPACE_OPTION"), "Team"),
+                new InviteItemData(SpaceAccess.Team, StringLocalize.LocalizedString("GEMUI_PROJECT_INVITE_WORKSPACE_OPTION"), "Team"),
             };
         }
     }

@@ -21,7 +21,7 @@ namespace gemini_ui
 
         // Static fields to store values in the style of a singleton
         static private IList<Point> _originalCurvePoints = new List<Point>();
-        static private PressureSensitivity _originalSliderIndex = PressureSensitivity.Default;
+        static private PressureSensitivity _originalSliderIndex = PressureSensitivity.Medium;
 
         private bool _isEditingCurveWithSlider;
         private bool _isLoadingSavedCurve;
@@ -195,15 +195,15 @@ namespace gemini_ui
             Delegate.clearTestAreaPreviewView();
 
             var newCurveStatus = SetStatus.PressureSensitivityCustom;
-            if (newSliderValue == PressureSensitivity.SoftAndFast)
+            if (newSliderValue == PressureSensitivity.Light)
             {
                 newCurveStatus = SetStatus.PressureSensitivitySoftAndFast;
             }
-            else if (newSliderValue == PressureSensitivity.Default)
+            else if (newSliderValue == PressureSensitivity.Medium)
             {
                 newCurveStatus = SetStatus.PressureSensitivityDefault;
             }
-            else if (newSliderValue == PressureSensitivity.FirmAndSlow)
+            else if (newSliderValue == PressureSensitivity.Firm)
             {
                 newCurveStatus = SetStatus.PressureSensitivityFirmAndSlow;
             }

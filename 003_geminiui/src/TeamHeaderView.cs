@@ -75,7 +75,7 @@ namespace gemini_ui
                 return new List<SortOrder>
                 {
                     SortOrder.SORT_ORDER_LIBRARY,
-                    SortOrder.SORT_ORDER_NEWEST
+                    SortOrder.Added
                 };
             }
         }
@@ -89,18 +89,18 @@ namespace gemini_ui
         {
             switch (field)
             {
-                case SpacesSortField.RECENCY:
+                case SpacesSortField.Modified:
                     return SortOrder.SORT_ORDER_LIBRARY;
                 case SpacesSortField.Name:
-                    return SortOrder.SORT_ORDER_RECENCY;
-                case SpacesSortField.NEWEST:
-                    return SortOrder.SORT_ORDER_NEWEST;
+                    return SortOrder.RECENTS;
+                case SpacesSortField.Created:
+                    return SortOrder.Added;
                 case SpacesSortField.OWNER:
                     return SortOrder.SORT_ORDER_OWNER;
                 // An unknown field shows SORT_ORDER_RECENCY, which ToSpacesSortField turns into
                 // ALPHABETICAL, so it is the same fallback the reverse mapping uses.
                 default:
-                    return SortOrder.SORT_ORDER_RECENCY;
+                    return SortOrder.RECENTS;
             }
         }
 
@@ -122,11 +122,11 @@ namespace gemini_ui
             switch (order)
             {
                 case SortOrder.SORT_ORDER_LIBRARY:
-                    return SpacesSortField.RECENCY;
-                case SortOrder.SORT_ORDER_RECENCY:
+                    return SpacesSortField.Modified;
+                case SortOrder.RECENTS:
                     return SpacesSortField.Name;
-                case SortOrder.SORT_ORDER_NEWEST:
-                    return SpacesSortField.NEWEST;
+                case SortOrder.Added:
+                    return SpacesSortField.Created;
                 case SortOrder.SORT_ORDER_OWNER:
                     return SpacesSortField.OWNER;
                 default:

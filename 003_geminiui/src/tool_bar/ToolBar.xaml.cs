@@ -73,11 +73,11 @@ namespace gemini_ui.tool_bar
     /// </summary>
     public readonly Dictionary<ToolType, (int index, int offset)> kToolIndexes = new Dictionary<ToolType, (int index, int offset)> {
       {
-        ToolType.Pan,
+        ToolType.Hand,
         (0, 0)
       },
       {
-        ToolType.Zoom,
+        ToolType.ZoomTool,
         (1, 0)
       },
       {
@@ -97,7 +97,7 @@ namespace gemini_ui.tool_bar
         (5, 0)
       },
       {
-        ToolType.Brush,
+        ToolType.PixelBrush,
         (6, 0)
       },
       {
