@@ -14,8 +14,8 @@ namespace gemini_ui
             Uri uri = new Uri("about:blank");
             switch (status)
             {
-                case gemini_uwp_bridge.DocumentSyncStatus.StatusNotSynced:
-                case gemini_uwp_bridge.DocumentSyncStatus.StatusSynced:
+                case gemini_uwp_bridge.DocumentSyncStatus.DocumentSyncStatusNotSyncedToCloud:
+                case gemini_uwp_bridge.DocumentSyncStatus.DocumentSyncStatusSynced:
                     {
                         // Both synced and not-synced statuses use the available-offline badge.
                         // Each badge has a light-theme asset and a dark-theme asset, the latter
@@ -41,7 +41,7 @@ namespace gemini_ui
                         break;
                     }
                 case gemini_uwp_bridge.DocumentSyncStatus.StatusConflict:
-                case gemini_uwp_bridge.DocumentSyncStatus.StatusError:
+                case gemini_uwp_bridge.DocumentSyncStatus.DocumentSyncStatusError:
                     {
                         uri = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).IsCurrentThemeLight ? new Uri("ms-appx:///gemini_ui/Assets/Documents/S_BadgeAlertCircle_22_N.png") : new Uri("ms-appx:///gemini_ui/Assets/Documents/S_BadgeAlertCircle_22_N_D.png");
                         break;
