@@ -33,7 +33,7 @@ namespace gemini_ui
         /// Derives the type from what is given: space first, then team, and neither means the
         /// personal files button.
         /// </summary>
-        public GalleryNavigationViewButtonInfo(TeamBridge team, SpaceBridge space = null)
+        public GalleryNavigationViewButtonInfo(TeamBridge team = null, SpaceBridge space = null)
         {
             if (space != null)
             {
