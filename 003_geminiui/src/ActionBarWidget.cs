@@ -28,6 +28,9 @@ public enum BottomHudButtonType {
     MotionPath,
     MotionEffects,
     MotionSettings,
+    MASK_EDIT_ACTION_INVERT,
+    MASK_TYPE_FROM_MOTION,
+    MASK_TYPE_TO_MOTION,
 };
 
 /// <summary>

@@ -12,7 +12,8 @@ public enum CascadeSectionMenuViewType
     CascadeSectionMenuViewDefault,
     CascadeSectionMenuViewWithCheckBox,
     CascadeSectionMenuViewWithCheckBoxWithoutArrow,
-    CascadeSectionMenuViewOnlyLabel
+    CascadeSectionMenuViewOnlyLabel,
+    VectorBrush
 }
 
 /// <summary>

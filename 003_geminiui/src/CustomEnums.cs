@@ -44,7 +44,8 @@ namespace gemini_ui
     {
         WholeNumbers,
         Integers,
-        Fractionals
+        Fractionals,
+        ValueChangeButtonsAndNumberVisible
     }
 
     /// <summary>
@@ -96,7 +97,19 @@ namespace gemini_ui
         ColorPanelFromGrid,
         LiquifyControlPanel,
         PaintInsideOptionsPanel,
-        VersionHistoryPanel
+        VersionHistoryPanel,
+        APPLY_FLUENCY,
+        DockableThumbnail,
+        DocumentSettings,
+        LeftPanel,
+        NONE,
+        PanelTypeLayer,
+        PanelTypeOperations,
+        PanelTypeProperties,
+        PanelTypeSelection,
+        PanelTypeText,
+        PenLifecycle,
+        kExpandableGridOptionPopup
     }
 
     /// <summary>
@@ -108,7 +121,8 @@ namespace gemini_ui
         Center,
         Bottom,
         Leading,
-        Trailing
+        Trailing,
+        TopBottom
     }
 
     public enum ParagraphAlignment
@@ -119,14 +133,17 @@ namespace gemini_ui
         /// <summary>
         /// None is an explicit member, placed after the three alignments.
         /// </summary>
-        None
+        None,
+        Justified
     }
 
     public enum PerspectiveCaptureButtonType
     {
         Image,
         Layer,
-        Document
+        Document,
+        OnePoint,
+        TwoPoint
     }
 
     public enum PopupAnimation
@@ -135,7 +152,14 @@ namespace gemini_ui
         LeftToRight,
         RightToLeft,
         TopToBottom,
-        BottomToTop
+        BottomToTop,
+        EaseCubicInOut,
+        Fade,
+        PointerLeft,
+        PointerRight,
+        RightSlideMargin,
+        SlideIn,
+        Stretch
     }
 
     /// <summary>
@@ -147,7 +171,10 @@ namespace gemini_ui
         Center,
         Right,
         Leading,
-        Trailing
+        Trailing,
+        AdaptiveWithinWindow,
+        LeftOpposite,
+        RightOpposite
     }
 
     public enum PopupPlacementMode
@@ -191,7 +218,10 @@ namespace gemini_ui
         Translate,
         Deselect,
         Hide,
-        CreateMask
+        CreateMask,
+        BoundingBoxTool,
+        EInvertSelection,
+        FreehandSelectTool
     }
 
     public enum SelectionToolType
@@ -202,7 +232,11 @@ namespace gemini_ui
         LoadPreviousSelection,
         RectangleMarquee,
         EllipseMarquee,
-        PolygonMarquee
+        PolygonMarquee,
+        Inverter,
+        Mover,
+        Pixel,
+        Shrinker
     }
 
     public enum ShapeHudBarButtonType
@@ -223,7 +257,8 @@ namespace gemini_ui
 
     public enum ShapesImportOptionType
     {
-        DownloadMoreShapes
+        DownloadMoreShapes,
+        LibraryDiscoveryOptionType
     }
 
     public enum SliderUnitType
@@ -258,7 +293,8 @@ namespace gemini_ui
         MotionButton,
         AppearancesButton,
         FontBrowser,
-        FBMobile
+        FBMobile,
+        None
     }
 
     /// <summary>

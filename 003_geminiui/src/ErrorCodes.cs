@@ -44,7 +44,21 @@ namespace gemini_ui
         ErrorResumingApp,
         LiquifyPreviewAddGestureError,
         LiquifyPreviewDetachGestureError,
-        RegistryReadAccessError
+        RegistryReadAccessError,
+        ASSETS_BRUSHES_NOT_READY,
+        CREATE_NEW_DOCUMENTS_FAILED,
+        DOCUMENTS_LIMIT_REACHED,
+        ERROR_CODE_NONE,
+        ERROR_WEBVIEW2_CHECK,
+        FAILED_DOCUMENT_ACCESSTOKEN,
+        FailedToCreateAiCloudDocument,
+        Failure,
+        FileIOError,
+        GeminiErrorFileImport,
+        HardNativeFailure,
+        NonFatalSoftNativeFailure,
+        OSAPP_BASE_COPY_EXCEPTION,
+        kErrorUnknownException
     }
     
 }

@@ -101,7 +101,8 @@ namespace gemini_ui
             CloseAllPopups();
             if (_popupToBeOpened != null)
             {
-                ShowPopupNow(_popupToBeOpened);
+                ShowPopupNow(_popupToBeOpened);,
+        Closed
             }
         }
 

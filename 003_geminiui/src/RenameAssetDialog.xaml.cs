@@ -14,6 +14,8 @@ namespace gemini_ui
          Document,
          Folder,
          Library,
+         Brush,
+         eExistingAsset,
       };
 
       /// <summary>

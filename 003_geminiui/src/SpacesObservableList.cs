@@ -20,6 +20,8 @@ namespace gemini_ui
             LeftRail,
             Browser,
             UAPBrowser,
+            Spaces,
+            Templates,
         }
 
         private List<SpaceBridge> _spaces;

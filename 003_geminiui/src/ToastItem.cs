@@ -20,7 +20,8 @@ namespace gemini_ui
             kToastBackgroundBlue,
             kToastBackgroundGreen,
             kToastBackgroundRed,
-            kToastBackgroundGray
+            kToastBackgroundGray,
+            Dynamic
         }
 
         public ToastItem()

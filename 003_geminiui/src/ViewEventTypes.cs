@@ -84,7 +84,8 @@ namespace gemini_ui
         RotateCanvasCounterClockwise,
         TouchModifierState,
         OpenAppSettings,
-        RenameDocument
+        RenameDocument,
+        DocumentSettingsUnits
     }
 
     public delegate void DocumentTimelineEnabledToggleHandler(bool value);
@@ -161,7 +162,10 @@ namespace gemini_ui
         StyleTextButton,
         MotionPlayButton,
         PrecisionPanelButton,
-        CommentsPanelButton
+        CommentsPanelButton,
+        PARAGRAPH_BUTTON,
+        TEXT_ENHANCEMENT_BUTTON,
+        TEXT_LAYOUT_PANEL_BUTTON
     }
 
     public enum FontCapsOption
@@ -212,7 +216,16 @@ namespace gemini_ui
     {
         None,
         Adornment,
-        BrushActions
+        BrushActions,
+        Application,
+        AthenaThickWithoutCTA,
+        Calendar,
+        FONT_BROWSER,
+        LightDismissClassicAnimation,
+        NON_MODAL,
+        TopBar,
+        contextualPopup,
+        eRenameDialog
     }
 
     /// <summary>
@@ -224,7 +237,8 @@ namespace gemini_ui
         PanUpdated,
         PanCompeted,
         Holding,
-        Tapped
+        Tapped,
+        DOUBLE_TAP
     }
 
     public delegate IList<FontCollectionItemData> GetCollectionNamesWithStringEventHandler(string searchStr);

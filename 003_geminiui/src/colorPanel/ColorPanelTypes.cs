@@ -15,6 +15,8 @@ namespace gemini_ui.colorPanel
         sliders,
         colorChip,
         clearChip,
+        Add,
+        ColorSwatch,
     }
 
     /// <summary>

@@ -34,6 +34,11 @@ namespace gemini_ui.layers
         missingFontText,
         unavailableFontText,
         untyped,
+        BadgeType3D,
+        BadgeTypeMotion,
+        BadgeTypePGraph,
+        BadgeTypeSocial,
+        BadgeTypeVideo,
     }
 
     /// <summary>
