@@ -55,7 +55,7 @@ namespace gemini_ui
 
         private readonly List<OpenedPanelAndProperties> _openedPanelsAndProperties;
 
-        public enum PanelState { Begin, Docked, Floating}
+        public enum PanelState { Begin, Docked, Floating, Closed}
 
         public delegate void PrepareForDockOrUndockHandler(PanelViewContainer panelCOntainer, bool prepareForDocking);
 
@@ -101,8 +101,7 @@ namespace gemini_ui
             CloseAllPopups();
             if (_popupToBeOpened != null)
             {
-                ShowPopupNow(_popupToBeOpened);,
-        Closed
+                ShowPopupNow(_popupToBeOpened);
             }
         }
 
