@@ -426,7 +426,7 @@ namespace gemini_ui
                     gemini_uwp_bridge.AnalyticsBridge.reportEvent(
                                     new gemini_uwp_bridge.AnalyticsDataModel(
                                     gemini_uwp_bridge.AnalyticsEventType.EventCount,
-                                    gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChagedUnits,
+                                    gemini_uwp_bridge.AnalyticsSubEventType.FormatsUnit,
                                     gemini_uwp_bridge.AnalyticsSubcategoryType.Document,
                                     gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowDocumentSettings));
                 }
@@ -455,7 +455,7 @@ namespace gemini_ui
             gemini_uwp_bridge.AnalyticsBridge.reportEvent(
                     new gemini_uwp_bridge.AnalyticsDataModel(
                     gemini_uwp_bridge.AnalyticsEventType.EventCount,
-                    gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChagedUnits,
+                    gemini_uwp_bridge.AnalyticsSubEventType.FormatsUnit,
                     gemini_uwp_bridge.AnalyticsSubcategoryType.SubcategoryFormatPicker,
                     gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowNewDocumentCustom)
                     { ContentType = contentType }
@@ -940,7 +940,7 @@ namespace gemini_ui
                 string orientation = isPortraitButtonTapped ? "portrait" : "landscape";
 
                 SendAnalyticsForFormatOrientation(AnalyticsEventType.EventCount,
-                                                AnalyticsSubEventType.FormatPickerChangedOrientation,
+                                                AnalyticsSubEventType.FormatsOrientation,
                                                 AnalyticsSubcategoryType.SubcategoryFormatPicker,
                                                 AnalyticsWorkflowType.WorkflowNewDocumentCustom,
                                                 orientation);
@@ -948,7 +948,7 @@ namespace gemini_ui
             }
             
             SendAnalyticsForFormatOrientation(AnalyticsEventType.EventCount,
-                                                    AnalyticsSubEventType.FormatPickerChangedOrientation,
+                                                    AnalyticsSubEventType.FormatsOrientation,
                                                     AnalyticsSubcategoryType.Document,
                                                     AnalyticsWorkflowType.WorkflowDocumentSettings,
                                                     string.Empty);
@@ -1501,10 +1501,10 @@ namespace gemini_ui
                    
                     if (_editorMode != FormatEditorMode.FormatEditorModeDocumentResize)
                     {
-                        SendAnalyticsForFormatPickerDimensions(_inputHeightTextField.Text, gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChangedCustomHeight);
+                        SendAnalyticsForFormatPickerDimensions(_inputHeightTextField.Text, gemini_uwp_bridge.AnalyticsSubEventType.FormatsHeight);
                     }
                     else {
-                        SendAnalyticsForSettingsFormatPickerDimensions(_inputHeightTextField.Text, gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChangedCustomHeight);
+                        SendAnalyticsForSettingsFormatPickerDimensions(_inputHeightTextField.Text, gemini_uwp_bridge.AnalyticsSubEventType.FormatsHeight);
                     }
                 }
                 else if (_editingTextField == _inputWidthTextField)
@@ -1515,10 +1515,10 @@ namespace gemini_ui
                     
                     if (_editorMode != FormatEditorMode.FormatEditorModeDocumentResize)
                     {
-                        SendAnalyticsForFormatPickerDimensions(_inputWidthTextField.Text, gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChangedCustomWidth);
+                        SendAnalyticsForFormatPickerDimensions(_inputWidthTextField.Text, gemini_uwp_bridge.AnalyticsSubEventType.FormatsWidth);
                     }
                     else {
-                        SendAnalyticsForSettingsFormatPickerDimensions(_inputWidthTextField.Text, gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChangedCustomWidth);
+                        SendAnalyticsForSettingsFormatPickerDimensions(_inputWidthTextField.Text, gemini_uwp_bridge.AnalyticsSubEventType.FormatsWidth);
                     }
 
                 }
@@ -1790,7 +1790,7 @@ namespace gemini_ui
             PresentRenameDialog(_documentNameTextField.Text, true);
             gemini_uwp_bridge.AnalyticsBridge.reportEvent(new gemini_uwp_bridge.AnalyticsDataModel(
             gemini_uwp_bridge.AnalyticsEventType.EventCount,
-            gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChangedDocumentTitleFromCustomPicker,
+            gemini_uwp_bridge.AnalyticsSubEventType.FormatsDocumentName,
             gemini_uwp_bridge.AnalyticsSubcategoryType.SubcategoryFormatPicker,
             gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowNewDocumentCustom)
             {
@@ -1802,7 +1802,7 @@ namespace gemini_ui
         {
             gemini_uwp_bridge.AnalyticsBridge.reportEvent(new gemini_uwp_bridge.AnalyticsDataModel(
             gemini_uwp_bridge.AnalyticsEventType.EventCount,
-            gemini_uwp_bridge.AnalyticsSubEventType.FormatPickerChangedDocumentTitleFromCustomPicker,
+            gemini_uwp_bridge.AnalyticsSubEventType.FormatsDocumentName,
             gemini_uwp_bridge.AnalyticsSubcategoryType.SubcategoryFormatPicker,
             gemini_uwp_bridge.AnalyticsWorkflowType.WorkflowNewDocumentCustom)
             {

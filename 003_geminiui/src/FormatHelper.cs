@@ -177,21 +177,21 @@ namespace gemini_ui
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_WIDE_SCREEN"))
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_digital_doc_format_wide_screen;
+                        subEvent = AnalyticsSubEventType.DigitalStandardHD;
 
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_HD_SCREEN"))
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_digital_doc_format_hd_screen;
+                        subEvent = AnalyticsSubEventType.DigitalFullHD;
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_FOUR_K"))
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_digital_doc_format_four_k;
+                        subEvent = AnalyticsSubEventType.Digital4K;
 
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_EIGHT_K"))
                     {
-                        subEvent = AnalyticsSubEventType.event_tap_set_up_digital_doc_format_eight_k;
+                        subEvent = AnalyticsSubEventType.Digital8K;
 
                     }
                     else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_DIGITAL_FORMATS_WEB_ILLUSTRATION"))
@@ -212,12 +212,12 @@ namespace gemini_ui
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_SMALL_POSTCARD"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_small_post_card;
+                            subEvent = AnalyticsSubEventType.PrintSmallPostcard;
 
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_LARGE_POSTCARD"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_large_post_card;
+                            subEvent = AnalyticsSubEventType.PrintLargePostcard;
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_COMIC_BOOK"))
                         {
@@ -226,7 +226,7 @@ namespace gemini_ui
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_A4"))
                         {
-                            subEvent = AnalyticsSubEventType.event_tap_set_up_print_doc_format_a_four;
+                            subEvent = AnalyticsSubEventType.PrintA4;
 
                         }
                         else if (nameLocalizationKey.Equals("GEM_FORMAT_PICKER_PRINT_FORMATS_TABLOID"))

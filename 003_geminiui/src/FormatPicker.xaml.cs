@@ -525,10 +525,10 @@ namespace gemini_ui
             AnalyticsSubcategoryType subcategory = AnalyticsSubcategoryType.None;
             if ((documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>).Item3 == FormatPickerMode.Recent)
             {
-				subcategory = AnalyticsSubcategoryType.CustomSizeTapEditorWorkflowTapOnRecent;
+				subcategory = AnalyticsSubcategoryType.FormatRecent;
 			}else if ((documentFormat as Tuple<DocumentFormat, int, FormatPickerMode>).Item3 == FormatPickerMode.Saved)
 			{
-				subcategory = AnalyticsSubcategoryType.CustomSizeTapEditorWorkflowTapOnSaved;
+				subcategory = AnalyticsSubcategoryType.FormatSaved;
 			}
 			SendAnalyticsForCustomSizeEditor(subcategory);
 		}

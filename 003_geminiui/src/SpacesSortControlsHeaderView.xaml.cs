@@ -152,7 +152,7 @@ namespace gemini_ui
         {
             var analyticData = new AnalyticsDataModel(
                 AnalyticsEventType.Click,
-                AnalyticsSubEventType.SpaceToolbarSortOrderPressed,
+                AnalyticsSubEventType.SortOrder,
                 AnalyticsSubcategoryType.SpaceView,
                 AnalyticsWorkflowType.OrganizerEditing
             )

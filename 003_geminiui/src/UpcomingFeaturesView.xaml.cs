@@ -353,7 +353,7 @@ namespace gemini_ui
                     IsWhatsComingSelected = true;
                     AnalyticsDataModel whatsNewAnalyticsData = new AnalyticsDataModel(AnalyticsEventType.Click,
                         AnalyticsSubEventType.WhatsNew,
-                        AnalyticsSubcategoryType.Tool,
+                        AnalyticsSubcategoryType.Tools,
                         AnalyticsWorkflowType.WhatsNewTool);
                     whatsNewAnalyticsData.ContentName = "What's coming";
                     whatsNewAnalyticsData.UIViewType = AnalyticsUIViewType.SideTray;
@@ -370,7 +370,7 @@ namespace gemini_ui
         {
             AnalyticsDataModel dataModel = new AnalyticsDataModel(AnalyticsEventType.Click,
                         AnalyticsSubEventType.WhatsNew,
-                        AnalyticsSubcategoryType.Tool,
+                        AnalyticsSubcategoryType.Tools,
                         AnalyticsWorkflowType.WhatsNewTool);
             dataModel.ContentName = UpcomingFeaturesSectionItems[index].ItemName;
             dataModel.ContentId = Convert.ToString(UpcomingFeaturesSectionItems[index].ItemIdentifier);

@@ -101,7 +101,7 @@ namespace gemini_ui
                                     AnalyticsEventType.Click,
                                     AnalyticsSubEventType.InteractClosePanel,
                                     AnalyticsSubcategoryType.Button,
-                                    AnalyticsWorkflowType.ComingFeatures)
+                                    AnalyticsWorkflowType.WhatsComing)
             {
                 UIViewType = AnalyticsUIViewType.Panel
             });
@@ -119,7 +119,7 @@ namespace gemini_ui
                                     AnalyticsEventType.Click,
                                     AnalyticsSubEventType.InteractClosePanel,
                                     AnalyticsSubcategoryType.Button,
-                                    AnalyticsWorkflowType.ComingFeatures)
+                                    AnalyticsWorkflowType.WhatsComing)
             {
                 UIViewType = AnalyticsUIViewType.Panel
             });

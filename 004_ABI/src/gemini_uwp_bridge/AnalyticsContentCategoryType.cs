@@ -38,5 +38,8 @@ namespace gemini_uwp_bridge
         Others = 28,
         Tool = 29,
         Document = 30,
+        category_generic_unknown = 31,
+        category_print_size = 32,
+        category_screen_size = 33,
     };
 }

@@ -407,6 +407,14 @@ namespace gemini_uwp_bridge
         SpaceToolbarToggleUnPressed = 370,
         assetClick = 371,
         event_tap_set_up_retina_doc_format = 372,
+        FormatPickerSaveSizeCheckboxTapped = 373,
+        GEMINI_ORGANIZER_LIST_VIEW_SELECT = 374,
+        GEMINI_ORGANIZER_THUMBNAIL_VIEW_SELECT = 375,
+        TOUR_BACK = 376,
+        TOUR_NEXT = 377,
+        event_generic_unknown = 378,
+        gridViewClick = 379,
+        listViewClick = 380,
     }
 
     /// <summary>
@@ -589,6 +597,7 @@ namespace gemini_uwp_bridge
         standAloneOrganizer = 167,
         subcategory_set_up_doc_mobile_doc_format_change = 168,
         subcategory_set_up_retina_doc_format_change = 169,
+        subcategory_generic_unknown = 170,
     }
 
     /// <summary>
