@@ -28,7 +28,7 @@ namespace gemini_ui
             _draggedItem = sender as StackPanel;
             // The Tag carries the item's index as text; a missing or non-numeric Tag throws here,
             // before any state is changed.
-            _draggedItemIndex = int.Parse(_draggedItem.Tag.ToString());
+            _draggedItemIndex = int.Parse((_draggedItem as FrameworkElement).Tag.ToString());
             DraggedItemSelectedEvent?.Invoke(_draggedItemIndex);
             Border outerBorder = ((_draggedItem as StackPanel).Children[0] as RelativePanel).Children[0] as Border;
             Image imageContent = (outerBorder.Child as Grid).Children[0] as Image;
@@ -103,7 +103,7 @@ namespace gemini_ui
                 ViewNotifications.Notify("CLOSE_ALL_POPUPS_NOTIFICATION");
                 e.AllowedOperations = DataPackageOperation.Move;
                 _draggedItem = sender as RelativePanel;
-                _draggedItemIndex = int.Parse(_draggedItem.Tag.ToString());
+                _draggedItemIndex = int.Parse((_draggedItem as FrameworkElement).Tag.ToString());
                 DraggedItemSelectedEvent?.Invoke(_draggedItemIndex);
                 Grid ImageGrido = ((_draggedItem as RelativePanel).Children[1] as Grid);
                 Image imageContent = (ImageGrido).Children[0] as Image;

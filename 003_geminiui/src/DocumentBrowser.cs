@@ -429,7 +429,7 @@ namespace gemini_ui
                     element28.PointerReleased += this.PresenterItemPointerLostOrCancelled;
                     element28.Drop += this.ItemPresenterDropHandler;
                     element28.DragOver += this.GridViewItemDragOverHandler;
-                    element28.DragStarting += this.GridViewItemDragStarting;
+                    element28.DragStarting += this.DocumentBrowserHandleDragStarting;
                     element28.DropCompleted += this.GridViewItemDropCompleted;
                     element28.Tapped += this.DocumentTapped;
                     break;
@@ -463,48 +463,9 @@ namespace gemini_ui
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::Microsoft.UI.Xaml.Markup.IComponentConnector GetBindingConnector(int connectionId, object target)
         {
-            global::Microsoft.UI.Xaml.Markup.IComponentConnector returnValue = null;
-            // Id 1 binds to this control. Ids 10 and 28 bind to each item's DataContext and follow
-            // its changes as containers are recycled.
-            switch(connectionId)
-            {
-                case 1:
-                    {
-                        global::Microsoft.UI.Xaml.Controls.RelativePanel element1 = (global::Microsoft.UI.Xaml.Controls.RelativePanel)target;
-                        DocumentBrowser_obj1_Bindings bindings =
-                         new DocumentBrowser_obj1_Bindings();
-                        returnValue = bindings;
-                        bindings.SetDataRoot(this);
-                        this.Bindings = bindings;
-                        element1.Loading += bindings.Loading;
-                    }
-                    break;
-                case 10:
-                    {
-                        global::Microsoft.UI.Xaml.Controls.RelativePanel element10 = (global::Microsoft.UI.Xaml.Controls.RelativePanel)target;
-                        DocumentBrowser_obj10_Bindings bindings =
-                         new DocumentBrowser_obj10_Bindings();
-                        returnValue = bindings;
-                        bindings.SetDataRoot(element10.DataContext);
-                        element10.DataContextChanged += bindings.DataContextChangedHandler;
-                        global::Microsoft.UI.Xaml.DataTemplate.SetExtensionInstance(element10, bindings);
-                        global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element10, bindings);
-                    }
-                    break;
-                case 28:
-                    {
-                        global::Microsoft.UI.Xaml.Controls.StackPanel element28 = (global::Microsoft.UI.Xaml.Controls.StackPanel)target;
-                        DocumentBrowser_obj28_Bindings bindings =
-                         new DocumentBrowser_obj28_Bindings();
-                        returnValue = bindings;
-                        bindings.SetDataRoot(element28.DataContext);
-                        element28.DataContextChanged += bindings.DataContextChangedHandler;
-                        global::Microsoft.UI.Xaml.DataTemplate.SetExtensionInstance(element28, bindings);
-                        global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element28, bindings);
-                    }
-                    break;
-            }
-            return returnValue;
+            // The x:Bind classes of the XAML compiler (DocumentBrowser_obj1/obj10/obj28_Bindings) are not
+            // built here (README); the item bindings are set in code (BindListItem), so no binding connector.
+            return null;
         }
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler", " 3.0.0.2309")]

@@ -1,4 +1,5 @@
 using Adobe.SpectrumComponents.Controls;
+using CommunityToolkit.WinUI;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -763,9 +764,9 @@ namespace gemini_ui
 
             _drillDownAnimationStoryboard.AddNewDoubleAnimationToStoryboard
             (
-                from: 1,
-                to: kDrillDownAnimationOpacity,
-                duration: 150,
+                fromValue: 1,
+                toValue: kDrillDownAnimationOpacity,
+                durationInMilliSeconds: 150,
                 target: _dragOverItem,
                 targetProperty: "(UIElement.Opacity)"
             );
@@ -779,59 +780,6 @@ namespace gemini_ui
             // Skipping to fill on completion leaves the opacity at its end value, which is the
             // starting 1 after the reverse.
             _drillDownAnimationStoryboard.Completed += (a, b) => _drillDownAnimationStoryboard.SkipToFill();
-        }
-        #nullable enable
-        private async void GridViewItemDragStarting(UIElement sender, DragStartingEventArgs e)
-        {
-            try
-            {
-                // Only one drag runs at a time; the first drag sets these fields, and nothing in
-                // this code clears them.
-                if (_draggedItem == null
-                && _dragOverItem == null
-                && _isDraggingItem == false)
-                {
-                    _draggedItem = sender;
-                    DraggedItemSelectedEvent?.Invoke(_draggedItem);
-
-                    _isDraggingItem = true;
-
-                    #nullable disable
-                    int itemIndex = int.Parse((sender as StackPanel).Tag.ToString());
-
-                    // The deferral keeps the drag data open across the awaits below; Complete is
-                    // called even when there is no file.
-                    var request = e.GetDeferral();
-                    var file = await Documents[itemIndex].StorageFile;
-                    if (file != null)
-                    {
-                        e.Data.Properties.FileTypes.Add(file.FileType);
-                        e.Data.SetStorageItems(new List<IStorageItem> { file });
-
-                        var rfc = RandomAccessStreamReference.CreateFromStream(await Documents[itemIndex].ThumbnailRendition.GetStreamFromBitmapImageAsync());
-                        e.Data.Properties.Thumbnail = rfc;
-                        e.DragUI.SetContentFromBitmapImage(Documents[itemIndex].ThumbnailRendition, e.GetPosition(sender));
-
-                        e.Data.Properties.Add(kStorageFile, file);
-                        e.Data.Properties.Add(kDragSourceIndex, itemIndex);
-                        e.Data.Properties.Add(kStorageType, kStorageTypeDocumentBrowser);
-                        e.Data.Properties.Add(kStorageContentType, kStorageContentTypeAsset);
-                        e.Data.Properties.Add(kDragAssetType, ((AssetType)Documents[itemIndex].Type).GetDescription());
-
-                        var view = ApplicationView.GetForCurrentView();
-                        // The window id is sent with the data so a drop target can tell whether
-                        // the drag came from this window.
-                        e.Data.Properties.Add(kAppWindowId, view.Id.ToString());
-
-                        await DisplayDragInformation();
-                    }
-                    request.Complete();
-                }
-            }
-            catch (Exception exc)
-            {
-                // do nothing
-            }
         }
     }
 }
