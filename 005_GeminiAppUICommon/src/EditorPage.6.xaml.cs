@@ -347,7 +347,7 @@ namespace GeminiAppUICommon
             if (_bridgeContainer.DocBridge(bridge => bridge.IsSharedDocument()) && (isConflictFree == false))
             {
                 // show DocOpenedOnCloudByAnotherUser
-                _saveErrorDialog = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Wizard, LocalizationUtils.GetLocalizedString("GEM_CONFLICT_SHARED_TITLE"), LocalizationUtils.GetLocalizedString("GEM_CONFLICT_SHARED_BODY"), LocalizationUtils.GetLocalizedString("GEM_CONFLICT_SHARED_BUTTON"), null, null, completedEventHandler, null, null);
+                _saveErrorDialog = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Error, LocalizationUtils.GetLocalizedString("GEM_CONFLICT_SHARED_TITLE"), LocalizationUtils.GetLocalizedString("GEM_CONFLICT_SHARED_BODY"), LocalizationUtils.GetLocalizedString("GEM_CONFLICT_SHARED_BUTTON"), null, null, completedEventHandler, null, null);
                 DialogManager.GetInstance().ShowAsync(_saveErrorDialog);
 
                 _bridgeContainer.DocBridge(bridge => bridge.SetIsSharedDocument());
@@ -538,7 +538,7 @@ namespace GeminiAppUICommon
             }
             else
             {
-                _saveErrorDialog = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Wizard,
+                _saveErrorDialog = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Error,
                                                                                LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_SAVE_FAILED_TITLE"),
                                                                                (object)message,
                                                                                LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_SAVE_FAILED_RETRY_ACTION"),
@@ -558,7 +558,7 @@ namespace GeminiAppUICommon
         private void ShowSaveFailedBottomMostLayerClippedDialog(bool closeDoc, AnalyticsViewDataModel analyticsViewDataModel)
         {
             var weakContainer = new System.WeakReference<EditorPage>(this);
-            _saveErrorDialog = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Wizard,
+            _saveErrorDialog = new gemini_ui.Dialog(Adobe.SpectrumComponents.Controls.SpectrumDialogType.Error,
                                                                                LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_SAVE_FAILED_TITLE"),
                                                                                (object)LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_SAVE_FAILED_BOTTOM_LAYER_CLIPPED"),
                                                                                LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_SAVE_FAILED_RETRY_ACTION"),

@@ -128,7 +128,7 @@ namespace GeminiAppUICommon
             if (!_missingFontDialogPresented)
             {
                 Dialog missingFontsDialog = null;
-                missingFontsDialog = new Dialog(SpectrumDialogType.kAlert,
+                missingFontsDialog = new Dialog(SpectrumDialogType.Caution,
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_APPLYING_FONTS_TITLE"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_APPLYING_FONTS_BODY"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_REPLACE_MISSING_FONTS_OK_ACTION_TEXT"),
@@ -232,7 +232,7 @@ namespace GeminiAppUICommon
 
                 Dialog unavailableFontsDialog = null;
                 var bodyContent = CreateStringWithLink(textInDialog);
-                unavailableFontsDialog = new Dialog(SpectrumDialogType.kAlert,
+                unavailableFontsDialog = new Dialog(SpectrumDialogType.Caution,
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_REPLACE_MISSING_FONTS_TITLE"),
                 bodyContent,
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_REPLACE_MISSING_FONTS_CANCEL_ACTION_TEXT"),

@@ -212,7 +212,7 @@ namespace GeminiAppUICommon
             // A weak reference is used for the same reason as the flatten dialog. Both buttons
             // only close the dialog.
             WeakReference<TopBarContainer> weakTopBarContainer = new WeakReference<TopBarContainer>(this);
-            _incorrectGridDialog = new Dialog(SpectrumDialogType.Standard,
+            _incorrectGridDialog = new Dialog(SpectrumDialogType.Confirmation,
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_INCORRECT_GRID_TITLE"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_INCORRECT_GRID_BODY"),
                 LocalizationUtils.GetLocalizedString("GEM_DIALOG_INCORRECT_GRID_SEND"),
@@ -261,7 +261,7 @@ namespace GeminiAppUICommon
                 // layers, gives plural.
                 var dialogTitle = layersInfo[0] + numberOfReadOnlyTextLayersTransformed == 1 && layersInfo[1] == 0 ? LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_SINGLE_LAYER_TO_TRANSFORM_TITLE") : LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_LAYERS_TO_TRANSFORM_TITLE");
                 var dialogBody = layersInfo[0] + numberOfReadOnlyTextLayersTransformed == 1 && layersInfo[1] == 0 ? LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_SINGLE_LAYER_TO_TRANSFORM_BODY") : LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_LAYERS_TO_TRANSFORM_BODY");
-                _flattenLayerDialog = new Dialog(SpectrumDialogType.Standard,
+                _flattenLayerDialog = new Dialog(SpectrumDialogType.Confirmation,
                     dialogTitle,
                     dialogBody,
                     LocalizationUtils.GetLocalizedString("GEM_DIALOG_FLATTEN_TEXT"),
