@@ -52,6 +52,15 @@ namespace Adobe.SpectrumComponents.Controls
             OpacityOnly = 1,
             SlidingAndOpacity = 2,
             Stretch = 3,
+            Cascade = 4,
+            Deck = 5,
+            Delayed = 6,
+            OpenRight = 7,
+            Quiet = 8,
+            Scale = 9,
+            Spectrum = 10,
+            Subtle = 11,
+            Zoom = 12,
         }
 
         public SpectrumPopoverAnimation EnableAnimation { get; set; } = SpectrumPopoverAnimation.SlidingAndOpacity;
