@@ -704,7 +704,7 @@ namespace GeminiAppUICommon
                 Padding = new Thickness(0, 0, 0, 0),
                 VerticalOffset = verticalOffset,
                 LightDismissalOption = false,
-                PopupAnimation = PopupAnimation.FadeIn,
+                PopupAnimation = PopupAnimation.Fade,
                 PopupHorizontalAlignment = PopupHorizontalAlignment.Trailing,
                 PopupVerticalAlignment = PopupVerticalAlignment.Top,
             };
@@ -744,7 +744,7 @@ namespace GeminiAppUICommon
                 Padding = new Thickness(0, 0, 0, 0),
                 VerticalOffset = verticalOffset,
                 LightDismissalOption = false,
-                PopupAnimation = PopupAnimation.FadeIn,
+                PopupAnimation = PopupAnimation.Fade,
                 PopupHorizontalAlignment = PopupHorizontalAlignment.Trailing,
                 PopupVerticalAlignment = PopupVerticalAlignment.Top,
             };

@@ -178,7 +178,7 @@ public sealed partial class BrushControlOptionsContainer
                 });
             }
         }
-        else if (toolType is ToolType.OIL_PAINT)
+        else if (toolType is ToolType.OilPaint)
         {
             if (_oilPaintReloadColorSwitch != null)
             {

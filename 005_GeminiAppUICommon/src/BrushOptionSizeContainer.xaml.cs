@@ -296,7 +296,7 @@ namespace GeminiAppUICommon
                         ShowBrushSizeNumericKeypad();
                     }
                     break;
-                case gemini_ui.GestureEvent.DOUBLE_TAPPED:
+                case gemini_ui.GestureEvent.DOUBLE_TAP:
                     // Skipped when the press dismissed an open popup or while the keypad is
                     // showing, so only one popup is up at a time.
                     if (!_tappedWidgetWasDismissed && _numericKeypadContainer == null)

@@ -247,7 +247,7 @@ namespace GeminiAppUICommon
                 return isReferenceLayer;
             });
 
-            this.FillOption.ShowFillColorMarginButton(visible: true, show: visible);
+            this.FillOption.ShowFillColorMarginButton(show: true, enabled: visible);
         }
 
         private void BFillColorMarginPanGestureHandler(object? sender, GestureEvent gestureEvent, Windows.Foundation.Point position, uint pointerId)

@@ -699,7 +699,7 @@ namespace GeminiAppUICommon
 
             _spacingNumericKeypadContainer.
                 ShowNumericKeypadAndKeepAnchorHitTestDisabled(
-                    anchor: _precisionView.GetGuidesView().GetGridSpacingParent(),
+                    pivot: _precisionView.GetGuidesView().GetGridSpacingParent(),
                     popupHorizontalAlignment: _popupHorizontalAlignment,
                     popupVerticalAlignment: PopupVerticalAlignment.Center,
                     horizontalOffset: _popupHorizontalOffset,
@@ -768,7 +768,7 @@ namespace GeminiAppUICommon
 
             _opacityNumericKeypadContainer.
                 ShowNumericKeypadAndKeepAnchorHitTestDisabled(
-                    anchor: _precisionView.GetGuidesView().GetGridOpacityParent(),
+                    pivot: _precisionView.GetGuidesView().GetGridOpacityParent(),
                     popupHorizontalAlignment: _popupHorizontalAlignment,
                     popupVerticalAlignment: PopupVerticalAlignment.Center,
                     horizontalOffset: _popupHorizontalOffset,

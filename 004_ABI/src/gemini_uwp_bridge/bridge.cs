@@ -329,6 +329,7 @@ namespace gemini_uwp_bridge
         Center = 1,
         Right = 2,
         None = 3,
+        Justified = 4,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -456,6 +457,8 @@ namespace gemini_uwp_bridge
         Transform,
         Erase,
         CreateMask,
+        FreehandSelectTool,
+        BoundingBoxTool,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
@@ -733,6 +736,7 @@ namespace gemini_uwp_bridge
         TemporaryPan,
         VectorEraser,
         VectorSizeCursor,
+        OilPaint,
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
