@@ -847,7 +847,7 @@ namespace GeminiAppUICommon
                         // A swatch without an image is passed to the wheel as the transparency
                         // flag.
                         var transparency = (swatchColor.Image() == null);
-                        _colorPickerPanel.SetColorWheelData(color, transparency);
+                        _colorPickerPanel.SetColorWheelData(color, transparency, true);
                         
                         _colorPickerPanel.SetColorSlidersData(sliderColor, colorSpaceType);
                         _colorPickerPanel.SetColorSwatchData(swatchColor);
@@ -857,7 +857,7 @@ namespace GeminiAppUICommon
                         (var color, var sliderColor, var swatchColor) = _bridgeContainer.ColorStateBridge(bridge => { return (bridge.CurrentSolidColor(), bridge.CurrentSliderCoords(), bridge.CurrentColor()); });
 
                         var transparency = (swatchColor.Image() == null);
-                        _colorPickerPanel.SetColorWheelData(color, transparency);
+                        _colorPickerPanel.SetColorWheelData(color, transparency, true);
                         
                         _colorPickerPanel.SetColorSlidersData(sliderColor, colorSpaceType);
                         _colorPickerPanel.SetColorSwatchData(swatchColor);
