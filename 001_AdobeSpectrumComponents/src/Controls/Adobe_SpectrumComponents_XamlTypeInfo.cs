@@ -253,6 +253,8 @@ namespace Adobe.SpectrumComponents.Controls
         Modal,
         OKIsPrimaryButtonWithCancel,
         NegativeConfirm,
+        kAlert,
+        Wizard,
     }
 }
 namespace Adobe.SpectrumComponents.Controls
