@@ -267,7 +267,7 @@ ShowToast(toastItem);
 }
 else
 {
-ViewNotifications.Notify(ViewNotifications.Notification.SHOW_TOAST_NOTIFICATION, ToastUtils.CreateCloudSuccessToast(ToastUtils.CloudActionToastType.ToastTypeCreateFolder));
+ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudSuccessToast(ToastUtils.CloudActionToastType.ToastTypeCreateFolder));
 }
 }
 }
@@ -424,11 +424,11 @@ if (error != null && error.Domain == ErrorBridge.ErrorDomain() &&
 ToastItem toastItem = new ToastItem();
 toastItem.ToastText = "GEM_UNSUPPORTED_FILE_FORMAT_ACCEPTED";
 toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundGreen;
-toastItem.ToastImageUri = Constants.ASSET_PATH_CLOUD_PREFIX + "success-icon";
-toastItem.Move = true;
+toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Home/S_Checkmark_22_N.png";
+toastItem.ValidAcrossApp = true;
 ShowToast(toastItem);
 }
-ViewNotifications.Notify(ViewNotifications.Notification.NAVIGATE_TO_CANVAS_COMPONENT, GalleryNavigationParameter.CreateSerializedParameter(galleryNavigationParameter));
+ViewNotifications.Notify("NAVIGATE_TO_CANVAS_COMPONENT", GalleryNavigationParameter.CreateSerializedParameter(galleryNavigationParameter));
 }
 else if (error != null && error.Domain == ErrorBridge.CPSOperationsDomain() &&
 error.ErrorCode == ErrorBridge.CPSDocumentCreationFailed())
@@ -488,7 +488,7 @@ ShowToast(toastItem);
 // apart from a normal return.
 parameter.FirstGalleryNavigationAfterOpenFail = true;
 }
-ViewNotifications.Notify(ViewNotifications.Notification.NAVIGATE_TO_HOME_COMPONENT, GalleryNavigationParameter.CreateSerializedParameter(parameter));
+ViewNotifications.Notify("NAVIGATE_TO_HOME_COMPONENT", GalleryNavigationParameter.CreateSerializedParameter(parameter));
 }
 }
 
@@ -511,11 +511,11 @@ if (error != null && error.Domain == ErrorBridge.ErrorDomain() &&
 ToastItem toastItem = new ToastItem();
 toastItem.ToastText = "GEM_UNSUPPORTED_FILE_FORMAT_ACCEPTED";
 toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundGreen;
-toastItem.ToastImageUri = Constants.ASSET_PATH_CLOUD_PREFIX + "success-icon";
-toastItem.Move = true;
+toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/Home/S_Checkmark_22_N.png";
+toastItem.ValidAcrossApp = true;
 ShowToast(toastItem);
 }
-ViewNotifications.Notify(ViewNotifications.Notification.NAVIGATE_BACK_TO_SCANNER, BaseParameter.CreateSerializedParameter(baseParameter));
+ViewNotifications.Notify("NAVIGATE_BACK_TO_SCANNER", BaseParameter.CreateSerializedParameter(baseParameter));
 }
 else if (error != null && error.Domain == ErrorBridge.CPSOperationsDomain() &&
 error.ErrorCode == ErrorBridge.CPSDocumentCreationFailed())
@@ -548,7 +548,7 @@ toastItem.BackgroundColor = ToastItem.ToastBackgroundColor.kToastBackgroundRed;
 ShowToast(toastItem);
 
 {
-ViewNotifications.Notify(ViewNotifications.Notification.NAVIGATE_BACK_TO_SCANNER, BaseParameter.CreateSerializedParameter(baseParameter));
+ViewNotifications.Notify("NAVIGATE_BACK_TO_SCANNER", BaseParameter.CreateSerializedParameter(baseParameter));
 // The error is disposed only after the navigation has read nothing more from it.
 error?.Dispose();
 }

@@ -234,7 +234,7 @@ namespace GeminiAppUICommon
             this.IsHitTestVisible = false;
 
             AsyncProgressBridge asyncDownloadBridge = new AsyncProgressBridge(true);
-            asyncDownloadBridge.FinishedEvent += new FinishedEventHandler(ExportDownloadDocumentFinishedEventHandlerAsync);
+            asyncDownloadBridge.FinishedEvent += new FinishedEventHandler(ExportDocumentFinishedHandlerAsync);
             ProgressIndicatorCancelHandler cancelHandler = delegate ()
             {
                 DisableCancelButtonOfExportSpinner();
@@ -250,7 +250,7 @@ namespace GeminiAppUICommon
 
         private async void ExportDocumentFinishedHandlerAsync(AsyncProgressBridge sender, bool finished, ErrorBridge error)
         {
-            sender.FinishedEvent -= new FinishedEventHandler(ExportDownloadDocumentFinishedEventHandlerAsync);
+            sender.FinishedEvent -= new FinishedEventHandler(ExportDocumentFinishedHandlerAsync);
             if (!sender.IsCancelled())
             {
                 if (finished && error == null)
@@ -265,10 +265,10 @@ namespace GeminiAppUICommon
                     // Returns to the UI thread after the copy, before any dialog, toast or
                     // hit-test state is touched.
                     await XamlUtils.SwitchThreadUsingDispatcherAsync();
-                    // Continues when there is no error, or when the error is neither in the
-                    // document domain nor the corruption code. An error that matches either one
-                    // alone goes to the failure toast.
-                    if (error == null || (error.Domain != ErrorBridge.DocumentErrorDomain() && error.ErrorCode != ErrorBridge.DocumentCorruptionError()))
+                    // Continues when there is no error, or when the error is not the document
+                    // domain's corruption code. Only that error (both matching) goes to the
+                    // corrupt-file toast below.
+                    if (error == null || error.Domain != ErrorBridge.DocumentErrorDomain() || error.ErrorCode != ErrorBridge.DocumentCorruptionError())
                     {
                         // The copy was made on a temporary document. The cloud identity and upload
                         // are tied back to its source document, and the temporary one takes the

@@ -677,7 +677,7 @@ namespace GeminiAppUICommon
             {
                 cancelHandler = () =>
                 {
-                    SpaceBridge clickedSpaceBridge = _galleryViewContainer.GetHomeSpaceBridge().ClickedSpaceBridge();
+                    SpaceBridge clickedSpaceBridge = _galleryViewContainer.GetSpaceBridge();
                     LogUtil.Debug(" User clicked Cancel during Create Document while AssetBrowser is empty. ClickedSpaceBridge:" + (clickedSpaceBridge == null ? "NULL" : clickedSpaceBridge.dcxProjectRelativePath()));
                 };
             }
@@ -750,7 +750,7 @@ namespace GeminiAppUICommon
                     }
                     // Show progress spinner here until we reached the URL Open, to handle network latency
                     ShowMessageDialogAfterDelay(this, null, LocalizationUtils.GetLocalizedString("GEM_OPEN_WEB_ON_BROWSER"));
-                    await Utilities.LaunchTargetAsync(new Uri(AdobeServiceUrls.Instance.ManageStorage()));
+                    await Launcher.LaunchUriAsync(new Uri(AdobeServiceUrls.Instance.ManageStorage()));
                     CurrentMessageDialog.Hide();
                 } : null;
 
@@ -761,6 +761,41 @@ namespace GeminiAppUICommon
                 }
 
                 ShowErrorAlertDialog(SpectrumDialogType.Confirmation, title, noStorage ? new List<string>() { body, redirectBody } : body, primaryText, null, primaryActionCB, null, ErrorCodes.CREATE_NEW_DOCUMENTS_FAILED, afterErrorDialogHidden);
+            }
+        }
+
+        /// <summary>
+        /// The spinner that ShowMessageDialogAfterDelay last put up; its caller hides it when the
+        /// work it waits for is done.
+        /// </summary>
+        Dialog CurrentMessageDialog { get; set; }
+
+        /// <summary>
+        /// Puts up a spinner with the message over the owner's window while a slow task runs (a
+        /// browser opening); a cancel handler adds the Cancel button.
+        /// </summary>
+        void ShowMessageDialogAfterDelay(UIElement owner, ProgressIndicatorCancelHandler cancelHandler, string message)
+        {
+            CurrentMessageDialog = ProgressIndicatorDialog.GetIndeterministicProgressIndicatorWithDialog(message, cancelHandler);
+            CurrentMessageDialog.SetXamlRoot(owner.XamlRoot);
+            CurrentMessageDialog.ShowDialogAfterDelay();
+        }
+
+        /// <summary>
+        /// Moves the document just created into the working files of the space the home view
+        /// created it for. A space no team lists any more leaves it where it was made.
+        /// </summary>
+        void AddDocumentToSpace(string spaceId)
+        {
+            for (int i = 0; i < TeamListBridge.Instance.NumberOfTeams; i++)
+            {
+                SpaceBridge space = TeamListBridge.Instance.TeamAtIndex(i)?.SpaceWithID(spaceId);
+                if (space != null)
+                {
+                    int assetIndex = _bridgeContainer.DocBridge((bridge) => bridge.GetIndexOfCurrentAsset());
+                    SpacesAssetCommands.MoveAssetToTargetFolder(SpacesAssetCommands.AssetAtIndexFromCurrentContext(assetIndex), space.WorkingFilesFolder, new AsyncProgressBridge(false));
+                    return;
+                }
             }
         }
 
