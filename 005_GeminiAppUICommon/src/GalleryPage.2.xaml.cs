@@ -492,6 +492,19 @@ ViewNotifications.Notify("NAVIGATE_TO_HOME_COMPONENT", GalleryNavigationParamete
 }
 }
 
+// An opened document goes to the editor, as an imported one does after its open finishes.
+void NavigateToCanvasComponent(object galleryNavigationParameter)
+{
+HideDocumentOperationSpinnerDialog();
+InitializeActiveDocumentBridgeAndNavigateToEditor();
+}
+
+// A failed open stays on the gallery: its spinner goes and input comes back.
+void NavigateToHomeComponent(object galleryNavigationParameter)
+{
+HideDocumentOperationSpinnerDialog();
+}
+
 async void ExportDownloadDocumentFinishedEventHandlerAsync(AsyncProgressBridge sender, bool finished, ErrorBridge error)
 {
 // Only the reference is cleared here; this path does not delete the temp file.

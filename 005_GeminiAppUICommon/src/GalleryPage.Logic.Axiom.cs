@@ -213,6 +213,8 @@ namespace GeminiAppUICommon
                 gemini_ui.ViewNotifications.Subscribe("VERSION_WEB_VIEW_ERROR_NOTIFICATION", ShowVersionWebViewErrorToast);
                 gemini_ui.ViewNotifications.Subscribe("APP_COLOR_THEME_CHANGED_NOTIFICATION", OnAppColorThemeChanged);
                 gemini_ui.ViewNotifications.Subscribe("DOCUMENT_BROWSER_VERSION_NOTIFICATION", AssetVersions);
+                gemini_ui.ViewNotifications.Subscribe("NAVIGATE_TO_CANVAS_COMPONENT", NavigateToCanvasComponent);
+                gemini_ui.ViewNotifications.Subscribe("NAVIGATE_TO_HOME_COMPONENT", NavigateToHomeComponent);
 
 
                 ApplicationBridge.Instance().AppProgressStateChangedEvent += OnAppStateChange;
@@ -310,6 +312,8 @@ namespace GeminiAppUICommon
                 gemini_ui.ViewNotifications.UnSubscribe("DOCUMENT_BROWSER_EXPORT_DOCUMENT_NOTIFICATION", ExportDocument);
                 gemini_ui.ViewNotifications.UnSubscribe("APP_COLOR_THEME_CHANGED_NOTIFICATION", OnAppColorThemeChanged);
                 gemini_ui.ViewNotifications.UnSubscribe("DOCUMENT_BROWSER_VERSION_NOTIFICATION", AssetVersions);
+                gemini_ui.ViewNotifications.UnSubscribe("NAVIGATE_TO_CANVAS_COMPONENT", NavigateToCanvasComponent);
+                gemini_ui.ViewNotifications.UnSubscribe("NAVIGATE_TO_HOME_COMPONENT", NavigateToHomeComponent);
                 gemini_ui.ViewNotifications.UnSubscribe("VERSION_WEB_VIEW_ERROR_NOTIFICATION", ShowVersionWebViewErrorToast);
                 gemini_ui.ViewNotifications.UnSubscribe("DOCUMENT_BROWSER_OPEN_SELECTED_DOCUMENT_SYNC_STATUS_SUSPENDED_NOTIFICATION", ShowDCXCorruptionDialogAtIndex);
                 ApplicationBridge.Instance().AppProgressStateChangedEvent -= OnAppStateChange;
