@@ -180,6 +180,20 @@ namespace gemini_ui
         public static readonly BitmapImage polygonSelection7DarkModeIcon = new BitmapImage(new Uri(@"ms-appx:///Assets/Tools/S_SelectPolygon7_22_N_D.png"));
         public static readonly BitmapImage polygonSelection8DarkModeIcon = new BitmapImage(new Uri(@"ms-appx:///Assets/Tools/S_SelectPolygon8_22_N_D.png"));
         public static readonly BitmapImage loadLastSelectionDarkModeIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/SelectionTools/DarkMode/S_ReloadSelection_22_N_D.png"));
+        public static readonly BitmapImage timelineLayersAdjustmentLevelsIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Layers/TIMELINE_LAYERS_ADJUSTMENT_LEVELS_ICON.png"));
+        public static readonly BitmapImage timelineLayersAdjustmentFilterIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Layers/TIMELINE_LAYERS_ADJUSTMENT_FILTER_ICON.png"));
+        public static readonly BitmapImage timelineLayersAdjustmentColorSpaceConversionIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Layers/TIMELINE_LAYERS_ADJUSTMENT_COLOR_SPACE_CONVERSION_ICON.png"));
+        public static readonly BitmapImage selectionDeselectIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/selectionBar/S_SelectionDeselect_22_N.png"));
+        public static readonly BitmapImage selectionTransformIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/selectionBar/S_SelectAndMove_22_N.png"));
+        public static readonly BitmapImage speedRelevanceIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Tools/speed_relevance_N_S.png"));
+        public static readonly BitmapImage cloudOffIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/GEM_ICON_CLOUD_OFF_32.png"));
+        public static readonly BitmapImage timelineLayersAdjustmentLevelsDarkModeIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Layers/DarkMode/TIMELINE_LAYERS_ADJUSTMENT_LEVELS_ICON.png"));
+        public static readonly BitmapImage timelineLayersAdjustmentFilterDarkModeIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Layers/DarkMode/TIMELINE_LAYERS_ADJUSTMENT_FILTER_ICON.png"));
+        public static readonly BitmapImage timelineLayersAdjustmentColorSpaceConversionDarkModeIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Layers/DarkMode/TIMELINE_LAYERS_ADJUSTMENT_COLOR_SPACE_CONVERSION_ICON.png"));
+        public static readonly BitmapImage selectionDeselectDarkModeIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/selectionBar/DarkMode/S_SelectionDeselect_22_N.png"));
+        public static readonly BitmapImage selectionTransformDarkModeIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/selectionBar/DarkMode/S_SelectAndMove_22_N.png"));
+        public static readonly BitmapImage speedRelevanceDarkModeIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Tools/DarkMode/speed_relevance_N_S.png"));
+        public static readonly BitmapImage cloudOffDarkModeIcon = new BitmapImage(new Uri("ms-appx:///gemini_ui/Assets/Documents/DarkMode/GEM_ICON_CLOUD_OFF_32.png"));
         /// <summary>
         /// Also single-theme and read directly, like the other unpaired images.
         /// </summary>
@@ -281,12 +295,19 @@ namespace gemini_ui
             k_SELECTION_POLYGON_6,
             k_SELECTION_POLYGON_7,
             k_SELECTION_POLYGON_8,
+            k_SELECTION_LOAD_LAST,
+            TIMELINE_LAYERS_ADJUSTMENT_LEVELS_ICON,
+            TIMELINE_LAYERS_ADJUSTMENT_FILTER_ICON,
+            TIMELINE_LAYERS_ADJUSTMENT_COLOR_SPACE_CONVERSION_ICON,
+            SELECTION_DESELECT,
+            SELECTION_TRANSFORM,
+            speed_relevance_N_S,
             /// <summary>
             /// The last value, so its underlying number is one less than the count of pairs
             /// FillIconsList adds. Any value past the end of the list makes GetIcon throw
             /// ArgumentOutOfRangeException.
             /// </summary>
-            k_SELECTION_LOAD_LAST,
+            GEM_ICON_CLOUD_OFF_32,
         }
 
         /// <summary>
@@ -622,11 +643,40 @@ namespace gemini_ui
             AppResources.InitializeIconFromUrl(polygonSelection8DarkModeIcon);
             iconsList.Add(new Tuple<BitmapImage, BitmapImage>(polygonSelection8Icon, polygonSelection8DarkModeIcon));
 
-            // Index 72, k_SELECTION_LOAD_LAST, the last entry. The list ends with 73 pairs, one
-            // for each APPICONS value.
+            // Index 72, k_SELECTION_LOAD_LAST.
             AppResources.InitializeIconFromUrl(loadLastSelectionIcon);
             AppResources.InitializeIconFromUrl(loadLastSelectionDarkModeIcon);
             iconsList.Add(new Tuple<BitmapImage, BitmapImage>(loadLastSelectionIcon, loadLastSelectionDarkModeIcon));
+
+            AppResources.InitializeIconFromUrl(timelineLayersAdjustmentLevelsIcon);
+            AppResources.InitializeIconFromUrl(timelineLayersAdjustmentLevelsDarkModeIcon);
+            iconsList.Add(new Tuple<BitmapImage, BitmapImage>(timelineLayersAdjustmentLevelsIcon, timelineLayersAdjustmentLevelsDarkModeIcon));
+
+            AppResources.InitializeIconFromUrl(timelineLayersAdjustmentFilterIcon);
+            AppResources.InitializeIconFromUrl(timelineLayersAdjustmentFilterDarkModeIcon);
+            iconsList.Add(new Tuple<BitmapImage, BitmapImage>(timelineLayersAdjustmentFilterIcon, timelineLayersAdjustmentFilterDarkModeIcon));
+
+            AppResources.InitializeIconFromUrl(timelineLayersAdjustmentColorSpaceConversionIcon);
+            AppResources.InitializeIconFromUrl(timelineLayersAdjustmentColorSpaceConversionDarkModeIcon);
+            iconsList.Add(new Tuple<BitmapImage, BitmapImage>(timelineLayersAdjustmentColorSpaceConversionIcon, timelineLayersAdjustmentColorSpaceConversionDarkModeIcon));
+
+            AppResources.InitializeIconFromUrl(selectionDeselectIcon);
+            AppResources.InitializeIconFromUrl(selectionDeselectDarkModeIcon);
+            iconsList.Add(new Tuple<BitmapImage, BitmapImage>(selectionDeselectIcon, selectionDeselectDarkModeIcon));
+
+            AppResources.InitializeIconFromUrl(selectionTransformIcon);
+            AppResources.InitializeIconFromUrl(selectionTransformDarkModeIcon);
+            iconsList.Add(new Tuple<BitmapImage, BitmapImage>(selectionTransformIcon, selectionTransformDarkModeIcon));
+
+            AppResources.InitializeIconFromUrl(speedRelevanceIcon);
+            AppResources.InitializeIconFromUrl(speedRelevanceDarkModeIcon);
+            iconsList.Add(new Tuple<BitmapImage, BitmapImage>(speedRelevanceIcon, speedRelevanceDarkModeIcon));
+
+            // Index 79, GEM_ICON_CLOUD_OFF_32, the last entry. The list ends with 80 pairs, one
+            // for each APPICONS value.
+            AppResources.InitializeIconFromUrl(cloudOffIcon);
+            AppResources.InitializeIconFromUrl(cloudOffDarkModeIcon);
+            iconsList.Add(new Tuple<BitmapImage, BitmapImage>(cloudOffIcon, cloudOffDarkModeIcon));
         }
 
         /// <summary>

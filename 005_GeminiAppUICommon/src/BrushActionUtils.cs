@@ -446,7 +446,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_UPDATE_BRUSH_MENU_OPTION"),
                         AutomationId = kBrushActionUpdateID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.updateBrush)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_ASSET_CLOUD_UPDATE)
                     });
                 }
 
@@ -479,7 +479,7 @@ namespace GeminiAppUICommon
                     {
                         Label = GeminiAppUICommon.LocalizationUtils.GetLocalizedString("GEM_BRUSHES_VIEW_IN_COLLECTION_BRUSH_MENU_OPTION"),
                         AutomationId = kBrushActionViewInCollectionID,
-                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.editFolderViewFilled)
+                        ImageUri = AppIconResources.GetIcon(AppIconResources.APPICONS.k_VIEW_IN)
                     });
                 }
 

@@ -198,7 +198,7 @@ public sealed partial class SelectionMoreOptionsViewContainer : RelativePanel
         }))
         {
             actionText = LocalizationUtils.GetLocalizedString("GEM_SELECTBAR_HIDE");
-            actionIcon = AppIconResources.GetIcon(AppIconResources.APPICONS.SELECTION_HIDE);
+            actionIcon = AppIconResources.GetIcon(AppIconResources.APPICONS.k_HIDE_LAYER);
             automationId = "GEMSelectBarHideButton";
         }
         else
