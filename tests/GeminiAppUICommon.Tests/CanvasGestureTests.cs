@@ -1,6 +1,9 @@
 using GeminiAppUICommon;
 using Microsoft.UI.Input;
+using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using Windows.Foundation;
 using Xunit;
 using State = gemini_ui.Gesture.State;
@@ -101,6 +104,138 @@ namespace GeminiAppUICommon.Tests
             transform.OnPointerMoved(Touch(2, 45, 100, 4000));
             Assert.NotEqual(System.Numerics.Matrix3x2.Identity, transform.RotationTransfrom);
             Assert.Equal(new Point(22.5, 50), transform.GetCentroid());
+        }
+
+        [Fact]
+        public void LongPressBeginsOnceTheFingerIsHeldStillPastTheDelay()
+        {
+            var press = new CanvasLongPressGesture();
+            var states = Record(press);
+            press.OnPointerPressed(Touch(1, 10, 10, 0));
+            press.OnPointerMoved(Touch(1, 14, 10, 100000));
+            Assert.Empty(states);
+            press.OnPointerMoved(Touch(1, 14, 10, 300001));
+            // Once begun, moves are reported however far they go.
+            press.OnPointerMoved(Touch(1, 30, 10, 350000));
+            press.OnPointerReleased(Touch(1, 30, 10, 400000));
+            Assert.Equal(new[] { State.Began, State.Changed, State.Ended }, states);
+            Assert.Equal(new Point(30, 10), press.GetCentroid());
+        }
+
+        [Fact]
+        public void LongPressFailsWhenTheFingerDriftsBeyondEightUnitsFirst()
+        {
+            var press = new CanvasLongPressGesture();
+            var states = Record(press);
+            press.OnPointerPressed(Touch(1, 10, 10, 0));
+            press.OnPointerMoved(Touch(1, 19, 10, 1000));
+            press.OnPointerMoved(Touch(1, 19, 10, 400000));
+            press.OnPointerReleased(Touch(1, 19, 10, 500000));
+            Assert.Equal(new[] { State.Failed }, states);
+        }
+
+        [Fact]
+        public void PinchIsHeldBackUntilItPassesTheScaleThreshold()
+        {
+            var transform = new CanvasTransformGesture(false);
+            transform.OnPointerPressed(Touch(1, 0, 0, 0));
+            transform.OnPointerPressed(Touch(2, 100, 0, 1000));
+            // 5% wider than at the start: below the 12% threshold, nothing scales.
+            transform.OnPointerMoved(Touch(2, 105, 0, 2000));
+            Assert.Equal(System.Numerics.Matrix3x2.Identity, transform.ScaleTransfrom);
+            // 20% arms scaling without applying it; the next move in that direction scales by its
+            // own step.
+            transform.OnPointerMoved(Touch(2, 120, 0, 3000));
+            Assert.Equal(System.Numerics.Matrix3x2.Identity, transform.ScaleTransfrom);
+            transform.OnPointerMoved(Touch(2, 126, 0, 4000));
+            Assert.Equal(126f / 120f, transform.ScaleTransfrom.M11, 5);
+        }
+
+        [Fact]
+        public void LiftingOneOfTwoFingersMakesTheOtherThePivot()
+        {
+            var transform = new CanvasTransformGesture(false);
+            transform.OnPointerPressed(Touch(1, 0, 0, 0));
+            transform.OnPointerPressed(Touch(2, 100, 0, 1000));
+            transform.OnPointerMoved(Touch(2, 100, 0, 2000));
+            transform.OnPointerReleased(Touch(2, 100, 0, 3000));
+            transform.OnPointerMoved(Touch(1, 5, 5, 4000));
+            Assert.Equal(State.Changed, transform.CurrentState);
+            Assert.Equal(new System.Numerics.Vector2(5, 5), transform.TranslationTransfrom.Translation);
+        }
+
+        // The constructor reads the stylus threshold from the engine's dev settings, which the
+        // finger rules below never use; the base constructors still run.
+        static CanvasStrokeDrawerGesture NewStroke()
+        {
+            var stroke = (CanvasStrokeDrawerGesture)RuntimeHelpers.GetUninitializedObject(typeof(CanvasStrokeDrawerGesture));
+            typeof(CanvasMultiFingerGesture).GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes).Invoke(stroke, null);
+            stroke.IntermediatePoints = new List<CanvasTouchPoint>();
+            stroke.BlockedPoints = new List<CanvasTouchPoint>();
+            stroke.WaitforPointerMoved = true;
+            return stroke;
+        }
+
+        static CanvasTouchPoint Finger(uint id, double x, ulong timestamp)
+        {
+            var point = Touch(id, x, 0, timestamp);
+            point.IntermediatePoints = new List<CanvasTouchPoint>();
+            return point;
+        }
+
+        [Fact]
+        public void FingerStrokeBeginsAfterFifteenUnitsOfTravel()
+        {
+            var stroke = NewStroke();
+            var states = Record(stroke);
+            stroke.OnPointerPressed(Finger(1, 0, 0));
+            stroke.OnPointerMoved(Finger(1, 10, 1000));
+            Assert.Equal(new[] { State.Possible }, states);
+            stroke.OnPointerMoved(Finger(1, 15, 2000));
+            Assert.Equal(new[] { State.Possible, State.Began, State.Changed }, states);
+            Assert.Equal(new Point(15, 0), stroke.GetCentroid());
+        }
+
+        [Fact]
+        public void StrokeThatNeverTravelledFarEndsAsATap()
+        {
+            var stroke = NewStroke();
+            var states = Record(stroke);
+            stroke.OnPointerPressed(Finger(1, 0, 0));
+            stroke.OnPointerMoved(Finger(1, 10, 1000));
+            stroke.OnPointerReleased(Finger(1, 10, 2000));
+            Assert.Equal(new[] { State.Possible, State.Ended }, states);
+        }
+
+        [Fact]
+        public void SecondFingerFailsTheStrokeBeforeItBegins()
+        {
+            var stroke = NewStroke();
+            var states = Record(stroke);
+            stroke.OnPointerPressed(Finger(1, 0, 0));
+            stroke.OnPointerPressed(Finger(2, 50, 1000));
+            stroke.OnPointerMoved(Finger(1, 40, 2000));
+            stroke.OnPointerReleased(Finger(1, 40, 3000));
+            Assert.Equal(new[] { State.Possible, State.Failed }, states);
+        }
+
+        [Fact]
+        public void BlockedStrokeKeepsItsMovesAndBeginsOnceTheBlockerFails()
+        {
+            var transform = new CanvasTransformGesture(false);
+            var stroke = NewStroke();
+            stroke.RequiresFailureOf(transform);
+            var states = Record(stroke);
+            transform.OnPointerPressed(Touch(1, 0, 0, 0));
+            stroke.OnPointerPressed(Finger(1, 0, 0));
+            stroke.OnPointerMoved(Finger(1, 20, 1000));
+            Assert.Equal(new[] { State.Possible }, states);
+            transform.OnPointerMoved(Touch(1, 60, 0, 250000));
+            Assert.Equal(State.Failed, transform.CurrentState);
+            // The travel made while blocked still counts from the stroke-down point.
+            stroke.OnPointerMoved(Finger(1, 21, 260000));
+            Assert.Equal(new[] { State.Possible, State.Began, State.Changed }, states);
+            Assert.Equal(2, stroke.BlockedPoints.Count);
         }
     }
 }
