@@ -703,7 +703,7 @@ namespace GeminiAppUICommon
 
             if (!noStorage)
             {
-                HomeViewBridge.Instance().SetNewAsset(""); //Setting blank for new asset in document section
+                _homeViewBridge.SetNewAsset(""); //Setting blank for new asset in document section
             }
 
             sender.FinishedEvent -= CreateDocumentFinishedEventHandler;
@@ -724,7 +724,7 @@ namespace GeminiAppUICommon
 
                 // The new document is added to a space only when a space id is pending from the
                 // home view.
-                string spaceId = HomeViewBridge.Instance().GetNewSpaceId();
+                string spaceId = _homeViewBridge.GetNewSpaceId();
                 if (!string.IsNullOrEmpty(spaceId))
                 {
                     AddDocumentToSpace(spaceId);

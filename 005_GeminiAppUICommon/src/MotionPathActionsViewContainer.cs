@@ -91,7 +91,7 @@ namespace GeminiAppUICommon
             // counts as none running, so the option is shown. When it is left out, Copy and Delete
             // move up one index, which is why each action is paired with its option right as the
             // option is added.
-            if (!_bridgeContainer.EditStateBridge((bridge) => { return ((bridge != null) && ((int)bridge.TransformStateType() != (int)MotionBridge.ColorPanning.TransformType.NONE)); }))
+            if (!_bridgeContainer.EditStateBridge((bridge) => { return ((bridge != null) && ((int)bridge.TransformStateType() != (int)TransformStateType.none)); }))
             {
                 var transformOption = TransformPaths();
                 options.Add(transformOption.ListOption);

@@ -142,6 +142,7 @@ namespace gemini_uwp_bridge
         => global::ABI.gemini_uwp_bridge.__IAccountModelBridgePublicNonVirtualsMethods.GetContinuableAuthenticationEventJumpURL(_objRef_global__gemini_uwp_bridge___IAccountModelBridgePublicNonVirtuals);
         public void ResetAuthenticationActionRequired()
         => global::ABI.gemini_uwp_bridge.__IAccountModelBridgePublicNonVirtualsMethods.ResetAuthenticationActionRequired(_objRef_global__gemini_uwp_bridge___IAccountModelBridgePublicNonVirtuals);
+        public global::Windows.Foundation.IAsyncOperation<bool> IsEnterpriseOrTeamCodeMember() => global::ABI.gemini_uwp_bridge.__IAccountModelBridgePublicNonVirtualsMethods.IsEnterpriseOrTeamCodeMember(_objRef_global__gemini_uwp_bridge___IAccountModelBridgePublicNonVirtuals);
         public event global::gemini_uwp_bridge.AuthActionRequiredHandler ImsOutageEvent
         {
             // Each accessor fetches the event source tied to this wrapper; Item1 adds the handler

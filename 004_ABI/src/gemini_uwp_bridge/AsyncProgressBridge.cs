@@ -155,6 +155,14 @@ namespace gemini_uwp_bridge
         {
             return global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.BrushGuids(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
         }
+        public int AssetIndex() => global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.AssetIndex(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
+        public string AssetName() => global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.AssetName(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
+        public int AssetStorage() => global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.AssetStorage(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
+        public bool AssetOpenedUsingJoinFlow() => global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.AssetOpenedUsingJoinFlow(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
+        public bool AssetOpenedUsingCanvasLinkProtocol() => global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.AssetOpenedUsingCanvasLinkProtocol(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
+        public string AssetTemplateId() => global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.AssetTemplateId(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
+        public bool CanCreateAIDoc() => global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.CanCreateAIDoc(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
+        public object ChildBridge() => global::ABI.gemini_uwp_bridge.__IAsyncProgressBridgePublicNonVirtualsMethods.ChildBridge(_objRef_global__gemini_uwp_bridge___IAsyncProgressBridgePublicNonVirtuals);
 
         /// <summary>
         /// Each add or remove fetches the event source for this instance. Item1 subscribes and

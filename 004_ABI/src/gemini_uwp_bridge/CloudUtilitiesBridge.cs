@@ -113,6 +113,9 @@ namespace gemini_uwp_bridge
         public global::gemini_uwp_bridge.CloudSyncStatus GetCloudSyncStatus() => global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgePublicNonVirtualsMethods.GetCloudSyncStatus(_objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgePublicNonVirtuals);
         public global::gemini_uwp_bridge.NetworkState GetNetworkState() => global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgePublicNonVirtualsMethods.GetNetworkState(_objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgePublicNonVirtuals);
         public global::System.Boolean IsContextOffline() => global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgePublicNonVirtualsMethods.IsContextOffline(_objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgePublicNonVirtuals);
+        public void AddUploadDocFromLocalId(string localId, string uri, bool uploadNow) => global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgePublicNonVirtualsMethods.AddUploadDocFromLocalId(_objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgePublicNonVirtuals, localId, uri, uploadNow);
+        public void InitCloudSync() => global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgePublicNonVirtualsMethods.InitCloudSync(_objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgePublicNonVirtuals);
+        public bool CloudSync() => global::ABI.gemini_uwp_bridge.__ICloudUtilitiesBridgePublicNonVirtualsMethods.CloudSync(_objRef_global__gemini_uwp_bridge___ICloudUtilitiesBridgePublicNonVirtuals);
         /// <summary>
         /// Item1 of the returned pair subscribes and Item2 unsubscribes. Removing a handler needs
         /// the same delegate instance that was added.

@@ -105,6 +105,11 @@ namespace gemini_uwp_bridge
         public static bool isPieInitialized() => ABI.gemini_uwp_bridge.__IDocumentBridgeStaticsMethods.isPieInitialized(_objRef_global__gemini_uwp_bridge___IDocumentBridgeStatics);
         public static void StartTimelapseRecordings() => ABI.gemini_uwp_bridge.__IDocumentBridgeStaticsMethods.StartTimelapseRecordings(_objRef_global__gemini_uwp_bridge___IDocumentBridgeStatics);
         public static void CommitTimelapsesAndSave() => ABI.gemini_uwp_bridge.__IDocumentBridgeStaticsMethods.CommitTimelapsesAndSave(_objRef_global__gemini_uwp_bridge___IDocumentBridgeStatics);
+        public static int SourceDocIndexForTemporaryDocIndex(int docIndex) => global::ABI.gemini_uwp_bridge.__IDocumentBridgeStaticsMethods.SourceDocIndexForTemporaryDocIndex(_objRef_global__gemini_uwp_bridge___IDocumentBridgeStatics, docIndex);
+        public static string GetDocumentLocalIdFromDocIndex(int docIndex) => global::ABI.gemini_uwp_bridge.__IDocumentBridgeStaticsMethods.GetDocumentLocalIdFromDocIndex(_objRef_global__gemini_uwp_bridge___IDocumentBridgeStatics, docIndex);
+        public static void SetAssetNameForDocIndex(int docIndex, string assetName) => global::ABI.gemini_uwp_bridge.__IDocumentBridgeStaticsMethods.SetAssetNameForDocIndex(_objRef_global__gemini_uwp_bridge___IDocumentBridgeStatics, docIndex, assetName);
+        public static void InitiateWatchDog(int docIndex) => global::ABI.gemini_uwp_bridge.__IDocumentBridgeStaticsMethods.InitiateWatchDog(_objRef_global__gemini_uwp_bridge___IDocumentBridgeStatics, docIndex);
+        public static void CreateDocumentAsync(string formatIdentifier, string documentName, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => global::ABI.gemini_uwp_bridge.__IDocumentBridgeStaticsMethods.CreateDocumentAsync(_objRef_global__gemini_uwp_bridge___IDocumentBridgeStatics, formatIdentifier, documentName, asyncProgress);
         /// <summary>
         /// A zero native pointer maps to null instead of a wrapper. Any other pointer is handed to
         /// the inspectable marshaler, which produces the typed wrapper.
@@ -270,6 +275,9 @@ namespace gemini_uwp_bridge
         public global::System.Numerics.Vector2 QuickActionsBarPosition() => ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.QuickActionsBarPosition(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
         public void ProvideHapticFeedback(global::gemini_uwp_bridge.HapticFeedback feedback, float force) => ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.ProvideHapticFeedback(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals, feedback, force);
         public void SetHapticPenId(uint pointerId) => ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.SetHapticPenId(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals, pointerId);
+        public void ImportDocument(string path) => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.ImportDocument(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals, path);
+        public global::gemini_uwp_bridge.PixelPoint CanvasSize() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.CanvasSize(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
+        public string documentId() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.documentId(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
         /// <summary>
         /// Every add and remove fetches the event source again for this wrapper. Item1 subscribes
         /// and Item2 unsubscribes, so a handler must be removed through this same event to be

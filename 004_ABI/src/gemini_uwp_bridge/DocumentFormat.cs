@@ -156,6 +156,7 @@ namespace gemini_uwp_bridge
         {
             get => global::ABI.gemini_uwp_bridge.__IDocumentFormatPublicNonVirtualsMethods.get_Unit(_objRef_global__gemini_uwp_bridge___IDocumentFormatPublicNonVirtuals);
         }
+        public string identifier() => global::ABI.gemini_uwp_bridge.__IDocumentFormatPublicNonVirtualsMethods.identifier(_objRef_global__gemini_uwp_bridge___IDocumentFormatPublicNonVirtuals);
         private bool IsOverridableInterface(Guid iid) => false;
 
         global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref Guid iid, out IntPtr ppv)

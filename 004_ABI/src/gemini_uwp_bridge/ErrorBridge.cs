@@ -25,12 +25,14 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperTypeAttribute(typeof(global::ABI.gemini_uwp_bridge.ErrorBridge))]
     [global::WinRT.ProjectedRuntimeClassAttribute(typeof(global::gemini_uwp_bridge.__IErrorBridgePublicNonVirtuals))]
     [global::WinRT.ObjectReferenceWrapperAttribute(nameof(_inner))]
-    public sealed partial class ErrorBridge : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
+    public sealed partial class ErrorBridge : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
         private static volatile global::WinRT.IObjectReference ___objRef_global__gemini_uwp_bridge___IErrorBridgeStatics;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
         private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private global::WinRT.IObjectReference _inner;
+        private volatile global::System.IDisposable _lazy_global__System_IDisposable;
+        private struct InterfaceTag<I> { };
         /// <summary>
         /// Raw native pointer for identity comparison and hashing.
         /// </summary>
@@ -211,6 +213,18 @@ namespace gemini_uwp_bridge
         public static int LiquifyIgnoresLockTransparency() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.LiquifyIgnoresLockTransparency(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
         public static int LiquifyNotAllowedOnMultipleLayers() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.LiquifyNotAllowedOnMultipleLayers(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
         public static int LiquifyNotAllowedOnGroups() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.LiquifyNotAllowedOnGroups(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static string ImportDocumentErrorDomain() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.ImportDocumentErrorDomain(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static int ImportFileLargeFileName() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.ImportFileLargeFileName(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static string OpenDocumentCancelledErrorDomain() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.OpenDocumentCancelledErrorDomain(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static string ErrorDomain() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.ErrorDomain(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static int DocumentBeyondSupportedVersionAccepted() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.DocumentBeyondSupportedVersionAccepted(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static string CPSOperationsDomain() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.CPSOperationsDomain(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static int CPSDocumentCreationFailed() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.CPSDocumentCreationFailed(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static string OpenDocumentErrorDomain() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.OpenDocumentErrorDomain(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static int OpenDocumentFileNotFounderror() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.OpenDocumentFileNotFounderror(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static int OpenDocumentOfflineCannotGetDocumentInfoError() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.OpenDocumentOfflineCannotGetDocumentInfoError(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static int OpenDocumentOfflineNeedsUpgradeError() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.OpenDocumentOfflineNeedsUpgradeError(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
+        public static int DocumentCorruptionError() => global::ABI.gemini_uwp_bridge.__IErrorBridgeStaticsMethods.DocumentCorruptionError(_objRef_global__gemini_uwp_bridge___IErrorBridgeStatics);
         /// <summary>
         /// Wraps a raw ABI pointer received from native code. A zero pointer gives null, not a
         /// wrapper around nothing.
@@ -293,6 +307,16 @@ namespace gemini_uwp_bridge
         /// no failure.
         /// </summary>
         public bool NoError() => global::ABI.gemini_uwp_bridge.__IErrorBridgePublicNonVirtualsMethods.NoError(_objRef_global__gemini_uwp_bridge___IErrorBridgePublicNonVirtuals);
+        private System.IDisposable Make__lazy_global__System_IDisposable()
+        {
+            System.Threading.Interlocked.CompareExchange(ref _lazy_global__System_IDisposable, (global::System.IDisposable)(object)(object)new global::WinRT.SingleInterfaceOptimizedObject(typeof(global::System.IDisposable), _inner ?? ((global::WinRT.IWinRTObject)this).NativeObject), null);
+            return _lazy_global__System_IDisposable;
+        }
+        private System.IDisposable AsInternal(InterfaceTag<global::System.IDisposable> _) => _lazy_global__System_IDisposable ?? Make__lazy_global__System_IDisposable();
+        /// <summary>
+        /// Closes the native error object through its IDisposable (IClosable), as MotionBridge does.
+        /// </summary>
+        public void Dispose() => AsInternal(new InterfaceTag<global::System.IDisposable>()).Dispose();
         /// <summary>
         /// Each property read below is a separate native call. Read them back to back only if the
         /// native state is not expected to change in between.

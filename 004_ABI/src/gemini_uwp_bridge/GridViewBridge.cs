@@ -344,6 +344,7 @@ namespace gemini_uwp_bridge
         {
             return global::ABI.gemini_uwp_bridge.__IGridViewBridgePublicNonVirtualsMethods.CurrentPerspectiveRecedingPlane(_objRef_global__gemini_uwp_bridge___IGridViewBridgePublicNonVirtuals);
         }
+        public void ClearItemRecentlySelectedFlag() => global::ABI.gemini_uwp_bridge.__IGridViewBridgePublicNonVirtualsMethods.ClearItemRecentlySelectedFlag(_objRef_global__gemini_uwp_bridge___IGridViewBridgePublicNonVirtuals);
 
         /// <summary>
         /// The event accessor returns a pair of delegates bound to this instance. Item1 adds the

@@ -1079,6 +1079,10 @@ namespace gemini_uwp_bridge
         /// Not cached here; every access crosses into the native object.
         /// </summary>
         public global::gemini_uwp_bridge.LayerBridge SelectedLayer => global::ABI.gemini_uwp_bridge.__ILayersBridgePublicNonVirtualsMethods.get_SelectedLayer(_objRef_global__gemini_uwp_bridge___ILayersBridgePublicNonVirtuals);
+        public void FinishedCutAndPasteOperation() => global::ABI.gemini_uwp_bridge.__ILayersBridgePublicNonVirtualsMethods.FinishedCutAndPasteOperation(_objRef_global__gemini_uwp_bridge___ILayersBridgePublicNonVirtuals);
+        public void FinishMagicWand() => global::ABI.gemini_uwp_bridge.__ILayersBridgePublicNonVirtualsMethods.FinishMagicWand(_objRef_global__gemini_uwp_bridge___ILayersBridgePublicNonVirtuals);
+        public void SetLayerBeingRenamed(int layerIndex, bool isBeingRenamed) => global::ABI.gemini_uwp_bridge.__ILayersBridgePublicNonVirtualsMethods.SetLayerBeingRenamed(_objRef_global__gemini_uwp_bridge___ILayersBridgePublicNonVirtuals, layerIndex, isBeingRenamed);
+        public void FinishNudgeOperation(global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress) => global::ABI.gemini_uwp_bridge.__ILayersBridgePublicNonVirtualsMethods.FinishNudgeOperation(_objRef_global__gemini_uwp_bridge___ILayersBridgePublicNonVirtuals, asyncProgress);
         /// <summary>
         /// Always false, so in GetInterface below only IInspectable skips the native lookup.
         /// </summary>

@@ -451,6 +451,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         public void SetAsyncProgress(gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => ABI.gemini_uwp_bridge.__IMotionBridgePublicNonVirtualsMethods.SetAsyncProgress(_objRef_global__gemini_uwp_bridge___IMotionBridgePublicNonVirtuals, asyncProgressBridge);
         public bool CanDisplayMotionPathProperties() => ABI.gemini_uwp_bridge.__IMotionBridgePublicNonVirtualsMethods.CanDisplayMotionPathProperties(_objRef_global__gemini_uwp_bridge___IMotionBridgePublicNonVirtuals);
+        public void OnCloseDoc(bool closeDoc) => global::ABI.gemini_uwp_bridge.__IMotionBridgePublicNonVirtualsMethods.OnCloseDoc(_objRef_global__gemini_uwp_bridge___IMotionBridgePublicNonVirtuals, closeDoc);
 
         /// <summary>
         /// Every event here gets its add and remove pair from the native interface each time it is

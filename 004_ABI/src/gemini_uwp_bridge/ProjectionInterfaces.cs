@@ -271,6 +271,9 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IToolsBridgePublicNonVirtuals))]
     internal interface __IToolsBridgePublicNonVirtuals
     {
+        void DismissCropBoundaryDragHandles();
+        void EnableTouchModifierLockWithoutSlide(global::gemini_uwp_bridge.TouchModifierSlideButtonSource source);
+        void SelectToolWith(global::gemini_uwp_bridge.ToolType toolType, int x, int y);
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -1043,6 +1046,7 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStatics))]
     internal interface __IUWPFileUtilitiesBridgeStatics
     {
+        string BasenameWithoutExtension(string fileName);
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]

@@ -465,6 +465,7 @@ namespace gemini_uwp_bridge
         {
             return global::ABI.gemini_uwp_bridge.__IShapesBridgePublicNonVirtualsMethods.alignmentGuidePoints(_objRef_global__gemini_uwp_bridge___IShapesBridgePublicNonVirtuals);
         }
+        public void FinishMasking() => global::ABI.gemini_uwp_bridge.__IShapesBridgePublicNonVirtualsMethods.FinishMasking(_objRef_global__gemini_uwp_bridge___IShapesBridgePublicNonVirtuals);
 
         /// <summary>
         /// Each accessor fetches the event source for this object and calls Item1 to add or Item2

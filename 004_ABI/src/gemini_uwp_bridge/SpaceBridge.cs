@@ -191,6 +191,7 @@ namespace gemini_uwp_bridge
         public string SpaceID => global::ABI.gemini_uwp_bridge.__ISpaceBridgePublicNonVirtualsMethods.get_SpaceID(_objRef_global__gemini_uwp_bridge___ISpaceBridgePublicNonVirtuals);
         public string SpaceResourceID => global::ABI.gemini_uwp_bridge.__ISpaceBridgePublicNonVirtualsMethods.get_SpaceResourceID(_objRef_global__gemini_uwp_bridge___ISpaceBridgePublicNonVirtuals);
         public global::gemini_uwp_bridge.AdobeAssetWrapper WorkingFilesFolder => global::ABI.gemini_uwp_bridge.__ISpaceBridgePublicNonVirtualsMethods.get_WorkingFilesFolder(_objRef_global__gemini_uwp_bridge___ISpaceBridgePublicNonVirtuals);
+        public string dcxProjectRelativePath() => global::ABI.gemini_uwp_bridge.__ISpaceBridgePublicNonVirtualsMethods.dcxProjectRelativePath(_objRef_global__gemini_uwp_bridge___ISpaceBridgePublicNonVirtuals);
         /// <summary>
         /// No interface is treated as overridable, so every query below that is not for
         /// IInspectable goes to the native object.

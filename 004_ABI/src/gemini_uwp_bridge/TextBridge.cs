@@ -542,6 +542,8 @@ namespace gemini_uwp_bridge
     var obj = _objRef_global__gemini_uwp_bridge___ITextBridgePublicNonVirtuals;
     return ABI.gemini_uwp_bridge.__ITextBridgePublicNonVirtualsMethods.UpdateFontStylesForFont(obj);
 }
+        public bool IsEditingText() => global::ABI.gemini_uwp_bridge.__ITextBridgePublicNonVirtualsMethods.IsEditingText(_objRef_global__gemini_uwp_bridge___ITextBridgePublicNonVirtuals);
+        public void ClearAllMarkupFontSubsetCache() => global::ABI.gemini_uwp_bridge.__ITextBridgePublicNonVirtualsMethods.ClearAllMarkupFontSubsetCache(_objRef_global__gemini_uwp_bridge___ITextBridgePublicNonVirtuals);
 
 
         public event global::gemini_uwp_bridge.TextCreationHandlerEndPanEventHandler TextCreationHandlerEndPanEvent

@@ -1222,6 +1222,9 @@ namespace gemini_uwp_bridge
             get => global::ABI.gemini_uwp_bridge.__IToolsBridgePublicNonVirtualsMethods.get_SelectedToolType(
                 _objRef_global__gemini_uwp_bridge___IToolsBridgePublicNonVirtuals);
         }
+        public void DismissCropBoundaryDragHandles() => global::ABI.gemini_uwp_bridge.__IToolsBridgePublicNonVirtualsMethods.DismissCropBoundaryDragHandles(_objRef_global__gemini_uwp_bridge___IToolsBridgePublicNonVirtuals);
+        public void EnableTouchModifierLockWithoutSlide(global::gemini_uwp_bridge.TouchModifierSlideButtonSource source) => global::ABI.gemini_uwp_bridge.__IToolsBridgePublicNonVirtualsMethods.EnableTouchModifierLockWithoutSlide(_objRef_global__gemini_uwp_bridge___IToolsBridgePublicNonVirtuals, source);
+        public void SelectToolWith(global::gemini_uwp_bridge.ToolType toolType, int x, int y) => global::ABI.gemini_uwp_bridge.__IToolsBridgePublicNonVirtualsMethods.SelectToolWith(_objRef_global__gemini_uwp_bridge___IToolsBridgePublicNonVirtuals, toolType, x, y);
         
         /// <summary>
         /// Always false, so no interface ID is treated as overridable and the IInspectable check

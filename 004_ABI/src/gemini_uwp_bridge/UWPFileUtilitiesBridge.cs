@@ -59,6 +59,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         public static bool IsValidAssetName(string name) => global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStaticsMethods.IsValidAssetName(_objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics, name);
         public static string geminiUserAvatarfilePath() => global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStaticsMethods.geminiUserAvatarfilePath(_objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics);
+        public static string BasenameWithoutExtension(string fileName) => global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStaticsMethods.BasenameWithoutExtension(_objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics, fileName);
         public static global::gemini_uwp_bridge.UWPFileUtilitiesBridge FromAbi(global::System.IntPtr thisPtr)
         {
             // A zero pointer yields null rather than a wrapper.

@@ -52,5 +52,6 @@ namespace gemini_uwp_bridge
         string GetContinuableAuthenticationEventJumpURL();
 
         void ResetAuthenticationActionRequired();
+        global::Windows.Foundation.IAsyncOperation<bool> IsEnterpriseOrTeamCodeMember();
     }
 }

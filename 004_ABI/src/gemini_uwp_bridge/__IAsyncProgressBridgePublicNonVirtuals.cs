@@ -32,5 +32,13 @@ namespace gemini_uwp_bridge
         string SpaceId();
         IList<string> JoinedUserNames();
         IList<string> BrushGuids();
+        int AssetIndex();
+        string AssetName();
+        int AssetStorage();
+        bool AssetOpenedUsingJoinFlow();
+        bool AssetOpenedUsingCanvasLinkProtocol();
+        string AssetTemplateId();
+        bool CanCreateAIDoc();
+        object ChildBridge();
     }
 }

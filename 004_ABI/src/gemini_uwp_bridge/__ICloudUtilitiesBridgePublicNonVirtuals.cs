@@ -16,5 +16,8 @@ namespace gemini_uwp_bridge
         global::gemini_uwp_bridge.CloudSyncStatus GetCloudSyncStatus();
         global::gemini_uwp_bridge.NetworkState GetNetworkState();
         bool IsContextOffline();
+        void AddUploadDocFromLocalId(string localId, string uri, bool uploadNow);
+        void InitCloudSync();
+        bool CloudSync();
     }
 }

@@ -42,5 +42,6 @@ namespace gemini_uwp_bridge
         void SwapColors();
         void SetColorSelected(global::gemini_uwp_bridge.ColorSource colorSelected);
         void SetEyedropperSource(global::gemini_uwp_bridge.ColorSource eyedropperSource);
+        void RequestColorPalette(global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge);
     }
 }

@@ -132,5 +132,8 @@ namespace gemini_uwp_bridge
         /// The pointer id selects which pen gets haptic feedback.
         /// </summary>
         void SetHapticPenId(uint pointerId);
+        void ImportDocument(string path);
+        global::gemini_uwp_bridge.PixelPoint CanvasSize();
+        string documentId();
     }
 }

@@ -21,5 +21,10 @@ namespace gemini_uwp_bridge
         bool isPieInitialized();
         void StartTimelapseRecordings();
         void CommitTimelapsesAndSave();
+        int SourceDocIndexForTemporaryDocIndex(int docIndex);
+        string GetDocumentLocalIdFromDocIndex(int docIndex);
+        void SetAssetNameForDocIndex(int docIndex, string assetName);
+        void InitiateWatchDog(int docIndex);
+        void CreateDocumentAsync(string formatIdentifier, string documentName, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress);
     }
 }

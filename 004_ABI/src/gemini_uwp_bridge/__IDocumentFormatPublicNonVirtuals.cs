@@ -24,5 +24,6 @@ namespace gemini_uwp_bridge
         global::Windows.Foundation.Size Size { get; set; }
         string NameLocalizationKey { get; set; }
         string DisplayName { get; }
+        string identifier();
     }
 }

@@ -115,5 +115,9 @@ namespace gemini_uwp_bridge
         event global::gemini_uwp_bridge.MonitorPerformanceBenchmarkHandler MonitorPerformanceBenchmarkEvent;
         event global::gemini_uwp_bridge.DrawingScaleChangedHandler DrawingScaleChangedEvent;
         event global::gemini_uwp_bridge.MonitorFrameRateHandler MonitorFrameRateEvent;
+        void SetInputSource(object inputSource);
+        void BeginEffectiveTransformationBatch();
+        void PopulateDrawingTransform(global::System.Numerics.Matrix3x2 transform);
+        void EndEffectiveTransformationBatch(global::gemini_uwp_bridge.DrawingScaleChangedHandler drawingScaleChangedHandler);
     }
 }

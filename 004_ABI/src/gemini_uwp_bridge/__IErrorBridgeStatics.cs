@@ -144,5 +144,17 @@ namespace gemini_uwp_bridge
         int LiquifyIgnoresLockTransparency();
         int LiquifyNotAllowedOnMultipleLayers();
         int LiquifyNotAllowedOnGroups();
+        string ImportDocumentErrorDomain();
+        int ImportFileLargeFileName();
+        string OpenDocumentCancelledErrorDomain();
+        string ErrorDomain();
+        int DocumentBeyondSupportedVersionAccepted();
+        string CPSOperationsDomain();
+        int CPSDocumentCreationFailed();
+        string OpenDocumentErrorDomain();
+        int OpenDocumentFileNotFounderror();
+        int OpenDocumentOfflineCannotGetDocumentInfoError();
+        int OpenDocumentOfflineNeedsUpgradeError();
+        int DocumentCorruptionError();
     }
 }

@@ -59,5 +59,6 @@ namespace gemini_uwp_bridge
         event global::gemini_uwp_bridge.GridPropertyChangedHandler GridPropertyChangedEvent;
         event global::gemini_uwp_bridge.GridEditModeChangedHandler GridEditModeChangedEvent;
         event global::gemini_uwp_bridge.GridColorChangedHandler GridColorChangedEvent;
+        void ClearItemRecentlySelectedFlag();
     }
 }

@@ -35,5 +35,7 @@ namespace gemini_uwp_bridge
         bool ShouldShowOfflineMenuPopup(int index);
         global::gemini_uwp_bridge.DocumentSyncStatus SyncStatusForAssetAtIndex(int index);
         void SetIsViewLoaded(bool isViewLoaded);
+        void SetNewAsset(string assetId);
+        string GetNewSpaceId();
     }
 }

@@ -186,5 +186,9 @@ namespace gemini_uwp_bridge
         /// </summary>
         public event global::gemini_uwp_bridge.LayerContentOrMetadataChangedHandler LayerContentOrMetadataChangedEvent;
         public bool selectedVectorLayerWithPixelOnlySelection();
+        void FinishedCutAndPasteOperation();
+        void FinishMagicWand();
+        void SetLayerBeingRenamed(int layerIndex, bool isBeingRenamed);
+        void FinishNudgeOperation(global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress);
     }
 }

@@ -189,5 +189,6 @@ namespace gemini_uwp_bridge
         public event global::gemini_uwp_bridge.IncludePathsAsFramesChangedEventHandler IncludePathsAsFramesChanged;
         public event global::gemini_uwp_bridge.EditStateChangedEventHandler EditStateChangedEvent;
         public event global::gemini_uwp_bridge.DocumentTimelineEnabledChangedEventHandler DocumentTimelineEnabledChanged;
+        void OnCloseDoc(bool closeDoc);
     }
 }

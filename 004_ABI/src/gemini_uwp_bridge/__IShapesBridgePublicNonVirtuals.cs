@@ -66,5 +66,6 @@ namespace gemini_uwp_bridge
         /// delegate.
         /// </summary>
         event global::gemini_uwp_bridge.PerformShapeActionEvent PerformShapeActionEventHandler;
+        void FinishMasking();
     }
 }

@@ -57,5 +57,6 @@ namespace gemini_uwp_bridge
         bool CanLeave { get; }
         bool IsDeleted { get; }
         bool CanDelete { get; }
+        string dcxProjectRelativePath();
     }
 }

@@ -101,5 +101,7 @@ namespace gemini_uwp_bridge
         /// </summary>
         [global::Windows.Foundation.Metadata.Overload("UpdateFontStylesForFont1")]
         object[] UpdateFontStylesForFont();
+        bool IsEditingText();
+        void ClearAllMarkupFontSubsetCache();
     }
 }

@@ -763,6 +763,12 @@ namespace gemini_uwp_bridge
     }
 
     [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
+    public enum TouchModifierSlideButtonSource
+    {
+        MODIFIER_SLIDEBUTTON
+    }
+
+    [WinRT.WindowsRuntimeTypeAttribute("gemini_uwp_bridge")]
     public enum LearnEventTutorialButton
     {
         SkipTour,

@@ -273,6 +273,7 @@ namespace gemini_uwp_bridge
         {
             global::ABI.gemini_uwp_bridge.__IColorStateBridgePublicNonVirtualsMethods.SetEyedropperSource(_objRef_global__gemini_uwp_bridge___IColorStateBridgePublicNonVirtuals, eyedropperSource);
         }
+        public void RequestColorPalette(global::gemini_uwp_bridge.AsyncProgressBridge asyncProgressBridge) => global::ABI.gemini_uwp_bridge.__IColorStateBridgePublicNonVirtualsMethods.RequestColorPalette(_objRef_global__gemini_uwp_bridge___IColorStateBridgePublicNonVirtuals, asyncProgressBridge);
         /// <summary>
         /// Each add or remove asks the native side for the event source again and then calls its
         /// add (Item1) or remove (Item2) delegate.

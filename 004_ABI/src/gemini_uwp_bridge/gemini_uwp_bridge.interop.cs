@@ -393,6 +393,10 @@ namespace gemini_uwp_bridge
         /// </summary>
         public global::System.Numerics.Matrix3x2 DrawingViewTransform { get => global::ABI.gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtualsMethods.get_DrawingViewTransform(_objRef_global__gemini_uwp_bridge___IDrawingViewBridgePublicNonVirtuals); set => global::ABI.gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtualsMethods.set_DrawingViewTransform(_objRef_global__gemini_uwp_bridge___IDrawingViewBridgePublicNonVirtuals, value); }
         public global::System.Numerics.Vector2 PlatformViewScale => global::ABI.gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtualsMethods.get_PlatformViewScale(_objRef_global__gemini_uwp_bridge___IDrawingViewBridgePublicNonVirtuals);
+        public void SetInputSource(object inputSource) => global::ABI.gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtualsMethods.SetInputSource(_objRef_global__gemini_uwp_bridge___IDrawingViewBridgePublicNonVirtuals, inputSource);
+        public void BeginEffectiveTransformationBatch() => global::ABI.gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtualsMethods.BeginEffectiveTransformationBatch(_objRef_global__gemini_uwp_bridge___IDrawingViewBridgePublicNonVirtuals);
+        public void PopulateDrawingTransform(global::System.Numerics.Matrix3x2 transform) => global::ABI.gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtualsMethods.PopulateDrawingTransform(_objRef_global__gemini_uwp_bridge___IDrawingViewBridgePublicNonVirtuals, transform);
+        public void EndEffectiveTransformationBatch(global::gemini_uwp_bridge.DrawingScaleChangedHandler drawingScaleChangedHandler) => global::ABI.gemini_uwp_bridge.__IDrawingViewBridgePublicNonVirtualsMethods.EndEffectiveTransformationBatch(_objRef_global__gemini_uwp_bridge___IDrawingViewBridgePublicNonVirtuals, drawingScaleChangedHandler);
 
         
         /// <summary>

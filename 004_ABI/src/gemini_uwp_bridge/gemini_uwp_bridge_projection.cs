@@ -202,6 +202,8 @@ namespace gemini_uwp_bridge
         {
             global::ABI.gemini_uwp_bridge.__IHomeViewBridgePublicNonVirtualsMethods.SetIsViewLoaded(_objRef_global__gemini_uwp_bridge___IHomeViewBridgePublicNonVirtuals, isViewLoaded);
         }
+        public unsafe void SetNewAsset(string assetId) => global::ABI.gemini_uwp_bridge.__IHomeViewBridgePublicNonVirtualsMethods.SetNewAsset(_objRef_global__gemini_uwp_bridge___IHomeViewBridgePublicNonVirtuals, assetId);
+        public unsafe string GetNewSpaceId() => global::ABI.gemini_uwp_bridge.__IHomeViewBridgePublicNonVirtualsMethods.GetNewSpaceId(_objRef_global__gemini_uwp_bridge___IHomeViewBridgePublicNonVirtuals);
         public event global::gemini_uwp_bridge.HomeViewReloadViewEventHandler ReloadViewEvent
         {
             add

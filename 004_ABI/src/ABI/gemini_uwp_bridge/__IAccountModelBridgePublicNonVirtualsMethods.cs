@@ -69,5 +69,20 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[31](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe global::Windows.Foundation.IAsyncOperation<bool> IsEnterpriseOrTeamCodeMember(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[32](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<bool>>.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInterface<global::Windows.Foundation.IAsyncOperation<bool>>.DisposeAbi(__retval);
+            }
+        }
     }
 }

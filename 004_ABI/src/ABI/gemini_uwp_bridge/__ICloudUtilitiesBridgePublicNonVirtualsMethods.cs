@@ -100,6 +100,34 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
+        public static unsafe void AddUploadDocFromLocalId(global::WinRT.IObjectReference _obj, string localId, string uri, bool uploadNow)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __localId = new(localId);
+            global::WinRT.MarshalString.Pinnable __uri = new(uri);
+            fixed (void* ___localId = __localId)
+            {
+                fixed (void* ___uri = __uri)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, byte, int>**)ThisPtr)[17](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __localId), global::WinRT.MarshalString.GetAbi(ref __uri), (byte)(uploadNow ? 1 : 0)));
+                    global::System.GC.KeepAlive(_obj);
+                }
+            }
+        }
+        public static unsafe void InitCloudSync(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[18](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe bool CloudSync(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte*, int>**)ThisPtr)[19](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval != 0;
+        }
     }
 }
 #pragma warning restore CS0108, 8981, CA1416, CA1418

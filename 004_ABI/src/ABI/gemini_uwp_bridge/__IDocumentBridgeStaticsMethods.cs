@@ -401,5 +401,67 @@ namespace ABI.gemini_uwp_bridge
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[30](ThisPtr));
             global::System.GC.KeepAlive(_obj);
         }
+        public static unsafe int SourceDocIndexForTemporaryDocIndex(global::WinRT.IObjectReference _obj, int docIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int*, int>**)ThisPtr)[31](ThisPtr, docIndex, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe string GetDocumentLocalIdFromDocIndex(global::WinRT.IObjectReference _obj, int docIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr*, int>**)ThisPtr)[32](ThisPtr, docIndex, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe void SetAssetNameForDocIndex(global::WinRT.IObjectReference _obj, int docIndex, string assetName)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __assetName = new(assetName);
+            fixed (void* ___assetName = __assetName)
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, global::System.IntPtr, int>**)ThisPtr)[33](ThisPtr, docIndex, global::WinRT.MarshalString.GetAbi(ref __assetName)));
+                global::System.GC.KeepAlive(_obj);
+            }
+        }
+        public static unsafe void InitiateWatchDog(global::WinRT.IObjectReference _obj, int docIndex)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, int>**)ThisPtr)[34](ThisPtr, docIndex));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void CreateDocumentAsync(global::WinRT.IObjectReference _obj, string formatIdentifier, string documentName, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __formatIdentifier = new(formatIdentifier);
+            global::WinRT.MarshalString.Pinnable __documentName = new(documentName);
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                fixed (void* ___formatIdentifier = __formatIdentifier)
+                {
+                    fixed (void* ___documentName = __documentName)
+                    {
+                        global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[35](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __formatIdentifier), global::WinRT.MarshalString.GetAbi(ref __documentName), global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                        global::System.GC.KeepAlive(_obj);
+                    }
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
     }
 }

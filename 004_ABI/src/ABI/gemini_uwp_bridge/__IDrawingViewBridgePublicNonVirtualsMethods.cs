@@ -433,5 +433,47 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
+        public static unsafe void SetInputSource(global::WinRT.IObjectReference _obj, object inputSource)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __inputSource = default;
+            try
+            {
+                __inputSource = global::WinRT.MarshalInspectable<object>.CreateMarshaler2(inputSource);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[73](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__inputSource)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__inputSource);
+            }
+        }
+        public static unsafe void BeginEffectiveTransformationBatch(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[74](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void PopulateDrawingTransform(global::WinRT.IObjectReference _obj, global::System.Numerics.Matrix3x2 transform)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.Numerics.Matrix3x2, int>**)ThisPtr)[75](ThisPtr, transform));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void EndEffectiveTransformationBatch(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.DrawingScaleChangedHandler drawingScaleChangedHandler)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __drawingScaleChangedHandler = default;
+            try
+            {
+                __drawingScaleChangedHandler = global::ABI.gemini_uwp_bridge.DrawingScaleChangedHandler.CreateMarshaler2(drawingScaleChangedHandler);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[76](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__drawingScaleChangedHandler)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__drawingScaleChangedHandler);
+            }
+        }
     }
 }

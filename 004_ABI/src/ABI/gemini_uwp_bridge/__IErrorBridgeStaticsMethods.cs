@@ -957,5 +957,136 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
+        public static unsafe string ImportDocumentErrorDomain(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[112](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int ImportFileLargeFileName(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[113](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe string OpenDocumentCancelledErrorDomain(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[114](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe string ErrorDomain(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[115](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int DocumentBeyondSupportedVersionAccepted(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[116](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe string CPSOperationsDomain(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[117](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int CPSDocumentCreationFailed(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[118](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe string OpenDocumentErrorDomain(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[119](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe int OpenDocumentFileNotFounderror(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[120](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int OpenDocumentOfflineCannotGetDocumentInfoError(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[121](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int OpenDocumentOfflineNeedsUpgradeError(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[122](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
+        public static unsafe int DocumentCorruptionError(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            int __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int*, int>**)ThisPtr)[123](ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
+            return __retval;
+        }
     }
 }

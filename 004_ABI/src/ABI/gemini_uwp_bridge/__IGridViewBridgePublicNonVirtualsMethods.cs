@@ -150,5 +150,11 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval;
         }
+        public static unsafe void ClearItemRecentlySelectedFlag(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[35](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
     }
 }

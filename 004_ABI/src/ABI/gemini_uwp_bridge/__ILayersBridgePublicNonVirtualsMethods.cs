@@ -2533,5 +2533,38 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
             }
         }
+        public static unsafe void FinishedCutAndPasteOperation(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[223](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void FinishMagicWand(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[224](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SetLayerBeingRenamed(global::WinRT.IObjectReference _obj, int layerIndex, bool isBeingRenamed)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int, byte, int>**)ThisPtr)[225](ThisPtr, layerIndex, (byte)(isBeingRenamed ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void FinishNudgeOperation(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.AsyncProgressBridge asyncProgress)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __asyncProgress = default;
+            try
+            {
+                __asyncProgress = global::ABI.gemini_uwp_bridge.AsyncProgressBridge.CreateMarshaler2(asyncProgress);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int>**)ThisPtr)[226](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__asyncProgress)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__asyncProgress);
+            }
+        }
     }
 }

@@ -1731,5 +1731,11 @@ namespace ABI.gemini_uwp_bridge
             global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
+        public static unsafe void OnCloseDoc(global::WinRT.IObjectReference _obj, bool closeDoc)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, byte, int>**)ThisPtr)[172](ThisPtr, (byte)(closeDoc ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
+        }
     }
 }

@@ -539,6 +539,12 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalInterface<global::System.Collections.Generic.IList<global::Windows.Foundation.Point>>.DisposeAbi(__retval);
             }
         }
+        public static unsafe void FinishMasking(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[67](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
     }
 }
 #pragma warning restore CS0169 // The field 'xxx' is never used

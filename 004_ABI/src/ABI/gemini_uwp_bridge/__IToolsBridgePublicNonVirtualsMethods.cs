@@ -2635,6 +2635,24 @@ namespace ABI.gemini_uwp_bridge
             public global::WinRT.IObjectReference _obj;
             public global::WinRT.EventSource<global::System.EventHandler<global::gemini_uwp_bridge.ToolArgs>> CreateEventSource(object key) => new global::ABI.System.EventHandlerEventSource<global::gemini_uwp_bridge.ToolArgs>(_obj, 237);
         }
+        public static unsafe void DismissCropBoundaryDragHandles(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, int>**)ThisPtr)[240](ThisPtr));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void EnableTouchModifierLockWithoutSlide(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.TouchModifierSlideButtonSource source)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.TouchModifierSlideButtonSource, int>**)ThisPtr)[241](ThisPtr, source));
+            global::System.GC.KeepAlive(_obj);
+        }
+        public static unsafe void SelectToolWith(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ToolType toolType, int x, int y)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.ToolType, int, int, int>**)ThisPtr)[242](ThisPtr, toolType, x, y));
+            global::System.GC.KeepAlive(_obj);
+        }
     }
 }
 

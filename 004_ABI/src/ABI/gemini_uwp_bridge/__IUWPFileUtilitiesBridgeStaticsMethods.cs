@@ -76,5 +76,24 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
+        public static unsafe string BasenameWithoutExtension(global::WinRT.IObjectReference _obj, string fileName)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __fileName = new(fileName);
+            global::System.IntPtr __retval = default;
+            try
+            {
+                fixed (void* ___fileName = __fileName)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[11](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __fileName), &__retval));
+                    global::System.GC.KeepAlive(_obj);
+                    return global::WinRT.MarshalString.FromAbi(__retval);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
     }
 }
