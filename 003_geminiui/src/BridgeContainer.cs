@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.ComponentModel.Design;
 using System.Runtime.CompilerServices;
 using gemini_uwp_bridge;
@@ -82,6 +83,15 @@ namespace gemini_ui
             _docBridge = DocumentBridge.CreateSessionForPreviewView();
         }
 
+        /// <summary>
+        /// Wraps a document the engine has already made, such as the child bridge of a finished
+        /// create operation.
+        /// </summary>
+        public BridgeContainer(DocumentBridge documentBridge)
+        {
+            _docBridge = documentBridge;
+        }
+
         public BridgeContainer(ImportAssetAsyncProgressBridge importProgressBridge, AsyncProgressBridge openProgressBridge)
         {
             _docBridge = DocumentBridge.OpenImportedAsset(importProgressBridge, openProgressBridge);
@@ -147,6 +157,28 @@ namespace gemini_ui
             // This throws if _docBridge is null, which is the case after ReleaseDocumentSession.
             _docBridge.Initialize();
         }
+
+        /// <summary>
+        /// A container made from an existing bridge sets up here the weak reference that every call
+        /// goes through (DocBridge makes it on first use otherwise), so the session checks see the
+        /// document before the editor reads the container.
+        /// </summary>
+        public Task InitializeDocumentProperties()
+        {
+            if (_docBridgeRef == null && _docBridge != null)
+            {
+                _docBridgeRef = new WeakReference<DocumentBridge>(_docBridge);
+            }
+            return Task.CompletedTask;
+        }
+
+        public TransformToolEventBridge TransformToolEventBridge() => _docBridge.TransformToolEventBridge();
+
+        /// <summary>
+        /// Names the current view for app-insights data; made on first use.
+        /// </summary>
+        public static AppInsightsViewNameBridge AppInsightsViewNameBridge => _appInsightsViewNameBridge ??= new AppInsightsViewNameBridge();
+        private static AppInsightsViewNameBridge _appInsightsViewNameBridge;
 
         public bool IsDocumentBridgePresent()
         {

@@ -278,7 +278,7 @@ namespace GeminiAppUICommon
                         CloudIdHelperBridge.ReassociateCloudIdentifier(originalDocIndex, initialFileName);
 
                         string oldlocalId = DocumentBridge.GetDocumentLocalIdFromDocIndex(originalDocIndex);
-                        string originalUri = "file://" + FileUtilitiesBridge.PathToAdobeStorageFolder(oldlocalId);
+                        string originalUri = "file://" + UWPFileUtilitiesBridge.PathToAdobeStorageFolder(oldlocalId);
 
                         // Queues the source document for upload from its local storage folder,
                         // addressed as a file URI.

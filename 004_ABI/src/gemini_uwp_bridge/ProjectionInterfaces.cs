@@ -271,9 +271,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IToolsBridgePublicNonVirtuals))]
     internal interface __IToolsBridgePublicNonVirtuals
     {
-        void DismissCropBoundaryDragHandles();
-        void EnableTouchModifierLockWithoutSlide(global::gemini_uwp_bridge.TouchModifierSlideButtonSource source);
-        void SelectToolWith(global::gemini_uwp_bridge.ToolType toolType, int x, int y);
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]
@@ -1046,7 +1043,6 @@ namespace gemini_uwp_bridge
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStatics))]
     internal interface __IUWPFileUtilitiesBridgeStatics
     {
-        string BasenameWithoutExtension(string fileName);
     }
 
     [global::WinRT.WindowsRuntimeType("gemini_uwp_bridge")]

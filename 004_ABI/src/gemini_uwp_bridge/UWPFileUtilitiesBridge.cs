@@ -60,6 +60,8 @@ namespace gemini_uwp_bridge
         public static bool IsValidAssetName(string name) => global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStaticsMethods.IsValidAssetName(_objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics, name);
         public static string geminiUserAvatarfilePath() => global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStaticsMethods.geminiUserAvatarfilePath(_objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics);
         public static string BasenameWithoutExtension(string fileName) => global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStaticsMethods.BasenameWithoutExtension(_objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics, fileName);
+        public static string GetExportedFilePath(global::gemini_uwp_bridge.ServerDocumentsUtilityBridge serverDocumentsUtility, string assetName) => global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStaticsMethods.GetExportedFilePath(_objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics, serverDocumentsUtility, assetName);
+        public static string PathToAdobeStorageFolder(string localId) => global::ABI.gemini_uwp_bridge.__IUWPFileUtilitiesBridgeStaticsMethods.PathToAdobeStorageFolder(_objRef_global__gemini_uwp_bridge___IUWPFileUtilitiesBridgeStatics, localId);
         public static global::gemini_uwp_bridge.UWPFileUtilitiesBridge FromAbi(global::System.IntPtr thisPtr)
         {
             // A zero pointer yields null rather than a wrapper.

@@ -135,5 +135,6 @@ namespace gemini_uwp_bridge
         void ImportDocument(string path);
         global::gemini_uwp_bridge.PixelPoint CanvasSize();
         string documentId();
+        global::gemini_uwp_bridge.TransformToolEventBridge TransformToolEventBridge();
     }
 }

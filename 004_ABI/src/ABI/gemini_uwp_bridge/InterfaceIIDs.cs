@@ -350,5 +350,21 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid __IUWPStorageUtilitiesBridgeStatics = typeof(global::gemini_uwp_bridge.__IUWPStorageUtilitiesBridgeStatics).GUID;
         internal static readonly global::System.Guid __IUserAvatarBridgeProtectedNonVirtuals = typeof(global::gemini_uwp_bridge.__IUserAvatarBridgeProtectedNonVirtuals).GUID;
         internal static readonly global::System.Guid __IUserAvatarBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IUserAvatarBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ILandingPageBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ILandingPageBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ILandingPageBridgeStatics = typeof(global::gemini_uwp_bridge.__ILandingPageBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IServerDocumentsUtilityBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IServerDocumentsUtilityBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IServerDocumentsUtilityBridgeStatics = typeof(global::gemini_uwp_bridge.__IServerDocumentsUtilityBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IPackageHandlerBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IPackageHandlerBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IPackageHandlerBridgeStatics = typeof(global::gemini_uwp_bridge.__IPackageHandlerBridgeStatics).GUID;
+        internal static readonly global::System.Guid __ICloudIdHelperBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ICloudIdHelperBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __ICloudIdHelperBridgeStatics = typeof(global::gemini_uwp_bridge.__ICloudIdHelperBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IFxAppServicePublicNonVirtuals = typeof(global::Platform.__IFxAppServicePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IFxAppServiceStatics = typeof(global::Platform.__IFxAppServiceStatics).GUID;
+        internal static readonly global::System.Guid __IIncrementalValueBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IIncrementalValueBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IIncrementalValueBridgeStatics = typeof(global::gemini_uwp_bridge.__IIncrementalValueBridgeStatics).GUID;
+        internal static readonly global::System.Guid __IAppInsightBridgeContainerPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IAppInsightBridgeContainerPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IAppInsightBridgeContainerStatics = typeof(global::gemini_uwp_bridge.__IAppInsightBridgeContainerStatics).GUID;
+        internal static readonly global::System.Guid __ITransformToolEventBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ITransformToolEventBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IAppInsightsViewNameBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IAppInsightsViewNameBridgePublicNonVirtuals).GUID;
     }
 }

@@ -95,5 +95,46 @@ namespace ABI.gemini_uwp_bridge
                 global::WinRT.MarshalString.DisposeAbi(__retval);
             }
         }
+        public static unsafe string GetExportedFilePath(global::WinRT.IObjectReference _obj, global::gemini_uwp_bridge.ServerDocumentsUtilityBridge serverDocumentsUtility, string assetName)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.ObjectReferenceValue __serverDocumentsUtility = default;
+            global::WinRT.MarshalString.Pinnable __assetName = new(assetName);
+            global::System.IntPtr __retval = default;
+            try
+            {
+                __serverDocumentsUtility = global::ABI.gemini_uwp_bridge.ServerDocumentsUtilityBridge.CreateMarshaler2(serverDocumentsUtility);
+                fixed (void* ___assetName = __assetName)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[12](ThisPtr, global::WinRT.MarshalInspectable<object>.GetAbi(__serverDocumentsUtility), global::WinRT.MarshalString.GetAbi(ref __assetName), &__retval));
+                    global::System.GC.KeepAlive(_obj);
+                    return global::WinRT.MarshalString.FromAbi(__retval);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeMarshaler(__serverDocumentsUtility);
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static unsafe string PathToAdobeStorageFolder(global::WinRT.IObjectReference _obj, string localId)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString.Pinnable __localId = new(localId);
+            global::System.IntPtr __retval = default;
+            try
+            {
+                fixed (void* ___localId = __localId)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[13](ThisPtr, global::WinRT.MarshalString.GetAbi(ref __localId), &__retval));
+                    global::System.GC.KeepAlive(_obj);
+                    return global::WinRT.MarshalString.FromAbi(__retval);
+                }
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
     }
 }

@@ -1,0 +1,36 @@
+using System;
+
+namespace ABI.gemini_uwp_bridge
+{
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    public struct ServerDocumentsUtilityBridge
+    {
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ServerDocumentsUtilityBridge obj) => obj is null? null : global::WinRT.MarshalInspectable<global::gemini_uwp_bridge.ServerDocumentsUtilityBridge>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IServerDocumentsUtilityBridgePublicNonVirtuals, true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ServerDocumentsUtilityBridge obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2((object)obj, global::ABI.gemini_uwp_bridge.InterfaceIIDs.__IServerDocumentsUtilityBridgePublicNonVirtuals, true);
+        public static nint GetAbi(global::WinRT.IObjectReference value) => value is null ? global::System.IntPtr.Zero : global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value);
+        public static global::gemini_uwp_bridge.ServerDocumentsUtilityBridge FromAbi(nint thisPtr) => global::gemini_uwp_bridge.ServerDocumentsUtilityBridge.FromAbi(thisPtr);
+        public static nint FromManaged(global::gemini_uwp_bridge.ServerDocumentsUtilityBridge obj) => obj is null? global::System.IntPtr.Zero : CreateMarshaler2(obj).Detach();
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeAbi(nint abi) => global::WinRT.MarshalInspectable<object>.DisposeAbi(abi);
+    }
+
+    internal static partial class __IServerDocumentsUtilityBridgeStaticsMethods
+    {
+        public static unsafe global::gemini_uwp_bridge.ServerDocumentsUtilityBridge Instance(global::WinRT.IObjectReference _obj)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::ABI.gemini_uwp_bridge.ServerDocumentsUtilityBridge.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalInspectable<object>.DisposeAbi(__retval);
+            }
+        }
+    }
+
+}
