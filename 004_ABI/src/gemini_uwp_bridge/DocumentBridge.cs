@@ -279,6 +279,7 @@ namespace gemini_uwp_bridge
         public global::gemini_uwp_bridge.PixelPoint CanvasSize() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.CanvasSize(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
         public string documentId() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.documentId(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
         public global::gemini_uwp_bridge.TransformToolEventBridge TransformToolEventBridge() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.TransformToolEventBridge(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
+        public global::gemini_uwp_bridge.GeminiPaintArtboard GeminiPaintArtboard() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.GeminiPaintArtboard(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
         /// <summary>
         /// Every add and remove fetches the event source again for this wrapper. Item1 subscribes
         /// and Item2 unsubscribes, so a handler must be removed through this same event to be

@@ -136,5 +136,6 @@ namespace gemini_uwp_bridge
         global::gemini_uwp_bridge.PixelPoint CanvasSize();
         string documentId();
         global::gemini_uwp_bridge.TransformToolEventBridge TransformToolEventBridge();
+        global::gemini_uwp_bridge.GeminiPaintArtboard GeminiPaintArtboard();
     }
 }

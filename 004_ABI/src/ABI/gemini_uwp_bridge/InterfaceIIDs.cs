@@ -366,5 +366,6 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid __IAppInsightBridgeContainerStatics = typeof(global::gemini_uwp_bridge.__IAppInsightBridgeContainerStatics).GUID;
         internal static readonly global::System.Guid __ITransformToolEventBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ITransformToolEventBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IAppInsightsViewNameBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IAppInsightsViewNameBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IGeminiPaintArtboardPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IGeminiPaintArtboardPublicNonVirtuals).GUID;
     }
 }
