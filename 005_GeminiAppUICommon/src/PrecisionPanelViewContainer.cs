@@ -706,7 +706,7 @@ namespace GeminiAppUICommon
                     verticalOffset: 0,
                     numericKeypadConfiguration:
                         NumericKeypadConfiguration.ValueChangeButtonsAndNumberVisible,
-                    postResetValueTask: true,
+                    resetInvalidEntry: true,
                     popupAnimation: _popupAnimation);
         }
 
@@ -775,7 +775,7 @@ namespace GeminiAppUICommon
                     verticalOffset: 0,
                     numericKeypadConfiguration:
                         NumericKeypadConfiguration.ValueChangeButtonsAndNumberVisible,
-                    postResetValueTask: true,
+                    resetInvalidEntry: true,
                     popupAnimation: _popupAnimation);
         }
 

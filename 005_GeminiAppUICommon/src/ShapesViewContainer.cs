@@ -177,7 +177,7 @@ namespace GeminiAppUICommon {
         private void SaveScrollPositionsToDocument() {
             var allCollectionsScrollPosition = _shapesView.GetAllCollectionsScrollPosition();
             var displayedCollectionScrollPosition = _shapesView.GetDisplayedCollectionScrollPosition();
-            _bridgeContainer.ToolsBridge(bridge => bridge.SetScrollPositionsForToolType(ToolType.Shape, false, allCollectionsScrollPosition, displayedCollectionScrollPosition));
+            _bridgeContainer.ToolsBridge(bridge => bridge.SetScrollPositionsForToolType(ToolType.Shape, false, allCollectionsScrollPosition, displayedCollectionScrollPosition, 0));
         }
 
         private void ShapesPanelContainerUnloaded(object sender, RoutedEventArgs e) {

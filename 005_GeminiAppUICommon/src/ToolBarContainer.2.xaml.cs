@@ -128,7 +128,7 @@ namespace GeminiAppUICommon
                 }
             }
 
-            _toolBar.GetAnimationsForCollapseToolbar(s, isCollapse: false);
+            _toolBar.GetAnimationsForCollapseToolbar(s, shouldAnimate: false);
 
             s.Begin();
             // Centers the options panel on the toolbar's midpoint: the toolbar top plus half its
@@ -328,11 +328,11 @@ namespace GeminiAppUICommon
 
             FinishedEventHandler generateColorPaletteFinishedEventHandler = null;
 
-            generateColorPaletteFinishedEventHandler = (object sender, FinishedArgs e) =>
+            generateColorPaletteFinishedEventHandler = (AsyncProgressBridge sender, bool finished, ErrorBridge error) =>
             {
                 if (weakContainer.TryGetTarget(out ToolBarContainer container))
                 {
-                    if (e.ErrorBridge == null)
+                    if (error == null)
                     {
                         // Hide spinner dialog
                         container.HideColorPaletteGenerationProgressSpinnerDialog();
@@ -360,7 +360,7 @@ namespace GeminiAppUICommon
                         // We don't expect this to fail ever, but if it does, this is the best we can do for an error.
                         // Just hide the spinner and show the user the error.
                         container.HideColorPaletteGenerationProgressSpinnerDialog();
-                        e.ErrorBridge.ShowErrorDialog();
+                        error.ShowErrorDialog();
                     }
                 }
             };
@@ -398,7 +398,7 @@ namespace GeminiAppUICommon
             Storyboard s = new ();
 
             _toolBar.MinimizeToolbar(_isTransient);
-            _toolBar.GetAnimationsForCollapseToolbar(s, isCollapse: true);
+            _toolBar.GetAnimationsForCollapseToolbar(s, shouldAnimate: true);
 
             if (AppSettingsBridge.IsLeftToolbar())
             {
@@ -437,7 +437,7 @@ namespace GeminiAppUICommon
             if (e.Type == ToolType.Wand)
             {
                 _toolBar.UpdatePolygonSelectionToolGroupIcon(e.GroupIndex, e.ToolIndex); 
-                _toolBar.SetSelectedTool(e.GroupIndex, e.ToolIndex, isMRToolAnimation: true);
+                _toolBar.SetSelectedTool(e.GroupIndex, e.ToolIndex, forceSet: true);
             }
             else
             {
@@ -506,7 +506,7 @@ namespace GeminiAppUICommon
             // Any tool pick in an expanded transient toolbar minimizes it without animation.
             if (_isTransient && !_isMinimized)
             {
-                MinimizeToolBar(_isTransient, null, animate: false);
+                MinimizeToolBar(_isTransient, null, isTransform: false);
                 _colorWellContainer.SetColorWellTabStop(false);
             }
         }
@@ -574,7 +574,7 @@ namespace GeminiAppUICommon
             if (toolsBridge != toolType)
             {
                 analyticsViewDataModel = 
-                    CreateAnalyticsViewDataModel(isFromEntityTool: true);
+                    CreateAnalyticsViewDataModel(isLongPress: true);
             }
 
             switch (toolType)

@@ -466,7 +466,7 @@ namespace GeminiAppUICommon
                     {
                         var toastNothingToUndo = FeatureAvailabilityBridge.Animation() && _bridgeContainer.MotionBridge(bridge => bridge.IsMotionPlayingAll()) ? ToastUtils.CreateCantUndoRedoWhileAnimatingToast() : ToastUtils.CreateNothingToUndoToast();
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastNothingToUndo);
-                        _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.ErasePaintStroke));
+                        _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.ErasePaintStroke, 1.0f));
                     }
                     break;
                 case TopBarElementType.Redo:
@@ -484,7 +484,7 @@ namespace GeminiAppUICommon
                     {
                         var toastNothingToRedo = FeatureAvailabilityBridge.Animation() && _bridgeContainer.MotionBridge(bridge => bridge.IsMotionPlayingAll()) ? ToastUtils.CreateCantUndoRedoWhileAnimatingToast() : ToastUtils.CreateNothingToRedoToast();
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastNothingToRedo);
-                        _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.ErasePaintStroke));
+                        _bridgeContainer.DocBridge(doc => doc.ProvideHapticFeedback(HapticFeedback.ErasePaintStroke, 1.0f));
                     }
                     break;
                 case TopBarElementType.ShowHelpMenu:
