@@ -97,6 +97,17 @@ namespace gemini_ui
             }
         }
 
+        /// <summary>
+        /// True while anything holds a subscription under the key, with or without data.
+        /// </summary>
+        public static bool HasAccessToken(string key)
+        {
+            lock (_syncronizer)
+            {
+                return Subscribers.GetSubscribersDict().ContainsKey(key) || Subscribers.GetSubscribersWithDataDict().ContainsKey(key);
+            }
+        }
+
         public static void Notify(string key)
         {
             // The list is copied under the lock and the calls are made outside it, so handlers can

@@ -1782,6 +1782,9 @@ namespace GeminiAppUICommon
             return element == _swapChainPanel;
         }
 
+        /// <summary>The panel the drawing view takes its input from: the swap chain panel it draws on.</summary>
+        public SwapChainPanel SoftInputSource => _swapChainPanel;
+
         /// <summary>
         /// Undoes the session subscriptions made in AttachToSession when the editor releases its views.
         /// </summary>

@@ -581,6 +581,24 @@ namespace GeminiAppUICommon
             FocusManager.TryMoveFocus(FocusNavigationDirection.Next, options);
         }
 
+        /// <summary>
+        /// The work area is the page area the canvas is shown in. No bridge member of this version
+        /// takes a work-area entry, so the document gets nothing beyond the format string and the
+        /// online settings written around this call.
+        /// </summary>
+        private void AddWorkAreaMetadataToDocBridge(DocumentBridge bridge)
+        {
+        }
+
+        /// <summary>
+        /// Takes down the readout the transform overlay shows over the canvas, so none is left up
+        /// while the crop handles are dismissed and the document saves.
+        /// </summary>
+        private void HideSizeCroppingHUD()
+        {
+            _canvasView?.HideRotationHUDPopup();
+        }
+
         private void ToggleNudgeVisibility()
         {
             if (_nudgeTool.Visibility == Visibility.Visible)

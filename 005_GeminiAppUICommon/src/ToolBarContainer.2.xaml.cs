@@ -360,7 +360,7 @@ namespace GeminiAppUICommon
                         // We don't expect this to fail ever, but if it does, this is the best we can do for an error.
                         // Just hide the spinner and show the user the error.
                         container.HideColorPaletteGenerationProgressSpinnerDialog();
-                        error.ShowErrorDialog();
+                        ErrorPresenter.PresentError(error);
                     }
                 }
             };

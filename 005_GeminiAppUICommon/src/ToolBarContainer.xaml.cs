@@ -43,6 +43,12 @@ namespace GeminiAppUICommon
 
         private ToolBarOptionContainer _toolBarOption;
 
+        /// <summary>The tool options panel beside the toolbar.</summary>
+        private ToolBarOptionContainer ToolOptionDrawer => _toolBarOption;
+
+        /// <summary>Set when a placed image leaves the transform tool selected.</summary>
+        public bool ShowEditableTextPlacementHelpText { get; set; }
+
         private BridgeContainer _bridgeContainer;
 
         private PanelManager _panelManager;

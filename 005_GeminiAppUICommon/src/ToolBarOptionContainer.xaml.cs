@@ -255,6 +255,22 @@ namespace GeminiAppUICommon
             Microsoft.UI.Xaml.Controls.Canvas.SetTop(toolBarOptionContainer, y);
         }
 
+        /// <summary>
+        /// Open while the panel is visible; opening also makes it opaque again.
+        /// </summary>
+        public bool IsOpen
+        {
+            get => Visibility == Visibility.Visible;
+            set
+            {
+                if (value)
+                {
+                    Opacity = 1;
+                }
+                Visibility = value ? Visibility.Visible : Visibility.Collapsed;
+            }
+        }
+
         public void SetIsToolbarExpanded(bool val)
         {
             this._isToolBarExpanded = val;
