@@ -706,6 +706,11 @@ namespace GeminiAppUICommon
                 await CheckIfDocumentLocked();
             }, TimeSpan.FromSeconds(0.2));
         }
+
+        /// <summary>
+        /// No bridge member of this version reports a document lock, so there is nothing to check.
+        /// </summary>
+        private Task CheckIfDocumentLocked() => Task.CompletedTask;
         
         void LiveBrushKeyActionEventHandler() 
         { 
