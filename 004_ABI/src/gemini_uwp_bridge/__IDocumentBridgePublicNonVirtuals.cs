@@ -135,5 +135,7 @@ namespace gemini_uwp_bridge
         void ImportDocument(string path);
         global::gemini_uwp_bridge.PixelPoint CanvasSize();
         string documentId();
+        global::gemini_uwp_bridge.TransformToolEventBridge TransformToolEventBridge();
+        global::gemini_uwp_bridge.GeminiPaintArtboard GeminiPaintArtboard();
     }
 }
