@@ -38,6 +38,8 @@ namespace gemini_ui
         private DocumentViewStateBridge _documentViewStateBridge = null;
         private FontBrowserBridge _fontBrowserBridge = null;
         private EyedropperMediatorBridge _eyedropperMediatorBridge = null;
+        private ColorPalettePopupBridge _colorPalettePopupBridge = null;
+        private ActionLogEnabledBridge _actionLogEnabledBridge = null;
 
         private KeyboardShortcutBridge _keyboardShortcutBridge = null;
 
@@ -74,6 +76,8 @@ namespace gemini_ui
         private WeakReference<TextKeyboardInputBridge> _textKeyboardInputBridgeRef = null;
         private WeakReference<FontBrowserBridge> _fontBrowserBridgeRef = null;
         private WeakReference<EyedropperMediatorBridge> _eyedropperMediatorBridgeRef = null;
+        private WeakReference<ColorPalettePopupBridge> _colorPalettePopupBridgeRef = null;
+        private WeakReference<ActionLogEnabledBridge> _actionLogEnabledBridgeRef = null;
 
         
 
@@ -598,6 +602,26 @@ namespace gemini_ui
             RunBridgeMethod(_eyedropperMediatorBridgeRef, func);
         }
 
+        public void ColorPalettePopupBridge(Action<ColorPalettePopupBridge> func)
+        {
+            if (_colorPalettePopupBridgeRef == null && _docBridge != null)
+            {
+                _colorPalettePopupBridge = _docBridge.ColorPalettePopupBridge();
+                _colorPalettePopupBridgeRef = new WeakReference<ColorPalettePopupBridge>(_colorPalettePopupBridge);
+            }
+            RunBridgeMethod(_colorPalettePopupBridgeRef, func);
+        }
+
+        public void ActionLogEnabledBridge(Action<ActionLogEnabledBridge> func)
+        {
+            if (_actionLogEnabledBridgeRef == null && _docBridge != null)
+            {
+                _actionLogEnabledBridge = _docBridge.ActionLogEnabledBridge();
+                _actionLogEnabledBridgeRef = new WeakReference<ActionLogEnabledBridge>(_actionLogEnabledBridge);
+            }
+            RunBridgeMethod(_actionLogEnabledBridgeRef, func);
+        }
+
         /// <summary>
         /// Guarded on _docBridge, so a second release leaves everything as it is. Nulling
         /// _docBridge last ensures the guard still passes while the service fields are cleared.
@@ -623,6 +647,8 @@ namespace gemini_ui
                 _assetsBridge = null;
                 _fontBrowserBridge = null;
                 _eyedropperMediatorBridge = null;
+                _colorPalettePopupBridge = null;
+                _actionLogEnabledBridge = null;
                 _textKeyboardInputBridge = null;
                 // With this null, no service can be lazily created any more.
                 // IsDocumentBridgePresent then relies only on the weak reference.

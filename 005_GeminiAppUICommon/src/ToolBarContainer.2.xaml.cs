@@ -347,7 +347,7 @@ namespace GeminiAppUICommon
                                 popupPlacement.setDefaultValues(0.0, container._topBarHeight, paletteView: true);
                                 // Other standard popups are closed first so the palette popup is
                                 // not stacked over them.
-                                XamlUtils.DismissAllStandardPopups();
+                                ViewNotifications.Notify(PanelManager.kCloseAllDismissiblePopupsNotification);
                                 bridge.DisplayColorPalettePopup(XamlUtils.PageWidth, XamlUtils.PageHeight, popupPlacement.PopupHorizontalAlignment());
                                 _bridgeContainer.ActionLogEnabledBridge(actionLogEnabledBridge => {
                                     actionLogEnabledBridge.OnActionLogBarAction();

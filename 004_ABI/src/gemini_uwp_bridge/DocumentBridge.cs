@@ -280,6 +280,8 @@ namespace gemini_uwp_bridge
         public string documentId() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.documentId(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
         public global::gemini_uwp_bridge.TransformToolEventBridge TransformToolEventBridge() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.TransformToolEventBridge(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
         public global::gemini_uwp_bridge.GeminiPaintArtboard GeminiPaintArtboard() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.GeminiPaintArtboard(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
+        public global::gemini_uwp_bridge.ColorPalettePopupBridge ColorPalettePopupBridge() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.ColorPalettePopupBridge(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
+        public global::gemini_uwp_bridge.ActionLogEnabledBridge ActionLogEnabledBridge() => global::ABI.gemini_uwp_bridge.__IDocumentBridgePublicNonVirtualsMethods.ActionLogEnabledBridge(_objRef_global__gemini_uwp_bridge___IDocumentBridgePublicNonVirtuals);
         /// <summary>
         /// Every add and remove fetches the event source again for this wrapper. Item1 subscribes
         /// and Item2 unsubscribes, so a handler must be removed through this same event to be

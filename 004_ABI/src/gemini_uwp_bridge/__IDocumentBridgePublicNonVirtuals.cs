@@ -137,5 +137,7 @@ namespace gemini_uwp_bridge
         string documentId();
         global::gemini_uwp_bridge.TransformToolEventBridge TransformToolEventBridge();
         global::gemini_uwp_bridge.GeminiPaintArtboard GeminiPaintArtboard();
+        global::gemini_uwp_bridge.ColorPalettePopupBridge ColorPalettePopupBridge();
+        global::gemini_uwp_bridge.ActionLogEnabledBridge ActionLogEnabledBridge();
     }
 }

@@ -367,5 +367,7 @@ namespace ABI.gemini_uwp_bridge
         internal static readonly global::System.Guid __ITransformToolEventBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__ITransformToolEventBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IAppInsightsViewNameBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IAppInsightsViewNameBridgePublicNonVirtuals).GUID;
         internal static readonly global::System.Guid __IGeminiPaintArtboardPublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IGeminiPaintArtboardPublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IColorPalettePopupBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IColorPalettePopupBridgePublicNonVirtuals).GUID;
+        internal static readonly global::System.Guid __IActionLogEnabledBridgePublicNonVirtuals = typeof(global::gemini_uwp_bridge.__IActionLogEnabledBridgePublicNonVirtuals).GUID;
     }
 }
