@@ -349,7 +349,7 @@ namespace GeminiAppUICommon
                                 // not stacked over them.
                                 ViewNotifications.Notify(PanelManager.kCloseAllDismissiblePopupsNotification);
                                 bridge.DisplayColorPalettePopup(XamlUtils.PageWidth, XamlUtils.PageHeight, popupPlacement.PopupHorizontalAlignment());
-                                _bridgeContainer.ActionLogEnabledBridge(actionLogEnabledBridge => {
+                                container._bridgeContainer.ActionLogEnabledBridge(actionLogEnabledBridge => {
                                     actionLogEnabledBridge.OnActionLogBarAction();
                                 });
                             }

@@ -676,15 +676,15 @@ public sealed partial class ToolBarContainer : Canvas
                 if (toolType == ToolType.Image)
                 {
                     // Switch to the transform tool.
-                    PixelPoint canvasSize = _bridgeContainer.DocBridge(
-                        documentBridge => documentBridge.CanvasSize());
+                    Windows.Foundation.Size canvasSize = _bridgeContainer.DocBridge(
+                        documentBridge => documentBridge.DocumentSizePixels());
 
                     // The transform tool is selected at the canvas centre using integer halves.
                     // For example, a 2048 by 1535 canvas gives (1024, 767).
                     _bridgeContainer.ToolsBridge(bridge => bridge.SelectToolWith(
                         ToolType.Transform,
-                        canvasSize.X / 2,
-                        canvasSize.Y / 2));
+                        (int)canvasSize.Width / 2,
+                        (int)canvasSize.Height / 2));
 
                     if (weakContainer != null && weakContainer.TryGetTarget(out ToolBarContainer container))
                     {

@@ -133,7 +133,6 @@ namespace gemini_uwp_bridge
         /// </summary>
         void SetHapticPenId(uint pointerId);
         void ImportDocument(string path);
-        global::gemini_uwp_bridge.PixelPoint CanvasSize();
         string documentId();
         global::gemini_uwp_bridge.TransformToolEventBridge TransformToolEventBridge();
         global::gemini_uwp_bridge.GeminiPaintArtboard GeminiPaintArtboard();

@@ -1589,21 +1589,13 @@ namespace ABI.gemini_uwp_bridge {
                 global::System.GC.KeepAlive(_obj);
             }
         }
-        public static unsafe global::gemini_uwp_bridge.PixelPoint CanvasSize(global::WinRT.IObjectReference _obj)
-        {
-            var ThisPtr = _obj.ThisPtr;
-            global::gemini_uwp_bridge.PixelPoint __retval = default;
-            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::gemini_uwp_bridge.PixelPoint*, int>**)ThisPtr)[179](ThisPtr, &__retval));
-            global::System.GC.KeepAlive(_obj);
-            return __retval;
-        }
         public static unsafe string documentId(global::WinRT.IObjectReference _obj)
         {
             var ThisPtr = _obj.ThisPtr;
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[180](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[179](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::WinRT.MarshalString.FromAbi(__retval);
             }
@@ -1618,7 +1610,7 @@ namespace ABI.gemini_uwp_bridge {
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[181](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[180](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::ABI.gemini_uwp_bridge.TransformToolEventBridge.FromAbi(__retval);
             }
@@ -1633,7 +1625,7 @@ namespace ABI.gemini_uwp_bridge {
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[182](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[181](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::ABI.gemini_uwp_bridge.GeminiPaintArtboard.FromAbi(__retval);
             }
@@ -1648,7 +1640,7 @@ namespace ABI.gemini_uwp_bridge {
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[183](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[182](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::ABI.gemini_uwp_bridge.ColorPalettePopupBridge.FromAbi(__retval);
             }
@@ -1663,7 +1655,7 @@ namespace ABI.gemini_uwp_bridge {
             global::System.IntPtr __retval = default;
             try
             {
-                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[184](ThisPtr, &__retval));
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr*, int>**)ThisPtr)[183](ThisPtr, &__retval));
                 global::System.GC.KeepAlive(_obj);
                 return global::ABI.gemini_uwp_bridge.ActionLogEnabledBridge.FromAbi(__retval);
             }
