@@ -503,7 +503,7 @@ namespace GeminiAppUICommon
                 }
             }
 
-            // Any tool pick in an expanded transient toolbar minimizes it without animation.
+            // Any tool pick in an expanded transient toolbar minimizes it.
             if (_isTransient && !_isMinimized)
             {
                 MinimizeToolBar(_isTransient, null, isTransform: false);
