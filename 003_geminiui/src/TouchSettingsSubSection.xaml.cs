@@ -153,7 +153,7 @@ namespace gemini_ui
             {
                 if (res.GetUndoRedoGestureState() != _enableUndoRedoGestureToggleSwitch.IsOn)
                 {
-                    res.EnableUndoRedoGestureState(!_enableUndoRedoGestureToggleSwitch.IsOn);
+                    res.EnableUndoRedoGestureState(_enableUndoRedoGestureToggleSwitch.IsOn);
                 }
             }                                
         }
