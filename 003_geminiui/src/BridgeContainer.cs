@@ -176,7 +176,7 @@ namespace gemini_ui
             return Task.CompletedTask;
         }
 
-        public TransformToolEventBridge TransformToolEventBridge() => _docBridge.TransformToolEventBridge();
+        public TransformToolEventBridge TransformToolEventBridge() => DocBridge(docBridge => docBridge.TransformToolEventBridge());
 
         /// <summary>
         /// Names the current view for app-insights data; made on first use.

@@ -1,20 +1,15 @@
 namespace gemini_ui
 {
     /// <summary>
-    /// Where a popup that the engine draws is placed on the page: the offsets from the page's
-    /// top-left corner (below the top bar) and the horizontal alignment handed to the engine.
-    /// A palette view is centred on the page; any other popup is aligned left.
+    /// Where a popup that the engine draws is placed on the page: the horizontal alignment handed
+    /// to the engine. A palette view is centred on the page; any other popup is aligned left.
     /// </summary>
     public class PopupPlacement
     {
-        private double _horizontalOffset;
-        private double _verticalOffset;
         private bool _paletteView;
 
         public void setDefaultValues(double horizontalOffset, double verticalOffset, bool paletteView = false)
         {
-            _horizontalOffset = horizontalOffset;
-            _verticalOffset = verticalOffset;
             _paletteView = paletteView;
         }
 

@@ -32,7 +32,8 @@ namespace GeminiAppUICommon
     }
 
     /// <summary>
-    /// Takes a photo with the camera over the main window and brings it into the image library.
+    /// Takes a photo with the camera over the main window and hands it to the library import,
+    /// which places it in the open document.
     /// </summary>
     public sealed class CaptureHandler
     {

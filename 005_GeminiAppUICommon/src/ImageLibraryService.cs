@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
+using gemini_ui;
 using gemini_uwp_bridge;
 using Microsoft.UI.Xaml;
 using Windows.Storage;
@@ -55,13 +56,11 @@ namespace GeminiAppUICommon
     }
 
     /// <summary>
-    /// The library of the engine's image collections, with imported images kept under the local
-    /// folder's Library\Images, where the toolbar writes their copies and thumbnails.
+    /// The library of the engine's image collections, and the import of an image into the open
+    /// document.
     /// </summary>
     public sealed class ImageLibraryService : IAppUILibraryService, IImportIntoLibraryService
     {
-        private const string kLibraryImagesFolder = "Library\\Images";
-
         public async Task<LibraryFile> GetStorageFileInLibrary(string collectionGuid, string imageGuid)
         {
             int collectionIndex = ImageLibrariesBridge.IndexOfCollection(collectionGuid);
@@ -102,21 +101,20 @@ namespace GeminiAppUICommon
         public double GetRequiredHeightScaleFactor(uint pixelHeight) => Math.Max(1.0, (double)pixelHeight / AppDataConstantsBridge.maximumImageSize());
 
         /// <summary>
-        /// Copies the file into the library folder under the destination's file name.
+        /// Hands the image file to the open document, which places it as a new image layer (the
+        /// toolbar does it, and deletes the file once the layer has loaded).
         /// </summary>
         public void ImportFileIntoMDE(string sourcePath, string destinationPath)
         {
-            string folder = Path.Combine(ApplicationData.Current.LocalFolder.Path, kLibraryImagesFolder);
-            Directory.CreateDirectory(folder);
-            System.IO.File.Copy(sourcePath, Path.Combine(folder, Path.GetFileName(destinationPath)), true);
+            ViewNotifications.Notify("IMPORT_IMAGE_FILE_INTO_DOCUMENT_NOTIFICATION", sourcePath);
         }
     }
 
     public static class ApplicationServiceExtensions
     {
-        private static readonly ImageLibraryService s_imageLibraryService = new ImageLibraryService();
+        private static readonly ImageLibraryService _imageLibraryService = new ImageLibraryService();
 
         /// <summary>The app's service of the asked type, or null when it has none.</summary>
-        public static T GetService<T>(this Application application) where T : class => s_imageLibraryService as T;
+        public static T GetService<T>(this Application application) where T : class => _imageLibraryService as T;
     }
 }

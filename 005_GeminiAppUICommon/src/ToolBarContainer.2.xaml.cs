@@ -330,6 +330,7 @@ namespace GeminiAppUICommon
 
             generateColorPaletteFinishedEventHandler = (AsyncProgressBridge sender, bool finished, ErrorBridge error) =>
             {
+                sender.FinishedEvent -= generateColorPaletteFinishedEventHandler;
                 if (weakContainer.TryGetTarget(out ToolBarContainer container))
                 {
                     if (error == null)

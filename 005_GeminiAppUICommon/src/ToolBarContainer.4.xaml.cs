@@ -412,10 +412,10 @@ namespace GeminiAppUICommon
                 // Im age needs to be resized
                 var widthScaleFactor = imageImportService.GetRequiredWidthScaleFactor(decoder.PixelWidth);
                 var heightScaleFactor = imageImportService.GetRequiredHeightScaleFactor(decoder.PixelHeight);
-                // The smaller factor is used for both axes to keep the aspect ratio. For example,
-                // if the width factor is 2 and the height factor is 3, dividing by 2 turns
-                // 8000x6000 into 4000x3000.
-                var scaleFactor = Math.Min(widthScaleFactor, heightScaleFactor);
+                // The larger factor is used for both axes to keep the aspect ratio and fit both. For
+                // example, if the width factor is 2 and the height factor is 3, dividing by 3 turns
+                // 8000x6000 into 2666x2000.
+                var scaleFactor = Math.Max(widthScaleFactor, heightScaleFactor);
 
                 // Maintain aspect ratio
                 var newWidth = Convert.ToInt16(decoder.PixelWidth / scaleFactor);
@@ -466,6 +466,17 @@ namespace GeminiAppUICommon
         /// that path to the library import, and writes a re-encoded PNG into Library\Images under
         /// the file's relative id with '/' separators.
         /// </summary>
+        /// <summary>
+        /// Places an image file that the library import hands over as a new layer, at its own
+        /// pixel size; the file is deleted once the layer has loaded.
+        /// </summary>
+        async void AddImportedImageLayer(object imagePath)
+        {
+            StorageFile imageFile = await StorageFile.GetFileFromPathAsync((string)imagePath);
+            ImageProperties properties = await imageFile.Properties.GetImagePropertiesAsync();
+            AddImageLayer(imageFile.Path, properties.Width, properties.Height, true);
+        }
+
         async Task CreatePNG(StorageFile file, SoftwareBitmap softwareBitmap)
         {
             // Create placeholder file to get path to write duplicate files.

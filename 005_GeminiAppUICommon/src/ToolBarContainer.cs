@@ -74,6 +74,7 @@ namespace GeminiAppUICommon
             XamlRoot.Changed += XamlRootPropertyChanged;
             ViewNotifications.Subscribe("INTERACTING_WITH_CANVAS", MinimizeToolBarEventHandler);
             ViewNotifications.Subscribe("IMAGE_POPUP_OPEN_NOTIFICATION", ShowImageImportPrecisionPanel);
+            ViewNotifications.Subscribe("IMPORT_IMAGE_FILE_INTO_DOCUMENT_NOTIFICATION", AddImportedImageLayer);
             ViewNotifications.Subscribe("TRANSFORM_ENDED", HandleTransformEnded);
             // The toolbar height is read once at load. It is used later as the expanded height
             // when centring the panel.
@@ -193,6 +194,7 @@ namespace GeminiAppUICommon
             _header.PointerCaptureLost -= ToolBarOptionPointerReleased;
             ViewNotifications.UnSubscribe("INTERACTING_WITH_CANVAS", MinimizeToolBarEventHandler);
             ViewNotifications.UnSubscribe("IMAGE_POPUP_OPEN_NOTIFICATION", ShowImageImportPrecisionPanel);
+            ViewNotifications.UnSubscribe("IMPORT_IMAGE_FILE_INTO_DOCUMENT_NOTIFICATION", AddImportedImageLayer);
             ViewNotifications.UnSubscribe("TRANSFORM_ENDED", HandleTransformEnded);
             _toolBar.ToolBarLoadedEvent -= LoadToolsOptions;
             _toolBarOption.ToolsOptionDetachedByResolutionEvent -= UpdateToolsOptionPosition;

@@ -256,19 +256,12 @@ namespace GeminiAppUICommon
         }
 
         /// <summary>
-        /// Open while the panel is visible; opening also makes it opaque again.
+        /// Open while the panel is visible.
         /// </summary>
         public bool IsOpen
         {
             get => Visibility == Visibility.Visible;
-            set
-            {
-                if (value)
-                {
-                    Opacity = 1;
-                }
-                Visibility = value ? Visibility.Visible : Visibility.Collapsed;
-            }
+            set => Visibility = value ? Visibility.Visible : Visibility.Collapsed;
         }
 
         public void SetIsToolbarExpanded(bool val)

@@ -1,8 +1,10 @@
+// Stand-in for the account service's page addresses, outside code the gallery names and no
+// registry serves. See README.md, "Stand-ins".
 namespace GeminiAppUICommon
 {
     /// <summary>
-    /// Stand-in for the addresses of the account service's web pages (the service itself is not
-    /// rebuilt): each member gives the page the browser opens.
+    /// The addresses of the account service's web pages: each member gives the page the browser
+    /// opens.
     /// </summary>
     public sealed class AdobeServiceUrls
     {
