@@ -165,11 +165,17 @@ namespace GeminiAppUICommon.Tests
         }
 
         // The constructor reads the stylus threshold from the engine's dev settings, which the
-        // finger rules below never use; the base constructors still run.
+        // finger rules below never use; the base constructors still run, and the fields the
+        // skipped initialisers set get the same values here.
         static CanvasStrokeDrawerGesture NewStroke()
         {
             var stroke = (CanvasStrokeDrawerGesture)RuntimeHelpers.GetUninitializedObject(typeof(CanvasStrokeDrawerGesture));
             typeof(CanvasMultiFingerGesture).GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes).Invoke(stroke, null);
+            var nullCheck = (double)typeof(CanvasMultiFingerGesture).GetField("kNullCheck", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            foreach (string centroid in new[] { "_initialCentroid", "_currentCentroid" })
+            {
+                typeof(CanvasStrokeDrawerGesture).GetField(centroid, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(stroke, new Point(nullCheck, nullCheck));
+            }
             stroke.IntermediatePoints = new List<CanvasTouchPoint>();
             stroke.BlockedPoints = new List<CanvasTouchPoint>();
             stroke.WaitforPointerMoved = true;
