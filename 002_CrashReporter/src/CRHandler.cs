@@ -302,7 +302,7 @@ namespace CrashReporter
                 await FileUtils.DeleteLogFolder(sessionIdCrashLog).ConfigureAwait(false);
                 await Task.Run(() => CRAppService.ProcessCrashLogs()).ConfigureAwait(false);
             }
-            else if (CRDialogResult.DontSend == crAlert.Result)
+            else if (CRDialogResult.DontSend == crAlert.Result || CRDialogResult.DontAskDontSend == crAlert.Result)
             {
                 String sessionIdCrashLog = UserSetting.GetCRLocalSetting<string>(Constant.SessionSettingDictionary[Constant.SessionSetting.LastCRSessionId]);
                 UserSetting.ResetCRSessionIds();
@@ -678,12 +678,12 @@ namespace CrashReporter
         {
             if (null != logFile) FileIO.AppendLinesAsync(logFile, new List<string>() { "Creating crash log file" }).AsTask().Wait();
             // Writes the exception to the current session's crash log first. Then the current
-            // session id is stored as LastCRSessionId, so the next launch can find this session's
-            // logs.
+            // session and process ids are stored as LastCRSessionId and LastProcessId, so the
+            // next launch can find this session's logs and this process's dump.
             FileUtils.AppendException(exception);
             if (null != logFile) FileIO.AppendLinesAsync(logFile, new List<string>() { "crash log file created successfully" }).AsTask().Wait();
             UserSetting.CreateCRLocalSetting<string>(Constant.SessionSettingDictionary[Constant.SessionSetting.LastCRSessionId], UserSetting.GetCRLocalSetting<string>(Constant.SessionSettingDictionary[Constant.SessionSetting.CRSessionId]));
-            UserSetting.CreateCRLocalSetting<string>(Constant.SessionSettingDictionary[Constant.SessionSetting.LastProcessId], UserSetting.GetCRLocalSetting<string>(Constant.SessionSettingDictionary[Constant.SessionSetting.LastProcessId]));
+            UserSetting.CreateCRLocalSetting<string>(Constant.SessionSettingDictionary[Constant.SessionSetting.LastProcessId], UserSetting.GetCurrentProcessId());
         }
 
         private void CheckLastSessionCrashed()
@@ -691,7 +691,7 @@ namespace CrashReporter
             var crashLogDirectoryPath = Path.Combine(Path.Combine(Directory.GetParent(Windows.Storage.ApplicationData.Current.LocalFolder.Path).FullName, Constant.CrashLogFileDictionary[Constant.CrashLogFile.CrashLogFolderName]), Constant.CrashLogFileDictionary[Constant.CrashLogFile.CRCrashDumpFolderName]);
             var lastSessionId = UserSetting.GetCRLocalSetting<string>(Constant.SessionSettingDictionary[Constant.SessionSetting.LastCRSessionId]);
             var lastProcessId = UserSetting.GetCRLocalSetting<string>(Constant.SessionSettingDictionary[Constant.SessionSetting.LastProcessId]);
-            if (string.IsNullOrWhiteSpace(lastSessionId) || string.IsNullOrWhiteSpace(lastSessionId))
+            if (string.IsNullOrWhiteSpace(lastSessionId) || string.IsNullOrWhiteSpace(lastProcessId))
             {
                 return;
             }

@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Xml.Linq;
 using CrashReporter;
 using Xunit;
 
@@ -34,5 +37,21 @@ namespace CrashReporter.Tests
             // UserSetting.EmailId. Both must name the same stored value.
             Assert.Equal(Constant.UserTagDictionary[Constant.UserTag.EmailId], Constant.UserSettingDictionary[Constant.UserSetting.EmailId]);
         }
+
+        [Fact]
+        public void TheConfigTableHoldsEverySettingTheUploadReads()
+        {
+            // GetConfigFileMap reads the map "<library>/<table>", that is this library's
+            // Strings/en-US/<table>.resw; UploadCRLogsFiles indexes each key and parses the flag.
+            string[] map = Constant.CRConfigDictionary[Constant.CRConfig.CRConfigPath].Split('/');
+            Assert.Equal(typeof(Constant).Assembly.GetName().Name, map[0]);
+            var table = XDocument.Load(Path.Combine(Path.GetDirectoryName(SourcePath()), "../../002_CrashReporter/Strings/en-US", map[1] + ".resw"))
+                .Root.Elements("data").ToDictionary(d => (string)d.Attribute("name"), d => (string)d.Element("value"));
+            Assert.Equal(Constant.DefaultUpLoadURL, table[Constant.CRConfigDictionary[Constant.CRConfig.UploadUrl]]);
+            Assert.Equal(Constant.DefaultCRCNURL, table[Constant.CRConfigDictionary[Constant.CRConfig.CRCNUrl]]);
+            Assert.Equal(Constant.DefaultDeleteSuccessfullySentFiles, Convert.ToBoolean(table[Constant.CRConfigDictionary[Constant.CRConfig.DeleteSuccessfullySentFiles]]));
+        }
+
+        private static string SourcePath([CallerFilePath] string path = null) => path;
     }
 }
