@@ -41,23 +41,31 @@ namespace GeminiAppUICommon
 
         public LessonData GetWalkThroughLesson(WalkThroughVariant walkThroughVariant)
         {
+            // An unlisted variant leaves the id empty, and the parser is still called with it.
+            return LearnLessonParser.GetLessonData(GetWalkThroughLessonId(walkThroughVariant, gemini_uwp_bridge.FeatureAvailabilityBridge.Watercolor()));
+        }
+
+        internal static string GetWalkThroughLessonId(WalkThroughVariant walkThroughVariant, bool watercolor)
+        {
             string walkThroughLessonId = "";
             switch(walkThroughVariant)
             {
                 case WalkThroughVariant.kEmptyCanvasWalkThrough:
                     // Each walkthrough variant maps to a watercolor or no-watercolor lesson id,
                     // matching the choice made for the tour list.
-                    walkThroughLessonId = gemini_uwp_bridge.FeatureAvailabilityBridge.Watercolor() ? "onboarding-empty-canvas" :  "onboarding-empty-canvas-no-watercolor";
+                    walkThroughLessonId = watercolor ? "onboarding-empty-canvas" :  "onboarding-empty-canvas-no-watercolor";
                     break;
+                // The tour, from the landing page or the home banner, opens the tour's first lesson.
+                case WalkThroughVariant.Landing:
+                case WalkThroughVariant.FromLearnPage:
                 case WalkThroughVariant.kPreLoadedContentWalkThrough:
-                    walkThroughLessonId = gemini_uwp_bridge.FeatureAvailabilityBridge.Watercolor() ? "onboarding-pre-loaded-content" : "onboarding-pre-loaded-content-no-watercolor";
+                    walkThroughLessonId = watercolor ? "onboarding-pre-loaded-content" : "onboarding-pre-loaded-content-no-watercolor";
                     break;
                 case WalkThroughVariant.kCaptureSketchAndPaintWalkThrough:
-                    walkThroughLessonId = gemini_uwp_bridge.FeatureAvailabilityBridge.Watercolor() ? "onboarding-sketch-and-draw-user" : "onboarding-sketch-and-draw-user-no-watercolor";
+                    walkThroughLessonId = watercolor ? "onboarding-sketch-and-draw-user" : "onboarding-sketch-and-draw-user-no-watercolor";
                     break;
             }
-            // An unlisted variant leaves the id empty, and the parser is still called with it.
-            return LearnLessonParser.GetLessonData(walkThroughLessonId);
+            return walkThroughLessonId;
         }
 
         void FetchLessons()
