@@ -104,6 +104,7 @@ namespace GeminiAppUICommon
         /// </summary>
         private void LoadCanvasView()
         {
+            InitializeViews();
             _queueObject = new();
             FuncToExecute f = () =>
             {

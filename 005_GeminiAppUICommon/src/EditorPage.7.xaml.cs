@@ -180,6 +180,7 @@ namespace GeminiAppUICommon
             // The press filter is cleared before the canvas detaches, so the document holds no
             // callback into the view being torn down.
             _bridgeContainer.DocBridge(bridge => bridge.SetShouldReceivePressFilter(null));
+            ReleaseViews();
 
             _topBarContainer.DetachFromSession();
 
