@@ -133,7 +133,7 @@ namespace GeminiAppUICommon
                             ToolType toolType = editorPage._bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType; });
                             bool isGridInEditMode = editorPage._bridgeContainer.GridViewBridge(bridge => { return bridge.IsGridInEditMode(); });
 
-                            if (toolType == ToolType.Liquify || toolType == ToolType.Selection || isGridInEditMode)
+                            if (toolType == ToolType.Liquify || toolType == ToolType.Transform || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
                                 // This full-screen storyboard is never stored in
@@ -174,10 +174,10 @@ namespace GeminiAppUICommon
                             ToolType toolType = editorPage._bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType; });
                             bool isGridInEditMode = editorPage._bridgeContainer.GridViewBridge(bridge => { return bridge.IsGridInEditMode(); });
 
-                            if (toolType == ToolType.Liquify || toolType == ToolType.Selection || isGridInEditMode)
+                            if (toolType == ToolType.Liquify || toolType == ToolType.Transform || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
-                                editorPage.EnableDisableTaskbarToolbar(toolType == ToolType.Selection || isGridInEditMode, toolType == ToolType.Liquify);
+                                editorPage.EnableDisableTaskbarToolbar(toolType == ToolType.Transform || isGridInEditMode, toolType == ToolType.Liquify);
                                 editorPage._editorControlVisibilityStateBoard = null;
                             }
 
@@ -500,8 +500,9 @@ namespace GeminiAppUICommon
 
         void OnTogglePanelButtonClicked(TaskBarItemType buttonType, bool pathMode)
         {
-            // Layer and Properties.
-            if (buttonType == TaskBarItemType.LayerPropertiesButton)
+            // Layer and Properties; the bottom bar's motion path buttons open and close the same
+            // panel.
+            if (buttonType == TaskBarItemType.LayerPropertiesButton || buttonType == TaskBarItemType.MotionButton)
             {
                 if (!_editorViewState.IsSidePanelVisible)
                 {

@@ -554,7 +554,7 @@ namespace GeminiAppUICommon
             bool isLiquify = (e.Type == ToolType.Liquify);
             bool isGridInEditMode = _bridgeContainer!.GridViewBridge((bridge) => { return bridge.IsGridInEditMode(); });
             var transformToolActive = (this._bridgeContainer!.ToolsBridge((bridge) => { return bridge.SelectedToolType; }) == gemini_uwp_bridge.ToolType.Transform);
-            UpdateEditorUIControlsVisibiltyState(isLiquify, isGridInEditMode, transformToolActive);
+            UpdateEditorUIControlsVisibiltyState(transformToolActive, isGridInEditMode, isLiquify);
 UpdateBottomHudBarViewStateInternal();
 UpdateMotionTimelineState();
             // Tab focus is turned off while liquify or transform is active.
