@@ -386,6 +386,10 @@ namespace GeminiAppUICommon
                     this.UpdateButtonState();
                     break;
 
+                case BottomHudButtonType.Deselect:
+                    _bridgeContainer.ToolsBridge(bridge => { bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Deselect, this.CreateSelectionAnalyticsViewData()); });
+                    break;
+
                  case BottomHudButtonType.Transform:
                     var canBeginTransformError = _bridgeContainer.LayersBridge(bridge => bridge.CanBeginTransformMode());
                     if (canBeginTransformError.NoError())

@@ -140,8 +140,8 @@ namespace GeminiAppUICommon
             _SelectionOption.UpdateState(_bridgeContainer);
         }
         /// <summary>
-        /// Only invert and deselect send a bridge command; other option types are ignored. Each
-        /// command carries an analytics record for a toolbar UI event.
+        /// Add, subtract, invert and deselect send a bridge command; other option types are
+        /// ignored. Each command carries an analytics record for a toolbar UI event.
         /// </summary>
         public void SelectionOptionHandlerComplete(gemini_ui.SelectionOptionType type)
         {
@@ -152,6 +152,14 @@ namespace GeminiAppUICommon
 
             switch (type)
             {
+                case gemini_ui.SelectionOptionType.Add:
+                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Add, actionDataModel));
+                    break;
+
+                case gemini_ui.SelectionOptionType.Subtract:
+                    _bridgeContainer.ToolsBridge(bridge => bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Subtract, actionDataModel));
+                    break;
+
                 case gemini_ui.SelectionOptionType.EInvertSelection:
                     _bridgeContainer.ToolsBridge(bridge => bridge.SelectionOptionToolSelected(gemini_uwp_bridge.SelectionOptionType.Invert, actionDataModel));
                     break;
