@@ -389,10 +389,12 @@ namespace GeminiAppUICommon
             switch (source)
             {
                 case ColorChangeSource.wheel:
+                case ColorChangeSource.colorChip:
                     broadcast = true;
                     _modelUpdateDelayedDispatcher?.SetColor(color);
                     break;
 
+                case ColorChangeSource.clearChip:
                 case ColorChangeSource.opacity:
                     // Feedback needs a previous value to tell that alpha has just reached 0 or 1
                     // rather than resting there.
@@ -481,8 +483,8 @@ namespace GeminiAppUICommon
             // Updated for every source so the next event's limit checks compare with this value.
             _prevColor = color;
 
-            // Only wheel, swatch and add changes ask the host panel to refresh its content; slider
-            // and opacity changes do not.
+            // Only wheel, colour chip, swatch and add changes ask the host panel to refresh its
+            // content; slider, opacity and clear chip changes do not.
             if (broadcast)
                 PanelContentUpdatedEvent?.Invoke();
         }

@@ -180,6 +180,16 @@ namespace GeminiAppUICommon
                     ViewNotifications.Notify(kPrecisionPanelImagePopupOpenNotification, element);
                     break;
 
+                case PerspectiveCaptureButtonType.Layer:
+                    ViewNotifications.Notify("CREATE_GRID_NOTIFICATION",
+                        PerspectiveCaptureType.Layer);
+                    break;
+
+                case PerspectiveCaptureButtonType.Document:
+                    ViewNotifications.Notify("CREATE_GRID_NOTIFICATION",
+                        PerspectiveCaptureType.Document);
+                    break;
+
                 case PerspectiveCaptureButtonType.OnePoint:
                     ViewNotifications.Notify("CREATE_GRID_NOTIFICATION",
                         PerspectiveCaptureType.OnePoint);
