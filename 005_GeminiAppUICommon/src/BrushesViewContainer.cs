@@ -790,8 +790,8 @@ namespace GeminiAppUICommon
                     this._brushesView.Focus(Microsoft.UI.Xaml.FocusState.Programmatic);
                 }
             }
-            // PANELTYPE_NONE is passed so that this panel itself is not closed.
-            ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.NONE);
+            // The brush panel's own type is passed so that this panel itself is not closed.
+            ViewNotifications.Notify("CLOSE_ALL_OTHER_POPUPS_NOTIFICATION", PanelType.BrushPanel);
         }
 
         private void ShowBrushImportOptionsPopup(object sender)
@@ -825,7 +825,7 @@ namespace GeminiAppUICommon
             // The anchor button is made non-hit-testable while the popup is open so it cannot open
             // a second popup. The Closed handler restores it.
             this._importBrushesPopupAnchor.IsHitTestVisible = false;
-            this._importBrushesGeminiPopup = new SecondaryGeminiPopup(popup, sender as FrameworkElement, PanelType.NONE);
+            this._importBrushesGeminiPopup = new SecondaryGeminiPopup(popup, sender as FrameworkElement, PanelType.BrushPanel);
             ViewNotifications.Notify("SHOW_SECONDARY_POPUP_NOTIFICATION", this._importBrushesGeminiPopup);
         }
 
@@ -976,7 +976,7 @@ namespace GeminiAppUICommon
                     null,
                     collectionItem,
                     _brushesView.DependencyObjectFromCollectionListItem(collectionItem) as Control,
-                    PanelType.NONE,
+                    PanelType.BrushPanel,
                     false);
                 if (_brushActionsPopup != null)
                 {
@@ -1002,7 +1002,7 @@ namespace GeminiAppUICommon
                         brushItem,
                         null,
                         _brushesView.DependencyObjectFromBrushListItem(brushItem) as Control,
-                        PanelType.NONE,
+                        PanelType.BrushPanel,
                         false);
                     if (_brushActionsPopup != null)
                     {

@@ -37,6 +37,10 @@ namespace GeminiAppUICommon
             {
                 case ToolType.PixelBrush:
                 case ToolType.VectorBrush:
+                case ToolType.LiveBrush:
+                case ToolType.SmudgeBrush:
+                case ToolType.Eraser:
+                case ToolType.Bucket:
                 case ToolType.Pencil:
                 case ToolType.BlurBrushTool:
                 // The resize tool shares the brush panel and passes its own type so the panel can

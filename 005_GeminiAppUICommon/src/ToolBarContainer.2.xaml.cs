@@ -603,13 +603,13 @@ namespace GeminiAppUICommon
                         panelHorizontalAlignment: _isLeftToolbar ? PanelHorizontalAlignment.Right : PanelHorizontalAlignment.Left, 
                         panelVerticalAlignment: PanelVerticalAlignment.Center, 
                         horizontalOffset: _popupHorizontalOffset, verticalOffset: 0, popupAnimation: _popupAnimation), 
-                        PanelType.DockableThumbnail,
+                        PanelType.BrushPanel,
                         brushesViewContainer, spectrumTool.Parent as FrameworkElement); // Show UI
 
                     ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", panelProperties);
                 }
                 break;
-                case ToolType.Pencil:
+                case ToolType.Shape:
                 {
 
                     _bridgeContainer.ToolsBridge(bridge =>
