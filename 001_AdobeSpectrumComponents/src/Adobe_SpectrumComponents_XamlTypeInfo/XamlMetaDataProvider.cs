@@ -4,16 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Markup;
 
 namespace Adobe.SpectrumComponents.Adobe_SpectrumComponents_XamlTypeInfo
 {
     /// <summary>
     /// The library's XAML metadata provider, which the programs that use the library chain to.
-    /// The XAML compiler does not run here, so the type tables are the library's public types,
-    /// and the types and members are described from their metadata; the activators and member
-    /// accessors of the generated parts are used where they exist.
     /// </summary>
     public sealed partial class XamlMetaDataProvider : IXamlMetadataProvider
     {
@@ -47,24 +43,89 @@ namespace Adobe.SpectrumComponents.Adobe_SpectrumComponents_XamlTypeInfo
         }
     }
 
-    internal partial class XamlTypeInfoProvider
+    /// <summary>
+    /// The library's types, and those of the Win2D stand-in (CanvasControl in its templates),
+    /// which has no provider of its own.
+    /// </summary>
+    internal partial class XamlTypeInfoProvider : XamlTypeInfoFromMetadata
     {
-        private string[] _typeNameTable = null;
-        private Type[] _typeTable = null;
-        private List<IXamlMetadataProvider> _otherProviders;
-        private Dictionary<string, MethodInfo> _generatedMethods;
-
-        private static string XamlName(Type type)
+        public XamlTypeInfoProvider()
+            : base(typeof(XamlTypeInfoProvider).Assembly, typeof(Microsoft.Graphics.Canvas.UI.Xaml.CanvasControl).Assembly)
         {
-            return type.FullName.Replace('+', '.');
         }
 
-        private void InitTypeTables()
+        protected override IXamlType CheckOtherProviders(string typeName) => CheckOtherMetadataProvidersForName(typeName);
+
+        protected override IXamlType CheckOtherProviders(Type type) => CheckOtherMetadataProvidersForType(type);
+    }
+
+    /// <summary>
+    /// The type info of a part, which each part's provider derives from. The XAML compiler does not
+    /// run here, so the type tables are every non-generic type of the part's assemblies, internal
+    /// ones included as the XAML names those too, and the types and members are described from their
+    /// metadata; the activators and member accessors of the part's generated code are used where
+    /// they exist, and the part's other providers answer for every other type.
+    /// </summary>
+    public abstract class XamlTypeInfoFromMetadata : IXamlMetadataProvider
+    {
+        private readonly Assembly[] _assemblies;
+        private readonly Dictionary<string, IXamlType> _typesByName = new Dictionary<string, IXamlType>();
+        private readonly Dictionary<Type, IXamlType> _typesByType = new Dictionary<Type, IXamlType>();
+        private readonly Dictionary<string, IXamlMember> _membersByLongName = new Dictionary<string, IXamlMember>();
+        private Dictionary<string, MethodInfo> _generatedMethods;
+        // Named as the generated lookups and other-provider lists of the parts read them.
+        protected string[] _typeNameTable = null;
+        protected Type[] _typeTable = null;
+        protected List<IXamlMetadataProvider> _otherProviders;
+
+        /// <param name="assemblies">The part's assembly, and the referenced ones that no provider describes.</param>
+        protected XamlTypeInfoFromMetadata(params Assembly[] assemblies)
         {
-            _typeTable = typeof(XamlTypeInfoProvider).Assembly.GetTypes()
-                .Where(t => (t.IsPublic || t.IsNestedPublic) && !t.IsGenericTypeDefinition)
-                .ToArray();
+            _assemblies = assemblies;
+        }
+
+        /// <summary>The first constructible answer of the part's other providers, else the last answer.</summary>
+        protected abstract IXamlType CheckOtherProviders(string typeName);
+
+        protected abstract IXamlType CheckOtherProviders(Type type);
+
+        protected static IXamlType FirstConstructible(IEnumerable<IXamlType> answers)
+        {
+            IXamlType found = null;
+            foreach (IXamlType xamlType in answers.Where(answer => answer != null))
+            {
+                if (xamlType.IsConstructible)
+                {
+                    return xamlType;
+                }
+                found = xamlType;
+            }
+            return found;
+        }
+
+        public IXamlType GetXamlType(Type type) => GetXamlTypeByType(type);
+
+        public IXamlType GetXamlType(string fullName) => GetXamlTypeByName(fullName);
+
+        public XmlnsDefinition[] GetXmlnsDefinitions() => new XmlnsDefinition[0];
+
+        private static string XamlName(Type type) => type.FullName.Replace('+', '.');
+
+        protected void InitTypeTables()
+        {
+            _typeTable = _assemblies.SelectMany(assembly => assembly.GetTypes()).Where(t => !t.IsGenericType).ToArray();
             _typeNameTable = _typeTable.Select(XamlName).ToArray();
+        }
+
+        /// <summary>The type of the tables that the XAML names typeName, or null.</summary>
+        public Type LookupType(string typeName)
+        {
+            if (_typeNameTable == null)
+            {
+                InitTypeTables();
+            }
+            int index = Array.IndexOf(_typeNameTable, typeName);
+            return index >= 0 ? _typeTable[index] : null;
         }
 
         /// <summary>
@@ -76,7 +137,7 @@ namespace Adobe.SpectrumComponents.Adobe_SpectrumComponents_XamlTypeInfo
             if (_generatedMethods == null)
             {
                 _generatedMethods = new Dictionary<string, MethodInfo>();
-                foreach (var method in typeof(XamlTypeInfoProvider).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+                foreach (var method in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
                 {
                     var match = Regex.Match(method.Name, @"^(Activate|get|set)_[0-9]+_(.+)$");
                     if (match.Success)
@@ -88,44 +149,47 @@ namespace Adobe.SpectrumComponents.Adobe_SpectrumComponents_XamlTypeInfo
             return _generatedMethods.TryGetValue(key, out var found) ? found : null;
         }
 
-        internal IXamlType GetXamlTypeByType(Type type)
+        public IXamlType GetXamlTypeByType(Type type)
         {
             if (type == null)
             {
                 return null;
             }
-            if (_xamlTypeCacheByType.TryGetValue(type, out var xamlType))
+            if (_typesByType.TryGetValue(type, out var xamlType))
             {
                 return xamlType;
             }
-            int typeIndex = LookupTypeIndexByType(type);
-            xamlType = typeIndex >= 0 ? CreateXamlType(typeIndex) : CheckOtherMetadataProvidersForType(type);
+            if (_typeTable == null)
+            {
+                InitTypeTables();
+            }
+            xamlType = Array.IndexOf(_typeTable, type) >= 0 ? CreateXamlType(XamlName(type), type) : CheckOtherProviders(type);
             if (xamlType != null)
             {
-                _xamlTypeCacheByName[xamlType.FullName] = xamlType;
-                _xamlTypeCacheByType[type] = xamlType;
+                _typesByName[xamlType.FullName] = xamlType;
+                _typesByType[type] = xamlType;
             }
             return xamlType;
         }
 
-        internal IXamlType GetXamlTypeByName(string typeName)
+        public IXamlType GetXamlTypeByName(string typeName)
         {
             if (string.IsNullOrEmpty(typeName))
             {
                 return null;
             }
-            if (_xamlTypeCacheByName.TryGetValue(typeName, out var xamlType))
+            if (_typesByName.TryGetValue(typeName, out var xamlType))
             {
                 return xamlType;
             }
-            int typeIndex = LookupTypeIndexByName(typeName);
-            xamlType = typeIndex >= 0 ? CreateXamlType(typeIndex) : CheckOtherMetadataProvidersForName(typeName);
+            Type type = LookupType(typeName);
+            xamlType = type != null ? CreateXamlType(typeName, type) : CheckOtherProviders(typeName);
             if (xamlType != null)
             {
-                _xamlTypeCacheByName[typeName] = xamlType;
+                _typesByName[typeName] = xamlType;
                 if (xamlType.UnderlyingType != null)
                 {
-                    _xamlTypeCacheByType[xamlType.UnderlyingType] = xamlType;
+                    _typesByType[xamlType.UnderlyingType] = xamlType;
                 }
             }
             return xamlType;
@@ -146,49 +210,35 @@ namespace Adobe.SpectrumComponents.Adobe_SpectrumComponents_XamlTypeInfo
 
         internal IXamlMember GetMemberByLongName(string longMemberName)
         {
-            if (_xamlMembers.TryGetValue(longMemberName, out var xamlMember))
+            if (_membersByLongName.TryGetValue(longMemberName, out var xamlMember))
             {
                 return xamlMember;
             }
-            xamlMember = CreateXamlMember(longMemberName);
+            int dot = longMemberName.LastIndexOf('.');
+            IXamlType owner = dot < 0 ? null : GetXamlTypeByName(longMemberName.Substring(0, dot));
+            xamlMember = owner?.UnderlyingType == null ? null : XamlMember.Create(this, owner.UnderlyingType, longMemberName.Substring(dot + 1));
             if (xamlMember != null)
             {
-                _xamlMembers[longMemberName] = xamlMember;
+                _membersByLongName[longMemberName] = xamlMember;
             }
             return xamlMember;
         }
 
-        private IXamlType CreateXamlType(int typeIndex)
+        private IXamlType CreateXamlType(string fullName, Type type)
         {
-            Type type = _typeTable[typeIndex];
-            return new XamlUserType(this, _typeNameTable[typeIndex], type, GetXamlTypeOrSystemType(type.BaseType));
-        }
-
-        private IXamlMember CreateXamlMember(string longMemberName)
-        {
-            int dot = longMemberName.LastIndexOf('.');
-            if (dot < 0)
-            {
-                return null;
-            }
-            IXamlType owner = GetXamlTypeByName(longMemberName.Substring(0, dot));
-            if (owner == null || owner.UnderlyingType == null)
-            {
-                return null;
-            }
-            return XamlMember.Create(this, owner.UnderlyingType, longMemberName.Substring(dot + 1));
+            return new XamlUserType(this, fullName, type, GetXamlTypeOrSystemType(type.BaseType));
         }
     }
 
     /// <summary>
-    /// A type of this library, described from its metadata.
+    /// A type of a part, described from its metadata.
     /// </summary>
     internal class XamlUserType : XamlSystemBaseType
     {
-        private readonly XamlTypeInfoProvider _provider;
+        private readonly XamlTypeInfoFromMetadata _provider;
         private readonly IXamlType _baseType;
 
-        public XamlUserType(XamlTypeInfoProvider provider, string fullName, Type fullType, IXamlType baseType)
+        public XamlUserType(XamlTypeInfoFromMetadata provider, string fullName, Type fullType, IXamlType baseType)
             : base(fullName, fullType)
         {
             _provider = provider;
@@ -277,11 +327,11 @@ namespace Adobe.SpectrumComponents.Adobe_SpectrumComponents_XamlTypeInfo
     }
 
     /// <summary>
-    /// A property, or an attached property (static GetX/SetX), of a type of this library.
+    /// A property, or an attached property (static GetX/SetX), of a type of a part.
     /// </summary>
     internal class XamlMember : IXamlMember
     {
-        private readonly XamlTypeInfoProvider _provider;
+        private readonly XamlTypeInfoFromMetadata _provider;
         private readonly Type _ownerType;
         private readonly PropertyInfo _property;
         private readonly MethodInfo _attachedGetter;
@@ -289,7 +339,7 @@ namespace Adobe.SpectrumComponents.Adobe_SpectrumComponents_XamlTypeInfo
         private readonly MethodInfo _generatedGetter;
         private readonly MethodInfo _generatedSetter;
 
-        private XamlMember(XamlTypeInfoProvider provider, Type ownerType, string name, PropertyInfo property, MethodInfo attachedGetter, MethodInfo attachedSetter)
+        private XamlMember(XamlTypeInfoFromMetadata provider, Type ownerType, string name, PropertyInfo property, MethodInfo attachedGetter, MethodInfo attachedSetter)
         {
             _provider = provider;
             _ownerType = ownerType;
@@ -305,7 +355,7 @@ namespace Adobe.SpectrumComponents.Adobe_SpectrumComponents_XamlTypeInfo
         /// The member, or null when the type has neither a public property nor a public static
         /// GetX accessor of that name.
         /// </summary>
-        internal static XamlMember Create(XamlTypeInfoProvider provider, Type ownerType, string name)
+        internal static XamlMember Create(XamlTypeInfoFromMetadata provider, Type ownerType, string name)
         {
             const BindingFlags flags = BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy;
             var attachedGetter = ownerType.GetMethod("Get" + name, flags);
