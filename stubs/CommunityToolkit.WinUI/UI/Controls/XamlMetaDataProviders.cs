@@ -1,7 +1,7 @@
 // Stand-in for the XAML metadata providers of CommunityToolkit.WinUI's control packages (not served
 // here), which the parts' generated type info lists among its other providers. The toolkit types
-// the parts use (DropShadowPanel, WrapPanel, StretchChild) are described by the parts' own
-// generated providers, so these describe no type. See README.md, "Stand-ins".
+// the parts use (DropShadowPanel, WrapPanel, StretchChild) are described by the views' provider
+// (003's table holds this assembly), so these describe no type. See README.md, "Stand-ins".
 using System;
 using Microsoft.UI.Xaml.Markup;
 
