@@ -214,7 +214,9 @@ namespace GeminiAppUICommon
 
             switch (type.Type)
             {
+                // "Your files" is the gallery's own document browser, the one Home shows here.
                 case GalleryNavigationViewButtonTypeEnum.Home:
+                case GalleryNavigationViewButtonTypeEnum.YourFiles:
 
                     // The Contains check makes a repeated request for the shown view a no-op.
                     // Without it the browser would be re-added and another page-view event

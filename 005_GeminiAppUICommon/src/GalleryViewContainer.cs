@@ -387,6 +387,9 @@ namespace GeminiAppUICommon
 
         case GalleryNavigationViewButtonTypeEnum.YourFiles:
         case GalleryNavigationViewButtonTypeEnum.Libraries:
+        case GalleryNavigationViewButtonTypeEnum.SharedWithYou:
+        case GalleryNavigationViewButtonTypeEnum.Deleted:
+        case GalleryNavigationViewButtonTypeEnum.Team:
         case GalleryNavigationViewButtonTypeEnum.Space:
         case GalleryNavigationViewButtonTypeEnum.EditDocument:
           // The tabbed view is swapped in again when it is not showing or when it shows a
