@@ -361,12 +361,6 @@ namespace gemini_ui
 
             global::System.Uri resourceLocator = new global::System.Uri("ms-appx:///gemini_ui/src/view/gallery/DocumentBrowser.xaml");
             global::Microsoft.UI.Xaml.Application.LoadComponent(this, resourceLocator, global::Microsoft.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Nested);
-            // The .xaml is loaded as text (no XAML compiler here), so it carries no connection ids:
-            // the root and the named elements are connected here, by the ids Connect knows.
-            Connect(1, this);
-            Connect(2, Resources["DocumentNameTextStyle"]);
-            Connect(7, FindName("_gridViewPresenter"));
-            Connect(8, FindName("_listViewPresenter"));
         }
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler", " 3.0.0.2309")]
