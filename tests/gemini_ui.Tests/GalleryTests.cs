@@ -14,6 +14,37 @@ namespace gemini_ui.Tests
     /// </summary>
     public class GalleryTests
     {
+        static string RepositoryFile(string path)
+        {
+            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Gemini.slnx"))) dir = dir.Parent;
+            return Path.Combine(dir.FullName, path);
+        }
+
+        [Fact]
+        public void NavigationOffersSharedAndDeletedLabelledFromTheStringTables()
+        {
+            var destinations = (Array)typeof(GalleryNavigationView).GetField("Destinations", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var tables = new Dictionary<string, string>
+            {
+                ["gemini_ui/Resources"] = "003_geminiui/Strings/en-US/Resources.resw",
+                ["Resources"] = "005_GeminiAppUICommon/Strings/en-US/Resources.resw",
+            };
+            var offered = new List<GalleryNavigationViewButtonTypeEnum>();
+            foreach (ITuple destination in destinations)
+            {
+                offered.Add((GalleryNavigationViewButtonTypeEnum)destination[0]);
+                var table = (string)destination[3];
+                if (table == null) continue;
+                var keys = XDocument.Load(RepositoryFile(tables[table])).Root.Elements("data").Select(d => (string)d.Attribute("name"));
+                Assert.Contains((string)destination[2], keys);
+            }
+            Assert.Contains(GalleryNavigationViewButtonTypeEnum.SharedWithYou, offered);
+            Assert.Contains(GalleryNavigationViewButtonTypeEnum.Deleted, offered);
+            // Nothing in the gallery shows Libraries.
+            Assert.DoesNotContain(GalleryNavigationViewButtonTypeEnum.Libraries, offered);
+        }
+
         [Fact]
         public void DocumentBrowserLayoutCarriesConnectsIdsWhereItsHandlersLook()
         {
