@@ -464,7 +464,7 @@ namespace gemini_ui
         public global::Microsoft.UI.Xaml.Markup.IComponentConnector GetBindingConnector(int connectionId, object target)
         {
             // The x:Bind classes of the XAML compiler (DocumentBrowser_obj1/obj10/obj28_Bindings) are not
-            // built here (README); the item bindings are set in code (BindListItem), so no binding connector.
+            // built here (README); the items bind through DocumentBrowser.xaml's {Binding}s, so no binding connector.
             return null;
         }
 
