@@ -25,7 +25,7 @@ namespace Adobe.SpectrumComponents.Controls
         internal static readonly DependencyProperty TypeProperty = DependencyProperty.Register(
             nameof(Type),
             typeof(SpectrumToolTipType),
-            typeof(SpectrumFlyoutTooltip),
+            typeof(SpectrumTooltip),
             new PropertyMetadata(
                 SpectrumToolTipType.Neutral,
                 (d, e) =>
@@ -54,6 +54,23 @@ namespace Adobe.SpectrumComponents.Controls
                 (d, e) =>
                     {
                         ((SpectrumTooltip)d).UpdateType();
+                    }));
+
+        /// <summary>
+        /// IsDropShadowEnabled property: false takes the shadow off the tooltip.
+        /// </summary>
+        internal static readonly DependencyProperty IsDropShadowEnabledProperty = DependencyProperty.Register(
+            nameof(IsDropShadowEnabled),
+            typeof(bool),
+            typeof(SpectrumTooltip),
+            new PropertyMetadata(
+                true,
+                (d, e) =>
+                    {
+                        if (!(bool)e.NewValue)
+                        {
+                            ((SpectrumTooltip)d).Shadow = null;
+                        }
                     }));
 
         /// <summary>
@@ -140,6 +157,15 @@ namespace Adobe.SpectrumComponents.Controls
         {
             get { return (bool)this.GetValue(IsIconShownProperty); }
             set { this.SetValue(IsIconShownProperty, value); }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the Tooltip casts a drop shadow
+        /// </summary>
+        public bool IsDropShadowEnabled
+        {
+            get { return (bool)this.GetValue(IsDropShadowEnabledProperty); }
+            set { this.SetValue(IsDropShadowEnabledProperty, value); }
         }
 
         /// <summary>
