@@ -1,15 +1,24 @@
 // Stand-in for the WinUI XAML compiler (XamlCompiler.exe), which needs Windows and cannot run in this
-// build. For each .xaml file of a part (its AdditionalFiles) that has an x:Class, it generates the members
-// that compiler would generate into the x:Class's partial class:
-//  - one field per element named with x:Name (or Name) outside a template, typed by the element,
-//    with the access that x:FieldModifier gives (private otherwise);
-//  - InitializeComponent(): loads the .xaml once with Application.LoadComponent, sets each field from the
-//    loaded tree by its name, and attaches the event handlers that the XAML names on the root and on
-//    named elements;
-//  - where the XAML uses x:Bind, the Bindings member with Initialize, Update and StopTracking. The x:Bind
-//    expressions themselves are not evaluated: these three methods do nothing.
-// It generates nothing for a class whose code-behind is not in the compilation, nor for a class that
-// already defines InitializeComponent itself.
+// build. For each .xaml file of a part (its AdditionalFiles) that has an x:Class whose code-behind is
+// compiled, it does what that compiler does:
+//  - the XAML the runtime loads is a processed copy: event attributes, x:Bind attributes and the
+//    compiler-only directives (x:Phase, x:DefaultBindMode, x:FieldModifier) taken out, and x:ConnectionId='N'
+//    on each element that code must reach (named, with an event, with an x:Bind, a template root whose
+//    content holds one), numbered in document order. The copies are compiled into the assembly as string
+//    constants of the class __XamlProcessed; ShipXaml.cs (an MSBuild task, Directory.Build.targets) writes
+//    them under obj/ after the compile and ships them at the .xaml's own address;
+//  - into the x:Class's partial class: a field per element named outside templates (x:FieldModifier gives
+//    its access), InitializeComponent() (Application.LoadComponent of that address), and
+//    IComponentConnector: Connect(N, target) sets the fields and attaches every handler the XAML names
+//    (also x:Bind event bindings), GetBindingConnector(N, target) gives the binding object of the page and,
+//    for a DataTemplate root, a new one per item (set with XamlBindingHelper.SetDataTemplateComponent;
+//    IDataTemplateComponent.ProcessBindings/Recycle);
+//  - the Bindings member (Initialize, Update, StopTracking) whose classes evaluate each x:Bind as typed
+//    code (XBind.cs): paths, static paths, function bindings, casts, Mode OneTime/OneWay/TwoWay,
+//    Converter/ConverterParameter, FallbackValue/TargetNullValue; OneWay re-evaluates when an object on the
+//    path raises PropertyChanged or a dependency property on it changes. x:Phase counts as phase 0.
+// A binding it cannot resolve is reported as warning XG0002 and left out. For a class that defines
+// InitializeComponent itself it generates no code and keeps the x:ConnectionId values its XAML carries.
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
@@ -19,31 +28,37 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Linq;
 using Microsoft.CodeAnalysis;
+using Microsoft.CodeAnalysis.CSharp;
 using Microsoft.CodeAnalysis.Diagnostics;
 using Microsoft.CodeAnalysis.Text;
 
 namespace XamlGenerator
 {
     [Generator(LanguageNames.CSharp)]
-    public sealed class XamlGenerator : IIncrementalGenerator
+    public sealed partial class XamlGenerator : IIncrementalGenerator
     {
         const string PresentationNs = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
         const string XamlNs = "http://schemas.microsoft.com/winfx/2006/xaml";
 
-        // Where the default XAML namespace finds an element's type, in this order.
+        // Where the default XAML namespace finds a type, in this order.
         static readonly string[] WinUINamespaces =
         {
             "Microsoft.UI.Xaml.Controls", "Microsoft.UI.Xaml.Controls.Primitives", "Microsoft.UI.Xaml.Shapes",
             "Microsoft.UI.Xaml.Media", "Microsoft.UI.Xaml.Media.Animation", "Microsoft.UI.Xaml.Media.Imaging",
             "Microsoft.UI.Xaml.Documents", "Microsoft.UI.Xaml.Data", "Microsoft.UI.Xaml.Input", "Microsoft.UI.Xaml",
+            "Microsoft.UI.Xaml.Automation",
         };
 
         static readonly string[] Templates = { "DataTemplate", "ControlTemplate", "ItemsPanelTemplate" };
         static readonly string[] Modifiers = { "public", "internal", "protected", "private" };
+        static readonly string[] CompilerOnly = { "Phase", "DefaultBindMode", "FieldModifier" };
         static readonly Regex Identifier = new Regex("^[A-Za-z_][A-Za-z0-9_]*$");
+        internal const string Rt = "global::XamlGeneratorRuntime.XamlBindingRuntime";
 
         static readonly DiagnosticDescriptor BadXaml = new DiagnosticDescriptor(
             "XG0001", "XAML file cannot be read", "{0}: {1}", "XamlGenerator", DiagnosticSeverity.Error, true);
+        static readonly DiagnosticDescriptor Skipped = new DiagnosticDescriptor(
+            "XG0002", "XAML item not generated", "{0}", "XamlGenerator", DiagnosticSeverity.Warning, true);
 
         public void Initialize(IncrementalGeneratorInitializationContext context)
         {
@@ -53,33 +68,30 @@ namespace XamlGenerator
             context.RegisterSourceOutput(input, (spc, t) => Generate(spc, t.Left.Left, t.Left.Right, t.Right.GlobalOptions));
         }
 
-        class NamedElement
-        {
-            public string Name, Type, Access;
-            public List<KeyValuePair<string, string>> Handlers = new List<KeyValuePair<string, string>>();
-        }
-
         static void Generate(SourceProductionContext spc, ImmutableArray<AdditionalText> files, Compilation compilation, AnalyzerConfigOptions options)
         {
             options.TryGetValue("build_property.projectdir", out var projectDir);
             var done = new HashSet<string>();
+            var processed = new StringBuilder();
+            var any = false;
             foreach (var file in files.OrderBy(f => f.Path, StringComparer.Ordinal))
             {
-                XElement root;
+                XDocument doc;
                 try
                 {
-                    root = XDocument.Parse(file.GetText(spc.CancellationToken).ToString()).Root;
+                    doc = XDocument.Parse(file.GetText(spc.CancellationToken).ToString(), LoadOptions.PreserveWhitespace | LoadOptions.SetLineInfo);
                 }
                 catch (XmlException e)
                 {
                     spc.ReportDiagnostic(Diagnostic.Create(BadXaml, Location.None, file.Path, e.Message));
                     continue;
                 }
+                var root = doc.Root;
                 var className = (string)root.Attribute(XName.Get("Class", XamlNs));
                 if (className == null || !done.Add(className))
                     continue;
                 var type = compilation.GetTypeByMetadataName(className);
-                if (type == null || !type.Locations.Any(l => l.IsInSource) || type.GetMembers("InitializeComponent").Any())
+                if (type == null || !type.Locations.Any(l => l.IsInSource))
                     continue;
 
                 var path = file.Path.Replace('\\', '/');
@@ -89,137 +101,127 @@ namespace XamlGenerator
                 var exe = compilation.Options.OutputKind == OutputKind.WindowsApplication || compilation.Options.OutputKind == OutputKind.ConsoleApplication;
                 var uri = "ms-appx:///" + (exe ? "" : compilation.AssemblyName + "/") + path;
 
-                var elements = new List<NamedElement>();
-                var rootHandlers = new List<KeyValuePair<string, string>>();
-                Collect(root, true, compilation, type, elements, rootHandlers);
-                var usesBind = root.DescendantsAndSelf().Attributes().Any(a => a.Value.TrimStart().StartsWith("{x:Bind", StringComparison.Ordinal));
-                spc.AddSource(className + ".g.cs", SourceText.From(Write(type, path, uri, elements, rootHandlers, usesBind), Encoding.UTF8));
+                var own = type.GetMembers("InitializeComponent").Any();
+                var xaml = new XamlFile(compilation, type, file.Path, spc);
+                string code;
+                try
+                {
+                    xaml.Read(root, keepIds: own || root.DescendantsAndSelf().Any(e => e.Attribute(XName.Get("ConnectionId", XamlNs)) != null));
+                    code = own ? null : xaml.Write(path, uri);
+                    xaml.Process(root);
+                }
+                catch (Exception e)
+                {
+                    spc.ReportDiagnostic(Diagnostic.Create(BadXaml, Location.None, file.Path, e.ToString().Replace('\n', ' ')));
+                    continue;
+                }
+                processed.AppendLine("        internal const string F" + done.Count + " = " +
+                    SymbolDisplay.FormatLiteral("\uE000" + path + "\uE001" + doc.Declaration + doc.Root.ToString(SaveOptions.DisableFormatting) + "\uE002", true) + ";");
+                if (code == null)
+                    continue;
+                any = true;
+                spc.AddSource(className + ".g.cs", SourceText.From(code, Encoding.UTF8));
             }
+            if (processed.Length > 0)
+                spc.AddSource("__XamlProcessed.g.cs", SourceText.From(
+                    "// <auto-generated/> by stubs/XamlGenerator: the processed XAML that ShipXaml.cs ships.\n" +
+                    "internal static class __XamlProcessed\n{\n" + processed + "}\n", Encoding.UTF8));
+            if (any)
+                spc.AddSource("XamlBindingRuntime.g.cs", SourceText.From(RuntimeSource, Encoding.UTF8));
         }
 
-        static void Collect(XElement e, bool isRoot, Compilation compilation, INamedTypeSymbol classType,
-            List<NamedElement> elements, List<KeyValuePair<string, string>> rootHandlers)
+        // Helpers that the generated binding classes call (one copy per assembly).
+        const string RuntimeSource = @"// <auto-generated/> by stubs/XamlGenerator (stand-in for the WinUI XAML compiler)
+namespace XamlGeneratorRuntime
+{
+    // One OneWay binding's subscriptions: PropertyChanged and dependency-property callbacks on the objects of its path.
+    internal sealed class XamlBindingTracker
+    {
+        readonly global::System.Collections.Generic.List<global::System.Action> _undo = new global::System.Collections.Generic.List<global::System.Action>();
+        public global::System.Action Changed;
+
+        public void Clear()
         {
-            var local = e.Name.LocalName;
-            if (e.Name.NamespaceName == PresentationNs && Templates.Contains(local))
-                return;
-            if (!local.Contains('.')) // a property element (<Grid.RowDefinitions>) names no object
-            {
-                var name = (string)e.Attribute(XName.Get("Name", XamlNs)) ?? (string)e.Attribute("Name");
-                if (name != null && !Identifier.IsMatch(name))
-                    name = null;
-                var typeName = TypeOf(e, compilation, out var typeSymbol);
-                NamedElement element = null;
-                if (name != null && !elements.Any(n => n.Name == name) && !classType.GetMembers(name).Any())
-                {
-                    var modifier = ((string)e.Attribute(XName.Get("FieldModifier", XamlNs)) ?? "private").ToLowerInvariant();
-                    element = new NamedElement { Name = name, Type = typeName, Access = Modifiers.Contains(modifier) ? modifier : "private" };
-                    elements.Add(element);
-                }
-                // An attribute is an event handler where the element's type has an event of that name.
-                var eventOwner = isRoot ? classType : typeSymbol;
-                if ((element != null || isRoot) && eventOwner != null)
-                {
-                    foreach (var a in e.Attributes().Where(a => a.Name.NamespaceName == "" && Identifier.IsMatch(a.Value)))
-                    {
-                        if (HasEvent(eventOwner, a.Name.LocalName))
-                            (isRoot ? rootHandlers : element.Handlers).Add(new KeyValuePair<string, string>(a.Name.LocalName, a.Value));
-                    }
-                }
-            }
-            foreach (var child in e.Elements())
-                Collect(child, false, compilation, classType, elements, rootHandlers);
+            foreach (var undo in _undo)
+                undo();
+            _undo.Clear();
         }
+
+        public void Track(object source, string member, global::Microsoft.UI.Xaml.DependencyProperty property)
+        {
+            if (source is global::System.ComponentModel.INotifyPropertyChanged notifier)
+            {
+                global::System.ComponentModel.PropertyChangedEventHandler handler = (s, e) =>
+                {
+                    if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == member)
+                        Changed?.Invoke();
+                };
+                notifier.PropertyChanged += handler;
+                _undo.Add(() => notifier.PropertyChanged -= handler);
+            }
+            if (property != null && source is global::Microsoft.UI.Xaml.DependencyObject d)
+            {
+                var token = d.RegisterPropertyChangedCallback(property, (s, p) => Changed?.Invoke());
+                _undo.Add(() => d.UnregisterPropertyChangedCallback(property, token));
+            }
+        }
+    }
+
+    internal static class XamlBindingRuntime
+    {
+        // A value given to a property of type T, converted as the XAML parser converts text.
+        public static T To<T>(object value)
+        {
+            if (value is T t)
+                return t;
+            if (value == null)
+                return default(T);
+            if (typeof(T) == typeof(string))
+                return (T)(object)value.ToString();
+            return (T)global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.ConvertValue(typeof(T), value);
+        }
+
+        // A {StaticResource} of a binding: the page's resources, then the application's.
+        public static object Resource(object owner, string key)
+        {
+            if (owner is global::Microsoft.UI.Xaml.FrameworkElement element && element.Resources.TryGetValue(key, out var local))
+                return local;
+            var app = global::Microsoft.UI.Xaml.Application.Current;
+            return app != null && app.Resources.TryGetValue(key, out var value) ? value : null;
+        }
+    }
+}
+";
 
         // The element's type: a "using:NS" prefix gives NS, the default XAML namespace the WinUI type of that name.
-        static string TypeOf(XElement e, Compilation compilation, out INamedTypeSymbol symbol)
+        internal static INamedTypeSymbol ResolveType(Compilation compilation, string xmlNamespace, string name)
         {
-            symbol = null;
-            var ns = e.Name.NamespaceName;
-            if (ns.StartsWith("using:", StringComparison.Ordinal))
-            {
-                var fullName = ns.Substring("using:".Length) + "." + e.Name.LocalName;
-                symbol = compilation.GetTypeByMetadataName(fullName);
-                return "global::" + fullName;
-            }
-            if (ns == PresentationNs)
+            if (xmlNamespace.StartsWith("using:", StringComparison.Ordinal))
+                return compilation.GetTypeByMetadataName(xmlNamespace.Substring("using:".Length) + "." + name);
+            if (xmlNamespace == PresentationNs || xmlNamespace == "")
             {
                 foreach (var candidate in WinUINamespaces)
                 {
-                    symbol = compilation.GetTypeByMetadataName(candidate + "." + e.Name.LocalName);
+                    var symbol = compilation.GetTypeByMetadataName(candidate + "." + name);
                     if (symbol != null)
-                        return symbol.ToDisplayString(SymbolDisplayFormat.FullyQualifiedFormat);
+                        return symbol;
                 }
             }
-            return "object";
+            return null;
         }
 
-        static bool HasEvent(ITypeSymbol type, string name)
+        internal static string Name(ITypeSymbol type) => type == null ? "object" : type.ToDisplayString(SymbolDisplayFormat.FullyQualifiedFormat);
+
+        internal static IEnumerable<ITypeSymbol> Chain(ITypeSymbol type)
         {
             for (var t = type; t != null; t = t.BaseType)
-            {
-                if (t.GetMembers(name).OfType<IEventSymbol>().Any())
-                    return true;
-            }
-            return false;
+                yield return t;
+            if (type != null && type.TypeKind == TypeKind.Interface)
+                foreach (var i in type.AllInterfaces)
+                    yield return i;
         }
 
-        static string Write(INamedTypeSymbol type, string path, string uri, List<NamedElement> elements,
-            List<KeyValuePair<string, string>> rootHandlers, bool usesBind)
-        {
-            var s = new StringBuilder();
-            s.AppendLine("// <auto-generated/> by stubs/XamlGenerator (stand-in for the WinUI XAML compiler) from " + path);
-            var ns = type.ContainingNamespace.IsGlobalNamespace ? null : type.ContainingNamespace.ToDisplayString();
-            var indent = ns == null ? "" : "    ";
-            if (ns != null)
-                s.AppendLine("namespace " + ns).AppendLine("{");
-            s.AppendLine(indent + "partial class " + type.Name);
-            s.AppendLine(indent + "{");
-            foreach (var e in elements)
-                s.AppendLine(indent + "    " + e.Access + " " + e.Type + " " + e.Name + ";");
-            s.AppendLine(indent + "    private bool _contentLoaded;");
-            s.AppendLine();
-            s.AppendLine(indent + "    public void InitializeComponent()");
-            s.AppendLine(indent + "    {");
-            s.AppendLine(indent + "        if (_contentLoaded)");
-            s.AppendLine(indent + "            return;");
-            s.AppendLine(indent + "        _contentLoaded = true;");
-            s.AppendLine(indent + "        global::Microsoft.UI.Xaml.Application.LoadComponent(this, new global::System.Uri(\"" + uri + "\"), global::Microsoft.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Nested);");
-            foreach (var e in elements)
-                s.AppendLine(indent + "        " + e.Name + " = (" + e.Type + ")this.FindName(\"" + e.Name + "\");");
-            foreach (var h in rootHandlers)
-                s.AppendLine(indent + "        this." + h.Key + " += " + h.Value + ";");
-            foreach (var e in elements)
-            {
-                foreach (var h in e.Handlers)
-                    s.AppendLine(indent + "        " + e.Name + "." + h.Key + " += " + h.Value + ";");
-            }
-            s.AppendLine(indent + "    }");
-            if (type.AllInterfaces.Any(i => i.ToDisplayString() == "Microsoft.UI.Xaml.Markup.IComponentConnector") && !type.GetMembers("Connect").Any())
-            {
-                s.AppendLine();
-                s.AppendLine(indent + "    // The stand-in connects by name in InitializeComponent, so there are no connection ids.");
-                s.AppendLine(indent + "    public void Connect(int connectionId, object target) { }");
-                s.AppendLine();
-                s.AppendLine(indent + "    public global::Microsoft.UI.Xaml.Markup.IComponentConnector GetBindingConnector(int connectionId, object target) => null;");
-            }
-            if (usesBind && !type.GetMembers("Bindings").Any())
-            {
-                s.AppendLine();
-                s.AppendLine(indent + "    // x:Bind expressions are not evaluated by the stand-in: these methods do nothing.");
-                s.AppendLine(indent + "    private XamlBindings Bindings = new XamlBindings();");
-                s.AppendLine();
-                s.AppendLine(indent + "    private sealed class XamlBindings");
-                s.AppendLine(indent + "    {");
-                s.AppendLine(indent + "        public void Initialize() { }");
-                s.AppendLine(indent + "        public void Update() { }");
-                s.AppendLine(indent + "        public void StopTracking() { }");
-                s.AppendLine(indent + "    }");
-            }
-            s.AppendLine(indent + "}");
-            if (ns != null)
-                s.AppendLine("}");
-            return s.ToString();
-        }
+        internal static IEventSymbol FindEvent(ITypeSymbol type, string name) =>
+            Chain(type).SelectMany(t => t.GetMembers(name)).OfType<IEventSymbol>().FirstOrDefault();
     }
 }
