@@ -178,6 +178,8 @@ namespace XamlGeneratorRuntime
                 return default(T);
             if (typeof(T) == typeof(string))
                 return (T)(object)value.ToString();
+            if (typeof(T) == typeof(global::Microsoft.UI.Xaml.Visibility) && value is bool visible)
+                return (T)(object)(visible ? global::Microsoft.UI.Xaml.Visibility.Visible : global::Microsoft.UI.Xaml.Visibility.Collapsed);
             return (T)global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.ConvertValue(typeof(T), value);
         }
 
@@ -196,6 +198,8 @@ namespace XamlGeneratorRuntime
         // The element's type: a "using:NS" prefix gives NS, the default XAML namespace the WinUI type of that name.
         internal static INamedTypeSymbol ResolveType(Compilation compilation, string xmlNamespace, string name)
         {
+            if (xmlNamespace == XamlNs) // x:Int32, x:String, x:Boolean, x:Double ...
+                return compilation.GetTypeByMetadataName("System." + name);
             if (xmlNamespace.StartsWith("using:", StringComparison.Ordinal))
                 return compilation.GetTypeByMetadataName(xmlNamespace.Substring("using:".Length) + "." + name);
             if (xmlNamespace == PresentationNs || xmlNamespace == "")

@@ -37,6 +37,8 @@ namespace gemini_ui.colorPanel
         PaletteSwatchesProvider Swatches { get; }
         PaletteMultiColorSwatchesProvider MultiColorSwatches { get; }
         PaletteThemesProvider Themes { get; }
+        int TotalNumberOfColors { get; }
+        bool IsShared { get; }
     }
 
     public delegate void ColorPanelTextFieldTapHandler(FrameworkElement pivot, double numericKeypadInitialValue, double numericKeypadMinimumValue, double numericKeypadMaximumValue, NumericKeypadValueChangeHandler numericKeypadValueChangeHandler);
