@@ -242,7 +242,7 @@ namespace XamlGenerator
                 if (call == null)
                     throw new BindError(member.Name + " is no method that takes the event's arguments");
                 var target = member.Target is TypeNode ? receiver : "r";
-                c.Attach.Add("element." + ev.Name + " += (" + ps + ") => { " + (member.Target is TypeNode ? "" : "if (this.P" + k + "(out var r)) ") + target + "." + call + "; };");
+                c.Attach.Add("element." + ev.Name + " += (" + ps + ") => { " + (member.Target is TypeNode ? "" : "if (this.P" + k + "(out var r)" + (receiverType.IsReferenceType ? " && r != null" : "") + ") ") + target + "." + call + "; };");
                 scope.Members.Append(m);
                 return;
             }
@@ -351,7 +351,7 @@ namespace XamlGenerator
             if (last.Target is TypeNode)
                 m.AppendLine("            " + receiver + "." + last.Name + " = " + value + ";");
             else
-                m.AppendLine("            if (this." + receiver + "(out var target))\n                target." + last.Name + " = " + value + ";");
+                m.AppendLine("            if (this." + receiver + "(out var target)" + (receiverType.IsReferenceType ? " && target != null" : "") + ")\n                target." + last.Name + " = " + value + ";");
             m.AppendLine("        }");
             c.Attach.Add("element.RegisterPropertyChangedCallback(" + dp + ", (s, p) => this.B" + k + "());");
         }
