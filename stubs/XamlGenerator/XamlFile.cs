@@ -54,7 +54,6 @@ namespace XamlGenerator
         readonly List<Conn> all = new List<Conn>();
         readonly List<Scope> scopes = new List<Scope>();
         Scope page;
-        bool keepIds;
         int counter;
 
         public XamlFile(Compilation compilation, INamedTypeSymbol owner, string filePath, Microsoft.CodeAnalysis.SourceProductionContext spc)
@@ -75,7 +74,6 @@ namespace XamlGenerator
 
         public void Read(XElement root, bool keepIds)
         {
-            this.keepIds = keepIds;
             page = new Scope { Index = 0, DataType = owner };
             scopes.Add(page);
             Walk(root, page, true);
@@ -83,9 +81,8 @@ namespace XamlGenerator
             foreach (var s in scopes.Where(s => s.Root != null).Reverse())
                 if (s.Used || s == page && s.Conns.Any(c => c.Binds.Count > 0))
                     s.Root.Needed = true;
-            if (!keepIds)
-                foreach (var c in all.Where(c => c.Needed))
-                    c.Id = ++counter;
+            foreach (var c in all.Where(c => c.Needed || keepIds))
+                c.Id = keepIds ? (int?)c.E.Attribute(XName.Get("ConnectionId", XamlNs)) ?? 0 : ++counter;
         }
 
         void Walk(XElement e, Scope scope, bool isRoot)

@@ -149,19 +149,28 @@ namespace XamlGeneratorRuntime
 
         public void Track(object source, string member, global::Microsoft.UI.Xaml.DependencyProperty property)
         {
+            // The source holds the binding weakly, so a long-lived source (ThemeManager.Instance) keeps no view alive.
+            var weak = new global::System.WeakReference<XamlBindingTracker>(this);
             if (source is global::System.ComponentModel.INotifyPropertyChanged notifier)
             {
-                global::System.ComponentModel.PropertyChangedEventHandler handler = (s, e) =>
+                global::System.ComponentModel.PropertyChangedEventHandler handler = null;
+                handler = (s, e) =>
                 {
-                    if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == member)
-                        Changed?.Invoke();
+                    if (!weak.TryGetTarget(out var tracker))
+                        notifier.PropertyChanged -= handler;
+                    else if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == member)
+                        tracker.Changed?.Invoke();
                 };
                 notifier.PropertyChanged += handler;
                 _undo.Add(() => notifier.PropertyChanged -= handler);
             }
             if (property != null && source is global::Microsoft.UI.Xaml.DependencyObject d)
             {
-                var token = d.RegisterPropertyChangedCallback(property, (s, p) => Changed?.Invoke());
+                var token = d.RegisterPropertyChangedCallback(property, (s, p) =>
+                {
+                    if (weak.TryGetTarget(out var tracker))
+                        tracker.Changed?.Invoke();
+                });
                 _undo.Add(() => d.UnregisterPropertyChangedCallback(property, token));
             }
         }
