@@ -22,6 +22,8 @@ public class ShipXaml : Task
     public override bool Execute()
     {
         var found = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        if (!File.Exists(Assembly)) // a design-time build compiles nothing
+            return true;
         var bytes = File.ReadAllBytes(Assembly);
         // A constant's UTF-16 text may start at an even or an odd offset of the file.
         for (var start = 0; start < 2; start++)

@@ -44,7 +44,7 @@ namespace XamlGenerator
                     type = scope.DataType;
                     if (!type.IsValueType || scope == page)
                         return "this.dataRoot";
-                    body.AppendLine("            if (this.dataRoot == null)\n                return false;");
+                    NullCheck(body, "this.dataRoot", compilation.GetSpecialType(SpecialType.System_Object));
                     return "this.dataRoot.Value";
                 case LiteralNode lit:
                     type = lit.Type == SpecialType.None ? null : compilation.GetSpecialType(lit.Type);
@@ -126,8 +126,9 @@ namespace XamlGenerator
 
         static void NullCheck(StringBuilder body, string code, ITypeSymbol type)
         {
-            if (type != null && (type.IsReferenceType || type.OriginalDefinition.SpecialType == SpecialType.System_Nullable_T))
-                body.AppendLine("            if (" + code + " == null)\n                return false;");
+            var check = "            if (" + code + " == null)\n                return false;\n";
+            if (type != null && (type.IsReferenceType || type.OriginalDefinition.SpecialType == SpecialType.System_Nullable_T) && !body.ToString().Contains(check))
+                body.Append(check);
         }
     }
 }
