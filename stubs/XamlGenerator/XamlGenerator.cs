@@ -192,10 +192,15 @@ namespace XamlGeneratorRuntime
             return (T)global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.ConvertValue(typeof(T), value);
         }
 
-        // A {StaticResource} of a binding: the page's resources, then the application's.
-        public static object Resource(object owner, string key)
+        // A {StaticResource} of a binding: the resources of the element and its parents, the page's, then the application's.
+        public static object Resource(object element, object owner, string key)
         {
-            if (owner is global::Microsoft.UI.Xaml.FrameworkElement element && element.Resources.TryGetValue(key, out var local))
+            for (var e = element as global::Microsoft.UI.Xaml.FrameworkElement; e != null; e = e.Parent as global::Microsoft.UI.Xaml.FrameworkElement)
+            {
+                if (e.Resources.TryGetValue(key, out var found))
+                    return found;
+            }
+            if (owner is global::Microsoft.UI.Xaml.FrameworkElement page && page.Resources.TryGetValue(key, out var local))
                 return local;
             var app = global::Microsoft.UI.Xaml.Application.Current;
             return app != null && app.Resources.TryGetValue(key, out var value) ? value : null;

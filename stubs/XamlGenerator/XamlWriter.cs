@@ -278,9 +278,9 @@ namespace XamlGenerator
             var mode = b.Mode ?? "OneTime";
             var tracker = mode == "OneTime" ? null : "tr" + k;
             var valueName = Eval(scope, a, node, "E" + k, tracker, m, out var valueType);
-            var converter = b.ConverterKey == null ? null : "((global::Microsoft.UI.Xaml.Data.IValueConverter)" + Rt + ".Resource(this.owner, \"" + b.ConverterKey + "\"))";
+            var converter = b.ConverterKey == null ? null : "((global::Microsoft.UI.Xaml.Data.IValueConverter)" + Rt + ".Resource(element, this.owner, \"" + b.ConverterKey + "\"))";
             var parameter = b.ConverterParameter == null ? "null" : BindExtension.StaticResourceKey(b.ConverterParameter) is string key
-                ? Rt + ".Resource(this.owner, \"" + key + "\")" : Microsoft.CodeAnalysis.CSharp.SymbolDisplay.FormatLiteral(b.ConverterParameter, true);
+                ? Rt + ".Resource(element, this.owner, \"" + key + "\")" : Microsoft.CodeAnalysis.CSharp.SymbolDisplay.FormatLiteral(b.ConverterParameter, true);
             var tn = XamlGenerator.Name(targetType);
             var value = converter != null
                 ? Rt + ".To<" + tn + ">(" + converter + ".Convert(value, typeof(" + tn + "), " + parameter + ", null))"
@@ -363,7 +363,7 @@ namespace XamlGenerator
             if (text == "{x:Null}")
                 return "default(" + tn + ")";
             if (BindExtension.StaticResourceKey(text) is string key)
-                return Rt + ".To<" + tn + ">(" + Rt + ".Resource(this.owner, \"" + key + "\"))";
+                return Rt + ".To<" + tn + ">(" + Rt + ".Resource(element, this.owner, \"" + key + "\"))";
             return Rt + ".To<" + tn + ">(" + Microsoft.CodeAnalysis.CSharp.SymbolDisplay.FormatLiteral(text, true) + ")";
         }
 
