@@ -106,7 +106,7 @@ namespace XamlGenerator
                     var methods = XamlGenerator.Chain(receiverType).SelectMany(t => t.GetMembers(call.Name)).OfType<IMethodSymbol>()
                         .Where(x => x.Parameters.Length == args.Count && x.IsStatic == call.Target is TypeNode && compilation.IsSymbolAccessibleWithin(x, owner)).ToList();
                     var method = methods.FirstOrDefault(x => x.Parameters.Zip(args, (p, a) => a.Value == null ? p.Type.IsReferenceType : Classify(a.Value, p.Type).IsImplicit).All(ok => ok))
-                        ?? methods.FirstOrDefault() ?? throw new BindError((receiverType?.Name ?? "") + " has no function " + call.Name + " taking " + args.Count + " arguments");
+                        ?? methods.FirstOrDefault() ?? throw new BindError((receiverType?.Name ?? "") + " has no function " + call.Name + "(" + string.Join(", ", args.Select(a => a.Value?.ToDisplayString() ?? "null")) + ")");
                     type = method.ReturnType;
                     var list = string.Join(", ", method.Parameters.Zip(args, (p, a) => Conv(a.Key, a.Value, p.Type)));
                     return type.SpecialType == SpecialType.System_Void ? receiver + "." + call.Name + "(" + list + ")" : Local(body, ref locals, receiver + "." + call.Name + "(" + list + ")");
