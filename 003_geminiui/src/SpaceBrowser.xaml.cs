@@ -104,7 +104,7 @@ namespace gemini_ui
             }
         }
 
-        private static string SpaceAccessDescription(SpaceAccess access)
+        internal static string SpaceAccessDescription(SpaceAccess access)
         {
             switch (access)
             {
