@@ -553,7 +553,7 @@ namespace GeminiAppUICommon
                         break;
 
                     case DocumentsDownloadStatus.ReadySubfolderEmpty:
-                        EmptyDisplayState = EmptyViewDisplayState.NetworkOffline;
+                        EmptyDisplayState = EmptyViewDisplayState.ReadySubfolderEmpty;
                         break;
                 }
             }

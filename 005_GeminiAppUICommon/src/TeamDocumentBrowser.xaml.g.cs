@@ -27,7 +27,7 @@ namespace GeminiAppUICommon
         private sealed class EmptyViewDataSource : global::gemini_ui.ISpacesEmptyViewDataSource, global::System.ComponentModel.INotifyPropertyChanged
         {
             public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged = delegate {};
-            public global::gemini_ui.EmptyViewDisplayState EmptyDisplayState => global::gemini_ui.EmptyViewDisplayState.ReadyEmpty;
+            public global::gemini_ui.EmptyViewDisplayState EmptyDisplayState => global::gemini_ui.EmptyViewDisplayState.NetworkOffline;
         }
 
 
