@@ -190,7 +190,7 @@ namespace gemini_ui
         /// <summary>
         /// Host app might want to show different order options based on locked state of the folder.
         /// If `IsForSharedAssets` is set to true, it will show appropriate order options.
-        /// In case of Locked folder it does not have `Likes` as an order option.
+        /// In case of Locked folder it does not have `Shared` as an order option.
         /// In case of Shared folder it has access to this order option.
         /// </summary>
         private List<SortOrder> SortOrders
@@ -203,16 +203,16 @@ namespace gemini_ui
                     // receives a fresh instance each time SortOrders is notified.
                     return new List<SortOrder>()
                     {
-                        SortOrder.AdobeStock,
-                        SortOrder.Likes,
-                        SortOrder.PublishDate
+                        SortOrder.Name,
+                        SortOrder.Shared,
+                        SortOrder.Added
                     };
                 }
                 return new List<SortOrder>()
                 {
-                    SortOrder.AdobeStock,
-                    SortOrder.Creativecloud,
-                    SortOrder.PublishDate
+                    SortOrder.Name,
+                    SortOrder.Changed,
+                    SortOrder.Added
                 };
             }
         }

@@ -110,7 +110,7 @@ namespace gemini_ui
         /// </summary>
         private List<SortOrder> Orders
         {
-            get { return new List<SortOrder> { SortOrder.RGB, SortOrder.LuminosityAscending, SortOrder.LuminosityDescending }; }
+            get { return new List<SortOrder> { SortOrder.Name, SortOrder.Changed, SortOrder.Added }; }
         }
 
         private void SortOrderChanged(object sender, SortOrder selectedOrder)

@@ -74,7 +74,7 @@ namespace gemini_ui
             {
                 return new List<SortOrder>
                 {
-                    SortOrder.SORT_ORDER_LIBRARY,
+                    SortOrder.Changed,
                     SortOrder.Added
                 };
             }
@@ -82,25 +82,25 @@ namespace gemini_ui
 
         /// <summary>
         /// This is the inverse of ToSpacesSortField for all four values, so a round trip returns
-        /// the same field. For example, RECENCY maps to SORT_ORDER_LIBRARY, and SORT_ORDER_LIBRARY
-        /// maps back to RECENCY.
+        /// the same field. For example, Modified maps to Changed, and Changed maps back to
+        /// Modified.
         /// </summary>
         private SortOrder ToSortOrder(SpacesSortField field)
         {
             switch (field)
             {
                 case SpacesSortField.Modified:
-                    return SortOrder.SORT_ORDER_LIBRARY;
+                    return SortOrder.Changed;
                 case SpacesSortField.Name:
-                    return SortOrder.RECENTS;
+                    return SortOrder.Name;
                 case SpacesSortField.Created:
                     return SortOrder.Added;
                 case SpacesSortField.OWNER:
                     return SortOrder.SORT_ORDER_OWNER;
-                // An unknown field shows SORT_ORDER_RECENCY, which ToSpacesSortField turns into
-                // ALPHABETICAL, so it is the same fallback the reverse mapping uses.
+                // An unknown field shows Name, which ToSpacesSortField turns into Name, so it is
+                // the same fallback the reverse mapping uses.
                 default:
-                    return SortOrder.RECENTS;
+                    return SortOrder.Name;
             }
         }
 
@@ -121,9 +121,9 @@ namespace gemini_ui
         {
             switch (order)
             {
-                case SortOrder.SORT_ORDER_LIBRARY:
+                case SortOrder.Changed:
                     return SpacesSortField.Modified;
-                case SortOrder.RECENTS:
+                case SortOrder.Name:
                     return SpacesSortField.Name;
                 case SortOrder.Added:
                     return SpacesSortField.Created;

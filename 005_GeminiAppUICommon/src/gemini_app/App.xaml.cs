@@ -8,6 +8,7 @@ using gemini_app;
 using gemini_uwp_bridge;
 using WinUIExtensions;
 using WinUISplash;
+using Windows.Graphics.Display;
 
 namespace gemini_ui
 {
@@ -41,6 +42,14 @@ namespace gemini_ui
             SystemEvents systemEvents = new SystemEvents();
             ThemeManager.Instance.SetSystemEvents(systemEvents);
             systemEvents.ThemeChanged += ThemeManager.Instance.OnOSColorThemeChanged;
+            // The pages lay out for the display's orientation (CompactViewUtils has a width for each).
+            DisplayUtils.CurrentOrientation = systemEvents.Rotation switch
+            {
+                DisplayRotation.PortraitLeft => DisplayOrientations.Portrait,
+                DisplayRotation.PortraitRight => DisplayOrientations.PortraitFlipped,
+                DisplayRotation.LandscapeFlipped => DisplayOrientations.LandscapeFlipped,
+                _ => DisplayOrientations.Landscape,
+            };
             // With sign-in required, the engine starts only once a token is available.
             AppInitCommon.Instance.InitializeApplication();
 
