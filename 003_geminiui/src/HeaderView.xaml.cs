@@ -88,6 +88,8 @@ namespace gemini_ui
                 }
 
                 _source = value;
+                // The order options follow the source's assets (shared ones sort by their shared date).
+                IsForSharedAssets = value != null && value.IsForSharedAssets;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SortSource)));
             }
         }
