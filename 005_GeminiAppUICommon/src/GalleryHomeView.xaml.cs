@@ -587,14 +587,18 @@ namespace GeminiAppUICommon
                 // is always hidden here, but the option stays in the list to keep the indices
                 // aligned.
                 menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Move, Visibility.Collapsed);
+                if (!FeatureAvailabilityBridge.CDOVersioning())
+                {
+                    menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Version, Visibility.Collapsed);
+                }
 
                 if (!FeatureAvailabilityBridge.CCSpaces())
                 {
                     menu.ChangeVisibility((int)MoreActionItemTypeForAsset.CopyTo, Visibility.Collapsed);
                 }
                 // A suspended document allows only delete, plus copy-to when spaces are enabled.
-                // Version and ReportAbuse are toggled only when their feature flag is on, because
-                // only then were they added to the list.
+                // ReportAbuse is toggled only when its feature flag is on, because only then was it
+                // added to the list.
                 if (asset.SyncStatus == DocumentSyncStatus.DocumentSyncStatusSuspended) // suspended -> upload stalled
                 {
                     menu.ChangeVisibility((int)MoreActionItemTypeForAsset.Rename, Visibility.Collapsed);
@@ -832,10 +836,9 @@ namespace GeminiAppUICommon
             bool isDocumentOnline = (NetworkUtils.GetNetworkState() != NetworkState.Offline && !String.IsNullOrEmpty(document.CloudId));
 
             items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_SHARE_LINK"), AutomationId = "GEMOrganizerHomeMoreMenuShareLinkButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_SHARE_LINK), IsEnabled = isDocumentOnline });
-            if (FeatureAvailabilityBridge.CDOVersioning())
-            {
-                items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_VERSION_HISTORY"), AutomationId = "GEMOrganizerMoreMenuVersionButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_VERSION_HISTORY), IsEnabled = isDocumentOnline });
-            }
+            // The version row stays in the list without versioning (the caller hides it), so that
+            // report abuse keeps its index.
+            items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_VERSION_HISTORY"), AutomationId = "GEMOrganizerMoreMenuVersionButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_VERSION_HISTORY), IsEnabled = isDocumentOnline });
             if (FeatureAvailabilityBridge.ReportAbuse())
             {
                 items.Add(new gemini_ui.selectList.SelectListOption() { Label = LocalizationUtils.GetLocalizedString("GEM_ORGANIZER_GRID_VIEW_MENU_REPORT_ABUSE"), AutomationId = "GEMOrganizerMoreMenuReportAbuseButton", ImageUri = gemini_ui.AppIconResources.GetIcon(gemini_ui.AppIconResources.APPICONS.k_ASSET_REPORT_ABUSE), IsEnabled = isDocumentOnline });
