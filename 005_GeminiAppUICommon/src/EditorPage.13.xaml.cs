@@ -85,10 +85,13 @@ namespace GeminiAppUICommon
 
             _fullscreenIcon = new Image();
 
+            // Outside full screen the exit button is faded out and takes no input; entering full
+            // screen fades it in and makes it hit-testable (PerformToggleFullScreen reads that).
             _exitFullScreenButton = new Button
             {
                 Content = _fullscreenIcon,
-                Template = (ControlTemplate)XamlReader.Load(ThemedButtonTemplateXaml)
+                Template = (ControlTemplate)XamlReader.Load(ThemedButtonTemplateXaml),
+                IsHitTestVisible = false
             };
             _exitFullScreenButton.Loaded += BindThemedButtonBorder;
             _exitFullScreenButton.Click += ExitFullScreenMode;
@@ -96,7 +99,8 @@ namespace GeminiAppUICommon
             _exitFullscreenButtonTooltip = new SpectrumTooltip();
             ToolTipService.SetToolTip(_exitFullScreenButton, _exitFullscreenButtonTooltip);
 
-            _exitFullScreenControl = new DropShadowPanel { Content = _exitFullScreenButton };
+            _exitFullScreenControl = new DropShadowPanel { Content = _exitFullScreenButton, Opacity = 0,
+                VerticalAlignment = VerticalAlignment.Top, HorizontalAlignment = HorizontalAlignment.Right, Margin = new Thickness(12) };
 
             _gridContainer.Children.Add(_exitFullScreenControl);
             _hostPanel.Children.Add(_gridContainer);
