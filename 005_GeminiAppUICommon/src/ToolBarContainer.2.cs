@@ -71,17 +71,17 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
     /// </summary>
     private bool AllowLiveBrushSelection() {
         if(!ApplicationBridge.Instance().LiveBrushSupported) {
-            SetToolBarButton(ToolType.BrushMaskAlphaModifyTool);
+            SetToolBarButton(ToolType.LiveBrush);
             ShowLiveBrushesUnsupportedGenericErrorDialog();
             return false;
         }
         else if(ShouldShowErrorDialogForWacom()) {
-            SetToolBarButton(ToolType.BrushMaskAlphaModifyTool);
+            SetToolBarButton(ToolType.LiveBrush);
             ShowLiveBrushesUnsupportedOnWacomErrorDialog();
             return false;
         }
-        else if(!_bridgeContainer.ToolsBridge(bridge => bridge.CanUseTool(ToolType.BrushMaskAlphaModifyTool))) {
-            SetToolBarButton(ToolType.BrushMaskAlphaModifyTool);
+        else if(!_bridgeContainer.ToolsBridge(bridge => bridge.CanUseTool(ToolType.LiveBrush))) {
+            SetToolBarButton(ToolType.LiveBrush);
             ShowLiveBrushesUnsupportedCanvasSizeErrorDialog();
             return false;
         }
@@ -260,7 +260,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
     /// </summary>
     void WillSelectToolType(ToolType toolType, bool selectionModeIsKeyAction = false)
     {
-        if (toolType == ToolType.BrushMaskAlphaModifyTool && !AllowLiveBrushSelection())
+        if (toolType == ToolType.LiveBrush && !AllowLiveBrushSelection())
             return;
 
         if(toolType == ToolType.SmudgeBrush && !AllowSmudgeBrushSelection())
@@ -293,7 +293,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                 {
                     case ToolType.Transform:
                     case ToolType.Hand:
-                    case ToolType.BrushMaskAlphaModifyTool:
+                    case ToolType.LiveBrush:
                     case ToolType.Eyedropper:
                     case ToolType.SmudgeBrush:
                         var selectedTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);

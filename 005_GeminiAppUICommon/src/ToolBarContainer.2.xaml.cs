@@ -559,7 +559,7 @@ namespace GeminiAppUICommon
         {
             // These tools can refuse a long press; in that case nothing happens, not even popup
             // setup.
-            if (toolType == ToolType.ColorFillTolerance && !AllowLiveBrushSelection()) return;
+            if (toolType == ToolType.LiveBrush && !AllowLiveBrushSelection()) return;
             if (toolType == ToolType.SmudgeBrush && !AllowSmudgeBrushSelection()) return;
 
             SpectrumTool spectrumTool = _toolBar.SpectrumToolWithIdentifier((int)toolType);
@@ -582,7 +582,7 @@ namespace GeminiAppUICommon
             {
                 case ToolType.Bucket:
                 case ToolType.PixelBrush:
-                case ToolType.ColorFillTolerance:
+                case ToolType.LiveBrush:
                 case ToolType.SmudgeBrush:
                 case ToolType.Eraser:
                 {
