@@ -53,7 +53,7 @@ namespace GeminiAppUICommon
                 case ToolType.Wand:
                 case ToolType.RectangleMarquee:
                 case ToolType.EllipseMarquee:
-                case ToolType.BrushSelectTool:
+                case ToolType.SelectionDraw:
                 case ToolType.PolygonMarquee:
                     {
                         return new SelectionOptionContainer(bridgeContainer);

@@ -34,7 +34,7 @@ namespace GeminiAppUICommon
 
             // The tool is checked once here, so a panel built for another selection tool never
             // gains the size control later.
-            if (_bridgeContainer.ToolsBridge((bridge) => { return bridge.SelectedToolType; }) == ToolType.BrushSelectTool)
+            if (_bridgeContainer.ToolsBridge((bridge) => { return bridge.SelectedToolType; }) == ToolType.SelectionDraw)
             {
                 _brushOptionSizeContainer = new BrushOptionSizeContainer(_bridgeContainer);
                 _SelectionOption.Init(_brushOptionSizeContainer.GetBrushOptionSize());

@@ -341,7 +341,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     case ToolType.PolygonMarquee:
                     case ToolType.Lasso:
                     case ToolType.AIPromptSelectTool:
-                    case ToolType.BrushSelectionMaskTool:
+                    case ToolType.SelectionDraw:
                         var selectedSelectTool = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
                         if (selectedSelectTool == ToolType.Eyedropper) {
                             HideEyedropper();
@@ -435,7 +435,7 @@ public sealed partial class ToolBarContainer : Canvas, IComponentConnector
                     return;
                 }
 
-                if (toolType == ToolType.RectangleMarquee || toolType == ToolType.BrushSelectionMaskTool || toolType == ToolType.PolygonMarquee || toolType == ToolType.EllipseMarquee || toolType == ToolType.Lasso || toolType == ToolType.AIPromptSelectTool)
+                if (toolType == ToolType.RectangleMarquee || toolType == ToolType.SelectionDraw || toolType == ToolType.PolygonMarquee || toolType == ToolType.EllipseMarquee || toolType == ToolType.Lasso || toolType == ToolType.AIPromptSelectTool)
                 {
                     _wasSelectionTool = true;
                 }
