@@ -239,7 +239,7 @@ namespace GeminiAppUICommon
             paintListOption.Label = LocalizationUtils.GetLocalizedString("GEM_SELECT_TOOLS_PAINT");
             paintListOption.ImageUri = AppIconResources.GetIcon(APPICONS.k_SELECTION_PAINT);
             paintListOption.AutomationId = "GEMToolbarLassoAlt";
-            paintListOption.Selected = currentlySelectedTool == ToolType.SmartbrushTool;
+            paintListOption.Selected = currentlySelectedTool == ToolType.SelectionDraw;
 
             WeakReference<SelectionToolsPopupContainer> weakContainer = new WeakReference<SelectionToolsPopupContainer>(this);
 
@@ -253,7 +253,7 @@ namespace GeminiAppUICommon
                     };
 					controller._bridgeContainer.ToolsBridge<ErrorBridge>(delegate(ToolsBridge bridge)
 					{
-						return bridge.SetSelectedToolType(ToolType.SmartbrushTool, analyticsViewDataModel);
+						return bridge.SetSelectedToolType(ToolType.SelectionDraw, analyticsViewDataModel);
 					});
                 }
             });
