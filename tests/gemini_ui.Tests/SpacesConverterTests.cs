@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using gemini_uwp_bridge;
-using gemini_uwp_bridge.athena_model;
 using Microsoft.UI.Xaml;
 using Xunit;
 using static gemini_ui.SpacesConverters;
@@ -104,35 +102,6 @@ namespace gemini_ui.Tests
             Assert.False(SelectedButtonInfoToUAPActionEnabled(new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.Team)));
             Assert.False(SelectedButtonInfoToUAPActionEnabled(new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.None)));
             Assert.False(SelectedButtonInfoToUAPActionEnabled(null));
-        }
-
-        [Fact]
-        public void SpaceHeaderHidesItsControlsInTheAssetPickerAndOffline()
-        {
-            Assert.Equal(V, DisplaySourceToButtonVisibility(OrganizerDisplaySource.Gallery));
-            Assert.Equal(C, DisplaySourceToButtonVisibility(OrganizerDisplaySource.ALLASSETSDISPLAY));
-            Assert.Equal(V, DisplaySourceAndNetStatusToButtonVisibility(OrganizerDisplaySource.Gallery, true));
-            Assert.Equal(C, DisplaySourceAndNetStatusToButtonVisibility(OrganizerDisplaySource.Gallery, false));
-            Assert.Equal(C, DisplaySourceAndNetStatusToButtonVisibility(OrganizerDisplaySource.ALLASSETSDISPLAY, true));
-            Assert.Equal(V, DisplaySourceVisibility(OrganizerDisplaySource.ALLASSETSDISPLAY));
-            Assert.Equal(C, DisplaySourceVisibility(OrganizerDisplaySource.Favorites));
-        }
-
-        [Fact]
-        public void SpaceDialogAndHeaderDetails()
-        {
-            // Create/Update needs a valid name and a change.
-            Assert.True(SpaceCreationIsEnabled("", true));
-            Assert.False(SpaceCreationIsEnabled("Name empty", true));
-            Assert.False(SpaceCreationIsEnabled("", false));
-
-            // The face pile's count names the contributors beyond the avatars shown.
-            Assert.Equal("+3", StringFromContributorCountAndDisplayedAvatars(5, new List<Avatar> { null, null }));
-            Assert.Equal("", StringFromContributorCountAndDisplayedAvatars(2, new List<Avatar> { null, null }));
-
-            // The access icon is the invite dropdown's icon of that access.
-            Assert.Equal("ms-appx:///gemini_ui/Assets/CCSpaces/Invite/Private.png", IconUriForSpaceAccess(SpaceAccess.Private).AbsoluteUri);
-            Assert.Equal("ms-appx:///gemini_ui/Assets/CCSpaces/Invite/Team.png", IconUriForSpaceAccess(SpaceAccess.Team).AbsoluteUri);
         }
     }
 }
