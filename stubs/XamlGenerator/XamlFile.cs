@@ -88,9 +88,11 @@ namespace XamlGenerator
         void Walk(XElement e, Scope scope, bool isRoot)
         {
             var local = e.Name.LocalName;
+            var inner = scope;
             if (e.Name.NamespaceName == PresentationNs && XamlGenerator_Templates.Contains(local))
             {
-                var child = new Scope { Index = scopes.Count, Parent = scope, Template = e };
+                // The template's content binds in its own scope; the template itself (named, a resource) in this one.
+                var child = inner = new Scope { Index = scopes.Count, Parent = scope, Template = e };
                 var dataType = (string)e.Attribute(XName.Get("DataType", XamlNs));
                 if (dataType != null)
                 {
@@ -100,9 +102,6 @@ namespace XamlGenerator
                 }
                 scopes.Add(child);
                 scope.Children.Add(child);
-                foreach (var c in e.Elements())
-                    Walk(c, child, child.Root == null && !c.Name.LocalName.Contains('.'));
-                return;
             }
             if (!local.Contains('.')) // a property element (<Grid.RowDefinitions>) names no object
             {
@@ -157,7 +156,7 @@ namespace XamlGenerator
                 scope.Conns.Add(conn);
             }
             foreach (var child in e.Elements())
-                Walk(child, scope, false);
+                Walk(child, inner, inner != scope && inner.Root == null && !child.Name.LocalName.Contains('.'));
         }
 
         static readonly string[] XamlGenerator_Templates = { "DataTemplate", "ControlTemplate", "ItemsPanelTemplate" };

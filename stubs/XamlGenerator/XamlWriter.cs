@@ -128,7 +128,9 @@ namespace XamlGenerator
             s.AppendLine("        {");
             s.AppendLine("            switch (connectionId)");
             s.AppendLine("            {");
-            foreach (var child in scope.Children.Where(x => x.Root != null && x.Root.Id > 0))
+            // The page's connector hands out the connector of every template, nested ones included, as the
+            // compiler's does; a template's connector hands out its children's too.
+            foreach (var child in (scope == page ? scopes.Skip(1) : scope.Children).Where(x => x.Root != null && x.Root.Id > 0))
             {
                 s.AppendLine("                case " + child.Root.Id + ":");
                 s.AppendLine("                {");
