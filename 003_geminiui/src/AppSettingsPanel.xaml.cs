@@ -189,31 +189,31 @@ namespace gemini_ui
             switch (_currentlyOpenedSettingsSection)
             {
                 case AppSettingsSection.General:
-                    _generalSectionText.SetBinding(TextBlock.ForegroundProperty, secondaryTextColorBinding);
+                    _generalSectionText.SetBinding(Control.ForegroundProperty, secondaryTextColorBinding);
                     _generalSectionSideLine.Visibility = Visibility.Collapsed;
                     break;
                 case AppSettingsSection.Input:
-                    _inputSectionText.SetBinding(TextBlock.ForegroundProperty, secondaryTextColorBinding);
+                    _inputSectionText.SetBinding(Control.ForegroundProperty, secondaryTextColorBinding);
                     _inputSectionSideLine.Visibility = Visibility.Collapsed;
                     break;
                 case AppSettingsSection.Account:
-                    _accountSectionText.SetBinding(TextBlock.ForegroundProperty, secondaryTextColorBinding);
+                    _accountSectionText.SetBinding(Control.ForegroundProperty, secondaryTextColorBinding);
                     _accountSectionSideLine.Visibility = Visibility.Collapsed;
                     break;
                 case AppSettingsSection.About:
-                    _aboutSectionText.SetBinding(TextBlock.ForegroundProperty, secondaryTextColorBinding);
+                    _aboutSectionText.SetBinding(Control.ForegroundProperty, secondaryTextColorBinding);
                     _aboutSectionSideLine.Visibility = Visibility.Collapsed;
                     break;
                 case AppSettingsSection.Help:
-                    _helpSectionText.SetBinding(TextBlock.ForegroundProperty, secondaryTextColorBinding);
+                    _helpSectionText.SetBinding(Control.ForegroundProperty, secondaryTextColorBinding);
                     _helpSectionSideLine.Visibility = Visibility.Collapsed;
                     break;
                 case AppSettingsSection.Internal:
-                    _internalSectionText.SetBinding(TextBlock.ForegroundProperty, secondaryTextColorBinding);
+                    _internalSectionText.SetBinding(Control.ForegroundProperty, secondaryTextColorBinding);
                     _internalSectionSideLine.Visibility = Visibility.Collapsed;
                     break;
                 case AppSettingsSection.Experimental:
-                    _experimentalSectionText.SetBinding(TextBlock.ForegroundProperty, secondaryTextColorBinding);
+                    _experimentalSectionText.SetBinding(Control.ForegroundProperty, secondaryTextColorBinding);
                     _experimentalSectionSideLine.Visibility = Visibility.Collapsed;
                     break;
             }
@@ -226,7 +226,7 @@ namespace gemini_ui
             switch (appSettingsSection)
             {
                 case AppSettingsSection.General:
-                    _generalSectionText.SetBinding(TextBlock.ForegroundProperty, primaryFontColorBinding);
+                    _generalSectionText.SetBinding(Control.ForegroundProperty, primaryFontColorBinding);
                     _generalSectionSideLine.Visibility = Visibility.Visible;
                     // Each page gets the weak references rather than strong ones, so the pages do
                     // not keep the data source or delegate alive.
@@ -234,37 +234,37 @@ namespace gemini_ui
                     _settingsSectionContainer.Children.Insert(0, generalAppSettings);
                     break;
                 case AppSettingsSection.Input:
-                    _inputSectionText.SetBinding(TextBlock.ForegroundProperty, primaryFontColorBinding);
+                    _inputSectionText.SetBinding(Control.ForegroundProperty, primaryFontColorBinding);
                     _inputSectionSideLine.Visibility = Visibility.Visible;
                     InputAppSettings inputAppSettings = new InputAppSettings(appSettingsDataSourceWeakReference, _appSettingsDelegate, _bridgeContainer);
                     _settingsSectionContainer.Children.Insert(0, inputAppSettings);
                     break;
                 case AppSettingsSection.Account:
-                    _accountSectionText.SetBinding(TextBlock.ForegroundProperty, primaryFontColorBinding);
+                    _accountSectionText.SetBinding(Control.ForegroundProperty, primaryFontColorBinding);
                     _accountSectionSideLine.Visibility = Visibility.Visible;
                     AccountAppSettings accountAppSettings = new AccountAppSettings(appSettingsDataSourceWeakReference, _appSettingsDelegate);
                     _settingsSectionContainer.Children.Insert(0, accountAppSettings);
                     break;
                 case AppSettingsSection.About:
-                    _aboutSectionText.SetBinding(TextBlock.ForegroundProperty, primaryFontColorBinding);
+                    _aboutSectionText.SetBinding(Control.ForegroundProperty, primaryFontColorBinding);
                     _aboutSectionSideLine.Visibility = Visibility.Visible;
                     AboutAppSettings aboutAppSettings = new AboutAppSettings(appSettingsDataSourceWeakReference, _appSettingsDelegate);
                     _settingsSectionContainer.Children.Insert(0, aboutAppSettings);
                     break;
                 case AppSettingsSection.Help:
-                    _helpSectionText.SetBinding(TextBlock.ForegroundProperty, primaryFontColorBinding);
+                    _helpSectionText.SetBinding(Control.ForegroundProperty, primaryFontColorBinding);
                     _helpSectionSideLine.Visibility = Visibility.Visible;
                     HelpAppSettings helpAppSettings = new HelpAppSettings(appSettingsDataSourceWeakReference, _appSettingsDelegate);
                     _settingsSectionContainer.Children.Insert(0, helpAppSettings);
                     break;
                 case AppSettingsSection.Internal:
-                    _internalSectionText.SetBinding(TextBlock.ForegroundProperty, primaryFontColorBinding);
+                    _internalSectionText.SetBinding(Control.ForegroundProperty, primaryFontColorBinding);
                     _internalSectionSideLine.Visibility = Visibility.Visible;
                     InternalAppSettings internalAppSettings = new InternalAppSettings(appSettingsDataSourceWeakReference, _appSettingsDelegate);
                     _settingsSectionContainer.Children.Insert(0, internalAppSettings);
                     break;
                 case AppSettingsSection.Experimental:
-                    _experimentalSectionText.SetBinding(TextBlock.ForegroundProperty, primaryFontColorBinding);
+                    _experimentalSectionText.SetBinding(Control.ForegroundProperty, primaryFontColorBinding);
                     _experimentalSectionSideLine.Visibility = Visibility.Visible;
                     ExperimentalAppSettings experimentalAppSettings = new ExperimentalAppSettings(appSettingsDataSourceWeakReference, _appSettingsDelegate);
                     _settingsSectionContainer.Children.Insert(0, experimentalAppSettings);
