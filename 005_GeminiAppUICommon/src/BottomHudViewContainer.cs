@@ -97,8 +97,8 @@ namespace GeminiAppUICommon
                 this.UpdateButtonState();
                 
                 // Register Bottom HUD Buttons for learn lessons
-                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MASK_TYPE_TO_MOTION);
-                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MASK_TYPE_FROM_MOTION);
+                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionPath);
+                this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionEffects);
                 this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionPlay);
                 this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionStop);
                 this._bottomHudView.RegisterButtonToLearnLessons(BottomHudButtonType.MotionSettings);
@@ -210,8 +210,8 @@ namespace GeminiAppUICommon
                     // buttons show, but it is enabled only when a path can be added to the
                     // selected layer.
                     var canAddMotionPathEnabled = bridge.CanAddMotionPath(this._bridgeContainer.LayersBridge(layersBridge => layersBridge.SelectedLayer.Guid));
-                    this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MASK_TYPE_TO_MOTION, true, canAddMotionPathEnabled);
-                    this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MASK_TYPE_FROM_MOTION, bridge.MotionPathEnabled());
+                    this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MotionPath, true, canAddMotionPathEnabled);
+                    this._bottomHudView.UpdateButtonVisibilityAndEnabledState(BottomHudButtonType.MotionEffects, bridge.MotionPathEnabled());
                 });
             }
 
@@ -324,7 +324,7 @@ namespace GeminiAppUICommon
             {
                 if (this._bridgeContainer.MotionBridge(bridge => bridge.MotionPathEnabled()))
                 {
-                    selectedButtons.Add(BottomHudButtonType.MASK_TYPE_TO_MOTION);
+                    selectedButtons.Add(BottomHudButtonType.MotionPath);
                 }
 
                 // The settings button is marked as selected for as long as its popup field is set.
@@ -335,7 +335,7 @@ namespace GeminiAppUICommon
 
                 if (IsLayerPropertiesPanelOpen())
                 {
-                    selectedButtons.Add(BottomHudButtonType.MASK_TYPE_FROM_MOTION);
+                    selectedButtons.Add(BottomHudButtonType.MotionEffects);
                 }
             }
 
@@ -573,7 +573,7 @@ namespace GeminiAppUICommon
                     this.UpdateMotionPlayPauseButtons();
                     break;
 
-                case BottomHudButtonType.MASK_TYPE_TO_MOTION:
+                case BottomHudButtonType.MotionPath:
                     // Path Editing On/Off
                     _bridgeContainer.MotionBridge(bridge =>
                     {
@@ -598,7 +598,7 @@ namespace GeminiAppUICommon
 
                     break;
 
-                case BottomHudButtonType.MASK_TYPE_FROM_MOTION:
+                case BottomHudButtonType.MotionEffects:
                     MotionOptionsButtonClickedEvent?.Invoke(TaskBarItemType.MotionButton, false);
                     break;
 
