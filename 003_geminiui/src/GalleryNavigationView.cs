@@ -38,7 +38,6 @@ namespace gemini_ui
             (GalleryNavigationViewButtonTypeEnum.SharedWithYou, Symbol.Share, "GEM_LOBBY_MENU_SHARED_DOCUMENTS", kAppStrings),
             (GalleryNavigationViewButtonTypeEnum.Deleted, Symbol.Delete, "GEM_LOBBY_MENU_DELETE", kAppStrings),
             (GalleryNavigationViewButtonTypeEnum.OpenPSD, Symbol.OpenFile, "Open PSD", null),
-            (GalleryNavigationViewButtonTypeEnum.Settings, Symbol.Setting, "GEM_HOME_APP_SETTINGS_BUTTON_AUTOMATION_NAME_LABEL", kAppStrings),
         };
 
         public event GalleryNavigationViewButtonClickedHandler ButtonClickedEvent;

@@ -43,6 +43,8 @@ namespace gemini_ui.Tests
             Assert.Contains(GalleryNavigationViewButtonTypeEnum.Deleted, offered);
             // Nothing in the gallery shows Libraries.
             Assert.DoesNotContain(GalleryNavigationViewButtonTypeEnum.Libraries, offered);
+            // The developers' settings page switches off the sign-in and paywall checks.
+            Assert.DoesNotContain(GalleryNavigationViewButtonTypeEnum.Settings, offered);
         }
 
         [Fact]
