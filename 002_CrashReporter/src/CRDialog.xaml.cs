@@ -249,7 +249,9 @@ namespace CrashReporter
                 String emailIdText = EmailAddressText;
                 if (string.IsNullOrWhiteSpace(emailIdText) || !Regex.IsMatch(emailIdText, @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*"))
                 {
-                    await new MessageDialog(this.InvalidEmailId).ShowAsync();
+                    var messageDialog = new MessageDialog(this.InvalidEmailId);
+                    WinRT.Interop.InitializeWithWindow.Initialize(messageDialog, WinRT.Interop.WindowNative.GetWindowHandle(hostWindow));
+                    await messageDialog.ShowAsync();
                     return true;
                 }
             }
