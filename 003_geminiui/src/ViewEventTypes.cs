@@ -84,8 +84,7 @@ namespace gemini_ui
         RotateCanvasCounterClockwise,
         TouchModifierState,
         OpenAppSettings,
-        RenameDocument,
-        DocumentSettingsUnits
+        RenameDocument
     }
 
     public delegate void DocumentTimelineEnabledToggleHandler(bool value);

@@ -231,7 +231,7 @@ namespace GeminiAppUICommon
                 bridge.DrawingLoadedEventHandler -= FadeInCanvasAndHideLoadDrawingSpinner;
             });
 
-            var child = _canvasView.Children[0] as UIElement;
+            var child = _canvasView;
             Storyboard storyBoard = new Storyboard();
             AnimationExtensions.AddNewDoubleAnimationToStoryboard(storyBoard, 0, 1, 500, child, "(UIElement.Opacity)");
             storyBoard.Begin();

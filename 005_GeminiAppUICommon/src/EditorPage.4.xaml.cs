@@ -572,7 +572,7 @@ namespace GeminiAppUICommon
                     OnTouchModifierStateToggled();
                     SendAnalyticsForDocumentOperations(AnalyticsSubEventType.Document);
                     break;
-                case DocumentSettingType.DocumentSettingsUnits:
+                case DocumentSettingType.OpenAppSettings:
                     // The popup is closed before the app settings panel opens, so the two are not
                     // shown together.
                     HideDocumentSettingsPopup();

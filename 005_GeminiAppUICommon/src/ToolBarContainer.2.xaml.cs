@@ -580,7 +580,7 @@ namespace GeminiAppUICommon
 
             switch (toolType)
             {
-                case ToolType.Bucket:
+                case ToolType.VectorBrush:
                 case ToolType.PixelBrush:
                 case ToolType.LiveBrush:
                 case ToolType.SmudgeBrush:

@@ -1117,7 +1117,7 @@ namespace GeminiAppUICommon
 
             if (newContent != null && _optionContent != null)
             {
-                if (toolType == ToolType.PhotoFill || toolType == ToolType.Wand)
+                if (toolType == ToolType.PhotoFill || toolType == ToolType.Shape)
                 {
                     ShowHideToolOptions(toolType, false, false);
                     // Fill and magic share a content type; a switch between wand and fill modes
