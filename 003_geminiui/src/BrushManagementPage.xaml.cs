@@ -224,10 +224,8 @@ namespace gemini_ui
             _collectionListViewFooter.Height = 0;
             _brushListViewFooter.Height = 0;
 
-            // Selects the first collection once the page is loaded, matching what
-            // UpdateCollectionViewVisibility does.
-            CurrBrushCollection = _brushCollections[0] as BrushCollectionItemData;
-            BrushManagementViewModel.Instance.SelectedCollection = CurrBrushCollection;
+            // Selects the first collection and lists its brushes once the page is loaded.
+            UpdateCollectionViewVisibility();
         }
 
         private void BrushManagementPageUnloaded(object sender, RoutedEventArgs e)

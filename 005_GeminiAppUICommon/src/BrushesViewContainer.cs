@@ -1020,35 +1020,7 @@ namespace GeminiAppUICommon
             // needs a second tap once it is loaded.
             if (!brushItem.IsBrushLoaded)
             {
-                var toolType = _bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
-                AnalyticsSubcategoryType subCategoryType;
-
-                switch (toolType)
-                {
-                    case ToolType.PixelBrush:
-                        subCategoryType = AnalyticsSubcategoryType.PixelBrush;
-                        break;
-
-                    case ToolType.SmudgeBrush:
-                        subCategoryType = AnalyticsSubcategoryType.SmudgeBrush;
-                        break;
-
-                    case ToolType.LiveBrush:
-                        subCategoryType = AnalyticsSubcategoryType.LiveBrush;
-                        break;
-
-                    case ToolType.VectorBrush:
-                        subCategoryType = AnalyticsSubcategoryType.VectorBrush;
-                        break;
-
-                    default:
-                        subCategoryType = AnalyticsSubcategoryType.Eraser;
-                        break;
-                }
-
-                AnalyticsViewDataModel analyticModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, subCategoryType, AnalyticsWorkflowType.BrushManagement);
-                analyticModel.UIViewType = AnalyticsUIViewType.Maintray;
-                brushItem.priorityLoadBrush(true /*async_*/, analyticModel);
+                PriorityLoadBrush(_bridgeContainer, brushItem);
             }
             else
             {
@@ -1077,6 +1049,43 @@ namespace GeminiAppUICommon
                 // three attempts.
                 this.UpdateSelectedBrush(brushPosition.BrushIndex, brushPosition.CollectionIndex, brushPosition.SectionIndex, false);
             }
+        }
+
+        /// <summary>
+        /// Queues a brush that is not yet loaded for priority loading; the brush management page's
+        /// brush clicks take the same path.
+        /// </summary>
+        internal static void PriorityLoadBrush(BridgeContainer bridgeContainer, BrushItemData brushItem)
+        {
+            var toolType = bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType);
+            AnalyticsSubcategoryType subCategoryType;
+
+            switch (toolType)
+            {
+                case ToolType.PixelBrush:
+                    subCategoryType = AnalyticsSubcategoryType.PixelBrush;
+                    break;
+
+                case ToolType.SmudgeBrush:
+                    subCategoryType = AnalyticsSubcategoryType.SmudgeBrush;
+                    break;
+
+                case ToolType.LiveBrush:
+                    subCategoryType = AnalyticsSubcategoryType.LiveBrush;
+                    break;
+
+                case ToolType.VectorBrush:
+                    subCategoryType = AnalyticsSubcategoryType.VectorBrush;
+                    break;
+
+                default:
+                    subCategoryType = AnalyticsSubcategoryType.Eraser;
+                    break;
+            }
+
+            AnalyticsViewDataModel analyticModel = new AnalyticsViewDataModel(AnalyticsEventType.Click, subCategoryType, AnalyticsWorkflowType.BrushManagement);
+            analyticModel.UIViewType = AnalyticsUIViewType.Maintray;
+            brushItem.priorityLoadBrush(true /*async_*/, analyticModel);
         }
 
         private void UpdateSelectedBrush(int brushIndex, int collectionIndex, int sectionIndex, bool navigateToBrush = true)
