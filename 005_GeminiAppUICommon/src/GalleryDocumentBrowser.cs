@@ -563,6 +563,7 @@ namespace GeminiAppUICommon
                 selectedDocumentIndex = index;
             if (selectedDocumentIndex == -1)
                 return;
+            _openedContextualMenuDocumentIndex = selectedDocumentIndex;
 
             var placementTarget = (FrameworkElement)frameworkElement;
             if (_dataSource.ShouldShowOfflineMenuPopupForAssetAtIndex(selectedDocumentIndex))
@@ -664,9 +665,9 @@ namespace GeminiAppUICommon
                 {
                     ViewNotifications.Notify("HIDE_POPUP_NOTIFICATION", _contextualMenuPopup);
 
-                    // An index of -1 means no selected document in the browser. During a refresh
-                    // that is reported as "refresh in progress" instead of running the action.
-                    if ((_documentBrowser.GetAssetIndex() == -1) && _dataSource.IsRefreshingAssets)
+                    // During a refresh the index the menu was built for may name another
+                    // document, so that is reported as "refresh in progress" instead.
+                    if (_dataSource.IsRefreshingAssets)
                     {
                         ToastItem toastItem = ToastUtils.CreateToastWithText("GEM_REFRESH_OPERATION_IN_PROGRESS", false);
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", toastItem);
@@ -674,7 +675,7 @@ namespace GeminiAppUICommon
                     else
                     {
                         // Any chosen action ends batch mode first. The action itself then runs on
-                        // the browser's selected index, not on the batch set.
+                        // the document the menu was built for.
                         _documentBrowser.ToggleBatchOperationsDocumentSelectCheckboxForAllDocuments(false);
                         BatchOperationsModeEnabledEventHandler(false);
 
@@ -683,34 +684,32 @@ namespace GeminiAppUICommon
                         {
                             case MoreActionItemTypeForAsset.Rename:
                                 {
-                                    PresentRenameOrCreateFolderDialog(false);
+                                    PresentRenameOrCreateFolderDialog(false, selectedDocumentIndex);
                                     break;
                                 }
                             case MoreActionItemTypeForAsset.Duplicate:
                             case MoreActionItemTypeForAsset.MakeAvailableOnline:
                             case MoreActionItemTypeForAsset.MakeAvailableOffline:
                                 {
-                                    PerformDocumentOperation((MoreActionItemTypeForAsset)selectedIndex);
+                                    PerformDocumentOperation((MoreActionItemTypeForAsset)selectedIndex, assetIndex: selectedDocumentIndex);
                                     break;
                                 }
                             case MoreActionItemTypeForAsset.ExportAsPsd:
                                 {
                                     SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.Export);
-                                    var pair = new Tuple<int, string>(_documentBrowser.GetAssetIndex(), _dataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name);
+                                    var pair = new Tuple<int, string>(selectedDocumentIndex, _dataSource.GetAssetAtIndex(selectedDocumentIndex).Name);
                                     ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserExportDocumentNotification, pair);
                                     break;
                                 }
                             case MoreActionItemTypeForAsset.ShareLink:
                                 {
                                     SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ShareLink);
-                                    ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserShareLinkNotification, _documentBrowser.GetAssetIndex());
+                                    ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserShareLinkNotification, selectedDocumentIndex);
                                     break;
                                 }
                             case MoreActionItemTypeForAsset.Version:
                                 {
                                     SendAnalyticsForMoreActionItemTypeClickOperation(AnalyticsSubEventType.ViewVersionHistory);
-                                // Version history uses the batch index captured when the menu
-                                // opened. The other actions read the browser's current selection.
                                 ViewNotifications.Notify(GalleryDocumentBrowser.kDocumentBrowserVersionNotification, selectedDocumentIndex);
                                 break;
                                 }
@@ -1829,12 +1828,12 @@ namespace GeminiAppUICommon
         }
 
         /// <summary>
-        /// Runs single-asset actions on the browser's selected row. With no selection (-1), as
-        /// during a refresh, it shows the refresh-in-progress toast instead.
+        /// Runs single-asset actions on assetIndex, or on the browser's selected row when it is -1.
+        /// With no selection (-1), as during a refresh, it shows the refresh-in-progress toast instead.
         /// </summary>
-        private void PerformDocumentOperation(MoreActionItemTypeForAsset action, String newAssetName = null, AdobeAssetWrapper srcAssetForCopyOrMove = null, AdobeAssetWrapper targetAssetFolder = null)
+        private void PerformDocumentOperation(MoreActionItemTypeForAsset action, String newAssetName = null, AdobeAssetWrapper srcAssetForCopyOrMove = null, AdobeAssetWrapper targetAssetFolder = null, int assetIndex = -1)
         {
-            int selectedIndex = _documentBrowser.GetAssetIndex();
+            int selectedIndex = (assetIndex != -1) ? assetIndex : _documentBrowser.GetAssetIndex();
             if (selectedIndex != -1)
             {
                 AsyncProgressBridge progressBridge = new AsyncProgressBridge(false);
@@ -2191,13 +2190,15 @@ namespace GeminiAppUICommon
 
         /// <summary>
         /// Only one rename or create dialog at a time. Create-folder, or rename with no selection,
-        /// starts from an empty name.
+        /// starts from an empty name. A rename acts on assetIndex, or on the browser's selected row
+        /// when it is -1.
         /// </summary>
-        private void PresentRenameOrCreateFolderDialog(bool createFolder)
+        private void PresentRenameOrCreateFolderDialog(bool createFolder, int assetIndex = -1)
         {
             if (_renameDialog == null)
             {
-                _renameDialog = new RenameAssetDialog(((createFolder) || (_documentBrowser.GetAssetIndex() == -1)) ? String.Empty : (_dataSource.GetAssetAtIndex(_documentBrowser.GetAssetIndex()).Name), createFolder ? RenameAssetDialog.RenameType.Folder : RenameAssetDialog.RenameType.Document);
+                int nameIndex = (assetIndex != -1) ? assetIndex : _documentBrowser.GetAssetIndex();
+                _renameDialog = new RenameAssetDialog(((createFolder) || (nameIndex == -1)) ? String.Empty : (_dataSource.GetAssetAtIndex(nameIndex).Name), createFolder ? RenameAssetDialog.RenameType.Folder : RenameAssetDialog.RenameType.Document);
 
                 _customDialog = new gemini_ui.Dialog()
                 {
@@ -2224,7 +2225,7 @@ namespace GeminiAppUICommon
                     }
                     else
                     {
-                        PerformDocumentOperation(MoreActionItemTypeForAsset.Rename, assetName);
+                        PerformDocumentOperation(MoreActionItemTypeForAsset.Rename, assetName, assetIndex: assetIndex);
                         SendAnalyticsForSaveAndCancelOnRenameDialog(AnalyticsSubEventType.RenameSaveButton);
                     }
                 };
