@@ -530,14 +530,17 @@ namespace GeminiAppUICommon
                 switch (_documentBrowser.ActiveView)
                 {
                     case DocumentViewPresenter.ListView:
-                        // These child paths follow the item templates of the list and grid
-                        // presenters. If those templates change, the casts here return null.
-                        ShowDropDownPopupForAsset(((sender as StackPanel).Children[0] as StackPanel).Children[0] as FrameworkElement, index);
-                        _documentBrowser.SetTappedGrid((((sender as StackPanel).Children[1] as StackPanel).Children[1] as StackPanel).Children[1] as FrameworkElement);
+                        // These child paths follow DocumentBrowser.xaml's item templates. A list
+                        // row (RelativePanel) holds the thumbnail Grid at 1 and the "..." Grid at
+                        // 3; a grid item (StackPanel) holds the thumbnail RelativePanel at 0 and,
+                        // in its StackPanel at 1, the "..." Grid at 2. If those templates change,
+                        // the casts here return null.
+                        ShowDropDownPopupForAsset((sender as RelativePanel).Children[1] as FrameworkElement, index);
+                        _documentBrowser.SetTappedGrid((sender as RelativePanel).Children[3] as FrameworkElement);
                         break;
                     case DocumentViewPresenter.GridView:
-                        ShowDropDownPopupForAsset((sender as RelativePanel).Children[0] as FrameworkElement, index);
-                        _documentBrowser.SetTappedGrid((sender as RelativePanel).Children[1] as FrameworkElement);
+                        ShowDropDownPopupForAsset((sender as StackPanel).Children[0] as FrameworkElement, index);
+                        _documentBrowser.SetTappedGrid(((sender as StackPanel).Children[1] as StackPanel).Children[2] as FrameworkElement);
                         break;
                 }
             }
