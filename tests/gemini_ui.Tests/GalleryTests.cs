@@ -74,6 +74,31 @@ namespace gemini_ui.Tests
                 Assert.StartsWith("{Binding BatchOperationsDocumentSelectCheckboxVisible,", (string)byId[id].Attribute("Visibility"));
             foreach (int id in new[] { 13, 30 })
                 Assert.StartsWith("{Binding InBatchOperationsMode,", (string)byId[id].Attribute("Visibility"));
+
+            // A tapped deleted item anchors its menu on the thumbnail and hands the "..." grid on:
+            // list row children 1 and 3, grid item child 0 and its StackPanel's child 2.
+            Assert.Equal("Grid", byId[10].Elements().ElementAt(1).Name.LocalName);
+            Assert.Same(byId[13], byId[10].Elements().ElementAt(3));
+            Assert.Equal("RelativePanel", byId[28].Elements().ElementAt(0).Name.LocalName);
+            Assert.Same(byId[30], byId[28].Elements().ElementAt(1).Elements().ElementAt(2));
+        }
+
+        [Theory]
+        [InlineData("RecentFormat.xaml")]
+        [InlineData("SavedFormat.xaml")]
+        [InlineData("DigitalFormat.xaml")]
+        [InlineData("PrintFormat.xaml")]
+        public void FormatTilesHoldTheSelectionIndicatorFormatTappedReads(string file)
+        {
+            // FormatHelper.FormatTapped: the tapped StackPanel's first child is a RelativePanel
+            // whose second child is the selection indicator Image.
+            XNamespace ns = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
+            var template = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "gemini_ui/src", file)).Descendants(ns + "DataTemplate").First();
+            var tile = template.Elements().First().Elements().First();
+            Assert.Equal("StackPanel", tile.Name.LocalName);
+            var first = tile.Elements().First();
+            Assert.Equal("RelativePanel", first.Name.LocalName);
+            Assert.Equal("Image", first.Elements().ElementAt(1).Name.LocalName);
         }
     }
 }
