@@ -60,8 +60,7 @@ public sealed class SpectrumAccordionItem : ListViewItem
 
     /// <summary>
     /// Size changes follow expand and collapse, so opened and closed are reported here rather than
-    /// at click time. While closed, every size change raises SectionClosed again, because only the
-    /// open path is guarded by isOpenFired.
+    /// at click time. SectionClosed is raised once per close, while isOpenFired is still set.
     /// </summary>
     private void OnItemSizeChanged(object sender, object e)
     {
@@ -78,7 +77,7 @@ public sealed class SpectrumAccordionItem : ListViewItem
             }
             else
             {
-                if (!IsSelected)
+                if (!IsSelected && isOpenFired)
                 {
                     parent.InvokeSectionClosed(ev);
                     isOpenFired = false;
