@@ -43,8 +43,8 @@ public sealed class SpectrumActionButton : ToggleButton
     private Adobe.SpectrumComponents.Utils.SpectrumInputEventContainer<Microsoft.UI.Xaml.Input.KeyEventHandler> _eventContainer = new Adobe.SpectrumComponents.Utils.SpectrumInputEventContainer<Microsoft.UI.Xaml.Input.KeyEventHandler>();
     private GestureRecognizer gestureRecognizer;
     /// <summary>
-    /// Set once a mouse hold has raised LongClick, so the Click that follows the release does not
-    /// also raise ActionClick.
+    /// Set once a mouse hold, or a touch hold with the hold icon shown, has raised LongClick, so
+    /// the Click that follows the release does not also raise ActionClick.
     /// </summary>
     private bool longPressedInvoked;
     /// <summary>
@@ -117,16 +117,17 @@ public sealed class SpectrumActionButton : ToggleButton
     private void SpectrumActionButton_Unloaded(object sender, RoutedEventArgs e)
     {
         gestureRecognizer.Holding -= OnMouseHolding;
-        // Also removes any handlers that outside code added through KeyDown or KeyUp, not only the
-        // internal ones.
-        _eventContainer.RemoveAllEvents();
+        // Removes only the internal key handlers; handlers that outside code added through KeyDown
+        // or KeyUp stay attached.
+        KeyDown -= OnKeyDown;
+        KeyUp -= OnKeyUp;
     }
 
     private void SpectrumActionButton_Loaded(object sender, RoutedEventArgs e)
     {
         gestureRecognizer.Holding += OnMouseHolding;
-        // Loaded can run more than once, but unload clears all key handlers, so the handlers do
-        // not build up.
+        // Loaded can run more than once, but unload removes the internal key handlers, so the
+        // handlers do not build up.
         KeyDown += OnKeyDown;
         KeyUp += OnKeyUp;
     }
@@ -236,6 +237,10 @@ public sealed class SpectrumActionButton : ToggleButton
             // Key repeat calls this handler many times while the key is held, so the stopwatch
             // keeps adding time. After more than 2000 ms, LongClick fires, reported as a completed
             // Touch hold.
+            if (!stopWatch.IsRunning && stopWatch.ElapsedMilliseconds > 2000)
+            {
+                return;
+            }
             stopWatch.Start();
             if (stopWatch.ElapsedMilliseconds > 2000 && IsHoldIconVisible)
             {
@@ -341,6 +346,7 @@ public sealed class SpectrumActionButton : ToggleButton
         else if (e.HoldingState == HoldingState.Started)
         {
             FireLongClickEvent(new SpectrumLongPressEventArgs(e.HoldingState, e.PointerDeviceType));
+            longPressedInvoked = IsHoldIconVisible;
         }
         else
         {
