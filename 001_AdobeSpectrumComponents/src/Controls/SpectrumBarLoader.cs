@@ -116,7 +116,7 @@ public sealed class SpectrumBarLoader : ProgressBar, INotifyPropertyChanged
         if (!allTemplatePartsDefined)
             return;
 
-        OnPropertyChanged("ClipRectangle");
+        ClipWidth = CalculateClipWidth(Value);
         UpdateCornerRadius();
     }
 
