@@ -208,7 +208,7 @@ namespace Adobe.SpectrumComponents.Controls
         {
             try
             {
-                OverflowLayout();
+                OnApplyTemplate();
             }
             catch (Exception) { }
         }
@@ -377,9 +377,9 @@ namespace Adobe.SpectrumComponents.Controls
             if (item.Content.GetType() == typeof(string))
             {
                 var itemText = item.Content as string;
-                // The index comes from the first matching text, so duplicate labels resolve to the
-                // earliest one.
-                OnItemSelected(new SpectrumBreadcrumbEventArgs(itemText, BreadcrumbItems.IndexOf(itemText)));
+                // The index is the item's position among the panel's breadcrumb items, which
+                // matches its BreadcrumbItems index.
+                OnItemSelected(new SpectrumBreadcrumbEventArgs(itemText, stackPanel.Children.OfType<SpectrumBreadcrumbItem>().ToList().IndexOf(item)));
             }
         }
 
