@@ -47,7 +47,7 @@ namespace Adobe.SpectrumComponents.Controls
         /// Identifies the AnimateForever dependency property.
         /// </summary>
         internal static readonly DependencyProperty AnimateForeverProperty =
-            DependencyProperty.Register("AnimateForever", typeof(bool), typeof(SpectrumCircleLoader), new PropertyMetadata(null));
+            DependencyProperty.Register("AnimateForever", typeof(bool), typeof(SpectrumCircleLoader), new PropertyMetadata(false));
         public bool AnimateForever
         {
             get { return (bool)GetValue(AnimateForeverProperty); }
@@ -179,7 +179,6 @@ namespace Adobe.SpectrumComponents.Controls
 
             if (this._animation != null && this.AnimateForever)
             {
-                this._animation = new Storyboard();
                 this._animation.RepeatBehavior = RepeatBehavior.Forever;
                 this._animation.Begin();
             }
@@ -324,7 +323,7 @@ namespace Adobe.SpectrumComponents.Controls
 
             // The large-arc flag picks the longer of the two arcs between the points; without it,
             // values past the halfway mark would draw the short way round.
-            this.barArc.IsLargeArc = this.Value - this.Start >= this.Maximum / 2;
+            this.barArc.IsLargeArc = this.Value - Math.Max(this.Start, this.Minimum) >= (this.Maximum - this.Minimum) / 2;
             this.barArc.Point = new Windows.Foundation.Point(dX, dY);
         }
 
