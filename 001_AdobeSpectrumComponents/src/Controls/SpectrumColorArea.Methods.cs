@@ -116,7 +116,7 @@ namespace Adobe.SpectrumComponents.Controls
             this.Loaded += this.OnColorPickerLoaded;
             this.Unloaded += this.OnColorPickerUnloaded;
             this.timer = new DispatcherTimer();
-            this.timer.Interval = new TimeSpan(50);
+            this.timer.Interval = TimeSpan.FromMilliseconds(50);
             // Loupe and handle dimensions are reread on every theme or scale change, because the
             // popup offsets in SetThumbLocation are computed from them.
             SpectrumThemeManager.ThemeChanged += this.OnThemeOrScaleChanged;
