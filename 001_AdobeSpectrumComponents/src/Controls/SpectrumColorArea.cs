@@ -227,6 +227,11 @@ namespace Adobe.SpectrumComponents.Controls
         }
 
         /// <summary>
+        /// The last color assigned through the private <see cref="CurrentColor"/> setter.
+        /// </summary>
+        private SpectrumColor _lastAssignedColor;
+
+        /// <summary>
         /// Gets the current color of the SpectrumColorArea.
         /// </summary>
         public SpectrumColor CurrentColor
@@ -240,7 +245,7 @@ namespace Adobe.SpectrumComponents.Controls
 
             private set
             {
-                CurrentColor = value;
+                _lastAssignedColor = value;
             }
         }
 
