@@ -101,6 +101,7 @@ namespace Adobe.SpectrumComponents.Controls
 			base.OnApplyTemplate();
 			// The state is applied once the template exists, because a value set earlier had no
 			// template states to move to.
+			VisualStateManager.GoToState(this, IsEnabled ? "Normal" : "Disabled", false);
 			UpdateState();
 		}
 
