@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Microsoft.UI;
 using Microsoft.UI.Input;
@@ -112,7 +113,7 @@ namespace Adobe.SpectrumComponents.Controls
         
         /// <summary>
         /// These events hide the inherited UIElement events and route registrations through
-        /// _eventContainer, so Unloaded can remove them all at once.
+        /// _eventContainer.
         /// </summary>
         public event PointerEventHandler PointerPressed
         {
@@ -134,7 +135,7 @@ namespace Adobe.SpectrumComponents.Controls
 
         
         /// <summary>
-        /// Pointer handlers are attached on every Loaded and all of them are dropped on Unloaded. A
+        /// The internal pointer handlers are attached on every Loaded and dropped on Unloaded. A
         /// control that is unloaded and loaded again gets exactly one set.
         /// </summary>
         private void SpectrumColorSliderLoaded(object sender, RoutedEventArgs e)
@@ -148,7 +149,9 @@ namespace Adobe.SpectrumComponents.Controls
         
         private void SpectrumColorSliderUnloaded(object sender, RoutedEventArgs e)
         {
-            _eventContainer.RemoveAllEvents();
+            PointerPressed -= OnPointerPressed;
+            PointerReleased -= OnPointerReleased;
+            PointerCanceled -= OnPointerReleased;
         }
         
         /// <summary>
@@ -248,10 +251,10 @@ namespace Adobe.SpectrumComponents.Controls
         private static void OnGradientColorsPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var earg = (SpectrumColorSlider)d;
-            var gradColors = earg.GradientColors as Dictionary<double, SpectrumColor>;
+            var gradColors = earg.GradientColors;
             // Both end stops 0 and 1 must be present. Without either one, neither the track nor
             // ColorValue is updated.
-            if (!gradColors.ContainsKey(0) || !gradColors.ContainsKey(1))
+            if (!gradColors.Any(p => p.Key == 0) || !gradColors.Any(p => p.Key == 1))
             {
                 return;
             }
@@ -259,8 +262,13 @@ namespace Adobe.SpectrumComponents.Controls
             // The flag is set so the ColorValue callback only clears it and does not move the
             // thumb. The colour is re-derived for the current Value against the new stops.
             earg.isValueSet = true;
-            earg.SetValue(ColorValueProperty,
-                SpectrumColorUtilities.ColorFromNormalizedValue(earg.Value, earg.GradientColors));
+            var colorVal = SpectrumColorUtilities.ColorFromNormalizedValue(earg.Value, earg.GradientColors);
+            if (earg.ColorIsHSBA && colorVal.ColorType == SpectrumColorType.RGBA)
+            {
+                colorVal.CalculateHSV();
+                colorVal.ColorType = SpectrumColorType.HSVA;
+            }
+            earg.SetValue(ColorValueProperty, colorVal);
         }
 
         protected override void OnApplyTemplate()
@@ -584,16 +592,17 @@ namespace Adobe.SpectrumComponents.Controls
         /// </summary>
         public SpectrumColor MinColorValue
         {
-            get { return (GradientColors as Dictionary<double, SpectrumColor>)[0]; }
+            get { return GradientColors.First(p => p.Key == 0).Value; }
             // A dependency property raises its changed callback only when the new value differs
             // from the old one, and for a dictionary that means a different reference. Two
-            // dictionaries are therefore kept. The spare one gets the new stop and is assigned,
-            // then the old one gets the same edit and the two are swapped. Both stay equal, and
-            // the next set again assigns a reference other than the current one.
+            // dictionaries are therefore kept. The spare one is rebuilt from the current stops,
+            // gets the new stop and is assigned, then the old one gets the same edit and the two
+            // are swapped, so the next set again assigns a reference other than the current one.
             set
             {
-                if ((GradientColors as Dictionary<double, SpectrumColor>)[0] != value)
+                if (MinColorValue != value)
                 {
+                    _colorValueNext = new Dictionary<double, SpectrumColor>(GradientColors);
                     _colorValueNext[0] = value;
                     GradientColors = _colorValueNext;
                     _colorValue[0] = value;
@@ -609,13 +618,14 @@ namespace Adobe.SpectrumComponents.Controls
         /// </summary>
         public SpectrumColor MaxColorValue
         {
-            get { return (GradientColors as Dictionary<double, SpectrumColor>)[1]; }
+            get { return GradientColors.First(p => p.Key == 1).Value; }
             // This uses the same two-dictionary swap as MinColorValue, applied to the stop at
             // offset 1.
             set
             {
-                if ((GradientColors as Dictionary<double, SpectrumColor>)[1] != value)
+                if (MaxColorValue != value)
                 {
+                    _colorValueNext = new Dictionary<double, SpectrumColor>(GradientColors);
                     _colorValueNext[1] = value;
                     GradientColors = _colorValueNext;
                     _colorValue[1] = value;
