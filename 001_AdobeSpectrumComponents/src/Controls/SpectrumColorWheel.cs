@@ -59,7 +59,7 @@ namespace Adobe.SpectrumComponents.Controls
             positionsVector = new List<double>();
             Loaded += OnLoaded;
             timer = new DispatcherTimer();
-            timer.Interval = new TimeSpan(50);
+            timer.Interval = TimeSpan.FromMilliseconds(50);
             PointerCanceled += SliderPointerEnded;
             PointerMoved += SliderPointerMoved;
             PointerPressed += SliderPointerMoveBegan;
@@ -90,9 +90,8 @@ namespace Adobe.SpectrumComponents.Controls
 
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            // On load, the control starts from a default colour on the hue channel, whatever
-            // ConstantChannel is set to.
-            Update(new SpectrumColor(), SpectrumColorAreaConstantChannel.Hue);
+            // On load, the control starts from a default colour on the current ConstantChannel.
+            Update(new SpectrumColor(), ConstantChannel);
         }
 
         protected override void OnApplyTemplate()
@@ -736,6 +735,7 @@ namespace Adobe.SpectrumComponents.Controls
                 // To handle this, the WriteableBitmap is set to null.
                 circularImage = null;
             }
+            circularImage?.Invalidate();
             gradientImage.Source = circularImage;
         }
 
