@@ -119,7 +119,7 @@ namespace Adobe.SpectrumComponents.Controls
             background = GetTemplateChild(PartBackground) as Border;
 
             // The popover controller exists only when all three parts are present. The size
-            // handler uses it with the null-forgiving operator.
+            // handler checks for it first.
             if (rootPopup != null && popupBorder != null && background != null)
             {
                 popoverController = new SpectrumComboBoxPopoverController();
@@ -138,7 +138,7 @@ namespace Adobe.SpectrumComponents.Controls
             textField.TextChanged += OnTextFieldTextChanged;
             textField.GotFocus += OnTextFieldGotFocus;
             textField.LostFocus += OnTextFieldLostFocus;
-            // Subscribed on every Loaded. OnTextFieldUnloaded clears the container, so a reload
+            // Subscribed on every Loaded. OnTextFieldUnloaded removes it again, so a reload
             // does not double-subscribe this handler.
             KeyDown += OnTextFieldKeyDown;
             textField.WillSelectAllWhenFocused = true;
@@ -146,7 +146,10 @@ namespace Adobe.SpectrumComponents.Controls
 
         private void OnTextFieldUnloaded(object sender, RoutedEventArgs e)
         {
-            _eventContainer.RemoveAllEvents();
+            textField!.TextChanged -= OnTextFieldTextChanged;
+            textField.GotFocus -= OnTextFieldGotFocus;
+            textField.LostFocus -= OnTextFieldLostFocus;
+            KeyDown -= OnTextFieldKeyDown;
         }
 
         private void OnTextFieldGotFocus(object sender, RoutedEventArgs e)
@@ -241,7 +244,7 @@ namespace Adobe.SpectrumComponents.Controls
             // selection only when nothing was selected (SelectedIndex -1).
             if (matchingContentControl == null && SelectedIndex != -1)
             {
-                RevertToPreviousValue();
+                TextValue = GetText(SelectedItem);
             }
             else
             {
@@ -341,7 +344,7 @@ namespace Adobe.SpectrumComponents.Controls
 
         private void OnScrollViewerSizeChanged(object sender, SizeChangedEventArgs e)
         {
-            if (popupBorder == null || background == null)
+            if (popoverController == null || popupBorder == null || background == null)
             {
                 return;
             }
