@@ -13,11 +13,17 @@ namespace Adobe.SpectrumComponents.Controls
         {
             // Assumes the control is always a SpectrumComboBox. Any other control type throws
             // here.
-            if ((control as SpectrumComboBox)!.IsKeyBoardFocussed)
+            if ((control as SpectrumComboBox)!.IsKeyBoardFocussed && group != null)
             {
-                // While keyboard focus is held, every requested state is replaced by Focused, so
-                // pointer states cannot override it.
-                return base.GoToStateCore(control, templateRoot, "Focused", group, state, useTransitions);
+                // While keyboard focus is held, every requested state in the group that holds
+                // Focused is replaced by Focused, so pointer states cannot override it.
+                foreach (VisualState focusedState in group.States)
+                {
+                    if (focusedState.Name == "Focused")
+                    {
+                        return base.GoToStateCore(control, templateRoot, "Focused", group, focusedState, useTransitions);
+                    }
+                }
             }
 
             return base.GoToStateCore(control, templateRoot, stateName, group, state, useTransitions);
