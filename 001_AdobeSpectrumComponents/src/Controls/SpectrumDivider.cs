@@ -11,7 +11,7 @@ public sealed class SpectrumDivider : Grid
 {
     /// <summary>
     /// Defaults to Large with a horizontal orientation; the callback only runs on later changes, so
-    /// a divider left at both defaults gets no theme values until a theme or scale change fires.
+    /// a divider left at both defaults gets its theme values when it is created.
     /// </summary>
     internal static readonly DependencyProperty SizeProperty =
     DependencyProperty.Register("Size", typeof(SpectrumDividerSize), typeof(SpectrumDivider), new PropertyMetadata(SpectrumDividerSize.Large, (d, e) => ((SpectrumDivider)d).OnSizePropertyChanged(e)));
@@ -28,6 +28,8 @@ public sealed class SpectrumDivider : Grid
         // to every divider created.
         SpectrumThemeManager.ScaleChanged += OnScaleChanged;
         SpectrumThemeManager.ThemeChanged += OnThemeChanged;
+        // Run at creation, so a Background or Height that XAML or code sets afterwards is kept.
+        Update();
     }
     
     private void OnThemeChanged(object sender, RoutedEventArgs e)
@@ -47,7 +49,7 @@ public sealed class SpectrumDivider : Grid
     private void Update()
     {
         // Horizontal sets only Height and vertical sets only Width; the other dimension is left to
-        // layout, and a value set before an orientation change is kept.
+        // layout, and the value set for the previous orientation is cleared when it changes.
         if (this.Orientation == Orientation.Horizontal)
         {
             switch (this.Size)
@@ -127,6 +129,7 @@ public sealed class SpectrumDivider : Grid
     {
         if (e.OldValue != e.NewValue)
         {
+            ClearValue((Orientation)e.OldValue == Orientation.Horizontal ? HeightProperty : WidthProperty);
             Update();   
         }   
     }
