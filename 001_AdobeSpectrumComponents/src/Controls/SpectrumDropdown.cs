@@ -261,9 +261,9 @@ namespace Adobe.SpectrumComponents.Controls
         /// </summary>
         private void OnScrollViewerSizeChanged(object sender, SizeChangedEventArgs e)
         {
-            // popoverController is not checked here; it is null when the Popup part was missing
+            // popoverController is also checked here; it is null when the Popup part was missing
             // even though these two borders exist.
-            if (popupBorder == null || background == null)
+            if (popoverController == null || popupBorder == null || background == null)
             {
                 return;
             }
