@@ -516,9 +516,9 @@ namespace Adobe.SpectrumComponents.Controls
 
         private void OpenDropdown()
         {
-            // An empty list never opens. This keyboard path does not check ShowDropDownMenu,
-            // unlike the button click.
-            if (Items.Count > 0)
+            // An empty list never opens. This keyboard path checks ShowDropDownMenu, like the
+            // button click.
+            if (Items.Count > 0 && ShowDropDownMenu)
             {
                 SpectrumPopoverProperties.SetIsOpen(Popover, true);
             }
