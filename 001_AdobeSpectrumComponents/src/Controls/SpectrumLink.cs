@@ -119,9 +119,11 @@ namespace Adobe.SpectrumComponents.Controls
                     };
                     if (!string.IsNullOrEmpty(linkUri) && !string.IsNullOrWhiteSpace(linkUri))
                     {
-                        // A relative or malformed address makes the Uri constructor throw, and
-                        // parsing stops there.
-                        button.NavigateUri = new Uri(linkUri);
+                        // A relative or malformed address leaves the button without a NavigateUri.
+                        if (Uri.TryCreate(linkUri, UriKind.Absolute, out Uri navigateUri))
+                        {
+                            button.NavigateUri = navigateUri;
+                        }
                     }
 
                     button.Variant = Variant;
