@@ -249,7 +249,10 @@ namespace Adobe.SpectrumComponents.Controls
             }
             // Listens to the inner grid as well as the control, so corner radii follow the grid's
             // own height.
-            masterGrid.SizeChanged += OnSizeChanged;
+            if (masterGrid != null)
+            {
+                masterGrid.SizeChanged += OnSizeChanged;
+            }
         }
 
         private void UpdateColors()
@@ -285,11 +288,10 @@ namespace Adobe.SpectrumComponents.Controls
 
           private double CalculateClipWidth(double value)
           {
-              // The value is divided by the range and scaled by the control width, so 50 of a 0 to
-              // 100 range on a 400 wide control gives 200. Minimum is not subtracted from the
-              // value. When Maximum equals Minimum the division is by zero and yields infinity or
-              // NaN, not an exception.
-              return value / (Maximum - Minimum) * ActualWidth;
+              // The value's offset from Minimum is divided by the range and scaled by the control
+              // width, so 50 of a 0 to 100 range on a 400 wide control gives 200. When Maximum
+              // equals Minimum the division is by zero and yields infinity or NaN, not an exception.
+              return (value - Minimum) / (Maximum - Minimum) * ActualWidth;
           }
 
           /// <summary>
@@ -299,6 +301,8 @@ namespace Adobe.SpectrumComponents.Controls
           /// <param name="e">The <see cref="SizeChangedEventArgs"/> instance containing the event data.</param>
           private void OnSizeChanged(object sender, SizeChangedEventArgs e)
           {
+              ClipWidth = CalculateClipWidth(Value);
+
               if (!allTemplatePartsDefined)
                   return;
 
