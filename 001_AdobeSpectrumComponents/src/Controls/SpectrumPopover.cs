@@ -102,7 +102,7 @@ namespace Adobe.SpectrumComponents.Controls
 
         /// <summary>
         /// A non-transparent background is replaced with the themed default on each theme change,
-        /// while a transparent one is kept; a Background that is not a SolidColorBrush throws here.
+        /// while a transparent one is kept; a Background that is not a SolidColorBrush is replaced too.
         /// </summary>
         private void OnThemeChanged(object sender, RoutedEventArgs e)
         {
@@ -112,7 +112,7 @@ namespace Adobe.SpectrumComponents.Controls
                 {
                     this.SetValue(Control.BackgroundProperty, SpectrumResourceProvider.GetValue("SpectrumPopoverDefaultBackgroundColor") as SolidColorBrush);
                 }
-                else if ((this.Background as SolidColorBrush).Color != Microsoft.UI.Colors.Transparent)
+                else if ((this.Background as SolidColorBrush)?.Color != Microsoft.UI.Colors.Transparent)
                 {
                     this.SetValue(Control.BackgroundProperty, SpectrumResourceProvider.GetValue("SpectrumPopoverDefaultBackgroundColor") as SolidColorBrush);
                 }
