@@ -119,17 +119,26 @@ namespace Adobe.SpectrumComponents.Controls
 
         private void SpectrumPopoverMenuLoaded(object sender, RoutedEventArgs e)
         {
-            // Runs on every Loaded, because Unloaded removes all container handlers; without it, a
+            // Runs on every Loaded, because Unloaded removes this control's own handlers; without it, a
             // menu shown again would have no key handling.
+            KeyDown -= KeyDownEventHandler;
             KeyDown += KeyDownEventHandler;   //When the popover opens this event must be attached
+            if (IsKeyBoardNavigationEnabled)
+            {
+                PointerReleased -= PointerReleasedEventHandler;
+                PointerReleased += PointerReleasedEventHandler;
+                PointerPressed -= PointerPressedEventHandler;
+                PointerPressed += PointerPressedEventHandler;
+            }
         }
 
         private void SpectrumPopoverMenuUnloaded(object sender, RoutedEventArgs e)
         {
-            // Clears every key and pointer handler at once instead of removing them one by one,
-            // since the focus and unload events may not arrive in a fixed order.
-            _keyEventContainer.RemoveAllEvents();
-            _pointerEventContainer.RemoveAllEvents();
+            // Removes only this control's own key and pointer handlers, so handlers added by
+            // callers stay registered; Loaded adds them back.
+            KeyDown -= KeyDownEventHandler;
+            PointerReleased -= PointerReleasedEventHandler;
+            PointerPressed -= PointerPressedEventHandler;
         }
 
         private void OnSpectrumPopoverMenuSelectionChanged(object sender, SelectionChangedEventArgs e)
