@@ -229,18 +229,18 @@ namespace Adobe.SpectrumComponents.Controls
 
             if (radioButton != null && radioButton.IsKeyBoardFocused && stateName == "PointerOver")
             {
-                // Only the state name is replaced; group and state are passed on unchanged.
-                return base.GoToStateCore(control, templateRoot, "CustomFocused", group, state, useTransitions);
+                // The replacement state is looked up by name, so its own group and state are applied.
+                return VisualStateManager.GoToState(control, "CustomFocused", useTransitions);
             }
 
             if (radioButton != null && radioButton.IsPressed && stateName == "Focused")
             {
-                return base.GoToStateCore(control, templateRoot, "Unfocused", group, state, useTransitions);
+                return VisualStateManager.GoToState(control, "Unfocused", useTransitions);
             }
 
             if (radioButton != null && radioButton.IsKeyBoardFocused && stateName == "Normal")
             {
-                return base.GoToStateCore(control, templateRoot, "CustomFocused", group, state, useTransitions);
+                return VisualStateManager.GoToState(control, "CustomFocused", useTransitions);
             }
 
             return base.GoToStateCore(control, templateRoot, stateName, group, state, useTransitions);
