@@ -58,6 +58,12 @@ namespace Adobe.SpectrumComponents.Controls
         /// <param name="e">RoutedEventArgs</param>
         private void UpdateStyle(object sender, RoutedEventArgs e)
         {
+            if (isDivider)
+            {
+                Style = SpectrumResourceProvider.GetValue("SpectrumSelectorListViewItemSeparatorStyle") as Style;
+                return;
+            }
+
             // This is used to distinguish between Native and WCT opt-out items
             bool isNativeExperience = SpectrumVisualTreeUtil.FindDescendantByName(this, "CheckMarkGlyph") == null;
 
@@ -139,8 +145,8 @@ namespace Adobe.SpectrumComponents.Controls
             set
             {
                 isDivider = value;
-                // Setting the flag replaces the whole style, so a later theme or scale change runs
-                // UpdateStyle and can swap the separator style out again.
+                // Setting the flag replaces the whole style; a later theme or scale change runs
+                // UpdateStyle, which keeps the separator style while the flag is set.
                 Style = this.isDivider ? SpectrumResourceProvider.GetValue("SpectrumSelectorListViewItemSeparatorStyle") as Style : SpectrumResourceProvider.GetValue("SpectrumSelectorListViewItemStyle") as Style;
             }
         }
