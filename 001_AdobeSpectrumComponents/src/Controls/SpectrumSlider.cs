@@ -281,18 +281,18 @@ namespace Adobe.SpectrumComponents.Controls
 
         private void SpectrumSliderLoaded(object sender, RoutedEventArgs e)
         {
-            // The pointer handlers are attached on every Loaded. Unloaded drops all container
-            // registrations, so a reloaded control does not fire them twice.
+            // The pointer handlers are attached on every Loaded. Unloaded removes them again,
+            // so a reloaded control does not fire them twice.
             PointerPressed += OnPointerPressed;
             PointerReleased += OnPointerReleased;
         }
 
         private void SpectrumSliderUnloaded(object sender, RoutedEventArgs e)
         {
-            // Removes every handler added through the containers, including those added by
-            // callers, and the KeyDown handler added in OnApplyTemplate.
-            _keyEventContainer.RemoveAllEvents();
-            _pointerEventContainer.RemoveAllEvents();
+            // Removes the pointer handlers added in SpectrumSliderLoaded. Caller handlers and the
+            // KeyDown handler from OnApplyTemplate stay.
+            PointerPressed -= OnPointerPressed;
+            PointerReleased -= OnPointerReleased;
         }
 
         private void OnThemeChanged(object sender, RoutedEventArgs e)
