@@ -417,10 +417,8 @@ public sealed class SpectrumTextField : TextBox
 
     private void OnSpectrumTextFieldUnloaded(object sender, RoutedEventArgs e)
     {
-        // Every routed handler held by the container is dropped when the control unloads,
-        // including the ones InitializeHandlers added; they come back only when OnApplyTemplate
-        // runs again.
-        _eventContainer.RemoveAllEvents();
+        // The routed handlers held by the container stay when the control unloads, including
+        // the ones InitializeHandlers added, so pointer events keep working after a reload.
     }
 
     private void OnSpectrumTextFieldTextChanged(object sender, TextChangedEventArgs e)
