@@ -77,8 +77,7 @@ namespace Adobe.SpectrumComponents.Controls
         private readonly SpectrumWeakEvent<EventHandler<RoutedEventArgs>> _thresholdClick = new SpectrumWeakEvent<EventHandler<RoutedEventArgs>>();
         private readonly SpectrumWeakEvent<EventHandler<RoutedEventArgs>> _toolClick = new SpectrumWeakEvent<EventHandler<RoutedEventArgs>>();
         /// <summary>
-        /// Measures how long Space or Enter is held. Stop does not reset it, so elapsed time adds
-        /// up across key presses.
+        /// Measures how long Space or Enter is held. It is reset when either key is released.
         /// </summary>
         private readonly Stopwatch stopWatch;
 
@@ -148,8 +147,8 @@ namespace Adobe.SpectrumComponents.Controls
         /// </summary>
         public new event KeyEventHandler KeyDown
         {
-            // Subscriptions go through the container, and Unloaded removes every entry in it. This
-            // includes the control's own OnKeyDown, which Loaded adds back.
+            // Subscriptions go through the container. Unloaded removes only the control's own
+            // OnKeyDown, which Loaded adds back.
             add => _eventContainer.AddEvent(this, KeyDownEvent, value, true);
             remove => _eventContainer.RemoveEvent(this, KeyDownEvent, value);
         }
@@ -253,7 +252,7 @@ namespace Adobe.SpectrumComponents.Controls
         private void SpectrumTool_Loaded(object sender, RoutedEventArgs e)
         {
             this.gestureRecognizer.Holding += this.OnMouseHolding;
-            // Added on every Loaded, because the Unloaded handler clears the container.
+            // Added on every Loaded, because the Unloaded handler removes it.
             this.KeyDown += this.OnKeyDown;
 
             // The theme manager's events are static. Unsubscribing in Unloaded keeps it from
@@ -265,7 +264,7 @@ namespace Adobe.SpectrumComponents.Controls
         private void SpectrumTool_Unloaded(object sender, RoutedEventArgs e)
         {
             this.gestureRecognizer.Holding -= this.OnMouseHolding;
-            _eventContainer.RemoveAllEvents();
+            this.KeyDown -= this.OnKeyDown;
 
             SpectrumThemeManager.ThemeChanged -= this.OnThemeChanged;
             SpectrumThemeManager.ScaleChanged -= this.OnThemeChanged;
@@ -273,6 +272,11 @@ namespace Adobe.SpectrumComponents.Controls
 
         private void OnKeyUp(object sender, KeyRoutedEventArgs e)
         {
+            if (e.Key == VirtualKey.Space || e.Key == VirtualKey.Enter)
+            {
+                this.stopWatch.Reset();
+            }
+
             // Only an Enter release raises ToolClick here. A Space release does not.
             if (e.Key == VirtualKey.Enter)
             {
@@ -282,13 +286,18 @@ namespace Adobe.SpectrumComponents.Controls
         }
 
         /// <summary>
-        /// Start is called on every key-down, including key repeats. Because Stop never resets the
-        /// time, the 2000 ms limit counts all held time so far, not just the current press.
+        /// Start is called on every key-down, including key repeats. The time is reset on key
+        /// release, so the 2000 ms limit counts only the current press, and a press that has
+        /// raised LongClick raises no other until then.
         /// </summary>
         private void OnKeyDown(object sender, KeyRoutedEventArgs e)
         {
             if (e.Key == VirtualKey.Space || e.Key == VirtualKey.Enter)
             {
+                if (!this.stopWatch.IsRunning && this.stopWatch.ElapsedMilliseconds > 2000)
+                {
+                    return;
+                }
                 this.stopWatch.Start();
 
                 if (this.stopWatch.ElapsedMilliseconds > 2000 && this.IsHoldIconVisible)
