@@ -58,13 +58,16 @@ namespace Adobe.SpectrumComponents.ThirdParty
         {
             for (int i = 0; i < Items.Count; ++i) {
                 SpectrumActionButton button = (Items.ElementAt(i)) as SpectrumActionButton;
+                button.ActionClick -= OnActionButtonClicked;
+                button.Checked -= OnActionButtonToggled;
+                button.Unchecked -= OnActionButtonToggled;
                 button.ActionClick += OnActionButtonClicked;
                 button.Checked += OnActionButtonToggled;
                 button.Unchecked += OnActionButtonToggled;
 
                 button.Variant = SpectrumActionButtonVariant.Toggle;
                 button.IsQuiet = true;
-                if (button.IsChecked.Value)
+                if (button.IsChecked.Value && !selectedIndices.Contains(i))
                 {
                     selectedIndices.Add(i);
                 }
