@@ -29,10 +29,7 @@ namespace Adobe.SpectrumComponents.Utils.Converter
         /// <inheritdoc/>
         public object ConvertBack(object doubleVal, Type targetType, object parameter, string language)
         {
-            double value = (double)doubleVal;
-            double divideBy = (double)parameter;
-
-            return value + divideBy;
+            return Convert(doubleVal, targetType, parameter, language);
         }
     }
 }
