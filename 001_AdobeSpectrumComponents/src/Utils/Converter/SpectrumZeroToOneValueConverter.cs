@@ -19,7 +19,7 @@ namespace Adobe.SpectrumComponents.Utils.Converter
         /// <inheritdoc/>
         public object ConvertBack(object byteVal, Type targetType, object parameter, string language)
         {
-            return ((byte)byteVal * (double)(parameter));
+            return System.Convert.ToByte((double)byteVal * (double)(parameter));
         }
     }
 }
