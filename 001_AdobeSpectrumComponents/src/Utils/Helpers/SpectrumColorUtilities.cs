@@ -3,6 +3,7 @@ using Microsoft.UI;
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Numerics;
 using System.Reflection;
@@ -25,9 +26,9 @@ internal static class SpectrumColorUtilities
 
     public static SpectrumColor ColorFromNormalizedValue(double normalizedValue, IEnumerable<KeyValuePair<double, SpectrumColor>> gradientColors)
     {
-        // The cast gives null for any input that is not a Dictionary, so callers must pass one.
+        // Any enumerable of stops is copied into a dictionary first, so positions must be unique.
         // Sorting by key puts the stops in position order before interpolating.
-        SortedDictionary<double, SpectrumColor> sortedGradientColors = new SortedDictionary<double, SpectrumColor>(gradientColors as Dictionary<double, SpectrumColor>);
+        SortedDictionary<double, SpectrumColor> sortedGradientColors = new SortedDictionary<double, SpectrumColor>(gradientColors.ToDictionary(p => p.Key, p => p.Value));
 
         List<double> positions = sortedGradientColors.Keys.ToList();
         List<SpectrumColor> colors = sortedGradientColors.Values.ToList();
@@ -45,7 +46,7 @@ internal static class SpectrumColorUtilities
 
     public static double ColorToNormalizedValue(SpectrumColor color, IEnumerable<KeyValuePair<double, SpectrumColor>> gradientColors)
     {
-        SortedDictionary<double, SpectrumColor> sortedGradientColors = new SortedDictionary<double, SpectrumColor>(gradientColors as Dictionary<double, SpectrumColor>);
+        SortedDictionary<double, SpectrumColor> sortedGradientColors = new SortedDictionary<double, SpectrumColor>(gradientColors.ToDictionary(p => p.Key, p => p.Value));
         List<double> positions = sortedGradientColors.Keys.ToList();
         List<SpectrumColor> colors = sortedGradientColors.Values.ToList();
         List<Vector4> resolvedColors = new List<Vector4>(colors.Count);
@@ -162,18 +163,18 @@ internal static class SpectrumColorUtilities
             {
                 // The first value, after "sc#", is alpha when there are four values. Fractions
                 // above 1 overflow the unchecked byte cast rather than clamping.
-                double a = double.Parse(split[0].Substring(3));
-                double r = double.Parse(split[1]);
-                double g = double.Parse(split[2]);
-                double b = double.Parse(split[3]);
+                double a = double.Parse(split[0].Substring(3), CultureInfo.InvariantCulture);
+                double r = double.Parse(split[1], CultureInfo.InvariantCulture);
+                double g = double.Parse(split[2], CultureInfo.InvariantCulture);
+                double b = double.Parse(split[3], CultureInfo.InvariantCulture);
 
                 return Color.FromArgb((byte)(a * 255), (byte)(r * 255), (byte)(g * 255), (byte)(b * 255));
             }
             else if (split.Length == 3)
             {
-                double r = double.Parse(split[0].Substring(3));
-                double g = double.Parse(split[1]);
-                double b = double.Parse(split[2]);
+                double r = double.Parse(split[0].Substring(3), CultureInfo.InvariantCulture);
+                double g = double.Parse(split[1], CultureInfo.InvariantCulture);
+                double b = double.Parse(split[2], CultureInfo.InvariantCulture);
 
                 return Color.FromArgb(255, (byte)(r * 255), (byte)(g * 255), (byte)(b * 255));
             }
@@ -310,7 +311,7 @@ internal static class SpectrumColorUtilities
     public static IList<double> SortedPostionsFromGradientColors(IDictionary<double, System.Numerics.Vector4> gradientColors)
     {
         // Gradients must define stops at both 0 and 1; otherwise, or when any key lies outside 0
-        // to 1, the result is empty. The positions are returned in dictionary order, not sorted.
+        // to 1, the result is empty. The positions are returned sorted.
         if (!gradientColors.ContainsKey(0) || !gradientColors.ContainsKey(1))
         {
             return Array.Empty<double>();
@@ -327,7 +328,7 @@ internal static class SpectrumColorUtilities
             positions.Add(position);
         }
 
-        return positions;
+        return positions.OrderBy(p => p).ToList();
     }
 
     public static IList<Vector4> ColorVectorFromOrderedPositions(IList<double> positions, IDictionary<double, System.Numerics.Vector4> gradientColors)
@@ -366,7 +367,7 @@ internal static class SpectrumColorUtilities
         var oCount = tOffsets.Count;
         // When any offsets are given, their count must match the number of points. With no
         // offsets, the loop below never runs and the whole range 0 to 1 is interpolated between
-        // the first two points.
+        // the first and last points.
         if (pCount == 0 || oCount > 0 && oCount != pCount)
         {
             return new Vector4(0, 0, 0, 0);
@@ -383,7 +384,7 @@ internal static class SpectrumColorUtilities
         }
 
         int lhsIndex = 0;
-        int rhsIndex = 0;
+        int rhsIndex = pCount - 1;
         double lhsT = 0;
         double rhsT = 1;
         for (int i = 0; i < oCount; ++i)
