@@ -253,14 +253,14 @@ internal sealed class SpectrumComboBoxPopoverController
             {
                 case Utils.Enums.SpectrumPlacementMode.Left:
                 {
-                    double x = popupOffset.Y + backgroundBorder!.ActualWidth;
+                    double x = popupOffset.X + popupBorder!.ActualWidth;
                     Canvas.SetLeft(popupBorder!, -x);
                     Canvas.SetTop(popupBorder!, 0);
                     break;
                 }
                 case Utils.Enums.SpectrumPlacementMode.Right:
                 {
-                    double x = popupOffset.Y + backgroundBorder!.ActualWidth;
+                    double x = popupOffset.X + backgroundBorder!.ActualWidth;
                     Canvas.SetLeft(popupBorder!, x);
                     Canvas.SetTop(popupBorder!, 0);
                     break;
@@ -277,6 +277,7 @@ internal sealed class SpectrumComboBoxPopoverController
                 case Utils.Enums.SpectrumPlacementMode.Top:
                 {
                     SetTop();
+                    SetLeft();
                     break;
                 }
                 // Default leaves the Canvas position untouched.
