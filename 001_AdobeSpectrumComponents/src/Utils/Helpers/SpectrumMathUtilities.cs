@@ -151,7 +151,8 @@ internal static class SpectrumMathUtilities
         var distance = (point - A);
         // Segment index plus the fraction along it. Example: 3 points, halfway along the second
         // segment gives 1.5, so t = 0.75.
-        double segmentT = ((distance.Length() / segmentWidth.Length()) + distanceI);
+        double segmentLength = segmentWidth.Length();
+        double segmentT = ((segmentLength > 0 ? distance.Length() / segmentLength : 0) + distanceI);
         double numberOfLineSegments = count - 1;
 
         double t = segmentT / numberOfLineSegments;
