@@ -33,7 +33,7 @@ namespace Adobe.SpectrumComponents.Utils
         /// </summary>
         public void RemoveAllEvents()
         {
-            foreach (var item in _events)
+            foreach (var item in new List<Tuple<FrameworkElement, RoutedEvent, T>>(_events))
             {
                 if (item.Item1.Parent is null)
                 {
