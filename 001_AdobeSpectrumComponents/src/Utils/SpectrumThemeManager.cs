@@ -104,11 +104,12 @@ namespace Adobe.SpectrumComponents.Utils
         }
 
         /// <summary>
-        /// Adds the font dictionary if missing. The previously merged font dictionary is not
+        /// Adds the font dictionary if missing. The previously merged font dictionary is
         /// removed.
         /// </summary>
         public static void SetSpectrumFont(SpectrumFonts font)
         {
+            RemoveResourceDictionary(GetFontPath());
             spectrumFonts = font;
             AddResourceDictionary(GetFontPath());
         }
@@ -283,6 +284,8 @@ namespace Adobe.SpectrumComponents.Utils
         /// </summary>
         private static void UpdateCustomScaleResources()
         {
+            RemoveResourceDictionary(spectrumScale == SpectrumScale.Mobile ? DesktopSource : MobileSource);
+            RemoveResourceDictionary(spectrumScale == SpectrumScale.Mobile ? DesktopIconsSource : MobileIconsSource);
             AddResourceDictionary(GetScalePath());
 
             UpdateIconResources();
