@@ -38,8 +38,8 @@ namespace CrashReporter
 
         /// <summary>
         /// The four jobs run as fire-and-forget tasks with nothing awaited. ProcessCrashLogs and
-        /// DeleteOldCustomFiles both work in LocalCacheFolder, and DeleteOldCustomFiles deletes
-        /// every file in that root except files named after the two session ids.
+        /// DeleteOldCustomFiles both work in LocalCacheFolder, and DeleteOldCustomFiles keeps the
+        /// lock files there, so it never deletes a lock that ProcessCrashLogs still holds.
         /// </summary>
         public static void StartBackGroundTask()
         {
@@ -130,9 +130,9 @@ namespace CrashReporter
                 {
                     string fileName = Path.GetFileNameWithoutExtension(item.Name);
                     string extension = Path.GetExtension(item.Name);
-                    // Files named after the last or current session id are kept. Every other file
-                    // in the cache root is deleted, including lock files.
-                    if (fileName.Equals(currentSessionId) || fileName.Equals(sessionId))
+                    // Files named after the last or current session id are kept, and so are lock
+                    // files. Every other file in the cache root is deleted.
+                    if (fileName.Equals(currentSessionId) || fileName.Equals(sessionId) || item.Name.EndsWith(Constant.CrashLogFileDictionary[Constant.CrashLogFile.CRLockFileExtension]))
                         continue;
                     await item.DeleteAsync(StorageDeleteOption.PermanentDelete);
                 }
@@ -217,10 +217,11 @@ namespace CrashReporter
                     while (bytesread > 0)
                     {
                         // Chunk names come from FileUtils.CreateCompressedFileName with the
-                        // current number, and OpenIfExists appends to an existing chunk, so each 1
-                        // MB read lands in the chunk until it reaches the limit.
+                        // current number. A chunk first used in this run replaces any leftover
+                        // file, and OpenIfExists then appends to it, so each 1 MB read lands in
+                        // the chunk until it reaches the limit.
                         string fileName = FileUtils.CreateCompressedFileName(uniqueName, number, 0);
-                        StorageFile compressedFile = await parentFolder.CreateFileAsync(fileName, CreationCollisionOption.OpenIfExists);
+                        StorageFile compressedFile = await parentFolder.CreateFileAsync(fileName, tempread == 0 ? CreationCollisionOption.ReplaceExisting : CreationCollisionOption.OpenIfExists);
                         var size = (await compressedFile.GetBasicPropertiesAsync()).Size;
                         // The size is checked before writing, so a chunk can pass 7 MB by up to
                         // one compressed buffer. Example: a chunk at 6.9 MB still gets the next 1
@@ -230,7 +231,7 @@ namespace CrashReporter
                             ++counter;
                             number = counter;
                             fileName = FileUtils.CreateCompressedFileName(uniqueName, number, 0);
-                            compressedFile = await parentFolder.CreateFileAsync(fileName, CreationCollisionOption.OpenIfExists);
+                            compressedFile = await parentFolder.CreateFileAsync(fileName, CreationCollisionOption.ReplaceExisting);
                         }
                         using (Stream stream = await compressedFile.OpenStreamForWriteAsync())
                         {
