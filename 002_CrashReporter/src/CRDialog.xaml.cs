@@ -306,8 +306,8 @@ namespace CrashReporter
         }
 
         /// <summary>
-        /// Saves every choice on each button press. lastSendStatus is stored only when the user has
-        /// not chosen "never ask".
+        /// Saves every choice on each button press. lastSendStatus is stored as given unless the
+        /// result is "Don't send, don't ask".
         /// </summary>
         public void SaveUserPreference(bool lastSendStatus, CRDialogResult crDialogResult)
         {
@@ -341,7 +341,7 @@ namespace CrashReporter
             else if (crSettingNeverAsk)
             {
                 UserSetting.CreateCRLocalSetting<bool>(Constant.UserSettingDictionary[Constant.UserSetting.NeverAsk], true);
-                UserSetting.CreateCRLocalSetting<bool>(Constant.UserSettingDictionary[Constant.UserSetting.LastSendStatus], true);
+                UserSetting.CreateCRLocalSetting<bool>(Constant.UserSettingDictionary[Constant.UserSetting.LastSendStatus], lastSendStatus);
             } 
             else if(!crSettingNeverAsk)
             {
