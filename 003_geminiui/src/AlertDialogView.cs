@@ -122,6 +122,8 @@ namespace gemini_ui
                 _dialog.RemoveSecondaryButtonHandler(CancelButtonClicked);
             }
 
+            _dialog.Hide();
+
             // Cancel reports the checkbox as unchecked unless alwaysUseCheckboxState was set. It
             // also reads false when no checkbox was added.
             if (_alwaysUseCheckboxState)
