@@ -308,8 +308,8 @@ namespace gemini_ui
 
             Storyboard.SetTarget(widthAnimation, scaleTransform);
             Storyboard.SetTarget(heightAnimation, scaleTransform);
-            Storyboard.SetTargetProperty(widthAnimation, "_scaleTranform.ScaleX");
-            Storyboard.SetTargetProperty(heightAnimation, "_scaleTranform.ScaleY");
+            Storyboard.SetTargetProperty(widthAnimation, "ScaleX");
+            Storyboard.SetTargetProperty(heightAnimation, "ScaleY");
 
             storyboard.Children.Add(widthAnimation);
             storyboard.Children.Add(heightAnimation);
@@ -334,8 +334,8 @@ namespace gemini_ui
 
             Storyboard.SetTarget(widthScaleAnimation, scaleTransform);
             Storyboard.SetTarget(heightScaleAnimation, scaleTransform);
-            Storyboard.SetTargetProperty(widthScaleAnimation, "_scaleTranform.ScaleX");
-            Storyboard.SetTargetProperty(heightScaleAnimation, "_scaleTranform.ScaleY");
+            Storyboard.SetTargetProperty(widthScaleAnimation, "ScaleX");
+            Storyboard.SetTargetProperty(heightScaleAnimation, "ScaleY");
 
             storyboard.Children.Add(widthScaleAnimation);
             storyboard.Children.Add(heightScaleAnimation);
