@@ -371,6 +371,12 @@ namespace gemini_ui {
 
             // Attach the view closed event after the popover is shown
             _popup.Closed += AthenaPopupViewClosed;
+            if (PopupContent != null) {
+                PopupContent.Loaded -= PopupContentLoaded;
+                PopupContent.Loaded += PopupContentLoaded;
+                PopupContent.SizeChanged -= PopupContentSizeChanged;
+                PopupContent.SizeChanged += PopupContentSizeChanged;
+            }
 
             // Applying template triggers ControlTemplate::OnApplyTemplate() in SpectrumPopover
             // which calls UpdateVisualStateToShow. Hence updating the visual state hooks up the animation storyboard.
@@ -635,6 +641,9 @@ namespace gemini_ui {
                 if (anchorCoords.Y + viewTop + PlacementTarget.ActualHeight > _permissibleBounds.Bottom) {
                     // This flips the popup above the anchor. Subtracting the preserved offset
                     // keeps the caller's own offset from being applied on the wrong side.
+                    if (Double.IsNaN(_preserveVerticalOffset)) {
+                        _preserveVerticalOffset = 0.0;
+                    }
                     VerticalOffset = -viewTop - PlacementTarget.ActualHeight - _popupExtraMarginHeight - _preserveVerticalOffset;
                 }
                 break;
@@ -642,6 +651,9 @@ namespace gemini_ui {
             case PopupVerticalAlignment.Leading: {
                 /* We would like view top aligned to anchor top and/or top of permissible bounds */
                 double viewTop = PopupContent.ActualHeight + _spectrumPopoverMarginHeight;
+                if (Double.IsNaN(_preserveVerticalOffset)) {
+                    _preserveVerticalOffset = 0.0;
+                }
 
                 // Anchor is outside top most visible bound
                 if (anchorCoords.Y < _permissibleBounds.Top + _popupExtraMarginHeight) {
@@ -787,6 +799,9 @@ namespace gemini_ui {
                 {
                     HorizontalAlignmentOffset = 0;
                     // it is being cut off, hence shift by popup view width
+                    if (Double.IsNaN(_preserveHorizontalOffset)) {
+                        _preserveHorizontalOffset = 0.0;
+                    }
                     HorizontalOffset = -PopupContent.ActualWidth - _spectrumPopoverMarginWidth - _preserveHorizontalOffset;
                     SwitchEvent?.Invoke();
                 }
