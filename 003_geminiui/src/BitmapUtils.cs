@@ -235,9 +235,15 @@ public static class BitmapUtils
         {
             for (int sourceX = 0; sourceX < sourceWidth; sourceX++)
             {
+                int destX = xOffset + sourceX;
+                int destY = yOffset + sourceY;
+                if (destX < 0 || destX >= finalBitmap.PixelWidth || destY < 0 || destY >= finalBitmap.PixelHeight)
+                {
+                    continue;
+                }
                 int sourceIndex = sourceY * sourceWidth + sourceX;
                 int finalIndex = 0;
-                // A row above the canvas is mapped onto row 0 instead of being skipped.
+                // Pixels outside the canvas were skipped above, so this row offset is never negative.
                 if ((yOffset + sourceY) > 0)
                 {
                     finalIndex += (yOffset + sourceY) * finalBitmap.PixelWidth;
