@@ -46,8 +46,8 @@ namespace gemini_ui
         // DocumentBridge heirarchy of bridges
         private DocumentBridge _docBridge = null;
         /// <summary>
-        /// This is created only on the first DocBridge call. ReleaseDocumentSession and
-        /// IsDocumentSessionValid both read it, so they see no session until DocBridge has been
+        /// This is created on the first DocBridge or ReleaseDocumentSession call.
+        /// IsDocumentSessionValid reads it, so it sees no session until one of those has been
         /// called at least once.
         /// </summary>
         private WeakReference<DocumentBridge> _docBridgeRef = null;
@@ -140,13 +140,18 @@ namespace gemini_ui
         }
 
         /// <summary>
-        /// This does nothing unless DocBridge has been called before, since only that creates
-        /// _docBridgeRef. It also does nothing if the target has already been collected.
+        /// This creates _docBridgeRef from the strong field if needed. It does nothing if the
+        /// target has already been collected.
         /// </summary>
         public void ReleaseDocumentSession()
         {
             // Preemptive attempt to clear the current session so that the handle is released, allowing file modifications
             DocumentBridge docBridge;
+
+            if (_docBridgeRef == null && _docBridge != null)
+            {
+                _docBridgeRef = new WeakReference<DocumentBridge>(_docBridge);
+            }
 
             if(_docBridgeRef != null && _docBridgeRef.TryGetTarget(out docBridge))
             {
@@ -665,7 +670,7 @@ namespace gemini_ui
         {
             U bridge;
 
-            if(bridgeWeakRef.TryGetTarget(out bridge))
+            if(bridgeWeakRef != null && bridgeWeakRef.TryGetTarget(out bridge))
             {
                 func(bridge);
             }
@@ -679,7 +684,7 @@ namespace gemini_ui
         {
             U bridge;
 
-            if(bridgeWeakRef.TryGetTarget(out bridge))
+            if(bridgeWeakRef != null && bridgeWeakRef.TryGetTarget(out bridge))
             {
                 return func(bridge);
             }
