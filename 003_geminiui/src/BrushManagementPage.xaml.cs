@@ -284,7 +284,7 @@ namespace gemini_ui
 
             // Clicking the collection that is already selected does nothing, so its brush list is
             // not rebuilt.
-            if (brushCollectionItem.CollectionGuid != CurrBrushCollection.CollectionGuid)
+            if (CurrBrushCollection == null || brushCollectionItem.CollectionGuid != CurrBrushCollection.CollectionGuid)
             {
                 CurrBrushCollection = brushCollectionItem;
 
