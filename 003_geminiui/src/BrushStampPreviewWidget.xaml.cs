@@ -177,10 +177,10 @@ namespace gemini_ui
         {
             if (_doubleSizeValuesEnabled)
             {
-                // Halving, rounding to whole, then doubling snaps the label to half steps. For
+                // Doubling, rounding to whole, then halving snaps the label to half steps. For
                 // example, 3.3 gives 3.5 and 3.2 gives 3.0.
-                value = value / 2;
-                value = System.Math.Round(value * 2, System.MidpointRounding.AwayFromZero) / 2;
+                value = value * 2;
+                value = System.Math.Round(value, System.MidpointRounding.AwayFromZero) / 2;
                 _valueTextLabel.Text = string.Format(_textLabel, System.Math.Round(value, 1).ToString("0.0"));
             }
             else
