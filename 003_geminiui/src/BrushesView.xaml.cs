@@ -380,9 +380,10 @@ namespace gemini_ui {
 
                 // The actual scrolling seems to not work if it happens right after invoking UpdateLayout()
                 // So we naively wait a millisecond to make sure it actually lines up with the list results
+                var dispatcherQueue = DispatcherQueue;
                 TimerElapsedHandler maybeInvokeMethod = new TimerElapsedHandler((c) =>
                 {
-                    scrollViewerData?.ChangeView(null, position, null, true);
+                    dispatcherQueue.TryEnqueue(() => scrollViewerData?.ChangeView(null, position, null, true));
                 });
                 ThreadPoolTimer.CreateTimer(maybeInvokeMethod, TimeSpan.FromMilliseconds(1));
             }
