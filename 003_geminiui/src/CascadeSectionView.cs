@@ -212,6 +212,11 @@ namespace gemini_ui
 
         private void CloseCascadeSectionViewWithAnimation()
         {
+            if (_cascadeSectionContentView == null)
+            {
+                return;
+            }
+
             // Detached before sliding out so a resize during the exit does not start a height
             // animation toward the leaving page.
             _cascadeSectionContentView.SizeChanged -= CascadeSectionContentViewSizeChanged; // to prevent animateDoubleProperty change on CascadeSectionView during slide animation
