@@ -63,9 +63,9 @@ namespace gemini_ui
 
             // see which line segment we are in based on the offsets
             int indexA = 0;
-            // If no segment matches, indexA and indexB stay 0 and t0..t1 stay 0..1. The result is
-            // then the first point.
-            int indexB = 0;
+            // With no offsets, indexA stays 0, indexB is the last point and t0..t1 stay 0..1, so the
+            // first and last points are interpolated.
+            int indexB = numLinePoints - 1;
             double t0 = 0;
             double t1 = 1;
             for (int i = 0; i < numOffsets; i++)
@@ -165,12 +165,12 @@ namespace gemini_ui
                     return Array.Empty<double>();
                 }
 
-                // Keys are added in the dictionary's enumeration order and are not sorted here.
+                // Keys are added in the dictionary's enumeration order and sorted before returning.
                 // Segment lookup in LerpBetweenLineSegments expects ascending order.
                 positions.Add(key);
             }
 
-            return positions;
+            return positions.OrderBy(p => p).ToList();
         }
 
         /// <summary>
