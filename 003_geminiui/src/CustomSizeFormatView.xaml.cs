@@ -221,11 +221,10 @@ namespace gemini_ui
 
             double roundedWidth = Math.Round(_sizeInUnits.Width, 2);
             double roundedHeight = Math.Round(_sizeInUnits.Height, 2);
-            Size roundedSize = new Size(roundedWidth, roundedHeight);
 
-            // The comma between the two size values is replaced so the label reads as width x
-            // height, rounded to 2 places.
-            previousFormatLabelText = String.Format(previousFormatLabelText, roundedSize.ToString().Replace(",", " x "));
+            // The two size values are joined so the label reads as width x height, rounded to 2
+            // places.
+            previousFormatLabelText = String.Format(previousFormatLabelText, roundedWidth + " x " + roundedHeight);
             previousFormatLabelText = previousFormatLabelText + " " + unitText;
             _originalDimensionsTextblock.Text = previousFormatLabelText;
 
