@@ -51,9 +51,9 @@ namespace gemini_ui
 
         public async void CurrentDialogClosingAsync(Dialog dialog)
         {
-            // With no active dialog, the closing dialog was queued and never shown, so it is
-            // dropped from the queue.
-            if (_currentActiveDialog != null)
+            // When the closing dialog is not the active one, it was queued and never shown, so it
+            // is dropped from the queue.
+            if (_currentActiveDialog == dialog)
             {
                 ViewNotifications.Notify("MODAL_ELEMENT_CLOSED_NOTIFICATION", _currentActiveDialog);
                 _currentActiveDialog = null;
@@ -144,6 +144,11 @@ namespace gemini_ui
             {
                 LogUtil.LogException(ErrorCodes.ShowSpectrumDialogError, e.Message);
                 ViewNotifications.Notify("MODAL_ELEMENT_CLOSED_NOTIFICATION", dialog);
+                if (_currentActiveDialog == dialog)
+                {
+                    _currentActiveDialog = null;
+                    ShowAnyPendingDialogAsync();
+                }
             }
         }
 
