@@ -25,10 +25,11 @@ namespace gemini_ui
             {
                 lock (_lock)
                 {
-                    // After SetCancelled the delegate returns without setting a result, so the
-                    // returned action never completes.
+                    // After SetCancelled the delegate is not run and the returned action is
+                    // cancelled.
                     if (_isCancelled)
                     {
+                        _taskCompletionSource.TrySetCanceled();
                         return;
                     }
                 }
@@ -38,8 +39,9 @@ namespace gemini_ui
                 }
                 catch (Exception ex)
                 {
-                    // A throwing delegate is logged and its action is likewise left uncompleted.
+                    // A throwing delegate is logged and its action is faulted with the exception.
                     LogUtil.LogException(ErrorCodes.RunOnCoreApplicationDispatcherError, ex.Message);
+                    _taskCompletionSource.TrySetException(ex);
                 }
             });
             // Whether TryEnqueue succeeded is not checked; if it fails, the returned action never
