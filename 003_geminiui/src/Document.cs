@@ -840,7 +840,7 @@ namespace gemini_ui
             {
                 // Only repository "~" counts, excluding paths under the teams prefix; a null Path
                 // throws when the repository matches.
-                return RepositoryId == "~" && !Path.StartsWith("/cloud-content/teams\u00C2\u00A0");
+                return RepositoryId == "~" && !Path.StartsWith("/cloud-content/teams");
             }
         }
 
