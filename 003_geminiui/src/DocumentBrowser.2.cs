@@ -7,6 +7,7 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System.ComponentModel;
+using System.Linq;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Foundation;
 using Windows.Graphics.Imaging;
@@ -92,8 +93,8 @@ namespace gemini_ui
         }
 
         /// <summary>
-        /// List view variant. Only ArgumentException is caught; any other failure after GetDeferral
-        /// leaves the item resized and the deferral never completed.
+        /// List view variant. Render failures after GetDeferral are logged and the drag proceeds
+        /// without a custom preview.
         /// </summary>
         private async void DocumentBrowserListViewHandleDragStarting(UIElement sender, DragStartingEventArgs e)
         {
@@ -128,15 +129,23 @@ namespace gemini_ui
                 selectedOverlay.Height = renditionSizeHeight;
                 selectedOverlay.Opacity = 0.8;
                 DragOperationDeferral dragDefrl = e.GetDeferral();
-                var rtb = new RenderTargetBitmap();
-                await rtb.RenderAsync(ImageGrido, (int)renditionSize, (int)renditionSizeHeight);
-                var bitmap = SoftwareBitmap.CreateCopyFromBuffer(
-                    await rtb.GetPixelsAsync(),
-                    BitmapPixelFormat.Bgra8,
-                    rtb.PixelWidth,
-                    rtb.PixelHeight,
-                    BitmapAlphaMode.Premultiplied);
-                e.DragUI.SetContentFromSoftwareBitmap(bitmap);
+                RenderTargetBitmap rtb = null;
+                try
+                {
+                    rtb = new RenderTargetBitmap();
+                    await rtb.RenderAsync(ImageGrido, (int)renditionSize, (int)renditionSizeHeight);
+                    var bitmap = SoftwareBitmap.CreateCopyFromBuffer(
+                        await rtb.GetPixelsAsync(),
+                        BitmapPixelFormat.Bgra8,
+                        rtb.PixelWidth,
+                        rtb.PixelHeight,
+                        BitmapAlphaMode.Premultiplied);
+                    e.DragUI.SetContentFromSoftwareBitmap(bitmap);
+                }
+                catch (Exception exception)
+                {
+                    LogUtil.LogException(ErrorCodes.ErrorRenderCDODragView, exception.Message);
+                }
                 ImageGrido.BorderThickness = new Thickness(0);
                 imageContent.Width = imgContentWidth;
                 imageContent.Height = imgContentHeight;
@@ -198,20 +207,22 @@ namespace gemini_ui
             try
             {
                 WriteableBitmap rendition = await bitmap;
-                // The document list may have changed while the load was awaited, so the index is
-                // checked again before use.
-                if (index >= 0 && index < Documents.Count && _requestedRendtionMap.ContainsKey(index))
+                // The document list may have changed while the load was awaited, so the request's
+                // current index is read back from the map and checked again before use.
+                var pending = _requestedRendtionMap.FirstOrDefault(entry => entry.Value == bitmap);
+                if (pending.Value == bitmap && pending.Key >= 0 && pending.Key < Documents.Count)
                 {
-                    Documents[index].ThumbnailRendition = rendition;
+                    Documents[pending.Key].ThumbnailRendition = rendition;
                 }
             }
             finally
             {
                 // Removed in finally so a failed load does not block later requests for this
                 // index.
-                if (_requestedRendtionMap.ContainsKey(index))
+                var owned = _requestedRendtionMap.FirstOrDefault(entry => entry.Value == bitmap);
+                if (owned.Value == bitmap)
                 {
-                    _requestedRendtionMap.Remove(index);
+                    _requestedRendtionMap.Remove(owned.Key);
                 }
             }
         }
