@@ -248,10 +248,11 @@ namespace gemini_ui
                     (sender as UIElement).StartDragAsync(pointerPoint);
                 };
                 // ThreadPoolTimer calls back on a worker thread. StartDragAsync touches UI, so it
-                // is sent to the UI thread through the Dispatcher.
-                _dragBeginTimer = ThreadPoolTimer.CreateTimer(async (source) =>
+                // is sent to the UI thread through the DispatcherQueue.
+                var dispatcherQueue = DispatcherQueue;
+                _dragBeginTimer = ThreadPoolTimer.CreateTimer((source) =>
                 {
-                    await Dispatcher.RunAsync(CoreDispatcherPriority.Normal, dispatchHandler);
+                    dispatcherQueue.TryEnqueue(() => dispatchHandler());
                 }, TimeSpan.FromMilliseconds(400));
             }
         }
@@ -320,7 +321,7 @@ namespace gemini_ui
             // convention, so the layout is reread then too.
             if (e.PropertyName == "LayoutStyle" || e.PropertyName == "")
             {
-                SetActiveView(LayoutStyleToPresenter(SortControlsDataSource.LayoutStyle));
+                ActiveView = LayoutStyleToPresenter(SortControlsDataSource.LayoutStyle);
             }
         }
 
