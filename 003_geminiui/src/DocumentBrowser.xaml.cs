@@ -109,7 +109,7 @@ namespace gemini_ui
                     _sortControlsDataSource.PropertyChanged += SortControlsDataSourcePropertyChanged;
                     // The layout stored in the new source is applied right away instead of waiting
                     // for its next property change.
-                    SetActiveView(LayoutStyleToPresenter(_sortControlsDataSource.LayoutStyle));
+                    ActiveView = LayoutStyleToPresenter(_sortControlsDataSource.LayoutStyle);
                 }
 
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SortControlsDataSource)));
@@ -234,12 +234,16 @@ namespace gemini_ui
             if (Documents != null && index >= 0 && index < Documents.Count)
             {
                 // Pending renditions are keyed by position, so only the request at the removed
-                // index is cancelled; entries at higher indices keep their old keys after the
-                // items shift down.
+                // index is cancelled; entries at higher indices are renumbered to their new
+                // positions as the items shift down.
                 if (_requestedRendtionMap.ContainsKey(index))
                 {
                     _requestedRendtionMap[index].Cancel();
+                    _requestedRendtionMap.Remove(index);
                 }
+                _requestedRendtionMap = _requestedRendtionMap.ToDictionary(
+                    entry => entry.Key > index ? entry.Key - 1 : entry.Key,
+                    entry => entry.Value);
 
                 Documents.RemoveAt(index);
                 // Index, AutomationId and AutomationName are positional, so every insert or
@@ -250,14 +254,14 @@ namespace gemini_ui
         }
 
         /// <summary>
-        /// MoveItem does not call UpdateIndex, so Index and AutomationId keep their old positions
-        /// until the next insert, remove or reload.
+        /// MoveItem calls UpdateIndex, so Index and AutomationId follow the new positions.
         /// </summary>
         public void MoveItem(int fromIndex, int toIndex)
         {
             Document fromItem = Documents[fromIndex];
             Documents.RemoveAt(fromIndex);
             Documents.Insert(toIndex, fromItem);
+            UpdateIndex();
         }
 
         public void ReloadAtIndex(int index, Document doc)
@@ -323,30 +327,41 @@ namespace gemini_ui
             }
 
             _requestedRendtionMap.Add(index, bitmap);
+            Document doc = Documents[index];
 
             // The map entry is added before awaiting so RemoveAtIndex or ClearAll can cancel or
             // drop this request while the bitmap is still loading.
-            WriteableBitmap wb = await bitmap;
+            WriteableBitmap wb;
+            try
+            {
+                wb = await bitmap;
+            }
+            catch (Exception)
+            {
+                wb = null;
+            }
 
             if (wb != null)
             {
-                BitmapImage bi = new BitmapImage();
-                bi.SetSource(wb.PixelBuffer.AsStream().AsRandomAccessStream());
                 // Checking the map again after the await drops the result if ClearAll or ReloadAll
-                // cleared the map in the meantime, so a stale thumbnail is not written onto a new
-                // list.
-                if (_requestedRendtionMap.ContainsKey(index))
+                // cleared the map or a newer request replaced this one in the meantime, so a stale
+                // thumbnail is not written.
+                if (_requestedRendtionMap.ContainsValue(bitmap))
                 {
-                    Documents[index].ThumbnailRendition = bi;
+                    doc.ThumbnailRendition = wb;
                 }
             }
 
             // Remove from this map.
             if (_requestedRendtionMap != null)
             {
-                // Removal is by index only, so if a newer request for the same index replaced this
-                // one during the await, this line also removes the newer entry.
-                _requestedRendtionMap.Remove(index);
+                // Only this request's own entry is removed, wherever a removal renumbered it; a
+                // newer request for the same index keeps its entry.
+                var owned = _requestedRendtionMap.FirstOrDefault(entry => entry.Value == bitmap);
+                if (owned.Value == bitmap)
+                {
+                    _requestedRendtionMap.Remove(owned.Key);
+                }
             }
         }
 
