@@ -40,9 +40,9 @@ namespace gemini_ui
         //added to the managed objects are removed. Otherwise this will be overriden by the programmer to use the desired constraint
         public void RemoveAllEvents(Action<FrameworkElement, T, U> removeEventFunc)
         {
-            // Removing from the HashSet while enumerating it makes the next MoveNext throw
-            // InvalidOperationException, so at most one entry can be removed per call.
-            foreach (Tuple<FrameworkElement, T, U> tuple in _events)
+            // A copy of the HashSet is enumerated, so entries can be removed from the set
+            // during the loop.
+            foreach (Tuple<FrameworkElement, T, U> tuple in new List<Tuple<FrameworkElement, T, U>>(_events))
             {
                 // Only elements that have no Parent are detached; entries for elements still in a
                 // tree stay in the set.
