@@ -92,9 +92,13 @@ namespace gemini_ui
 
     private void SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-      // Any change to SelectedIndex raises this, including a programmatic reset to -1, which would
-      // index out of range. The index is read against _exportListItems, so it assumes the ListView
+      // Any change to SelectedIndex raises this, including a programmatic reset to -1, which is
+      // ignored. The index is read against _exportListItems, so it assumes the ListView
       // shows that same list in the same order.
+      if (_exportViewList.SelectedIndex < 0)
+      {
+        return;
+      }
       ItemClick?.Invoke(this, _exportListItems[_exportViewList.SelectedIndex].MenuItemType);
     }
 
