@@ -27,7 +27,10 @@ public sealed partial class FillControlOptions : UserControl
     public FillControlOptions()
     {
         InitializeComponent();
-        // Slider setup waits for Loaded, when the template parts exist.
+        // The range is set here so a host value set before load is checked against 0 to 255.
+        _colorMarginSlider.Minimum = 0;
+        _colorMarginSlider.Maximum = 255;
+        // The rest of the slider setup waits for Loaded, when the template parts exist.
         Loaded += FillControlOptionsLoaded;
     }
     #endregion
@@ -78,10 +81,10 @@ public sealed partial class FillControlOptions : UserControl
     /// <param name="fillToleranceValue">The value to set the slider to</param>
     public void SetFillToleranceValue(float fillToleranceValue)
     {
-        // A value outside the slider range is coerced by the slider, but the label below still
-        // shows the unclamped argument.
+        // A value outside the slider range is coerced by the slider, and the label below shows
+        // the coerced value.
         _colorMarginSlider.Value = fillToleranceValue;
-        _currValue.Text = $"{fillToleranceValue}";
+        _currValue.Text = $"{(float)_colorMarginSlider.Value}";
     }
 
     /// <summary>
@@ -127,8 +130,8 @@ public sealed partial class FillControlOptions : UserControl
     /// <param name="e">Event Data</param>
     private void FillControlOptionsLoaded(Object sender, RoutedEventArgs e)
     { 
-        // The range is set only once the control has loaded. A value set before that is checked
-        // against the slider's default range instead of 0 to 255, so it may be clamped early.
+        // The range is also set in the constructor, so a value set before load is already
+        // checked against 0 to 255.
         _colorMarginSlider.Minimum = 0;
         _colorMarginSlider.Maximum = 255;
         _colorMarginSlider.Variant = SpectrumSliderVariant.Standard;
