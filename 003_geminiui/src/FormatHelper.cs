@@ -50,6 +50,9 @@ namespace gemini_ui
         //Index of the format that is being edited
         int _editingFormatIndex = -1;
 
+        //Index of the format highlighted by the last tap in DocSetting mode
+        int _highlightedFormatIndex = -1;
+
         readonly WeakReference<IFormatPickerDataSource> _dataSource;
 
         readonly FormatPickerType _formatPickerType;
@@ -79,9 +82,8 @@ namespace gemini_ui
         public void FormatTapped(object sender, GeminiWeakEvent<DocumentFormatTappedHandler> documentFormatTappedHandler)
         {
             // _formatSelected drops a second tap while the selection animation is still running.
-            // It is cleared in the animation callback, and only when the index is in range. If the
-            // index is out of range, or the data source is gone, the flag stays true and later
-            // taps are ignored.
+            // It is cleared in the animation callback as soon as the animation ends, so later taps
+            // are accepted again.
             if (!_formatSelected)
             {
                 _formatSelected = true;
@@ -98,13 +100,13 @@ namespace gemini_ui
                     // animation ends, not when the tap happens, so it reflects the list at that
                     // moment.
                     int selectedIndex = int.Parse(stackPanel.Tag.ToString());
-                    // Analytics are reported before the range check below. An out-of-range Tag
-                    // therefore throws here before the check can skip it.
-                    SendAnalyticsForFormatsSelection(_formatPickerPanel, FormatItemSource[selectedIndex].GetDocumentFormat().NameLocalizationKey);
+                    _formatSelected = false;
                     if (_dataSource.TryGetTarget(out var dataSourceTarget))
                     {
                         if (selectedIndex >= 0 && selectedIndex < FormatItemSource.Count)
                         {
+                            // Analytics are reported only once the index is known to be in range.
+                            SendAnalyticsForFormatsSelection(_formatPickerPanel, FormatItemSource[selectedIndex].GetDocumentFormat().NameLocalizationKey);
                             if (_formatPickerType == FormatPickerType.DocSetting)
                             {
                                 // In DocSetting mode the indicator is shrunk to zero size instead
@@ -118,9 +120,9 @@ namespace gemini_ui
                                 // The previously highlighted item is only cleared when a
                                 // different, valid item was highlighted before. Tapping the same
                                 // item again just re-applies its highlight.
-                                if (_selectedFormatIndex != selectedIndex && _selectedFormatIndex > -1)//making sure not to update the icon if same format is tapped again
+                                if (_highlightedFormatIndex != selectedIndex && _highlightedFormatIndex > -1 && _highlightedFormatIndex < FormatItemSource.Count)//making sure not to update the icon if same format is tapped again
                                 {
-                                    FormatItemSource[_selectedFormatIndex].UpdateDisplayIcon(false);
+                                    FormatItemSource[_highlightedFormatIndex].UpdateDisplayIcon(false);
                                     _selectedFormatIndex = selectedIndex;
                                     FormatItemSource[_selectedFormatIndex].UpdateDisplayIcon(true);
 
@@ -130,6 +132,7 @@ namespace gemini_ui
                                     _selectedFormatIndex = selectedIndex;
                                     FormatItemSource[_selectedFormatIndex].UpdateDisplayIcon(true);
                                 }
+                                _highlightedFormatIndex = selectedIndex;
                             }
                             else
                             {
@@ -360,10 +363,9 @@ namespace gemini_ui
             var s = this.FormatItemSource[selectedIndex].IsSelected;
             FormatItemSource.Insert(selectedIndex, FormatPickerHelperUtil.ChangeOrientationOfFormat(FormatItemSource[selectedIndex].GetDocumentFormat(),orientation, selectedIndex));
             FormatItemSource.RemoveAt(selectedIndex + 1);
-            // The icon is restored at _editingFormatIndex, not at selectedIndex. This assumes the
-            // editor changed the item that is being edited.
+            // The icon is restored at selectedIndex, the item the editor changed.
             if (_formatPickerPanel == FormatPickerMode.Custom && s)
-                FormatItemSource[_editingFormatIndex].UpdateDisplayIcon(true);
+                FormatItemSource[selectedIndex].UpdateDisplayIcon(true);
         }
 
         public void UpdateCurrentScreenSizeFormatOrientation()
