@@ -15,6 +15,7 @@ namespace gemini_ui
         /// <returns>Changed DocumentFormatViewModel</returns>
         public static DocumentFormatViewModel ChangeOrientationOfFormat(DocumentFormat format, FormatOrientation formatOrientation, int selectedIndex)
         {
+            var previousOrientation = format.Orientation;
             switch (formatOrientation)
             {
                 case FormatOrientation.Landscape:
@@ -28,9 +29,9 @@ namespace gemini_ui
                     break;
             }
 
-            // Width and height are always swapped, even when the orientation is None or already
-            // matches, so calling this twice brings back the original size.
-            format.Size = new Windows.Foundation.Size(format.Size.Height, format.Size.Width);
+            // Width and height are swapped only when the orientation actually changes.
+            if (format.Orientation != previousOrientation)
+                format.Size = new Windows.Foundation.Size(format.Size.Height, format.Size.Width);
             return new DocumentFormatViewModel(format, selectedIndex, Visibility.Visible, false);
         }
 
