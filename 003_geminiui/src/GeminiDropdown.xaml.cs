@@ -264,6 +264,8 @@ namespace gemini_ui
         }
         private void GeminiDropdownClosed(object sender, object e)
         {
+            _dropdownMenu.IsHitTestVisible = true;
+            DismissDropdownMenuPopup();
             GeminiDropdownPopupClosedEvent?.Invoke(this, e);
         }
 
