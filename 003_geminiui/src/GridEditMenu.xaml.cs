@@ -45,6 +45,13 @@ namespace gemini_ui
             {
                 _vanishingPointSelectList.ItemClick -= VanishingPointItemClicked;
             };
+
+            // Restore itemclick listener when the user control is attached again
+            this.Loaded += (sender, e) =>
+            {
+                _vanishingPointSelectList.ItemClick -= VanishingPointItemClicked;
+                _vanishingPointSelectList.ItemClick += VanishingPointItemClicked;
+            };
         }
 
         /// <summary>
