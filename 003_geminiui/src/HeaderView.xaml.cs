@@ -545,9 +545,10 @@ namespace gemini_ui
         public void UpdatedHeaderLayout(bool isCompact)
         {
             _useCompact = isCompact;
-            // Each call adds another LayoutUpdated subscription and none is ever removed, so
-            // Layout runs on every layout pass and once per call made so far. _useCompact is read
+            // Any earlier LayoutUpdated subscription is removed before one is added, so
+            // Layout runs once on every layout pass. _useCompact is read
             // on each run, so the latest isCompact value wins.
+            LayoutUpdated -= Layout;
             LayoutUpdated += Layout;
         }
     }
