@@ -73,6 +73,11 @@ namespace gemini_ui
                     _collectionsListView.Visibility = Visibility.Collapsed;
                     _noLibrariesAvailableView.Visibility = Visibility.Visible;
                 }
+                else if (_imageCollection != null && _noLibrariesAvailableView.Visibility == Visibility.Visible)
+                {
+                    _collectionsListView.Visibility = Visibility.Visible;
+                    _noLibrariesAvailableView.Visibility = Visibility.Collapsed;
+                }
                 if (ImageCollection != null)
                 {
                     ImageCollection.CollectionChanged += ImageCollectionChanged;
