@@ -27,15 +27,16 @@ namespace gemini_ui
 
         public new void CopyTo(T[] array, int index)
         {
-            // This passes the mirrored index as the array start position and does not copy in
-            // reverse order.
-            base.CopyTo(array, GetInvertedListIndex(index));
+            // Copies the items in inverted order, starting at the given array position.
+            for (int i = 0; i < Count; i++)
+                array[index + i] = this[i];
         }
 
         public new int IndexOf(T item)
         {
-            // A missing item gives base -1, which maps to Count, not -1.
-            return GetInvertedListIndex(base.IndexOf(item));
+            // A missing item gives base -1, which is returned as -1.
+            int baseIndex = base.IndexOf(item);
+            return baseIndex < 0 ? -1 : GetInvertedListIndex(baseIndex);
         }
 
         public new void RemoveAt(int index)
