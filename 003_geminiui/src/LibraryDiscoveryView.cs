@@ -76,6 +76,7 @@ namespace gemini_ui
             var progressText = "";
             int numberOfPacks = _libBridge.GetNumberOfLibraryPacks();
             var buttonLabel = "";
+            DiscoverPacks.Clear();
             if ( numberOfPacks > 0 )
             {
                 for ( int i = 0; i < numberOfPacks; i++ )
@@ -128,9 +129,9 @@ namespace gemini_ui
                     // extension are added here, so the asset must ship under that name.
                     var imageURI = "ms-appx:///gemini_ui/Assets/" + item.ImageName.ToString() + ".png";
 
-                    // Items are appended in bridge index order, so DiscoverPacks[i] is the item
-                    // just added only while the collection starts empty. ItemChangedHandler also
-                    // relies on this index matching the bridge index.
+                    // Items are appended in bridge index order to the cleared collection, so
+                    // DiscoverPacks[i] is the item just added. ItemChangedHandler also relies on
+                    // this index matching the bridge index.
                     DiscoverPacks.Add(new LibraryDiscoveryPack(imageURI, item.Name, item.Description, item.Guid, item.Url, item.IsNew));
                     DiscoverPacks[i].IsFollowed = isFollowed;
                     DiscoverPacks[i].ShowProgressLabel = showProgress;
