@@ -127,9 +127,8 @@ namespace gemini_ui
         {
             if (args.ItemContainer is ListViewItem listViewItem)
             {
-                // Direct cast: content that is not a FontFamilyItemData throws here instead of
-                // being skipped.
-                FontFamilyItemData fontFamilyItemData = (FontFamilyItemData)listViewItem.Content;
+                // Content that is not a FontFamilyItemData is skipped.
+                FontFamilyItemData fontFamilyItemData = listViewItem.Content as FontFamilyItemData;
                 if (fontFamilyItemData != null)
                 {
                     fontFamilyItemData.CancelFontLoading();
@@ -177,9 +176,9 @@ namespace gemini_ui
 
         public void EnableFontItems(BridgeContainer bridgeContainer,int index)
         {
-            // Throws if no collection has been loaded yet, since SelectedCollection starts out
-            // null.
-            SelectedCollection.Reset();
+            // Nothing to reset if no collection has been loaded yet, since SelectedCollection
+            // starts out null.
+            SelectedCollection?.Reset();
         }
 
         /// <summary>
