@@ -207,6 +207,7 @@ namespace gemini_ui
             // Listeners receive the index, so reordering SetUpDropdownItems changes the meaning of
             // the reported value.
             var currentValue = (sender as SpectrumDropdownMenu).SelectedIndex;
+            _playbackDropdownCurrentValue = currentValue;
             PlaybackTypeDropdownValueChangedEvent?.Invoke(currentValue);
         }
 
@@ -244,6 +245,7 @@ namespace gemini_ui
 
         private void SetUpDropdownItems()
         {
+            _playbackTypeDropdown.Items.Clear();
             AddListViewItemToDropDown(_playbackTypeDropdown, LocalizationUtils.GetLocalizedString("GEMUI_ANIMATION_PLAYBACK_LOOP"));
             AddListViewItemToDropDown(_playbackTypeDropdown, LocalizationUtils.GetLocalizedString("GEMUI_ANIMATION_PLAYBACK_BOOMERANG"));
             AddListViewItemToDropDown(_playbackTypeDropdown, LocalizationUtils.GetLocalizedString("GEMUI_ANIMATION_PLAYBACK_PLAY_ONCE"));
@@ -265,16 +267,19 @@ namespace gemini_ui
         {
             if ((UserControl)sender == _onionSkinSwitch)
             {
+                _onionSkinSwitchCurrentValue = _onionSkinSwitch.IsOn;
                 ShowOnionSkinProperties(_onionSkinSwitch.IsOn);
                 OnionSkinToggleEvent?.Invoke(_onionSkinSwitch.IsOn);
             }
             else if ((UserControl)sender == _documentTimelineSwitch)
             {
+                _showDocumentTimeline = _documentTimelineSwitch.IsOn;
                 ShowPathFramesSwitch(_documentTimelineSwitch.IsOn);
                 DocumentTimelineToggleEvent?.Invoke(_documentTimelineSwitch.IsOn);
             }
             else if ((UserControl)sender == _showPathFramesSwitch)
             {
+                _showPathFrames = _showPathFramesSwitch.IsOn;
                 ShowPathFramesToggleEvent?.Invoke(_showPathFramesSwitch.IsOn);
             }
         }
