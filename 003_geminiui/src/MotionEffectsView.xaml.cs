@@ -112,7 +112,8 @@ namespace gemini_ui
                 AddHandlersToSlider(_oscillationCountSlider);
                 AddHandlersToSlider(_swayAngleSlider);
 
-                SetUpDropdownItems();
+                if (_speedOptionsDropdown.Items.Count == 0 && _rotateOptionsDropdown.Items.Count == 0)
+                    SetUpDropdownItems();
                 _speedOptionsDropdown.SelectionChanged += OnSpeedOptionsSelectionChanged;
                 _rotateOptionsDropdown.SelectionChanged += OnRotateOptionsSelectionChanged;
             }
@@ -388,10 +389,6 @@ namespace gemini_ui
                 _ripplingCountSlider.Value = RippleCountValue;
                 SetTextForSlider(_ripplingCountSlider, _ripplingCountValueLabel, _rippleCountSliderShowingMixedState);
 
-                // The flag is cleared here, so everything set from this point on runs its handlers
-                // in the normal way.
-                _isSettingValues = false;
-
                 _rotateSwitch.IsOn = rotateEnabled;
 
                 // When the sway/spin feature is available, the rotate controls are shown and laid
@@ -421,6 +418,7 @@ namespace gemini_ui
                     SetTextForSlider(_oscillationCountSlider, _oscillationCountValueLabel, _oscillationCountSliderShowingMixedState);
 
                     UpdateRotateSettingsVisibility(rotateEnabled, _rotateOptionsDropdownCurrentValue);
+                    _isSettingValues = false;
                     return;
                 }
 
@@ -443,6 +441,7 @@ namespace gemini_ui
                 // sits under the oscillation slider.
                 RelativePanel.SetBelow(_oscillationLabel, _dividerAboveRotate);
                 RelativePanel.SetBelow(_dividerAboveAlignToPath, _oscillationSlider);
+                _isSettingValues = false;
             }
 
             /// <summary>
