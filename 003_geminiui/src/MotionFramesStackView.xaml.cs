@@ -613,6 +613,11 @@ namespace gemini_ui
 
         public void ReloadFrameWithIdentifier(string identifier)
         {
+            if (DataSource == null)
+            {
+                return;
+            }
+
             for (int i = 0; i < FrameListSource.Count; i++)
             {
                 if (FrameListSource[i].ArtworkItem.Identifier.Equals(identifier))
