@@ -184,9 +184,9 @@ namespace gemini_ui
             //To show integers as integers
             if (numericKeypadConfiguration == NumericKeypadConfiguration.Integers)
             {
-                // Adding 0.1 before truncating keeps a value stored just under a whole number from
+                // Moving 0.1 away from zero before truncating keeps a value stored just under a whole number from
                 // showing one less; 4.9999 becomes 5, not 4.
-                _keypadCurrentValue.Text = Math.Truncate(keypadInitialValue + 0.1).ToString();
+                _keypadCurrentValue.Text = Math.Truncate(keypadInitialValue + Math.Sign(keypadInitialValue) * 0.1).ToString();
             }
             else
             {
@@ -556,9 +556,9 @@ namespace gemini_ui
                         break;
                     //Reset
                     case "Reset":
-                        // The string returned by the reset handler becomes the new display. Null
-                        // is returned when no handler is attached.
-                        keypadCurrentValueString = ResetButtonTappedEvent?.Invoke();
+                        // The string returned by the reset handler becomes the new display. With
+                        // no handler attached, the shown value is kept.
+                        keypadCurrentValueString = ResetButtonTappedEvent?.Invoke() ?? _keypadCurrentValue.Text;
                         break;
 
                     //Sign change button
@@ -668,7 +668,7 @@ namespace gemini_ui
                         break;
                     //Reset
                     case "Reset":
-                        keypadCurrentValueString = ResetButtonTappedEvent?.Invoke();
+                        keypadCurrentValueString = ResetButtonTappedEvent?.Invoke() ?? _keypadCurrentValue.Text;
                         break;
 
                     default:
@@ -1094,7 +1094,7 @@ namespace gemini_ui
         {
             // The value is clamped to the range and then made zero-based, because row 0 of the
             // value lines is the minimum. For example, min 5 and value 12 give row 7.
-            updatedValue = Math.Min(_keypadMaximumValue, Math.Max(_keypadMinimumValue, updatedValue)) - Math.Round(_keypadMinimumValue);
+            updatedValue = Math.Min(_keypadMaximumValue, Math.Max(_keypadMinimumValue, updatedValue)) - Math.Truncate(_keypadMinimumValue);
 
             _scrubberCurrentValue = updatedValue;
             var scrubberOffset = _scrubberCurrentValue * _scrubberCellHeight;
