@@ -93,11 +93,15 @@ namespace gemini_ui
             ViewNotifications.Notify("MODAL_ELEMENT_OPENED_NOTIFICATION", _numericKeypadAthenaPopup);
 
             // Remove the references once the keypad is completely closed
+            var athenaPopup = _numericKeypadAthenaPopup;
             _numericKeypadAthenaPopup.Closed += delegate
             {
-                ViewNotifications.Notify("MODAL_ELEMENT_CLOSED_NOTIFICATION", _numericKeypadAthenaPopup);
-                _numericKeypadGeminiPopup = null;
-                _numericKeypadAthenaPopup = null;
+                ViewNotifications.Notify("MODAL_ELEMENT_CLOSED_NOTIFICATION", athenaPopup);
+                if (_numericKeypadAthenaPopup == athenaPopup)
+                {
+                    _numericKeypadGeminiPopup = null;
+                    _numericKeypadAthenaPopup = null;
+                }
 
                 NumericKeypadPopupDismissedEvent?.Invoke(this, _keypadCurrentValue);
             };
@@ -180,7 +184,7 @@ namespace gemini_ui
             // itself, while a Gemini popup is hidden through a notification.
             if (_numericKeypadPopupType == NumericKeypadPopupType.AthenaPopup)
             {
-                _numericKeypadAthenaPopup.Hide();
+                _numericKeypadAthenaPopup?.Hide();
             }
             else
             {
