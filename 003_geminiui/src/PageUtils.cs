@@ -19,7 +19,15 @@ namespace gemini_ui
 
             // GetForCurrentView needs a thread that has a CoreWindow and may throw in a desktop
             // WinUI 3 window.
-            SystemNavigationManager currentView = SystemNavigationManager.GetForCurrentView();
+            SystemNavigationManager currentView;
+            try
+            {
+                currentView = SystemNavigationManager.GetForCurrentView();
+            }
+            catch (System.Exception)
+            {
+                return;
+            }
 
             bool canGoBack = rootFrame.CanGoBack;
             currentView.AppViewBackButtonVisibility = canGoBack ? AppViewBackButtonVisibility.Visible : AppViewBackButtonVisibility.Collapsed;
