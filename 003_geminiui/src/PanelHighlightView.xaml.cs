@@ -197,7 +197,7 @@ namespace gemini_ui
                 List<FrameworkElement> result = new List<FrameworkElement>();
                 foreach (DockedPanelAndVisibility dockedPanelAndVisibility in _dockedPanelsAndVisibility)
                 {
-                    if (dockedPanelAndVisibility.Visibility)
+                    if (!dockedPanelAndVisibility.Visibility)
                     {
                         result.Add(dockedPanelAndVisibility.Element);
                     }
@@ -355,11 +355,11 @@ namespace gemini_ui
             if (_dockedPanelVisibilityManager.ContainsElement(element))
             {
                 _dockedPanelVisibilityManager.RemoveElement(element);
-                // With no visible docked panels left, the dragged panel gets back the floating
-                // height limits instead of its slot height.
+                // The dragged panel drops its slot minimum height. With no visible docked panels
+                // left, it also gets back the floating maximum height.
+                SetMinHeightForPanelViewContainer(element as PanelViewContainer, 0.0, true);
                 if (_dockedPanelVisibilityManager.Count() == 0)
                 {
-                    SetMinHeightForPanelViewContainer(element as PanelViewContainer, 0.0, true);
                     SetMaxHeightForPanelContainer(element as PanelViewContainer, XamlUtils.PageHeight * kRatioToDetermineMaxHeight, true);
                 }
 
@@ -1230,11 +1230,13 @@ namespace gemini_ui
         {
             if (shouldDock)
             {
-                Canvas.SetLeft(panelContainer, 0);
+                double dockedLeft = (_isLeftToolbar) ? 0 : -kPanelViewMaxWidth;
+                Canvas.SetLeft(panelContainer, dockedLeft);
                 // The top is computed from the count before insertion plus one, which is the slot
                 // layout after this panel joins.
-                AnimateElementToPosition(panelContainer, ActualHeight * _indexOfDropping / (_dockedPanelVisibilityManager.Count() + 1), 0);
+                AnimateElementToPosition(panelContainer, ActualHeight * _indexOfDropping / (_dockedPanelVisibilityManager.Count() + 1), dockedLeft);
 
+                _undockedPanels.Remove(panelContainer);
                 if (!_dockedPanelVisibilityManager.ContainsElement(panelContainer))
                 {
                     _dockedPanelVisibilityManager.InsertElementAtIndex(panelContainer, _indexOfDropping);
@@ -1258,8 +1260,12 @@ namespace gemini_ui
                     _dockedPanelVisibilityManager.RemoveElement(panelContainer);
                 }
 
-                // Adds the panel to the floating list without checking for duplicates.
-                _undockedPanels.Add(panelContainer);
+                // Adds the panel to the floating list once.
+                if (!_undockedPanels.Contains(panelContainer))
+                {
+                    _undockedPanels.Add(panelContainer);
+                }
+
                 BringElementToFront(panelContainer);
             }
 
