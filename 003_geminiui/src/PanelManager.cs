@@ -372,6 +372,11 @@ namespace gemini_ui
             // request replaces an earlier pending one.
             if (HasPopupsOrDropdown() && !shouldContinueWithPopup)
             {
+                SetHitTestIfApplicable((_popupToBeOpened as GeminiPopup)?.PlacementTarget, true, true);
+                if (geminiPopup != null)
+                {
+                    SetHitTestIfApplicable(geminiPopup.PlacementTarget, true, false);
+                }
                 _popupToBeOpened = popup;
             }
             else
@@ -732,6 +737,18 @@ namespace gemini_ui
         public void CloseAllPopupsAndPanels()
         {
             CloseAllPopups(forceClose: true);
+            foreach (var beginPanel in _openedPanelsAndProperties.ToList())
+            {
+                if (beginPanel != null && beginPanel.PanelState == PanelState.Begin && _openedPanelsAndProperties.Contains(beginPanel))
+                {
+                    ClosePanelOfType(beginPanel.PanelType);
+                    RemovePanelFromExplicitListEvent?.Invoke(beginPanel.PanelType);
+                }
+            }
+            if (!HasPopupsOrDropdown())
+            {
+                UnregisterGotFocusEvent?.Invoke();
+            }
             
             // The loop runs backwards so RemoveAt does not shift entries that are still to be
             // visited.
@@ -1060,7 +1077,7 @@ namespace gemini_ui
                                 // page 1920x1080, task bar 60, top bar 50 and content 400x600,
                                 // Left = 60, Top = 50, Width = 1920 - 120 - 400 = 1400 and Height
                                 // = 1080 - 50 - 600 - 12 = 418.
-                                PopupTranslationLimits = new Rect(_taskBarWidth, _topBarHeight, XamlUtils.PageWidth - 2 * _taskBarWidth - popup.PopupContent.ActualWidth, XamlUtils.PageHeight - _topBarHeight - popup.PopupContent.ActualHeight - 12);
+                                PopupTranslationLimits = new Rect(_taskBarWidth, _topBarHeight, Math.Max(0, XamlUtils.PageWidth - 2 * _taskBarWidth - popup.PopupContent.ActualWidth), Math.Max(0, XamlUtils.PageHeight - _topBarHeight - popup.PopupContent.ActualHeight - 12));
                                 // The popup is moved to the container's current page position and
                                 // its alignment offsets are reset, so dragging starts from where
                                 // the panel is actually drawn rather than from its anchor-relative
@@ -1192,7 +1209,7 @@ namespace gemini_ui
 
         /// <summary>
         /// Clamps the popup's top-left corner to PopupTranslationLimits. Right and Bottom are Left
-        /// + Width and Top + Height, so a negative width or height pins the popup to Left or Top.
+        /// + Width and Top + Height, so a zero width or height pins the popup to Left or Top.
         /// </summary>
         private void TranslatePopup(AthenaPopup popup, Point startOffset, Point translation)
         {
