@@ -152,10 +152,11 @@ public sealed partial class PanelView : RelativePanel {
         if (_mainView is IPanelViewDelegate panelViewDelegate) {
             var headerText = panelViewDelegate.GetHeaderText();
             // An empty title hides the whole header bar, including its drag area and buttons; a
-            // later non-empty title does not show it again here.
+            // later non-empty title shows it again here.
             if (string.IsNullOrEmpty(headerText)) {
                 this._headerBar.Visibility = Visibility.Collapsed;
             } else {
+                this._headerBar.Visibility = Visibility.Visible;
                 // Update header text
                 _headerTextBlock.Text = headerText;
             }
@@ -316,6 +317,9 @@ public sealed partial class PanelView : RelativePanel {
 
     // Close Panel when clicked and panel is handling detach condition
     private void OnMoreMenuSelectionChanged(object sender, SelectionChangedEventArgs e) {
+        if (_morePopoverMenu.SelectedIndex < 0) {
+            return;
+        }
         // Without a delegate the menu only closes.
         var isCloseWhileTapped = false;
         if (_mainView is IPanelViewDelegate panelViewDelegate) {
