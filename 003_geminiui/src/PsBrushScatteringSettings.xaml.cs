@@ -233,7 +233,7 @@ namespace gemini_ui
                     // of appearing at full size.
                     _scatterControlFadeStepsControl.AnimateDoubleProperty("MaxHeight", 0, _fadeStepsControlHeight).Begin();
                 }
-                else if (_scatterControlFadeStepsControl.Visibility != Visibility.Collapsed)
+                else if (_scatterControlDropdown.DropdownSelectedIndex != ((int)BrushControlDropdownItem.Fade) && _scatterControlFadeStepsControl.Visibility != Visibility.Collapsed)
                 {
                     // Pin MaxHeight to the current rendered height before shrinking; without this
                     // the collapse starts from an unset MaxHeight and the row snaps shut instead
