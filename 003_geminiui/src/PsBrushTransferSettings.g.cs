@@ -247,7 +247,8 @@ namespace gemini_ui
                         nameof(_flowControlFadeStepsControl.MaxHeight), 0.0, _fadeStepsControlHeight)
                         .Begin();
                 }
-                else if (_flowControlFadeStepsControl.Visibility != Visibility.Collapsed)
+                else if (_flowControlDropdown.DropdownSelectedIndex != (int)BrushControlDropdownItem.Fade
+                    && _flowControlFadeStepsControl.Visibility != Visibility.Collapsed)
                 {
                     _flowControlFadeStepsControl.MaxHeight = _flowControlFadeStepsControl.ActualHeight;
                     var storyboard = AnimationExtensions.AnimateDoubleProperty(_flowControlFadeStepsControl,
