@@ -183,6 +183,10 @@ namespace gemini_ui
                     }
                     _savedFormatsContainerGrid.UpdateLayout();
                 }
+                else
+                {
+                    _formatHelper.SaveFormatsUIUpdateEvent += ShowStarterFormats;
+                }
             }
             // Handler subscriptions below run on every Loaded because Unloaded removes them each
             // time, keeping exactly one subscription while loaded.
@@ -239,8 +243,8 @@ namespace gemini_ui
         /// </summary>
         private void SavedFormatUnloaded(object sender, RoutedEventArgs e)
         {
-            // Unsubscribing here pairs with the subscription made on first load; after a reload
-            // the event is not re-subscribed because the first-launch block is skipped.
+            // Unsubscribing here pairs with the subscription made on each load; after a reload
+            // the event is re-subscribed outside the first-launch block.
             _formatHelper.SaveFormatsUIUpdateEvent -= ShowStarterFormats;
             _formatHelper.ResetSelectedFormatIcon();
             _savedFormatsContainerGrid.ItemClick -= SavedFormatsContainerGridItemClick;
