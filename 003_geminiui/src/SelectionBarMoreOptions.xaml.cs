@@ -47,11 +47,21 @@ namespace gemini_ui
 
         private void SelectionBarMoreOptionsLoaded(object sender, RoutedEventArgs e)
         {
-            // Groups are inserted in ascending order so each computed slot already exists; Loaded
-            // running again would insert the groups a second time.
-            for (var list = 0; list < _optionGroups.Count; list++)
+            // Groups are inserted in ascending order so each computed slot already exists; when
+            // Loaded runs again the existing lists are kept and their handlers attached again.
+            if (_selectLists.Count == 0)
             {
-                InsertListAtIndex(_optionGroups[list], list);
+                for (var list = 0; list < _optionGroups.Count; list++)
+                {
+                    InsertListAtIndex(_optionGroups[list], list);
+                }
+            }
+            else
+            {
+                foreach (var selectList in _selectLists)
+                {
+                    selectList.ItemClick += SelectListOptionClick;
+                }
             }
 
             _title.Text = _titleText;
@@ -77,6 +87,7 @@ namespace gemini_ui
         {
             // Reports the switch's new state, including when it is set during load and the value
             // differs from the default.
+            _antiAliasSwitchValue = _antiAliasSwitch.IsOn;
             AntiAliasToggleEvent?.Invoke(_antiAliasSwitch.IsOn);
         }
 
