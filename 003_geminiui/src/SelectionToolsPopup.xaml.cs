@@ -31,7 +31,17 @@ namespace gemini_ui
 
         private void SelectionToolsLoaded(object sender, RoutedEventArgs e)
         {
-            InsertListAtIndex(_options);
+            if (_selectLists.Count == 0)
+            {
+                InsertListAtIndex(_options);
+            }
+            else
+            {
+                foreach (var list in _selectLists)
+                {
+                    list.ItemClick += SelectListOptionClick;
+                }
+            }
             _title.Text = _titleText;
         }
 
