@@ -26,6 +26,7 @@ public sealed class ShapeItem : INotifyPropertyChanged
         this.ThumbnailPath = thumbnailPath;
         this.Guid = guid;
         this.Name = name;
+        this.Path = path;
         this.LastModified = lastModified;
         this.Width = width;
         this.Height = height;
