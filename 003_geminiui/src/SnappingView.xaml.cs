@@ -63,9 +63,11 @@ namespace gemini_ui
             // reports snapping as enabled.
             UpdateSnappingView();
             _snappingValuesGrid.Visibility = _rotationSnappingToggleSwitch.IsOn ? Visibility.Visible : Visibility.Collapsed;
-            // Uses the target from the TryGetTarget above, so this line expects the data source to
-            // still be alive.
-            _alignmentGuidesToggleSwitch.IsOn = target.GetAlignmentGuidesEnabled();
+            // Uses the target from the TryGetTarget above, and only when the data source is
+            // still alive; otherwise the switch keeps its current state.
+            if (target != null) {
+                _alignmentGuidesToggleSwitch.IsOn = target.GetAlignmentGuidesEnabled();
+            }
             // Last, so the radio matching the stored angle is checked after the grid's visibility
             // is settled.
             SetSnappingState();
