@@ -41,13 +41,13 @@ namespace gemini_ui
 
         private void SpaceBrowserLoaded(object sender, RoutedEventArgs e)
         {
+            sHideModifierControls = _spacesList?.Usage == SpacesObservableList.ListUsage.UAPBrowser;
         }
 
         private void SpaceBrowserUnloaded(object sender, RoutedEventArgs e)
         {
-            // Reset on unload so a later browser does not inherit a hidden-menu state from a
-            // UAPBrowser list.
-            sHideModifierControls = false;
+            // Not reset here: another browser may still be shown, and each browser sets the flag
+            // from its own list on load and when its list is assigned.
         }
 
         public SpacesObservableList? SpacesList
