@@ -89,7 +89,7 @@ namespace gemini_ui
                         }
                         else
                         {
-                            item = CreateToastWithText("GEM_CANNOT_CREATE_PROJECDT", true);
+                            item = CreateToastWithText("GEM_CANNOT_CREATE_PROJECT", true);
                         }
                         ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", item);
                     }
