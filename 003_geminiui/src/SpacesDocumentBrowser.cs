@@ -151,30 +151,35 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
         {
             // The map records pending requests by index. A Remove cancels the request at that
             // index, and a Reset clears the map, which then stops the result from being applied.
-            if (!this._requestedRendtionMap.ContainsKey(index))
-            {
-                this._requestedRendtionMap.Add(index, bitmap);
-            }
+            // A later request for the same index replaces the earlier one, whose result is dropped.
+            this._requestedRendtionMap[index] = bitmap;
 
             try
             {
                 var bitmapData = await bitmap;
 
-                // The collection may have shrunk or been reset during the await. The bounds check
-                // and map lookup keep a stale bitmap off a missing or replaced item.
-                if (index >= 0 && index < this.DataSource.CurrentDocuments.Count &&
-                    this._requestedRendtionMap.ContainsKey(index))
+                // The collection may have shrunk, shifted or been reset during the await. The
+                // request's current index is read back from the map, and the bounds check keeps a
+                // stale bitmap off a missing or replaced item.
+                var pending = this._requestedRendtionMap.FirstOrDefault(entry => entry.Value == bitmap);
+                if (pending.Value == bitmap && pending.Key >= 0 &&
+                    pending.Key < this.DataSource.CurrentDocuments.Count)
                 {
-                    this.DataSource.CurrentDocuments[index].ThumbnailRendition = bitmapData;
+                    this.DataSource.CurrentDocuments[pending.Key].ThumbnailRendition = bitmapData;
                 }
+            }
+            catch (OperationCanceledException)
+            {
+                // A cancelled request has no bitmap to apply.
             }
             finally
             {
                 // The entry is removed even when the await throws (including on cancel), so the
                 // index can be requested again.
-                if (this._requestedRendtionMap.ContainsKey(index))
+                var owned = this._requestedRendtionMap.FirstOrDefault(entry => entry.Value == bitmap);
+                if (owned.Value == bitmap)
                 {
-                    this._requestedRendtionMap.Remove(index);
+                    this._requestedRendtionMap.Remove(owned.Key);
                 }
             }
         }
@@ -939,11 +944,16 @@ public sealed partial class SpacesDocumentBrowser : RelativePanel, INotifyProper
                 break;
             case NotifyCollectionChangedAction.Remove:
                 // Only the request at the removed position is cancelled. Requests for later items
-                // stay keyed by their old indices.
+                // are renumbered to their new positions.
                 if (this._requestedRendtionMap.ContainsKey(args.OldStartingIndex))
                 {
                     this._requestedRendtionMap[args.OldStartingIndex].Cancel();
+                    this._requestedRendtionMap.Remove(args.OldStartingIndex);
                 }
+
+                this._requestedRendtionMap = this._requestedRendtionMap.ToDictionary(
+                    entry => entry.Key > args.OldStartingIndex ? entry.Key - 1 : entry.Key,
+                    entry => entry.Value);
 
                 this.UpdateIndex();
                 break;
