@@ -30,6 +30,7 @@ namespace gemini_ui
         private SpacesSortField _sortField;
         private SpacesSortDirection _sortDirection;
         private OrganizerLayoutStyle _layout;
+        private PropertyChangedEventHandler _teamListRelay;
 
         public override event NotifyCollectionChangedEventHandler CollectionChanged;
         public event PropertyChangedEventHandler PropertyChanged;
@@ -86,7 +87,7 @@ namespace gemini_ui
                     _team.CollectionChanged -= TeamCollectionChanged;
                     // The unsubscribe runs for every usage; removing a handler that was never
                     // added has no effect.
-                    TeamListBridge.Instance.PropertyChanged -= TeamListPropertyChanged;
+                    TeamListBridge.Instance.PropertyChanged -= _teamListRelay;
                 }
 
                 _team = value;
@@ -98,7 +99,9 @@ namespace gemini_ui
                     // TeamListBridge instance.
                     if (Usage == ListUsage.Browser)
                     {
-                        TeamListBridge.Instance.PropertyChanged += TeamListPropertyChanged;
+                        // The shared instance only holds a relay with a weak reference to this list.
+                        _teamListRelay = CreateTeamListRelay();
+                        TeamListBridge.Instance.PropertyChanged += _teamListRelay;
                     }
                     // The reload raises no event of its own, because one Reset is raised below for
                     // every team change, including null.
@@ -282,6 +285,24 @@ namespace gemini_ui
             {
                 PropertyChanged?.Invoke(this, e);
             }
+        }
+
+        private PropertyChangedEventHandler CreateTeamListRelay()
+        {
+            var weakSelf = new WeakReference<SpacesObservableList>(this);
+            PropertyChangedEventHandler relay = null;
+            relay = (sender, e) =>
+            {
+                if (weakSelf.TryGetTarget(out var list))
+                {
+                    list.TeamListPropertyChanged(sender, e);
+                }
+                else
+                {
+                    TeamListBridge.Instance.PropertyChanged -= relay;
+                }
+            };
+            return relay;
         }
 
         private void TeamCollectionChanged(object sender, NotifyCollectionChangedEventArgs args)
