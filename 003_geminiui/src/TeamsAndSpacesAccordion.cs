@@ -58,7 +58,7 @@ public sealed partial class TeamsAndSpacesAccordion : UserControl, INotifyProper
                     VerticalAlignmentRatio = 0.5
                 };
                 var spaceContainer = (UIElement)accordionListView.ContainerFromItem(space);
-                spaceContainer.StartBringIntoView(options);
+                spaceContainer?.StartBringIntoView(options);
                 return;
             }
         }
