@@ -1007,16 +1007,16 @@ namespace gemini_ui
                     // in-progress flag.
                     _shouldStartEditOnPan               = TextFieldTappedOrPanStartedEvent.Invoke();
                     _lastPosition                       = position;
+                    if (_shouldStartEditOnPan)
+                        BeginTextAttributeChangedEvent?.Invoke();
                     break;
                 }
                 case GestureEvent.PanUpdated:
                 {
                         if (_panOnTextFieldInProgress && _shouldStartEditOnPan)
                         {
-                            // Begin is raised on every PanUpdated, but End is raised only once, at
-                            // PanCompeted. A listener therefore sees many Begin calls paired with
-                            // a single End.
-                            BeginTextAttributeChangedEvent?.Invoke();
+                            // Begin is raised once at PanStarted and End once at PanCompeted, so
+                            // a listener sees a single Begin paired with a single End.
                             double offsetX = position.X - _lastPosition.X;
                             double offsetY = position.Y - _lastPosition.Y;
                             _lastPosition = position;
@@ -1085,13 +1085,14 @@ namespace gemini_ui
                     _panOnTextFieldInProgress           = true;
                     _shouldStartEditOnPan               = TextFieldTappedOrPanStartedEvent.Invoke();
                     _lastPosition                       = position;
+                    if (_shouldStartEditOnPan)
+                        BeginTextAttributeChangedEvent?.Invoke();
                     break;
                 }
                 case GestureEvent.PanUpdated:
                 {
                         if (_panOnTextFieldInProgress && _shouldStartEditOnPan)
                         {
-                            BeginTextAttributeChangedEvent?.Invoke();
                             double offsetX = position.X - _lastPosition.X;
                             double offsetY = position.Y - _lastPosition.Y;
                             _lastPosition = position;
@@ -1153,13 +1154,14 @@ namespace gemini_ui
                     _panOnTextFieldInProgress           = true;
                     _shouldStartEditOnPan               = TextFieldTappedOrPanStartedEvent.Invoke();
                     _lastPosition                       = position;
+                    if (_shouldStartEditOnPan)
+                        BeginTextAttributeChangedEvent?.Invoke();
                     break;
                 }
                 case GestureEvent.PanUpdated:
                 {
                         if (_panOnTextFieldInProgress && _shouldStartEditOnPan)
                         {
-                            BeginTextAttributeChangedEvent?.Invoke();
                             double offsetX = position.X - _lastPosition.X;
                             double offsetY = position.Y - _lastPosition.Y;
                             _lastPosition = position;
