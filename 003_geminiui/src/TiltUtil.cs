@@ -45,9 +45,9 @@ namespace gemini_ui
             
             double currentQuadrantOffset = GetQuadrentOffset(currentQuadrant);
 
-            // When fx is 0, Sign(fy)*PI/2 is itself passed to Atan instead of being used as the
-            // angle, so the result is about 1.004 rather than PI/2. For fx and fy both 0 it is 0.
-            azimuth = Math.Atan(fx != 0 ? fy / fx : Math.Sign(fy) * Math.PI / 2);
+            // When fx is 0, Sign(fy)*PI/2 is used directly as the angle, so the result is PI/2
+            // in magnitude. For fx and fy both 0 it is 0.
+            azimuth = fx != 0 ? Math.Atan(fy / fx) : Math.Sign(fy) * Math.PI / 2;
             azimuth += currentQuadrantOffset;
 
             switch (currentQuadrant)
