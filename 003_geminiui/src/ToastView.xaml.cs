@@ -58,7 +58,7 @@ namespace gemini_ui
                 this,
                 "Opacity",
                 1.0,
-                1.0,
+                0.0,
                 200,
                 new SineEase());
 
@@ -117,6 +117,7 @@ namespace gemini_ui
             _duration = duration;
             _fadeIn.Stop();
             _fadeOut.Stop();
+            _isFadingOut = false;
 
             // Opacity starts at zero so the fade-in runs from fully hidden even when the view is
             // being reused.
@@ -165,10 +166,15 @@ namespace gemini_ui
             // If only one or two attributes are defined in ToastView, the elements will be nicely aligned (progress ring on left, Image in middle, text on right)
             if (progressRingVisible)
             {
-                // With the ring shown, the text is placed right of the ring. It is never placed
-                // back right of the icon, so a reused view keeps this layout.
+                // With the ring shown, the text is placed right of the ring. Otherwise it is placed
+                // back right of the icon.
                 RelativePanel.SetRightOf(ToastMessage, ProgressRing);
                 ProgressRing.Visibility = Visibility.Visible;
+            }
+            else
+            {
+                RelativePanel.SetRightOf(ToastMessage, ToastIcon);
+                ProgressRing.Visibility = Visibility.Collapsed;
             }
 
             if (imageUri != null)
