@@ -153,7 +153,7 @@ namespace gemini_ui
             // odd. With 5 items lastIndex is 4, so column one gets indices 0..2 and column two
             // gets 3..4. With 4 items the split is 0..1 and 2..3.
             int lastIndex = WhatsComingSection.Count - 1;
-            for (var i = 0; i <= lastIndex / 2; i++)
+            for (var i = 0; i <= lastIndex / 2 && i <= lastIndex; i++)
             {
                 _whatsComingSection1.Items.Add(WhatsComingSection[i]);
             }
