@@ -604,6 +604,8 @@ namespace gemini_ui.colorPanel
                 _circularImage = null;
             }
 
+            _circularImage?.Invalidate();
+
             _gradientImage.Source = _circularImage;
 
         }
