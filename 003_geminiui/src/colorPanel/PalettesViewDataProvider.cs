@@ -90,12 +90,16 @@ namespace gemini_ui.colorPanel
         }
 
         /// <summary>
-        /// The cache is not shifted here, so entries after the removed index stay at their old
-        /// positions; the removed item is passed as a placeholder object.
+        /// The cache entry at the removed index is dropped so later entries shift down with the
+        /// collections; the removed item is passed as a placeholder object.
         /// </summary>
         private void RemovedColorCollectionEvent(object sender, ColorCollectionPosition e)
         {
             var action = NotifyCollectionChangedAction.Remove;
+            if (e.CollectionIndex >= 0 && e.CollectionIndex < _paletteDataProviders.Count)
+            {
+                _paletteDataProviders.RemoveAt(e.CollectionIndex);
+            }
             CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(action, new object(), e.CollectionIndex));
         }
 
@@ -103,6 +107,10 @@ namespace gemini_ui.colorPanel
         {
             var action = NotifyCollectionChangedAction.Add;
             int idx = e.CollectionIndex;
+            if (idx >= 0 && idx < _paletteDataProviders.Count)
+            {
+                _paletteDataProviders.Insert(idx, null);
+            }
             // Reading the indexer creates and caches the provider so the Add notification carries
             // the real item.
             var item = this[idx];
