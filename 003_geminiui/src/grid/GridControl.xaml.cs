@@ -67,6 +67,8 @@ namespace gemini_ui.grid
             initializeVariablesForGestures();
             this.HostGrid.PointerPressed += Grid_PointerPressed;
             this.HostGrid.PointerReleased += Grid_PointerReleased;
+            this.HostGrid.PointerCanceled += Grid_PointerReleased;
+            this.HostGrid.PointerCaptureLost += Grid_PointerReleased;
             this.HostGrid.PointerMoved += Grid_PointerMoved;
         }
 
@@ -646,6 +648,7 @@ namespace gemini_ui.grid
 
         int numberOfTouches;
         int numberOfTouchesActual;
+        HashSet<uint> activePointers = new HashSet<uint>();
         const double epsilon = 50.0;
         bool discardTouches;
         Point initialPointOfContact;
@@ -664,6 +667,10 @@ namespace gemini_ui.grid
         {
             // numberOfTouchesActual follows the real number of pointers held down, while
             // numberOfTouches stops counting at 2.
+            if (!activePointers.Add(e.Pointer.PointerId))
+            {
+                return;
+            }
             numberOfTouchesActual += 1;
 
             if (numberOfTouches == 0)
@@ -684,6 +691,10 @@ namespace gemini_ui.grid
 
         private void Grid_PointerReleased(object sender, Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e)
         {
+            if (!activePointers.Remove(e.Pointer.PointerId))
+            {
+                return;
+            }
             numberOfTouchesActual -= 1;
 
             // State is reset only when every pointer is up, so lifting one finger of a two-finger
