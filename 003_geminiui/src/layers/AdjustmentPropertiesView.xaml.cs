@@ -370,8 +370,14 @@ namespace gemini_ui.layers
                 {
                     return;
                 }
-                // A negative selection from the dropdown is clamped to group 0.
+                // A negative selection from the dropdown is clamped to the first entry; the entry
+                // position is then mapped to the index of the named group it was added for.
                 int selectedIndex = Math.Max(0, geminiDropDown.DropdownSelectedIndex);
+                var namedGroups = _configuration?.Groups.Where(g => g.GroupName != null).ToList();
+                if ((namedGroups != null) && (selectedIndex < namedGroups.Count))
+                {
+                    selectedIndex = namedGroups[selectedIndex].GroupIndex;
+                }
                 this.SelectedGroupIndex = selectedIndex;
             }
         }
