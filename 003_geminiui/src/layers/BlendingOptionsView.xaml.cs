@@ -57,15 +57,16 @@ namespace gemini_ui.layers
             _blendingOptionsOpacitySlider.Variant = SpectrumSliderVariant.Filled;
             _blendingOptionsBlendModeDropdown.GeminiDropdownSelectedIndexChangedEvent += OnBlendingOptionsBlendModeSelectionChanged;
             _blendingOptionsBlendModeDropdown.DropdownOpenOnSelection = true;
+            _blendingOptionsOpacitySlider.ValueChanged -= OnBlendingOptionsOpacitySliderValueChanged;
+            _blendingOptionsOpacitySlider.ValueChanged += OnBlendingOptionsOpacitySliderValueChanged;
         }
 
         private void BlendingOptionsView_Unloaded(object sender, RoutedEventArgs e)
         {
             _eventContainer.RemoveAllEvents();
             _blendingOptionsBlendModeDropdown.GeminiDropdownSelectedIndexChangedEvent -= OnBlendingOptionsBlendModeSelectionChanged;
-            // The ValueChanged handler comes from the XAML and is only removed here, not added
-            // back on Loaded, so after an unload and reload slider moves no longer reach
-            // listeners.
+            // The ValueChanged handler comes from the XAML; it is removed here and added back
+            // on Loaded.
             _blendingOptionsOpacitySlider.ValueChanged -= OnBlendingOptionsOpacitySliderValueChanged;
             Bindings.StopTracking();
         }
@@ -153,7 +154,7 @@ namespace gemini_ui.layers
                 {
                     // Set before the slider moves so the ValueChanged raised by that move sees the
                     // flag and is ignored; the label then shows "--" in place of a number.
-                    _lastLayerOpacityValueNegative = true;
+                    _lastLayerOpacityValueNegative = _blendingOptionsOpacitySlider.Value != 100;
                     _blendingOptionsOpacitySlider.Value = 100;
                     _opacitySliderValueTextLabel.Text = "--";
                 }
