@@ -462,6 +462,7 @@ namespace gemini_ui.layers
                     break;
                 case UserAction.Scroll:
                     StopAutoScrollStoryboard();
+                    RemoveActivePointerForAction(UserAction.Scroll);
 
                     break;
 
@@ -473,6 +474,8 @@ namespace gemini_ui.layers
                         _longHoverAnimateTimer.Stop();
                     }
                     ResetPopupsUsedInDragging();
+                    SetItemsOpacity(ListViewItemsDragged(), 1);
+                    RemoveActivePointerForAction(UserAction.Drag);
 
                     break;
                 case UserAction.Swipe:
@@ -896,6 +899,7 @@ namespace gemini_ui.layers
         /// </summary>
         private void ListViewLoaded(object sender, RoutedEventArgs e)
         {
+            _isListViewActive = true;
             SizeChanged += ListViewSizeChanged;
             UpdateLayout();
 
@@ -1052,7 +1056,8 @@ namespace gemini_ui.layers
         }
 
         /// <summary>
-        /// Runs once. Clearing _isListViewActive also stops queued delayed handlers from running.
+        /// Runs once per load. Clearing _isListViewActive also stops queued delayed handlers from
+        /// running.
         /// </summary>
         public void RemoveEventsOnListView()
         {
@@ -2887,11 +2892,6 @@ namespace gemini_ui.layers
                 _previousIndexInOffsetArrayForCalculatingVelocity = 0;
             }
 
-            if (_countOfEntriesMadeInOffsetArray < _offsetRateStorageCount)
-            {
-                _countOfEntriesMadeInOffsetArray++;
-            }
-
             double NewPointCharacteristic, OldPointCharacteristic;
             if (_orientListHorizontally)
             {
@@ -2912,7 +2912,12 @@ namespace gemini_ui.layers
                 _offsetTimeArray[_indexInOffsetTimeArray].offset = _startOffsetOfScrollViewer - difference;
                 _offsetTimeArray[_indexInOffsetTimeArray].timeStamp = timeDifference;
 
-                if (_countOfEntriesMadeInOffsetArray > _offsetRateStorageCount)
+                if (_countOfEntriesMadeInOffsetArray < _offsetRateStorageCount)
+                {
+                    _countOfEntriesMadeInOffsetArray++;
+                }
+
+                if (_countOfEntriesMadeInOffsetArray >= _offsetRateStorageCount)
                 {
                     _previousIndexInOffsetArrayForCalculatingVelocity = (_indexInOffsetTimeArray + 1) % _offsetRateStorageCount;
                 }
