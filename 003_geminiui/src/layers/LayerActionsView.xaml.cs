@@ -59,16 +59,13 @@ namespace gemini_ui.layers
         
         private void LayerActionsViewUnloaded(object sender, RoutedEventArgs e)
         {
-            // Handlers are detached on unload. Both lists are then emptied, so a view that loads
-            // again has no lists to focus or report.
+            // Handlers are detached on unload. The lists are kept, and Loaded attaches the
+            // handlers again when the view comes back.
             foreach(var selectList in _selectLists)
             {
                 selectList.ItemClick -= SelectListItemClick;
                 selectList.HeaderCheckboxToggled -= SelectListHeaderCheckboxToggled;
             }
-
-            _selectLists.Clear();
-            _optionGroups.Clear();
         }
 
 
@@ -78,6 +75,14 @@ namespace gemini_ui.layers
         /// </summary>
         void LayerActionsViewLoaded(object sender, RoutedEventArgs e)
         {
+            foreach(var selectList in _selectLists)
+            {
+                selectList.ItemClick -= SelectListItemClick;
+                selectList.ItemClick += SelectListItemClick;
+                selectList.HeaderCheckboxToggled -= SelectListHeaderCheckboxToggled;
+                selectList.HeaderCheckboxToggled += SelectListHeaderCheckboxToggled;
+            }
+
             if (_selectLists.Count > 0)
             {
                 _selectLists[0].Focus(FocusState.Programmatic);
@@ -119,8 +124,7 @@ namespace gemini_ui.layers
 
         private void SelectListHeaderCheckboxToggled(SelectList selectList, bool isChecked)
         {
-            // The list's position in _selectLists is reported in place of the list itself. After
-            // Unloaded clears _selectLists, IndexOf returns -1.
+            // The list's position in _selectLists is reported in place of the list itself.
             LayerActionsViewCheckboxClickEvent?.Invoke(_selectLists.IndexOf(selectList), isChecked);
         }
 
