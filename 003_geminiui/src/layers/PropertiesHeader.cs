@@ -49,6 +49,8 @@ public sealed partial class PropertiesHeader:UserControl, System.ComponentModel.
             _multiThumbnail.Visibility=Visibility.Collapsed;
             UpdateThumbnailRendition(selectedGuid,_contentThumbnail);
             var layerData=DataSource.DataForLayer(selectedGuid);
+            if(layerData is null)
+                return;
             if(layerData.Type==LayerType.ProceduralImage)
             {
                 _contentThumbnail.LayerTypeAttribute=LayerType.ProceduralImage;
