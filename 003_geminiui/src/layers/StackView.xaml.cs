@@ -237,6 +237,12 @@ namespace gemini_ui.layers
         /// </summary>
         private void LayerListViewLoaded(object sender, RoutedEventArgs e)
         {
+            if (_isStackViewEventsRemoved)
+            {
+                _isStackViewEventsRemoved = false;
+                _layerListView.IndexForLayerIdentifierEvent += IndexForLayerIdentifier;
+                _layerListView.LayerIdentifierForListViewIndexEvent += ListViewIdentifierForItemIndex;
+            }
             ViewNotifications.Subscribe("APP_COLOR_THEME_CHANGED_NOTIFICATION", AppThemeChanged);
 
             ViewNotifications.Subscribe("SET_FOCUS_ON_TOPBAR", SetFocusOnSelectedLayer);
@@ -302,7 +308,11 @@ namespace gemini_ui.layers
             }
             int index = -1;
             ListViewItem item = args.OriginalSource as ListViewItem;
-            string identifier = ((args.OriginalSource as ListViewItem).Content as Layer).ArtworkItem.Identifier;
+            if (item == null)
+            {
+                return;
+            }
+            string identifier = (item.Content as Layer)?.ArtworkItem.Identifier;
             index = _layerListView.IndexFromContainer(item);
             if (index < 0 || identifier == null)
             {
@@ -702,7 +712,7 @@ namespace gemini_ui.layers
                 return GetDataForLayerWithID(identifier);
             }).ContinueWith(layerModelTask =>
             {
-                Layer layer = layerModelTask.Result;
+                Layer layer = layerModelTask.Status == TaskStatus.RanToCompletion ? layerModelTask.Result : null;
 
                 _queueObjectForUpdatingLayerModel = new DispatcherQueueObject();
                 FuncToExecute functionToDispatchToMainThread = new FuncToExecute(() =>
@@ -1470,6 +1480,10 @@ namespace gemini_ui.layers
 
         public void ReloadLayerWithIdentifier(string identifier, bool showMaskOverlay)
         {
+            if (DataSource == null)
+            {
+                return;
+            }
             // Incoming identifiers are mapped through LayerForFrameEvent before matching, so a
             // frame identifier reloads the row of its layer.
             identifier = LayerForFrameEvent.Invoke(identifier);
@@ -1507,6 +1521,10 @@ namespace gemini_ui.layers
 
         public void ReloadAllLayerStatus()
         {
+            if (DataSource == null)
+            {
+                return;
+            }
             int layerlistSourceCount = LayerListSource.Count;
             for (int i = 0; i < layerlistSourceCount; i++)
             {
