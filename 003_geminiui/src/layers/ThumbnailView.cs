@@ -174,7 +174,7 @@ namespace gemini_ui.layers
         {
             // Background layers show a gray fill instead of the checkerboard image.
             bool isBackgroundLayer = _layerTypeAttributeProperty == LayerType.LayerBackgroundType;
-            _imageRect.Visibility = isBackgroundLayer ? Visibility.Collapsed : Visibility.Visible;
+            _imageRect.Visibility = isBackgroundLayer || _isMaskLayer ? Visibility.Collapsed : Visibility.Visible;
             _checkerBoardGrid.Background = isBackgroundLayer ? new SolidColorBrush(
                 (Color)Application.Current.Resources["SpectrumGray200"]) : _whiteColor;
 
