@@ -242,10 +242,13 @@ namespace gemini_ui.selectList
         {
             // Only a change that differs from the bound SelectedIndex is reported, so setting
             // SelectedIndex from code (which moves the ListView through the OneWay binding) raises
-            // no ItemClick; a user pick does, since SelectedIndex is not updated from the ListView
+            // no ItemClick; a user pick does, and SelectedIndex is then updated from the ListView
             // here.
             if (_selectList.SelectedIndex != SelectedIndex)
+            {
+                SelectedIndex = _selectList.SelectedIndex;
                 ItemClick?.Invoke(this, _selectList.SelectedIndex);
+            }
         }
 
         public void ChangeVisibility(int index, Visibility visibility)
