@@ -92,6 +92,17 @@ namespace gemini_ui.tool_bar
             // Bottom padding matches the 8 used in the row offsets below.
             Padding = new Thickness(0, 0, 0, kTopBottomPadding);
 
+            if (_toolsView.Children.Count == 0)
+            {
+                InitializeViewContents();
+                if (_selectedButton != null)
+                {
+                    var index = Tools.IndexOf(_selectedButton.Tag as ToolBarItem);
+                    _selectedButton = null;
+                    SetSelectedTool(index);
+                }
+            }
+
             foreach (UIElement child in _toolsView.Children)
             {
                 // Each child is a Grid cell whose first child is the tool button, as built in
