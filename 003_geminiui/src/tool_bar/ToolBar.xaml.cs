@@ -155,6 +155,8 @@ namespace gemini_ui.tool_bar
     private void ToolBarLoaded(object sender, RoutedEventArgs e)
     {
       base.Padding = new Thickness(0.0, 8.0, 0.0, 8.0);
+      if (this._toolsView.Children.Count == 0)
+        this.InitializeViewContents();
       foreach (UIElement child in (IEnumerable<UIElement>)this._toolsView.Children)
       {
         SpectrumTool spectrumTool = child.As<Grid>().Children[0] as SpectrumTool;
@@ -450,10 +452,8 @@ namespace gemini_ui.tool_bar
 
     private void PresentAltToolsForGroup(ToolBarGroup group)
     {
-      // The Groups index is used directly as a panel index. This assumes no group was skipped
-      // before it.
-      int index = this.Groups.IndexOf(group);
-      SpectrumTool child = this._toolsView.Children[index].As<Grid>().Children[0] as SpectrumTool;
+      // The panel button is found by its group tag, since skipped groups shift panel indexes.
+      SpectrumTool child = Enumerable.OfType<Grid>((IEnumerable) this._toolsView.Children).Select(g => g.Children[0] as SpectrumTool).First(t => t != null && t.Tag == (object) group);
       this._toolBarGroupView = new ToolBarGroupView(group);
       this._toolBarGroupView.GroupToolSelectedEvent += new EventHandler<ToolBarItem>(this.ToolBarGroupViewAltItemClicked);
       this._altOptionsPopup = new SpectrumPopover() { Content = (object) this._toolBarGroupView };
@@ -528,8 +528,7 @@ namespace gemini_ui.tool_bar
         if (toolTip != null)
           toolTip.Opened -= new RoutedEventHandler(this.ToolbarTooltipOpened);
       }
-      // Children are cleared after handlers are detached. A later Loaded event would then find no
-      // buttons to wire.
+      // Children are cleared after handlers are detached. A later Loaded event builds them again.
       this._toolsView.Children.Clear();
       if (this._altOptionsPopup == null)
         return;
