@@ -18,7 +18,7 @@ namespace gemini_ui.tool_bar
 {
     /// <summary>
     /// Holds one row of related tools and which of them is selected. Children is the same list
-    /// object passed in, not a copy.
+    /// object passed in when that is a List of ToolBarItem; any other list is copied.
     /// </summary>
     public sealed class ToolBarGroup
     {
@@ -37,9 +37,8 @@ namespace gemini_ui.tool_bar
         //
         public ToolBarGroup(IList<ToolBarItem> list, bool enabled, int index = 0)
         {
-            // Only a List<ToolBarItem> is kept; any other IList gives null here and the Count
-            // check below then throws.
-            _children = list as List<ToolBarItem>;
+            // A List<ToolBarItem> is kept as given; any other IList is copied into a new list.
+            _children = list as List<ToolBarItem> ?? new List<ToolBarItem>(list);
             Enabled = enabled;
             // An index past the end falls back to the first tool. A negative index is not checked
             // and is kept as given.
