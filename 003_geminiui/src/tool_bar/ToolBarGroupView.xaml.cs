@@ -33,6 +33,10 @@ namespace gemini_ui.tool_bar
         {
             // Handlers are attached on Loaded and removed on Unloaded, so a view that is reloaded
             // does not subscribe twice.
+            if (_toolBarGroupView.Children.Count == 0)
+            {
+                this.InitializeGroupViewContents();
+            }
             foreach (object child in _toolBarGroupView.Children)
             {
                 (child as SpectrumTool).ToolClick += GroupButtonClicked;
@@ -93,8 +97,8 @@ namespace gemini_ui.tool_bar
             {
                 child.ToolClick -= GroupButtonClicked;
             }
-            // The buttons are built only in the constructor, so after this Unloaded the view stays
-            // empty if it is loaded again.
+            // The buttons are built in the constructor and rebuilt on Loaded when the view is
+            // empty, so a view loaded again after this Unloaded shows its tools.
             _toolBarGroupView.Children.Clear();
         }
     }
