@@ -16,17 +16,17 @@ namespace ABI.gemini_uwp_bridge
     public static partial class ExportMotionFinishedEventHandler
     {
         /// <summary>
-        /// This marshaler uses the same IID as the cancel handler, not the 1A87F9A9 IID on this
+        /// This marshaler uses the 1A87F9A9 IID on this
         /// class's Guid attribute.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ExportMotionFinishedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, (new global::System.Guid("3CE00E36-AE72-3B0E-8BAB-52122EBF8376"))) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ExportMotionFinishedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, (new global::System.Guid("3CE00E36-AE72-3B0E-8BAB-52122EBF8376")));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ExportMotionFinishedEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, (new global::System.Guid("1A87F9A9-3F22-3120-A5EA-D1B7CE2AA869"))) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ExportMotionFinishedEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, (new global::System.Guid("1A87F9A9-3F22-3120-A5EA-D1B7CE2AA869")));
         public static unsafe nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.ExportMotionFinishedEventHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ExportMotionFinishedEventHandler>(nativeDelegate);
         /// <summary>
         /// Wraps a native finished-callback pointer as a callable managed delegate.
         /// </summary>
-        public static unsafe global::gemini_uwp_bridge.ExportMotionFinishedEventHandler CreateRcw(nint ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, (new global::System.Guid("3CE00E36-AE72-3B0E-8BAB-52122EBF8376")))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.ExportMotionFinishedEventHandler CreateRcw(nint ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, (new global::System.Guid("1A87F9A9-3F22-3120-A5EA-D1B7CE2AA869")))).Invoke);
 
         /// <summary>
         /// The caller owns the detached reference and must release it.
