@@ -16,17 +16,16 @@ namespace ABI.gemini_uwp_bridge
     public static partial class ExportMotionProgressEventHandler
     {
         /// <summary>
-        /// The IID passed here matches the cancel and finished handlers rather than the 644DCE37
-        /// value on the class attribute.
+        /// The IID passed here matches the 644DCE37 value on the class attribute.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ExportMotionProgressEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, (new global::System.Guid("3CE00E36-AE72-3B0E-8BAB-52122EBF8376"))) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ExportMotionProgressEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, (new global::System.Guid("3CE00E36-AE72-3B0E-8BAB-52122EBF8376")));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ExportMotionProgressEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, (new global::System.Guid("644DCE37-BF2A-3FCC-8628-2F7053D20EA8"))) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ExportMotionProgressEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, (new global::System.Guid("644DCE37-BF2A-3FCC-8628-2F7053D20EA8")));
         public static unsafe nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.ExportMotionProgressEventHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ExportMotionProgressEventHandler>(nativeDelegate);
         /// <summary>
         /// Builds a managed delegate that forwards calls to the native progress callback.
         /// </summary>
-        public static unsafe global::gemini_uwp_bridge.ExportMotionProgressEventHandler CreateRcw(nint ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, (new global::System.Guid("3CE00E36-AE72-3B0E-8BAB-52122EBF8376")))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.ExportMotionProgressEventHandler CreateRcw(nint ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, (new global::System.Guid("644DCE37-BF2A-3FCC-8628-2F7053D20EA8")))).Invoke);
 
         /// <summary>
         /// Detach leaves one reference owned by the caller.
