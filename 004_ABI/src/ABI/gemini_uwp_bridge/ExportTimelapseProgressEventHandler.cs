@@ -16,17 +16,17 @@ namespace ABI.gemini_uwp_bridge
     public static partial class ExportTimelapseProgressEventHandler
     {
         /// <summary>
-        /// This uses the finished handler's IID rather than the 60897DF7 value on this class's Guid
+        /// This uses the 60897DF7 value on this class's Guid
         /// attribute.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, (new global::System.Guid("6196F080-0A82-300C-84CB-B35F12DE564E"))) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, (new global::System.Guid("6196F080-0A82-300C-84CB-B35F12DE564E")));
+        public static global::WinRT.IObjectReference CreateMarshaler(global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler managedDelegate) => managedDelegate is not null ? global::WinRT.MarshalDelegate.CreateMarshaler(managedDelegate, (new global::System.Guid("60897DF7-6995-39C9-B829-347CA3BBB9D9"))) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler managedDelegate) => global::WinRT.MarshalDelegate.CreateMarshaler2(managedDelegate, (new global::System.Guid("60897DF7-6995-39C9-B829-347CA3BBB9D9")));
         public static unsafe nint GetAbi(global::WinRT.IObjectReference value) => global::WinRT.MarshalInterfaceHelper<global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler>.GetAbi(value);
         public static unsafe global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler FromAbi(nint nativeDelegate) => global::WinRT.MarshalDelegate.FromAbi<global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler>(nativeDelegate);
         /// <summary>
         /// Wraps a native timelapse progress callback for managed callers.
         /// </summary>
-        public static unsafe global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler CreateRcw(nint ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, (new global::System.Guid("6196F080-0A82-300C-84CB-B35F12DE564E")))).Invoke);
+        public static unsafe global::gemini_uwp_bridge.ExportTimelapseProgressEventHandler CreateRcw(nint ptr) => new(new NativeDelegateWrapper(ComWrappersSupport.GetObjectReferenceForInterface<IDelegateVftbl>(ptr, (new global::System.Guid("60897DF7-6995-39C9-B829-347CA3BBB9D9")))).Invoke);
 
         /// <summary>
         /// Detach hands ownership of one reference to the caller.
