@@ -59,7 +59,7 @@ namespace gemini_uwp_bridge
             // Every member that reads ThisPtr or NativeObject goes through this reference, so
             // equality, hashing and interface queries use the pointer for this IID, not the
             // pointer held by objRef.
-            _inner = objRef.As(global::ABI.Microsoft.UI.Xaml.Data.ICustomPropertyProviderMethods.IID);
+            _inner = objRef.As(global::WinRT.GuidGenerator.GetIID(typeof(global::gemini_uwp_bridge.__IHistoryStateBridgePublicNonVirtuals)));
         }
         
         /// <summary>
