@@ -175,6 +175,10 @@ namespace GeminiAppUICommon
         /// </summary>
         private void OnCommentClicked(object? commentId)
         {
+            if (_annotationsData == null)
+            {
+                return;
+            }
             for (int i = 0; i < _annotationsData.Count; i++)
             {
                 if ((string)commentId == _annotationsData[i].CommentId) // Check if the annotation is matching the selected comment
