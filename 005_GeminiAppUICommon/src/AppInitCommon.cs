@@ -132,9 +132,17 @@ namespace GeminiAppUICommon
             }
 
             string[] fileExtention = fileUri.LocalPath.Split(new Char[] { '.' });
-            // Runs before the extension check, so a file that cannot be opened throws out of this
-            // async void method, whatever its type.
-            Windows.Storage.StorageFile fileToImport = await Windows.Storage.StorageFile.GetFileFromPathAsync(fileUri.LocalPath);
+            // Runs before the extension check, so a file that cannot be opened is ignored,
+            // whatever its type.
+            Windows.Storage.StorageFile fileToImport;
+            try
+            {
+                fileToImport = await Windows.Storage.StorageFile.GetFileFromPathAsync(fileUri.LocalPath);
+            }
+            catch (Exception)
+            {
+                return;
+            }
 
             if (fileExtention.Length > 1)
             {
@@ -424,10 +432,19 @@ namespace GeminiAppUICommon
             {
                 ShowWebView();
             }
+            else
+            {
+                if (_webViewLoadProgressSpinner != null)
+                {
+                    _webViewLoadProgressSpinner.Hide();
+                    _webViewLoadProgressSpinner = null;
+                }
+                HideWebView();
+            }
 
             // Unsubscribes after the first completion whether or not it succeeded; on failure the
-            // spinner stays up and the popup never opens.
-            _touWebView.NavigationCompleted -= WebViewNavigationCompleted;
+            // spinner is hidden and the popup is dropped.
+            sender.NavigationCompleted -= WebViewNavigationCompleted;
         }
 
         private void WebViewNavigationStarting(Microsoft.UI.Xaml.Controls.WebView2 sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationStartingEventArgs args)
@@ -612,8 +629,8 @@ namespace GeminiAppUICommon
         #region BrushImport
         /// <summary>
         /// One file is copied to the temporary folder and imported there; several go to the
-        /// multi-file view. The queue and the in-progress flag are cleared only when the import
-        /// view reports it is finished.
+        /// multi-file view. The queue and the in-progress flag are cleared when the import
+        /// view reports it is finished or the copy fails.
         /// </summary>
         public async void ImportAbrOrTpl()
         {
@@ -667,6 +684,11 @@ namespace GeminiAppUICommon
 
                             var asyncProgressBridge = new AsyncProgressBridge(true);
                             _brushImportView.StartImportWithProgressBridge(asyncProgressBridge, temporaryFile);
+                        }
+                        else
+                        {
+                            _brushFilesToImport.Clear();
+                            _isBrushImportInProgress = false;
                         }
                     }
                     else
