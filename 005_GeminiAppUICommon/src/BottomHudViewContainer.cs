@@ -54,6 +54,12 @@ namespace GeminiAppUICommon
             this._selectionDebouncer = new DebounceDispatcher(0.1, UpdateButtonStateAsync);
 
             this.Loaded += (sender, e) => {
+                this._editorViewState = editorViewState;
+                if (this._selectionDebouncer == null)
+                {
+                    this._selectionDebouncer = new DebounceDispatcher(0.1, UpdateButtonStateAsync);
+                }
+
                 // Subscribe to events
                 this._bottomHudView.ButtonClickedEvent += OnBottomHudButtonClicked;
 
@@ -108,8 +114,7 @@ namespace GeminiAppUICommon
             };
 
             // Every subscription made in Loaded is undone here. Loaded can fire again after an
-            // Unloaded, but the debouncer is nulled below and never recreated, so after a reload
-            // the debounced events do nothing.
+            // Unloaded, and it recreates the debouncer that is nulled below.
             this.Unloaded += (sender, e) => {
                 // Dispose the debouncer
                 this._selectionDebouncer?.CancelAndRemove();
@@ -142,8 +147,8 @@ namespace GeminiAppUICommon
                 }
 
                 this._editorViewState.PropertyChanged -= EditorViewStatePropertyChanged;
-                // After this, any handler that reads _editorViewState, such as
-                // IsLayerPropertiesPanelOpen, would throw if it still ran.
+                // After this, IsLayerPropertiesPanelOpen reports the panel as closed until
+                // Loaded sets the field again.
                 this._editorViewState = null;
             };
         }
@@ -160,6 +165,10 @@ namespace GeminiAppUICommon
 
         private bool IsLayerPropertiesPanelOpen()
         {
+            if (this._editorViewState == null)
+            {
+                return false;
+            }
             var isLayerPropertiesMode = this._editorViewState.SidePanelMode == SidePanelMode.layerProperties;
             return this._editorViewState.IsSidePanelVisible && isLayerPropertiesMode;
         }
@@ -267,16 +276,8 @@ namespace GeminiAppUICommon
 
         private void OnMotionPathEnabledChanged()
         {
-            // Whenever path mode turns on, it is ended right away and the sub-animation resumes.
-            // This mirrors the cleanup done in Loaded; ending path mode may raise this event
-            // again, but with path mode off, so it does not loop.
-            if (this._bridgeContainer.MotionBridge(bridge => bridge.MotionPathEnabled()))
-            {
-                this._bridgeContainer.MotionBridge(bridge => {
-                    bridge.EndMotionPathMode();
-                    bridge.PlaySubAnimation();
-                });
-            }
+            // Path mode changes only refresh the buttons; a leftover path mode is cleaned up
+            // once in Loaded.
             this.UpdateButtonStateAsync();
         }
 
@@ -603,11 +604,12 @@ namespace GeminiAppUICommon
                     break;
 
                 case BottomHudButtonType.MotionSettings:
-                    // A second press only clears the field and does not hide the popup. The
+                    // A second press hides the popup and clears the field. The
                     // selected state is then worked out again by the caller without the settings
                     // button.
                     if (this._motionSettingsPopup != null)
                     {
+                        this._motionSettingsPopup.Popup.Hide();
                         this._motionSettingsPopup = null;
                     }
                     else
