@@ -462,7 +462,8 @@ namespace GeminiAppUICommon
         {
             double angle = _boundingBoxOverlayBridge.GetInProgressRotation();
             // Rotation starts only once the in-progress angle passes 2 degrees, so a small jitter
-            // on a scale drag does not pop up the readout; on any later call the flag is cleared.
+            // on a scale drag does not pop up the readout; the flag is cleared once the angle
+            // falls back to 2 degrees or less.
             if (!_rotationStarted)
             {
                 if (Math.Abs(angle) > 2)
@@ -471,7 +472,7 @@ namespace GeminiAppUICommon
                     DisplayRotationHUDPopup();
                 }
             }
-            else
+            else if (Math.Abs(angle) <= 2)
             {
                 _rotationStarted = false;
             }
@@ -1028,7 +1029,7 @@ namespace GeminiAppUICommon
         public void DisplayRotationHUDPopup()
         {
             Storyboard storyboard = new Storyboard();
-            storyboard.AddNewDoubleAnimationToStoryboard(0.0, 1.0, 0.1, _rotationAngleView, "UIElement.Opacity");
+            storyboard.AddNewDoubleAnimationToStoryboard(0.0, 1.0, 0.1, _rotationAngleView, "(UIElement.Opacity)");
             storyboard.Begin();
             _rotationAngleView.Visibility = Visibility.Visible;
         }
