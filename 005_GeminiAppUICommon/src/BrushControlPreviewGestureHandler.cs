@@ -317,7 +317,7 @@ namespace GeminiAppUICommon
 
             // Create the worker thread though which we fire our pointer event.
             // Multiple pointer events will get queued up for this worker thread but they will execute serially.
-            _gestureAsyncQueueObject = new DispatcherQueueObject();
+            _gestureAsyncQueueObject ??= new DispatcherQueueObject();
 
             // Schedule the pointer event
             FuncToExecute del = () =>
@@ -607,6 +607,9 @@ namespace GeminiAppUICommon
                 {
                     return;
                 }
+                _translation = new Point(
+                   _currentPoint.X - _previousTouchPoint.X,
+                   _currentPoint.Y - _previousTouchPoint.Y);
                 _velocity.X = _translation.X / _duration;
                 _velocity.Y = _translation.Y / _duration;
 
@@ -692,7 +695,7 @@ namespace GeminiAppUICommon
 
         private double _duration = 0.0;
         /// <summary>
-        /// _translation starts at zero, and ContinueStroke divides it by the duration.
+        /// ContinueStroke sets _translation from the point delta and divides it by the duration.
         /// </summary>
         private Point _translation = new Point(0.0f, 0.0f);
 
