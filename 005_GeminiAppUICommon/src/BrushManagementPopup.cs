@@ -39,6 +39,8 @@ namespace GeminiAppUICommon
         public void Show()
         {
             _brushManagementPageContainer.HideBrushManagementPageEvent += Hide;
+            _brushManagementPageContainer.PreviewKeyDown -= BrushManagementPageContainerPreviewKeyDown;
+            _brushManagementPageContainer.PreviewKeyDown += BrushManagementPageContainerPreviewKeyDown;
 
             // The popup is opened before the fade-in starts, so the 0-to-1 opacity animation runs
             // on an open popup.
