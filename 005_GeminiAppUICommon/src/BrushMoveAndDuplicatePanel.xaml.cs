@@ -210,6 +210,7 @@ namespace GeminiAppUICommon
             {
                 customDialog.Hide();
             }
+            ViewNotifications.Notify("DISABLE_SPACE_KEY_NOTIFICATION", true);
         }
 
         private static SpectrumSelectorListViewItem CreateDropdownItem(
