@@ -69,6 +69,9 @@ namespace GeminiAppUICommon
         AnalyticsSubEventType _subEventType;
         double _lastAnalyticsValue;
 
+        // Tool type this option container was created for
+        ToolType _toolType;
+
         public BrushOptionContainer(gemini_ui.BridgeContainer bridgeContainer, ToolType type)
         {
             InitializeComponent();
@@ -76,6 +79,7 @@ namespace GeminiAppUICommon
             _flowWidgetVisible = false;
             _tappedFlowWidgetWasDismissed = false;
             _bridgeContainer = bridgeContainer;
+            _toolType = type;
 
             _brushOptionSizeContainer = new GeminiAppUICommon.BrushOptionSizeContainer(_bridgeContainer);
             
@@ -252,7 +256,17 @@ namespace GeminiAppUICommon
             }
             );
 
+            if (_layerContentOrMetadataChangedDebouncer == null)
+            {
+                _layerContentOrMetadataChangedDebouncer = new DebounceDispatcher(0.1, LayerContentOrMetadataChangedDebounced);
+            }
+
             _bridgeContainer.LayersBridge(bridge => {
+                                              if (_toolType == ToolType.CaptureBrushTool)
+                                              {
+                                                  bridge.LayerSelectionChangedEvent -= BrushOptionContainer_LayerSelectionChanged;
+                                                  bridge.LayerSelectionChangedEvent += BrushOptionContainer_LayerSelectionChanged;
+                                              }
                                               bridge.LayerSelectionChangedEvent += LayerSelectionChanged;
                                               bridge.LayerContentOrMetadataChangedEvent += LayerContentOrMetadataChanged;
                                           });
