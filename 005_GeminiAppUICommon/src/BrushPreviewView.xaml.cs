@@ -144,7 +144,7 @@ namespace GeminiAppUICommon
             {
                 _brushControlPreviewBridge.BrushParametersUpdatedEvent -= BrushParametersUpdated;
                 // Handlers are detached and the session is released before the bridge is nulled;
-                // later calls use "?." or null checks, except the stroke methods.
+                // later calls use "?." or null checks, except AddPoint, BeginStroke and EndStroke.
                 _brushControlPreviewBridge.ReleaseDocumentSession();
                 _brushControlPreviewBridge.BrushPreviewLoadedEvent -= HideSpinner;
                 _brushControlPreviewBridge = null;
@@ -317,8 +317,8 @@ namespace GeminiAppUICommon
             _brushPreviewView.Width = _isInStylusPressureCurveEditor ? PreviewViewWidth() : PreviewViewWidth() / 2;
 
             // Loaded can fire more than once, for example when the control is re-parented. The
-            // first load does one-time setup; later loads attach the tool and refresh handlers.
-            if (_loadedEvents)
+            // first load attaches the tool and refresh handlers and does one-time setup.
+            if (!_loadedEvents)
             {
                 _bridgeContainer.ToolsBridge((ToolsBridge bridge) =>
                 {
@@ -326,11 +326,12 @@ namespace GeminiAppUICommon
                     bridge.ToolChangedEvent += OnToolSelectedEventHandler;
                 });
                 ViewNotifications.Subscribe("REFRESH_BRUSH_PANEL_AND_CONTROLS_NOTIFICATION", RefreshPreview);
-            }
-            else
-            {
                 this.XamlRoot.Changed += XamlRootPropertyChanged;
                 _previewReloadDispatcher = new DelayedDispatchAsync(0.05, ReloadPreview);
+                if (_brushControlPreviewBridge == null)
+                {
+                    InitializePreviewBridge();
+                }
                 _brushControlPreviewBridge.BrushParametersUpdatedEvent += BrushParametersUpdated;
                 _loadedEvents = true;
 
@@ -861,7 +862,7 @@ namespace GeminiAppUICommon
                 });
             }
             HidePopup();
-            _brushControlPreviewBridge.CancelStroke();
+            _brushControlPreviewBridge?.CancelStroke();
         }
 
         public void Recenter()
