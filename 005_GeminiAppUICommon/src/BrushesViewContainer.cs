@@ -395,7 +395,7 @@ namespace GeminiAppUICommon
                 // does when a collection is opened by a click.
                 if (b.SectionIndex == 0)
                 {
-                    if (_selectedBrush.BrushPosition.SectionIndex == 0)
+                    if (_selectedBrush != null && _selectedBrush.BrushPosition.SectionIndex == 0)
                     {
                         BrushPosition bp = this._selectedBrush.BrushPosition;
                         BrushCollectionFilter filter = bp.Filter;
@@ -569,7 +569,7 @@ namespace GeminiAppUICommon
                     // section 0, then announces that a collection was opened.
                     if (b.SectionIndex == 0)
                     {
-                        if (_selectedBrush.BrushPosition.SectionIndex == 0)
+                        if (_selectedBrush != null && _selectedBrush.BrushPosition.SectionIndex == 0)
                         {
                             BrushPosition bp = this._selectedBrush.BrushPosition;
                             BrushCollectionFilter filter = bp.Filter;
@@ -1047,7 +1047,8 @@ namespace GeminiAppUICommon
 
                 // Each lookup can return null, so brushPosition can still be null here after all
                 // three attempts.
-                this.UpdateSelectedBrush(brushPosition.BrushIndex, brushPosition.CollectionIndex, brushPosition.SectionIndex, false);
+                if (brushPosition != null)
+                    this.UpdateSelectedBrush(brushPosition.BrushIndex, brushPosition.CollectionIndex, brushPosition.SectionIndex, false);
             }
         }
 
