@@ -370,6 +370,10 @@ public sealed class CanvasTransformGesture : CanvasMultiFingerGesture
             // calculate rotation angle delta
             var newRotation = (float)Math.Atan2(diffY, diffX);
             var rotationDelta = newRotation - _currentRotation;
+            if (rotationDelta > Math.PI)
+                rotationDelta -= (float)(2.0 * Math.PI);
+            else if (rotationDelta < -Math.PI)
+                rotationDelta += (float)(2.0 * Math.PI);
             _lastNRotations[_lastRotationIndex] = rotationDelta;
 
             if (rotationDelta == 0.0f)
@@ -396,7 +400,7 @@ public sealed class CanvasTransformGesture : CanvasMultiFingerGesture
                 {
                     mayApplyRotation = false;
 
-                    var rotationFromStart = newRotation - _initialRotation;
+                    var rotationFromStart = Math.IEEERemainder(newRotation - _initialRotation, 2.0 * Math.PI);
                     if ((~_gestureMask & (int)GestureBegan.Scale) == (int)GestureBegan.Scale)
                     {
                         if (Math.Abs(rotationFromStart) > kRotationThresholdPrimary)   // we are rotating earlier than the scale
