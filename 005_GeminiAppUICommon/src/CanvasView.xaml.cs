@@ -825,6 +825,11 @@ namespace GeminiAppUICommon
         /// </summary>
         private void OnCanvasViewLoaded(object sender, RoutedEventArgs e)
         {
+            // Unloaded nulls the debouncers, so a later load makes them again.
+            _marchingAntsDebouncer ??= new DebounceDispatcher(0.1, StartStopMarchingAnts);
+            _layerContentOrMetadataChangeDebouncer ??= new DebounceDispatcher(0.1, UpdateCanvasOverlayView);
+            _eyedropperDebouncer ??= new DebounceDispatcher(0.1, ColorPanelEyedropperSampledColor);
+
             _swapChainPanel.CompositionScaleChanged += OnCanvasScaleChanged;
             _swapChainPanel.PointerEntered += this.OnPointerEntered;
             _swapChainPanel.PointerExited += this.OnPointerExited;
@@ -2728,7 +2733,7 @@ namespace GeminiAppUICommon
             // unload.
             _marchingAntsDebouncer?.CancelAndRemove();
             _layerContentOrMetadataChangeDebouncer?.CancelAndRemove();
-            _eyedropperDebouncer.CancelAndRemove();
+            _eyedropperDebouncer?.CancelAndRemove();
             _marchingAntsDebouncer = null;
             _layerContentOrMetadataChangeDebouncer = null;
             _eyedropperDebouncer = null;
