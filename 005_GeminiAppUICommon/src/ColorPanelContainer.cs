@@ -163,9 +163,8 @@ namespace GeminiAppUICommon
                     bridge.MotionPathEnabledChanged -= OnMotionPathEnabledChanged;
                 });
 
-            // Dispatchers are kept while the control is still parented because Loaded recreates
-            // only the model dispatcher; the three debouncers are built once in the constructor
-            // and would be null after a reload.
+            // Dispatchers are kept while the control is still parented; once detached they are
+            // released here and Loaded recreates them.
             if (this.Parent == null)
             {
                 _modelUpdateDelayedDispatcher?.Cancel();
@@ -216,6 +215,10 @@ namespace GeminiAppUICommon
 
                 _colorPickerPanel.ColorHistoryView.IsBackgroundColor = _isBackgroundColor;
             }
+            else if (!_colorPanel.Children.Contains(_colorPickerPanel))
+            {
+                _colorPanel.Children.Add(_colorPickerPanel);
+            }
 
             _colorPickerPanel.PalettesView.ReloadData(_bridgeContainer, _colorLibrariesBridge);
             _colorPickerPanel.ColorHistoryView.ReloadData(_bridgeContainer);
@@ -223,6 +226,10 @@ namespace GeminiAppUICommon
             // A new dispatcher is created on every load; slider and wheel changes are coalesced so
             // the model is updated at most once per 0.05 interval with the last value.
             _modelUpdateDelayedDispatcher = new ColorPanelDelayedDispatcher(0.05, DoColorCoordsAction, DoColorDataAction);
+
+            _errorPresenterDebounced    ??= new DebounceDispatcher(0.1, EndInteractiveSelection);
+            _colorChangedDebounced      ??= new DebounceDispatcher(0.1, EndColorChange);
+            _recentSelectedDebounced    ??= new DebounceDispatcher(0.1, RecentColorSelected);
 
             // Runs before the bridge events are subscribed, so the panel shows the current colour
             // even if no change event arrives.
