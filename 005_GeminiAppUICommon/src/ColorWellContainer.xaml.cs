@@ -168,6 +168,11 @@ namespace GeminiAppUICommon
 
             ViewNotifications.Subscribe("APP_COLOR_THEME_CHANGED_NOTIFICATION", new Action<object>(UpdateTheme));
 
+            if (gemini_uwp_bridge.FeatureAvailabilityBridge.ColorPaletteGeneration())
+            {
+                _colorWellPrimary.AllowDrop = true;
+            }
+
             UpdateCurrentColor();
             if (FeatureAvailabilityBridge.VectorStrokeOutlineColor())
             {
@@ -359,9 +364,7 @@ namespace GeminiAppUICommon
 
             Tapped -= new TappedEventHandler(ColorWellTooltipTapped);
 
-            // The libraries bridge is dropped here, so panels opened after an unload get a null
-            // bridge.
-            _colorLibrariesBridge = null;
+            // The libraries bridge is kept, so panels opened after a reload still get it.
             ViewNotifications.UnSubscribe("APP_COLOR_THEME_CHANGED_NOTIFICATION", new Action<object>(UpdateTheme));
 
             DragOver -= new DragEventHandler(ColorWellDragOverHandler);
