@@ -71,6 +71,11 @@ namespace GeminiAppUICommon
 
             this.Loaded += (sender, e) =>
             {
+                if (_sharedAssetURLBridge == null)
+                {
+                    _sharedAssetURLBridge = _bridgeContainer.DocBridge((bridge) => { return gemini_uwp_bridge.SharedAssetURLBridge.CreateShareAssetBridgeForCurrentAsset(bridge); });
+                }
+
                 // Reload only when the web view unloaded while still loading, which
                 // OnWebViewUnloaded records. A panel that already finished loading is not
                 // reloaded.
@@ -137,7 +142,7 @@ namespace GeminiAppUICommon
             // cloud. Every other state pushes configuration, metadata and IMS data again.
             if (state == gemini_uwp_bridge.NetworkState.NetworkAvailable)
             {
-                if (_sharedAssetURLBridge.IsAssetOnCloud())
+                if (_sharedAssetURLBridge?.IsAssetOnCloud() == true)
                 {
                     // The NetworkAvailable event is fired everytime by the bridge during initialization. When the asset is on cloud and has cloudref that can be retrived, the CommentsPanel would have the share status updated with invite/present associated right away upon initialization. If we update the CommentsPanel config/asset metadata at this point, share-with-people status would be switched to a generic state of share-with-people. So, returning here would avoid unnecessary config/asset metadata updates at this point, without breaking poll scenario as the share status is managed by another control.
                     return;
@@ -221,8 +226,11 @@ namespace GeminiAppUICommon
             _commentsPanelWebView.CoreWebView2Initialized += OnCoreWebView2Initialized;
 
             await _commentsPanelWebView.EnsureCoreWebView2Async();
-            // These handlers are attached only after CoreWebView2 exists. Unloading detaches them
-            // again, so each load adds exactly one.
+            // These handlers are attached only after CoreWebView2 exists. Any earlier attachment
+            // is removed first, so each load adds exactly one.
+            _commentsPanelWebView.NavigationCompleted -= OnWebViewNavigationCompleted;
+            _commentsPanelWebView.Unloaded -= OnWebViewUnloaded;
+            _commentsPanelWebView.WebMessageReceived -= WebMessageReceived;
             _commentsPanelWebView.NavigationCompleted += OnWebViewNavigationCompleted;
             _commentsPanelWebView.Unloaded += OnWebViewUnloaded;
             _commentsPanelWebView.WebMessageReceived += WebMessageReceived;
@@ -554,8 +562,8 @@ namespace GeminiAppUICommon
             // The asset content id is used both as the event context and as the content id.
             gemini_uwp_bridge.AnalyticsDataModel analyticsData = new(gemini_uwp_bridge.AnalyticsEventType.Information, gemini_uwp_bridge.AnalyticsSubEventType.ShareForReviewStarted, gemini_uwp_bridge.AnalyticsSubcategoryType.Share, gemini_uwp_bridge.AnalyticsWorkflowType.IssueLogging)
                 {
-                    EventContextGUID = _sharedAssetURLBridge.GetAssetContentID(),
-                    ContentId = _sharedAssetURLBridge.GetAssetContentID()
+                    EventContextGUID = _sharedAssetURLBridge?.GetAssetContentID(),
+                    ContentId = _sharedAssetURLBridge?.GetAssetContentID()
                 };
             gemini_uwp_bridge.AnalyticsBridge.reportEvent(analyticsData);
         }
