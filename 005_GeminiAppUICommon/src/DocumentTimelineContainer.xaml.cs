@@ -108,6 +108,7 @@ namespace GeminiAppUICommon
             // On load the engine's current selection is pushed back as a motion frame, which keeps
             // the engine and the list in step from the start.
             SelectFrameAt(_currentlySelectedFrameIndex, true);
+            _scrollToSelectedFrameDebouncer ??= new DebounceDispatcher(0.2, ScrollSelectedFrameToCenterUtil);
             _scrollToSelectedFrameDebouncer.Debounce();
 
             this.XamlRoot.Changed += XamlRootPropertyChanged;
