@@ -38,9 +38,8 @@ namespace GeminiAppUICommon
             StorageInfoBridge storageInfo =
                 _bridgeContainer.DocBridge((bridge) =>
                 {
-                    // Monitoring stays paused while the dialog is up and is resumed only from the
-                    // dialog's action callback, so every path that clears the dialog through that
-                    // callback also unpauses it.
+                    // Monitoring stays paused while the dialog is up and is resumed wherever the
+                    // dialog is cleared, so every path that clears the dialog also unpauses it.
                     bridge.PauseStorageMonitoringForCurrentDocumentSession();
 
                     return bridge.GetStorageInfoForCurrentDocument();
@@ -90,10 +89,11 @@ namespace GeminiAppUICommon
                 // A null bridge counts as "not low", which also dismisses the dialog.
                 if (!_bridgeContainer.DocBridge((bridge) => bridge is not null && bridge.LowStorageForSaving()))
                 {
-                    // This path clears the dialog without resuming storage monitoring; only the
-                    // action callback unpauses it.
+                    // This path clears the dialog and resumes storage monitoring, as the action
+                    // callback does.
                     _lowStorageAlertDialog.Hide();
                     _lowStorageAlertDialog = null;
+                    _bridgeContainer.DocBridge((bridge) => bridge?.UnpauseStorageMonitoringForCurrentDocumentSession());
                 }
             }
         }
