@@ -487,7 +487,9 @@ namespace GeminiAppUICommon
             // at the very end, including when nothing was dropped or drop is disabled. If an
             // exception escapes before that line, Complete is never reached.
             var deferral = e.GetDeferral();
-            var items = await e.DataView.GetStorageItemsAsync();
+            IReadOnlyList<IStorageItem> items = e.DataView.Contains(Windows.ApplicationModel.DataTransfer.StandardDataFormats.StorageItems)
+                ? await e.DataView.GetStorageItemsAsync()
+                : new List<IStorageItem>();
             if (items.Count > 0)
             {
                 StorageFolder clipCarryFolder =
