@@ -105,7 +105,7 @@ namespace GeminiAppUICommon
 
             _bridgeContainer.TextBridge((bridge) =>
             {
-                if (!bridge.IsEditingText())
+                if (bridge.IsEditingText())
                 {
                     LocalizedStrings.FinishEditingText(bridge, new AnalyticsViewDataModel(), true);
                 }
