@@ -357,9 +357,10 @@ namespace GeminiAppUICommon
                 completedEventHandler(null, null); // done as inlineDispatch need to be called, but cannot inline dispatch with the UI inline dispatch ptr which just got freed.
                 if (isConflictFree == false)
                 {
-                    // The workflow-complete notification is sent one second later from a
-                    // thread-pool timer, after the synchronous completion above has finished.
-                    ThreadPoolTimer.CreateTimer(new TimerElapsedHandler(_ => ViewNotifications.Notify(kDocumentSavingWorkflowCompleteddNotification)), TimeSpan.FromSeconds(1));
+                    // The workflow-complete notification is sent one second later on the page's
+                    // UI thread, after the synchronous completion above has finished.
+                    var uiDispatcherQueue = DispatcherQueue;
+                    ThreadPoolTimer.CreateTimer(new TimerElapsedHandler(_ => uiDispatcherQueue.TryEnqueue(() => ViewNotifications.Notify(kDocumentSavingWorkflowCompleteddNotification))), TimeSpan.FromSeconds(1));
                 }
             }
         }
@@ -374,9 +375,10 @@ namespace GeminiAppUICommon
                 var secondsAfterSaveStart = DateTime.Now - _startSaveDate;
                 if (secondsAfterSaveStart.TotalSeconds < 4)
                 {
-                    // The delayed result is handled on a thread-pool thread and not on the
-                    // caller's thread.
-                    ThreadPoolTimer.CreateTimer(new TimerElapsedHandler(_ => SaveProgressFinishedEventHandler(sender, finished, error, closeDoc, analyticsViewDataModel)), TimeSpan.FromSeconds(4 - (int)secondsAfterSaveStart.TotalSeconds));
+                    // The delay runs on a thread-pool timer, and the result is then handled on
+                    // the page's UI thread.
+                    var uiDispatcherQueue = DispatcherQueue;
+                    ThreadPoolTimer.CreateTimer(new TimerElapsedHandler(_ => uiDispatcherQueue.TryEnqueue(() => SaveProgressFinishedEventHandler(sender, finished, error, closeDoc, analyticsViewDataModel))), TimeSpan.FromSeconds(4 - (int)secondsAfterSaveStart.TotalSeconds));
                     return;
                 }
             }
