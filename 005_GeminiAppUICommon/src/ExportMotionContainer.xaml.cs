@@ -199,8 +199,8 @@ namespace GeminiAppUICommon
                         {
                             if (_asyncProgressBridge != null)
                             {
-                                // The cached PNG path previews at one frame per second.
-                                double fps = 1;
+                                // The cached PNG path previews at the frame rate from the motion bridge.
+                                double fps = _bridgeContainer.MotionBridge((bridge) => { return bridge.FramesPerSecond(); });
                                 _previewControl.SetSourcePNGSet(pngSetFolder, zipFile, _fileName, fileList, fps);
                                 return true;
                             }
