@@ -74,6 +74,11 @@ namespace GeminiAppUICommon
 
         private void ExportViewContainerLoaded(object sender, RoutedEventArgs e)
         {
+            // Unloaded removes these, so attach them again here, keeping a single subscription.
+            _exportView.BackButtonHandler -= BackButtonClick;
+            _exportView.BackButtonHandler += BackButtonClick;
+            _exportView.SetExportButtonInactiveEvent -= this.SetExportButtonInactive;
+            _exportView.SetExportButtonInactiveEvent += this.SetExportButtonInactive;
             string exportButtonHeader = LocalizationUtils.GetLocalizedString("GEM_SHARE_VIEW_EXPORT_AS_BUTTON");
             string exportName = LocalizationUtils.GetLocalizedString("GEM_SHARE_EXPORT_AS_FILE_NAME");
             string exportFormat = LocalizationUtils.GetLocalizedString("GEM_SHARE_EXPORT_AS_FORMAT");
@@ -101,6 +106,8 @@ namespace GeminiAppUICommon
             // Fills the format list before the quality list, and each list before its selection,
             // so each index is applied to a populated dropdown.
             SetupFormatAndQualityDropdowns(ExportAsFileFormatIndex, ExportAsFileQualityIndex);
+            _selectedExportAsFileFormatindex = ExportAsFileFormatIndex;
+            _selectedExportAsFileQualityindex = ExportAsFileQualityIndex;
 
             // Prefers the saved export name and falls back to the document name only when the
             // bridge returns null.
