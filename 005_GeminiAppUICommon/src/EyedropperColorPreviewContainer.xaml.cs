@@ -75,8 +75,7 @@ namespace GeminiAppUICommon
         }
 
         /// <summary>
-        /// Requires _color to be set; it is only called after ColorChanged has stored a value, or
-        /// on a slider-mode change.
+        /// Requires _color to be set; it is only called after ColorChanged has stored a value.
         /// </summary>
         private void UpdateView()
         {
@@ -143,7 +142,10 @@ namespace GeminiAppUICommon
         private void ColorSpaceChanged(ColorSpaceType colorSpaceType)
         {
             this._colorSpaceType = colorSpaceType;
-            UpdateView();
+            if (_color != null)
+            {
+                UpdateView();
+            }
         }
     }
 }
