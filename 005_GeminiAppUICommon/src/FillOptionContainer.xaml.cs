@@ -163,10 +163,13 @@ namespace GeminiAppUICommon
                 this.debounceColorMargin = null;
             }
 
-            // Only the handler is detached here, and the bridge reference itself is kept.
+            // The handler is detached and the spinner and dialog are dismissed here, and the
+            // bridge reference itself is kept.
             if (this.asyncProgressBridge != null)
             {
                 this.asyncProgressBridge.FinishedEvent -= this.FillTaskFinishedHandler;
+                this.DismissCancellableSpinnerDialog();
+                this.HideSpinner();
             }
         }
 
