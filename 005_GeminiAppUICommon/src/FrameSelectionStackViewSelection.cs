@@ -28,7 +28,7 @@ namespace GeminiAppUICommon
             if (layer == null) return false;
 
             var frame = MotionBridge.FrameForLayer(layer);
-            var parentForLayer = MotionBridge.LayerForFrame(layer);
+            var parentForLayer = MotionBridge.LayerForFrame(frame);
             var layerSelection = _bridgeContainer.LayersBridge(bridge => bridge.LayerSelection);
 
             // When the layer is its own frame, selection depends only on that layer being in the
