@@ -295,6 +295,8 @@ namespace GeminiAppUICommon
             _scriptManagerBridge.setClearDocumentBeforePlayback(_clearDocOnPlayback);
             (_grid.Children[(int)FrescriptSettingToggleType.SetDocSizeOnPlayback * 2 + 1] as ToggleSwitch).IsOn = _setDocSizeOnPlayback;
             _scriptManagerBridge.setDocumentFormatBeforePlayback(_setDocSizeOnPlayback);
+            (_grid.Children[(int)FrescriptSettingToggleType.LogPlaybackResults * 2 + 1] as ToggleSwitch).IsOn = _setLogPlaybackResults;
+            _scriptManagerBridge.setShouldLogScriptResults(_setLogPlaybackResults);
         }
 
         private void FrescriptSettingsViewContainerLoaded(object sender, RoutedEventArgs e)
