@@ -166,8 +166,10 @@ namespace GeminiAppUICommon
                     catch (Exception ex)
                     {
                         // If the temp file cannot be made, _bridgeContainer is not created for
-                        // this export and the spinner stays up.
+                        // this export, so the spinner is hidden and input re-enabled here.
                         LogUtil.LogException(ErrorCodes.export_unableToMakeTempPsd, ex.Message);
+                        this.HideDocumentOperationSpinnerDialog();
+                        IsHitTestVisible = true;
                     }
                 }
                 finally
