@@ -247,8 +247,10 @@ namespace GeminiAppUICommon
 
         async private void ShowWebView()
         {
-            // Handlers are attached on every call but only removed in UnloadInviteInWebView, and
-            // only when the sheet was loaded; repeated calls can stack duplicate handlers.
+            // Handlers are detached and reattached on every call, so repeated calls keep a single
+            // subscription; UnloadInviteInWebView removes them once the sheet was loaded.
+            this._inviteWebView.NavigationCompleted -= OnNavigationCompleted;
+            this._inviteWebView.WebMessageReceived -= WebMessageReceived;
             this._inviteWebView.NavigationCompleted += OnNavigationCompleted;
             this._inviteWebView.WebMessageReceived += WebMessageReceived;
             
@@ -384,9 +386,18 @@ namespace GeminiAppUICommon
             var httpClient = new HttpClient();
             // Posts to the href the page sent to resend the verification email. The response is
             // not checked.
-            var request = new HttpRequestMessage(HttpMethod.Post, url);
-            var response = await httpClient.SendAsync(request);
-            httpClient.Dispose();
+            try
+            {
+                var request = new HttpRequestMessage(HttpMethod.Post, url);
+                var response = await httpClient.SendAsync(request);
+            }
+            catch (HttpRequestException)
+            {
+            }
+            finally
+            {
+                httpClient.Dispose();
+            }
         }
 
         private void InviteSent()
