@@ -86,8 +86,10 @@ namespace GeminiAppUICommon
                 _inviteToSpacesWebView.Focus(FocusState.Programmatic);
             }
 
-            // Handlers are added on every call, including when the sheet is already loaded, so
-            // repeated calls without an unload in between attach them more than once.
+            // Handlers are removed before being added, so each stays attached at most once
+            // across repeated calls without an unload in between.
+            _inviteToSpacesWebView.NavigationCompleted -= OnNavigationCompleted;
+            _inviteToSpacesWebView.WebMessageReceived -= WebMessageReceived;
             _inviteToSpacesWebView.NavigationCompleted += OnNavigationCompleted;
             _inviteToSpacesWebView.WebMessageReceived += WebMessageReceived;
         }
