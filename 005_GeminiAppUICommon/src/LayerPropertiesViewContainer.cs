@@ -180,6 +180,15 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		_layerPropertiesView.MaxWidth = 256;
         _layerPropertiesView.Width = 256;
 
+		// Debouncers are released on unload, so a reloaded panel creates them again.
+		_spritesSliderValueUpdatedDispatcher ??= new DebounceDispatcher(0.12, SpritesSliderValueUpdated);
+		_scatterSliderValueUpdatedDispatcher ??= new DebounceDispatcher(0.08, ScatterSliderValueUpdated);
+		_velocitySliderValueUpdatedDispatcher ??= new DebounceDispatcher(0.08, VelocitySliderValueUpdated);
+		_randomizeSliderValueUpdatedDispatcher ??= new DebounceDispatcher(0.08, RandomizeSliderValueUpdated);
+		_oscillationSliderValueUpdatedDispatcher ??= new DebounceDispatcher(0.08, OscillationSliderValueUpdated);
+		_ripplingSliderValueUpdatedDispatcher ??= new DebounceDispatcher(0.08, RipplingSliderValueUpdated);
+		_rippleCountSliderValueUpdatedDispatcher ??= new DebounceDispatcher(0.08, RippleCountSliderValueUpdated);
+
 		// Every subscription made here has a matching removal in
 		// LayerPropertiesViewContainerUnloaded. Add or remove handlers in both places together, or
 		// a reloaded panel will receive each event twice.
