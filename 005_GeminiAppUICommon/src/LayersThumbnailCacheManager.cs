@@ -134,6 +134,9 @@ namespace GeminiAppUICommon
                     }
                 }
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 // The pending entry is always removed, even when the render throws, so the next
