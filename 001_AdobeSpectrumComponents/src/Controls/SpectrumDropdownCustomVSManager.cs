@@ -15,21 +15,25 @@ namespace Adobe.SpectrumComponents.Controls
         #region Overridden members
 
         /// <summary>
-        /// While the drop-down is open, every state request is redirected to "Active", so hover or
-        /// focus changes cannot replace the open look. The cast throws if this manager is attached
-        /// to a control other than SpectrumDropdown.
+        /// While the drop-down is open, every state request in the group that holds "Active" is
+        /// redirected to it, so hover changes cannot replace the open look. The cast throws if this
+        /// manager is attached to a control other than SpectrumDropdown.
         /// </summary>
         protected override bool GoToStateCore(Control control, FrameworkElement templateRoot, string stateName, VisualStateGroup
             group, VisualState state, bool useTransitions)
         {
-            if ((control as SpectrumDropdown).IsDropDownOpen)
+            if ((control as SpectrumDropdown).IsDropDownOpen && group != null)
             {
-                return base.GoToStateCore(control, templateRoot, "Active", group, state, useTransitions);
+                foreach (VisualState activeState in group.States)
+                {
+                    if (activeState.Name == "Active")
+                    {
+                        return base.GoToStateCore(control, templateRoot, "Active", group, activeState, useTransitions);
+                    }
+                }
             }
-            else
-            {
-                 return base.GoToStateCore(control, templateRoot, stateName, group, state, useTransitions);
-            }
+
+            return base.GoToStateCore(control, templateRoot, stateName, group, state, useTransitions);
         }
         #endregion
 
