@@ -32,6 +32,17 @@ namespace gemini_ui.Tests
         }
 
         [Fact]
+        public void StopsAddedOutOfOrderAreLookedUpInPositionOrder()
+        {
+            var unordered = new Dictionary<double, Vector4> { [1] = Gradient[1], [0] = Gradient[0], [0.5] = Gradient[0.5] };
+            IList<double> positions = ColorUtils.SortedPostionsFromGradientColors(unordered);
+            IList<Vector4> colors = ColorUtils.ColorVectorFromOrderedPositions(positions, unordered);
+
+            Assert.Equal(new double[] { 0, 0.5, 1 }, positions);
+            Assert.Equal(new Vector4(0.5f, 0, 0, 1), ColorUtils.ColorFromNormalizedValue(0.25, unordered, positions, colors, false));
+        }
+
+        [Fact]
         public void ValuesOutsideTheRangeAndGradientsWithoutBothEndStopsAreRejected()
         {
             IList<double> positions = ColorUtils.SortedPostionsFromGradientColors(Gradient);
