@@ -78,7 +78,8 @@ namespace gemini_ui {
         }
 
         /// <summary>
-        /// Groups without a name, and a null config, all collapse to index 0.
+        /// Groups without a name, and a null config, all collapse to index 0. A named group's
+        /// dropdown entry follows only the named groups before it, as only they are added.
         /// </summary>
         public static int AdjustmentConfigIndexForGroupWithName(AdjustmentConfig config, int groupIndex) {
             if (config == null) {
@@ -88,7 +89,13 @@ namespace gemini_ui {
                 return 0;
             }
 
-            return groupIndex;
+            int entryIndex = 0;
+            for (int i = 0; i < groupIndex; i++) {
+                if (config.Groups[i].GroupName != null) {
+                    entryIndex++;
+                }
+            }
+            return entryIndex;
         }
 
         /// <summary>
