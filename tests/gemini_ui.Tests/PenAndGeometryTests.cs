@@ -40,6 +40,14 @@ namespace gemini_ui.Tests
         }
 
         [Fact]
+        public void PenTiltedOnlyAlongYPointsAQuarterTurn()
+        {
+            // With no X tilt the azimuth is the quarter turn itself, as a pen tilted a hair along
+            // X gets, not the arctangent of it (about 1.004).
+            Assert.Equal(Math.PI / 2, new TiltUtil(0, 30).GetTiltAngles(0, 30).Item2, 9);
+        }
+
+        [Fact]
         public void GridLineMeetsTheBoundsEdgeWhereBothLinesCross()
         {
             // As GridControl clips a diagonal grid line with the right edge x = 3.
