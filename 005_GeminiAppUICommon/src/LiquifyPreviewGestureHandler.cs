@@ -302,7 +302,7 @@ namespace GeminiAppUICommon
             // The event is turned into a touch point on the input thread, and the gesture handling
             // is queued, so the pointer callback returns quickly.
             CanvasTouchPoint canvasTouchPoint = new CanvasTouchPoint(CanvasPointerPointProperties.ToCanvasPointerPointProperties(pointerEventArgs.CurrentPoint), _pointerDeviceType, CanvasPointerPointProperties.ToCanvasPointerPointPropertiesList(pointerEventArgs.GetIntermediatePoints()),false);
-            _gestureAsyncQueueObject = new DispatcherQueueObject();
+            _gestureAsyncQueueObject ??= new DispatcherQueueObject();
             // Stored as the source for the repeat timer; it is updated before the queued work
             // runs, so the timer always repeats the newest pointer position.
             _previousPoint = canvasTouchPoint;
