@@ -107,6 +107,26 @@ namespace GeminiAppUICommon.Tests
         }
 
         [Fact]
+        public void TwistAcrossTheHalfTurnIsMeasuredAsTheSmallAngleItIs()
+        {
+            // Finger 1 left of finger 2: their angle is near pi, and it jumps to near -pi when
+            // finger 2 passes below finger 1's height.
+            var transform = new CanvasTransformGesture(false);
+            transform.OnPointerPressed(Touch(1, 0, 0, 0));
+            transform.OnPointerPressed(Touch(2, 100, -1, 1000));
+            // About 0.03 rad from the start: below the threshold, nothing rotates.
+            transform.OnPointerMoved(Touch(2, 100, 1, 2000));
+            transform.OnPointerMoved(Touch(2, 100, 2, 2500));
+            Assert.Equal(System.Numerics.Matrix3x2.Identity, transform.RotationTransfrom);
+            // Back across: about 0.19 rad the other way arms rotation, and the next move in that
+            // direction applies its own step.
+            transform.OnPointerMoved(Touch(2, 100, -20, 3000));
+            transform.OnPointerMoved(Touch(2, 100, -30, 4000));
+            var step = (float)(Math.Atan2(30, -100) - Math.Atan2(20, -100));
+            Assert.Equal(System.Numerics.Matrix3x2.CreateRotation(step).M12, transform.RotationTransfrom.M12, 5);
+        }
+
+        [Fact]
         public void LongPressBeginsOnceTheFingerIsHeldStillPastTheDelay()
         {
             var press = new CanvasLongPressGesture();
