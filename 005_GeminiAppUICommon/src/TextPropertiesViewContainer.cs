@@ -84,6 +84,12 @@ namespace GeminiAppUICommon
 
         public void Addwatchers()
         {
+            // RemoveDebouncers releases these on unload, so a reloaded panel creates them again.
+            _fontSizeChangeDebouncer ??= new DebounceDispatcher(0.2, ReportFontSizeChangedAnalytics);
+            _layerContentOrMetadataChangeDebouncer ??= new DebounceDispatcher(0.1, UpdateFontStatusIcon);
+            _lineHeightChangDebouncer ??= new DebounceDispatcher(0.2, ReportLineHeightChangedAnalytics);
+            _trackingChangeDebouncer ??= new DebounceDispatcher(0.2, ReportTrackingChangedAnalytics);
+
             _bridgeContainer.TextBridge((bridge) =>
             {
                 bridge.CapsVariantChangedEvent += CapsVariantChangedEventHandler;
