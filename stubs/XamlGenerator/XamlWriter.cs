@@ -168,6 +168,7 @@ namespace XamlGenerator
             s.AppendLine("        {");
             foreach (var t in scope.Trackers)
                 s.AppendLine("            this." + t + ".Clear();");
+            s.AppendLine("            this.initialized = false;");
             s.AppendLine("        }");
             s.AppendLine();
             s.AppendLine("        public void Loading(global::Microsoft.UI.Xaml.FrameworkElement sender, object args)");
