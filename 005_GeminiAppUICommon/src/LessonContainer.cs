@@ -554,7 +554,7 @@ namespace GeminiAppUICommon
                     }
                 }
             }
-            FrameworkElement stepAnchor = null;
+            FrameworkElement stepAnchor = anchor;
             if (alignmentAnchors.Count > 0)
             {
                 // Among the visible alignment elements, the secondary alignment picks the first,
