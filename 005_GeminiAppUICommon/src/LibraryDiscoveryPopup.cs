@@ -32,7 +32,14 @@ internal class LibraryDiscoveryPopup
     {
         _libraryDiscoveryContainer.discoveryCloseButtonEvent += Hide;
         _libraryDiscoveryContainer.discoveryFollowClickedWhileFreeEvent += FollowClickedWhileFree;
-        _libraryDiscoveryPopup!.IsOpen = true;
+        _libraryDiscoveryPopup ??= new AppPopup
+        {
+            Child = _libraryDiscoveryContainer,
+            HorizontalOffset = 0,
+            VerticalOffset = 0,
+            XamlRoot = XamlUtils.RootElement
+        };
+        _libraryDiscoveryPopup.IsOpen = true;
         ViewNotifications.Notify("MODAL_ELEMENT_OPENED_NOTIFICATION", _libraryDiscoveryPopup);
         // Fades in from fully transparent, after the popup is open and other views have been told
         // a modal opened.
@@ -49,8 +56,9 @@ internal class LibraryDiscoveryPopup
         storyboard.Completed += (_, _) =>
         {
             _libraryDiscoveryPopup.IsOpen = false;
-            _libraryDiscoveryPopup = null;
             ViewNotifications.Notify("MODAL_ELEMENT_CLOSED_NOTIFICATION", _libraryDiscoveryPopup);
+            _libraryDiscoveryPopup.Child = null;
+            _libraryDiscoveryPopup = null;
         };
         storyboard.Begin();
     }
