@@ -183,6 +183,14 @@ namespace GeminiAppUICommon
             }
 
             _loadedEvents = true;
+            if (_liquifyPreview == null)
+            {
+                _liquifyPreview = new LiquifyPreviewView(_bridgeContainer);
+            }
+            if (_liquifyControlOptionsSlider == null)
+            {
+                _liquifyControlOptionsSlider = new List<BrushControlOptionsSlider>();
+            }
             AddBrushPreviewView();
             InitializeViews();
         }
@@ -272,14 +280,14 @@ namespace GeminiAppUICommon
 
         private void BrushControlOptionsContainerUnloaded(object sender, RoutedEventArgs e)
         {
-            _brushControlOptionContainer.PointerPressed -= BrushControlGotFocusOrPointerPressed;
-            _brushControlOptionContainer.GotFocus -= BrushControlGotFocusOrPointerPressed;
-
             // An Unloaded event that still has a parent means the control is being moved rather
             // than discarded. Subscriptions and views are kept so that the next Loaded can reuse
             // them.
             if (Parent == null)
             {
+                _brushControlOptionContainer.PointerPressed -= BrushControlGotFocusOrPointerPressed;
+                _brushControlOptionContainer.GotFocus -= BrushControlGotFocusOrPointerPressed;
+
                 ViewNotifications.UnSubscribe("REFRESH_LIQUIFY_BRUSH_PANEL_AND_CONTROLS_NOTIFICATION", InitializeViews);
                 _bridgeContainer.LiquifyCommandsBridge((bridge) =>
                 {
@@ -295,6 +303,7 @@ namespace GeminiAppUICommon
                     _footerResetButton = null;
                 }
 
+                _liquifyControlOptionsStackPanel.Children.Clear();
                 _liquifyControlOptionsSlider = null;
                 _liquifyPreview = null;
 
