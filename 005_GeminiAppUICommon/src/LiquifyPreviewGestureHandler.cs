@@ -66,9 +66,10 @@ namespace GeminiAppUICommon
 
         /// <summary>
         /// Offset added to the last real timestamp for synthetic repeat samples. It is reset to
-        /// this value on every mouse press, so each stroke's repeats start at the same offset.
+        /// this value on every mouse press and real mouse move, so repeats start one interval after
+        /// the last real sample.
         /// </summary>
-        private ulong _counter = 1000000;
+        private ulong _counter = 100000;
 
         // Constructor
         public LiquifyPreviewGestureHandler(LiquifyPreviewView liquifyPreviewView)
@@ -108,8 +109,8 @@ namespace GeminiAppUICommon
                                 IntermediatePoints = _previousPoint.IntermediatePoints
                             };
                             // Each tick adds 100000 to the offset; after dividing by
-                            // kTimeStampNormalizationFactor that is 0.1, so the offsets run 1.0,
-                            // 1.1, 1.2 and so on past the last real timestamp.
+                            // kTimeStampNormalizationFactor that is 0.1, so the offsets run 0.1,
+                            // 0.2, 0.3 and so on past the last real timestamp.
                             _counter += 100000;
                             _previewStrokeDrawerGesture.OnPointerMoved(_tempPoint);
                         }
@@ -317,12 +318,20 @@ namespace GeminiAppUICommon
                         if(_pointerDeviceType == PointerDeviceType.Mouse)
                         {
                             _previewStrokeDrawerGesture.OnPointerMoved(canvasTouchPoint);
-                            _counter = 1000000;
+                            _counter = 100000;
                             _repeatTimer.Start();
                         }
                         break;
                     case PointerEventType.kPointerMoved:
                         _previewStrokeDrawerGesture.OnPointerMoved(canvasTouchPoint);
+                        // A real move while the button is held restarts the repeat interval, so
+                        // repeats follow the newest real sample.
+                        if (_pointerDeviceType == PointerDeviceType.Mouse && _repeatTimer.IsEnabled)
+                        {
+                            _counter = 100000;
+                            _repeatTimer.Stop();
+                            _repeatTimer.Start();
+                        }
                         break;
                     case PointerEventType.kPointerReleased:
                         if (_pointerDeviceType == PointerDeviceType.Mouse)
@@ -536,8 +545,8 @@ namespace GeminiAppUICommon
                 {
                     return;
                 }
-                // _translation is never set in this class, so velocity here comes only from its
-                // current value and not from the distance just moved.
+                // Velocity comes from the distance moved since the last accepted sample.
+                _translation = new Point(_currentPoint.X - _previousTouchPoint.X, _currentPoint.Y - _previousTouchPoint.Y);
                 _velocity.X = _translation.X / _duration;
                 _velocity.Y = _translation.Y / _duration;
 
