@@ -186,18 +186,16 @@ public sealed partial class LiquifyPreviewView : UserControl, INotifyPropertyCha
     {
         _scrimPopupContentRectangle.Width = XamlUtils.PageSize.Width;
         _scrimPopupContentRectangle.Height = XamlUtils.PageSize.Height;
-        // The first Loaded does the one-time setup. Later Loaded events re-add the tool and
-        // refresh subscriptions; Unloaded resets this flag once the control has no parent.
-        if (_loadedEvents)
+        // The first Loaded does the one-time setup, including the brush, tool and refresh
+        // subscriptions; Unloaded resets this flag once the control has no parent.
+        if (!_loadedEvents)
         {
             _bridgeContainer.ToolsBridge(bridge =>
             {
+                bridge.SelectedBrushChangedEvent += SelectedBrushChangedEventHandler;
                 bridge.ToolChangedEvent += OnToolSelectedEventHandler;
             });
             ViewNotifications.Subscribe("REFRESH_BRUSH_PANEL_AND_CONTROLS_NOTIFICATION", RefreshPreview);
-        }
-        else
-        {
             XamlRoot.Changed += XamlRootPropertyChanged;
             _previewReloadDispatcher = new DelayedDispatchAsync(0.05, new Action(ReloadPreview));
             _loadedEvents = true;
