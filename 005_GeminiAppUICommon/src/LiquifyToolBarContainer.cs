@@ -396,7 +396,7 @@ namespace GeminiAppUICommon
                 // When docked, the panel sits directly below the toolbar, overlapping it by
                 // kTransientModeOffset. The toolbar and panel are centred together in the space
                 // below the top bar.
-                _toolBarHeight = _liquifyToolBar.ActualHeight + _toolBarOption.ActualHeight;
+                _toolBarHeight = _liquifyToolBar.ActualHeight;
                 Canvas.SetTop(_toolBarShadow, (ActualHeight - _toolBarHeight - _topBarHeight - _toolBarOption.ActualHeight) / 2);
                 Canvas.SetTop(_toolBarOption, ((ActualHeight - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2) + _toolBarHeight - kTransientModeOffset);
                 Canvas.SetTop(_dockLocationBoundary, ((ActualHeight - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2) + _toolBarHeight - kTransientModeOffset);
@@ -587,7 +587,7 @@ namespace GeminiAppUICommon
                     // Their change callbacks move _toolBarShadow, resize _liquifyToolBar and move
                     // _dockLocationBoundary.
                     AnimationExtensions.AddNewDoubleAnimationToStoryboard(storyboard, Canvas.GetTop(_toolBarShadow), _toolbarTransientDetachedTop
-                        , 250, this, "(LiquifyToolbarContainer.CanvasTop)");
+                        , 250, this, "(LiquifyToolBarContainer.CanvasTop)");
 
                     AnimationExtensions.AddNewDoubleAnimationToStoryboard(storyboard, _liquifyToolBar.ActualHeight, _toolBarHeight
                         , 250, this, "(LiquifyToolBarContainer.ToolBarHeight)");
