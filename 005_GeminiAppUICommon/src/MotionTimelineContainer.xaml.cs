@@ -152,6 +152,8 @@ namespace GeminiAppUICommon
 
         private void MotionTimelineContainerLoaded(object sender, RoutedEventArgs e)
         {
+            _updatePendingGuidDebouncer ??= new DebounceDispatcher(0.05, UpdateAllPendingGuids);
+            _scrollToSelectedFrameDebouncer ??= new DebounceDispatcher(0.20, ScrollSelectedFrameToCenterUtil);
             _interactionManager.InteractionManagerActiveStackViewEvent += ActiveStackViewIdentifier;
             _addFrameButton.ActionClick += AddFrameButtonClicked;
 
