@@ -65,9 +65,6 @@ namespace GeminiAppUICommon
             this._documentName = DocumentName;
             this._bridgeContainer = bridgeContainer;
 
-            _motionExportView.BackButtonHandler += this.BackButtonClick;
-            _motionExportView.SetExportButtonInactiveEvent += this.SetExportButtonInactive;
-
             this.Loaded += ExportViewContainerLoaded;
             this.Unloaded += ExportViewContainerUnloaded;
         }
@@ -153,6 +150,8 @@ namespace GeminiAppUICommon
                 var filenameKey = bridge.ValueForKey(MotionExportKeyType.MotionExportAsFileName, _documentName);
 
                 var motionFormatIndex = ConvertSavedFileFormatToMotionFormat(lastExportFormat);
+                _selectedMotionExportFileFormatindex = motionFormatIndex;
+                _selectedMotionExportFileQualityindex = lastExportMotionQuality;
 
                 SetupFormatAndQualityDropdowns(motionFormatIndex, lastExportMotionQuality);
 
@@ -183,6 +182,8 @@ namespace GeminiAppUICommon
 
             // These handlers are attached on every load and detached on unload, so repeated load
             // cycles do not stack duplicate handlers.
+            _motionExportView.BackButtonHandler += this.BackButtonClick;
+            _motionExportView.SetExportButtonInactiveEvent += this.SetExportButtonInactive;
             _motionExportView.SetMotionExportFormatSetting += SetMotionExportFormatSetting;
             _motionExportView.SetMotionExportSetting += SetMotionExportSetting;
             _motionExportView.SetMotionExportResolutionSetting += SetupResolution;
@@ -255,6 +256,10 @@ namespace GeminiAppUICommon
             // either one changes.
             var format = SetExportFormat(_motionExportView.getFileFormatDropdownIndex());
             var desiredPreset = SetExportQuality(_motionExportView.getFileQualityDropdownIndex());
+            if (format == ExportFormat.exportFormatGIF)
+            {
+                desiredPreset = Preset.BestQuality;
+            }
             _docSize = _bridgeContainer.MotionBridge(motionBridge => { return motionBridge.DocumentExportSize(format, desiredPreset); });
             var exportSizeString = _docSize.Width.ToString() + " x " + _docSize.Height.ToString();
             _motionExportView.SetResolution(exportSizeString);
@@ -352,7 +357,7 @@ namespace GeminiAppUICommon
                 // In this case, revert to the base quality dropdown, which will always fit inside the format menu index bounds
                 if (FileQualityIndex == -1)
                 {
-                    FileQualityIndex = _selectedMotionExportFileQualityindex;
+                    FileQualityIndex = 0;
                 }
                 _motionExportView.SetSelectedQualityDropdownIndex(FileQualityIndex);
             }
