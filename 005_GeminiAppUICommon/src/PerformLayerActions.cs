@@ -216,9 +216,9 @@ namespace GeminiAppUICommon
             {
                 layerActionCompletedEvent?.Invoke();
 
-                // Unlike the cancellable path, any non-null error is presented here, without
-                // checking NoError or the domain.
-                if (error != null)
+                // Unlike the cancellable path, any real error is presented here, without
+                // checking the domain.
+                if (error != null && !error.NoError())
                 {
                     ErrorPresenter.PresentError(error);
                 }
