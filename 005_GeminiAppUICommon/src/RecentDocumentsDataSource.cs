@@ -175,7 +175,9 @@ namespace GeminiAppUICommon
         void InsertAssetAtIndexEventHandler(HomeViewBridge sender, int index)
         {
             // Inserting shifts every later index, and renditions are requested by index, so
-            // pending requests are cancelled before the new item is built.
+            // pending requests are cancelled before the new item is built, and those of documents
+            // still listed are requested again at their new position once it is inserted.
+            List<Document> cancelledDocuments = _renditionList.Keys.ToList();
             CancelAllRenditionRequests();
             AdobeAsset assetinfo = _homeViewBridge.GetAssetAtIndex(index);
             if (assetinfo != null)
@@ -183,6 +185,10 @@ namespace GeminiAppUICommon
                 Document item = GetDocumentFromAssetAtIndex(index);
                 item.RequestRenditionEvent += new RequestRenditionForDocument(OnRequestRendition);
                 InsertAssetEvent?.Invoke(item, index);
+            }
+            foreach (Document doc in cancelledDocuments)
+            {
+                OnRequestRendition(_documents?.IndexOf(doc) ?? -1, doc);
             }
         }
 
@@ -314,15 +320,16 @@ namespace GeminiAppUICommon
             // Unsubscribe before awaiting so that repeated requests for this document do not start
             // a second rendition while the first is pending.
             doc.RequestRenditionEvent -= OnRequestRendition;
+            IAsyncOperation<WriteableBitmap> Rendition = null;
             try
             {
-                IAsyncOperation<WriteableBitmap> Rendition = _homeViewBridge.RenditionForAssetAtIndex(index);
+                Rendition = _homeViewBridge.RenditionForAssetAtIndex(index);
                 _renditionList.Add(doc, Rendition);
                 var data = await Rendition;
-                // CancelAllRenditionRequests clears the dictionary, so a missing key after the
-                // await means the request was cancelled or superseded, and the bitmap is dropped
-                // instead of being assigned.
-                if (_renditionList.ContainsKey(doc))
+                // CancelAllRenditionRequests clears the dictionary, so a missing key (or one held
+                // by a newer request) after the await means the request was cancelled or
+                // superseded, and the bitmap is dropped instead of being assigned.
+                if (_renditionList.TryGetValue(doc, out var pending) && pending == Rendition)
                 {
                     doc.ThumbnailRendition = data;
                     _renditionList.Remove(doc);
@@ -330,7 +337,7 @@ namespace GeminiAppUICommon
             }
             catch
             {
-                if (_renditionList.ContainsKey(doc))
+                if (_renditionList.TryGetValue(doc, out var pending) && pending == Rendition)
                 {
                     _renditionList.Remove(doc);
                 }
