@@ -58,6 +58,11 @@ namespace GeminiAppUICommon
             // The click handler is attached on load and detached on unload, so a panel that is not
             // in the tree does not react to item clicks.
             _toolsView.ItemClick += ToolsViewItemClick;
+            if (_polygonBlock != null)
+            {
+                _polygonBlock.PolygonSidesChangedEvent -= PolygonSidesChangedEventHandler;
+                _polygonBlock.PolygonSidesChangedEvent += PolygonSidesChangedEventHandler;
+            }
             // The automation id set in the constructor is the key under which this panel is
             // registered. Unloaded deregisters it with the same id.
             LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId(this), this);
