@@ -324,13 +324,13 @@ namespace GeminiAppUICommon
 
             // Invoke before nulling. The chained action calls InitializeAsyncProgress(), which
             // already resets _postConversionFunction to null, so clearing it afterwards is
-            // harmless. This also runs after a failed or cancelled conversion, since the error is
-            // not checked here.
-            if (_postConversionFunction != null)
+            // harmless. It is skipped after a failed or cancelled conversion, and the chain is
+            // cleared either way.
+            if (_postConversionFunction != null && finished && (error == null || error.NoError()))
             {
                 _postConversionFunction.Invoke();
-                _postConversionFunction = null;
             }
+            _postConversionFunction = null;
         }
 
         private void verifyOkToConvertCurrentLayer(BridgeContainer bridgeContainer, LayerConversionType convertLayerType, PostConversionFunction postConversionFunction, DialogCompleteFunction dialogCompleteFunction, ShapeActionType actionType)
