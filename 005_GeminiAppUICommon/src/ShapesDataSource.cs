@@ -134,6 +134,8 @@ namespace GeminiAppUICommon
         /// </summary>
         public void StartRecentShapesLoading()
         {
+            if (RecentShapesCollection == null)
+                return;
             _tokenSource = new CancellationTokenSource();
             _token = _tokenSource.Token;
             LoadRecentShapesAsync(RecentShapesCollection.Shapes, _token);

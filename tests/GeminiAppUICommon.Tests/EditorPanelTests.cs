@@ -53,5 +53,14 @@ namespace GeminiAppUICommon.Tests
             }
             Assert.Equal(new object[] { PerspectiveCaptureType.Layer, PerspectiveCaptureType.Document }, created);
         }
+
+        [Fact]
+        public void ShapesPanelOpensWhenTheEngineHasNoRecentShapes()
+        {
+            // The constructor's ReloadRecentShapes keeps RecentShapesCollection null when the engine
+            // gives no recent collection, then starts loading it.
+            var source = Uninitialized<ShapesDataSource>();
+            Assert.Null(Record.Exception(() => source.StartRecentShapesLoading()));
+        }
     }
 }
