@@ -37,6 +37,10 @@ namespace GeminiAppUICommon
             // loaded again.
             this.Loaded += (sender, e) =>
             {
+                if (_shapeHudBarDebouncer == null)
+                {
+                    _shapeHudBarDebouncer = new DebounceDispatcher(interval: 0.1, UpdateSelectionBarViewStateAsync);
+                }
                 _shapeHudBar.ButtonClickedEvent += OnShapeHudBarButtonClicked;
                 _shapeHudBar.KeyDown += ShapesHudBarKeyDown;
                 _bridgeContainer.LayersBridge(bridge =>
@@ -57,7 +61,7 @@ namespace GeminiAppUICommon
             {
                 // Cancels a pending refresh and drops the debouncer, so no refresh runs after
                 // unload. The ?. guards in the event handlers depend on it becoming null. It is
-                // not recreated on a later Loaded.
+                // recreated on a later Loaded.
                 _shapeHudBarDebouncer?.CancelAndRemove();
                 _shapeHudBarDebouncer = null;
                 _shapeHudBar.ButtonClickedEvent -= OnShapeHudBarButtonClicked;
@@ -397,8 +401,8 @@ namespace GeminiAppUICommon
             var asyncProgressBridge = new AsyncProgressBridge(isCancellable: false);
             // Handler for this bridge only. It is not subscribed to
             // AsyncProgressFinishedEventHandler, so container hit testing is never turned off for
-            // this path. The toast is shown whenever the dialog was still showing, whatever error
-            // is passed.
+            // this path. The toast is shown only when the dialog was still showing and no error
+            // is passed; an error is presented instead.
             asyncProgressBridge.FinishedEvent += (AsyncProgressBridge sender, bool finished, ErrorBridge error) =>
             {
                 if (weakContainer != null && weakContainer.TryGetTarget(out ShapesHudBarContainer container) == true)
@@ -409,6 +413,11 @@ namespace GeminiAppUICommon
                     {
                         container._progressSpinnerDialog.Hide();
                         container._progressSpinnerDialog = null;
+                        if (error != null && error.NoError() == false)
+                        {
+                            ErrorPresenter.PresentError(error);
+                            return;
+                        }
                         var toastItem = new ToastItem();
                         toastItem.ToastText = "GEM_LAYER_MASK_ADDED_TOAST_MESSAGE_TEXT";
                         toastItem.ToastImageUri = "ms-appx:///gemini_ui/Assets/selectionBar/S_LayerMask_22_N.png";
