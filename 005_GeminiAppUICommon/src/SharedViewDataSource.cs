@@ -442,6 +442,10 @@ namespace GeminiAppUICommon
         {
             // during sort after upload, index can get passed negative
             AdobeAsset asset = _sharedViewBridge.GetAssetAtIndex(index);
+            if (asset == null)
+            {
+                return null;
+            }
             // Unlike the items from Documents(), this item has no rendition handler attached.
             Document document = new Document
             {
