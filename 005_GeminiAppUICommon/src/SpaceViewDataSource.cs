@@ -698,6 +698,11 @@ namespace GeminiAppUICommon
 
         public void RefreshAssets()
         {
+            if (SpaceBridge == null)
+            {
+                return;
+            }
+
             SpaceBridge.RefreshSpace();
             SpaceBridge.LoadAvatarsAsync();
 

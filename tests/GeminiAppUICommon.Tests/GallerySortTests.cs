@@ -42,5 +42,12 @@ namespace GeminiAppUICommon.Tests
                 icon.Invoke(sortControl, new object[] { order });
             }
         }
+
+        [Fact]
+        public void SpacesRefreshBeforeASpaceIsChosenDoesNothing()
+        {
+            // Coming back online refreshes the spaces view, which may have no space yet.
+            Uninitialized<SpaceViewDataSource>().RefreshAssets();
+        }
     }
 }
