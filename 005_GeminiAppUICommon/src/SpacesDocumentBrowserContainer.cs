@@ -263,7 +263,7 @@ namespace GeminiAppUICommon
                     {
                         // With no error, a failed move onto a Project-type target shows no
                         // document toast; a folder move always shows the folder error toast.
-                        var moveOperationTargetInTheIndexIsFolder = (_dataSource.GetAssetAtIndex(dropItemIndex).Type == AssetType.Project);
+                        var moveOperationTargetInTheIndexIsFolder = (dropItemIndex >= 0 && _dataSource.GetAssetAtIndex(dropItemIndex).Type == AssetType.Project);
                         if (moveIsFolderMove)
                         {
                             ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudErrorToast(ToastUtils.CloudActionToastType.ToastTypeMoveFolder));
@@ -593,9 +593,15 @@ namespace GeminiAppUICommon
                     }
                     else
                     {
-                        // The clicked position is cast straight to the enum, which only works
-                        // while the option list order matches the enum order.
-                        switch ((MoreActionItemTypeForAsset)selectedIndex)
+                        // The clicked position is cast to the enum, which only works while the
+                        // option list order matches the enum order; without versioning, the
+                        // Version position holds the report-abuse option.
+                        var clickedAction = (MoreActionItemTypeForAsset)selectedIndex;
+                        if (clickedAction == MoreActionItemTypeForAsset.Version && !FeatureAvailabilityBridge.CDOVersioning())
+                        {
+                            clickedAction = MoreActionItemTypeForAsset.ReportAbuse;
+                        }
+                        switch (clickedAction)
                         {
                             case MoreActionItemTypeForAsset.Rename:
                                 this.PresentRenameOrCreateFolderDialog(false);
