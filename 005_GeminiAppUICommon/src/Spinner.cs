@@ -29,7 +29,7 @@ namespace GeminiAppUICommon
                 // dispatcher queue.
                 await new gemini_ui.DispatcherQueueObject().EnqueueInDispatcherQueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal, () => {
                     Spinner spinner;
-                    if (weakSpinner.TryGetTarget(out spinner)) {
+                    if (weakSpinner.TryGetTarget(out spinner) && spinner._threadPoolTimerToShowSpinner == source) {
                         gemini_ui.ViewNotifications.Notify("showLabelSpinner", true);
                     }
                     return true;
