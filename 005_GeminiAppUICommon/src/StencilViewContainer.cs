@@ -71,6 +71,9 @@ namespace GeminiAppUICommon
             // beneath.
             this.IsHitTestVisible = false;
 
+            if (_canvasPanel == null)
+                SetUpCanvasSwapChainPanel();
+
             _bridgeContainer.StencilViewContainerBridge(bridge =>
             {
                 bridge.StencilAngleChangedEvent += AngleChangedEvent;
@@ -103,8 +106,7 @@ namespace GeminiAppUICommon
             if (this.Children.Contains(_canvasPanel))
                 this.Children.Remove(_canvasPanel);
 
-            // After unload the canvas is gone and is not rebuilt on a later Loaded, so drawing
-            // calls would fail.
+            // After unload the canvas is gone until a later Loaded rebuilds it.
             _canvasPanel = null;
             _drawingSession = null;
         }
