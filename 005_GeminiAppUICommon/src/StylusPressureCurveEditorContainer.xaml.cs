@@ -42,6 +42,14 @@ private void StylusPressureCurveEditorContainerLoaded(object sender, RoutedEvent
 	// twice.
 	_stylusPressureCurveEditor.StylusPressureCurveEditorCancelButtonClickedEvent += StylusPressureCurveEditorCancelButtonTapped;
 	_stylusPressureCurveEditor.StylusPressureCurveEditorDoneButtonClickedEvent += StylusPressureCurveEditorDoneButtonTapped;
+	if (_brushPreviewView == null)
+	{
+		_bridgeContainer = new BridgeContainer();
+		_bridgeContainer.Initialize();
+		_bridgeContainer.DocBridge(bridge => bridge.CreateCanvasGestureManager());
+		_brushPreviewView = new BrushPreviewView(_bridgeContainer, true);
+		_bridgeContainer.ToolsBridge(bridge => bridge.SetBrushForStylusPressureCurveEditor());
+	}
 	AddBrushPreviewView();
 	_stylusPressureCurveEditor.LoadCurrentStylusPressureCurveSliderValue(LoadCurrentSliderValue());
 	_stylusPressureCurveEditor.LoadCurrentStylusPressureCurveData(LoadCurrentCurve());
@@ -63,7 +71,7 @@ private void StylusPressureCurveEditorContainerUnloaded(object sender, RoutedEve
 
 private void AddBrushPreviewView()
 {
-	// Unloaded clears this field, so a second Loaded adds no preview.
+	// Unloaded clears this field; Loaded re-creates it before calling here.
 	if (_brushPreviewView != null)
 	{
 		_stylusPressureCurveEditor.AddBrushPreviewView(_brushPreviewView);
