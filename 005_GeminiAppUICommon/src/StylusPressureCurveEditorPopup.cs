@@ -38,7 +38,7 @@ public class StylusPressureCurveEditorPopup
 		_stylusPressureCurveEditorContainer.StylusPressureCurveEditorDoneButtonEvent += Hide;
 
 		_stylusPressureCurveEditorPopup.IsOpen = true;
-		// Resets opacity, since the previous Hide left it at 0.
+		// Resets opacity; the previous Hide stopped its fade to 0 once the popup had closed.
 		_stylusPressureCurveEditorPopup.Opacity = 1;
 	}
 
@@ -53,6 +53,7 @@ public class StylusPressureCurveEditorPopup
 		storyboard.Completed += (sender, e) =>
 		{
 			_stylusPressureCurveEditorPopup.IsOpen = false;
+			storyboard.Stop();
 // Raised after IsOpen is false, so listeners see a closed popup.
 StylusPressureCurveEditorPopupDismissedEvent?.Invoke(this);
 		};
