@@ -144,6 +144,14 @@ namespace GeminiAppUICommon
             // every load is matched by the unsubscribe in Unloaded.
             Loaded += (object sender, RoutedEventArgs e) =>
                       {
+                          if (_taskBarDebouncer == null)
+                          {
+                              _taskBarDebouncer = new DebounceDispatcher(0.1, UpdateTaskBarViewStateAsync);
+                          }
+                          if (_motionButtonDebouncer == null)
+                          {
+                              _motionButtonDebouncer = new DebounceDispatcher(0.1, MotionButtonClicked);
+                          }
                           _taskBar.OnTaskBarItemCLickedEvent += TaskBarItemClicked;
                           _taskBar.OnTaskBarItemLongClickEvent += TaskBarItemLongClicked;
 
