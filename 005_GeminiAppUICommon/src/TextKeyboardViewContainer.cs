@@ -467,13 +467,7 @@ namespace GeminiAppUICommon
 
         private void KeyUp(object sender, KeyRoutedEventArgs args)
         {
-            // Modifier flags are only updated while keyboard editing is active.
-            bool isInTextKeyboardEditing = _bridgeContainer.TextBridge(bridge => bridge.IsTextLayer(_bridgeContainer.LayersBridge(layersBridge => layersBridge.SelectedLayer.Guid))) && _keyboardEdit;
-            if (!isInTextKeyboardEditing)
-            {
-                return;
-            }
-
+            // Modifier flags are cleared on release even when keyboard editing is not active.
             switch (args.Key)
             {
                 case Windows.System.VirtualKey.Shift:
@@ -638,8 +632,9 @@ namespace GeminiAppUICommon
             CoreTextTextRequest request = args.Request;
             // The end is clamped to the text length. For example, text "abc" with a requested
             // range of 1 to 10 returns "bc".
-            request.Text = _currentText.Substring(request.Range.StartCaretPosition,
-                                                  Math.Min(request.Range.EndCaretPosition, _currentText.Length) - request.Range.StartCaretPosition);
+            int start = Math.Min(request.Range.StartCaretPosition, _currentText.Length);
+            request.Text = _currentText.Substring(start,
+                                                  Math.Max(Math.Min(request.Range.EndCaretPosition, _currentText.Length) - start, 0));
         }
 
         private void SelectionRequested(CoreTextEditContext sender, CoreTextSelectionRequestedEventArgs args)
