@@ -353,6 +353,7 @@ namespace GeminiAppUICommon
             {
                 // Read the stream to a software bitmap
                 file = asyncOperation.GetResults();
+                if (file == null) return;
                 softwareBitmap = await ReadBitmap(file);
             }
             catch
@@ -495,7 +496,8 @@ namespace GeminiAppUICommon
                     CreationCollisionOption.OpenIfExists);
 
             // If not, create duplicate file and pass it into MDE.
-            var imageFile = await StorageFile.GetFileFromPathAsync(imagePath);
+            var imageFile = await userLocalFolder.CreateFileAsync($"{placeholderFile.Name}.png",
+                CreationCollisionOption.ReplaceExisting);
             await file.CopyAndReplaceAsync(imageFile);
             var newimageFile = await parenfolder.CreateFileAsync(imageId,
                 CreationCollisionOption.ReplaceExisting);
