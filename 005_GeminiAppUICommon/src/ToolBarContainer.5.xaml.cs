@@ -66,6 +66,15 @@ namespace GeminiAppUICommon
                     var size = ImageLibrariesBridge.GetSizeOfImageFromImagePath(imagePath);
                     imageWidth = size.Width;
                     imageHeight = size.Height;
+                    if(imageWidth > max_img_size || imageHeight > max_img_size)
+                    {
+                        this.HideImageLoadingProgressSpinnerDialog();
+
+                        var sizeToastItem = new ToastItem();
+                        sizeToastItem.ToastText = "GEM_DOWNLOAD_FILE_TOO_BIG_ERROR";
+                        ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", sizeToastItem);
+                        return;
+                    }
                 }
 
                 StorageFile photo = await StorageFile.GetFileFromPathAsync(imagePath);
@@ -188,6 +197,7 @@ namespace GeminiAppUICommon
                         if (container._temporaryFile != null)
                         {
                             await container._temporaryFile.DeleteAsync();
+                            container._temporaryFile = null;
                         }
                         container.HideColorPaletteGenerationProgressSpinnerDialog();
                         if (error != null)
