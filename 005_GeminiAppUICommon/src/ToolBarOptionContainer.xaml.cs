@@ -546,7 +546,7 @@ namespace GeminiAppUICommon
                 x = AppSettingsBridge.ToolOptionXPosition();
                 // On the right-toolbar layout, Canvas.Left is measured leftward from the toolbar,
                 // so it is negative.
-                Microsoft.UI.Xaml.Controls.Canvas.SetLeft(this, -(XamlUtils.PageWidth - x - _taskBarWidth));
+                Microsoft.UI.Xaml.Controls.Canvas.SetLeft(this, -(XamlUtils.PageWidth - x - _toolBarWidth));
                 _currentContainerPosition.X = x;
             }
 
@@ -846,11 +846,11 @@ namespace GeminiAppUICommon
             }
             else
             {
-                // Overlap on the right-toolbar side is computed against page width plus toolbar
+                // Overlap on the right-toolbar side is computed against page width minus toolbar
                 // width, so the translation is negative and moves the panel left.
-                if (currentPos.X + _toolBarOptionWidth > XamlUtils.PageWidth + toolBarWidth)
+                if (currentPos.X + _toolBarOptionWidth > XamlUtils.PageWidth - toolBarWidth)
                 {
-                    _translationForToolBar = XamlUtils.PageWidth + toolBarWidth - (currentPos.X + _toolBarOptionWidth);
+                    _translationForToolBar = XamlUtils.PageWidth - toolBarWidth - (currentPos.X + _toolBarOptionWidth);
                 }
             }
 
