@@ -434,7 +434,7 @@ namespace GeminiAppUICommon
                 Windows.UI.Core.DispatchedHandler dispatchedHandler = new Windows.UI.Core.DispatchedHandler(() =>
                 {
                     var error = _bridgeContainer.ToolsBridge((bridge) => bridge.SetSelectedToolType(type, CreateAnalyticsViewDataModel()));
-                    if (null != error)
+                    if (!error.NoError())
                     {
                         ErrorPresenter.PresentError(error);
                     }
