@@ -166,9 +166,9 @@ namespace GeminiAppUICommon
             if (obj.ContainsKey("whatsComingTitle"))
             {
                 _whatsComingTitle = LocalizationUtils.GetLocalizedString(obj.GetNamedString("whatsComingTitle"));
-                // The title key also serves as the image name. This path uses "gemini-ui" with a
-                // hyphen, unlike "gemini_ui" above.
-                _whatsComingImageName = "ms-appx:///gemini-ui/Assets/" + obj.GetNamedString("whatsComingTitle") + ".png";
+                // The title key also serves as the image name. This path uses the same "gemini_ui"
+                // folder as above.
+                _whatsComingImageName = "ms-appx:///gemini_ui/Assets/" + obj.GetNamedString("whatsComingTitle") + ".png";
             }
 
         }
