@@ -31,6 +31,8 @@ namespace GeminiAppUICommon
             // with its Unloaded.
             Loaded += (sender, e) =>
             {
+                if (_debouncer == null)
+                    _debouncer = new DebounceDispatcher(0.1, UpdateCloseButtonStateInternal);
                 _lassoBar.ButtonClickedEvent += OnLassoBarButtonClicked;
 
                 // event handler should be updated on before or after geometry changed
