@@ -378,14 +378,14 @@ namespace GeminiAppUICommon
             // teardown below nulls those fields.
             CloseAllPopupsExceptBrushControlPanel();
 
-            _brushControlOptionContainer.PointerPressed -= BrushControlGotFocusOrPointerPressed;
-            _brushControlOptionContainer.GotFocus -= BrushControlGotFocusOrPointerPressed;
-
             // Only a parentless unload counts as final teardown; an unload while still parented
             // keeps every bridge, notification and child subscription so the panel keeps working
             // when shown again.
             if (Parent == null)
             {
+                _brushControlOptionContainer.PointerPressed -= BrushControlGotFocusOrPointerPressed;
+                _brushControlOptionContainer.GotFocus -= BrushControlGotFocusOrPointerPressed;
+
                 _bridgeContainer.ToolsBridge((bridge) =>
                 {
                     bridge.ToolChangedEvent -= OnToolSelectedEventHandler;
@@ -433,6 +433,7 @@ namespace GeminiAppUICommon
                 RemoveBrushPressureDynamicsSettingRegisteredEvent();
                 RemoveBrushVelocityDynamicsSettingRegisteredEvent();
                 RemoveBrushShapeDynamicsSettingRegisteredEvent();
+                _brushControlOptionsStackPanel.Children.Clear();
                 // Setting the list to null happens after ClearPenControlOptionSliderList, which
                 // iterates it; swapping the order would throw on the null list.
                 _penControlOptionsSlider = null;
