@@ -364,6 +364,9 @@ namespace GeminiAppUICommon {
             if(_loadedEvents) {
                 return;
             }
+            _brushPreviewView ??= new BrushPreviewView(_bridgeContainer, false);
+            _penControlOptionsSlider ??= new System.Collections.Generic.List<BrushControlOptionsSlider>();
+            _brushControlAnalyticsDebouncer ??= new DebounceDispatcher(0.1, SendBrushControlAnalytics);
 
             _bridgeContainer.ToolsBridge(bridge => {
                 bridge.ToolChangedEvent += OnToolSelectedEventHandler;
