@@ -22,6 +22,9 @@ namespace GeminiAppUICommon
     {
         private void ToolBarViewLoaded(object sender, RoutedEventArgs e)
         {
+            _shapeHudBarDebouncer ??= new DebounceDispatcher(0.1, UpdateShapesHudBarInternal);
+            _lassoBarDebouncer ??= new DebounceDispatcher(0.1, UpdateLassoBarStateInternal);
+            _toolBarToolsDebouncer ??= new DebounceDispatcher(0.1, UpdateToolsViewStateInternal);
             LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId(this), this);
             _toolBar.ToolBarToolClickedEvent += OnToolBarItemClicked;
             _toolBar.ToolBarLongPressEvent += OnToolBarLongPressItemClicked;
