@@ -130,6 +130,8 @@ namespace GeminiAppUICommon
 
             Loaded += (sender, e) =>
             {
+                _updatePendingGuidDebouncer ??= new DebounceDispatcher(0.05, UpdateAllPendingGuids);
+                _scrollToSelectedLayerDebouncer ??= new DebounceDispatcher(0.2, ScrollSelectedLayerToCenterUtil);
                 _bridgeContainer.LayersBridge(bridge =>
                 {
                     _multiSelectPanel.Visibility = bridge.LayersViewMode() == LayersViewMode.MultiSelect ? Visibility.Visible : Visibility.Collapsed;
