@@ -141,12 +141,19 @@ namespace GeminiAppUICommon
         }
 
         /// <summary>
-        /// Forwards to both option panels so that each keeps its own export choices.
+        /// Forwards to each option panel that was shown, so that each keeps its own export choices.
+        /// A panel never added has not read the stored choices, so it leaves them as they are.
         /// </summary>
         public void PreserveExportAsSetting()
         {
-            _exportView.PreserveExportAsSetting();
-            _motionExportView.PreserveMotionExportAsSetting();
+            if (this._grid.Children.Contains(_exportView))
+            {
+                _exportView.PreserveExportAsSetting();
+            }
+            if (this._grid.Children.Contains(_motionExportView))
+            {
+                _motionExportView.PreserveMotionExportAsSetting();
+            }
         }
 
         /// <summary>
