@@ -516,9 +516,10 @@ namespace GeminiAppUICommon
         }
 
         /// <summary>
-        /// Rasterize has finished. The spinner and progress objects are released. The tool selected
-        /// is taken from _currentToolIdentifier, which still holds the item clicked before the
-        /// dialog opened.
+        /// Rasterize has finished. The spinner and progress objects are released. After a
+        /// successful flatten, the tool selected is taken from _currentToolIdentifier, which still
+        /// holds the item clicked before the dialog opened; after a failed one, the error is shown
+        /// and the highlight goes back to the selected tool.
         /// </summary>
         private async void FlatternlayerFinished(AsyncProgressBridge sender, bool finished, ErrorBridge error)
         {
@@ -528,6 +529,13 @@ namespace GeminiAppUICommon
 
             Windows.UI.Core.DispatchedHandler dispatchedHandler = new Windows.UI.Core.DispatchedHandler(() =>
             {
+                if (!finished || (error != null && !error.NoError()))
+                {
+                    ErrorPresenter.PresentError(error);
+                    _currentToolIdentifier = ToolBarItemIdentifierForToolType(_bridgeContainer.ToolsBridge(bridge => bridge.SelectedToolType));
+                    _transformToolBar.SetSelectedTool((int)_currentToolIdentifier);
+                    return;
+                }
                 var toolError = _bridgeContainer.ToolsBridge(bridge => bridge.SetSelectedToolType(this.ToolTypeFromItemIdentifier(_currentToolIdentifier), CreateAnalyticsViewDataModel()));
                 if (!toolError.NoError())
                 {
