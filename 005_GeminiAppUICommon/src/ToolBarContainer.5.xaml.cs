@@ -266,7 +266,7 @@ namespace GeminiAppUICommon
                 }
             );
 
-            if(er != null)
+            if(er != null && !er.NoError())
             {
                 ErrorPresenter.PresentError(er);
             }
