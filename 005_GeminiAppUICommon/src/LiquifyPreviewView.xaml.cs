@@ -308,7 +308,11 @@ public sealed partial class LiquifyPreviewView : UserControl, INotifyPropertyCha
             var queue = new DispatcherQueueObject();
             FuncToExecute func = () =>
             {
-                _liquifyPreviewRenderProgressRing.Visibility = Visibility.Visible;
+                // HideSpinner may have run between the timer firing and this callback.
+                if (_threadPoolTimerToShowSpinner != null)
+                {
+                    _liquifyPreviewRenderProgressRing.Visibility = Visibility.Visible;
+                }
                 return true;
             };
             await queue.EnqueueInDispatcherQueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Normal, func);
