@@ -21,6 +21,18 @@ public event StylusPressureCurveEditorDoneButtonHandler StylusPressureCurveEdito
 public StylusPressureCurveEditorContainer()
 {
 	InitializeComponent();
+	CreateBrushPreview();
+
+	_stylusPressureCurveEditor.Delegate = this;
+	Loaded += StylusPressureCurveEditorContainerLoaded;
+	Unloaded += StylusPressureCurveEditorContainerUnloaded;
+}
+
+/// <summary>
+/// Opens a document session with its gesture manager and the brush preview; Unloaded releases them.
+/// </summary>
+private void CreateBrushPreview()
+{
 	_bridgeContainer = new BridgeContainer();
 	_bridgeContainer.Initialize();
 
@@ -30,10 +42,6 @@ public StylusPressureCurveEditorContainer()
 	// Swaps in the editor's test brush; Unloaded restores the previous one through
 	// ResetBrushFromStylusPressureCurveEditor.
 	_bridgeContainer.ToolsBridge(bridge => bridge.SetBrushForStylusPressureCurveEditor());
-
-	_stylusPressureCurveEditor.Delegate = this;
-	Loaded += StylusPressureCurveEditorContainerLoaded;
-	Unloaded += StylusPressureCurveEditorContainerUnloaded;
 }
 
 private void StylusPressureCurveEditorContainerLoaded(object sender, RoutedEventArgs e)
@@ -44,11 +52,7 @@ private void StylusPressureCurveEditorContainerLoaded(object sender, RoutedEvent
 	_stylusPressureCurveEditor.StylusPressureCurveEditorDoneButtonClickedEvent += StylusPressureCurveEditorDoneButtonTapped;
 	if (_brushPreviewView == null)
 	{
-		_bridgeContainer = new BridgeContainer();
-		_bridgeContainer.Initialize();
-		_bridgeContainer.DocBridge(bridge => bridge.CreateCanvasGestureManager());
-		_brushPreviewView = new BrushPreviewView(_bridgeContainer, true);
-		_bridgeContainer.ToolsBridge(bridge => bridge.SetBrushForStylusPressureCurveEditor());
+		CreateBrushPreview();
 	}
 	AddBrushPreviewView();
 	_stylusPressureCurveEditor.LoadCurrentStylusPressureCurveSliderValue(LoadCurrentSliderValue());
