@@ -89,7 +89,7 @@ namespace XamlGenerator
         {
             var local = e.Name.LocalName;
             var inner = scope;
-            if (e.Name.NamespaceName == PresentationNs && XamlGenerator_Templates.Contains(local))
+            if (e.Name.NamespaceName == PresentationNs && XamlGenerator.Templates.Contains(local))
             {
                 // The template's content binds in its own scope; the template itself (named, a resource) in this one.
                 var child = inner = new Scope { Index = scopes.Count, Parent = scope, Template = e };
@@ -110,7 +110,7 @@ namespace XamlGenerator
                 if (isRoot)
                     scope.Root = conn;
                 var name = (string)e.Attribute(XName.Get("Name", XamlNs)) ?? (string)e.Attribute("Name");
-                if (name != null && XamlGenerator_Identifier.IsMatch(name))
+                if (name != null && XamlGenerator.Identifier.IsMatch(name))
                 {
                     conn.Name = name;
                     conn.Needed = true;
@@ -118,12 +118,12 @@ namespace XamlGenerator
                     {
                         var modifier = ((string)e.Attribute(XName.Get("FieldModifier", XamlNs)) ?? "private").ToLowerInvariant();
                         conn.Field = name;
-                        conn.Access = XamlGenerator_Modifiers.Contains(modifier) ? modifier : "private";
+                        conn.Access = XamlGenerator.Modifiers.Contains(modifier) ? modifier : "private";
                     }
                 }
                 foreach (var a in e.Attributes().ToList())
                 {
-                    if (a.Name.NamespaceName == XamlNs && XamlGenerator_CompilerOnly.Contains(a.Name.LocalName))
+                    if (a.Name.NamespaceName == XamlNs && XamlGenerator.CompilerOnly.Contains(a.Name.LocalName))
                         conn.Remove.Add(a);
                     else if (a.Value.TrimStart().StartsWith("{x:Bind", StringComparison.Ordinal))
                     {
@@ -138,7 +138,7 @@ namespace XamlGenerator
                             Warn(a, a.Name + ": " + ex.Message);
                         }
                     }
-                    else if (a.Name.NamespaceName == "" && XamlGenerator_Identifier.IsMatch(a.Value))
+                    else if (a.Name.NamespaceName == "" && XamlGenerator.Identifier.IsMatch(a.Value))
                     {
                         var ev = XamlGenerator.FindEvent(conn.Type, a.Name.LocalName);
                         if (ev == null)
@@ -158,11 +158,6 @@ namespace XamlGenerator
             foreach (var child in e.Elements())
                 Walk(child, inner, inner != scope && inner.Root == null && !child.Name.LocalName.Contains('.'));
         }
-
-        static readonly string[] XamlGenerator_Templates = { "DataTemplate", "ControlTemplate", "ItemsPanelTemplate" };
-        static readonly string[] XamlGenerator_Modifiers = { "public", "internal", "protected", "private" };
-        static readonly string[] XamlGenerator_CompilerOnly = { "Phase", "DefaultBindMode", "FieldModifier" };
-        static readonly System.Text.RegularExpressions.Regex XamlGenerator_Identifier = new System.Text.RegularExpressions.Regex("^[A-Za-z_][A-Za-z0-9_]*$");
 
         Microsoft.CodeAnalysis.CSharp.Conversion Classify(ITypeSymbol from, ITypeSymbol to) =>
             ((Microsoft.CodeAnalysis.CSharp.CSharpCompilation)compilation).ClassifyConversion(from, to);

@@ -49,10 +49,10 @@ namespace XamlGenerator
             "Microsoft.UI.Xaml.Automation",
         };
 
-        static readonly string[] Templates = { "DataTemplate", "ControlTemplate", "ItemsPanelTemplate" };
-        static readonly string[] Modifiers = { "public", "internal", "protected", "private" };
-        static readonly string[] CompilerOnly = { "Phase", "DefaultBindMode", "FieldModifier" };
-        static readonly Regex Identifier = new Regex("^[A-Za-z_][A-Za-z0-9_]*$");
+        internal static readonly string[] Templates = { "DataTemplate", "ControlTemplate", "ItemsPanelTemplate" };
+        internal static readonly string[] Modifiers = { "public", "internal", "protected", "private" };
+        internal static readonly string[] CompilerOnly = { "Phase", "DefaultBindMode", "FieldModifier" };
+        internal static readonly Regex Identifier = new Regex("^[A-Za-z_][A-Za-z0-9_]*$");
         internal const string Rt = "global::XamlGeneratorRuntime.XamlBindingRuntime";
 
         static readonly DiagnosticDescriptor BadXaml = new DiagnosticDescriptor(
