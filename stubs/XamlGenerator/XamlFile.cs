@@ -68,7 +68,7 @@ namespace XamlGenerator
         {
             var line = at is IXmlLineInfo li && li.HasLineInfo() ? li.LineNumber - 1 : 0;
             var pos = new LinePosition(line, 0);
-            spc.ReportDiagnostic(Diagnostic.Create(new DiagnosticDescriptor("XG0002", "XAML item not generated", "{0}", "XamlGenerator", DiagnosticSeverity.Warning, true),
+            spc.ReportDiagnostic(Diagnostic.Create(XamlGenerator.Skipped,
                 Location.Create(filePath, default(TextSpan), new LinePositionSpan(pos, pos)), message));
         }
 

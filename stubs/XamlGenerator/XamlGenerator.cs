@@ -57,7 +57,7 @@ namespace XamlGenerator
 
         static readonly DiagnosticDescriptor BadXaml = new DiagnosticDescriptor(
             "XG0001", "XAML file cannot be read", "{0}: {1}", "XamlGenerator", DiagnosticSeverity.Error, true);
-        static readonly DiagnosticDescriptor Skipped = new DiagnosticDescriptor(
+        internal static readonly DiagnosticDescriptor Skipped = new DiagnosticDescriptor(
             "XG0002", "XAML item not generated", "{0}", "XamlGenerator", DiagnosticSeverity.Warning, true);
 
         public void Initialize(IncrementalGeneratorInitializationContext context)
