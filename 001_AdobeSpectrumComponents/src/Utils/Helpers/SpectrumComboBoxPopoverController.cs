@@ -247,9 +247,9 @@ internal sealed class SpectrumComboBoxPopoverController
             var isDynamicPlacementEnabled = Controls.SpectrumPopoverProperties.GetIsDynamicPlacementEnabled(backgroundBorder!);
             // Without dynamic placement, the background border's mode is applied as is, even if it
             // does not fit.
-            var appliedlUIElement = isDynamicPlacementEnabled ? UpdatePositionIfNeeded() : Controls.SpectrumPopoverProperties.GetPlacementMode(backgroundBorder!);
+            var appliedPlacementMode = isDynamicPlacementEnabled ? UpdatePositionIfNeeded() : Controls.SpectrumPopoverProperties.GetPlacementMode(backgroundBorder!);
             
-            switch(appliedlUIElement)
+            switch(appliedPlacementMode)
             {
                 case Utils.Enums.SpectrumPlacementMode.Left:
                 {
