@@ -74,19 +74,19 @@ namespace Adobe.SpectrumComponents.Controls
             if (FocusState == FocusState.Keyboard)
             {
                 // With no XamlRoot the search falls back to Window.Current content.
-                var FOconptions = new Microsoft.UI.Xaml.Input.FindNextElementOptions() { SearchRoot = XamlRoot == null ? Microsoft.UI.Xaml.Window.Current.Content : XamlRoot.Content};
+                var findNextOptions = new Microsoft.UI.Xaml.Input.FindNextElementOptions() { SearchRoot = XamlRoot == null ? Microsoft.UI.Xaml.Window.Current.Content : XamlRoot.Content};
 
                 // Shift and TAB
                 if (SpectrumUIHelper.IsKeyPressed((int)VirtualKey.Shift))
                 {
                     // Shift+Tab passes focus back to the previous element, so the container itself
                     // never keeps keyboard focus.
-                    Microsoft.UI.Xaml.Input.FocusManager.TryMoveFocus(Microsoft.UI.Xaml.Input.FocusNavigationDirection.Previous, FOconptions);  
+                    Microsoft.UI.Xaml.Input.FocusManager.TryMoveFocus(Microsoft.UI.Xaml.Input.FocusNavigationDirection.Previous, findNextOptions);  
                     return;
                 }
                 // Plain Tab forwards focus to the next focusable control, normally the first
                 // breadcrumb button.
-                var element = Microsoft.UI.Xaml.Input.FocusManager.FindNextElement(Microsoft.UI.Xaml.Input.FocusNavigationDirection.Next, FOconptions);
+                var element = Microsoft.UI.Xaml.Input.FocusManager.FindNextElement(Microsoft.UI.Xaml.Input.FocusNavigationDirection.Next, findNextOptions);
                 if (element != null && element is Control)
                 {
                     (element as Control).Focus(FocusState.Keyboard);
