@@ -233,10 +233,10 @@ internal sealed class SpectrumComboBoxPopoverController
         if (ptTarget != null)
         {
             var xamlUIElement = ptTarget.XamlRoot == null ? Window.Current.Content : ptTarget.XamlRoot.Content;
-            var generalUIElement = ptTarget.TransformToVisual(xamlUIElement);
+            var targetTransform = ptTarget.TransformToVisual(xamlUIElement);
             // The anchor's top-left in root content coordinates, the same space the fit checks
             // compare against.
-            parentPosition = generalUIElement.TransformPoint(new(0, 0));
+            parentPosition = targetTransform.TransformPoint(new(0, 0));
             popupOffset.X = Controls.SpectrumPopoverProperties.GetHorizontalOffset(backgroundBorder!);
             popupOffset.Y = Controls.SpectrumPopoverProperties.GetVerticalOffset(backgroundBorder!);
             // An ActualWidth within 0.001 of zero, as before arrange, falls back to the measured
