@@ -212,7 +212,7 @@ public sealed class SpectrumActionButton : ToggleButton
         if (FocusState == FocusState.Keyboard)
         {
             IsKeyBoardFocused = true;
-            VisualStateManager.GoToState((Control) this, IsChecked.Value ? SpectrumActionButton.FocusedCheckedState : SpectrumActionButton.FocusedState, false);
+            VisualStateManager.GoToState(this, IsChecked.Value ? SpectrumActionButton.FocusedCheckedState : SpectrumActionButton.FocusedState, false);
         }
     }
     
@@ -232,7 +232,7 @@ public sealed class SpectrumActionButton : ToggleButton
     {
         if (e.Key == VirtualKey.Space || e.Key == VirtualKey.Enter)
         {
-            VisualStateManager.GoToState((Control) this, IsChecked.Value ? CheckedPressedState : PressedState, false);
+            VisualStateManager.GoToState(this, IsChecked.Value ? CheckedPressedState : PressedState, false);
             IsMouseFocused = true;
             // Key repeat calls this handler many times while the key is held, so the stopwatch
             // keeps adding time. After more than 2000 ms, LongClick fires, reported as a completed
@@ -261,7 +261,7 @@ public sealed class SpectrumActionButton : ToggleButton
             // Points are taken relative to the window, as the gesture recognizer needs a
             // consistent frame across down, move and up. Errors from the recognizer are swallowed
             // so input handling continues.
-            gestureRecognizer.ProcessDownEvent(e.GetCurrentPoint((UIElement)null));
+            gestureRecognizer.ProcessDownEvent(e.GetCurrentPoint(null));
         }
         catch (Exception)
         {
@@ -287,7 +287,7 @@ public sealed class SpectrumActionButton : ToggleButton
         {
             try
             {
-                gestureRecognizer.ProcessMoveEvents(e.GetIntermediatePoints((UIElement)null));
+                gestureRecognizer.ProcessMoveEvents(e.GetIntermediatePoints(null));
             }
             catch (Exception)
             {
@@ -304,7 +304,7 @@ public sealed class SpectrumActionButton : ToggleButton
         isPointerPressed = false;
         try
         {
-            gestureRecognizer.ProcessUpEvent(e.GetCurrentPoint((UIElement)null));
+            gestureRecognizer.ProcessUpEvent(e.GetCurrentPoint(null));
         }
         catch (Exception)
         {
@@ -367,18 +367,18 @@ public sealed class SpectrumActionButton : ToggleButton
     {
         // Unfocused is set first, so the state group resets before the pressed, focused or hover
         // state is applied.
-        VisualStateManager.GoToState((Control) this, SpectrumActionButton.UnfocusedState, false);
+        VisualStateManager.GoToState(this, SpectrumActionButton.UnfocusedState, false);
         if (IsMouseFocused)
         {
-            VisualStateManager.GoToState((Control) this, IsChecked.Value ? SpectrumActionButton.CheckedPressedState : SpectrumActionButton.PressedState, false);
+            VisualStateManager.GoToState(this, IsChecked.Value ? SpectrumActionButton.CheckedPressedState : SpectrumActionButton.PressedState, false);
         }
         else if (IsKeyBoardFocused)
         {
-            VisualStateManager.GoToState((Control) this, IsChecked.Value ? SpectrumActionButton.FocusedCheckedState : SpectrumActionButton.FocusedState, false);
+            VisualStateManager.GoToState(this, IsChecked.Value ? SpectrumActionButton.FocusedCheckedState : SpectrumActionButton.FocusedState, false);
         }
         else if (IsPointerOver)
         {
-            VisualStateManager.GoToState((Control) this, IsChecked.Value ? SpectrumActionButton.CheckedPointerOverState : SpectrumActionButton.PointerOverState, false);
+            VisualStateManager.GoToState(this, IsChecked.Value ? SpectrumActionButton.CheckedPointerOverState : SpectrumActionButton.PointerOverState, false);
         }
     }
 
@@ -386,16 +386,16 @@ public sealed class SpectrumActionButton : ToggleButton
     {
         if (IsMouseFocused)
         {
-            VisualStateManager.GoToState((Control) this, IsChecked.Value ? SpectrumActionButton.CheckedPressedState : SpectrumActionButton.PressedState, false);
+            VisualStateManager.GoToState(this, IsChecked.Value ? SpectrumActionButton.CheckedPressedState : SpectrumActionButton.PressedState, false);
         }
         else if (IsPointerOver)
         {
-            VisualStateManager.GoToState((Control) this, IsChecked.Value ? SpectrumActionButton.CheckedPointerOverState : SpectrumActionButton.PointerOverState, false);
+            VisualStateManager.GoToState(this, IsChecked.Value ? SpectrumActionButton.CheckedPointerOverState : SpectrumActionButton.PointerOverState, false);
         }
         else
         {
-            VisualStateManager.GoToState((Control) this, SpectrumActionButton.UnfocusedState, false);
-            VisualStateManager.GoToState((Control) this, IsChecked.Value ? SpectrumActionButton.CheckedState : SpectrumActionButton.NormalState, false);
+            VisualStateManager.GoToState(this, SpectrumActionButton.UnfocusedState, false);
+            VisualStateManager.GoToState(this, IsChecked.Value ? SpectrumActionButton.CheckedState : SpectrumActionButton.NormalState, false);
         }
     }
 
