@@ -245,8 +245,8 @@ namespace Adobe.SpectrumComponents.Controls
         {
             // Items, ItemsSource, ItemTemplate, SelectedIndex and DisplayMemberPath all pass
             // straight through to the inner popover.
-            get { return ((ItemsControl)Popover).ItemsSource; }
-            set { ((ItemsControl)Popover).ItemsSource = value; }
+            get { return Popover.ItemsSource; }
+            set { Popover.ItemsSource = value; }
         }
 
         /// <summary>
@@ -254,8 +254,8 @@ namespace Adobe.SpectrumComponents.Controls
         /// </summary>
         public DataTemplate ItemTemplate
         {
-            get { return ((ItemsControl)Popover).ItemTemplate; }
-            set { ((ItemsControl)Popover).ItemTemplate = value; }
+            get { return Popover.ItemTemplate; }
+            set { Popover.ItemTemplate = value; }
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace Adobe.SpectrumComponents.Controls
         {
             get
             {
-                return ((ItemsControl)Popover).ItemContainerStyle;
+                return Popover.ItemContainerStyle;
             }
 
             set
@@ -278,8 +278,8 @@ namespace Adobe.SpectrumComponents.Controls
         /// </summary>
         public int SelectedIndex
         {
-            get { return ((Selector)Popover).SelectedIndex; }
-            set { ((Selector)Popover).SelectedIndex = value; }
+            get { return Popover.SelectedIndex; }
+            set { Popover.SelectedIndex = value; }
         }
 
         /// <summary>
@@ -287,8 +287,8 @@ namespace Adobe.SpectrumComponents.Controls
         /// </summary>
         public string DisplayMemberPath
         {
-            get { return ((ItemsControl)Popover).DisplayMemberPath; }
-            set { ((ItemsControl)Popover).DisplayMemberPath = value; }
+            get { return Popover.DisplayMemberPath; }
+            set { Popover.DisplayMemberPath = value; }
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace Adobe.SpectrumComponents.Controls
         {
             // SelectedIndex -1 means nothing is selected, so the placeholder is shown instead of
             // item text.
-            if (((Selector)Popover).SelectedIndex == -1)
+            if (Popover.SelectedIndex == -1)
             {
                 DropdownButton.ShowPlaceHolderText();
             }
@@ -491,13 +491,13 @@ namespace Adobe.SpectrumComponents.Controls
             // Items that are ContentControls show their Content as text. Any other item, for
             // example data from ItemsSource, shows its ToString. A null Content or item leaves the
             // button content null.
-            if (((Selector)Popover).SelectedItem is ContentControl contentControl)
+            if (Popover.SelectedItem is ContentControl contentControl)
             {
                 DropdownButton.Content = contentControl.Content?.ToString()!;
             }
             else
             {
-                DropdownButton.Content = ((Selector)Popover).SelectedItem?.ToString()!;
+                DropdownButton.Content = Popover.SelectedItem?.ToString()!;
             }
         }
 
@@ -571,12 +571,12 @@ namespace Adobe.SpectrumComponents.Controls
 
         private void UpdateImageOnDropdown()
         {
-            if (IsThumbnailDisplayed && ((Selector)Popover).SelectedItem != null)
+            if (IsThumbnailDisplayed && Popover.SelectedItem != null)
             {
                 // Hard cast: with thumbnails on, a selected item that is not a
                 // SpectrumSelectorListViewItem throws InvalidCastException. With thumbnails off or
                 // nothing selected, the button keeps whatever image it already had.
-                SpectrumSelectorListViewItem item = (SpectrumSelectorListViewItem)((Selector)Popover).SelectedItem;
+                SpectrumSelectorListViewItem item = (SpectrumSelectorListViewItem)Popover.SelectedItem;
                 DropdownButton.ImageSource = item.ImageSource;
             }
         }
@@ -585,7 +585,7 @@ namespace Adobe.SpectrumComponents.Controls
         {
             // Refreshes the button text and thumbnail before raising SelectionChanged, so handlers
             // see the button already updated.
-            if (((Selector)Popover).SelectedIndex == -1)
+            if (Popover.SelectedIndex == -1)
             {
                 DropdownButton.ShowPlaceHolderText();
             }
