@@ -390,7 +390,7 @@ namespace Adobe.SpectrumComponents.Controls
             if (SpectrumPopoverProperties.GetIsOpen(this) && parent != null)
             {
                 var xamlRoot = this.XamlRoot == null ? Window.Current.Content : this.XamlRoot.Content;
-                UIElement root = xamlRoot as UIElement;
+                UIElement root = xamlRoot;
                 GeneralTransform elementTransform = parent.TransformToVisual(root);
                 parentPosition = elementTransform.TransformPoint(new Point(0, 0));
 
@@ -405,8 +405,8 @@ namespace Adobe.SpectrumComponents.Controls
 
                 // A target that has not been arranged yet reports an actual size near 0, so its
                 // desired size is used instead.
-                parentSize.Width = (SpectrumNumberUtilities.IsApproximately(parent.ActualWidth, 0, 0.001F) ? (parent as UIElement).DesiredSize.Width : parent.ActualWidth);
-                parentSize.Height = (SpectrumNumberUtilities.IsApproximately(parent.ActualHeight, 0, 0.001F) ? (parent as UIElement).DesiredSize.Height : parent.ActualHeight);
+                parentSize.Width = (SpectrumNumberUtilities.IsApproximately(parent.ActualWidth, 0, 0.001F) ? parent.DesiredSize.Width : parent.ActualWidth);
+                parentSize.Height = (SpectrumNumberUtilities.IsApproximately(parent.ActualHeight, 0, 0.001F) ? parent.DesiredSize.Height : parent.ActualHeight);
 
                 // Forces a layout pass so that the child's DesiredSize used for Top and Left
                 // placement and the space checks is current.
