@@ -12,7 +12,7 @@ namespace Adobe.SpectrumComponents.Utils.Helpers
 
         public object Value
         {
-            get { return (object)GetValue(ValueProperty); }
+            get { return GetValue(ValueProperty); }
             set { SetValue(ValueProperty, value); }
         }
 
