@@ -390,11 +390,10 @@ namespace Adobe.SpectrumComponents.Controls
             if (SpectrumPopoverProperties.GetIsOpen(this) && parent != null)
             {
                 var xamlRoot = this.XamlRoot == null ? Window.Current.Content : this.XamlRoot.Content;
-                UIElement root = xamlRoot;
-                GeneralTransform elementTransform = parent.TransformToVisual(root);
+                GeneralTransform elementTransform = parent.TransformToVisual(xamlRoot);
                 parentPosition = elementTransform.TransformPoint(new Point(0, 0));
 
-                elementTransform = this.TransformToVisual(root);
+                elementTransform = this.TransformToVisual(xamlRoot);
                 Point snappedPoint = elementTransform.TransformPoint(new Point(0, 0));
                 // The target's root position is turned into coordinates relative to this control,
                 // because the popup's offsets are applied from this control's position.
