@@ -16,8 +16,7 @@ namespace Adobe.SpectrumComponents.Controls
 
             // Integer division truncates toward zero to a multiple of four, e.g. 30.6 - 8 = 22.6
             // rounds to 23, which gives 20; a negative 23 gives -20.
-            int finalVal = val2 / 4 * 4;
-            return finalVal;
+            return val2 / 4 * 4;
         }
 
         public object ConvertBack(object doubleVal, Type targetType, object parameter, string language)

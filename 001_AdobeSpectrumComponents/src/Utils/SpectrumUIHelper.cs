@@ -24,8 +24,7 @@ namespace Adobe.SpectrumComponents.Utils
 
             //check most significant bit of result which contains state of key 
             //masking all other 15 bits
-            bool key_pressed = (result & 0x8000) != 0;
-            return key_pressed;
+            return (result & 0x8000) != 0;
         }
 
 

@@ -36,16 +36,14 @@ public sealed class SpectrumColor
     {
         if (ColorType == SpectrumColorType.RGBA)
         {
-            string Hex = $"#{A:X2}{R:X2}{G:X2}{B:X2}";
-            return Hex;
+            return $"#{A:X2}{R:X2}{G:X2}{B:X2}";
         }
         else
         {
             // Overwrites R, G and B, and rounds A, from the HSV values, so after ToHex an HSVA
             // instance has valid RGB fields as well.
             CalculateRGB();
-            string Hex = $"#{A:X2}{R:X2}{G:X2}{B:X2}";
-            return Hex;
+            return $"#{A:X2}{R:X2}{G:X2}{B:X2}";
         }
     }
 

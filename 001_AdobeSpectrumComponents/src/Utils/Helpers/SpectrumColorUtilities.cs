@@ -55,8 +55,7 @@ internal static class SpectrumColorUtilities
             resolvedColors.Add(SpectrumColorToVec4(item, item.ColorType));
         }
 
-        double normalized = SpectrumMathUtilities.TValueFromPointInLineSegments(SpectrumColorToVec4(color, color.ColorType), resolvedColors, positions);
-        return normalized;
+        return SpectrumMathUtilities.TValueFromPointInLineSegments(SpectrumColorToVec4(color, color.ColorType), resolvedColors, positions);
     }
 
     private static SpectrumColor SpectrumColorFromVec4(Vector4 ret, SpectrumColorType type)
@@ -257,8 +256,7 @@ internal static class SpectrumColorUtilities
         g = (byte)Math.Round(255 * (gPrime + m));
         b = (byte)Math.Round(255 * (bPrime + m));
 
-        var color = Color.FromArgb((byte)Math.Round(255 * alpha), r, g, b);
-        return color;
+        return Color.FromArgb((byte)Math.Round(255 * alpha), r, g, b);
     }
 
     /// <summary>
@@ -304,8 +302,7 @@ internal static class SpectrumColorUtilities
 
     internal static string ToHex(this Color color)
     {
-        string Hex = $"#{color.A:X2}{color.R:X2}{color.G:X2}{color.B:X2}";
-        return Hex;
+        return $"#{color.A:X2}{color.R:X2}{color.G:X2}{color.B:X2}";
     }
 
     public static IList<double> SortedPostionsFromGradientColors(IDictionary<double, System.Numerics.Vector4> gradientColors)
@@ -357,8 +354,7 @@ internal static class SpectrumColorUtilities
             return new Vector4(-1, -1, -1, -1);
         }
 
-        var resolved = LerpBetweenLineSegments(normalizedValue, colorVector, positionsVector);
-        return resolved;
+        return LerpBetweenLineSegments(normalizedValue, colorVector, positionsVector);
     }
 
     public static Vector4 LerpBetweenLineSegments(double t, IList<Vector4> linePoints, IList<double> tOffsets)
