@@ -111,8 +111,7 @@ namespace CrashReporter
                 request.Content = new Windows.Web.Http.HttpStringContent(data, Windows.Storage.Streams.UnicodeEncoding.Utf8, "application/json");
                 request.Method = Windows.Web.Http.HttpMethod.Post;
                 var resp = await httpClient.SendRequestAsync(request);
-                string result = await resp.Content.ReadAsStringAsync();
-                return result;
+                return await resp.Content.ReadAsStringAsync();
             }
             catch (Exception ex)
             {

@@ -18,8 +18,7 @@ namespace CrashReporter
             var lastCRSessionId = UserSetting.GetCRLocalSetting<string>(SessionSettingDictionary[SessionSetting.LastCRSessionId]);
             // Name is prefix + machine id + "_" + the previous session id, matching the ids stored
             // by ResetCRSessionIds.
-            var resp = CrashLogFileDictionary[CrashLogFile.CrashLogPrefix] + machineGuid + "_" + lastCRSessionId;
-            return resp;
+            return CrashLogFileDictionary[CrashLogFile.CrashLogPrefix] + machineGuid + "_" + lastCRSessionId;
         }
 
         public static string ConformXmlString(string data)
@@ -29,8 +28,7 @@ namespace CrashReporter
             {
                 // The ampersand is replaced first so the entities added after it are not escaped a
                 // second time.
-                string valueWithoutCtrlChars = data.Replace("&", "&#38;").Replace("<", "&#60;").Replace(">", "&#62;").Replace("\"", "&#34;").Replace("'", "&#39;").Replace("\\", "&#92;");
-                return valueWithoutCtrlChars;
+                return data.Replace("&", "&#38;").Replace("<", "&#60;").Replace(">", "&#62;").Replace("\"", "&#34;").Replace("'", "&#39;").Replace("\\", "&#92;");
             }
             return data;
         }
