@@ -503,7 +503,7 @@ namespace CrashReporter
             // The amount copied is the smallest of the requested length, the string length and
             // 4096. For example, dataLength 10000 with a 5000-character string gives 4096
             // characters. ASCII encoding turns each non-ASCII character into '?'.
-            int size = Math.Min(Math.Min(dataLength, customData.Length), 4096);
+            int size = Math.Min(Math.Min(dataLength, customData.Length), Constant.MaxCustomDataSize);
             bool isAppCustomDataAdded = FileUtils.AddApplicationCustomData(Encoding.ASCII.GetBytes(customData.Substring(0, size)));
             if (!isAppCustomDataAdded)
             {

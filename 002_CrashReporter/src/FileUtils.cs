@@ -626,9 +626,9 @@ namespace CrashReporter
                     long file_size = file.Length;
                     // Only the last 4096 bytes are kept. For example, a 10000-byte file is read
                     // from offset 5904.
-                    if (4096 < file.Length)
+                    if (Constant.MaxCustomDataSize < file.Length)
                     {
-                        file.Seek(file_size - 4096, SeekOrigin.Begin);
+                        file.Seek(file_size - Constant.MaxCustomDataSize, SeekOrigin.Begin);
                     }
 
                     using (var sr = new StreamReader(file))
