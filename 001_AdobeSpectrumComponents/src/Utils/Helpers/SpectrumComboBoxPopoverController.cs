@@ -233,10 +233,10 @@ internal sealed class SpectrumComboBoxPopoverController
         if (ptTarget != null)
         {
             var xamlUIElement = ptTarget.XamlRoot == null ? Window.Current.Content : ptTarget.XamlRoot.Content;
-            var generalUIElement = ptTarget.TransformToVisual(xamlUIElement);
+            var targetTransform = ptTarget.TransformToVisual(xamlUIElement);
             // The anchor's top-left in root content coordinates, the same space the fit checks
             // compare against.
-            parentPosition = generalUIElement.TransformPoint(new(0, 0));
+            parentPosition = targetTransform.TransformPoint(new(0, 0));
             popupOffset.X = Controls.SpectrumPopoverProperties.GetHorizontalOffset(backgroundBorder!);
             popupOffset.Y = Controls.SpectrumPopoverProperties.GetVerticalOffset(backgroundBorder!);
             // An ActualWidth within 0.001 of zero, as before arrange, falls back to the measured
@@ -247,9 +247,9 @@ internal sealed class SpectrumComboBoxPopoverController
             var isDynamicPlacementEnabled = Controls.SpectrumPopoverProperties.GetIsDynamicPlacementEnabled(backgroundBorder!);
             // Without dynamic placement, the background border's mode is applied as is, even if it
             // does not fit.
-            var appliedlUIElement = isDynamicPlacementEnabled ? UpdatePositionIfNeeded() : Controls.SpectrumPopoverProperties.GetPlacementMode(backgroundBorder!);
+            var appliedPlacementMode = isDynamicPlacementEnabled ? UpdatePositionIfNeeded() : Controls.SpectrumPopoverProperties.GetPlacementMode(backgroundBorder!);
             
-            switch(appliedlUIElement)
+            switch(appliedPlacementMode)
             {
                 case Utils.Enums.SpectrumPlacementMode.Left:
                 {
