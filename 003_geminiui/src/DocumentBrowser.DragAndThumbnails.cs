@@ -106,10 +106,10 @@ namespace gemini_ui
                 _draggedItem = sender as RelativePanel;
                 _draggedItemIndex = int.Parse((_draggedItem as FrameworkElement).Tag.ToString());
                 DraggedItemSelectedEvent?.Invoke(_draggedItemIndex);
-                Grid ImageGrido = ((_draggedItem as RelativePanel).Children[1] as Grid);
-                Image imageContent = (ImageGrido).Children[0] as Image;
-                Image selectedOverlay = (ImageGrido).Children[1] as Image;
-                ImageGrido.BorderThickness = new Thickness(2); //draw border around dragged CDO
+                Grid imageGrid = ((_draggedItem as RelativePanel).Children[1] as Grid);
+                Image imageContent = (imageGrid).Children[0] as Image;
+                Image selectedOverlay = (imageGrid).Children[1] as Image;
+                imageGrid.BorderThickness = new Thickness(2); //draw border around dragged CDO
                 var imgContentWidth = imageContent.Width;
                 var imgContentHeight = imageContent.Height;
                 var selectedImageWidth = selectedOverlay.ActualWidth;
@@ -119,8 +119,8 @@ namespace gemini_ui
                 var renditionSize = selectedImageWidth + 4;
                 var renditionSizeHeight = selectedImageHeight + 4;
 
-                ImageGrido.Width = renditionSize;
-                ImageGrido.Height = renditionSizeHeight;
+                imageGrid.Width = renditionSize;
+                imageGrid.Height = renditionSizeHeight;
 
                 imageContent.Width = renditionSize;
                 imageContent.Height = renditionSizeHeight;
@@ -133,7 +133,7 @@ namespace gemini_ui
                 try
                 {
                     rtb = new RenderTargetBitmap();
-                    await rtb.RenderAsync(ImageGrido, (int)renditionSize, (int)renditionSizeHeight);
+                    await rtb.RenderAsync(imageGrid, (int)renditionSize, (int)renditionSizeHeight);
                     var bitmap = SoftwareBitmap.CreateCopyFromBuffer(
                         await rtb.GetPixelsAsync(),
                         BitmapPixelFormat.Bgra8,
@@ -146,7 +146,7 @@ namespace gemini_ui
                 {
                     LogUtil.LogException(ErrorCodes.ErrorRenderCDODragView, exception.Message);
                 }
-                ImageGrido.BorderThickness = new Thickness(0);
+                imageGrid.BorderThickness = new Thickness(0);
                 imageContent.Width = imgContentWidth;
                 imageContent.Height = imgContentHeight;
                 imageContent.Opacity = 1;
@@ -154,11 +154,11 @@ namespace gemini_ui
                 selectedOverlay.Width = selectedImageWidth;
                 selectedOverlay.Height = selectedImageHeight;
                 // Restored to the fixed list container bounds instead of a saved size.
-                ImageGrido.Width = kListViewItemContainerBounds;
-                ImageGrido.Height = kListViewItemContainerBounds;
+                imageGrid.Width = kListViewItemContainerBounds;
+                imageGrid.Height = kListViewItemContainerBounds;
                 dragDefrl.Complete();
                 rtb = null; // clear memory
-                ImageGrido = null;
+                imageGrid = null;
                 imageContent = null;
                 selectedOverlay = null;
                 dragDefrl = null;
