@@ -114,10 +114,10 @@ namespace gemini_ui
                 var imgContentHeight = imageContent.Height;
                 var selectedImageWidth = selectedOverlay.ActualWidth;
                 var selectedImageHeight = selectedOverlay.ActualHeight;
-                // The fixed 4 leaves room for the 2-pixel border on each side, e.g. a 60x60
+                // The margin of 4 leaves room for the 2-pixel border on each side, e.g. a 60x60
                 // overlay renders as 64x64.
-                var renditionSize = selectedImageWidth + 4;
-                var renditionSizeHeight = selectedImageHeight + 4;
+                var renditionSize = selectedImageWidth + kListViewDragSizeMargin;
+                var renditionSizeHeight = selectedImageHeight + kListViewDragSizeMargin;
 
                 imageGrid.Width = renditionSize;
                 imageGrid.Height = renditionSizeHeight;
