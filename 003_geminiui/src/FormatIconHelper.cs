@@ -179,10 +179,10 @@ namespace gemini_ui
             var selectedFormatGraphicType = documentFormat.GraphicType;
             // Tablet icons are held to 65 wide, leaving the kSpaceforPencil gap of 7 next to the
             // outline.
-            if (selectedFormatGraphicType == gemini_uwp_bridge.FormatGraphicType.PadType && (width > kMaxDimension - 7))
+            if (selectedFormatGraphicType == gemini_uwp_bridge.FormatGraphicType.PadType && (width > kMaxDimension - kSpaceforPencil))
             {
-                height = height * (kMaxDimension - 7) / width;
-                width = kMaxDimension - 7;
+                height = height * (kMaxDimension - kSpaceforPencil) / width;
+                width = kMaxDimension - kSpaceforPencil;
             }
 
             return new Size(width, height);
