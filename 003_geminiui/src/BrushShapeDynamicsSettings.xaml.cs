@@ -88,9 +88,9 @@ public sealed partial class BrushShapeDynamicsSettings : Microsoft.UI.Xaml.Contr
         }
         if (sliderType == variationDistanceSlider.SliderType)
         {
-            // Divides by 10 to match kJitterDistanceMultiplier; for example an engine value of 50
+            // Divides by kJitterDistanceMultiplier; for example an engine value of 50
             // shows as 5.
-            variationDistanceSlider.CurrValue = currValue / 10;
+            variationDistanceSlider.CurrValue = currValue / kJitterDistanceMultiplier;
             variationDistanceSlider.Label = label;
         }
 
@@ -109,9 +109,9 @@ public sealed partial class BrushShapeDynamicsSettings : Microsoft.UI.Xaml.Contr
         }
         if (sliderType == variationDistanceSlider.SliderType)
         {
-            // Uses the same divide-by-10 as setup, so the engine and the slider keep the same
+            // Uses the same division as setup, so the engine and the slider keep the same
             // scale.
-            variationDistanceSlider.SetSliderValue(value / 10);
+            variationDistanceSlider.SetSliderValue(value / kJitterDistanceMultiplier);
         }
 
         if (sliderType == outlineThicknessSlider.SliderType)
