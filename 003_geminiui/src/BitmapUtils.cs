@@ -161,14 +161,14 @@ public static class BitmapUtils
     {
         Stream pixelByteStream = sourceBitmap.PixelBuffer.AsStream();
         // Total buffer length in bytes, at 4 bytes per pixel.
-        long lastLoc = (int)sourceBitmap.PixelHeight * (int)sourceBitmap.PixelWidth * 4;
-        byte[] foo = { 0xFF };
+        long lastLoc = sourceBitmap.PixelHeight * sourceBitmap.PixelWidth * 4;
+        byte[] opaqueAlpha = { 0xFF };
         // The loop starts at byte 3, the alpha byte of the first pixel, and steps one whole pixel
         // at a time so only alpha is overwritten.
         for (int i = 3; i < lastLoc; i += 4)
         {
             pixelByteStream.Seek(i, SeekOrigin.Begin);
-            pixelByteStream.Write(foo, 0, 1);
+            pixelByteStream.Write(opaqueAlpha, 0, 1);
         }
         pixelByteStream.Flush();
     }
