@@ -52,13 +52,13 @@ namespace gemini_ui
             if (numLinePoints == 1 || t <= 0)
             {
                 // A t at or below zero, or a single point, returns the first point unchanged.
-                return linePoints[(int)(0)];
+                return linePoints[0];
             }
 
             // past the end of the line given
             if (t >= 1)
             {
-                return linePoints[(int)(numLinePoints - 1)];
+                return linePoints[numLinePoints - 1];
             }
 
             // see which line segment we are in based on the offsets
@@ -78,15 +78,15 @@ namespace gemini_ui
                     indexA = i - 1;
                     indexB = i;
 
-                    t0 = tOffsets[(int)(i - 1)];
-                    t1 = tOffsets[(int)(i)];
+                    t0 = tOffsets[i - 1];
+                    t1 = tOffsets[i];
 
                     break;
                 }
 
                 // otherwise check the next line segment
-                double currentT = tOffsets[(int)(i)];
-                double nextT = tOffsets[(int)(i + 1)];
+                double currentT = tOffsets[i];
+                double nextT = tOffsets[i + 1];
 
                 // found our spot
                 if (t >= currentT && t <= nextT)
@@ -105,8 +105,8 @@ namespace gemini_ui
             indexA = Math.Max(indexA, 0);
             indexB = Math.Min(indexB, numLinePoints - 1);
 
-            Vector4 colorA = linePoints[(int)(indexA)];
-            Vector4 colorB = linePoints[(int)(indexB)];
+            Vector4 colorA = linePoints[indexA];
+            Vector4 colorB = linePoints[indexB];
 
             // map all our values from the first line segment to the second
             double newA = ColorUtils.MapXFromABtoCD(t, t0, t1, colorA.W, colorB.W);

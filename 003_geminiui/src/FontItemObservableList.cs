@@ -21,7 +21,7 @@ namespace gemini_ui
 
             // The bridge is checked only for presence here; the container itself is not
             // null-checked.
-            if ((bool)_bridgeContainer.FontBrowserBridge(b => b == null))
+            if (_bridgeContainer.FontBrowserBridge(b => b == null))
                 throw new ArgumentNullException("bridge");
 
             _collection = collection ?? throw new ArgumentNullException(nameof(collection));
@@ -42,7 +42,7 @@ namespace gemini_ui
 
         public override int IndexOf(object value)
         {
-            if ((bool)_bridgeContainer.FontBrowserBridge(b => b == null))
+            if (_bridgeContainer.FontBrowserBridge(b => b == null))
                 return -1;
 
             // Returns the index the item reports for itself, not a search of this list.
