@@ -49,8 +49,7 @@ namespace gemini_ui {
                     nonRoundedValue = maximumValue * correctedSliderCenterValue;
                 }
                 // Math.Round uses banker's rounding, so exact .5 values go to the even integer.
-                int rounded = (int)Math.Round(nonRoundedValue);
-                return rounded;
+                return (int)Math.Round(nonRoundedValue);
             }
 
             // Linear case, e.g. 0.5 in [0, 255] gives 127.5, which rounds to 128.

@@ -221,9 +221,7 @@ namespace gemini_ui
             var minor = (version & 0x0000FFFF00000000L) >> 32;
             var build = (version & 0x00000000FFFF0000L) >> 16;
             var revision = version & 0x000000000000FFFFL;
-            var osVersion = $"{major}.{minor}.{build}.{revision}";
-
-            return osVersion;
+            return $"{major}.{minor}.{build}.{revision}";
         }
 
         /// <summary>
@@ -235,9 +233,7 @@ namespace gemini_ui
             var version = Package.Current.Id.Version;
 
             // Only major.minor.build is returned; the package revision is left out.
-            var appVersion = string.Format("{0}.{1}.{2}", version.Major, version.Minor, version.Build);
-
-            return appVersion;
+            return string.Format("{0}.{1}.{2}", version.Major, version.Minor, version.Build);
         }
     }
 }

@@ -31,8 +31,7 @@ namespace gemini_ui
 
         public IColorData CurrentTopColorData()
         {
-            var brushColorData = _selectedBrushAdapter.GetColor();
-            return brushColorData;
+            return _selectedBrushAdapter.GetColor();
         }
 
         public void SetColorData(IColorData iColorData)

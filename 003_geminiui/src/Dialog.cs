@@ -181,9 +181,7 @@ namespace gemini_ui
         public IAsyncOperation<ContentDialogResult> ShowAsync()
         {
             _dialogManager.UpdateActiveDialogShown(this);
-            var dialogTask = _spectrumDialog.ShowAsync();
-
-            return dialogTask;
+            return _spectrumDialog.ShowAsync();
         }
 
         public void Hide()

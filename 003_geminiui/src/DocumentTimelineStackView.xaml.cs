@@ -350,8 +350,7 @@ namespace gemini_ui
             }
             if (frameIdentifier == "")
             {
-                int index = FrameListSource.Count;
-                return index;
+                return FrameListSource.Count;
             }
             for (int index = 0; index < FrameListSource.Count; index++)
             {

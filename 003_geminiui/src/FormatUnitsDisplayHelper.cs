@@ -187,9 +187,7 @@ namespace gemini_ui
 
 			// The localized pattern takes the number as argument 0 and the unit suffix as argument
 			// 1.
-			string resultString = String.Format(LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_RESOLUTION_FORMAT"), formattedValue, unitString);
-
-			return resultString;
+			return String.Format(LocalizationUtils.GetLocalizedString("GEMUI_FORMAT_PICKER_RESOLUTION_FORMAT"), formattedValue, unitString);
 		}        
     }
 }
