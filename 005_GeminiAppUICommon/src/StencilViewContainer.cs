@@ -225,12 +225,12 @@ namespace GeminiAppUICommon
                 }
                 else
                 {
-                    FuncToExecute fbenDisplayStencilVisibilityToast = () =>
+                    FuncToExecute displayStencilVisibilityToast = () =>
                     {
                         DisplayStencilVisibilityToast();
                         return true;
                     };
-                    await new DispatcherQueueObject().EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, fbenDisplayStencilVisibilityToast);
+                    await new DispatcherQueueObject().EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, displayStencilVisibilityToast);
                 }
             }
         }
@@ -244,12 +244,12 @@ namespace GeminiAppUICommon
             }
             else
             {
-                FuncToExecute querwfbDisplayProjectedStrokeText = () =>
+                FuncToExecute displayProjectedStrokeText = () =>
                 {
                     DisplayProjectedStrokeText(projectingStroke, projectedPointXCoordinate, projectedPointYCoordinate, projectedLength);
                     return true;
                 };
-                await new DispatcherQueueObject().EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, querwfbDisplayProjectedStrokeText);
+                await new DispatcherQueueObject().EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, displayProjectedStrokeText);
             }
         }
 
@@ -274,12 +274,12 @@ namespace GeminiAppUICommon
             }
             else
             {
-                FuncToExecute qsfbDisplayStencilAngleText = () =>
+                FuncToExecute displayStencilAngleText = () =>
                 {
                     DisplayStencilAngleText(angleChanged, x, y, angle, snapped);
                     return true;
                 };
-                await new DispatcherQueueObject().EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, qsfbDisplayStencilAngleText);}
+                await new DispatcherQueueObject().EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, displayStencilAngleText);}
         }
 
         private void SetUpCanvasSwapChainPanel()
