@@ -2085,15 +2085,15 @@ namespace GeminiAppUICommon
                 var newTopCoordinates = _frameStackContainerTransform.TransformPoint(new Point(0, 0));
                 _topYCoordinate = newTopCoordinates.Y;
 
-                var trsfrlstArea = _frameStackContainerTransform.TransformPoint(pointerPosition);
+                var framesStackPosition = _frameStackContainerTransform.TransformPoint(pointerPosition);
                 // With the path bar visible, the point is shifted by the path-bar margin so it
                 // matches the list's coordinate space. Release does not apply this shift.
                 if (_pathBarContainer.Visibility == Visibility.Visible)
                 {
-                    trsfrlstArea.Y += kListViewTopMarginWithPathBar;
+                    framesStackPosition.Y += kListViewTopMarginWithPathBar;
                 }
 
-                _framesStackView.HandlePointerPressed(sender, pointerId, trsfrlstArea, timestamp);
+                _framesStackView.HandlePointerPressed(sender, pointerId, framesStackPosition, timestamp);
                 return true;
             });
             dispatcherQueue.EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, func);
@@ -2110,12 +2110,12 @@ namespace GeminiAppUICommon
 
             FuncToExecute func = new FuncToExecute(() =>
             {
-                var trsfrlstrea = _frameStackContainerTransform.TransformPoint(pointerPosition);
+                var framesStackPosition = _frameStackContainerTransform.TransformPoint(pointerPosition);
                 if (_pathBarContainer.Visibility == Visibility.Visible)
                 {
-                    trsfrlstrea.Y += kListViewTopMarginWithPathBar;
+                    framesStackPosition.Y += kListViewTopMarginWithPathBar;
                 }
-                _framesStackView.HandlePointerMoved(sender, pointerId, trsfrlstrea, timestamp);
+                _framesStackView.HandlePointerMoved(sender, pointerId, framesStackPosition, timestamp);
                 return true;
             });
             dispatcherQueue.EnqueueInDispatcherQueue(DispatcherQueuePriority.Normal, func);
