@@ -121,10 +121,10 @@ namespace GeminiAppUICommon {
             TeamBridge selectedTeam = TeamListBridge.Instance.TeamWithID(selectedTeamID);
             SpaceBridge selectedSpace = selectedTeam?.SpaceWithID(selectedSpaceID);
 
-            var gblwrap = new GalleryNavigationViewButtonInfo(selectedTeam, selectedSpace);
+            var navigationButtonInfo = new GalleryNavigationViewButtonInfo(selectedTeam, selectedSpace);
             // The sender is null and the button info is built from the current team and space, so
             // the first view matches the selection already active outside the picker.
-            OnSpaceAssetPickerNavigationViewButtonClicked(null, gblwrap);
+            OnSpaceAssetPickerNavigationViewButtonClicked(null, navigationButtonInfo);
             UpdateSpaceAndTeam();
 
             // These subscriptions are added after the first view is shown, so the initial switch
@@ -197,8 +197,8 @@ namespace GeminiAppUICommon {
                 if (spacesPageVisible && _spacesDocumentBrowserContainer != null) {
                     _spacesDocumentBrowserContainer.DataSource.SpaceBridge = selectedSpace;
                 } else {
-                    var gblwrap = new GalleryNavigationViewButtonInfo(null, selectedSpace);
-                    OnSpaceAssetPickerNavigationViewButtonClicked(this, gblwrap);
+                    var navigationButtonInfo = new GalleryNavigationViewButtonInfo(null, selectedSpace);
+                    OnSpaceAssetPickerNavigationViewButtonClicked(this, navigationButtonInfo);
                 }
             } else if (selectedTeam != null && !selectedTeam.IsDeleted) {
                 if (teamsPageVisible && _teamDocumentBrowser != null) {
@@ -207,12 +207,12 @@ namespace GeminiAppUICommon {
                     // switching teams on an open teams page still fills the list.
                     if (!selectedTeam.SpaceListLoaded) selectedTeam.RefreshSpaces(true);
                 } else {
-                    var gblwrap = new GalleryNavigationViewButtonInfo(selectedTeam, null);
-                    OnSpaceAssetPickerNavigationViewButtonClicked(this, gblwrap);
+                    var navigationButtonInfo = new GalleryNavigationViewButtonInfo(selectedTeam, null);
+                    OnSpaceAssetPickerNavigationViewButtonClicked(this, navigationButtonInfo);
                 }
             } else if (teamsPageVisible || spacesPageVisible) {
-                var gblwrap = new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.YourFiles);
-                OnSpaceAssetPickerNavigationViewButtonClicked(this, gblwrap);
+                var navigationButtonInfo = new GalleryNavigationViewButtonInfo(GalleryNavigationViewButtonTypeEnum.YourFiles);
+                OnSpaceAssetPickerNavigationViewButtonClicked(this, navigationButtonInfo);
             }
         }
 
@@ -231,8 +231,8 @@ namespace GeminiAppUICommon {
         }
 
         private void SpaceTapped(object sender, SpaceBridge space) {
-            GalleryNavigationViewButtonInfo gblwrap = new GalleryNavigationViewButtonInfo(null, space);
-            OnSpaceAssetPickerNavigationViewButtonClicked(this, gblwrap);
+            GalleryNavigationViewButtonInfo navigationButtonInfo = new GalleryNavigationViewButtonInfo(null, space);
+            OnSpaceAssetPickerNavigationViewButtonClicked(this, navigationButtonInfo);
             // This runs after the switch above, which sets FromTeamsView to false, so a space
             // opened from the teams list ends with it true.
             _spacesDocumentBrowserContainer.TitleHeaderView.FromTeamsView = true;
