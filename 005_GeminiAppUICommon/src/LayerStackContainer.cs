@@ -2930,8 +2930,7 @@ namespace GeminiAppUICommon
                 return false;
             }
 
-            bool study = _bridgeContainer.LayersBridge(bridge => bridge.BeginMovingSelectedLayers(layerIdentifier));
-            return study;
+            return _bridgeContainer.LayersBridge(bridge => bridge.BeginMovingSelectedLayers(layerIdentifier));
         }
 
         private bool ShouldEnableHorizontalSwiping()
