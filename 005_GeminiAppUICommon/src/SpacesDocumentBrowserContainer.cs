@@ -789,7 +789,7 @@ namespace GeminiAppUICommon
         {
             // The folder flag is captured here because _isFolder is reset when the spinner opens,
             // before the async result arrives.
-            var outarIsFolder = srcAssetForCopyOrMove.IsFolder;
+            var srcAssetIsFolder = srcAssetForCopyOrMove.IsFolder;
             AsyncProgressBridge asyncFinished = new AsyncProgressBridge(false);
             asyncFinished.FinishedEvent += (AsyncProgressBridge sender, bool finished, ErrorBridge error) =>
             {
@@ -799,7 +799,7 @@ namespace GeminiAppUICommon
                     switch (action)
                     {
                         case MoreActionItemTypeForAsset.Move:
-                            if (outarIsFolder)
+                            if (srcAssetIsFolder)
                             {
                                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudSuccessToast(ToastUtils.CloudActionToastType.ToastTypeMoveFolder));
                             }
@@ -809,7 +809,7 @@ namespace GeminiAppUICommon
                             }
                             break;
                         case MoreActionItemTypeForAsset.CopyTo:
-                            if (outarIsFolder == true) //toast success
+                            if (srcAssetIsFolder == true) //toast success
                             {
                                 ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", ToastUtils.CreateCloudSuccessToast(ToastUtils.CloudActionToastType.ToastTypeCopyToFolder));
                             }
@@ -829,7 +829,7 @@ namespace GeminiAppUICommon
             
             // _isFolder must be set before the spinner is shown because the spinner picks its
             // message from it and then resets it to false.
-            _isFolder = outarIsFolder;
+            _isFolder = srcAssetIsFolder;
             ShowDocumentOperationProgressSpinnerDialog(action);
 
             switch (action)
