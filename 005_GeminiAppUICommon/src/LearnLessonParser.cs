@@ -23,22 +23,19 @@ namespace GeminiAppUICommon
             var jsonObject = JsonValue.Parse(jsonString).GetObject();
             // The bytes are UTF-16; the serializer reads the encoding from the stream.
             var stream = new MemoryStream(System.Text.Encoding.Unicode.GetBytes(jsonObject.ToString()));
-            gemini_ui.LessonData lessonData = (gemini_ui.LessonData)jsonSerializer.ReadObject(stream);
-            return lessonData;
+            return (gemini_ui.LessonData)jsonSerializer.ReadObject(stream);
         }
 
         public static Uri GetPreviewImageURI(string previewIdentifier)
         {
             // Preview images are looked up under Assets/learn, while lesson JSON comes from the
             // package's learn folder.
-            Uri decodedUri = new Uri("ms-appx:///" + "Assets/learn/" + previewIdentifier + ".png", UriKind.Absolute);
-            return decodedUri;
+            return new Uri("ms-appx:///" + "Assets/learn/" + previewIdentifier + ".png", UriKind.Absolute);
         }
 
         private static Uri GetLessonFileURI(string lessonName)
         {
-            Uri decodedUri = new Uri("ms-appx:///" + "learn/" + lessonName + ".json", UriKind.Absolute);
-            return decodedUri;
+            return new Uri("ms-appx:///" + "learn/" + lessonName + ".json", UriKind.Absolute);
         }
 
         internal static VideoLessonData GetVideoLessonData(string lessonName)
@@ -48,8 +45,7 @@ namespace GeminiAppUICommon
             var jsonSerializer = new DataContractJsonSerializer(typeof(gemini_ui.VideoLessonData));
             var jsonObject = JsonValue.Parse(jsonString).GetObject();
             var stream = new MemoryStream(System.Text.Encoding.Unicode.GetBytes(jsonObject.ToString()));
-            gemini_ui.VideoLessonData lessonData = (gemini_ui.VideoLessonData)jsonSerializer.ReadObject(stream);
-            return lessonData;
+            return (gemini_ui.VideoLessonData)jsonSerializer.ReadObject(stream);
         }
     }
 }

@@ -131,8 +131,7 @@ namespace GeminiAppUICommon
         private double ParametricBlend(double t)
         {
             var tSqr = Math.Pow(t, 3);
-            var result = tSqr / (Math.Pow(1 - t, 3) + tSqr);
-            return result;
+            return tSqr / (Math.Pow(1 - t, 3) + tSqr);
         }
     }
 }

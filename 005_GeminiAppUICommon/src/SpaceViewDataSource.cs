@@ -425,8 +425,7 @@ namespace GeminiAppUICommon
 
         public DocumentSyncStatus GetSyncStatusForAssetAtIndex(int index)
         {
-            var syncSatus = OrganizerViewBridge.Instance.SyncStatusForAssetAtIndex(index);
-            return syncSatus;
+            return OrganizerViewBridge.Instance.SyncStatusForAssetAtIndex(index);
         }
 
         public bool IsItemDimmed(int index)
