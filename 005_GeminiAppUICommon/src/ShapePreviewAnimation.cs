@@ -130,8 +130,8 @@ namespace GeminiAppUICommon
         /// </summary>
         private double ParametricBlend(double t)
         {
-            var tSqr = Math.Pow(t, 3);
-            return tSqr / (Math.Pow(1 - t, 3) + tSqr);
+            var tCubed = Math.Pow(t, 3);
+            return tCubed / (Math.Pow(1 - t, 3) + tCubed);
         }
     }
 }
