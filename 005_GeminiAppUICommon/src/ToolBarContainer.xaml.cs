@@ -209,7 +209,7 @@ namespace GeminiAppUICommon
             // Nothing moves until the pointer has gone more than 5 in either axis, so a plain tap
             // on the header does not switch the panel to floating mode. The Y side takes off the
             // top bar height so both values are in canvas space.
-            if (Math.Abs(_currentContainerPosition.X - _newPositionCoordinates.X) > 5.0 || Math.Abs(_currentContainerPosition.Y - _topBarHeight - _newPositionCoordinates.Y) > 5.0)
+            if (Math.Abs(_currentContainerPosition.X - _newPositionCoordinates.X) > kDockBoundaryThreshold || Math.Abs(_currentContainerPosition.Y - _topBarHeight - _newPositionCoordinates.Y) > kDockBoundaryThreshold)
             {
                 _toolBarOption.UpdateUIForFloatingMode();
                 // Each axis is bounds-checked on its own, so the panel can keep sliding along one
@@ -309,9 +309,9 @@ namespace GeminiAppUICommon
             {
                 if (_isTransient && !_isMinimized)
                 {
-                    // The 4 matches the transient-mode offset, so the boundary overlaps the bottom
+                    // The transient-mode offset makes the boundary overlap the bottom
                     // edge of the floating toolbar.
-                    Canvas.SetTop(_dockLocationBoundary, _toolbarTransientDockedTop + _toolBarHeight - 4.0);
+                    Canvas.SetTop(_dockLocationBoundary, _toolbarTransientDockedTop + _toolBarHeight - kTransientModeOffset);
                 }
                 else
                 {
@@ -354,7 +354,7 @@ namespace GeminiAppUICommon
                 {
                     // In transient mode the boundary is inset 4 toward the screen edge the toolbar
                     // is on, to line up with _toolBarShadow.
-                    Canvas.SetLeft(_dockLocationBoundary, _isLeftToolbar ? 4.0 : (-4.0));
+                    Canvas.SetLeft(_dockLocationBoundary, _isLeftToolbar ? kLeftToolbarOffset : kRightToolbarOffset);
                 }
                 else
                 {
@@ -364,7 +364,7 @@ namespace GeminiAppUICommon
                 {
                     // The toolbar grows by toHeight and moves to its docked top, which makes room
                     // for the panel beneath it.
-                    storyboard.AddNewDoubleAnimationToStoryboard(Canvas.GetTop(_dockLocationBoundary), _toolbarTransientDockedTop + _toolBarHeight - 4.0, 250.0, this, "ToolBarContainer.DockLocationCanvasTop");
+                    storyboard.AddNewDoubleAnimationToStoryboard(Canvas.GetTop(_dockLocationBoundary), _toolbarTransientDockedTop + _toolBarHeight - kTransientModeOffset, 250.0, this, "ToolBarContainer.DockLocationCanvasTop");
                     storyboard.AddNewDoubleAnimationToStoryboard(Canvas.GetTop(_toolBarShadow), _toolbarTransientDockedTop, 250.0, this, "(ToolBarContainer.CanvasTop)");
                     storyboard.AddNewDoubleAnimationToStoryboard(_toolBar.ActualHeight, _toolBarHeight + toHeight, 250.0, this, "(ToolBarContainer.ToolBarHeight)");
                 }
@@ -454,11 +454,11 @@ namespace GeminiAppUICommon
             {
                 if (AppSettingsBridge.IsLeftToolbar())
                 {
-                    Canvas.SetLeft(_toolBarShadow, 4.0);
+                    Canvas.SetLeft(_toolBarShadow, kLeftToolbarOffset);
                 }
                 else
                 {
-                    Canvas.SetLeft(_toolBarShadow, -4.0);
+                    Canvas.SetLeft(_toolBarShadow, kRightToolbarOffset);
                 }
                 if (_isMinimized)
                 {
@@ -481,13 +481,13 @@ namespace GeminiAppUICommon
                     // This is the top of the panel when it is docked beneath the centred toolbar.
                     // For example, with a page of 900, a toolbar of 500, options of 200 and a top
                     // bar of 48: (900 - 500 - 200 - 48) / 2 + 500 - 4 = 572.
-                    Canvas.SetTop(_toolBarOption, (pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2.0 + _toolBarHeight - 4.0);
-                    Canvas.SetTop(_dockLocationBoundary, (pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2.0 + _toolBarHeight - 4.0);
-                    _toolBarOption.SetUpToolOptionPosition((pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2.0 + _toolBarHeight - 4.0, true);
+                    Canvas.SetTop(_toolBarOption, (pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2.0 + _toolBarHeight - kTransientModeOffset);
+                    Canvas.SetTop(_dockLocationBoundary, (pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2.0 + _toolBarHeight - kTransientModeOffset);
+                    _toolBarOption.SetUpToolOptionPosition((pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2.0 + _toolBarHeight - kTransientModeOffset, true);
                 }
                 else
                 {
-                    Canvas.SetTop(_dockLocationBoundary, (pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight) / 2.0 - _topBarHeight + _toolBarHeight - 4.0);
+                    Canvas.SetTop(_dockLocationBoundary, (pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight) / 2.0 - _topBarHeight + _toolBarHeight - kTransientModeOffset);
                     _toolBarOption.SetUpToolOptionPosition((pageSize.Height - _toolBarHeight - _toolBarOption.ActualHeight - _topBarHeight) / 2.0 + _toolBarHeight, true);
                 }
             }
