@@ -369,10 +369,10 @@ namespace GeminiAppUICommon
                 Value = max
             };
 
-            var getright = AnimationExtensions.PerformKeyFrameAnimation(
+            var animation = AnimationExtensions.PerformKeyFrameAnimation(
                 new List<LinearDoubleKeyFrame> { start, show }, element,
                 "FrameworkElement.Opacity", timeinSec * 1000);
-            getright.Begin();
+            animation.Begin();
         }
 
         private void HideReplaceMissingFontSpinnerDialog()
