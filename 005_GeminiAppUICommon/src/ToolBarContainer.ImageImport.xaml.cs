@@ -22,7 +22,6 @@ using gemini_ui;
 using gemini_uwp_bridge;
 using CommunityToolkit.WinUI.UI.Controls;
 using WinRT;
-using DispatcherQueue = gemini_ui.DispatcherQueueObject;
 using FuncToExecute = gemini_ui.FuncToExecute;
 using ProgressIndicatorCancelHandler = gemini_ui.ProgressIndicatorCancelHandler;
 using TimeSpan = System.TimeSpan;
@@ -679,7 +678,7 @@ namespace GeminiAppUICommon
                 _toolBarOption.UpdateLayout(); // Recalculate ToolBarOptionContainer height first
 
                 // Animate all in one group
-                var dispatcherQueue = new DispatcherQueue();
+                var dispatcherQueue = new DispatcherQueueObject();
                 FuncToExecute callback = () =>
                 {
                     var toolBarOptionNeedsToAnimate = IsMotionPathEnabled();
