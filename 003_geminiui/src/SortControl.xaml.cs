@@ -125,7 +125,7 @@ namespace gemini_ui
         /// Joins the localized prefix and order name with a comma, for example "Sort by" and "Name"
         /// give "Sort by, Name".
         /// </summary>
-        private string SorvalriLinutomationName(athena_model.SortOrder order)
+        private string SortOrderAutomationName(athena_model.SortOrder order)
         {
             var sortByString = LocalizationUtils.GetLocalizedString(
                 "GEMUI_ORGANIZER_SORT_BY"
@@ -138,7 +138,7 @@ namespace gemini_ui
         /// Gives each dropdown row a stable ID for UI automation; an unknown order gets an empty
         /// ID.
         /// </summary>
-        private string SorvalriLinutomationID(athena_model.SortOrder order)
+        private string SortOrderAutomationID(athena_model.SortOrder order)
         {
             switch (order)
             {
@@ -267,7 +267,7 @@ namespace gemini_ui
                 var listOption = new SelectListOption() {
                     Label = SortOrderName(order),
                     ImageUri = new BitmapImage(SortOrderIconUri(order)),
-                    AutomationId = SorvalriLinutomationID(order),
+                    AutomationId = SortOrderAutomationID(order),
                 };
                 listOptions.Add(listOption);
             }
