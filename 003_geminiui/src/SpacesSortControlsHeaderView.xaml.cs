@@ -120,7 +120,7 @@ namespace gemini_ui
             // Writing SortField before sending analytics keeps the event after the state change;
             // the order event carries no value, only the current layout.
             DataSource.SortField = selectedOrder;
-            this.SendSorvalriLinnalytics();
+            this.SendSortOrderAnalytics();
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace gemini_ui
             this.SendLayoutStyleAnalytics(newLayoutStyle);
         }
 
-        private void SendSorvalriLinnalytics()
+        private void SendSortOrderAnalytics()
         {
             var analyticData = new AnalyticsDataModel(
                 AnalyticsEventType.Click,

@@ -154,7 +154,7 @@ namespace gemini_ui
         {
             // The event is sent before the list changes. It records only the current layout, which
             // this change leaves as it is.
-            SendSorvalriLinnalytics();
+            SendSortOrderAnalytics();
             SpacesList.SortField = ToSpacesSortField(newOrder);
         }
 
@@ -246,7 +246,7 @@ namespace gemini_ui
             };
         }
 
-        private void SendSorvalriLinnalytics()
+        private void SendSortOrderAnalytics()
         {
             AnalyticsBridge.reportEvent(new AnalyticsDataModel(AnalyticsEventType.Click, AnalyticsSubEventType.SortOrder, AnalyticsSubcategoryType.GEMINI_ORGANIZER, AnalyticsWorkflowType.GEMINI_LIBRARY)
             {
