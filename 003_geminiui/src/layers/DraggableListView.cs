@@ -831,8 +831,8 @@ namespace gemini_ui.layers
             int indexOfItemAddedInOriginalCollection = IndexForLayerIdentifierEvent.Invoke(layerIdentifier);
             if (_dropGapLayerIdentifierBelow != null)
             {
-                int indexOfPantherItemToBeginAfter = IndexForLayerIdentifierEvent.Invoke(_dropGapLayerIdentifierBelow);
-                if (indexOfItemAddedInOriginalCollection >= indexOfPantherItemToBeginAfter)
+                int indexOfDropGapItemBelow = IndexForLayerIdentifierEvent.Invoke(_dropGapLayerIdentifierBelow);
+                if (indexOfItemAddedInOriginalCollection >= indexOfDropGapItemBelow)
                 {
                     if (_orientListHorizontally)
                     {
