@@ -195,10 +195,10 @@ namespace gemini_ui
 
             // Relies on XAML child order: the icon is child 0 and the text child 1 in every preset
             // container. Reordering children breaks these casts.
-            BitmapIcon icon = (BitmapIcon)((sender as RelativePanel).Children[0] as BitmapIcon);
+            BitmapIcon icon = (sender as RelativePanel).Children[0] as BitmapIcon;
             icon.SetBinding(BitmapIcon.ForegroundProperty, kSelectedStateBinding);
 
-            TextBlock text = (TextBlock)((sender as RelativePanel).Children[1] as TextBlock);
+            TextBlock text = (sender as RelativePanel).Children[1] as TextBlock;
             text.SetBinding(TextBlock.ForegroundProperty, kSelectedStateBinding);
 
             // Tag is the string set in XAML ("0", "1", "2"), so it is parsed rather than cast; a

@@ -264,7 +264,7 @@ namespace gemini_ui.grid
                         {
                             // draw horizontal lines
                             double diagonalLength = Math.Sqrt(gridSize.Width * gridSize.Width + gridSize.Height * gridSize.Height) * 1.0;
-                            double distanceToHorizontalVP = ((Vector2)gridCenter - leftVanishingPoint.Location).Length() + diagonalLength;
+                            double distanceToHorizontalVP = (gridCenter - leftVanishingPoint.Location).Length() + diagonalLength;
                             Vector2 turnedRollVector = rightVanishingPoint.Location;
 
                             Point horVPPoint1 = new Point(turnedRollVector.X - Math.Cos(roll) * distanceToHorizontalVP, turnedRollVector.Y - Math.Sin(roll) * distanceToHorizontalVP);

@@ -64,7 +64,7 @@ namespace gemini_ui.layers
                 if (CurrentValue != value)
                 {
                     //sign of the number changed
-                    bool signChanged = (int)Math.Sign(_currentValue) != (int)Math.Sign(value);
+                    bool signChanged = Math.Sign(_currentValue) != Math.Sign(value);
 
                     _currentValue = value;
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("CurrentValue"));
@@ -83,7 +83,7 @@ namespace gemini_ui.layers
             {
                 // This returns -1, 0 or 1 and is refreshed through CurrentValue's setter only when
                 // the sign flips.
-                return (int)Math.Sign(_currentValue);
+                return Math.Sign(_currentValue);
             }
         }
 

@@ -26,7 +26,7 @@ namespace gemini_ui.tool_bar
     /// "ToolBar.MarginChanged". Each new value is written to the top margin of the selected
     /// button's parent Grid, so _selectedButton must be set before any animation runs.
     /// </summary>
-    private static readonly DependencyProperty CanvasLeftProperty = DependencyProperty.Register("MarginChanged", typeof(double), typeof(ToolBar), new PropertyMetadata((double)0.0, (PropertyChangedCallback)((sender, e) => ((ToolBar)sender)._selectedButton.Parent.As<FrameworkElement>().As<Grid>().Margin = new Thickness(0, (double)e.NewValue, 0, 0))));
+    private static readonly DependencyProperty CanvasLeftProperty = DependencyProperty.Register("MarginChanged", typeof(double), typeof(ToolBar), new PropertyMetadata(0.0, (PropertyChangedCallback)((sender, e) => ((ToolBar)sender)._selectedButton.Parent.As<FrameworkElement>().As<Grid>().Margin = new Thickness(0, (double)e.NewValue, 0, 0))));
 
     private IList<ToolBarGroup> _groups;
 
