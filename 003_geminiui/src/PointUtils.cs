@@ -11,9 +11,7 @@ namespace gemini_ui
         /// </summary>
         public static double DistanceBetweenPoints(Point p1, Point p2)
         {
-            double distance =  Math.Pow(p1.X - p2.X, 2) + Math.Pow(p1.Y - p2.Y, 2);
-
-            return distance;
+            return Math.Pow(p1.X - p2.X, 2) + Math.Pow(p1.Y - p2.Y, 2);
         }
 
         /*

@@ -28,8 +28,7 @@ public sealed partial class ShapesFooterView : RelativePanel
 
     public double DefaultHeight()
     {
-        double defaultHeight = (double)Resources["DefaultHeight"];
-        return defaultHeight;
+        return (double)Resources["DefaultHeight"];
     }
 
     /// <summary>

@@ -30,9 +30,7 @@ namespace gemini_ui.colorPanel
         {
             if (!IsDocumentSessionAlive(bridgeContainer))
             {
-                IColorData val = ColorValueBridge.FromRGB(0, 0, 0, 1);
-
-                return val;
+                return ColorValueBridge.FromRGB(0, 0, 0, 1);
             }
 
             return bridgeContainer.ColorStateBridge((bridge) =>

@@ -545,9 +545,7 @@ namespace gemini_ui.grid
         private Vector2[] applyTransformToCubeFace(float size, Matrix4x4 cubeTransform, Vector2 cubePosition)
         {
             Windows.Foundation.Rect cubeRect = new Windows.Foundation.Rect(-size / 2, -size / 2, size, size);
-            Vector2[] transformedCorners = this.rectApply3DTransform(cubeRect, cubePosition, cubeTransform);
-
-            return transformedCorners;
+            return this.rectApply3DTransform(cubeRect, cubePosition, cubeTransform);
         }
 
         private Vector2[] rectApply3DTransform(Windows.Foundation.Rect rect, Vector2 offset, Matrix4x4 transform)

@@ -1893,8 +1893,7 @@ namespace gemini_ui.layers
             double coordinateCursorPoint = screenCoordCursorPoint.Y;
             double coordinateCoveredElement = coveredElement.GetCoordinatesWRTPage(new Point(0, _heightToCover * 0.5)).Y;
 
-            double yDiff = coordinateCursorPoint - coordinateCoveredElement;
-            return yDiff;
+            return coordinateCursorPoint - coordinateCoveredElement;
         }
 
         private double ElementXDelta(Point screenCoordCursorPoint, FrameworkElement coveredElement)
@@ -1902,8 +1901,7 @@ namespace gemini_ui.layers
             double coordinateCursorPoint = screenCoordCursorPoint.X;
             double coordinateCoveredElement = coveredElement.GetCoordinatesWRTPage(new Point(_widthToCover * 0.5, 0)).X;
 
-            double xDiff = coordinateCursorPoint - coordinateCoveredElement;
-            return xDiff;
+            return coordinateCursorPoint - coordinateCoveredElement;
         }
 
         /// <summary>
