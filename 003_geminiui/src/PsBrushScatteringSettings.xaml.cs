@@ -289,14 +289,14 @@ namespace gemini_ui
             _currentNumericKeypadPopupPlacementTarget = sender as FrameworkElement;
             // Double.Parse relies on the field holding text produced by String.Format of a number
             // under the same culture; the keypad is limited to 1 to 9999.
-            BrushSettingsTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, Double.Parse(_scatterFadeTextValue.Text), 1.0, 9999.0, this.OnFadeStepsNumericKeypadValueChanged);
+            BrushSettingsTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, Double.Parse(_scatterFadeTextValue.Text), kMinFadeStepsValue, kMaxFadeStepsValue, this.OnFadeStepsNumericKeypadValueChanged);
         }
 
         private void StampCountFadeTextValueContainerTapped(object sender, TappedRoutedEventArgs e)
         {
             _currentNumericKeypadPopupPlacementTarget = sender as FrameworkElement;
 
-            BrushSettingsTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, Double.Parse(_stampCountFadeTextValue.Text), 1.0, 9999.0, this.OnFadeStepsNumericKeypadValueChanged);
+            BrushSettingsTextFieldTappedEvent?.Invoke(_currentNumericKeypadPopupPlacementTarget, Double.Parse(_stampCountFadeTextValue.Text), kMinFadeStepsValue, kMaxFadeStepsValue, this.OnFadeStepsNumericKeypadValueChanged);
         }
 
         /// <summary>

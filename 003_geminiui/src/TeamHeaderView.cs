@@ -212,7 +212,7 @@ namespace gemini_ui
             {
                 PopupContent = selectList,
                 Padding = new Thickness(0, 0, 0, 0),
-                HorizontalOffset = 4,
+                HorizontalOffset = kPopupHorizontalOffset,
                 VerticalOffset = 0,
                 LightDismissalOption = false,
                 PopupVerticalAlignment = PopupVerticalAlignment.Bottom,

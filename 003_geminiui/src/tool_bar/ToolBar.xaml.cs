@@ -154,7 +154,7 @@ namespace gemini_ui.tool_bar
 
     private void ToolBarLoaded(object sender, RoutedEventArgs e)
     {
-      base.Padding = new Thickness(0.0, 8.0, 0.0, 8.0);
+      base.Padding = new Thickness(0.0, kTopBottomPadding, 0.0, kTopBottomPadding);
       if (this._toolsView.Children.Count == 0)
         this.InitializeViewContents();
       foreach (UIElement child in (IEnumerable<UIElement>)this._toolsView.Children)
@@ -262,7 +262,7 @@ namespace gemini_ui.tool_bar
     {
       // A transient minimize or maximize drops the top padding. The bottom padding stays at 8
       // either way.
-      base.Padding = new Thickness(0.0, !isTransient ? 8.0 : 0.0, 0.0, 8.0);
+      base.Padding = new Thickness(0.0, !isTransient ? kTopBottomPadding : 0.0, 0.0, kTopBottomPadding);
       foreach (UIElement child in (IEnumerable<UIElement>)this._toolsView.Children)
       {
         child.As<Grid>().Children[0].Opacity = 0.0;
@@ -279,7 +279,7 @@ namespace gemini_ui.tool_bar
 
     public void MaximizeToolbar(bool isTransient = false)
     {
-      base.Padding = new Thickness(0.0, !isTransient ? 8.0 : 0.0, 0.0, 8.0);
+      base.Padding = new Thickness(0.0, !isTransient ? kTopBottomPadding : 0.0, 0.0, kTopBottomPadding);
       // Margins are restored before the buttons reappear, because the selected Grid may have been
       // moved to top 0 while minimized.
       this.UpdateUI();
@@ -367,11 +367,11 @@ namespace gemini_ui.tool_bar
             Source = new Uri("ms-appx:///" + child.IconPath),
             Name = child.Name,
             Tag = (object) group,
-            Width = 48.0,
-            Height = 48.0,
+            Width = kToolBarButtonSize,
+            Height = kToolBarButtonSize,
             Padding = new Thickness(0.0, 0.0, 0.0, 0.0),
             CornerRadius = new CornerRadius(2.0),
-            Margin = new Thickness(4.0, 4.0, 4.0, 4.0),
+            Margin = new Thickness(kMargin, kMargin, kMargin, kMargin),
             VerticalAlignment = VerticalAlignment.Center,
             HorizontalAlignment = HorizontalAlignment.Center,
             IsHoldIconVisible = child.CornerTriangleShown,
