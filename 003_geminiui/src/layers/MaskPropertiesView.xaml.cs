@@ -30,8 +30,8 @@ public sealed partial class MaskPropertiesView : RelativePanel
         // Expects a fraction in 0–1; 0.456 moves the slider to 45.6 and shows 46.
         _maskDensitySlider.Value = maskDensity * 100;
 
-        int volumeValue = (int)Math.Round(maskDensity * 100);
-        _densityValue.Text = volumeValue.ToString();
+        int densityPercent = (int)Math.Round(maskDensity * 100);
+        _densityValue.Text = densityPercent.ToString();
     }
 
     public bool MaskDensitySliderEnabled
@@ -71,11 +71,11 @@ public sealed partial class MaskPropertiesView : RelativePanel
     {
         // The slider works in 0–100 while listeners get a fraction: 37 becomes 0.37, and the
         // readout shows the rounded 37.
-        double volumeValue = e.NewValue / 100.0;
+        double maskDensity = e.NewValue / 100.0;
         int intValue = (int)Math.Round(e.NewValue);
         _densityValue.Text = intValue.ToString();
 
-        MaskDensityValueChangedEvent?.Invoke(_pointerId, volumeValue);
+        MaskDensityValueChangedEvent?.Invoke(_pointerId, maskDensity);
         // The readout's accessible name joins label and number with no separator, such as
         // "Density46".
         AutomationProperties.SetName(_densityValue, _densityLabel.Text + _densityValue.Text);
