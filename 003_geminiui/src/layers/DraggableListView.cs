@@ -2988,8 +2988,8 @@ namespace gemini_ui.layers
                 return;
             }
             _deceleratingStoryboard = new Storyboard();
-            DoubleAnimationUsingKeyFrames kinectAnimation = new DoubleAnimationUsingKeyFrames();
-            kinectAnimation.EnableDependentAnimation = true;
+            DoubleAnimationUsingKeyFrames decelerationAnimation = new DoubleAnimationUsingKeyFrames();
+            decelerationAnimation.EnableDependentAnimation = true;
             double ratioToCompleteAnimation = 1;
 
             double originalOffset = _orientListHorizontally ? _scrollViewer.HorizontalOffset : _scrollViewer.VerticalOffset;
@@ -3004,7 +3004,7 @@ namespace gemini_ui.layers
                 newOffset = Math.Round(newOffset / intervalConstant) * intervalConstant;
             }
             individualKeyframeTimingOffset = adjustedTotalAnimationTime = timeToTakeToCompleteTheCurve;
-            AddEasingDoubleKeyFrameUtil(kinectAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(0)), originalOffset, new QuadraticEase());
+            AddEasingDoubleKeyFrameUtil(decelerationAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(0)), originalOffset, new QuadraticEase());
 
             // The last reachable offset, widened by both paddings when the list has internal
             // padding.
@@ -3023,9 +3023,9 @@ namespace gemini_ui.layers
             {
                 ratioToCompleteAnimation = originalOffset / (-spaceTravelled);
                 individualKeyframeTimingOffset *= ratioToCompleteAnimation;
-                AddEasingDoubleKeyFrameUtil(kinectAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset)), 0, new QuadraticEase());
-                AddEasingDoubleKeyFrameUtil(kinectAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset + _timeToDropItem)), newOffset, new QuadraticEase());
-                AddEasingDoubleKeyFrameUtil(kinectAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset + 0.4)), 0, new QuadraticEase());
+                AddEasingDoubleKeyFrameUtil(decelerationAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset)), 0, new QuadraticEase());
+                AddEasingDoubleKeyFrameUtil(decelerationAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset + _timeToDropItem)), newOffset, new QuadraticEase());
+                AddEasingDoubleKeyFrameUtil(decelerationAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset + 0.4)), 0, new QuadraticEase());
 
                 adjustedTotalAnimationTime = 0.4 + individualKeyframeTimingOffset;
             }
@@ -3033,21 +3033,21 @@ namespace gemini_ui.layers
             {
                 ratioToCompleteAnimation = (maximumEndofScrollViewerContents - originalOffset) / spaceTravelled;
                 individualKeyframeTimingOffset *= ratioToCompleteAnimation;
-                AddEasingDoubleKeyFrameUtil(kinectAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset)), maximumEndofScrollViewerContents, new QuadraticEase());
-                AddEasingDoubleKeyFrameUtil(kinectAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset + _timeToDropItem)), newOffset, new QuadraticEase());
-                AddEasingDoubleKeyFrameUtil(kinectAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset + 0.4)), maximumEndofScrollViewerContents, new QuadraticEase());
+                AddEasingDoubleKeyFrameUtil(decelerationAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset)), maximumEndofScrollViewerContents, new QuadraticEase());
+                AddEasingDoubleKeyFrameUtil(decelerationAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset + _timeToDropItem)), newOffset, new QuadraticEase());
+                AddEasingDoubleKeyFrameUtil(decelerationAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(individualKeyframeTimingOffset + 0.4)), maximumEndofScrollViewerContents, new QuadraticEase());
 
                 adjustedTotalAnimationTime = 0.4 + individualKeyframeTimingOffset;
             }
             else
             {
-                AddEasingDoubleKeyFrameUtil(kinectAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(timeToTakeToCompleteTheCurve)), newOffset, new QuadraticEase());
+                AddEasingDoubleKeyFrameUtil(decelerationAnimation, KeyTime.FromTimeSpan(TimeSpan.FromSeconds(timeToTakeToCompleteTheCurve)), newOffset, new QuadraticEase());
             }
 
-            _deceleratingStoryboard.Children.Add(kinectAnimation);
+            _deceleratingStoryboard.Children.Add(decelerationAnimation);
 
-            Storyboard.SetTarget(kinectAnimation, this);
-            Storyboard.SetTargetProperty(kinectAnimation, "Offset");
+            Storyboard.SetTarget(decelerationAnimation, this);
+            Storyboard.SetTargetProperty(decelerationAnimation, "Offset");
 
             // The storyboard duration is set explicitly. Without it, the bounce keyframes past the
             // plain curve time could be cut off.
