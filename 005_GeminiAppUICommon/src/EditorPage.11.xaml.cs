@@ -406,9 +406,9 @@ namespace GeminiAppUICommon
         {
             Size pageSize = XamlUtils.PageSize;
             // While the boom tool is selected, popups are not limited to full-screen bounds.
-            bool peachEnabled = _bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType == gemini_uwp_bridge.ToolType.Boom; });
-            _panelManager.SetFullScreenModeAndPopupBounds(_editorViewState.IsFullScreen && !peachEnabled);
-            if (peachEnabled)
+            bool boomToolSelected = _bridgeContainer.ToolsBridge(bridge => { return bridge.SelectedToolType == gemini_uwp_bridge.ToolType.Boom; });
+            _panelManager.SetFullScreenModeAndPopupBounds(_editorViewState.IsFullScreen && !boomToolSelected);
+            if (boomToolSelected)
             {
                 // The vector holds offset limits. The 4.0 values keep a 4-pixel gap from the page
                 // edge, and the height limit is always the page height minus the top bar. The sign
