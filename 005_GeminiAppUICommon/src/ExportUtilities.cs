@@ -362,7 +362,7 @@ namespace GeminiAppUICommon
                             }
                         }
 
-                        // Delete the exported tempFile for CS-107378
+                        // Delete the exported tempFile
                         await tempFile.DeleteAsync();
                         // On failure the picked file is removed as well, so no empty or partial
                         // file stays where the user chose to save.
