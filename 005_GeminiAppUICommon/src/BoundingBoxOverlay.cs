@@ -220,8 +220,7 @@ namespace GeminiAppUICommon
                 dy = 1.0f;
             }
             var pRotationMatrix = _boundingBoxOverlayBridge.GetContentTransform();
-            Vector2 pNudgeUnitVector = NudgeUnitVectorForDistance(dx, dy, pRotationMatrix);
-            return pNudgeUnitVector;
+            return NudgeUnitVectorForDistance(dx, dy, pRotationMatrix);
         }
 
         private Vector2 NudgeUnitVectorForDistance(float dx, float dy, ProjectiveTransform pRotationMatrix)
@@ -246,8 +245,7 @@ namespace GeminiAppUICommon
             // Rescales the rotated vector back to the length of the unrotated one, so a diagonal
             // nudge keeps length sqrt(2) and an axis nudge keeps length 1 whatever scale the
             // content transform carries.
-            var pNewNudgeVector = Vector2.Multiply(pRotatedNudgeVector, pNudgeDistance / pRotatedNudgeDistance);
-            return pNewNudgeVector;
+            return Vector2.Multiply(pRotatedNudgeVector, pNudgeDistance / pRotatedNudgeDistance);
         }
 
         private Vector2 UVPositionOfPointRelativeToBoundingBox(Point point)

@@ -352,8 +352,7 @@ public sealed partial class BrushControlOptionsContainer : UserControl, IPanelVi
                 break;
         }
 
-        AnalyticsViewDataModel analyticsDataModel = CreateBrushControlAnalyticsEvent(nestedSubCategoryType, AnalyticsUIViewType.DropDown);
-        return analyticsDataModel;
+        return CreateBrushControlAnalyticsEvent(nestedSubCategoryType, AnalyticsUIViewType.DropDown);
     }
 
     /// <summary>

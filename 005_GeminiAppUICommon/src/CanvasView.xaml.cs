@@ -458,8 +458,7 @@ namespace GeminiAppUICommon
         {
             Matrix3x2 transformInverse;
             Matrix3x2.Invert(canvasTransform, out transformInverse);
-            Vector2 point = Vector2.Transform(new Vector2((float)pointInScreenCoordinates.X, (float)pointInScreenCoordinates.Y), transformInverse);
-            return point;
+            return Vector2.Transform(new Vector2((float)pointInScreenCoordinates.X, (float)pointInScreenCoordinates.Y), transformInverse);
         }
 
         /// <summary>

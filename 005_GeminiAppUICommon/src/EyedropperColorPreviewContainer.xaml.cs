@@ -70,8 +70,7 @@ namespace GeminiAppUICommon
 
         private Color GetColorFromColorData(IColorData color)
         {
-            var uiColor = color.ColorToUIColor();
-            return uiColor;
+            return color.ColorToUIColor();
         }
 
         /// <summary>
