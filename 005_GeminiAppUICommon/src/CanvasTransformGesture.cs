@@ -345,7 +345,7 @@ public sealed class CanvasTransformGesture : CanvasMultiFingerGesture
             {
                 if (_currentDistanceForScale != newDistance)
                 {
-                    _currentDistanceForScale = (float)newDistance;
+                    _currentDistanceForScale = newDistance;
                     _previousMultitoucTimestamp = _currentMultitouchTimestamp;
                     _currentMultitouchTimestamp = canvasTouchPoint.Timestamp;
                 }
@@ -457,7 +457,7 @@ public sealed class CanvasTransformGesture : CanvasMultiFingerGesture
 
             var scaleAccepted = false;
             // calculate scale factor
-            var scale = (float)(newDistance / _currentScaleDistance);
+            var scale = newDistance / _currentScaleDistance;
             _lastNScales[_lastScaleIndex] = scale - 1.0f;
 
             if ((scale - 1.0f) == 0.0f)
@@ -510,7 +510,7 @@ public sealed class CanvasTransformGesture : CanvasMultiFingerGesture
                     mayApplyScale = false;
                     _lastScaleDirectionPositive = isCurrentScalePositive;
                     _skipNextScaleUpdate = (2 * kLastRotationsAndScaleSize);
-                    _initialScaleDistance = (float)newDistance;
+                    _initialScaleDistance = newDistance;
                 }
 
                 if (mayApplyScale)
@@ -518,7 +518,7 @@ public sealed class CanvasTransformGesture : CanvasMultiFingerGesture
                     if (_lastScaleDirectionPositive == isCurrentScalePositive)
                     {
                         _scale = scale;
-                        _currentScaleDistance = (float)newDistance;
+                        _currentScaleDistance = newDistance;
                         _transform = Matrix3x2.Multiply(_transform, Matrix3x2.CreateScale(_scale));
                     }
                     else
@@ -531,7 +531,7 @@ public sealed class CanvasTransformGesture : CanvasMultiFingerGesture
                     _scale = 1.0f;
                     // Tracking the distance while suppressed keeps the next applied ratio relative
                     // to the newest position.
-                    _currentScaleDistance = (float)newDistance;
+                    _currentScaleDistance = newDistance;
                 }
             }
 

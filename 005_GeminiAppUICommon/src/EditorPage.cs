@@ -41,8 +41,8 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         var currentScaleFactor = Math.Max(currentPlatformViewScale.X, currentPlatformViewScale.Y);
         // The bridge limits are fractions, and multiplying by 100 puts them in the same percentage
         // units as zoomPercentage before clamping.
-        var currentDrawingViewMinimumZoom = AppDataConstantsBridge.canvasMinimumZoom((float)currentScaleFactor) * 100;
-        var currentDrawingMaximumZoom = AppDataConstantsBridge.canvasMaximumZoom((float)currentScaleFactor) * 100;
+        var currentDrawingViewMinimumZoom = AppDataConstantsBridge.canvasMinimumZoom(currentScaleFactor) * 100;
+        var currentDrawingMaximumZoom = AppDataConstantsBridge.canvasMaximumZoom(currentScaleFactor) * 100;
         var clampedZoomPercentage = Math.Clamp(zoomPercentage, currentDrawingViewMinimumZoom, currentDrawingMaximumZoom);
         if (animated)
         {
