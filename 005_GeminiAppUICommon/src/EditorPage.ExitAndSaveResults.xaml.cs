@@ -281,7 +281,7 @@ namespace GeminiAppUICommon
                 // check if custom save error code is there
                 if (error.ErrorCode == ErrorBridge.PSDDiskSpaceExhausted() || error.ErrorCode == ErrorBridge.PSDScratchSpaceExhausted())
                 {
-                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.LowOnStorageSaveHasFailed, (float)storageRequiredForSave, (float)storageAvailable, error);
+                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.LowOnStorageSaveHasFailed, (float)storageRequiredForSave, storageAvailable, error);
                     ShowStorageRelatedSaveError(error, "", closeDoc, analyticsViewDataModel);
                     return;
                 }
@@ -300,12 +300,12 @@ namespace GeminiAppUICommon
             {
                 if (storageAvailable < 2)
                 {
-                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, (float)storageAvailable, error);
+                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, storageAvailable, error);
 
                     ShowStorageRelatedSaveError(error, "low-on-storage-save-has-failed", closeDoc, analyticsViewDataModel);
                     return;
                 }
-                SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, (float)storageAvailable, error);
+                SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, storageAvailable, error);
 
                 ShowMiscSaveErrorDialog(error, closeDoc, analyticsViewDataModel);
                 return;
