@@ -298,7 +298,7 @@ namespace GeminiAppUICommon
             // is shown. At 2 GB or more, the generic error dialog is shown instead.
             if (error != null && !_isAppShuttingDown)
             {
-                if (storageAvailable < 2)
+                if (storageAvailable < kMinimimStorageForNonStorageSaveErrorsInGB)
                 {
                     SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, storageAvailable, error);
 
