@@ -50,7 +50,7 @@ namespace GeminiAppUICommon
             float shortfallBytes = storageInfo.StorageNeededForSave - ApplicationBridge.AvailableStorage();
             // Converts bytes to GiB and adds 0.2 GiB of headroom, e.g. a 1,610,612,736 byte
             // shortfall gives 1.5 + 0.2 = 1.7.
-            float shortfallGigs = shortfallBytes / MathF.Pow(1024, 3) + 0.2f;
+            float shortfallGigs = shortfallBytes / MathF.Pow(kOneKBytes, 3) + 0.2f;
 
             // Never asks for less than the app's minimum, so a tiny or negative shortfall still
             // produces a sensible figure.

@@ -38,7 +38,7 @@ namespace GeminiAppUICommon
             var weakContainer = new WeakReference<EditorPage>(this);
 
             (float storageAvailable, double storageRequiredForSave) = _bridgeContainer.DocBridge((bridge) =>
-                ((float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(1024.0f, 3.0f), bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(1024.0, 3.0)));
+                ((float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(kOneKBytes, 3.0f), bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(kOneKBytes, 3.0)));
 
             // Storage values are read once, before the dialog opens, and converted to GiB. For
             // example, 2147483648 bytes becomes 2.0. Both buttons report these same numbers even

@@ -271,7 +271,7 @@ namespace GeminiAppUICommon
             {
                 // Byte counts are converted to GB by dividing by 1024³. For example, 3,221,225,472
                 // bytes gives 3.0.
-                return (StorageAvailable: (float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(1024, 3), StorageNeededForSave: bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(1024, 3));
+                return (StorageAvailable: (float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(kOneKBytes, 3), StorageNeededForSave: bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(kOneKBytes, 3));
             });
             var (storageAvailable, storageRequiredForSave) = (storageInfo.StorageAvailable, storageInfo.StorageNeededForSave);
             // These checks apply even while the app is shutting down. The generic failure branch
@@ -438,7 +438,7 @@ namespace GeminiAppUICommon
                     // The amount to free is rounded up by 0.2 GB before it is shown. For example,
                     // 1.35 GB becomes 1.55 and is then displayed as 1.6 after rounding to one
                     // decimal.
-                    var spaceRequiredInGB = (float)_bridgeContainer.DocBridge(bridge => bridge.GetStorageInfoForCurrentDocument()).StorageAmountToFree / MathF.Pow(1024, 3) + 0.2f;
+                    var spaceRequiredInGB = (float)_bridgeContainer.DocBridge(bridge => bridge.GetStorageInfoForCurrentDocument()).StorageAmountToFree / MathF.Pow(kOneKBytes, 3) + 0.2f;
                     message = String.Format(LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_SAVE_FAILED_MSG"), Math.Round(spaceRequiredInGB, 1).ToString());
                 }
             }
@@ -452,8 +452,8 @@ namespace GeminiAppUICommon
             double storageAvailable = 0, storageRequiredForSave = 0;
             _bridgeContainer.DocBridge(bridge =>
             {
-                storageAvailable = (float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(1024, 3);
-                storageRequiredForSave = bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(1024, 3);
+                storageAvailable = (float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(kOneKBytes, 3);
+                storageRequiredForSave = bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(kOneKBytes, 3);
             });
 
             // Cancel clears the closing and shutting-down flags and re-enables editing, so the
