@@ -643,21 +643,21 @@ public sealed partial class EditorPage :
     /// <summary>
     /// This sets the same flag as UpdateInteractingWithCanvas but never touches focus.
     /// </summary>
-    private void EnableDisableUIElements(object enableUIElements)
+    private void EnableDisableUIElements(object isInteractingWithCanvas)
     {
-        if(_isInterctingWithCanvas != (bool)enableUIElements)
+        if(_isInterctingWithCanvas != (bool)isInteractingWithCanvas)
         {
-            _isInterctingWithCanvas = (bool)enableUIElements;
+            _isInterctingWithCanvas = (bool)isInteractingWithCanvas;
             UpdateSidebarAndModifierTouchState();
         }
     }
        
 
-    private void NotifyCanvasTransform(object enableUIElements)
+    private void NotifyCanvasTransform(object isInteractingWithCanvas)
     {
-        if (_isInterctingWithCanvas != (bool)enableUIElements)
+        if (_isInterctingWithCanvas != (bool)isInteractingWithCanvas)
         {
-            _isInterctingWithCanvas = (bool)enableUIElements;
+            _isInterctingWithCanvas = (bool)isInteractingWithCanvas;
             UpdateSidebarAndModifierTouchState();
             return;
         }
