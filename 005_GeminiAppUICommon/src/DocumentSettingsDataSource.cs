@@ -113,9 +113,7 @@ namespace GeminiAppUICommon
             var timeString = _timeFormatter.Format(lastModified);
             // Date and time are inserted into a localized template, so each language controls
             // their order and separator.
-            var placedEntryText = string.Format(LocalizationUtils.GetLocalizedString("GEM_DOCUMENT_LAST_SAVED_TIME_SEPARATOR"), dateString, timeString, userLocale);
-            
-            return placedEntryText;
+            return string.Format(LocalizationUtils.GetLocalizedString("GEM_DOCUMENT_LAST_SAVED_TIME_SEPARATOR"), dateString, timeString, userLocale);
         }
 
         public bool CanRenameDocument()

@@ -521,9 +521,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         var oldNonLinearValue = CanvasZoomInOutNonLinearValueConverter.NonlinearValueFromLinearValue(currentCanvasScale, maxVal, minVal);
         var newNonLinearValue = (float)CanvasZoomInOutNonLinearValueConverter.NonlinearValueFromLinearValue(currentCanvasScale + (isZoomIn ? 1: -1),
                                                                                                             maxVal, minVal);
-        var nextValue = newNonLinearValue - (float)oldNonLinearValue;
-
-        return nextValue;
+        return newNonLinearValue - (float)oldNonLinearValue;
     }
 
     private void ZoomIn()
