@@ -373,12 +373,12 @@ namespace GeminiAppUICommon
             if (AppSettingsBridge.SaveTriggerCount() <= AppDataConstantsBridge.fullSaveDialogShowCount())
             {
                 var secondsAfterSaveStart = DateTime.Now - _startSaveDate;
-                if (secondsAfterSaveStart.TotalSeconds < 4)
+                if (secondsAfterSaveStart.TotalSeconds < minSaveDuration)
                 {
                     // The delay runs on a thread-pool timer, and the result is then handled on
                     // the page's UI thread.
                     var uiDispatcherQueue = DispatcherQueue;
-                    ThreadPoolTimer.CreateTimer(new TimerElapsedHandler(_ => uiDispatcherQueue.TryEnqueue(() => SaveProgressFinishedEventHandler(sender, finished, error, closeDoc, analyticsViewDataModel))), TimeSpan.FromSeconds(4 - (int)secondsAfterSaveStart.TotalSeconds));
+                    ThreadPoolTimer.CreateTimer(new TimerElapsedHandler(_ => uiDispatcherQueue.TryEnqueue(() => SaveProgressFinishedEventHandler(sender, finished, error, closeDoc, analyticsViewDataModel))), TimeSpan.FromSeconds(minSaveDuration - (int)secondsAfterSaveStart.TotalSeconds));
                     return;
                 }
             }

@@ -44,7 +44,7 @@ namespace GeminiAppUICommon
         private const double kFullScreenChromeOffset = 30;
         private const double kMinimimStorageForNonStorageSaveErrorsInGB = 2;
 
-        private const int minSaveDuration = 4; //Adding a time of 4 milliseconds
+        private const int minSaveDuration = 4; // seconds the save progress dialog stays up at least, for the first saves
 
         private const double kMotionTimelineBottomOffset = 84;
         private const double kMotionTimelineMinBottomOffset = 24;
