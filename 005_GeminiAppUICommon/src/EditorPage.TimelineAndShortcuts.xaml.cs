@@ -322,7 +322,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
                 // 20 and a height of 100 give a margin of 126. This always uses the
                 // toolbar-visible offset; SetMotionTimelineContainerOffset corrects it once the
                 // size changes.
-                var bottomOffset = kMotionTimelineBottomOffset + viewHeight + 6;
+                var bottomOffset = kMotionTimelineBottomOffset + viewHeight + kDocumentTimelineContainerBottomOffset;
                 _documentTimelineContainer.Margin = new Thickness(kDocumentTimelineContainerLeftOffset, 0,
                                                                   0, bottomOffset);
             }
@@ -369,7 +369,7 @@ public sealed partial class EditorPage : Page, IAppSettingsDelegate, IKeyboardSh
         var viewHeight = motionHasPaths ? kMotionTimelineContainerHeightWithPathbar : kMotionTimelineContainerHeightWithoutPathbar;
         if (_documentTimelineContainer != null)
         {
-            var bottomOffset2 = bottomOffset + viewHeight + 6;
+            var bottomOffset2 = bottomOffset + viewHeight + kDocumentTimelineContainerBottomOffset;
             _documentTimelineContainer.Margin = new Thickness(kDocumentTimelineContainerLeftOffset, 0, 0, bottomOffset2);
         }
     }
