@@ -26,7 +26,7 @@ namespace GeminiAppUICommon
             var resetButton = new SpectrumActionButton()
             {
                 MinHeight = 26,
-                Width = 42,
+                Width = kResetFooterButtonHeight,
                 IsQuiet = true,
                 CornerRadius = new CornerRadius(2),
                 Visibility = Visibility.Visible,
@@ -147,7 +147,7 @@ namespace GeminiAppUICommon
             // Leaves an empty gap of 90 at the end of the list so the footer buttons do not cover
             // the last option. Unlike the line above, this call has no null check, so
             // _brushControlOptionsView must be set before InitializeViews runs.
-            _brushControlOptionsView.AddEmptyViewForResetButton(90);
+            _brushControlOptionsView.AddEmptyViewForResetButton(kResetFooterButtonHeight + kStylusPressureFooterButtonHeight);
         }
 
         private void OnToolSelectedEventHandler(object sender, ToolArgs e)
