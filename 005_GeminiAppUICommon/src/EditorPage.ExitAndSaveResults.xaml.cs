@@ -271,7 +271,7 @@ namespace GeminiAppUICommon
             {
                 // Byte counts are converted to GB by dividing by 1024³. For example, 3,221,225,472
                 // bytes gives 3.0.
-                return (StorageAvailable: (float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(1024, 3), StorageNeededForSave: bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(1024, 3));
+                return (StorageAvailable: (float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(kOneKBytes, 3), StorageNeededForSave: bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(kOneKBytes, 3));
             });
             var (storageAvailable, storageRequiredForSave) = (storageInfo.StorageAvailable, storageInfo.StorageNeededForSave);
             // These checks apply even while the app is shutting down. The generic failure branch
@@ -281,7 +281,7 @@ namespace GeminiAppUICommon
                 // check if custom save error code is there
                 if (error.ErrorCode == ErrorBridge.PSDDiskSpaceExhausted() || error.ErrorCode == ErrorBridge.PSDScratchSpaceExhausted())
                 {
-                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.LowOnStorageSaveHasFailed, (float)storageRequiredForSave, (float)storageAvailable, error);
+                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.LowOnStorageSaveHasFailed, (float)storageRequiredForSave, storageAvailable, error);
                     ShowStorageRelatedSaveError(error, "", closeDoc, analyticsViewDataModel);
                     return;
                 }
@@ -298,14 +298,14 @@ namespace GeminiAppUICommon
             // is shown. At 2 GB or more, the generic error dialog is shown instead.
             if (error != null && !_isAppShuttingDown)
             {
-                if (storageAvailable < 2)
+                if (storageAvailable < kMinimimStorageForNonStorageSaveErrorsInGB)
                 {
-                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, (float)storageAvailable, error);
+                    SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, storageAvailable, error);
 
                     ShowStorageRelatedSaveError(error, "low-on-storage-save-has-failed", closeDoc, analyticsViewDataModel);
                     return;
                 }
-                SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, (float)storageAvailable, error);
+                SendSaveHasFailedAnalyticsEvent(AnalyticsSubEventType.Save, (float)storageRequiredForSave, storageAvailable, error);
 
                 ShowMiscSaveErrorDialog(error, closeDoc, analyticsViewDataModel);
                 return;
@@ -373,12 +373,12 @@ namespace GeminiAppUICommon
             if (AppSettingsBridge.SaveTriggerCount() <= AppDataConstantsBridge.fullSaveDialogShowCount())
             {
                 var secondsAfterSaveStart = DateTime.Now - _startSaveDate;
-                if (secondsAfterSaveStart.TotalSeconds < 4)
+                if (secondsAfterSaveStart.TotalSeconds < minSaveDuration)
                 {
                     // The delay runs on a thread-pool timer, and the result is then handled on
                     // the page's UI thread.
                     var uiDispatcherQueue = DispatcherQueue;
-                    ThreadPoolTimer.CreateTimer(new TimerElapsedHandler(_ => uiDispatcherQueue.TryEnqueue(() => SaveProgressFinishedEventHandler(sender, finished, error, closeDoc, analyticsViewDataModel))), TimeSpan.FromSeconds(4 - (int)secondsAfterSaveStart.TotalSeconds));
+                    ThreadPoolTimer.CreateTimer(new TimerElapsedHandler(_ => uiDispatcherQueue.TryEnqueue(() => SaveProgressFinishedEventHandler(sender, finished, error, closeDoc, analyticsViewDataModel))), TimeSpan.FromSeconds(minSaveDuration - (int)secondsAfterSaveStart.TotalSeconds));
                     return;
                 }
             }
@@ -438,7 +438,7 @@ namespace GeminiAppUICommon
                     // The amount to free is rounded up by 0.2 GB before it is shown. For example,
                     // 1.35 GB becomes 1.55 and is then displayed as 1.6 after rounding to one
                     // decimal.
-                    var spaceRequiredInGB = (float)_bridgeContainer.DocBridge(bridge => bridge.GetStorageInfoForCurrentDocument()).StorageAmountToFree / MathF.Pow(1024, 3) + 0.2f;
+                    var spaceRequiredInGB = (float)_bridgeContainer.DocBridge(bridge => bridge.GetStorageInfoForCurrentDocument()).StorageAmountToFree / MathF.Pow(kOneKBytes, 3) + 0.2f;
                     message = String.Format(LocalizationUtils.GetLocalizedString("GEM_PANELSVIEW_SAVE_FAILED_MSG"), Math.Round(spaceRequiredInGB, 1).ToString());
                 }
             }
@@ -452,8 +452,8 @@ namespace GeminiAppUICommon
             double storageAvailable = 0, storageRequiredForSave = 0;
             _bridgeContainer.DocBridge(bridge =>
             {
-                storageAvailable = (float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(1024, 3);
-                storageRequiredForSave = bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(1024, 3);
+                storageAvailable = (float)bridge.GetStorageInfoForCurrentDocument().StorageAvailable / MathF.Pow(kOneKBytes, 3);
+                storageRequiredForSave = bridge.GetStorageInfoForCurrentDocument().StorageNeededForSave / Math.Pow(kOneKBytes, 3);
             });
 
             // Cancel clears the closing and shutting-down flags and re-enables editing, so the
