@@ -1,7 +1,7 @@
 // DocumentBrowser's grid-item drag start of another version (drags the document out as a file), moved here
 // from DocumentBrowser.xaml.cs. Left out of the build (README): the members it uses (Document.StorageFile,
 // the kStorage*/kDrag*/kAppWindowId keys, DisplayDragInformation, GetStreamFromBitmapImageAsync,
-// AssetType.GetDescription) exist in no part; DocumentBrowser.2.cs's DocumentBrowserHandleDragStarting is the
+// AssetType.GetDescription) exist in no part; DocumentBrowser.DragAndThumbnails.cs's DocumentBrowserHandleDragStarting is the
 // grid drag start that the grid item now attaches.
 using Adobe.SpectrumComponents.Controls;
 using CommunityToolkit.WinUI;
