@@ -13,7 +13,6 @@ using gemini_uwp_bridge;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Automation.Peers;
 using Windows.Foundation;
-using GeminiThread = System.Threading.Thread;
 using CommunityToolkit.WinUI.UI.Controls.Primitives;
 using Microsoft.UI.Content;
 

@@ -10,7 +10,6 @@ using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
-using WindowsDisplay = Windows.Graphics.Display.DisplayInformation;
 using Windows.UI;
 using Windows.Foundation;
 using System.Collections.Generic;

@@ -57,7 +57,6 @@ using Microsoft.UI.Composition.Interactions;
 using static Adobe.SpectrumComponents.Controls.SpectrumPopover;
 using System.IO.Compression;
 using Color = Windows.UI.Color;
-using real = double;
 using Microsoft.Win32;
 
 namespace GeminiAppUICommon;
