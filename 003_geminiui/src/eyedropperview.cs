@@ -41,17 +41,17 @@ namespace gemini_ui
 
         public void ApplyRotateTrasform(double transformAngle, double centerX, double centerY)
         {
-            if (_dummyRotateTransform == null)
+            if (_offsetTriangleRotateTransform == null)
             {
                 // The rotation always turns about the fixed point (49, 49); the centerX and
                 // centerY arguments are not used.
-                _dummyRotateTransform = new RotateTransform() { Angle = transformAngle, CenterX = EYEDROPPER_SIZE_HALF, CenterY = EYEDROPPER_SIZE_HALF };
+                _offsetTriangleRotateTransform = new RotateTransform() { Angle = transformAngle, CenterX = EYEDROPPER_SIZE_HALF, CenterY = EYEDROPPER_SIZE_HALF };
             }
             else
             {
-                _dummyRotateTransform.Angle = transformAngle;
+                _offsetTriangleRotateTransform.Angle = transformAngle;
             }
-            _offsetTriagle.RenderTransform = _dummyRotateTransform;
+            _offsetTriagle.RenderTransform = _offsetTriangleRotateTransform;
         }
 
 
@@ -134,6 +134,6 @@ namespace gemini_ui
         }
 
         const int EYEDROPPER_SIZE_HALF = 49;
-        RotateTransform _dummyRotateTransform;
+        RotateTransform _offsetTriangleRotateTransform;
     }
 }
