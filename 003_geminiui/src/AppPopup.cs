@@ -73,7 +73,7 @@ namespace gemini_ui
 
         public FrameworkElement PopupElement
         {
-            get { return _popup as FrameworkElement; }
+            get { return _popup; }
         }
 
         public double Width

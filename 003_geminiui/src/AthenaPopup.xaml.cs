@@ -458,7 +458,7 @@ namespace gemini_ui {
             // Index 1 is the transparent panel because AddDummyViewToPopup adds the main content
             // first and the panel second. This only works while _popup.Content is the
             // RelativePanel built there.
-            FrameworkElement dummyView = (((_popup.Content as RelativePanel)?.Children as UIElementCollection)[1] as FrameworkElement);
+            FrameworkElement dummyView = (((_popup.Content as RelativePanel)?.Children)[1] as FrameworkElement);
             // Turning off hit testing lets pointer input reach the content again once the open
             // animation has finished.
             dummyView.IsHitTestVisible = false;

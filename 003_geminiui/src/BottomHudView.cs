@@ -275,7 +275,7 @@ public sealed partial class BottomHudView : UserControl
                             // another part of the window.
                             var next = FocusManager.FindNextElement(FocusNavigationDirection.Next, findNextOption) as ListViewItem;
                             if (next != null && next is ListViewItem &&
-                                (next as ListViewItem)?.BaseUri == listItem.BaseUri)
+                                next?.BaseUri == listItem.BaseUri)
                             {
                                 FocusManager.TryMoveFocus(FocusNavigationDirection.Next, findNextOption);
                             }

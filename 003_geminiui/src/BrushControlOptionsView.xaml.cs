@@ -98,31 +98,31 @@ public sealed partial class BrushControlOptionsView : UserControl
     public void AddPenControlOptions(FrameworkElement penControls)
     {
         ScrollViewer newScrollViewer = new ScrollViewer();
-        ((FrameworkElement)newScrollViewer).Style = (Style)SpectrumResourceProvider.GetValue("SpectrumScrollViewer");
+        newScrollViewer.Style = (Style)SpectrumResourceProvider.GetValue("SpectrumScrollViewer");
 
         // A replacement scroll viewer keeps the height limit already computed, so there is no jump
         // before the new section's Loaded runs.
         if (penControlScrollViewer != null)
         {
-            ((FrameworkElement)newScrollViewer).MaxHeight = ((FrameworkElement)penControlScrollViewer).MaxHeight;
+            newScrollViewer.MaxHeight = penControlScrollViewer.MaxHeight;
         }
 
         // Detaches the old section's handler so a stale section no longer fires the height
         // measurement.
         if(penControlSectionAndSubviews != null)
         {
-            ((FrameworkElement)penControlSectionAndSubviews).Loaded -= PenControlSectionAndSubviewsLoaded;
+            penControlSectionAndSubviews.Loaded -= PenControlSectionAndSubviewsLoaded;
         }
 
         penControlScrollViewer = newScrollViewer;
         // A fresh panel is made each time, so its Loaded event fires and the height gets measured
         // again for the new content.
         penControlSectionAndSubviews = new StackPanel();
-        ((FrameworkElement)penControlSectionAndSubviews).Loaded += PenControlSectionAndSubviewsLoaded;
+        penControlSectionAndSubviews.Loaded += PenControlSectionAndSubviewsLoaded;
 
 
 
-        ((FrameworkElement)penControlSectionAndSubviews).Margin = new Thickness(kMargine, 0, kMargine, 0);
+        penControlSectionAndSubviews.Margin = new Thickness(kMargine, 0, kMargine, 0);
 
         penControlSectionAndSubviews.Children.Add(penControls);
         penControlScrollViewer.Content = penControlSectionAndSubviews;
@@ -162,7 +162,7 @@ public sealed partial class BrushControlOptionsView : UserControl
 
             if(penControlSectionAndSubviews != null)
             {
-                ((FrameworkElement)penControlSectionAndSubviews).Loaded -= PenControlSectionAndSubviewsLoaded;
+                penControlSectionAndSubviews.Loaded -= PenControlSectionAndSubviewsLoaded;
                 penControlSectionAndSubviews = null;
             }
 
@@ -186,7 +186,7 @@ public sealed partial class BrushControlOptionsView : UserControl
 
         if(penControlScrollViewer != null)
         {
-            ((FrameworkElement)penControlScrollViewer).MaxHeight = maxHeight;
+            penControlScrollViewer.MaxHeight = maxHeight;
         }
 
     }
@@ -210,20 +210,20 @@ public sealed partial class BrushControlOptionsView : UserControl
 
         // Takes the smaller of viewport and content height, i.e. the part of the scroll viewer
         // that is actually shown.
-        if (((FrameworkElement)penControlScrollViewer).ActualHeight < ((FrameworkElement)penControlSectionAndSubviews).ActualHeight)
+        if (penControlScrollViewer.ActualHeight < penControlSectionAndSubviews.ActualHeight)
         {
-            scrollviewerMinHeight = ((FrameworkElement)penControlScrollViewer).ActualHeight;
+            scrollviewerMinHeight = penControlScrollViewer.ActualHeight;
         }
         else
         {
-           scrollviewerMinHeight = ((FrameworkElement)penControlSectionAndSubviews).ActualHeight;
+           scrollviewerMinHeight = penControlSectionAndSubviews.ActualHeight;
         }
 
-        ((UIElement)brushControlOptionsView).UpdateLayout();
+        brushControlOptionsView.UpdateLayout();
 
         // Example: a panel 500 tall with 300 of visible scroll content gives 500 - 300 + 8 = 208
         // of fixed height.
-        fixedHeight = ((FrameworkElement)brushControlOptionsView).ActualHeight - scrollviewerMinHeight + 8; // Ive added 8 to the brush control options view height because I dont want the scrollviewer exacly as big as its content
+        fixedHeight = brushControlOptionsView.ActualHeight - scrollviewerMinHeight + 8; // Ive added 8 to the brush control options view height because I dont want the scrollviewer exacly as big as its content
 
         // Applies the saved full height again now that fixedHeight is known.
         SetMaxAvailableHeight(maxHeight);

@@ -10,7 +10,7 @@ namespace gemini_ui {
         public static Brush BackgroundColorForCollection(
             string collectionGuid, string selectedCollectionGuid
         ) {
-            return (Brush)CollectionMultiValueConverters.CollectionSelectedToBackgroundColor(
+            return CollectionMultiValueConverters.CollectionSelectedToBackgroundColor(
                     (collectionGuid == selectedCollectionGuid));
         }
 

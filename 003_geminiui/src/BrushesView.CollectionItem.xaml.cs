@@ -131,12 +131,12 @@ public sealed partial class BrushesView : UserControl
             {
                 if (theme != null)
                 {
-                    ((INotifyPropertyChanged)theme).PropertyChanged -= OnThemePropertyChanged;
+                    theme.PropertyChanged -= OnThemePropertyChanged;
                 }
                 theme = newTheme;
                 if (theme != null)
                 {
-                    ((INotifyPropertyChanged)theme).PropertyChanged += OnThemePropertyChanged;
+                    theme.PropertyChanged += OnThemePropertyChanged;
                 }
             }
             if (theme != null)

@@ -403,8 +403,8 @@ namespace gemini_ui
 
             // The cached source must be a BitmapSource; another ImageSource type makes this cast
             // throw.
-            double picHeight = ((BitmapSource)(_cachedBrush as BitmapSource)).PixelHeight;
-            double picWidth = ((BitmapSource)(_cachedBrush as BitmapSource)).PixelWidth;
+            double picHeight = (_cachedBrush as BitmapSource).PixelHeight;
+            double picWidth = (_cachedBrush as BitmapSource).PixelWidth;
 
             // A square picture takes this branch; either side gives the same ratio.
             if (picWidth >= picHeight)

@@ -92,7 +92,7 @@ namespace gemini_ui
                 e.Data.SetText(Documents[draggingIndex].Name);
                 // Once these fields are set, the grid's DragOver handler starts tracking hover,
                 // and ResetDragDropConfig starts doing work.
-                _draggedItem = sender as UIElement;
+                _draggedItem = sender;
                 _draggedItemIndex = draggingIndex;
                 // Listeners get the index of the dragged item. ResetDragDropConfig sends -1 to
                 // mean no item is being dragged.

@@ -168,7 +168,7 @@ namespace gemini_ui
             foreach (var group in query)
             {
                 GroupInfoList curCollection = new GroupInfoList();
-                curCollection.Key = @group.groupName as string;
+                curCollection.Key = @group.groupName;
 
                 foreach (var item in @group.items)
                 {
@@ -558,7 +558,7 @@ namespace gemini_ui
                 foreach (var group in query)
                 {
                     GroupInfoList curCollection = new GroupInfoList();
-                    curCollection.Key = @group.groupName as string;
+                    curCollection.Key = @group.groupName;
 
                     foreach (var item in @group.items)
                     {

@@ -109,15 +109,15 @@ namespace gemini_ui
             // selection brush, or none while _selectedButton is still null before the first
             // selection.
             Binding sw_binding = this._selectionWand == this._selectedButton ? SelectionTools.selectionBrushBinding : SelectionTools.normalBrushBinding;
-            ((_selectionWand.Content as BitmapIcon) as FrameworkElement).SetBinding(IconElement.ForegroundProperty, sw_binding);
+            (_selectionWand.Content as BitmapIcon).SetBinding(IconElement.ForegroundProperty, sw_binding);
             Binding sl_binding = this._selectionLasso == this._selectedButton ? SelectionTools.selectionBrushBinding : SelectionTools.normalBrushBinding;
-            ((_selectionLasso.Content as BitmapIcon) as FrameworkElement).SetBinding(IconElement.ForegroundProperty, sl_binding);
+            (_selectionLasso.Content as BitmapIcon).SetBinding(IconElement.ForegroundProperty, sl_binding);
             Binding d_binding = this._selectionDraw == this._selectedButton ? SelectionTools.selectionBrushBinding : SelectionTools.normalBrushBinding;
-            ((_selectionDraw.Content as BitmapIcon) as FrameworkElement).SetBinding(IconElement.ForegroundProperty, d_binding);
+            (_selectionDraw.Content as BitmapIcon).SetBinding(IconElement.ForegroundProperty, d_binding);
             Binding rect_binding = this._rectangleMarquee == this._selectedButton ? SelectionTools.selectionBrushBinding : SelectionTools.normalBrushBinding;
-            ((_rectangleMarquee.Content as BitmapIcon) as FrameworkElement).SetBinding(IconElement.ForegroundProperty, rect_binding);
+            (_rectangleMarquee.Content as BitmapIcon).SetBinding(IconElement.ForegroundProperty, rect_binding);
             Binding e_binding = this._ellipseMarquee == this._selectedButton ? SelectionTools.selectionBrushBinding : SelectionTools.normalBrushBinding;
-            (((_ellipseMarquee.Content as BitmapIcon)) as FrameworkElement).SetBinding(IconElement.ForegroundProperty, e_binding);
+            (_ellipseMarquee.Content as BitmapIcon).SetBinding(IconElement.ForegroundProperty, e_binding);
             // The polygon icon is rebuilt on every state update, so a change to the vertex-count
             // setting shows up the next time any tool is selected or UpdateState is called, not
             // immediately.
@@ -127,7 +127,7 @@ namespace gemini_ui
             // setting can return or the icon shows nothing.
             _polygonMarqueeIcon.UriSource = new Uri($"ms-appx:///Assets/Tools/S_SelectPolygon{polygonSelectionVerticesCount}_22_N.png");
             Binding p_binding = this._polygonMarquee == this._selectedButton ? SelectionTools.selectionBrushBinding : SelectionTools.normalBrushBinding;
-            ((((_polygonMarquee.Content as BitmapIcon)) as FrameworkElement)).SetBinding(IconElement.ForegroundProperty, p_binding);
+            (_polygonMarquee.Content as BitmapIcon).SetBinding(IconElement.ForegroundProperty, p_binding);
         }
 
         private void ButtonClick(object sender, RoutedEventArgs e)

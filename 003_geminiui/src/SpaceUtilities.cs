@@ -124,7 +124,7 @@ namespace gemini_ui
             CreateSpaceFinishedHelper(true, sender, finished, error);
             // The cast is needed to build a delegate that equals the one added, so the removal
             // matches it.
-            sender.FinishedEvent -= (FinishedEventHandler)EditSpaceFinishedEventHandler;
+            sender.FinishedEvent -= EditSpaceFinishedEventHandler;
         }
 
         static private void CreateSpaceFinishedHelper(bool isEdit, AsyncProgressBridge sender, bool finished, ErrorBridge error)

@@ -39,9 +39,9 @@ public sealed partial class TabletIcon : UserControl
                 Path = new PropertyPath("SpectrumStaticBlue600Brush"),
                 Source = Application.Current.Resources["ThemeManager"],
             };
-            ((_container.Children[0] as Border) as FrameworkElement).SetBinding(Border.BorderBrushProperty, brushBinding);
-            ((_container.Children[1] as Ellipse) as FrameworkElement).SetBinding(Shape.StrokeProperty, brushBinding);
-            ((_container.Children[2] as Border) as FrameworkElement).SetBinding(Border.BorderBrushProperty, brushBinding);
+            (_container.Children[0] as Border).SetBinding(Border.BorderBrushProperty, brushBinding);
+            (_container.Children[1] as Ellipse).SetBinding(Shape.StrokeProperty, brushBinding);
+            (_container.Children[2] as Border).SetBinding(Border.BorderBrushProperty, brushBinding);
         }
         
     }

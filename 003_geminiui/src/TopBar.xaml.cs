@@ -78,10 +78,10 @@ namespace gemini_ui
                 // id, so they can be looked up by that id. Unloaded deregisters the same set, and
                 // the two lists must stay in step.
                 foreach (UIElement child in _rightSection.Children)
-                    LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId((DependencyObject)child), (FrameworkElement)child);
+                    LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId(child), (FrameworkElement)child);
                 foreach (UIElement child_left in _leftSection.Children)
-                    LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId((DependencyObject)child_left), (FrameworkElement)child_left);
-                LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId((DependencyObject)this), (FrameworkElement)this);
+                    LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId(child_left), (FrameworkElement)child_left);
+                LearnLessonElementReferencesManager.RegisterElement(AutomationProperties.GetAutomationId(this), this);
 
                 RotateArrow();
                 AdjustTopBarUI();
@@ -95,11 +95,11 @@ namespace gemini_ui
                 _centerSection.SizeChanged -= CenterSectionSizeChanged;
                 _rightSection.SizeChanged -= RightSectionSizeChanged;
                 foreach (UIElement child_right in _rightSection.Children)
-                    LearnLessonElementReferencesManager.DeregisterElement(AutomationProperties.GetAutomationId((DependencyObject)child_right));
+                    LearnLessonElementReferencesManager.DeregisterElement(AutomationProperties.GetAutomationId(child_right));
                 foreach (UIElement child_left in _leftSection.Children)
-                    LearnLessonElementReferencesManager.DeregisterElement(AutomationProperties.GetAutomationId((DependencyObject)child_left));
+                    LearnLessonElementReferencesManager.DeregisterElement(AutomationProperties.GetAutomationId(child_left));
 
-                LearnLessonElementReferencesManager.DeregisterElement(AutomationProperties.GetAutomationId((DependencyObject)this));
+                LearnLessonElementReferencesManager.DeregisterElement(AutomationProperties.GetAutomationId(this));
                 // The subscription is made once in the constructor but removed on every unload.
                 // After an unload followed by a reload, the bar no longer receives this
                 // notification.

@@ -59,7 +59,7 @@ namespace GeminiAppUICommon
                         // and unsubscribe. Setting it to null afterwards makes a repeated
                         // FinishedEvent skip the unsubscribe.
                         FinishedEventHandler saveFinishedEventHandlerForConfirmAction = null;
-                        saveFinishedEventHandlerForConfirmAction = (FinishedEventHandler)((AsyncProgressBridge sender, bool finished, ErrorBridge saveError) =>
+                        saveFinishedEventHandlerForConfirmAction = ((AsyncProgressBridge sender, bool finished, ErrorBridge saveError) =>
                         {
                             if (saveFinishedEventHandlerForConfirmAction != null)
                             {

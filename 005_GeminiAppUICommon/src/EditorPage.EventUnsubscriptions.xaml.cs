@@ -241,7 +241,7 @@ namespace GeminiAppUICommon
             {
                 if (weakContainer.TryGetTarget(out EditorPage editorPage))
                 {
-                    (editorPage as UIElement).IsHitTestVisible = true;
+                    editorPage.IsHitTestVisible = true;
                     editorPage._bridgeContainer.DocBridge(bridge =>
                     {
                         ViewNotifications.Notify("DOCUMENT_CREATED_FROM_FORMAT_NOTIFICATION", bridge);

@@ -145,10 +145,10 @@ namespace GeminiAppUICommon
             this.InitializeComponent();
             _dataSource = dataSource;
 
-            _sortControlsHeaderView.DataSource = (ISortControlsDataSource)dataSource;
-            _documentBrowser.SortControlsDataSource = (ISortControlsDataSource)dataSource;
+            _sortControlsHeaderView.DataSource = dataSource;
+            _documentBrowser.SortControlsDataSource = dataSource;
 
-            _folderHeaderView.DataSource = (IDirectoryPathDataSource)dataSource;
+            _folderHeaderView.DataSource = dataSource;
             if (FeatureAvailabilityBridge.MultipleAssetSelection())
                 _sortControlsHeaderView.BatchOperationsSelectButtonVisibility = Visibility.Visible;
 
@@ -723,7 +723,7 @@ namespace GeminiAppUICommon
 
                 _contextualMenuPopup = new GeminiPopup(popup, placementTarget, GeminiPopupType.LightDismissClassicAnimation);
                 ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _contextualMenuPopup);
-                (selectList as SelectList).Focus(FocusState.Programmatic);
+                selectList.Focus(FocusState.Programmatic);
             }
         }
 
@@ -1431,7 +1431,7 @@ namespace GeminiAppUICommon
 
                 _contextualMenuPopup = new GeminiPopup(popup, frameworkElement, GeminiPopupType.LightDismissClassicAnimation);
                 ViewNotifications.Notify("SHOW_POPUP_NOTIFICATION", _contextualMenuPopup);
-                (selectList as SelectList).Focus(FocusState.Programmatic);
+                selectList.Focus(FocusState.Programmatic);
             }
         }
 

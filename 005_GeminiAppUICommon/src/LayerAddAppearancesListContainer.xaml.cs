@@ -218,7 +218,7 @@ namespace GeminiAppUICommon
 				{
 					// A null result means the layer was added; anything else is shown to the user
 					// before the completion event fires.
-					var error = (ErrorBridge)_bridgeContainer.LayersBridge(
+					var error = _bridgeContainer.LayersBridge(
 						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.brightnessContrast, _clipAdjustments); }
 					);
 					if (error != null) {
@@ -249,7 +249,7 @@ namespace GeminiAppUICommon
 			var action = new Action(() =>
 			{
 				if (weakContainer != null && weakContainer.TryGetTarget(out LayerAddAppearancesListContainer container)) {
-					var error = (ErrorBridge)_bridgeContainer.LayersBridge(
+					var error = _bridgeContainer.LayersBridge(
 						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.hueSaturation, _clipAdjustments); }
 					);
 					if (error != null) {
@@ -280,7 +280,7 @@ namespace GeminiAppUICommon
 			{
 				if (weakContainer != null && weakContainer.TryGetTarget(out LayerAddAppearancesListContainer container))
 				{
-					var error = (ErrorBridge)_bridgeContainer.LayersBridge(
+					var error = _bridgeContainer.LayersBridge(
 						(bridge) => { return bridge.AddAdjustmentLayer(LayerAdjustmentMode.colorBalance, _clipAdjustments); }
 					);
 					if (error != null) {

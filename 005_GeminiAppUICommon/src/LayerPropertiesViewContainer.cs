@@ -132,7 +132,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		Loaded += LayerPropertiesViewContainerLoaded;
 		Unloaded += LayerPropertiesViewContainerUnloaded;
 
-		_layerPropertiesView.DataSource = (ILayersDataSource)_dataSource;
+		_layerPropertiesView.DataSource = _dataSource;
 
 		// Initialize the LayersPanelView
 		var selectedLayerName = _bridgeContainer.LayersBridge(bridge => bridge.SelectedLayer.Name);
@@ -1139,16 +1139,16 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig hueConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3),
+				ColorMode = SpectrumColorType.HSVA,
+				AdjustmentParameter = (LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_HUE_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_HUE_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
+                        (LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
+                        (LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 100, V = 100} },
@@ -1166,16 +1166,16 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig saturationConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3),
+				ColorMode = SpectrumColorType.HSVA,
+				AdjustmentParameter = (LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_SATURATION_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_SATURATION_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
+                        (LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
+                        (LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 100} },
@@ -1189,16 +1189,16 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig lightnessConfiguration = new SliderParameterConfig()
 			{
-				ColorMode = (SpectrumColorType)SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3),
+				ColorMode = SpectrumColorType.HSVA,
+				AdjustmentParameter = (LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_LIGHTNESS_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_LIGHTNESS_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
+                        (LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
+                        (LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 0} },
@@ -1273,7 +1273,7 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 		// The master group takes its brush from the theme resources, so
 		// Application.Current.Resources must contain a "ThemeManager" entry, or this cast or
 		// lookup fails.
-		adjustmentConfig.Groups[(int)HueSaturationAdjustmentGroup.MASTER].RadioButtonColor = (Microsoft.UI.Xaml.Media.SolidColorBrush)((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).SpectrumGray700Brush;
+		adjustmentConfig.Groups[(int)HueSaturationAdjustmentGroup.MASTER].RadioButtonColor = ((ThemeManager)Microsoft.UI.Xaml.Application.Current.Resources["ThemeManager"]).SpectrumGray700Brush;
 		adjustmentConfig.Groups[(int)HueSaturationAdjustmentGroup.REDS].RadioButtonColor = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
 		adjustmentConfig.Groups[(int)HueSaturationAdjustmentGroup.YELLOWS].RadioButtonColor = new SolidColorBrush(Color.FromArgb(255, 255, 255, 0));
 		adjustmentConfig.Groups[(int)HueSaturationAdjustmentGroup.GREENS].RadioButtonColor = new SolidColorBrush(Color.FromArgb(255, 0, 255, 0));
@@ -1302,12 +1302,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig cyanRedConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_CYAN_RED_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
+                        (LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge =>  bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
+                        (LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 0, G = 255, B = 255 } },
@@ -1321,12 +1321,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig magentaGreenConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_MAGENTA_GREEN_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
+                        (LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
+                        (LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 255, G = 0, B = 255 } },
@@ -1340,12 +1340,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig yellowBlueConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3),
+				AdjustmentParameter = (LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3),
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_YELLOW_BLUE_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
+                        (LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter)(LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
+                        (LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 255, G = 255, B = 0 } },

@@ -107,10 +107,10 @@ namespace GeminiAppUICommon
 
             // The data source must implement both ISortControlsDataSource and ISpacesDataSource,
             // otherwise these casts throw.
-            _sortControlsHeaderView.DataSource = (ISortControlsDataSource)DataSource;
-            _titleHeaderView.DataSource = (ISpacesDataSource)DataSource;
-            _documentBrowser.DataSource = (ISpacesDataSource)DataSource;
-            _documentBrowser.SortControlsDataSource = (ISortControlsDataSource)DataSource;
+            _sortControlsHeaderView.DataSource = DataSource;
+            _titleHeaderView.DataSource = DataSource;
+            _documentBrowser.DataSource = DataSource;
+            _documentBrowser.SortControlsDataSource = DataSource;
 
             _currentNetworkState = OrganizerViewBridge.Instance.NetworkStatus;
 

@@ -478,7 +478,7 @@ namespace GeminiAppUICommon
             {
                 // The engine returns a pair: the style names at [0] and the selected style index
                 // at [1]. The casts below depend on that shape and order.
-                object [] stylesResponse = _bridgeContainer.TextBridge<object[]>(bridge => (object[])bridge.UpdateFontStylesForFont());
+                object [] stylesResponse = _bridgeContainer.TextBridge<object[]>(bridge => bridge.UpdateFontStylesForFont());
                 bool missingFontsOrUnavailableFonts = false;
 
                 // Unavailable fonts are checked before missing fonts. Either one marks the style

@@ -1300,7 +1300,7 @@ namespace gemini_ui.layers
 
             _scrollViewer = GetScrollViewerFromListView();
             _scrollViewerTranslateTransform = new TranslateTransform();
-            ((UIElement)((ContentControl)_scrollViewer).Content).RenderTransform = _scrollViewerTranslateTransform;
+            ((UIElement)_scrollViewer.Content).RenderTransform = _scrollViewerTranslateTransform;
         }
 
         /// <summary>

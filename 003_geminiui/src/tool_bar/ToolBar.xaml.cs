@@ -26,7 +26,7 @@ namespace gemini_ui.tool_bar
     /// "ToolBar.MarginChanged". Each new value is written to the top margin of the selected
     /// button's parent Grid, so _selectedButton must be set before any animation runs.
     /// </summary>
-    private static readonly DependencyProperty CanvasLeftProperty = DependencyProperty.Register("MarginChanged", typeof(double), typeof(ToolBar), new PropertyMetadata(0.0, (PropertyChangedCallback)((sender, e) => ((ToolBar)sender)._selectedButton.Parent.As<FrameworkElement>().As<Grid>().Margin = new Thickness(0, (double)e.NewValue, 0, 0))));
+    private static readonly DependencyProperty CanvasLeftProperty = DependencyProperty.Register("MarginChanged", typeof(double), typeof(ToolBar), new PropertyMetadata(0.0, ((sender, e) => ((ToolBar)sender)._selectedButton.Parent.As<FrameworkElement>().As<Grid>().Margin = new Thickness(0, (double)e.NewValue, 0, 0))));
 
     private IList<ToolBarGroup> _groups;
 
@@ -255,7 +255,7 @@ namespace gemini_ui.tool_bar
     {
       // This animates the selected button's Grid top margin to 0 through CanvasLeftProperty. Use
       // 150 ms when animating and 5 ms otherwise. It needs a selected button.
-      storyboard.AddNewDoubleAnimationToStoryboard(new double?(this._selectedButton.Parent.As<FrameworkElement>().As<Grid>().Margin.Top), new double?(0.0), shouldAnimate ? 150.0 : 5.0, (DependencyObject)this, "ToolBar.MarginChanged");
+      storyboard.AddNewDoubleAnimationToStoryboard(new double?(this._selectedButton.Parent.As<FrameworkElement>().As<Grid>().Margin.Top), new double?(0.0), shouldAnimate ? 150.0 : 5.0, this, "ToolBar.MarginChanged");
     }
 
     public void MinimizeToolbar(bool isTransient = false)
@@ -330,13 +330,13 @@ namespace gemini_ui.tool_bar
       ToolBarItem child1 = group.Children[childIndex];
       child.Name = child1.Name;
       child.Source = new Uri("ms-appx:///" + group.ItemAtIndex(childIndex).IconPath);
-      AutomationProperties.SetAutomationId((DependencyObject)child, child1.AutomationId);
-      AutomationProperties.SetName((DependencyObject)child, child1.ToolbarAutomationNameLabel);
-      AutomationProperties.SetLocalizedControlType((DependencyObject)child, LocalizationUtils.GetLocalizedString("GEMUI_TOOLBAR_LOCALIZED_CONTROL_LABEL"));
+      AutomationProperties.SetAutomationId(child, child1.AutomationId);
+      AutomationProperties.SetName(child, child1.ToolbarAutomationNameLabel);
+      AutomationProperties.SetLocalizedControlType(child, LocalizationUtils.GetLocalizedString("GEMUI_TOOLBAR_LOCALIZED_CONTROL_LABEL"));
       // The new index is stored before the tooltip swap. Click handlers read SelectedChildIndex to
       // decide which item to report.
       group.SelectedChildIndex = childIndex;
-      SpectrumTooltip toolTip = ToolTipService.GetToolTip((DependencyObject)child) as SpectrumTooltip;
+      SpectrumTooltip toolTip = ToolTipService.GetToolTip(child) as SpectrumTooltip;
       // The old tooltip's Opened handler is removed before it is replaced, so the discarded
       // tooltip keeps no reference to this toolbar.
       if (toolTip != null)
@@ -393,17 +393,17 @@ namespace gemini_ui.tool_bar
             spectrumTool1.Style = SpectrumResourceProvider.GetValue("SpectrumToolHitAreaStyle") as Style;
             spectrumTool1.CustomStyleName = "SpectrumToolHitAreaStyle";
           }
-          AutomationProperties.SetName((DependencyObject)spectrumTool1, child.ToolbarAutomationNameLabel);
-          AutomationProperties.SetAutomationId((DependencyObject)spectrumTool1, child.AutomationId);
-          AutomationProperties.SetLocalizedControlType((DependencyObject)spectrumTool1, LocalizationUtils.GetLocalizedString("GEMUI_TOOLBAR_LOCALIZED_CONTROL_LABEL"));
+          AutomationProperties.SetName(spectrumTool1, child.ToolbarAutomationNameLabel);
+          AutomationProperties.SetAutomationId(spectrumTool1, child.AutomationId);
+          AutomationProperties.SetLocalizedControlType(spectrumTool1, LocalizationUtils.GetLocalizedString("GEMUI_TOOLBAR_LOCALIZED_CONTROL_LABEL"));
           LearnLessonElementReferencesManager.RegisterElement(child.AutomationId, spectrumTool1);
           Grid grid = new Grid()
           {
             Width = this._toolBarWidth,
             Height = this._toolBarWidth
           };
-          grid.Children.Add((UIElement) spectrumTool1);
-          this._toolsView.Children.Add((UIElement) grid);
+          grid.Children.Add(spectrumTool1);
+          this._toolsView.Children.Add(grid);
           grid.Margin = new Thickness(0.0, (double) num * this._toolBarWidth, 0.0, 0.0);
           ++num;
           // Identifier 14 is kept so ToggleImageToolState can check it separately from the
@@ -417,7 +417,7 @@ namespace gemini_ui.tool_bar
     private void UpdateUI()
     {
       int num = 0;
-      foreach (Grid child in Enumerable.OfType<Grid>((IEnumerable) this._toolsView.Children))
+      foreach (Grid child in Enumerable.OfType<Grid>(this._toolsView.Children))
       {
         child.Margin = new Thickness(0.0, (double) num * this._toolBarWidth, 0.0, 0.0);
         ++num;
@@ -457,12 +457,12 @@ namespace gemini_ui.tool_bar
       this._toolBarGroupView = new ToolBarGroupView(group);
       this._toolBarGroupView.GroupToolSelectedEvent += new EventHandler<ToolBarItem>(this.ToolBarGroupViewAltItemClicked);
       this._altOptionsPopup = new SpectrumPopover() { Content = (object) this._toolBarGroupView };
-      SpectrumPopoverProperties.SetPlacementMode((DependencyObject) this._altOptionsPopup, SpectrumPlacementMode.Right);
-      SpectrumPopoverProperties.SetPlacementTarget((DependencyObject) this._altOptionsPopup, (FrameworkElement) child);
+      SpectrumPopoverProperties.SetPlacementMode(this._altOptionsPopup, SpectrumPlacementMode.Right);
+      SpectrumPopoverProperties.SetPlacementTarget(this._altOptionsPopup, child);
       this._altOptionsPopup.ApplyTemplate();
-      SpectrumPopoverProperties.SetIsOpen((DependencyObject) this._altOptionsPopup, true);
-      SpectrumPopoverProperties.SetHorizontalOffset((DependencyObject) this._altOptionsPopup, 1.0);
-      SpectrumPopoverProperties.SetVerticalOffset((DependencyObject) this._altOptionsPopup, 0.0);
+      SpectrumPopoverProperties.SetIsOpen(this._altOptionsPopup, true);
+      SpectrumPopoverProperties.SetHorizontalOffset(this._altOptionsPopup, 1.0);
+      SpectrumPopoverProperties.SetVerticalOffset(this._altOptionsPopup, 0.0);
       this._altOptionsPopup.Closed += new EventHandler<RoutedEventArgs>(this.AltOptionsPopupClosed);
     }
 
@@ -475,7 +475,7 @@ namespace gemini_ui.tool_bar
       this._toolBarGroupView.GroupToolSelectedEvent -= new EventHandler<ToolBarItem>(this.ToolBarGroupViewAltItemClicked);
       this._altOptionsPopup.Closed -= new EventHandler<RoutedEventArgs>(this.AltOptionsPopupClosed);
       this._altOptionsPopup.Content = (object) null;
-      this._altOptionsPopup = (SpectrumPopover) null;
+      this._altOptionsPopup = null;
     }
 
     private void ToolbarTooltipOpened(object sender, RoutedEventArgs e)
@@ -491,7 +491,7 @@ namespace gemini_ui.tool_bar
       this.ToolBarToolClickedEvent?.Invoke(sender, tool);
       // Closing the popover raises Closed, which clears _altOptionsPopup. Nothing should use it
       // after this line.
-      SpectrumPopoverProperties.SetIsOpen((DependencyObject) this._altOptionsPopup, false);
+      SpectrumPopoverProperties.SetIsOpen(this._altOptionsPopup, false);
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ namespace gemini_ui.tool_bar
           }
         }
       }
-      return (SpectrumTool) null;
+      return null;
     }
 
     private void ToolBarUnloaded(object sender, RoutedEventArgs e)
@@ -524,7 +524,7 @@ namespace gemini_ui.tool_bar
         SpectrumTool spectrumTool = child.As<Grid>().Children[0] as SpectrumTool;
         spectrumTool.ToolClick -= new EventHandler<RoutedEventArgs>(this.ToolbarGroupButtonClicked);
         spectrumTool.LongClick -= new EventHandler<SpectrumLongPressEventArgs>(this.ToolbarGroupButtonLongClicked);
-        SpectrumTooltip toolTip = ToolTipService.GetToolTip((DependencyObject) spectrumTool) as SpectrumTooltip;
+        SpectrumTooltip toolTip = ToolTipService.GetToolTip(spectrumTool) as SpectrumTooltip;
         if (toolTip != null)
           toolTip.Opened -= new RoutedEventHandler(this.ToolbarTooltipOpened);
       }
@@ -533,7 +533,7 @@ namespace gemini_ui.tool_bar
       if (this._altOptionsPopup == null)
         return;
       this._altOptionsPopup.Content = (object) null;
-      this._altOptionsPopup = (SpectrumPopover) null;
+      this._altOptionsPopup = null;
     }
   }
 }
