@@ -59,7 +59,7 @@ namespace GeminiAppUICommon
                         // and unsubscribe. Setting it to null afterwards makes a repeated
                         // FinishedEvent skip the unsubscribe.
                         FinishedEventHandler saveFinishedEventHandlerForConfirmAction = null;
-                        saveFinishedEventHandlerForConfirmAction = ((AsyncProgressBridge sender, bool finished, ErrorBridge saveError) =>
+                        saveFinishedEventHandlerForConfirmAction = (AsyncProgressBridge sender, bool finished, ErrorBridge saveError) =>
                         {
                             if (saveFinishedEventHandlerForConfirmAction != null)
                             {
@@ -71,7 +71,7 @@ namespace GeminiAppUICommon
                             {
                                 target.SaveProgressFinished(sender, finished, saveError, closeDoc, analyticsViewDataModel);
                             }
-                        });
+                        };
 
                         // Analytics is sent before the dialog is hidden and cleared. That is the
                         // last point where the failure context belongs to this dialog.

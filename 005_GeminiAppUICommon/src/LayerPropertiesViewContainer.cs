@@ -1140,15 +1140,15 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			SliderParameterConfig hueConfiguration = new SliderParameterConfig()
 			{
 				ColorMode = SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3),
+				AdjustmentParameter = LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3,
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_HUE_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_HUE_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
+                        LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3)),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3))),
+                        LayerAdjustmentParameter.hueSaturationMode_masterHue + i * 3)),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 100, V = 100} },
@@ -1167,15 +1167,15 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			SliderParameterConfig saturationConfiguration = new SliderParameterConfig()
 			{
 				ColorMode = SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3),
+				AdjustmentParameter = LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3,
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_SATURATION_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_SATURATION_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
+                        LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3)),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3))),
+                        LayerAdjustmentParameter.hueSaturationMode_masterSaturation + i * 3)),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 100} },
@@ -1190,15 +1190,15 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 			SliderParameterConfig lightnessConfiguration = new SliderParameterConfig()
 			{
 				ColorMode = SpectrumColorType.HSVA,
-				AdjustmentParameter = (LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3),
+				AdjustmentParameter = LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3,
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_LIGHTNESS_PARAMETER"),
 				AdjustmentSliderAutomationName =
 								LocalizationUtils.GetLocalizedString(
 										"GEM_LAYER_ADJUSTMENT_LIGHTNESS_AUTOMATION_NAME"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
+                        LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3)),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.hueSaturation,
-                        (LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3))),
+                        LayerAdjustmentParameter.hueSaturationMode_masterLightness + i * 3)),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { ColorType = SpectrumColorType.HSVA, A = 255, H = 0, S = 0, V = 0} },
@@ -1302,12 +1302,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig cyanRedConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3),
+				AdjustmentParameter = LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3,
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_CYAN_RED_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
+                        LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3)),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge =>  bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3))),
+                        LayerAdjustmentParameter.colorBalance_shadows_cyanRed + i * 3)),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 0, G = 255, B = 255 } },
@@ -1321,12 +1321,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig magentaGreenConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3),
+				AdjustmentParameter = LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3,
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_MAGENTA_GREEN_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
+                        LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3)),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3))),
+                        LayerAdjustmentParameter.colorBalance_shadows_magentaGreen + i * 3)),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 255, G = 0, B = 255 } },
@@ -1340,12 +1340,12 @@ public sealed partial class LayerPropertiesViewContainer : UserControl
 
 			SliderParameterConfig yellowBlueConfiguration = new SliderParameterConfig()
 			{
-				AdjustmentParameter = (LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3),
+				AdjustmentParameter = LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3,
 				Title = LocalizationUtils.GetLocalizedString("GEM_LAYER_ADJUSTMENT_YELLOW_BLUE_PARAMETER"),
 				MinimumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMinimum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
+                        LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3)),
 				MaximumValue = _bridgeContainer.LayersBridge(bridge => bridge.AdjustmentParameterMaximum(LayerAdjustmentMode.colorBalance,
-                        (LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3))),
+                        LayerAdjustmentParameter.colorBalance_shadows_yellowBlue + i * 3)),
 				TrackColors = new Dictionary<double, SpectrumColor>()
 				{
 					{ 0, new SpectrumColor { A = 255, R = 255, G = 255, B = 0 } },
