@@ -362,7 +362,7 @@ namespace Adobe.SpectrumComponents.Controls
                     Update(color, newValue);
                     break;
                 case SpectrumColorAreaConstantChannel.Hue:
-                    color.H = (byte)(Value * 360);
+                    color.H = Value * 360;
                     Update(color, newValue);
                     break;
                 case SpectrumColorAreaConstantChannel.Saturation:
