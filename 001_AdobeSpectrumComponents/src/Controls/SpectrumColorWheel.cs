@@ -202,9 +202,9 @@ namespace Adobe.SpectrumComponents.Controls
             double saturation = color.S / 100;
             double brightness = color.V / 100;
 
-            double red = color.R / 255;
-            double green = color.G / 255;
-            double blue = color.B / 255;
+            double red = color.R / 255.0;
+            double green = color.G / 255.0;
+            double blue = color.B / 255.0;
 
             switch (constantChannel)
             {
