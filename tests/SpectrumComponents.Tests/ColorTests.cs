@@ -151,6 +151,15 @@ namespace SpectrumComponents.Tests
         }
 
         [Fact]
+        public void WheelGradientUsesStopsInPositionOrderWhateverTheirInsertionOrder()
+        {
+            var stops = new Dictionary<double, Vector4> { [0] = Vector4.Zero, [1] = Vector4.One, [0.5] = new Vector4(0.5f, 0, 0, 1) };
+            var positions = SpectrumColorUtilities.SortedPostionsFromGradientColors(stops);
+            var colors = SpectrumColorUtilities.ColorVectorFromOrderedPositions(positions, stops);
+            Assert.Equal(new Vector4(0.25f, 0, 0, 0.5f), SpectrumColorUtilities.ColorFromNormalizedValue(0.25, stops, positions, colors, true));
+        }
+
+        [Fact]
         public void LerpUsesTheOffsetsOfTheSegment()
         {
             var points = new List<Vector4> { new Vector4(0, 0, 0, 0), new Vector4(10, 20, 30, 40), new Vector4(20, 20, 20, 20) };
