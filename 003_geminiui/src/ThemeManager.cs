@@ -480,9 +480,10 @@ namespace gemini_ui
 
     public void SwitchAppTheme(AppColorTheme appColorTheme, bool isThemeChangedBySystem = false)
     {
-        // Skips only when the setting is unchanged and a color set is already loaded. The very
-        // first call always gets through, because the dictionary starts out null.
-        if (_currentAppColorThemeSetting == appColorTheme && _colorsResourceDictionary != null)
+        // Skips only when the setting is unchanged, a color set is already loaded and the OS
+        // theme did not change. The very first call always gets through, because the dictionary
+        // starts out null.
+        if (!isThemeChangedBySystem && _currentAppColorThemeSetting == appColorTheme && _colorsResourceDictionary != null)
         {
           return;
         }
