@@ -60,16 +60,17 @@ namespace gemini_ui
             }
         }
 
-        private void ShowWebView()
+        private async void ShowWebView()
         {
             _webView = new WebViewWithSpinner(_webViewHeader)
             {
                 Height = XamlUtils.PageHeight,
                 Width = XamlUtils.PageWidth
             };
-            // The popup is opened before the page is requested; the request goes through only if
-            // the CoreWebView2 already exists, otherwise it just reports failure.
+            // The popup is opened before the page is requested; the core must finish initializing
+            // before the page can be loaded into it.
             _webViewPopup = new AppPopup { Child = _webView, IsOpen = true };
+            await _webView.InitializeCoreWebView2Async();
             _webView.LoadPage(new Uri(_url));
             // Close and failed navigation both raise this event, which tears the popup down once.
             _webView.DidTapBackEvent += HideWebView;
