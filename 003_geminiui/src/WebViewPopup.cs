@@ -69,7 +69,7 @@ namespace gemini_ui
             };
             // The popup is opened before the page is requested; the core must finish initializing
             // before the page can be loaded into it.
-            _webViewPopup = new AppPopup { Child = _webView, IsOpen = true };
+            _webViewPopup = new AppPopup { XamlRoot = XamlUtils.RootElement, Child = _webView, IsOpen = true };
             await _webView.InitializeCoreWebView2Async();
             _webView.LoadPage(new Uri(_url));
             // Close and failed navigation both raise this event, which tears the popup down once.
