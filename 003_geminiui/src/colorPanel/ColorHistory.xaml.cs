@@ -144,10 +144,10 @@ namespace gemini_ui.colorPanel
                 // should be re-selected to match color swatch.
                 if (needsReselect)
                 {
-                    // A missing color gives -1 + 1 = 0, which selects the add button and so raises
-                    // PlusButtonPressedEvent through the selection handler.
-                    ColorHistoryCollection.SelectedIndex =
-                        ColorDataSource.ColorHistorySelectedColorIndex(_bridgeContainer, CurrentColor) + 1;
+                    // The add button sits at 0, so history index n shows at n + 1; a missing color
+                    // (-1) is passed through unchanged to clear the selection.
+                    int historyIndex = ColorDataSource.ColorHistorySelectedColorIndex(_bridgeContainer, CurrentColor);
+                    ColorHistoryCollection.SelectedIndex = historyIndex < 0 ? historyIndex : historyIndex + 1;
                 }
                 else
                 {
