@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace gemini_ui
 {
@@ -21,10 +22,16 @@ namespace gemini_ui
     {
         /// <summary>
         /// Null means a static method. For an instance method only the target is held weakly, so
-        /// the delegate itself does not keep the target alive.
+        /// the delegate itself does not keep the target alive; a closure is the one exception.
         /// </summary>
         private WeakReference _targetReference;
         private MethodInfo _method;
+        /// <summary>
+        /// The closure of a lambda that captures locals is referenced by nothing but its delegate,
+        /// so it is held strongly here; held only weakly it would be collected at once and its
+        /// handler never called again.
+        /// </summary>
+        private object _closureTarget;
 
         /// <summary>
         /// Constructs a weak reference to the specified delegate.
@@ -37,6 +44,10 @@ namespace gemini_ui
             if (realDelegate.Target != null)
             {
                 _targetReference = new WeakReference(realDelegate.Target);
+                if (realDelegate.Target.GetType().IsDefined(typeof(CompilerGeneratedAttribute), false))
+                {
+                    _closureTarget = realDelegate.Target;
+                }
             }
             else
             {

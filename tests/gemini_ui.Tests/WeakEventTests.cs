@@ -8,7 +8,8 @@ namespace gemini_ui.Tests
 {
     /// <summary>
     /// GeminiWeakEvent, the weak event behind ThemeManager.PropertyChanged and the format pickers'
-    /// tap events: order, removal during a raise, and listeners that were collected.
+    /// tap events: order, removal during a raise, listeners that were collected, and lambdas that
+    /// capture locals.
     /// </summary>
     public class WeakEventTests
     {
@@ -85,6 +86,27 @@ namespace gemini_ui.Tests
 
             Assert.Equal(new[] { "kept" }, calls);
             GC.KeepAlive(kept);
+        }
+
+        [Fact]
+        public void CapturingLambdaIsStillCalledAfterACollection()
+        {
+            var calls = new List<string>();
+            var weakEvent = new GeminiWeakEvent<EventHandler>();
+            AddCapturingLambda(weakEvent, calls, "lambda");
+
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+            weakEvent.Raise(this, EventArgs.Empty);
+
+            Assert.Equal(new[] { "lambda" }, calls);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void AddCapturingLambda(GeminiWeakEvent<EventHandler> weakEvent, List<string> calls, string name)
+        {
+            weakEvent.AddHandler((sender, e) => calls.Add(name));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
