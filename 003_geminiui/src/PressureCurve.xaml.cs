@@ -1,4 +1,5 @@
 using Microsoft.Graphics.Canvas;
+using Microsoft.Graphics.Canvas.UI.Xaml;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
@@ -155,7 +156,7 @@ namespace gemini_ui
 
         /// <summary>
         /// Handlers are detached and the panel is dropped here. After unloading,
-        /// _canvasSwapChainPanel is null, so Draw cannot run.
+        /// _canvasSwapChainPanel is null until Loaded or Draw puts a new one in its place.
         /// </summary>
         private void PressureCurveUnloaded(object sender, RoutedEventArgs e)
         {
@@ -170,6 +171,7 @@ namespace gemini_ui
 
         private void PressureCurveLoaded(object sender, RoutedEventArgs e)
         {
+            this.RecreateReleasedPanel();
             this._canvasSwapChainPanel.PointerPressed += CanvasSwapChainPanelPointerPressed;
             this._canvasSwapChainPanel.PointerMoved += CanvasSwapChainPanelPointerMoved;
             this._canvasSwapChainPanel.PointerReleased += HandlePointerReleased;
@@ -181,6 +183,27 @@ namespace gemini_ui
             // Haptics fire only when the device supports them and the user setting allows them.
             _hapticsEnabled = gemini_uwp_bridge.ApplicationBridge.IsHapticsAvailable();
             _hapticsEnabled &= gemini_uwp_bridge.AppSettingsBridge.GetHapticsState();
+        }
+
+        /// <summary>
+        /// Unloaded took the panel out of the tree and dropped it; a control that is loaded or drawn
+        /// again gets a new one in the same place, sized and with a swap chain as the constructor
+        /// gives the first.
+        /// </summary>
+        private void RecreateReleasedPanel()
+        {
+            if (this._canvasSwapChainPanel != null)
+            {
+                return;
+            }
+
+            this._canvasSwapChainPanel = new CanvasSwapChainPanel { Width = _pressureCurveWidth, Height = _pressureCurveHeight };
+            this._canvasSwapChainPanel.SwapChain = new CanvasSwapChain(
+                CanvasDevice.GetSharedDevice(),
+                _pressureCurveWidth,
+                _pressureCurveHeight,
+                (float)XamlUtils.RasterizationScale * 96);
+            ((Panel)this.Content).Children.Add(this._canvasSwapChainPanel);
         }
 
         /// <summary>
@@ -413,6 +436,8 @@ namespace gemini_ui
         /// </summary>
         private void Draw()
         {
+            // The owner can draw a curve after an unload, before this control's own Loaded runs.
+            this.RecreateReleasedPanel();
             var backgroundColor = ((ThemeManager)Application.Current.Resources["ThemeManager"]).SpectrumGray50Brush.Color;
             using (CanvasDrawingSession ds = this._canvasSwapChainPanel.SwapChain.CreateDrawingSession(backgroundColor))
             {
