@@ -153,7 +153,13 @@ namespace gemini_ui.colorPanel
                 {
                     // Update color history index of the currently used color. This will highlight currently
                     // applied color in the histroy palette.
-                    IColorData currentColor = IsBackgroundColor ? _bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColor()) : _bridgeContainer.ColorStateBridge(bridge => bridge.CurrentColor());
+                    // Read only while a document is open, as ColorDataSource reads the history;
+                    // without one the lookup gives the sole default entry.
+                    IColorData currentColor = null;
+                    if (_bridgeContainer != null && _bridgeContainer.IsDocumentBridgePresent())
+                    {
+                        currentColor = IsBackgroundColor ? _bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColor()) : _bridgeContainer.ColorStateBridge(bridge => bridge.CurrentColor());
+                    }
                     int selectedColorIndex = ColorDataSource.ColorHistorySelectedColorIndex(_bridgeContainer, currentColor) + 1;
                     // A result of 0 means the current color is not in the history, and selecting
                     // it would land on the add button, so the selection is left alone.
