@@ -144,16 +144,22 @@ namespace gemini_ui.colorPanel
                 // should be re-selected to match color swatch.
                 if (needsReselect)
                 {
-                    // A missing color gives -1 + 1 = 0, which selects the add button and so raises
-                    // PlusButtonPressedEvent through the selection handler.
-                    ColorHistoryCollection.SelectedIndex =
-                        ColorDataSource.ColorHistorySelectedColorIndex(_bridgeContainer, CurrentColor) + 1;
+                    // The add button sits at 0, so history index n shows at n + 1; a missing color
+                    // (-1) is passed through unchanged to clear the selection.
+                    int historyIndex = ColorDataSource.ColorHistorySelectedColorIndex(_bridgeContainer, CurrentColor);
+                    ColorHistoryCollection.SelectedIndex = historyIndex < 0 ? historyIndex : historyIndex + 1;
                 }
                 else
                 {
                     // Update color history index of the currently used color. This will highlight currently
                     // applied color in the histroy palette.
-                    IColorData currentColor = IsBackgroundColor ? _bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColor()) : _bridgeContainer.ColorStateBridge(bridge => bridge.CurrentColor());
+                    // Read only while a document is open, as ColorDataSource reads the history;
+                    // without one the lookup gives the sole default entry.
+                    IColorData currentColor = null;
+                    if (_bridgeContainer != null && _bridgeContainer.IsDocumentBridgePresent())
+                    {
+                        currentColor = IsBackgroundColor ? _bridgeContainer.ColorStateBridge(bridge => bridge.CurrentBackgroundColor()) : _bridgeContainer.ColorStateBridge(bridge => bridge.CurrentColor());
+                    }
                     int selectedColorIndex = ColorDataSource.ColorHistorySelectedColorIndex(_bridgeContainer, currentColor) + 1;
                     // A result of 0 means the current color is not in the history, and selecting
                     // it would land on the add button, so the selection is left alone.
