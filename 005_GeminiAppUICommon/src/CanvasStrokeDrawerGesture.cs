@@ -110,7 +110,6 @@ namespace GeminiAppUICommon
             if (_totalTouches < 1)
             {
                 UpdatePressure(canvasTouchPoint);
-                UpdateTapPressure(canvasTouchPoint);
                 // Fresh cycle: clear per-stroke data and go to Possible.
                 if (_touches == 0)
                 {
@@ -124,6 +123,7 @@ namespace GeminiAppUICommon
                     _state = Gesture.State.Possible;
                     TapPressure = 0;
                 }
+                UpdateTapPressure(canvasTouchPoint);
 
                 if (_state == Gesture.State.Failed || _state == Gesture.State.Ended || _state == Gesture.State.Cancelled)
                 {

@@ -234,6 +234,19 @@ namespace GeminiAppUICommon.Tests
         }
 
         [Fact]
+        public void PenTapKeepsThePressureOfItsPress()
+        {
+            var stroke = NewStroke();
+            var pen = Finger(1, 0, 0);
+            pen.PointerDeviceType = PointerDeviceType.Pen;
+            pen.Pressure = 0.75f;
+            stroke.OnPointerPressed(pen);
+            stroke.OnPointerReleased(Finger(1, 0, 1000));
+            Assert.Equal(State.Ended, stroke.CurrentState);
+            Assert.Equal(0.75, stroke.TapPressure);
+        }
+
+        [Fact]
         public void SecondFingerFailsTheStrokeBeforeItBegins()
         {
             var stroke = NewStroke();
