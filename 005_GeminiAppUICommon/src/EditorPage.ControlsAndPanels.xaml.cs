@@ -136,9 +136,6 @@ namespace GeminiAppUICommon
                             if (toolType == ToolType.Liquify || toolType == ToolType.Transform || isGridInEditMode)
                             {
                                 editorPage.UpdateTaskbarPanelVisibility(false);
-                                // This full-screen storyboard is never stored in
-                                // _editorControlVisibilityStateBoard. Clearing the field here only
-                                // drops a board kept by an earlier non-full-screen call.
                                 editorPage._editorControlVisibilityStateBoard = null;
                             }
                             
@@ -148,6 +145,9 @@ namespace GeminiAppUICommon
 
                     storyboard.Completed += exitFullscreenPostAnimations;
 
+                    // Kept so a call within the 200 ms fade can SkipToFill it, and the exit branch
+                    // then finds the exit control faded out and fades it back in.
+                    _editorControlVisibilityStateBoard = storyboard;
                     storyboard.Begin();
 
                     _exitFullScreenButton.IsHitTestVisible = false;
