@@ -218,15 +218,15 @@ namespace GeminiAppUICommon
 
                     if (ZoomValueTextSplitButton.Flyout is not null)
                     {
-                        // Only enabling happens here. Moving the zoom down re-enables zoom-out and
-                        // moving it up re-enables zoom-in; an unchanged value touches neither.
+                        // Only enabling happens here. Moving the zoom down re-enables zoom-in and
+                        // moving it up re-enables zoom-out; an unchanged value touches neither.
                         if (ZoomValueNumberBox.Value < oldZoomValue)
                         {
-                            ZoomOutButton.IsEnabled = true;
+                            ZoomInButton.IsEnabled = true;
                         }
                         else if (ZoomValueNumberBox.Value > oldZoomValue)
                         {
-                            ZoomInButton.IsEnabled = true;
+                            ZoomOutButton.IsEnabled = true;
                         }
                     }
 
