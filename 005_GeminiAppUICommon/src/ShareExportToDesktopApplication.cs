@@ -107,6 +107,10 @@ namespace GeminiAppUICommon {
             catch (Exception e)
             {
                 LogUtil.LogException(ErrorCodes.FileSaveAsPSDError, e.Message);
+                // No export runs to report finished, so the spinner is dismissed and the failure
+                // shown here.
+                DismissExportSpinner();
+                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", new ToastItem { ToastText = "GEM_SHARE_EXPORT_FAILURE_TOAST" });
             }
         }
 
@@ -123,7 +127,7 @@ namespace GeminiAppUICommon {
             {
                 // Only the base name is shortened, so the extension stays intact. If the folder
                 // path alone is over the limit, exceedingCharCount is larger than the name and
-                // Remove throws; the caller's catch logs that as an export failure.
+                // Remove throws; the caller's catch reports that as an export failure.
                 fileName = fileName.Remove(fileName.Length - exceedingCharCount);
             }
             // GenerateUniqueName keeps an earlier export with the same name from being
