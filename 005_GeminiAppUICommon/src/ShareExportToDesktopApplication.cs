@@ -98,6 +98,16 @@ namespace GeminiAppUICommon {
                 // Create temp .psd file in Temp directory
                 _exportedTempPath = await GetTempFilePathAsync(_documentName);
 
+                // Cancel pressed while the file was being made cleared the progress bridge before
+                // any export began, so nothing will report finished: the spinner and the new file
+                // go here.
+                if (_asyncExportProgressBridge == null)
+                {
+                    DismissExportSpinner();
+                    await (await StorageFile.GetFileFromPathAsync(_exportedTempPath)).DeleteAsync();
+                    return;
+                }
+
                 // Export current document as .psd file in the temp directory
                 _bridgeContainer.DocBridge(bridge =>
                 {
