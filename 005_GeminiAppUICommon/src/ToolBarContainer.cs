@@ -433,11 +433,12 @@ namespace GeminiAppUICommon
                     {
                         container.HideColorPaletteDialog();
                         // With the box checked, "always" suppresses the dialog and turns on auto
-                        // generation, so later transforms generate a palette without asking.
+                        // generation, so later transforms generate a palette without asking;
+                        // cancel suppresses it and turns auto generation off.
                         if (isCheckboxChecked)
                         {
                             AppSettingsBridge.SetSuppressAutoColorPaletteDialog();
-                            AppSettingsBridge.SetAutoColorPaletteGenerationEnabled(true);
+                            AppSettingsBridge.SetAutoColorPaletteGenerationEnabled(shouldContinueAction);
                         }
                         if (shouldContinueAction)
                         {
