@@ -98,6 +98,16 @@ namespace GeminiAppUICommon {
                 // Create temp .psd file in Temp directory
                 _exportedTempPath = await GetTempFilePathAsync(_documentName);
 
+                // Cancel pressed while the file was being made cleared the progress bridge before
+                // any export began, so nothing will report finished: the spinner and the new file
+                // go here.
+                if (_asyncExportProgressBridge == null)
+                {
+                    DismissExportSpinner();
+                    await (await StorageFile.GetFileFromPathAsync(_exportedTempPath)).DeleteAsync();
+                    return;
+                }
+
                 // Export current document as .psd file in the temp directory
                 _bridgeContainer.DocBridge(bridge =>
                 {
@@ -107,6 +117,10 @@ namespace GeminiAppUICommon {
             catch (Exception e)
             {
                 LogUtil.LogException(ErrorCodes.FileSaveAsPSDError, e.Message);
+                // No export runs to report finished, so the spinner is dismissed and the failure
+                // shown here.
+                DismissExportSpinner();
+                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", new ToastItem { ToastText = "GEM_SHARE_EXPORT_FAILURE_TOAST" });
             }
         }
 
@@ -123,7 +137,7 @@ namespace GeminiAppUICommon {
             {
                 // Only the base name is shortened, so the extension stays intact. If the folder
                 // path alone is over the limit, exceedingCharCount is larger than the name and
-                // Remove throws; the caller's catch logs that as an export failure.
+                // Remove throws; the caller's catch reports that as an export failure.
                 fileName = fileName.Remove(fileName.Length - exceedingCharCount);
             }
             // GenerateUniqueName keeps an earlier export with the same name from being
