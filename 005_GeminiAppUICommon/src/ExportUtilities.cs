@@ -131,6 +131,14 @@ namespace GeminiAppUICommon
                     // Create new StorageFile with the specified fileName at the temp directory 
                     var filePathToExportTo = await GetTempFilePathAsync(_exportFileFormat);
 
+                    // Cancel pressed while the file was being made cleared the progress bridge
+                    // before any export began, so nothing will report finished.
+                    if (_asyncExportProgressBridge == null)
+                    {
+                        DismissExportSpinner();
+                        return;
+                    }
+
                     if (filePathToExportTo != null)
                     {
                         if (fileFormat == QuickExportFileFormat.JPG)
@@ -154,6 +162,10 @@ namespace GeminiAppUICommon
                 catch (Exception e)
                 {
                     LogUtil.LogException(ErrorCodes.ExportDocumentError, e.Message);
+                    // No export runs to report finished, so the spinner is dismissed and the
+                    // failure shown here.
+                    DismissExportSpinner();
+                    ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", new ToastItem { ToastText = "GEM_SHARE_EXPORT_FAILURE_TOAST" });
                 }
             }
         }
@@ -174,6 +186,13 @@ namespace GeminiAppUICommon
                 // Create new StorageFile with the specified fileName at the temp directory 
                 var filePathToExportTo = await GetTempFilePathAsync(_exportFileFormat);
 
+                // As above: a Cancel during the file's creation leaves no export to finish.
+                if (_asyncExportProgressBridge == null)
+                {
+                    DismissExportSpinner();
+                    return;
+                }
+
                 if (filePathToExportTo != null)
                 {
                     _exportedTempPath = filePathToExportTo;
@@ -183,6 +202,8 @@ namespace GeminiAppUICommon
             catch (Exception e)
             {
                 LogUtil.LogException(ErrorCodes.ExportDocumentError, e.Message);
+                DismissExportSpinner();
+                ViewNotifications.Notify("SHOW_TOAST_NOTIFICATION", new ToastItem { ToastText = "GEM_SHARE_EXPORT_FAILURE_TOAST" });
             }
         }
 
