@@ -537,14 +537,14 @@ namespace CrashReporter
 
         public string GetClientLocaleForGivenAppLocale(string applicationLocale)
         {
-            // The input must be non-null and, after trimming, at least two characters long.
-            // Otherwise Substring throws. Callers replace blank input with "en-US" first.
+            // The input must be non-null; callers replace blank input with "en-US" first. Input
+            // shorter than two characters after trimming matches no locale and gives string.Empty.
             applicationLocale = applicationLocale.Trim();
             // Locale string can't have more than 10 characters
             applicationLocale = applicationLocale.Substring(0, Math.Min(10, applicationLocale.Length));
             // Most languages match on the first two letters alone, ignoring case and region. For
             // example, "DE-at" maps to "de-DE", and "nn" maps to the same locale as "nb".
-            String twoLetterCode = applicationLocale.Substring(0, 2).ToLower();
+            String twoLetterCode = applicationLocale.Length < 2 ? string.Empty : applicationLocale.Substring(0, 2).ToLower();
             if ("en".Equals(twoLetterCode))
             {
                 return "en-US";
