@@ -1030,6 +1030,13 @@ namespace gemini_ui
             double value = ParseKeypadString(updatedValue);
 
             double validatedValue = GetValueWithinBounds(value);
+            // Inside the range GetValueWithinBounds only rounds, so the rounded value is taken
+            // as entered and shown, with no minimum/maximum error.
+            if (validatedValue != value && _checkBounds == null && value >= _keypadMinimumValue && value <= _keypadMaximumValue)
+            {
+                value = validatedValue;
+                _keypadCurrentValue.Text = value.ToString();
+            }
 
             // Integer keypads compare against the clamp result rounded to a whole number, so a
             // fractional limit is turned into an int before the check.
@@ -1071,8 +1078,8 @@ namespace gemini_ui
                     _keypadCurrentValueTextColorBinding);
             }
 
-            // Listeners receive the raw entered value, even when it is out of range; the clamped
-            // value follows when the delayed reset runs.
+            // Listeners receive the entered value, rounded if it was in range, even when it is out
+            // of range; the clamped value follows when the delayed reset runs.
             KeypadValueChangedEvent?.Invoke(value);
         }
 
