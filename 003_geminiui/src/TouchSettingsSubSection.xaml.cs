@@ -241,10 +241,11 @@ namespace gemini_ui
             if (_appSettingsDataSource.TryGetTarget(out IAppSettingsDataSource? res))
             {
                 // Persist only on release, not on every ValueChanged, so a drag writes one value.
-                // The comparison is against the duration read in Loaded.
+                // The comparison is against the duration last read in Loaded or stored here.
                 if (_longPressCurrentDuration != _longPressDuration)
                 {
                     res.SetLongPressDurationForEyeDropper(_longPressCurrentDuration);
+                    _longPressDuration = _longPressCurrentDuration;
                 }
             }
 
