@@ -637,12 +637,17 @@ namespace GeminiAppUICommon
             asyncProgressBridge.FinishedEvent += (sender, finished, error) => { 
                 if (weakContainer != null && weakContainer.TryGetTarget(out BottomHudViewContainer container))
                 {
-                    // A null check here ensures the finish handler runs only once. The success
-                    // toast appears on any finish, whatever the error argument holds.
+                    // A null check here ensures the finish handler runs only once. An error is
+                    // presented instead of the success toast.
                     if (container._progressSpinnerDialog != null) 
                     {
                         container._progressSpinnerDialog.Hide();
                         container._progressSpinnerDialog = null;
+                        if (error != null && error.NoError() == false)
+                        {
+                            ErrorPresenter.PresentError(error);
+                            return;
+                        }
 
                         ToastItem toastItem = new ToastItem();
                         toastItem.ToastText = "GEM_LAYER_MASK_ADDED_TOAST_MESSAGE_TEXT";
