@@ -122,6 +122,8 @@ namespace GeminiAppUICommon {
                 _shapesFooterView.ShapesViewFooterButtonClickedHandler += OnShapesViewFooterButtonClicked;
 
                 ViewNotifications.Subscribe("DOCUMENT_SAVING_WILL_BEGIN_NOTIFICATION", StopPendingActionsAndUpdateViewModel);
+                ViewNotifications.Subscribe("DOCUMENT_SAVING_COMPLETED_NOTIFICATION", EnableUIAfterSavingCompleted);
+                _docSavingTriggeredOrViewUnloaded = false;
                 RestoreViewStateForDocument();
                 // Attached after RestoreViewStateForDocument, so the restore's own highlight calls
                 // run once directly, not twice through this event.
@@ -208,6 +210,7 @@ namespace GeminiAppUICommon {
                 }
 
                 ViewNotifications.UnSubscribe("DOCUMENT_SAVING_WILL_BEGIN_NOTIFICATION", StopPendingActionsAndUpdateViewModel);
+                ViewNotifications.UnSubscribe("DOCUMENT_SAVING_COMPLETED_NOTIFICATION", EnableUIAfterSavingCompleted);
                 // Called after unsubscribing, so a save that begins during teardown cannot run
                 // this a second time through the notification.
                 StopPendingActionsAndUpdateViewModel();
@@ -307,10 +310,11 @@ namespace GeminiAppUICommon {
             };
         }
 
+        void EnableUIAfterSavingCompleted() => _docSavingTriggeredOrViewUnloaded = false;
+
         void StopPendingActionsAndUpdateViewModel() {
-            // Runs at most once per load: either the save notification or unload gets here first,
-            // and the other call is skipped. The flag is never reset in this class, so after the
-            // first save or unload later saves skip this work.
+            // Runs once per save and once at unload: a save that begins skips an unload before it
+            // completes. The flag is cleared when a save completes and on each load.
             if (!_docSavingTriggeredOrViewUnloaded) {
                 _shapesDataSource.StopShapeLoadingThreads();
                 SaveScrollPositionsToDocument();
