@@ -141,8 +141,19 @@ namespace GeminiAppUICommon
                                 ShowImageLoadingProgressSpinnerDialog();
 
                                 // Dimensions come from the temp copy. For a converted file this is
-                                // the PNG that was just written.
-                                ImageProperties imageProperties = await temporaryFile.Properties.GetImagePropertiesAsync();
+                                // the PNG that was just written. If they cannot be read, the
+                                // spinner is hidden and the drop ends without a layer.
+                                ImageProperties imageProperties;
+                                try
+                                {
+                                    imageProperties = await temporaryFile.Properties.GetImagePropertiesAsync();
+                                }
+                                catch (Exception ex)
+                                {
+                                    LogUtil.Debug(ex.Message);
+                                    HideImageLoadingProgressSpinnerDialog();
+                                    return;
+                                }
 
                                 // the image layer obviously supports more than 1 image but for this experience image loading (for now) is limited to 1 image per layer
                                 // the whole point of this is to expedite importing images into an existing drawing to then either be shared or personalized
